@@ -1,0 +1,9 @@
+namespace WCFManager
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+        }
+    }
+}

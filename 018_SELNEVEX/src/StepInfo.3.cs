@@ -1,0 +1,1134 @@
+namespace SELNEVEX {
+  
+public static partial class StepInfo {
+      /// <summary>
+      /// The static constructor runs once, before the first use of any member of StepInfo.
+      /// Everything below is built there, so the descriptor and the accessor tables are ready
+      /// before any message type touches them.
+      /// </summary>
+      static StepInfo() {
+      // This is the serialized file descriptor for the schema, kept exactly as it is. The
+      // descriptor builder parses these bytes and nothing else. Any edit to the text must keep it
+      // a valid encoding of the same schema, or the type setup below fails when the class loads.
+      byte[] by = global::System.Convert.FromBase64String(
+        "Cg5TdGVwSW5mby5wcm90bxIHQlRTUExVUxoeZ29vZ2xlL3Byb3RvYnVmL3dy" +
+          "YXBwZXJzLnByb3RvGg5TdGVwVHlwZS5wcm90bxoNRGJjQmFzZS5wcm90bxoT" +
+          "VGhlcm1vc3RhdE1hcC5wcm90byLoAwoPVFBhY2tldFN0ZXBEYXRhEhIKBEd1" +
+          "aWQYASABKAxSBEd1aWQSLgoIU3RlcEluZm8YAiADKAsyEi5CVFNQTFVTLlRT" +
+          "dGVwSW5mb1IIU3RlcEluZm8SGgoIU3RlcEd1aWQYBCABKAxSCFN0ZXBHdWlk" +
+          "EiAKC1N0YXJ0U3RlcElEGAUgASgNUgtTdGFydFN0ZXBJRBI9CgxHbG9iYWxS" +
+          "ZWNvcmQYBiABKAsyGS5CVFNQTFVTLlRQcm90b1N0ZXBSZWNvcmRSDEdsb2Jh" +
+          "bFJlY29yZBJACg1HbG9iYWxQcm90ZWN0GAcgASgLMhouQlRTUExVUy5UUHJv" +
+          "dG9TdGVwUHJvdGVjdFINR2xvYmFsUHJvdGVjdBIaCghSYXRlTW9kZRgIIAEo" +
+          "DVIIUmF0ZU1vZGUSNQoHTXVsdENhcBgJIAEoCzIbLmdvb2dsZS5wcm90b2J1" +
+          "Zi5GbG9hdFZhbHVlUgdNdWx0Q2FwEjsKCk5vbWluYWxDYXAYCiABKAsyGy5n" +
+          "b29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIKTm9taW5hbENhcBJCCgtHbG9i" +
+          "YWxQYXJhbRgLIAEoCzIgLkJUU1BMVVMuVFByb3RvU3RlcEdsb2JhbFByb3Rl" +
+          "Y3RSC0dsb2JhbFBhcmFtIj8KDVRSZXNwU3RlcERhdGESEgoER3VpZBgBIAEo" +
+          "DFIER3VpZBIaCghTdGVwR3VpZBgCIAEoDFIIU3RlcEd1aWQijwUKCVRTdGVw" +
+          "SW5mbxIWCgZTdGVwSUQYASABKA1SBlN0ZXBJRBIcCglTdGVwSW5kZXgYAiAB" +
+          "KA1SCVN0ZXBJbmRleBIuCghTdGVwVHlwZRgDIAEoDjISLkJUU1BMVVMuVFN0" +
+          "ZXBUeXBlUghTdGVwVHlwZRIwCgdTdGVwU2V0GAQgASgLMhYuQlRTUExVUy5U" +
+          "UHJvdG9TdGVwU2V0UgdTdGVwU2V0EjMKB1N0ZXBDdXQYBSABKAsyGS5CVFNQ" +
+          "TFVTLlRQcm90b1N0ZXBDdXRvZmZSB1N0ZXBDdXQSOQoKU3RlcFJlY29yZBgG" +
+          "IAEoCzIZLkJUU1BMVVMuVFByb3RvU3RlcFJlY29yZFIKU3RlcFJlY29yZBI8" +
+          "CgtTdGVwUHJvdGVjdBgHIAEoCzIaLkJUU1BMVVMuVFByb3RvU3RlcFByb3Rl" +
+          "Y3RSC1N0ZXBQcm90ZWN0EkIKDVN0ZXBDb25kaXRpb24YCCADKAsyHC5CVFNQ" +
+          "TFVTLlRQcm90b1N0ZXBDb25kaXRpb25SDVN0ZXBDb25kaXRpb24SMgoHU3Vi" +
+          "U3RlcBgJIAEoCzIYLkJUU1BMVVMuVFBhY2tldFN0ZXBEYXRhUgdTdWJTdGVw" +
+          "EiQKDVN1YlN0ZXBSZW1hcmsYCiABKAlSDVN1YlN0ZXBSZW1hcmsSSwoQU3Rl" +
+          "cERiY0NvbmRpdGlvbhgLIAMoCzIfLkJUU1BMVVMuVFByb3RvU3RlcERiY0Nv" +
+          "bmRpdGlvblIQU3RlcERiY0NvbmRpdGlvbhJRChJTdGVwU21idXNDb25kaXRp" +
+          "b24YDCADKAsyIS5CVFNQTFVTLlRQcm90b1N0ZXBTbWJ1c0NvbmRpdGlvblIS" +
+          "U3RlcFNtYnVzQ29uZGl0aW9uIoAOCg1UUHJvdG9TdGVwU2V0EjUKB0N1cnJl" +
+          "bnQYASABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIHQ3VycmVu" +
+          "dBI1CgdWb2x0YWdlGAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSB1ZvbHRhZ2USMQoFUG93ZXIYAyABKAsyGy5nb29nbGUucHJvdG9idWYu" +
+          "RmxvYXRWYWx1ZVIFUG93ZXISOwoKUmVzaXN0YW5jZRgEIAEoCzIbLmdvb2ds" +
+          "ZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgpSZXNpc3RhbmNlEjcKCEN1clJhbmdl" +
+          "GAUgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSCEN1clJhbmdl" +
+          "EjcKCFByZXNzdXJlGAcgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSCFByZXNzdXJlEiIKDEN5Y2xlU3RhcnRObxgJIAEoDVIMQ3ljbGVTdGFy" +
+          "dE5vEiIKDEN5Y2xlTG9vcENudBgKIAEoDVIMQ3ljbGVMb29wQ250Eh4KCkpl" +
+          "bXBTdGVwTm8YCyABKA1SCkplbXBTdGVwTm8SMwoGQXV4Vm9sGAwgASgLMhsu" +
+          "Z29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSBkF1eFZvbBItCgVQdWxzZRgO" +
+          "IAEoCzIXLkJUU1BMVVMuVFByb3RvUHVsc2VTZXRSBVB1bHNlEicKA1NpbRgP" +
+          "IAEoCzIVLkJUU1BMVVMuVFByb3RvU2ltU2V0UgNTaW0SRAoNVm9sRXhwQ2R0" +
+          "Q29kZRgQIAEoCzIeLkJUU1BMVVMuVFByb3RvRXhwcmVzc2lvbkxpbWl0Ug1W" +
+          "b2xFeHBDZHRDb2RlEkQKDUN1ckV4cENkdENvZGUYESABKAsyHi5CVFNQTFVT" +
+          "LlRQcm90b0V4cHJlc3Npb25MaW1pdFINQ3VyRXhwQ2R0Q29kZRI3CghDdHJs" +
+          "UGFyYRgSIAEoCzIbLkJUU1BMVVMuVFByb3RvQ3RybFN0ZXBQYXJhUghDdHJs" +
+          "UGFyYRJACgxJc1NwbGl0Q0NDVkMYEyABKAsyHC5nb29nbGUucHJvdG9idWYu" +
+          "VUludDMyVmFsdWVSDElzU3BsaXRDQ0NWQxJTChZQcmVzZXRSZXNlcnZlVGlt" +
+          "ZVBhdXNlGBQgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSFlBy" +
+          "ZXNldFJlc2VydmVUaW1lUGF1c2USTAoSU3dpdGNoQXV4RWxlY3Ryb2RlGBUg" +
+          "ASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUhJTd2l0Y2hBdXhF" +
+          "bGVjdHJvZGUSPAoLV2F0ZXJDb29sZXIYFiABKAsyGi5CVFNQTFVTLlRQcm90" +
+          "b1dhdGVyQ29vbGVyUgtXYXRlckNvb2xlchI8CgtGb2xsb3dQYXJhbRgXIAEo" +
+          "CzIaLkJUU1BMVVMuVFByb3RvRm9sbG93UGFyYW1SC0ZvbGxvd1BhcmFtEjMK" +
+          "CEJtc0xpbWl0GBggAygLMhcuQlRTUExVUy5UUHJvdG9CbXNMaW1pdFIIQm1z" +
+          "TGltaXQSOQoKVGVtcEZvbGxvdxgZIAMoCzIZLkJUU1BMVVMuVFByb3RvVGVt" +
+          "cEZvbGxvd1IKVGVtcEZvbGxvdxIxCgVDUmF0ZRgaIAEoCzIbLmdvb2dsZS5w" +
+          "cm90b2J1Zi5GbG9hdFZhbHVlUgVDUmF0ZRI8CgtFbnZpcm9ubWVudBgbIAEo" +
+          "CzIaLkJUU1BMVVMuVFByb3RvRW52aXJvbm1lbnRSC0Vudmlyb25tZW50EkQK" +
+          "DVBvd0V4cENkdENvZGUYHCABKAsyHi5CVFNQTFVTLlRQcm90b0V4cHJlc3Np" +
+          "b25MaW1pdFINUG93RXhwQ2R0Q29kZRJGCgtTaWduYWxMaW1pdBgdIAMoCzIk" +
+          "LkJUU1BMVVMuVFByb3RvQm1zQ2hnRGNoZ1NpZ25hbExpbWl0UgtTaWduYWxM" +
+          "aW1pdBI8CgtCdXNDb21tVGltZRgeIAMoCzIaLkJUU1BMVVMuVFByb3RvQk1T" +
+          "Q29tbVRpbWVSC0J1c0NvbW1UaW1lEkgKD1N0ZXBNaW5EdXJhdGlvbhgfIAEo" +
+          "CzIeLkJUU1BMVVMuVFByb3RvU3RlcE1pbkR1cmF0aW9uUg9TdGVwTWluRHVy" +
+          "YXRpb24SPQoLQ2hhbmdlQ1ZQcmUYICABKAsyGy5nb29nbGUucHJvdG9idWYu" +
+          "RmxvYXRWYWx1ZVILQ2hhbmdlQ1ZQcmUSTgoRQ3ljbGljVm9sdGFtbWV0cnkY" +
+          "ISABKAsyIC5CVFNQTFVTLlRQcm90b0N5Y2xpY1ZvbHRhbW1ldHJ5UhFDeWNs" +
+          "aWNWb2x0YW1tZXRyeSKsBwoQVFByb3RvU3RlcEN1dG9mZhI1CgdDdXJyZW50" +
+          "GAEgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSB0N1cnJlbnQS" +
+          "NQoHVm9sdGFnZRgCIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVl" +
+          "UgdWb2x0YWdlEjAKBFRpbWUYAyABKAsyHC5nb29nbGUucHJvdG9idWYuVUlu" +
+          "dDY0VmFsdWVSBFRpbWUSOAoIQ2FwYWNpdHkYBCABKAsyHC5nb29nbGUucHJv" +
+          "dG9idWYuRG91YmxlVmFsdWVSCENhcGFjaXR5EjQKBkVuZXJneRgFIAEoCzIc" +
+          "Lmdvb2dsZS5wcm90b2J1Zi5Eb3VibGVWYWx1ZVIGRW5lcmd5EjcKCERldGFs" +
+          "Vm9sGAYgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSCERldGFs" +
+          "Vm9sEkEKDVB1bHNlVm9sTG93ZXIYByABKAsyGy5nb29nbGUucHJvdG9idWYu" +
+          "RmxvYXRWYWx1ZVINUHVsc2VWb2xMb3dlchImCg5IYXNWb2xCZWZTdGFydBgI" +
+          "IAEoCFIOSGFzVm9sQmVmU3RhcnQSPwoMQXV4VGVtcFVwcGVyGAkgASgLMhsu" +
+          "Z29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSDEF1eFRlbXBVcHBlchI/CgxB" +
+          "dXhUZW1wTG93ZXIYCiABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1" +
+          "ZVIMQXV4VGVtcExvd2VyEj0KC0F1eFZvbFVwcGVyGAsgASgLMhsuZ29vZ2xl" +
+          "LnByb3RvYnVmLkZsb2F0VmFsdWVSC0F1eFZvbFVwcGVyEj0KC0F1eFZvbExv" +
+          "d2VyGAwgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSC0F1eFZv" +
+          "bExvd2VyEjkKCVNPQ0N1dE9mZhgNIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5G" +
+          "bG9hdFZhbHVlUglTT0NDdXRPZmYSPQoLQ3V0b2ZmQ1JhdGUYDiABKAsyGy5n" +
+          "b29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVILQ3V0b2ZmQ1JhdGUSOQoKQWJz" +
+          "RW5kVGltZRgPIAEoCzIZLkJUU1BMVVMuVFByb3RvQWJzRW5kVGltZVIKQWJz" +
+          "RW5kVGltZRIvCgREVmR0GBAgASgLMhsuQlRTUExVUy5UUHJvdG9EVFZkdFNl" +
+          "dHRpbmdSBERWZHQi+AYKEFRQcm90b1N0ZXBSZWNvcmQSOAoISW50ZXJ2YWwY" +
+          "ASABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSCEludGVydmFs" +
+          "EjcKCERldGFsQ3VyGAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSCERldGFsQ3VyEjcKCERldGFsVm9sGAMgASgLMhsuZ29vZ2xlLnByb3Rv" +
+          "YnVmLkZsb2F0VmFsdWVSCERldGFsVm9sEhgKB1BsYXRWb2wYBCADKAJSB1Bs" +
+          "YXRWb2wSMwoGQXV4Vm9sGAUgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0" +
+          "VmFsdWVSBkF1eFZvbBI1CgdBdXhUZW1wGAYgASgLMhsuZ29vZ2xlLnByb3Rv" +
+          "YnVmLkZsb2F0VmFsdWVSB0F1eFRlbXASOAoIU3RvcFRpbWUYByABKAsyHC5n" +
+          "b29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSCFN0b3BUaW1lEj4KC1Byb3Rl" +
+          "Y3RUaW1lGAggASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUgtQ" +
+          "cm90ZWN0VGltZRIqCgNTZWcYCSADKAsyGC5CVFNQTFVTLlRQcm90b1NlZ1Jl" +
+          "Y29yZFIDU2VnEjoKCVBhdXNlVGltZRgKIAEoCzIcLmdvb2dsZS5wcm90b2J1" +
+          "Zi5VSW50MzJWYWx1ZVIJUGF1c2VUaW1lEjwKCkZpbmlzaFRpbWUYCyABKAsy" +
+          "HC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSCkZpbmlzaFRpbWUSQAoM" +
+          "U3RvcEludGVydmFsGAwgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZh" +
+          "bHVlUgxTdG9wSW50ZXJ2YWwSRgoPUHJvdGVjdEludGVydmFsGA0gASgLMhwu" +
+          "Z29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUg9Qcm90ZWN0SW50ZXJ2YWwS" +
+          "QgoNUGF1c2VJbnRlcnZhbBgOIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50" +
+          "MzJWYWx1ZVINUGF1c2VJbnRlcnZhbBJECg5GaW5pc2hJbnRlcnZhbBgPIAEo" +
+          "CzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZVIORmluaXNoSW50ZXJ2" +
+          "YWwimQQKD1RQcm90b1NlZ1JlY29yZBI6CglUaW1lVXBwZXIYASABKAsyHC5n" +
+          "b29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSCVRpbWVVcHBlchI6CglUaW1l" +
+          "TG93ZXIYAiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSCVRp" +
+          "bWVMb3dlchI3CghDdXJVcHBlchgDIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5G" +
+          "bG9hdFZhbHVlUghDdXJVcHBlchI3CghDdXJMb3dlchgEIAEoCzIbLmdvb2ds" +
+          "ZS5wcm90b2J1Zi5GbG9hdFZhbHVlUghDdXJMb3dlchI3CghWb2xVcHBlchgF" +
+          "IAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUghWb2xVcHBlchI3" +
+          "CghWb2xMb3dlchgGIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVl" +
+          "UghWb2xMb3dlchI4CghJbnRlcnZhbBgHIAEoCzIcLmdvb2dsZS5wcm90b2J1" +
+          "Zi5VSW50MzJWYWx1ZVIISW50ZXJ2YWwSNwoIRGV0YWxDdXIYCCABKAsyGy5n" +
+          "b29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIIRGV0YWxDdXISNwoIRGV0YWxW" +
+          "b2wYCSABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIIRGV0YWxW" +
+          "b2wilkgKEVRQcm90b1N0ZXBQcm90ZWN0EjcKCEN1clVwcGVyGAEgASgLMhsu" +
+          "Z29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSCEN1clVwcGVyEjcKCEN1ckxv" +
+          "d2VyGAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSCEN1ckxv" +
+          "d2VyEjcKCFZvbFVwcGVyGAMgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0" +
+          "VmFsdWVSCFZvbFVwcGVyEjcKCFZvbExvd2VyGAQgASgLMhsuZ29vZ2xlLnBy" +
+          "b3RvYnVmLkZsb2F0VmFsdWVSCFZvbExvd2VyEjoKCURlbGF5VGltZRgFIAEo" +
+          "CzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZVIJRGVsYXlUaW1lEkAK" +
+          "DERldGFsVm9sVGltZRgGIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJW" +
+          "YWx1ZVIMRGV0YWxWb2xUaW1lEjcKCERldGFsVm9sGAcgASgLMhsuZ29vZ2xl" +
+          "LnByb3RvYnVmLkZsb2F0VmFsdWVSCERldGFsVm9sEjcKCENhcFVwcGVyGAgg" +
+          "ASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSCENhcFVwcGVyEj0K" +
+          "C1dYVGVtcFVwcGVyGAkgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSC1dYVGVtcFVwcGVyEj0KC1dYVGVtcExvd2VyGAogASgLMhsuZ29vZ2xl" +
+          "LnByb3RvYnVmLkZsb2F0VmFsdWVSC1dYVGVtcExvd2VyEjsKClByZXNzVXBw" +
+          "ZXIYCyABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIKUHJlc3NV" +
+          "cHBlchI7CgpQcmVzc0xvd2VyGAwgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZs" +
+          "b2F0VmFsdWVSClByZXNzTG93ZXISNgoHQ0NDVGltZRgNIAEoCzIcLmdvb2ds" +
+          "ZS5wcm90b2J1Zi5VSW50NjRWYWx1ZVIHQ0NDVGltZRI9CgtDQ0NWb2xVcHBl" +
+          "chgOIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgtDQ0NWb2xV" +
+          "cHBlchI9CgtDQ0NWb2xMb3dlchgPIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5G" +
+          "bG9hdFZhbHVlUgtDQ0NWb2xMb3dlchJBCg1DQ1ZvbFJpc2VSYXRlGBAgAygL" +
+          "MhsuQlRTUExVUy5UUHJvdG9TcGVlZFNldHRpbmdSDUNDVm9sUmlzZVJhdGUS" +
+          "RwoQRENWb2xEZXNjZW5kUmF0ZRgRIAMoCzIbLkJUU1BMVVMuVFByb3RvU3Bl" +
+          "ZWRTZXR0aW5nUhBEQ1ZvbERlc2NlbmRSYXRlEkUKD0N1ckFic1N1cGVyRGlm" +
+          "ZhgSIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUg9DdXJBYnNT" +
+          "dXBlckRpZmYSRQoPQ3VyUGVyU3VwZXJEaWZmGBMgASgLMhsuZ29vZ2xlLnBy" +
+          "b3RvYnVmLkZsb2F0VmFsdWVSD0N1clBlclN1cGVyRGlmZhJCCg5Wb2xWaWFz" +
+          "RGV2aWF0ZRgUIAMoCzIaLkJUU1BMVVMuVFByb3RvQmlhc0RldmlhdGVSDlZv" +
+          "bFZpYXNEZXZpYXRlEjIKFFZvbERlc2NlbmRFcnJvckNvdW50GBUgAygNUhRW" +
+          "b2xEZXNjZW5kRXJyb3JDb3VudBJHChBWb2xBYnNTdXBwZXJEaWZmGBYgASgL" +
+          "MhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSEFZvbEFic1N1cHBlckRp" +
+          "ZmYSRQoPVm9sUGVyU3VwZXJEaWZmGBcgASgLMhsuZ29vZ2xlLnByb3RvYnVm" +
+          "LkZsb2F0VmFsdWVSD1ZvbFBlclN1cGVyRGlmZhJCCg5DdXJCaWFzRGV2aWF0" +
+          "ZRgYIAMoCzIaLkJUU1BMVVMuVFByb3RvQmlhc0RldmlhdGVSDkN1ckJpYXNE" +
+          "ZXZpYXRlEiwKEUN1clJpc2VFcnJvckNvdW50GBkgAygNUhFDdXJSaXNlRXJy" +
+          "b3JDb3VudBIsChFWb2xSaXNlRXJyb3JDb3VudBgaIAMoDVIRVm9sUmlzZUVy" +
+          "cm9yQ291bnQSPwoMVm9sSnVtcFZhbHVlGBsgASgLMhsuZ29vZ2xlLnByb3Rv" +
+          "YnVmLkZsb2F0VmFsdWVSDFZvbEp1bXBWYWx1ZRJBCg1Qb3dlclZvbFVwcGVy" +
+          "GBwgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSDVBvd2VyVm9s" +
+          "VXBwZXISQQoNUG93ZXJWb2xMb3dlchgdIAEoCzIbLmdvb2dsZS5wcm90b2J1" +
+          "Zi5GbG9hdFZhbHVlUg1Qb3dlclZvbExvd2VyEjYKB0NhcE11bHQYHiABKAsy" +
+          "HC5nb29nbGUucHJvdG9idWYuRG91YmxlVmFsdWVSB0NhcE11bHQSOwoKVm9s" +
+          "SW5zcGVjdBgfIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgpW" +
+          "b2xJbnNwZWN0EkAKDENhcE11bHRVcHBlchggIAEoCzIcLmdvb2dsZS5wcm90" +
+          "b2J1Zi5Eb3VibGVWYWx1ZVIMQ2FwTXVsdFVwcGVyEkAKDENhcE11bHRMb3dl" +
+          "chghIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5Eb3VibGVWYWx1ZVIMQ2FwTXVs" +
+          "dExvd2VyEkkKEUN1clN1cGVyRGlmZkNDQ1ZDGCIgASgLMhsuZ29vZ2xlLnBy" +
+          "b3RvYnVmLkZsb2F0VmFsdWVSEUN1clN1cGVyRGlmZkNDQ1ZDEkkKEVZvbFN1" +
+          "cGVyRGlmZkNDQ1ZDGCMgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSEVZvbFN1cGVyRGlmZkNDQ1ZDEj8KDFZvbENoYW5nZVN1ZBgkIAEoCzIb" +
+          "Lmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgxWb2xDaGFuZ2VTdWQSRgoQ" +
+          "SGFzVm9sQ2hhbmdlT3BlbhglIAEoCzIaLmdvb2dsZS5wcm90b2J1Zi5Cb29s" +
+          "VmFsdWVSEEhhc1ZvbENoYW5nZU9wZW4SMwoITXVsdFRlbXAYJiABKAsyFy5C" +
+          "VFNQTFVTLlRQcm90b011bHRUZW1wUghNdWx0VGVtcBJCCg1TdGVwRGVsYXlU" +
+          "aW1lGCcgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUg1TdGVw" +
+          "RGVsYXlUaW1lEkYKD1Jlc3VtZURlbGF5VGltZRgoIAEoCzIcLmdvb2dsZS5w" +
+          "cm90b2J1Zi5VSW50MzJWYWx1ZVIPUmVzdW1lRGVsYXlUaW1lEj8KDEF1eFRl" +
+          "bXBVcHBlchgpIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgxB" +
+          "dXhUZW1wVXBwZXISPwoMQXV4VGVtcExvd2VyGCogASgLMhsuZ29vZ2xlLnBy" +
+          "b3RvYnVmLkZsb2F0VmFsdWVSDEF1eFRlbXBMb3dlchI9CgtBdXhWb2xVcHBl" +
+          "chgrIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgtBdXhWb2xV" +
+          "cHBlchI9CgtBdXhWb2xMb3dlchgsIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5G" +
+          "bG9hdFZhbHVlUgtBdXhWb2xMb3dlchJBCg1BdXhQcmVzc1VwcGVyGC0gASgL" +
+          "MhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSDUF1eFByZXNzVXBwZXIS" +
+          "QQoNQXV4UHJlc3NMb3dlchguIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9h" +
+          "dFZhbHVlUg1BdXhQcmVzc0xvd2VyEj8KDEF1eE1heE1pblZvbBgvIAEoCzIb" +
+          "Lmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgxBdXhNYXhNaW5Wb2wSSAoQ" +
+          "TWFpbkF1eERlbGF5VGltZRgwIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50" +
+          "MzJWYWx1ZVIQTWFpbkF1eERlbGF5VGltZRJDCg5BdXhUZW1wUmlzZVN1ZBgx" +
+          "IAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUg5BdXhUZW1wUmlz" +
+          "ZVN1ZBJDCg5WYWN1dW1MZWFrUmF0ZRgyIAEoCzIbLmdvb2dsZS5wcm90b2J1" +
+          "Zi5GbG9hdFZhbHVlUg5WYWN1dW1MZWFrUmF0ZRJMChJWYWN1dW1MZWFrUmF0" +
+          "ZVRpbWUYMyABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSElZh" +
+          "Y3V1bUxlYWtSYXRlVGltZRI9CgtWYWN1dW1WYWx1ZRg0IAEoCzIbLmdvb2ds" +
+          "ZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgtWYWN1dW1WYWx1ZRI7CgpWYWN1dW1U" +
+          "aW1lGDUgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSClZhY3V1" +
+          "bVRpbWUSPwoMUmVsZWFzZVZhbHVlGDYgASgLMhsuZ29vZ2xlLnByb3RvYnVm" +
+          "LkZsb2F0VmFsdWVSDFJlbGVhc2VWYWx1ZRI+CgtSZWxlYXNlVGltZRg3IAEo" +
+          "CzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZVILUmVsZWFzZVRpbWUS" +
+          "SAoQSG9sZEFpckRlbGF5VGltZRg4IAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5V" +
+          "SW50MzJWYWx1ZVIQSG9sZEFpckRlbGF5VGltZRJGCg9TdGVhZHlQcmVzc1Rp" +
+          "bWUYOSABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSD1N0ZWFk" +
+          "eVByZXNzVGltZRIkCg1MZWFkVGVtcFVwcGVyGDogAygCUg1MZWFkVGVtcFVw" +
+          "cGVyEiQKDUxlYWRUZW1wTG93ZXIYOyADKAJSDUxlYWRUZW1wTG93ZXISSgoR" +
+          "QWlyUHJlc3NEZWxheVRpbWUYPSABKAsyHC5nb29nbGUucHJvdG9idWYuVUlu" +
+          "dDMyVmFsdWVSEUFpclByZXNzRGVsYXlUaW1lEkgKEEFpclByZXNzSG9sZFRp" +
+          "bWUYPiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSEEFpclBy" +
+          "ZXNzSG9sZFRpbWUSTAoTSGFzVm9sVXBwZXJCZWZTdGFydBg/IAEoCzIaLmdv" +
+          "b2dsZS5wcm90b2J1Zi5Cb29sVmFsdWVSE0hhc1ZvbFVwcGVyQmVmU3RhcnQS" +
+          "TAoTSGFzVm9sTG93ZXJCZWZTdGFydBhAIAEoCzIaLmdvb2dsZS5wcm90b2J1" +
+          "Zi5Cb29sVmFsdWVSE0hhc1ZvbExvd2VyQmVmU3RhcnQSRQoPU2Vjb25kVm9s" +
+          "dFVwcGVyGEEgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSD1Nl" +
+          "Y29uZFZvbHRVcHBlchJFCg9TZWNvbmRWb2x0TG93ZXIYQiABKAsyGy5nb29n" +
+          "bGUucHJvdG9idWYuRmxvYXRWYWx1ZVIPU2Vjb25kVm9sdExvd2VyEksKEkF1" +
+          "eFNlY29uZFZvbHRVcHBlchhDIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9h" +
+          "dFZhbHVlUhJBdXhTZWNvbmRWb2x0VXBwZXISSwoSQXV4U2Vjb25kVm9sdExv" +
+          "d2VyGEQgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSEkF1eFNl" +
+          "Y29uZFZvbHRMb3dlchJLChJBdXhTZWNvbmRUZW1wVXBwZXIYRSABKAsyGy5n" +
+          "b29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVISQXV4U2Vjb25kVGVtcFVwcGVy" +
+          "EksKEkF1eFNlY29uZFRlbXBMb3dlchhGIAEoCzIbLmdvb2dsZS5wcm90b2J1" +
+          "Zi5GbG9hdFZhbHVlUhJBdXhTZWNvbmRUZW1wTG93ZXISPwoMU2VjVGVtcFVu" +
+          "aW9uGEcgASgLMhsuQlRTUExVUy5UUHJvdG9TZWNUZW1wVW5pb25SDFNlY1Rl" +
+          "bXBVbmlvbhJDCg5JZGxlVm9sUmlzZVN1ZBhIIAEoCzIbLmdvb2dsZS5wcm90" +
+          "b2J1Zi5GbG9hdFZhbHVlUg5JZGxlVm9sUmlzZVN1ZBJHChBJZGxlVm9sRGVz" +
+          "ZW5kU3VkGEkgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSEElk" +
+          "bGVWb2xEZXNlbmRTdWQSQwoOUmVzdFZvbFJpc2VTdWQYSiABKAsyGy5nb29n" +
+          "bGUucHJvdG9idWYuRmxvYXRWYWx1ZVIOUmVzdFZvbFJpc2VTdWQSRwoQUmVz" +
+          "dFZvbERlc2VuZFN1ZBhLIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZh" +
+          "bHVlUhBSZXN0Vm9sRGVzZW5kU3VkEkQKDlJlc3RWb2xTdWRUaW1lGEwgASgL" +
+          "MhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUg5SZXN0Vm9sU3VkVGlt" +
+          "ZRJLChJBdXhJZGxlVGVtcFJpc2VTdWQYTSABKAsyGy5nb29nbGUucHJvdG9i" +
+          "dWYuRmxvYXRWYWx1ZVISQXV4SWRsZVRlbXBSaXNlU3VkEk8KFEF1eElkbGVU" +
+          "ZW1wRGVzZW5kU3VkGE4gASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSFEF1eElkbGVUZW1wRGVzZW5kU3VkEj4KC0VuZENhcExvd2VyGE8gASgL" +
+          "MhwuZ29vZ2xlLnByb3RvYnVmLkRvdWJsZVZhbHVlUgtFbmRDYXBMb3dlchJL" +
+          "ChJUaHJpZFBhcnR5Vm9sVXBwZXIYUCABKAsyGy5nb29nbGUucHJvdG9idWYu" +
+          "RmxvYXRWYWx1ZVISVGhyaWRQYXJ0eVZvbFVwcGVyEksKElRocmlkUGFydHlW" +
+          "b2xMb3dlchhRIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUhJU" +
+          "aHJpZFBhcnR5Vm9sTG93ZXISPwoLU2VjUGFyYVR5cGUYUiADKAsyHS5CVFNQ" +
+          "TFVTLlRQcm90b1NlY29uZFBhcmFUeXBlUgtTZWNQYXJhVHlwZRIzCghMb29w" +
+          "UmVzaRhTIAEoCzIXLkJUU1BMVVMuVFByb3RvTG9vcFJlc2lSCExvb3BSZXNp" +
+          "Ej8KBk4yVXNlchhUIAEoCzInLkJUU1BMVVMuVFByb3RvTjJVc2VyRGVmaW5l" +
+          "ZENvbWJpbmF0aW9uUgZOMlVzZXISPAoKVFJlc3VtQXV0bxhVIAEoCzIcLkJU" +
+          "U1BMVVMuVFByb3RvVGVtcFJlc3VtQXV0b1IKVFJlc3VtQXV0bxJCCgdQUE1V" +
+          "c2VyGFYgASgLMiguQlRTUExVUy5UUHJvdG9QUE1Vc2VyRGVmaW5lZENvbWJp" +
+          "bmF0aW9uUgdQUE1Vc2VyEi4KBER0ZHQYVyABKAsyGi5CVFNQTFVTLlRQcm90" +
+          "b0RUZHRTZXR0aW5nUgREdGR0EkYKD1VzZUJlZFRlbXBSYW5nZRhYIAEoCzIc" +
+          "Lmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZVIPVXNlQmVkVGVtcFJhbmdl" +
+          "ElEKFVZMb3dlclJlc3VtZURlbGF5VGltZRhZIAEoCzIbLmdvb2dsZS5wcm90" +
+          "b2J1Zi5GbG9hdFZhbHVlUhVWTG93ZXJSZXN1bWVEZWxheVRpbWUSMQoEVkJC" +
+          "VBhaIAEoCzIdLkJUU1BMVVMuVFByb3RvVm9sdEJpYXNCeVRpbWVSBFZCQlQS" +
+          "NwoIRGVsdGFWVXAYWyABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1" +
+          "ZVIIRGVsdGFWVXASOwoKRGVsdGFWRG93bhhcIAEoCzIbLmdvb2dsZS5wcm90" +
+          "b2J1Zi5GbG9hdFZhbHVlUgpEZWx0YVZEb3duEjcKCERlbHRhSVVwGF0gASgL" +
+          "MhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSCERlbHRhSVVwEjsKCkRl" +
+          "bHRhSURvd24YXiABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIK" +
+          "RGVsdGFJRG93bhJGCg9EZWx0YUlEZWxheVRpbWUYXyABKAsyHC5nb29nbGUu" +
+          "cHJvdG9idWYuVUludDMyVmFsdWVSD0RlbHRhSURlbGF5VGltZRJDCg5Wb2xJ" +
+          "bnNwZWN0Q29uZBhgIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVl" +
+          "Ug5Wb2xJbnNwZWN0Q29uZBIxCgVUUDFVcBhhIAEoCzIbLmdvb2dsZS5wcm90" +
+          "b2J1Zi5GbG9hdFZhbHVlUgVUUDFVcBI1CgdUUDFEb3duGGIgASgLMhsuZ29v" +
+          "Z2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSB1RQMURvd24SMQoFVFAyVXAYYyAB" +
+          "KAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIFVFAyVXASNQoHVFAy" +
+          "RG93bhhkIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgdUUDJE" +
+          "b3duEkEKDUNWQ3VyUmlzZVJhdGUYZSADKAsyGy5CVFNQTFVTLlRQcm90b1Nw" +
+          "ZWVkU2V0dGluZ1INQ1ZDdXJSaXNlUmF0ZRJMChJDdXJBYm5vcm1hbFByb3Rl" +
+          "Y3QYZiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSEkN1ckFi" +
+          "bm9ybWFsUHJvdGVjdBIuChJWb2xEZXNjZW5kQWJub3JtYWwYaCADKA1SElZv" +
+          "bERlc2NlbmRBYm5vcm1hbBIoCg9Wb2xSaXNlQWJub3JtYWwYaSADKA1SD1Zv" +
+          "bFJpc2VBYm5vcm1hbBIoCg9DdXJSaXNlQWJub3JtYWwYaiADKA1SD0N1clJp" +
+          "c2VBYm5vcm1hbBI8CgtQcnRWb2x0RHJvcBhrIAEoCzIaLkJUU1BMVVMuVFBy" +
+          "b3RvUHJ0Vm9sdERyb3BSC1PriralorFZvbHREcm9wEloKFVZvbHRJbnRlcnZhbERl" +
+          "dmlhdGlvbhhsIAEoCzIkLkJUU1BMVVMuVFByb3RvVm9sdEludGVydmFsRGV2" +
+          "aWF0aW9uUhVWb2x0SW50ZXJ2YWxEZXZpYXRpb24STAoSU3RlcFN0YXJ0Vm9s" +
+          "dERlbGF5GG0gASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUhJT" +
+          "dGVwU3RhcnRWb2x0RGVsYXkSTAoSU3RlcFN0YXJ0Q3VyckRlbGF5GG4gASgL" +
+          "MhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUhJTdGVwU3RhcnRDdXJy" +
+          "RGVsYXkSRAoOQ2hnRGNoZ1RpbWVQcnQYbyABKAsyHC5nb29nbGUucHJvdG9i" +
+          "dWYuVUludDMyVmFsdWVSDkNoZ0RjaGdUaW1lUHJ0ElcKFENoZ0RjaGdTdGFy" +
+          "dFZvbHRSYXRlGHAgASgLMiMuQlRTUExVUy5UUHJvdG9DaGdEY2hnU3RhcnRW" +
+          "b2x0UmF0ZVIUQ2hnRGNoZ1N0YXJ0Vm9sdFJhdGUSQQoPQ3ljbGVDQ2FwQ2hh" +
+          "bmdlGHEgASgLMhcuQlRTUExVUy5UUHJvdG9DeWNsZUNhcFIPQ3ljbGVDQ2Fw" +
+          "Q2hhbmdlEkEKD0N5Y2xlRENhcENoYW5nZRhyIAEoCzIXLkJUU1BMVVMuVFBy" +
+          "b3RvQ3ljbGVDYXBSD0N5Y2xlRENhcENoYW5nZRI7CgxDeWNsZUVuZENDYXAY" +
+          "cyABKAsyFy5CVFNQTFVTLlRQcm90b0N5Y2xlQ2FwUgxDeWNsZUVuZENDYXAS" +
+          "WAoYQ3ljbGVDYXBTdGF0aXN0aWNzRW5hYmxlGHQgASgLMhwuZ29vZ2xlLnBy" +
+          "b3RvYnVmLlVJbnQzMlZhbHVlUhhDeWNsZUNhcFN0YXRpc3RpY3NFbmFibGUS" +
+          "TgoTQ2FwU3RhdGlzdGljc0VuYWJsZRh1IAEoCzIcLmdvb2dsZS5wcm90b2J1" +
+          "Zi5VSW50MzJWYWx1ZVITQ2FwU3RhdGlzdGljc0VuYWJsZRI0CgZSZW1hcmsY" +
+          "diABKAsyHC5nb29nbGUucHJvdG9idWYuU3RyaW5nVmFsdWVSBlJlbWFyaxI8" +
+          "CgtUYWlsQmF0dGVyeRh3IAEoCzIaLkJUU1BMVVMuVFByb3RvVGFpbEJhdHRl" +
+          "cnlSC1RhaWxCYXR0ZXJ5Ek4KE0JNU0NvbW11bmljYXRpb25FcnIYeCABKAsy" +
+          "HC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSE0JNU0NvbW11bmljYXRp" +
+          "b25FcnISSgoQQWRqYWNlbnRWb2x0RHJvcBh5IAMoCzIeLkJUU1BMVVMuVFBy" +
+          "b3RvQmlhc0RldmlhdGVDb25kUhBBZGphY2VudFZvbHREcm9wEkUKD0N1clN1" +
+          "cGVyRGlmZlBlchh6IAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVl" +
+          "Ug9DdXJTdXBlckRpZmZQZXISRQoPQWxsU3RvcFdoZW5GcmVlGHsgASgLMhsu" +
+          "Z29vZ2xlLnByb3RvYnVmLkludDMyVmFsdWVSD0FsbFN0b3BXaGVuRnJlZRI/" +
+          "Cg9DdXJyRXJyQ291bnRQcnQYfCABKAsyFS5CVFNQTFVTLkN1cnJFcnJDb3Vu" +
+          "dFIPQ3VyckVyckNvdW50UHJ0ElEKEkludGVydmFsVm9sRGV2aWF0ZRh9IAEo" +
+          "CzIhLkJUU1BMVVMuVFByb3RvSW50ZXJ2YWxWb2xEZXZpYXRlUhJJbnRlcnZh" +
+          "bFZvbERldmlhdGUSMwoIRnJlZUN1cnIYfiABKAsyFy5CVFNQTFVTLlRQcm90" +
+          "b0ZyZWVDdXJyUghGcmVlQ3VychIwCgdBZGRWb2x0GH8gASgLMhYuQlRTUExV" +
+          "Uy5UUHJvdG9BZGRWb2x0UgdBZGRWb2x0EkkKD0dsb2JhbFZvbHRVcExvdxiA" +
+          "ASABKAsyHi5CVFNQTFVTLlRQcm90b0dsb2JhbFZvbHRVcExvd1IPR2xvYmFs" +
+          "Vm9sdFVwTG93EkIKDlZvbHRMZXNzT25UaW1lGIEBIAEoCzIZLkJUU1BMVVMu" +
+          "VFByb3RvVm9sdE9uVGltZVIOVm9sdExlc3NPblRpbWUSQwoNVm9sdFJpc2VT" +
+          "cGVlZBiCASADKAsyHC5CVFNQTFVTLlRQcm90b1ZvbHRSaXNlU3BlZWRSDVZv" +
+          "bHRSaXNlU3BlZWQSOQoIVm9sdERyb3AYgwEgASgLMhwuQlRTUExVUy5UUHJv" +
+          "dG9Wb2x0UmlzZVNwZWVkUghWb2x0RHJvcBI7CglDdXJyU3VyZ2UYhAEgASgL" +
+          "MhwuQlRTUExVUy5UUHJvdG9Wb2x0UmlzZVNwZWVkUglDdXJyU3VyZ2USOgoI" +
+          "UG93VXBMb3cYhQEgASgLMh0uQlRTUExVUy5UUHJvdG9HbG9iYWxQb3dVcExv" +
+          "d1IIUG93VXBMb3cSVgoXU3RlcFN0YXJ0Q3Vyckxvd2VyRGVsYXkYhgEgASgL" +
+          "MhsuZ29vZ2xlLnByb3RvYnVmLkludDMyVmFsdWVSF1N0ZXBTdGFydEN1cnJM" +
+          "b3dlckRlbGF5EkkKD0NhcEVuZ0Jhc2VWYWx1ZRiHASABKAsyHi5CVFNQTFVT" +
+          "LlRQcm90b0NhcEVuZ0Jhc2VWYWx1ZVIPQ2FwRW5nQmFzZVZhbHVlEkIKDVZv" +
+          "bEp1bXBWYWx1ZTIYiAEgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSDVZvbEp1bXBWYWx1ZTISSQoPUmF0ZVZhbHVlT25UaW1lGIkBIAEoCzIe" +
+          "LkJUU1BMVVMuVFByb3RvUmF0ZVZhbHVlT25UaW1lUg9SYXRlVmFsdWVPblRp" +
+          "bWUSSAoRVm9sdEdyZWF0ZXJPblRpbWUYigEgASgLMhkuQlRTUExVUy5UUHJv" +
+          "dG9Wb2x0T25UaW1lUhFWb2x0R3JlYXRlck9uVGltZRJCCg1Wb2x0V2lyaW5n" +
+          "UHJ0GIsBIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUg1Wb2x0" +
+          "V2lyaW5nUHJ0EkgKEENDRENQb3J0RGlmZlZvbHQYjAEgASgLMhsuZ29vZ2xl" +
+          "LnByb3RvYnVmLkZsb2F0VmFsdWVSEENDRENQb3J0RGlmZlZvbHQSRAoKQWly" +
+          "UHJlc3NSUBiNASABKAsyIy5CVFNQTFVTLlRQcm90b0FpclByZXNzUmFuZ2VQ" +
+          "cm90ZWN0UgpBaXJQcmVzc1JQIkYKDEN1cnJFcnJDb3VudBIaCghFcnJDb3Vu" +
+          "dBgBIAEoBVIIRXJyQ291bnQSGgoIRXJyUmFuZ2UYAiABKAVSCEVyclJhbmdl" +
+          "Io8DCg5UUHJvdG9Mb29wUmVzaRIaCghMb29wUmVzaRgBIAEoAlIITG9vcFJl" +
+          "c2kSRwoQTG9vcFJlc2lEZXRhbFZvbBgCIAEoCzIbLmdvb2dsZS5wcm90b2J1" +
+          "Zi5GbG9hdFZhbHVlUhBMb29wUmVzaURldGFsVm9sEkUKD0xvb3BSZXNpRGlm" +
+          "ZlZvbBgDIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUg9Mb29w" +
+          "UmVzaURpZmZWb2wSRQoPTG9vcFJlc2lEaWZmQ3VyGAQgASgLMhsuZ29vZ2xl" +
+          "LnByb3RvYnVmLkZsb2F0VmFsdWVSD0xvb3BSZXNpRGlmZkN1chJGCgxDdXJy" +
+          "U2VjdGlvbnMYBSADKAsyIi5CVFNQTFVTLlRQcm90b0xvb3BSZXNpQ3VyclNl" +
+          "Y3Rpb25SDEN1cnJTZWN0aW9ucxJCCg1Mb29wUmVzaURlbGF5GAYgASgLMhwu" +
+          "Z29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUg1Mb29wUmVzaURlbGF5ImcK" +
+          "GVRQcm90b0xvb3BSZXNpQ3VyclNlY3Rpb24SHAoJQ3VyclVwcGVyGAEgASgC" +
+          "UglDdXJyVXBwZXISHAoJQ3Vyckxvd2VyGAIgASgCUglDdXJyTG93ZXISDgoC" +
+          "SVIYAyABKAJSAklSIlkKEVRQcm90b1RhaWxCYXR0ZXJ5EioKEEZpbmlzaGVk" +
+          "Q2hsQ291bnQYASABKA1SEEZpbmlzaGVkQ2hsQ291bnQSGAoHVGltZU91dBgC" +
+          "IAEoDVIHVGltZU91dCKMAQoOVFByb3RvUHVsc2VTZXQSJAoNUHVsc2VDeWNs" +
+          "ZU51bRgCIAEoDVINUHVsc2VDeWNsZU51bRIcCglQdWxzZVR5cGUYAyABKA1S" +
+          "CVB1bHNlVHlwZRI2CglQdWxzZUNvbnQYBCADKAsyGC5CVFNQTFVTLlRQcm90" +
+          "b1B1bHNlQ29udFIJUHVsc2VDb250Iq0BCg9UUHJvdG9QdWxzZUNvbnQSHgoK" +
+          "cHVsc2VWYWx1ZRgBIAEoAlIKcHVsc2VWYWx1ZRIcCglwdWxzZVRpbWUYAiAB" +
+          "KA1SCXB1bHNlVGltZRIgCgtyZWNvcmRWYWx1ZRgDIAMoAlILcmVjb3JkVmFs" +
+          "dWUSGgoIRW5kVmFsdWUYBCABKAJSCEVuZFZhbHVlEh4KClNsb3BlVmFsdWUY" +
+          "BSABKAJSClNsb3BlVmFsdWUitgIKF1RQcm90b0N5Y2xpY1ZvbHRhbW1ldHJ5" +
+          "EhoKCEN5Y2xlTnVtGAEgASgNUghDeWNsZU51bRImCgJFaRgCIAEoCzIWLkJU" +
+          "U1BMVVMuVFByb3RvQ1ZQYXJhbVICRWkSJgoCRWYYAyABKAsyFi5CVFNQTFVT" +
+          "LlRQcm90b0NWUGFyYW1SAkVmEiYKAkUxGAQgASgLMhYuQlRTUExVUy5UUHJv" +
+          "dG9DVlBhcmFtUgJFMRImCgJFMhgFIAEoCzIWLkJUU1BMVVMuVFByb3RvQ1ZQ" +
+          "YXJhbVICRTISFAoFU3BlZWQYBiABKAJSBVNwZWVkEjEKBVJhbmdlGAcgASgL" +
+          "MhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSBVJhbmdlEhYKBlJlY29y" +
+          "ZBgIIAEoAlIGUmVjb3JkIjkKDVRQcm90b0NWUGFyYW0SEgoEVHlwZRgBIAEo" +
+          "DVIEVHlwZRIUCgVWYWx1ZRgCIAEoAlIFVmFsdWUiOwoRVFByb3RvV2F0ZXJD" +
+          "b29sZXISEgoEVGVtcBgBIAEoAlIEVGVtcBISCgRGbG93GAIgASgCUgRGbG93" +
+          "ItYBCgxUUHJvdG9TaW1TZXQSGAoHU2ltR3VpZBgBIAEoDFIHU2ltR3VpZBIY" +
+          "CgdTaW1Nb2RlGAIgASgNUgdTaW1Nb2RlEhgKB1NpbU11bHQYAyABKA1SB1Np" +
+          "bU11bHQSOwoKc2ltTWF4Vm9sdBgEIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5G" +
+          "bG9hdFZhbHVlUgpzaW1NYXhWb2x0EjsKCnNpbU1pblZvbHQYBSABKAsyGy5n" +
+          "b29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIKc2ltTWluVm9sdCK0AQoSVFBy" +
+          "b3RvU3BlZWRTZXR0aW5nEh4KClZhbHVlTG93ZXIYASABKAJSClZhbHVlTG93" +
+          "ZXISHgoKVmFsdWVVcHBlchgCIAEoAlIKVmFsdWVVcHBlchIiCgxUaW1lSW50" +
+          "ZXJ2YWwYAyABKA1SDFRpbWVJbnRlcnZhbBIaCghPcHJhdGlvbhgEIAEoDVII" +
+          "T3ByYXRpb24SHgoKRGV0YWxWYWx1ZRgFIAEoAlIKRGV0YWxWYWx1ZSJzChFU" +
+          "UHJvdG9CaWFzRGV2aWF0ZRIeCgpWYWx1ZUxvd2VyGAEgASgCUgpWYWx1ZUxv" +
+          "d2VyEh4KClZhbHVlVXBwZXIYAiABKAJSClZhbHVlVXBwZXISHgoKRGV0YWxW" +
+          "YWx1ZRgDIAEoAlIKRGV0YWxWYWx1ZSLKAQoUVFByb3RvU2Vjb25kUGFyYVR5" +
+          "cGUSHAoJQ2hhbmdlVm9sGAEgASgCUglDaGFuZ2VWb2wSJgoOQWJub3JtYWxW" +
+          "b2xDbnQYAiABKA1SDkFibm9ybWFsVm9sQ250Eh4KCkNoYW5nZVRlbXAYAyAB" +
+          "KAJSCkNoYW5nZVRlbXASKAoPQWJub3JtYWxUZW1wQ250GAQgASgNUg9BYm5v" +
+          "cm1hbFRlbXBDbnQSIgoMVGltZUludGVydmFsGAUgASgNUgxUaW1lSW50ZXJ2" +
+          "YWwi4ggKE1RQcm90b1N0ZXBDb25kaXRpb24SGAoHQ21wVHlwZRgBIAEoDVIH" +
+          "Q21wVHlwZRIeCgpFeHBDb2RlQnVmGAIgASgMUgpFeHBDb2RlQnVmEhgKB0V4" +
+          "cENvZGUYAyABKAlSB0V4cENvZGUSIAoLRXhwQ29kZU5hbWUYBCABKAlSC0V4" +
+          "cENvZGVOYW1lEhIKBEZ1bmMYBSABKA1SBEZ1bmMSHAoJQXJyYXlUeXBlGAYg" +
+          "ASgNUglBcnJheVR5cGUSGgoIQXJyYXlOdW0YByABKA1SCEFycmF5TnVtEkMK" +
+          "EU9wZXJhdG9yQ29uZGl0aW9uGAggASgOMhUuQlRTUExVUy5UQ25kT3BlcmF0" +
+          "b3JSEU9wZXJhdG9yQ29uZGl0aW9uEh4KCkp1bXBTdGVwTm8YCSABKA1SCkp1" +
+          "bXBTdGVwTm8SGgoIQ21wRGF0YUYYCiABKAFSCENtcERhdGFGEhgKB0NtcERh" +
+          "dGEYCyABKA1SB0NtcERhdGESIAoLR3JvdXBBY3Rpb24YDCADKA1SC0dyb3Vw" +
+          "QWN0aW9uEh4KCkdsb2JhbFR5cGUYDSABKA1SCkdsb2JhbFR5cGUSIgoMR2xv" +
+          "YmFsVXNlcklEGA4gASgNUgxHbG9iYWxVc2VySUQSIAoLR2xvYmFsVmFySUQY" +
+          "DyABKA1SC0dsb2JhbFZhcklEEhQKBUF1eElEGBAgASgNUgVBdXhJRBIcCglX" +
+          "YXRlckZsb3cYESABKAJSCVdhdGVyRmxvdxIcCglXYXRlclRlbXAYEiABKAJS" +
+          "CVdhdGVyVGVtcBIcCglSYXRlVmFsdWUYEyABKAJSCVJhdGVWYWx1ZRIaCghS" +
+          "YXRlVGltZRgUIAEoDVIIUmF0ZVRpbWUSPAoLRW52aXJvbm1lbnQYFSABKAsy" +
+          "Gi5CVFNQTFVTLlRQcm90b0Vudmlyb25tZW50UgtFbnZpcm9ubWVudBIcCglS" +
+          "YW5kb21NaW4YFiABKAJSCVJhbmRvbU1pbhIcCglSYW5kb21NYXgYFyABKAJS" +
+          "CVJhbmRvbU1heBJJCg1CbXNTZW5kU2lnbmFsGBggASgLMiMuQlRTUExVUy5U" +
+          "UHJvdG9CbXNUcmlnZ2VyU2VuZFNpZ25hbFINQm1zU2VuZFNpZ25hbBJICg9F" +
+          "eHREZXZDb25kaXRpb24YGSABKAsyHi5CVFNQTFVTLlRQcm90b0V4dERldkNv" +
+          "bmRpdGlvblIPRXh0RGV2Q29uZGl0aW9uEkEKC0F1dG9QbGNDb25kGBogASgL" +
+          "Mh8uQlRTUExVUy5UUHJvdG9BdXRvUGxjQ29uZGl0aW9uUgtBdXRvUGxjQ29u" +
+          "ZBJCCg1FeHREZXZDb25kQ21wGBsgASgLMhwuQlRTUExVUy5UUHJvdG9FeHRE" +
+          "ZXZDb25kQ21wUg1FeHREZXZDb25kQ21wEkIKDUV4dERldkNvbmRTZXQYHCAB" +
+          "KAsyHC5CVFNQTFVTLlRQcm90b0V4dERldkNvbmRTZXRSDUV4dERldkNvbmRT" +
+          "ZXQiagoWVFByb3RvQXV0b1BsY0NvbmRpdGlvbhIeCgpTdGF0dXNUeXBlGAEg" +
+          "ASgNUgpTdGF0dXNUeXBlEhoKCEFuZE9yTm90GAIgASgNUghBbmRPck5vdBIU" +
+          "CgVJbmRleBgDIAMoDVIFSW5kZXgiTQoVVFByb3RvRXh0RGV2Q29uZGl0aW9u" +
+          "EhgKB0NtcFR5cGUYASABKA1SB0NtcFR5cGUSGgoIU2lnSW5kZXgYAiADKA1S" +
+          "CFNpZ0luZGV4ImoKGlRQcm90b0Jtc1RyaWdnZXJTZW5kU2lnbmFsEhwKCVNl" +
+          "bmRJbmRleBgBIAEoDVIJU2VuZEluZGV4EhoKCEJtc0J1c0lEGAIgASgNUghC" +
+          "bXNCdXNJRBISCgROYW1lGAMgASgJUgROYW1lIqgEChZUUHJvdG9TdGVwRGJj" +
+          "Q29uZGl0aW9uEhgKB0NtcFR5cGUYASABKA1SB0NtcFR5cGUSQwoRT3BlcmF0" +
+          "b3JDb25kaXRpb24YAiABKA4yFS5CVFNQTFVTLlRDbmRPcGVyYXRvclIRT3Bl" +
+          "cmF0b3JDb25kaXRpb24SGgoIQ21wRGF0YUYYAyABKAFSCENtcERhdGFGEh4K" +
+          "Ckp1bXBTdGVwTm8YBCABKA1SCkp1bXBTdGVwTm8SHgoKR2xvYmFsVHlwZRgF" +
+          "IAEoDVIKR2xvYmFsVHlwZRIiCgxHbG9iYWxVc2VySUQYBiABKA1SDEdsb2Jh" +
+          "bFVzZXJJRBIeCgpTaWduYWxOYW1lGAcgASgJUgpTaWduYWxOYW1lEh4KClNp" +
+          "Z25hbFVuaXQYCCABKAlSClNpZ25hbFVuaXQSGAoHQ29tbWVudBgJIAEoCVIH" +
+          "Q29tbWVudBJJCg1CbXNTZW5kU2lnbmFsGAogASgLMiMuQlRTUExVUy5UUHJv" +
+          "dG9CbXNUcmlnZ2VyU2VuZFNpZ25hbFINQm1zU2VuZFNpZ25hbBJIChBCTVND" +
+          "b25kU2V0RXh0RGV2GAsgASgLMhwuQlRTUExVUy5UUHJvdG9FeHREZXZDb25k" +
+          "U2V0UhBCTVNDb25kU2V0RXh0RGV2EkAKDUJNU0NvbmRTZXRFbnYYDCABKAsy" +
+          "Gi5CVFNQTFVTLlRQcm90b0Vudmlyb25tZW50Ug1CTVNDb25kU2V0RW52Ip4E" +
+          "ChhUUHJvdG9TdGVwU21idXNDb25kaXRpb24SGAoHQ21wVHlwZRgBIAEoDVIH" +
+          "Q21wVHlwZRJDChFPcGVyYXRvckNvbmRpdGlvbhgCIAEoDjIVLkJUU1BMVVMu" +
+          "VENuZE9wZXJhdG9yUhFPcGVyYXRvckNvbmRpdGlvbhIaCghDbXBEYXRhRhgD" +
+          "IAEoAVIIQ21wRGF0YUYSHgoKSnVtcFN0ZXBObxgEIAEoDVIKSnVtcFN0ZXBO" +
+          "bxIeCgpHbG9iYWxUeXBlGAUgASgNUgpHbG9iYWxUeXBlEiIKDEdsb2JhbFVz" +
+          "ZXJJRBgGIAEoDVIMR2xvYmFsVXNlcklEEhIKBE5hbWUYByABKAlSBE5hbWUS" +
+          "HgoKU2lnbmFsVW5pdBgIIAEoCVIKU2lnbmFsVW5pdBIYCgdDb21tZW50GAkg" +
+          "ASgJUgdDb21tZW50EkkKDUJtc1NlbmRTaWduYWwYCiABKAsyIy5CVFNQTFVT" +
+          "LlRQcm90b0Jtc1RyaWdnZXJTZW5kU2lnbmFsUg1CbXNTZW5kU2lnbmFsEkgK" +
+          "EFNNQkNvbmRTZXRFeHREZXYYCyABKAsyHC5CVFNQTFVTLlRQcm90b0V4dERl" +
+          "dkNvbmRTZXRSEFNNQkNvbmRTZXRFeHREZXYSQAoNU01CQ29uZFNldEVudhgM" +
+          "IAEoCzIaLkJUU1BMVVMuVFByb3RvRW52aXJvbm1lbnRSDVNNQkNvbmRTZXRF" +
+          "bnYicwoVVFByb3RvRXhwcmVzc2lvbkxpbWl0Eh4KCkV4cENvZGVCdWYYASAB" +
+          "KAxSCkV4cENvZGVCdWYSGAoHRXhwQ29kZRgCIAEoCVIHRXhwQ29kZRIgCgtF" +
+          "eHBDb2RlTmFtZRgDIAEoCVILRXhwQ29kZU5hbWUi6wgKElRQcm90b0N0cmxT" +
+          "dGVwUGFyYRIaCghDdHJsVHlwZRgBIAEoDVIIQ3RybFR5cGUSGgoIU3luY1Rp" +
+          "bWUYAiABKA1SCFN5bmNUaW1lEh4KClZhY2N1dW1WYXIYAyABKAJSClZhY2N1" +
+          "dW1WYXISIgoMVmFjdXVtTWV0aG9kGAQgASgNUgxWYWN1dW1NZXRob2QSHgoK" +
+          "VmFjdXVtVHlwZRgFIAEoDVIKVmFjdXVtVHlwZRIkCg1WYWx2ZU9wZW5UaW1l" +
+          "GAYgASgNUg1WYWx2ZU9wZW5UaW1lEiYKDlZhbHZlQ2xvc2VUaW1lGAcgASgN" +
+          "Ug5WYWx2ZUNsb3NlVGltZRIYCgdMZWFrVmFyGAggASgCUgdMZWFrVmFyEhoK" +
+          "CFByZXNzVmFyGAkgASgCUghQcmVzc1ZhchIYCgdUZW1wVmFyGAogASgCUgdU" +
+          "ZW1wVmFyEiQKDU1vZGVPcGVuQ2xvc2UYCyABKA1SDU1vZGVPcGVuQ2xvc2US" +
+          "IAoLUG9sYXJTdGF0dXMYDCABKA1SC1BvbGFyU3RhdHVzEiAKC0h1bWlkaXR5" +
+          "VmFyGA0gASgCUgtIdW1pZGl0eVZhchIcCglUaGlja25lc3MYDiABKA1SCVRo" +
+          "aWNrbmVzcxISCgRGbG93GA8gASgCUgRGbG93EhAKA1ZvYxgQIAEoAlIDVm9j" +
+          "EhgKB09jdk1vZGUYESABKA1SB09jdk1vZGUSKAoPT2N2TWF4VGVzdENvdW50" +
+          "GBIgASgNUg9PY3ZNYXhUZXN0Q291bnQSLgoSUHJlc3N1cmVTZW5zb3JDdHJs" +
+          "GBMgASgNUhJQcmVzc3VyZVNlbnNvckN0cmwSMgoUVmFjdXVtTjJUcmlnZ2Vy" +
+          "VmFsdWUYFCABKA1SFFZhY3V1bU4yVHJpZ2dlclZhbHVlEjwKC0Vudmlyb25t" +
+          "ZW50GBUgASgLMhouQlRTUExVUy5UUHJvdG9FbnZpcm9ubWVudFILRW52aXJv" +
+          "bm1lbnQSKgoHQm1zRGF0YRgWIAMoCzIQLkJUU1BMVVMuREJDSXRlbVIHQm1z" +
+          "RGF0YRI0CgxSczQ4NUJpbkRhdGEYFyADKAsyEC5CVFNQTFVTLkRCQ0l0ZW1S" +
+          "DFJzNDg1QmluRGF0YRIuCghTbWJ1c0JpbhgYIAMoCzISLkJUU1BMVVMuU21i" +
+          "dXNJdGVtUghTbWJ1c0JpbhIgCgtDYW5EYmNDb3VudBgZIAEoDVILQ2FuRGJj" +
+          "Q291bnQSJAoNUnM0ODVEYmNDb3VudBgaIAEoDVINUnM0ODVEYmNDb3VudBIc" +
+          "CglTbWJ1c1BhdGgYGyABKAlSCVNtYnVzUGF0aBJFCg5FeHREZXZDdHJsRGF0" +
+          "YRgcIAEoCzIdLkJUU1BMVVMuVFByb3RvRXh0RGV2Q3RybERhdGFSDkV4dERl" +
+          "dkN0cmxEYXRhEkgKD0V4dERldkN0cmxCbG9jaxgdIAEoCzIeLkJUU1BMVVMu" +
+          "VFByb3RvRXh0RGV2Q3RybEJsb2NrUg9FeHREZXZDdHJsQmxvY2siiAEKFFRQ" +
+          "cm90b0V4dERldkN0cmxEYXRhEhgKB1ZlcnNpb24YASABKA1SB1ZlcnNpb24S" +
+          "EAoDQ2hsGAIgASgNUgNDaGwSRAoJTGV2ZWxJbmZvGAMgAygLMiYuQlRTUExV" +
+          "Uy5UUHJvdG9FeHREZXZDdHJsRGF0YUxldmVsSW5mb1IJTGV2ZWxJbmZvInMK" +
+          "FVRQcm90b0V4dERldkN0cmxCbG9jaxIYCgdWZXJzaW9uGAEgASgNUgdWZXJz" +
+          "aW9uEkAKCUJsb2NrSXRlbRgCIAMoCzIiLkJUU1BMVVMuVFByb3RvRXh0RGV2" +
+          "Q3RybEJsb2NrSXRlbVIJQmxvY2tJdGVtIqIBChlUUHJvdG9FeHREZXZDdHJs" +
+          "QmxvY2tJdGVtEkIKCEFsbFBhY2tzGAEgAygLMiYuQlRTUExVUy5UUHJvdG9F" +
+          "eHREZXZDdHJsQmxvY2tJdGVtUGFja1IIQWxsUGFja3MSQQoHQnRzVXNlZBgC" +
+          "IAEoCzInLkJUU1BMVVMuVFByb3RvQ3RybFdyaXRlRnVuQmxvY2tCdHNJbmZv" +
+          "UgdCdHNVc2VkIoACCh1UUHJvdG9FeHREZXZDdHJsQmxvY2tJdGVtUGFjaxIQ" +
+          "CgNQbGMYASABKA1SA1BsYxIUCgVMZXZlbBgCIAEoDVIFTGV2ZWwSHAoJUHJv" +
+          "dG9UeXBlGAMgASgNUglQcm90b1R5cGUSSgoLQ3VzdG9tQmxvY2sYBCABKAsy" +
+          "KC5CVFNQTFVTLlRQcm90b0V4dERldkN0cmxCbG9ja0l0ZW1DdXN0b21SC0N1" +
+          "c3RvbUJsb2NrEk0KDFNwZWNpYWxCbG9jaxgFIAEoCzIpLkJUU1BMVVMuVFBy" +
+          "b3RvRXh0RGV2Q3RybEJsb2NrSXRlbVNwZWNpYWxSDFNwZWNpYWxCbG9jayK1" +
+          "AQofVFByb3RvRXh0RGV2Q3RybEJsb2NrSXRlbUN1c3RvbRIeCgpSZXF1ZXN0" +
+          "QnVmGAEgASgMUgpSZXF1ZXN0QnVmEhgKB1Jlc3BMZW4YAiABKA1SB1Jlc3BM" +
+          "ZW4SIAoLUmVzcEhlYWRCdWYYAyABKAxSC1Jlc3BIZWFkQnVmEiAKC1Jlc3BU" +
+          "YWlsQnVmGAQgASgMUgtSZXNwVGFpbEJ1ZhIUCgVHcm91cBgFIAMoDVIFR3Jv" +
+          "dXAipgEKIFRQcm90b0V4dERldkN0cmxCbG9ja0l0ZW1TcGVjaWFsEhgKB0Z1" +
+          "blR5cGUYASABKA1SB0Z1blR5cGUSGAoHUmVnQWRkchgCIAEoDVIHUmVnQWRk" +
+          "chIeCgpSZWdCaXRBZGRyGAMgASgNUgpSZWdCaXRBZGRyEhgKB0RhdGFCdWYY" +
+          "BCADKA1SB0RhdGFCdWYSFAoFR3JvdXAYBSADKA1SBUdyb3VwIoICCh1UUHJv" +
+          "dG9FeHREZXZDdHJsRGF0YUxldmVsSW5mbxIQCgNQbGMYASABKA1SA1BsYxIU" +
+          "CgVMZXZlbBgCIAEoDVIFTGV2ZWwSHAoJUHJvdG9UeXBlGAMgASgNUglQcm90" +
+          "b1R5cGUSSwoKQ3VzdG9tUGFjaxgEIAMoCzIrLkJUU1BMVVMuVFByb3RvRXh0" +
+          "RGV2Q3RybERhdGFDdXN0b21QYWNrSW5mb1IKQ3VzdG9tUGFjaxJOCgtTcGVj" +
+          "aWFsUGFjaxgFIAMoCzIsLkJUU1BMVVMuVFByb3RvRXh0RGV2Q3RybERhdGFT" +
+          "cGVjaWFsUGFja0luZm9SC1NwZWNpYWxQYWNrIvoBCiJUUHJvdG9FeHREZXZD" +
+          "dHJsRGF0YUN1c3RvbVBhY2tJbmZvEh4KClJlcXVlc3RCdWYYASABKAxSClJl" +
+          "cXVlc3RCdWYSGAoHUmVzcExlbhgCIAEoDVIHUmVzcExlbhIgCgtSZXNwSGVh" +
+          "ZEJ1ZhgDIAEoDFILUmVzcEhlYWRCdWYSIAoLUmVzcFRhaWxCdWYYBCABKAxS" +
+          "C1Jlc3BUYWlsQnVmEhQKBUdyb3VwGAUgAygNUgVHcm91cBJACgdCdHNVc2Vk" +
+          "GAYgASgLMiYuQlRTUExVUy5UUHJvdG9BZGFwdGVyQ3RybEN1dG9tQnRzSW5m" +
+          "b1IHQnRzVXNlZCLrAQojVFByb3RvRXh0RGV2Q3RybERhdGFTcGVjaWFsUGFj" +
+          "a0luZm8SGAoHRnVuVHlwZRgBIAEoDVIHRnVuVHlwZRIYCgdSZWdBZGRyGAIg" +
+          "ASgNUgdSZWdBZGRyEh4KClJlZ0JpdEFkZHIYAyABKA1SClJlZ0JpdEFkZHIS" +
+          "GAoHRGF0YUJ1ZhgEIAMoDVIHRGF0YUJ1ZhIUCgVHcm91cBgFIAMoDVIFR3Jv" +
+          "dXASQAoHQnRzVXNlZBgGIAEoCzImLkJUU1BMVVMuVFByb3RvQWRhcHRlckN0" +
+          "cmxDdXRvbUJ0c0luZm9SB0J0c1VzZWQilgIKEVRQcm90b0Vudmlyb25tZW50" +
+          "Ei8KBFRlbXAYASABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIE" +
+          "VGVtcBIvCgRGbG93GAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSBEZsb3cSMQoFUHJlc3MYAyABKAsyGy5nb29nbGUucHJvdG9idWYuRmxv" +
+          "YXRWYWx1ZVIFUHJlc3MSPQoLQWlyUHJlc3N1cmUYBCABKAsyGy5nb29nbGUu" +
+          "cHJvdG9idWYuRmxvYXRWYWx1ZVILQWlyUHJlc3N1cmUSLQoDQmFyGAUgASgL" +
+          "MhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSA0JhciJ0Cg5UUHJvdG9N" +
+          "dWx0VGVtcBIcCglNdWx0Q2hOdW0YASABKA1SCU11bHRDaE51bRIaCghNdWx0" +
+          "VGVtcBgCIAEoAlIITXVsdFRlbXASKAoPSGFzTXVsdFRlbXBPcGVyGAMgASgI" +
+          "Ug9IYXNNdWx0VGVtcE9wZXIiqAEKElRQcm90b1NlY1RlbXBVbmlvbhIoCg9T" +
+          "ZWNvbmRUZW1wVXBwZXIYASABKAJSD1NlY29uZFRlbXBVcHBlchIuChJTZWNv" +
+          "bmRUZW1wVXBwZXJDbnQYAiABKA1SElNlY29uZFRlbXBVcHBlckNudBI4ChdT" +
+          "ZWNvbmRUZW1wVXBwZXJTbW9rZUNudBgDIAEoDVIXU2Vjb25kVGVtcFVwcGVy" +
+          "U21va2VDbnQiPQoRVFByb3RvUHJ0Vm9sdERyb3ASFAoFVmFsdWUYASABKAJS" +
+          "BVZhbHVlEhIKBFRpbWUYAiABKAJSBFRpbWUijAEKEFRQcm90b0NvbnRpbnVv" +
+          "dXMSHAoJY2hhbmdlVmFsGAEgASgCUgljaGFuZ2VWYWwSIAoLYWJub3JtYWxD" +
+          "bnQYAiABKA1SC2Fibm9ybWFsQ250EjgKCGxpdmVUaW1lGAMgASgLMhwuZ29v" +
+          "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUghsaXZlVGltZSJsChJUUHJvdG9T" +
+          "dWRkZW5DaGFuZ2USHAoJY2hhbmdlVmFsGAEgASgCUgljaGFuZ2VWYWwSOAoI" +
+          "bGl2ZVRpbWUYAiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVS" +
+          "CGxpdmVUaW1lInAKFlRQcm90b1N1ZGRlbkNoYW5nZVVpbnQSHAoJY2hhbmdl" +
+          "VmFsGAEgASgNUgljaGFuZ2VWYWwSOAoIbGl2ZVRpbWUYAiABKAsyHC5nb29n" +
+          "bGUucHJvdG9idWYuVUludDMyVmFsdWVSCGxpdmVUaW1lIosCChVUUHJvdG9C" +
+          "aWFzRGV2aWF0ZUNvbmQSPAoLQmlhc0RldmlhdGUYASABKAsyGi5CVFNQTFVT" +
+          "LlRQcm90b0JpYXNEZXZpYXRlUgtCaWFzRGV2aWF0ZRI4CghFcnJDb3VudBgC" +
+          "IAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZVIIRXJyQ291bnQS" +
+          "OAoIbGl2ZVRpbWUYAyABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs" +
+          "dWVSCGxpdmVUaW1lEkAKDHRpbWVJbnRlcnZhbBgEIAEoCzIcLmdvb2dsZS5w" +
+          "cm90b2J1Zi5VSW50MzJWYWx1ZVIMdGltZUludGVydmFsIoUCChVUUHJvdG9S" +
+          "ZXN0Vm9sU3VkZGVubHkSNwoIY2hhbmdlVXAYASABKAsyGy5nb29nbGUucHJv" +
+          "dG9idWYuRmxvYXRWYWx1ZVIIY2hhbmdlVXASOwoKY2hhbmdlRG93bhgCIAEo" +
+          "CzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUgpjaGFuZ2VEb3duEjwK" +
+          "CmNoYW5nZVRpbWUYAyABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs" +
+          "dWVSCmNoYW5nZVRpbWUSOAoIbGl2ZVRpbWUYBCABKAsyHC5nb29nbGUucHJv" +
+          "dG9idWYuVUludDMyVmFsdWVSCGxpdmVUaW1lIrUBCg9UUHJvdG9TdXBlckRp" +
+          "ZmYSMwoGVm9sQWJzGAEgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFs" +
+          "dWVSBlZvbEFicxIzCgZWb2xQZXIYAiABKAsyGy5nb29nbGUucHJvdG9idWYu" +
+          "RmxvYXRWYWx1ZVIGVm9sUGVyEjgKCGxpdmVUaW1lGAMgASgLMhwuZ29vZ2xl" +
+          "LnByb3RvYnVmLlVJbnQzMlZhbHVlUghsaXZlVGltZSKZBQoeVFByb3RvTjJV" +
+          "c2VyRGVmaW5lZENvbWJpbmF0aW9uEikKAlYxGAEgASgLMhkuQlRTUExVUy5U" +
+          "UHJvdG9Db250aW51b3VzUgJWMRIrCgJWMhgCIAEoCzIbLkJUU1BMVVMuVFBy" +
+          "b3RvU3VkZGVuQ2hhbmdlUgJWMhIuCgJWMxgDIAMoCzIeLkJUU1BMVVMuVFBy" +
+          "b3RvQmlhc0RldmlhdGVDb25kUgJWMxIrCgJWNBgEIAEoCzIbLkJUU1BMVVMu" +
+          "VFByb3RvU3VkZGVuQ2hhbmdlUgJWNBIuCgJWNRgFIAEoCzIeLkJUU1BMVVMu" +
+          "VFByb3RvUmVzdFZvbFN1ZGRlbmx5UgJWNRIrCgJWNhgGIAEoCzIbLkJUU1BM" +
+          "VVMuVFByb3RvU3VkZGVuQ2hhbmdlUgJWNhIoCgJWNxgHIAEoCzIYLkJUU1BM" +
+          "VVMuVFByb3RvU3VwZXJEaWZmUgJWNxIpCgJUMRgIIAEoCzIZLkJUU1BMVVMu" +
+          "VFByb3RvQ29udGludW91c1ICVDESKwoCVDIYCSABKAsyGy5CVFNQTFVTLlRQ" +
+          "cm90b1N1ZGRlbkNoYW5nZVICVDISKwoCVDMYCiABKAsyGy5CVFNQTFVTLlRQ" +
+          "cm90b1N1ZGRlbkNoYW5nZVICVDMSKwoCVDQYCyABKAsyGy5CVFNQTFVTLlRQ" +
+          "cm90b1N1ZGRlbkNoYW5nZVICVDQSKwoCUDEYDCABKAsyGy5CVFNQTFVTLlRQ" +
+          "cm90b1N1ZGRlbkNoYW5nZVICUDESKwoCUDIYDSABKAsyGy5CVFNQTFVTLlRQ" +
+          "cm90b1N1ZGRlbkNoYW5nZVICUDISLwoCUzEYDiABKAsyHy5CVFNQTFVTLlRQ" +
+          "cm90b1N1ZGRlbkNoYW5nZVVpbnRSAlMxIoEBChNUUHJvdG9UZW1wUmVzdW1B" +
+          "dXRvEjUKB2xvd1RlbXAYASABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRW" +
+          "YWx1ZVIHbG93VGVtcBIzCgZ1cFRlbXAYAiABKAsyGy5nb29nbGUucHJvdG9i" +
+          "dWYuRmxvYXRWYWx1ZVIGdXBUZW1wIlwKElRQcm90b1VwTG93ZXJMaW1pdBIU" +
+          "CgVVcHBlchgBIAEoAlIFVXBwZXISFAoFTG93ZXIYAiABKAJSBUxvd2VyEhoK" +
+          "CGxpdmVUaW1lGAMgASgNUghsaXZlVGltZSLuAQoNVFByb3RvUFBNQ29uZBIr" +
+          "CgJGMRgBIAEoCzIbLkJUU1BMVVMuVFByb3RvVXBMb3dlckxpbWl0UgJGMRIr" +
+          "CgJGMhgCIAEoCzIbLkJUU1BMVVMuVFByb3RvVXBMb3dlckxpbWl0UgJGMhIp" +
+          "CgJGMxgDIAEoCzIZLkJUU1BMVVMuVFByb3RvQ29udGludW91c1ICRjMSKwoC" +
+          "RjQYBCABKAsyGy5CVFNQTFVTLlRQcm90b1N1ZGRlbkNoYW5nZVICRjQSKwoC" +
+          "RjUYBSABKAsyGy5CVFNQTFVTLlRQcm90b1N1ZGRlbkNoYW5nZVICRjUihwIK" +
+          "H1RQcm90b1BQTVVzZXJEZWZpbmVkQ29tYmluYXRpb24SLAoFTFJlc2kYASAB" +
+          "KAsyFi5CVFNQTFVTLlRQcm90b1BQTUNvbmRSBUxSZXNpEiwKBVJSZXNpGAIg" +
+          "ASgLMhYuQlRTUExVUy5UUHJvdG9QUE1Db25kUgVSUmVzaRIsCgVVUmVzaRgD" +
+          "IAEoCzIWLkJUU1BMVVMuVFByb3RvUFBNQ29uZFIFVVJlc2kSLAoFRFJlc2kY" +
+          "BCABKAsyFi5CVFNQTFVTLlRQcm90b1BQTUNvbmRSBURSZXNpEiwKBVByZXNz" +
+          "GAUgASgLMhYuQlRTUExVUy5UUHJvdG9QUE1Db25kUgVQcmVzcyI+ChRUUHJv" +
+          "dG9Wb2x0Qmlhc0J5VGltZRISCgR0aW1lGAEgASgNUgR0aW1lEhIKBGJpYXMY" +
+          "AiABKAJSBGJpYXMiQQoRVFByb3RvRFRkdFNldHRpbmcSFAoFdGhlRFQYASAB" +
+          "KAJSBXRoZURUEhYKBnRpbWVkdBgCIAEoDVIGdGltZWR0In0KG1RQcm90b1Zv" +
+          "bHRJbnRlcnZhbERldmlhdGlvbhIeCgpSZWNvcmRUaW1lGAEgASgNUgpSZWNv" +
+          "cmRUaW1lEiIKDEludGVydmFsVGltZRgCIAEoDVIMSW50ZXJ2YWxUaW1lEhoK" +
+          "CERpZmZWb2x0GAMgASgCUghEaWZmVm9sdCJEChpUUHJvdG9DaGdEY2hnU3Rh" +
+          "cnRWb2x0UmF0ZRISCgRUaW1lGAEgASgNUgRUaW1lEhIKBFZvbHQYAiABKAJS" +
+          "BFZvbHQiQAoOVFByb3RvQ3ljbGVDYXASHAoJQ3ljbGVNb2RlGAEgASgNUglD" +
+          "eWNsZU1vZGUSEAoDQ2FwGAIgASgCUgNDYXAiyQMKEVRQcm90b0ZvbGxvd1Bh" +
+          "cmFtEh4KCkZvbGxvd1R5cGUYASABKA1SCkZvbGxvd1R5cGUSIAoLREJDR2xv" +
+          "YmFsSUQYAiABKA1SC0RCQ0dsb2JhbElEEhoKCE1heFZhbHVlGAMgASgCUghN" +
+          "YXhWYWx1ZRIaCghNaW5WYWx1ZRgEIAEoAlIITWluVmFsdWUSIAoLQ3V0b2Zm" +
+          "VmFsdWUYBSABKAJSC0N1dG9mZlZhbHVlEhwKCURpZmZWYWx1ZRgGIAEoAlIJ" +
+          "RGlmZlZhbHVlEhgKB01zZ1VuaXQYByABKA1SB01zZ1VuaXQSHgoKU2lnbmFs" +
+          "VHlwZRgIIAEoDVIKU2lnbmFsVHlwZRI+CgpDdXJyRm9sbG93GAkgASgLMh4u" +
+          "QlRTUExVUy5UUHJvdG9Gb2xsb3dQYXJhbUl0ZW1SCkN1cnJGb2xsb3cSQAoL" +
+          "UG93ZXJGb2xsb3cYCiABKAsyHi5CVFNQTFVTLlRQcm90b0ZvbGxvd1BhcmFt" +
+          "SXRlbVILUG93ZXJGb2xsb3cSPgoKVm9sdEZvbGxvdxgLIAEoCzIeLkJUU1BM" +
+          "VVMuVFByb3RvRm9sbG93UGFyYW1JdGVtUgpWb2x0Rm9sbG93IsADChVUUHJv" +
+          "dG9Gb2xsb3dQYXJhbUl0ZW0SIAoLREJDR2xvYmFsSUQYASABKA1SC0RCQ0ds" +
+          "b2JhbElEEjcKCE1heFZhbHVlGAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZs" +
+          "b2F0VmFsdWVSCE1heFZhbHVlEjcKCE1pblZhbHVlGAMgASgLMhsuZ29vZ2xl" +
+          "LnByb3RvYnVmLkZsb2F0VmFsdWVSCE1pblZhbHVlEj0KC0N1dG9mZlZhbHVl" +
+          "GAQgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSC0N1dG9mZlZh" +
+          "bHVlEjkKCURpZmZWYWx1ZRgFIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9h" +
+          "dFZhbHVlUglEaWZmVmFsdWUSGAoHTXNnVW5pdBgGIAEoDVIHTXNnVW5pdBIe" +
+          "CgpTaWduYWxOYW1lGAcgASgJUgpTaWduYWxOYW1lEh4KClNpZ25hbFVuaXQY" +
+          "CCABKAlSClNpZ25hbFVuaXQSPwoMSW5pdGlhbFZhbHVlGAkgASgLMhsuZ29v" +
+          "Z2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSDEluaXRpYWxWYWx1ZSLgAQoOVFBy" +
+          "b3RvQm1zTGltaXQSHAoJTGltaXRUeXBlGAEgASgNUglMaW1pdFR5cGUSIAoL" +
+          "REJDR2xvYmFsSUQYAiABKA1SC0RCQ0dsb2JhbElEEhgKB01zZ1VuaXQYAyAB" +
+          "KA1SB01zZ1VuaXQSFAoFSXNBYnMYBCABKA1SBUlzQWJzEh4KCkNvbXBhcmlz" +
+          "b24YBSABKA1SCkNvbXBhcmlzb24SHgoKU2lnbmFsTmFtZRgGIAEoCVIKU2ln" +
+          "bmFsTmFtZRIeCgpTaWduYWxVbml0GAcgASgJUgpTaWduYWxVbml0ItIBChBU" +
+          "UHJvdG9UZW1wRm9sbG93EhQKBVRlbXBMGAEgASgCUgVUZW1wTBIUCgVUZW1w" +
+          "SBgCIAEoAlIFVGVtcEgSIgoMSW50ZXJ2YWxUeXBlGAMgASgNUgxJbnRlcnZh" +
+          "bFR5cGUSFAoFVmFsdWUYBCABKAJSBVZhbHVlEhQKBUF1eElEGAUgASgNUgVB" +
+          "dXhJRBIUCgVEZXZJRBgGIAEoDVIFRGV2SUQSFgoGVW5pdElEGAcgASgNUgZV" +
+          "bml0SUQSFAoFQ2hsSUQYCCABKA1SBUNobElEIusBChtUUHJvdG9CbXNDaGdE" +
+          "Y2hnU2lnbmFsTGltaXQSHAoJTGltaXRUeXBlGAEgASgNUglMaW1pdFR5cGUS" +
+          "HAoJTGltaXRNb2RlGAIgASgNUglMaW1pdE1vZGUSIAoLREJDR2xvYmFsSUQY" +
+          "AyABKA1SC0RCQ0dsb2JhbElEEhgKB01zZ1VuaXQYBCABKA1SB01zZ1VuaXQS" +
+          "FAoFSXNBYnMYBSABKA1SBUlzQWJzEh4KClNpZ25hbE5hbWUYBiABKAlSClNp" +
+          "Z25hbE5hbWUSHgoKU2lnbmFsVW5pdBgHIAEoCVIKU2lnbmFsVW5pdCKECAoX" +
+          "VFByb3RvU3RlcEdsb2JhbFByb3RlY3QSKgoQVmFsaWRBdXhDaGxDb3VudBgB" +
+          "IAEoDVIQVmFsaWRBdXhDaGxDb3VudBI5CglUZW1wVXBwZXIYAiABKAsyGy5n" +
+          "b29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIJVGVtcFVwcGVyEjkKCVRlbXBM" +
+          "b3dlchgDIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlUglUZW1w" +
+          "TG93ZXISQwoOU2NyYW1Wb2x0VXBwZXIYBCABKAsyGy5nb29nbGUucHJvdG9i" +
+          "dWYuRmxvYXRWYWx1ZVIOU2NyYW1Wb2x0VXBwZXISQwoOU2NyYW1Wb2x0TG93" +
+          "ZXIYBSABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIOU2NyYW1W" +
+          "b2x0TG93ZXISRwoQVGVtcEVhcmx5V2FybmluZxgGIAEoCzIbLmdvb2dsZS5w" +
+          "cm90b2J1Zi5GbG9hdFZhbHVlUhBUZW1wRWFybHlXYXJuaW5nEj0KC1RlbXBX" +
+          "YXJuaW5nGAcgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSC1Rl" +
+          "bXBXYXJuaW5nEjkKCUZyZWVDdXJySBgIIAEoCzIbLmdvb2dsZS5wcm90b2J1" +
+          "Zi5GbG9hdFZhbHVlUglGcmVlQ3VyckgSOQoJRnJlZUN1cnJMGAkgASgLMhsu" +
+          "Z29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSCUZyZWVDdXJyTBI4CgpUaHJv" +
+          "d1BhcmFtGAogAygLMhguQlRTUExVUy5UU3RlcFRocm93UGFyYW1SClRocm93" +
+          "UGFyYW0STAoSRXh0ZXJuYWxEZXZNYXBJbmZvGAsgASgLMhwuQlRTUExVUy5U" +
+          "RXh0ZXJuYWxEZXZNYXBJbmZvUhJFeHRlcm5hbERldk1hcEluZm8SPQoMQ3lj" +
+          "bGVTdGF0aWNzGAwgASgLMhkuQlRTUExVUy5UQ3ljbGVTdGF0aXN0aWNzUgxD" +
+          "eWNsZVN0YXRpY3MSVAoWVkNkZWxheUN1ckN1dG9mZlJlc3VtZRgNIAEoCzIc" +
+          "Lmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZVIWVkNkZWxheUN1ckN1dG9m" +
+          "ZlJlc3VtZRJOChRDQ0Rpc1Byb3RXaGVuQ3VyWmVybxgOIAEoCzIaLmdvb2ds" +
+          "ZS5wcm90b2J1Zi5Cb29sVmFsdWVSFENDRGlzUHJvdFdoZW5DdXJaZXJvElIK" +
+          "FUNhcFJldGVudGlvblJhdGVDeWNsZRgPIAEoCzIcLmdvb2dsZS5wcm90b2J1" +
+          "Zi5VSW50MzJWYWx1ZVIVQ2FwUmV0ZW50aW9uUmF0ZUN5Y2xlIkAKEFRDeWNs" +
+          "ZVN0YXRpc3RpY3MSEgoEVHlwZRgBIAEoDVIEVHlwZRIYCgdTaW1Bc0RDGAIg" +
+          "ASgNUgdTaW1Bc0RDInkKD1RTdGVwVGhyb3dQYXJhbRIcCglQYXJhbVR5cGUY" +
+          "ASABKA1SCVBhcmFtVHlwZRIgCgtQYXJhbU51bWJlchgCIAEoDVILUGFyYW1O" +
+          "dW1iZXISJgoOR2xvYmFsVmFsdWVOdW0YAyABKA1SDkdsb2JhbFZhbHVlTnVt" +
+          "IqwBChhUUHJvdG9JbnRlcnZhbFZvbERldmlhdGUSIgoMSW50ZXJ2YWxUaW1l" +
+          "GAEgASgNUgxJbnRlcnZhbFRpbWUSGAoHSWRsZVZvbBgCIAEoAlIHSWRsZVZv" +
+          "bBIYCgdCdXN5Vm9sGAMgASgCUgdCdXN5Vm9sEjgKCGxpdmVUaW1lGAQgASgL" +
+          "MhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUghsaXZlVGltZSLbAQoR" +
+          "VFByb3RvQk1TQ29tbVRpbWUSPAoKQnVzZXNDb3VudBgBIAEoCzIcLmdvb2ds" +
+          "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZVIKQnVzZXNDb3VudBIeCgpCdXNlc0lu" +
+          "ZGV4GAIgASgNUgpCdXNlc0luZGV4EiQKDVNpbmdsZVRpbWVPdXQYAyABKA1S" +
+          "DVNpbmdsZVRpbWVPdXQSHgoKVGltZU91dE51bRgEIAEoDVIKVGltZU91dE51" +
+          "bRIiCgxSczQ4NVJlYWROdW0YBSABKA1SDFJzNDg1UmVhZE51bSJmCg5UUHJv" +
+          "dG9GcmVlQ3VychIaCghGcmVlQ3VychgBIAEoAlIIRnJlZUN1cnISOAoIbGl2" +
+          "ZVRpbWUYAiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSCGxp" +
+          "dmVUaW1lImsKDVRQcm90b0FkZFZvbHQSIAoLVm9sdERpZmZBYnMYASABKAJS" +
+          "C1ZvbHREaWZmQWJzEjgKCGxpdmVUaW1lGAIgASgLMhwuZ29vZ2xlLnByb3Rv" +
+          "YnVmLlVJbnQzMlZhbHVlUghsaXZlVGltZSLFAgoVVFByb3RvR2xvYmFsVm9s" +
+          "dFVwTG93EkUKEk9wZXJhdG9yQ29uZGl0aW9uSBgBIAEoDjIVLkJUU1BMVVMu" +
+          "VENuZE9wZXJhdG9yUhJPcGVyYXRvckNvbmRpdGlvbkgSMQoFVm9sdEgYAiAB" +
+          "KAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIFVm9sdEgSRQoST3Bl" +
+          "cmF0b3JDb25kaXRpb25MGAMgASgOMhUuQlRTUExVUy5UQ25kT3BlcmF0b3JS" +
+          "Ek9wZXJhdG9yQ29uZGl0aW9uTBIxCgVWb2x0TBgEIAEoCzIbLmdvb2dsZS5w" +
+          "cm90b2J1Zi5GbG9hdFZhbHVlUgVWb2x0TBI4CghsaXZlVGltZRgFIAEoCzIc" +
+          "Lmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZVIIbGl2ZVRpbWUiiQEKEFRQ" +
+          "cm90b1ZvbHRPblRpbWUSHAoJVm9sdFZhbHVlGAEgASgCUglWb2x0VmFsdWUS" +
+          "EgoEVGltZRgCIAEoDVIEVGltZRJDChFPcGVyYXRvckNvbmRpdGlvbhgDIAEo" +
+          "DjIVLkJUU1BMVVMuVENuZE9wZXJhdG9yUhFPcGVyYXRvckNvbmRpdGlvbiJn" +
+          "ChNUUHJvdG9Wb2x0UmlzZVNwZWVkEhoKCFN0YXJ0Q2FwGAEgASgCUghTdGFy" +
+          "dENhcBIWCgZFbmRDYXAYAiABKAJSBkVuZENhcBIcCglSaXNlVmFsdWUYAyAB" +
+          "KAJSCVJpc2VWYWx1ZSJoChBUUHJvdG9BYnNFbmRUaW1lEhIKBEhvdXIYASAB" +
+          "KA1SBEhvdXISGAoHTWludXRlcxgCIAEoDVIHTWludXRlcxIQCgNTZWMYAyAB" +
+          "KA1SA1NlYxIUCgVEVGltZRgEIAEoDVIFRFRpbWUiQgoSVFByb3RvRFRWZHRT" +
+          "ZXR0aW5nEhQKBXRoZURWGAEgASgCUgV0aGVEVhIWCgZ0aW1lZHQYAiABKA1S" +
+          "BnRpbWVkdCKGAgoUVFByb3RvR2xvYmFsUG93VXBMb3cSRQoST3BlcmF0b3JD" +
+          "b25kaXRpb25IGAEgASgOMhUuQlRTUExVUy5UQ25kT3BlcmF0b3JSEk9wZXJh" +
+          "dG9yQ29uZGl0aW9uSBIvCgRQb3dIGAIgASgLMhsuZ29vZ2xlLnByb3RvYnVm" +
+          "LkZsb2F0VmFsdWVSBFBvd0gSRQoST3BlcmF0b3JDb25kaXRpb25MGAMgASgO" +
+          "MhUuQlRTUExVUy5UQ25kT3BlcmF0b3JSEk9wZXJhdG9yQ29uZGl0aW9uTBIv" +
+          "CgRQb3dMGAQgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWVSBFBv" +
+          "d0wibwoVVFByb3RvQ2FwRW5nQmFzZVZhbHVlEh4KCkNsZWFyVmFsdWUYASAB" +
+          "KA1SCkNsZWFyVmFsdWUSGgoIQ2FwVmFsdWUYAiABKAJSCENhcFZhbHVlEhoK" +
+          "CEVuZ1ZhbHVlGAMgASgCUghFbmdWYWx1ZSI/ChVUUHJvdG9TdGVwTWluRHVy" +
+          "YXRpb24SEgoEVHlwZRgBIAEoDVIEVHlwZRISCgRUaW1lGAIgASgNUgRUaW1l" +
+          "IlEKFVRQcm90b1JhdGVWYWx1ZU9uVGltZRIcCglSYXRlVmFsdWUYASABKAJS" +
+          "CVJhdGVWYWx1ZRIaCghSYXRlVGltZRgCIAEoDVIIUmF0ZVRpbWUiYwoTVFBy" +
+          "b3RvRXh0RGV2Q29uZENtcBIYCgdDbXBUeXBlGAEgASgNUgdDbXBUeXBlEhoK" +
+          "CEZ1bkluZGV4GAIgASgNUghGdW5JbmRleBIWCgZTaW5nbGUYAyADKA1SBlNp" +
+          "bmdsZSJrChNUUHJvdG9FeHREZXZDb25kU2V0Eh4KCkVuYWJsZUdvdG8YASAB" +
+          "KAhSCkVuYWJsZUdvdG8SNAoFQmxvY2sYAiABKAsyHi5CVFNQTFVTLlRQcm90" +
+          "b0V4dERldkN0cmxCbG9ja1IFQmxvY2sigQEKHVRQcm90b0FkYXB0ZXJDdHJs" +
+          "Q3V0b21CdHNJbmZvEhIKBE5hbWUYASABKAlSBE5hbWUSKAoPRGF0YUNvbnRl" +
+          "bnRUeXBlGAIgASgNUg9EYXRhQ29udGVudFR5cGUSIgoMU3RySW5wdXRUeXBl" +
+          "GAMgASgNUgxTdHJJbnB1dFR5cGUihAEKHlRQcm90b0N0cmxXcml0ZUZ1bkJs" +
+          "b2NrQnRzSW5mbxIkCg1Xcml0ZUZ1bkluZGV4GAEgASgNUg1Xcml0ZUZ1bklu" +
+          "ZGV4EjwKCVZhbHVlSXRlbRgCIAMoCzIeLkJUU1BMVVMuVFByb3RvQ3RybEJ0" +
+          "c0luZm9JdGVtUglWYWx1ZUl0ZW0iSQoVVFByb3RvQ3RybEJ0c0luZm9JdGVt" +
+          "EhQKBUluZGV4GAEgASgNUgVJbmRleBIaCghTZXRWYWx1ZRgCIAEoCVIIU2V0" +
+          "VmFsdWUinAIKGlRQcm90b0FpclByZXNzUmFuZ2VQcm90ZWN0EkUKC1JlanVk" +
+          "Z2VDb25kGAEgASgLMiMuQlRTUExVUy5UUHJvdG9SZWp1ZGdtZW50Q29uZGl0" +
+          "aW9uc1ILUmVqdWRnZUNvbmQSOQoJQWlyUFVwcGVyGAIgASgLMhsuZ29vZ2xl" +
+          "LnByb3RvYnVmLkZsb2F0VmFsdWVSCUFpclBVcHBlchI5CglBaXJQTG93ZXIY" +
+          "AyABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZVIJQWlyUExvd2Vy" +
+          "EkEKDUFpclBGdWxsVXBwZXIYBCABKAsyGy5CVFNQTFVTLlRQcm90b1N1ZGRl" +
+          "bkNoYW5nZVINQWlyUEZ1bGxVcHBlciJmChpUUHJvdG9SZWp1ZGdtZW50Q29u" +
+          "ZGl0aW9ucxIsChFWYWN1dW1SZWxlYXNlVGltZRgBIAEoDVIRVmFjdXVtUmVs" +
+          "ZWFzZVRpbWUSGgoIV2FpdFRpbWUYAiABKA1SCFdhaXRUaW1lKpkGCghUQ25k" +
+          "VHlwZRIOCgpjdFVuZGVmaW5lEAASCgoGY3RWb2x0EAESCgoGY3RDdXJyEAIS" +
+          "CgoGY3RUaW1lEAMSDgoKY3RNYWluVGVtcBAEEgkKBWN0Q2FwEAUSCQoFY3RF" +
+          "bmcQBhIICgRjdElyEAcSCQoFY3RQb3cQCBIPCgtjdERlbGF5VGltZRAJEg0K" +
+          "CWN0RXZuVGVtcBAKEg0KCWN0QXV4VGVtcBALEhAKDGN0RXhwcmVzc2lvbhAW" +
+          "EgkKBWN0U2V0EBcSDQoJY3RDbmRGaWxlEBgSCwoHY3RBcnJheRAZEg4KCmN0" +
+          "QWlycHJlc3MQGhILCgdjdFByZXNzEBsSCQoFY3REQkMQHBINCgljdEF1eFZv" +
+          "bHQQHRISCg5jdEZpeFRlbXBSYW5nZRAeEg4KCmN0SHVtaWRpdHkQHxINCglj" +
+          "dEZpeFRlbXAQIBITCg9jdE1vZGVPcGVuQ2xvc2UQIRIRCg1jdFBvbGFyU3Rh" +
+          "dHVzECISCwoHY3RTTUJVUxAjEg8KC2N0VGhpY2tuZXNzECQSFgoSY3RPY3ZB" +
+          "Y3JUZXN0U3RhdHVzECUSCgoGY3RGbG93ECYSFwoTY3RPY3ZBY3JUZXN0U3Rh" +
+          "dHVzMhAnEg0KCWN0U01CVVNFeBAoEgsKB2N0V2F0ZXIQKRIUChBjdFByZXNz" +
+          "dXJlU2Vuc29yECoSEwoPY3RWYWN1dW1OMlZhbHVlECsSEwoPY3RUZW1wQm94" +
+          "U3RhdHVzECwSEQoNY3RQcmVzc3VyZUJhchAtEgwKCGN0VGVtcEluEC4SDQoJ" +
+          "Y3RUZW1wT3V0EC8SDgoKY3RWb2x0UmF0ZRAwEg4KCmN0VGVtcFJhdGUQMRIN" +
+          "CgljdEVudlBhcmEQMhIWChJjdFRyaWdnZXJCTVNTaWduYWwQMxIPCgtjdE11" +
+          "bFByZXNzThA0EgwKCGN0VXBDYXN0EDUSCwoHY3RTdW1BSBA2EgsKB2N0U3Vt" +
+          "V0gQNxIMCghjdEV4dERldhA4Eg0KCWN0QXV0b1BsYxA5Eg8KC2N0RXh0RGV2" +
+          "Q21wEDoSDwoLY3RFeHREZXZTZXQQOyrcAQoMVENuZEZ1bmNUeXBlEg8KC2Nm" +
+          "dFVuZGVmaW5lEAASCgoGY2Z0U2luEAESCgoGY2Z0Q29zEAISCgoGY2Z0VGFu" +
+          "EAMSDAoIY2Z0QXRhbjIQBBILCgdjZnRTcXJ0EAUSCgoGY2Z0UG93EAYSCgoG" +
+          "Y2Z0QWJzEAcSCwoHY2Z0RmFicxAIEgwKCGNmdEZyYW5kEAkSDAoIY2Z0Rmxv" +
+          "b3IQChILCgdjZnRDZWlsEAsSDAoIY2Z0Um91bmQQDBIPCgtjZnRDb250Umlz" +
+          "ZRANEg8KC2NmdENvbnRGYWxsEA4qegoMVENuZE9wZXJhdG9yEgoKBmNvTm9u" +
+          "ZRAAEgsKB2NvRXF1YWwQARINCgljb1VuZXF1YWwQAhINCglDb0dyZWF0ZXIQ" +
+          "AxIUChBjb0dyZWF0ZXJPckVxdWFsEAQSCgoGY29MZXNzEAUSEQoNY29MZXNz" +
+          "T3JFcXVhbBAGKscCCgxUQ25kSnVtcExpbmUSDwoLY2psVW5kZWZpbmUQABIP" +
+          "CgljamxGaW5pc2gQ//8DEhAKCmNqbFByb3RlY3QQ/v8DEg0KB2NqbFN0b3AQ" +
+          "/f8DEg4KCGNqbFBhdXNlEPz/AxIMCgZjamxBbmQQ+/8DEg8KCWNqbFJlY29y" +
+          "ZBD6/wMSDwoJY2psVmFjdXVtEPn/AxIXChFjamxEcmFpbmFnZVZhY3V1bRD4" +
+          "/wMSEgoMY2psRm9ybWF0aW9uEPf/AxIRCgtjamxOZXh0U3RlcBD2/wMSEAoK" +
+          "Y2psTjJHcm91cBD1/wMSEwoNY2psR3JvdXAxMFBQTRD0/wMSGAoSY2psTWFp" +
+          "blp3alBvd2VyT2ZmEPP/AxIYChJjamxPcGVuV2F0ZXJDb29sZXIQ8v8DEhkK" +
+          "E2NqbENsb3NlV2F0ZXJDb29sZXIQ8f8DKlMKCVRBY3Rpb25OMhIPCgt0YW5V" +
+          "bmRlZmluZRAAEgkKBXRhbkExEAESCQoFdGFuQTIQAhIJCgV0YW5BMxADEgkK" +
+          "BXRhbkE0EAQSCQoFdGFuQTUQBSpWCgxUQWN0aW9uMTBQUE0SDwoLdGFwVW5k" +
+          "ZWZpbmUQABIJCgV0YXBBMRABEgkKBXRhcEEyEAISCQoFdGFwQTMQAxIJCgV0" +
+          "YXBBNBAEEgkKBXRhcEE1EAUqnAQKCVRDdHJsVHlwZRIPCgt0Y3RVbmRlZmlu" +
+          "ZRAAEgsKB3RjdFdhaXQQARINCgl0Y3RWYWN1dW0QAhIOCgp0Y3RSZWxlYXNl" +
+          "EAMSDAoIdGN0UHJlc3MQBBILCgd0Y3RUZW1wEAUSEAoMdGN0VGVtcFByZXNz" +
+          "EAYSFAoQdGN0TW9kZU9wZW5DbG9zZRAHEhIKDnRjdFBvbGFyU3RhdHVzEAgS" +
+          "DwoLdGN0SHVtaWRpdHkQCRIQCgx0Y3RUaGlja25lc3MQChITCg90Y3RDYW5E" +
+          "YXRhRnJhbWUQCxINCgl0Y3RPY3ZBY3IQDBINCgl0Y3RQcmVzc0YQDRITCg90" +
+          "Y3RCbXNEYXRhRnJhbWUQDhIYChR0Y3RUZW1wSGVhdGluZ1N3aXRjaBAPEhgK" +
+          "FHRjdExpcXVpZENvb2xpbmdGbG93EBASDgoKdGN0VmFjdXVtRhAREg8KC3Rj" +
+          "dFJlbGVhc2VGEBISDAoIdGN0VGVtcEYQExIVChF0Y3RUZW1wUHJlc3NGbG9h" +
+          "dBAUEhQKEHRjdEh1bWlkaXR5RmxvYXQQFRIKCgZ0Y3RWb2MQFhIZChV0Y3RQ" +
+          "cmVzc3VyZVNlbnNvckN0cmwQFxIWChJ0Y3RWYWN1dW1OMlRyaWdnZXIQGBIS" +
+          "Cg50Y3RFbnZpcm9ubWVudBAZEhUKEXRjdEV4dERldkN0cmxEYXRhEBoSFgoS" +
+          "dGN0RXh0RGV2Q3RybEJsb2NrEBsqwAEKD0V4dERldlByb3RvVHlwZRITCg9w" +
+          "cm9UeXBlVHJhbnNmZXIQABIUChBwcm9UeXBlTW9kYnVzVGNwEAESEgoOcHJv" +
+          "VHlwZUZpbnNUY3AQAhITCg9wcm9UeXBlTWV3dG9jb2wQAxITCg9wcm9UeXBl" +
+          "TWVsc2VjM0UQBBITCg9wcm9UeXBlSG9zdExpbmsQBRIUChBwcm9UeXBlUENM" +
+          "SU5LU1VNEAYSGQoVcHJvVHlwZU1ld3RvY29sSGVhZGVyEAcqlwEKDlRGb2xs" +
+          "b3dNc2dVbml0EhAKDHRmbXVVbmRlZmluZRAAEgoKBnRmbXVLQRABEgkKBXRm" +
+          "bXVBEAISCgoGdGZtdU1BEAMSCgoGdGZtdVVBEAQSCgoGdGZtdUtXEAUSCQoF" +
+          "dGZtdVcQBhIKCgZ0Zm11TVcQBxIKCgZ0Zm11S1YQCBIJCgV0Zm11VhAJEgoK" +
+          "BnRmbXVNVhAKYgZwcm90bzM=");
+        // The builder calls this delegate once, after the descriptor bytes are parsed and
+        // cross-linked with the files they depend on. It wires each generated message class to its
+        // descriptor and then returns the extension registry.
+        global::Google.ProtocolBuffers.Descriptors.FileDescriptor.InternalDescriptorAssigner assigner = delegate(global::Google.ProtocolBuffers.Descriptors.FileDescriptor root) {
+          // The descriptor must be stored before any MessageTypes lookup below, because those
+          // lookups read it through the Descriptor property.
+          descriptor = root;
+          // MessageTypes is indexed by where each top-level message sits in the serialized
+          // descriptor. The indices 0 to 85 must follow that order with no gaps. If a message is
+          // inserted in the schema, every later index shifts, and each pair below would then bind
+          // a class to the wrong descriptor.
+          internal__static_SELNEVEX_TPacketStepData__Descriptor = Descriptor.MessageTypes[0];
+          // The accessor table pairs each listed name with a field of the descriptor. The names
+          // must be listed in field declaration order and must match the generated property names.
+          // There are ten names here, so TPacketStepData must declare exactly ten fields. A
+          // missing, extra or misspelled name makes reflection-based access fail for this type.
+          internal__static_SELNEVEX_TPacketStepData__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStepData, global::SELNEVEX.TPacketStepData.Builder>(internal__static_SELNEVEX_TPacketStepData__Descriptor,
+              new string[] { "Guid", "StepInfo", "StepGuid", "StartStepID", "GlobalRecord", "GlobalProtect", "RateMode", "MultCap", "NominalCap", "GlobalParam", });
+          // TRespStepData has only two fields, Guid and StepGuid. Its table must therefore hold
+          // exactly those two names, in that order.
+          internal__static_SELNEVEX_TRespStepData__Descriptor = Descriptor.MessageTypes[1];
+          internal__static_SELNEVEX_TRespStepData__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStepData, global::SELNEVEX.TRespStepData.Builder>(internal__static_SELNEVEX_TRespStepData__Descriptor,
+              new string[] { "Guid", "StepGuid", });
+          // TStepInfo is the per-step message. Its table lists twelve names, from StepID through
+          // StepSmbusCondition, and that list must stay in step with the schema.
+          internal__static_SELNEVEX_TStepInfo__Descriptor = Descriptor.MessageTypes[2];
+          internal__static_SELNEVEX_TStepInfo__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TStepInfo, global::SELNEVEX.TStepInfo.Builder>(internal__static_SELNEVEX_TStepInfo__Descriptor,
+              new string[] { "StepID", "StepIndex", "StepType", "StepSet", "StepCut", "StepRecord", "StepProtect", "StepCondition", "SubStep", "SubStepRemark", "StepDbcCondition", "StepSmbusCondition", });
+          // TProtoStepSet holds the step's setpoints. Its table has thirty names, so any field
+          // added to the schema must also be added here, in its declared position.
+          internal__static_SELNEVEX_TProtoStepSet__Descriptor = Descriptor.MessageTypes[3];
+          internal__static_SELNEVEX_TProtoStepSet__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepSet, global::SELNEVEX.TProtoStepSet.Builder>(internal__static_SELNEVEX_TProtoStepSet__Descriptor,
+              new string[] { "Current", "Voltage", "Power", "Resistance", "CurRange", "Pressure", "CycleStartNo", "CycleLoopCnt", "JempStepNo", "AuxVol", "Pulse", "Sim", "VolExpCdtCode", "CurExpCdtCode", "CtrlPara", "IsSplitCCCVC", "PresetReserveTimePause", "SwitchAuxElectrode", "WaterCooler", "FollowParam", "BmsLimit", "TempFollow", "CRate", "Environment", "PowExpCdtCode", "SignalLimit", "BusCommTime", "StepMinDuration", "ChangeCVPre", "CyclicVoltammetry", });
+          // TProtoStepCutoff lists sixteen names, ending with AbsEndTime and DVdt. Those two names
+          // must match the generated properties as they are spelled.
+          internal__static_SELNEVEX_TProtoStepCutoff__Descriptor = Descriptor.MessageTypes[4];
+          internal__static_SELNEVEX_TProtoStepCutoff__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepCutoff, global::SELNEVEX.TProtoStepCutoff.Builder>(internal__static_SELNEVEX_TProtoStepCutoff__Descriptor,
+              new string[] { "Current", "Voltage", "Time", "Capacity", "Energy", "DetalVol", "PulseVolLower", "HasVolBefStart", "AuxTempUpper", "AuxTempLower", "AuxVolUpper", "AuxVolLower", "SOCCutOff", "CutoffCRate", "AbsEndTime", "DVdt", });
+          // TProtoStepRecord lists fifteen names. It includes Seg, which is backed by
+          // TProtoSegRecord, the type bound at index 6 just below.
+          internal__static_SELNEVEX_TProtoStepRecord__Descriptor = Descriptor.MessageTypes[5];
+          internal__static_SELNEVEX_TProtoStepRecord__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepRecord, global::SELNEVEX.TProtoStepRecord.Builder>(internal__static_SELNEVEX_TProtoStepRecord__Descriptor,
+              new string[] { "Interval", "DetalCur", "DetalVol", "PlatVol", "AuxVol", "AuxTemp", "StopTime", "ProtectTime", "Seg", "PauseTime", "FinishTime", "StopInterval", "ProtectInterval", "PauseInterval", "FinishInterval", });
+          // TProtoSegRecord comes right after TProtoStepRecord in the schema, which is why it
+          // takes index 6. Its nine names must line up with its nine declared fields.
+          internal__static_SELNEVEX_TProtoSegRecord__Descriptor = Descriptor.MessageTypes[6];
+          internal__static_SELNEVEX_TProtoSegRecord__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoSegRecord, global::SELNEVEX.TProtoSegRecord.Builder>(internal__static_SELNEVEX_TProtoSegRecord__Descriptor,
+              new string[] { "TimeUpper", "TimeLower", "CurUpper", "CurLower", "VolUpper", "VolLower", "Interval", "DetalCur", "DetalVol", });
+          // TProtoStepProtect has by far the longest table. Each name holds its place by position,
+          // so a field inserted in the middle of the schema must go into the same slot in this
+          // list. Appending it at the end would misalign every name after the insertion point.
+          internal__static_SELNEVEX_TProtoStepProtect__Descriptor = Descriptor.MessageTypes[7];
+          internal__static_SELNEVEX_TProtoStepProtect__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepProtect, global::SELNEVEX.TProtoStepProtect.Builder>(internal__static_SELNEVEX_TProtoStepProtect__Descriptor,
+              new string[] { "CurUpper", "CurLower", "VolUpper", "VolLower", "DelayTime", "DetalVolTime", "DetalVol", "CapUpper", "WXTempUpper", "WXTempLower", "PressUpper", "PressLower", "CCCTime", "CCCVolUpper", "CCCVolLower", "CCVolRiseRate", "DCVolDescendRate", "CurAbsSuperDiff", "CurPerSuperDiff", "VolViasDeviate", "VolDescendErrorCount", "VolAbsSupperDiff", "VolPerSuperDiff", "CurBiasDeviate", "CurRiseErrorCount", "VolRiseErrorCount", "VolJumpValue", "PowerVolUpper", "PowerVolLower", "CapMult", "VolInspect", "CapMultUpper", "CapMultLower", "CurSuperDiffCCCVC", "VolSuperDiffCCCVC", "VolChangeSud", "HasVolChangeOpen", "MultTemp", "StepDelayTime", "ResumeDelayTime", "AuxTempUpper", "AuxTempLower", "AuxVolUpper", "AuxVolLower", "AuxPressUpper", "AuxPressLower", "AuxMaxMinVol", "MainAuxDelayTime", "AuxTempRiseSud", "VacuumLeakRate", "VacuumLeakRateTime", "VacuumValue", "VacuumTime", "ReleaseValue", "ReleaseTime", "HoldAirDelayTime", "SteadyPressTime", "LeadTempUpper", "LeadTempLower", "AirPressDelayTime", "AirPressHoldTime", "HasVolUpperBefStart", "HasVolLowerBefStart", "SecondVoltUpper", "SecondVoltLower", "AuxSecondVoltUpper", "AuxSecondVoltLower", "AuxSecondTempUpper", "AuxSecondTempLower", "SecTempUnion", "IdleVolRiseSud", "IdleVolDesendSud", "RestVolRiseSud", "RestVolDesendSud", "RestVolSudTime", "AuxIdleTempRiseSud", "AuxIdleTempDesendSud", "EndCapLower", "ThridPartyVolUpper", "ThridPartyVolLower", "SecParaType", "LoopResi", "N2User", "TResumAuto", "PPMUser", "Dtdt", "UseBedTempRange", "VLowerResumeDelayTime", "VBBT", "DeltaVUp", "DeltaVDown", "DeltaIUp", "DeltaIDown", "DeltaIDelayTime", "VolInspectCond", "TP1Up", "TP1Down", "TP2Up", "TP2Down", "CVCurRiseRate", "CurAbnormalProtect", "VolDescendAbnormal", "VolRiseAbnormal", "CurRiseAbnormal", "PrtVoltDrop", "VoltIntervalDeviation", "StepStartVoltDelay", "StepStartCurrDelay", "ChgDchgTimePrt", "ChgDchgStartVoltRate", "CycleCCapChange", "CycleDCapChange", "CycleEndCCap", "CycleCapStatisticsEnable", "CapStatisticsEnable", "Remark", "TailBattery", "BMSCommunicationErr", "AdjacentVoltDrop", "CurSuperDiffPer", "AllStopWhenFree", "CurrErrCountPrt", "IntervalVolDeviate", "FreeCurr", "AddVolt", "GlobalVoltUpLow", "VoltLessOnTime", "VoltRiseSpeed", "VoltDrop", "CurrSurge", "PowUpLow", "StepStartCurrLowerDelay", "CapEngBaseValue", "VolJumpValue2", "RateValueOnTime", "VoltGreaterOnTime", "VoltWiringPrt", "CCDCPortDiffVolt", "AirPressRP", });
+          // CurrErrCount has no TProto prefix. The generated class name still has to match the
+          // message name exactly, because the generic arguments here refer to
+          // SELNEVEX.CurrErrCount.
+          internal__static_SELNEVEX_CurrErrCount__Descriptor = Descriptor.MessageTypes[8];
+          internal__static_SELNEVEX_CurrErrCount__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.CurrErrCount, global::SELNEVEX.CurrErrCount.Builder>(internal__static_SELNEVEX_CurrErrCount__Descriptor,
+              new string[] { "ErrCount", "ErrRange", });
+          // TProtoLoopResi lists CurrSections, whose element type is TProtoLoopResiCurrSection,
+          // bound next at index 10.
+          internal__static_SELNEVEX_TProtoLoopResi__Descriptor = Descriptor.MessageTypes[9];
+          internal__static_SELNEVEX_TProtoLoopResi__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoLoopResi, global::SELNEVEX.TProtoLoopResi.Builder>(internal__static_SELNEVEX_TProtoLoopResi__Descriptor,
+              new string[] { "LoopResi", "LoopResiDetalVol", "LoopResiDiffVol", "LoopResiDiffCur", "CurrSections", "LoopResiDelay", });
+          internal__static_SELNEVEX_TProtoLoopResiCurrSection__Descriptor = Descriptor.MessageTypes[10];
+          internal__static_SELNEVEX_TProtoLoopResiCurrSection__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoLoopResiCurrSection, global::SELNEVEX.TProtoLoopResiCurrSection.Builder>(internal__static_SELNEVEX_TProtoLoopResiCurrSection__Descriptor,
+              new string[] { "CurrUpper", "CurrLower", "IR", });
+          // TProtoTailBattery takes index 11. It is bound here even though TProtoStepProtect
+          // refers to it, because the index follows declaration order, not the order in which
+          // types refer to each other.
+          internal__static_SELNEVEX_TProtoTailBattery__Descriptor = Descriptor.MessageTypes[11];
+          internal__static_SELNEVEX_TProtoTailBattery__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoTailBattery, global::SELNEVEX.TProtoTailBattery.Builder>(internal__static_SELNEVEX_TProtoTailBattery__Descriptor,
+              new string[] { "FinishedChlCount", "TimeOut", });
+          // TProtoPulseSet lists PulseCont, whose element type, TProtoPulseCont, is bound at index
+          // 13.
+          internal__static_SELNEVEX_TProtoPulseSet__Descriptor = Descriptor.MessageTypes[12];
+          internal__static_SELNEVEX_TProtoPulseSet__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoPulseSet, global::SELNEVEX.TProtoPulseSet.Builder>(internal__static_SELNEVEX_TProtoPulseSet__Descriptor,
+              new string[] { "PulseCycleNum", "PulseType", "PulseCont", });
+          // TProtoPulseCont names begin with a lowercase letter only where the schema declares
+          // them that way. The list uses the generated property names, so here they are
+          // capitalized.
+          internal__static_SELNEVEX_TProtoPulseCont__Descriptor = Descriptor.MessageTypes[13];
+          internal__static_SELNEVEX_TProtoPulseCont__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoPulseCont, global::SELNEVEX.TProtoPulseCont.Builder>(internal__static_SELNEVEX_TProtoPulseCont__Descriptor,
+              new string[] { "PulseValue", "PulseTime", "RecordValue", "EndValue", "SlopeValue", });
+          // TProtoCyclicVoltammetry lists Ei, Ef, E1 and E2. Each of these is a TProtoCVParam,
+          // bound at index 15.
+          internal__static_SELNEVEX_TProtoCyclicVoltammetry__Descriptor = Descriptor.MessageTypes[14];
+          internal__static_SELNEVEX_TProtoCyclicVoltammetry__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCyclicVoltammetry, global::SELNEVEX.TProtoCyclicVoltammetry.Builder>(internal__static_SELNEVEX_TProtoCyclicVoltammetry__Descriptor,
+              new string[] { "CycleNum", "Ei", "Ef", "E1", "E2", "Speed", "Range", "Record", });
+          internal__static_SELNEVEX_TProtoCVParam__Descriptor = Descriptor.MessageTypes[15];
+          internal__static_SELNEVEX_TProtoCVParam__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCVParam, global::SELNEVEX.TProtoCVParam.Builder>(internal__static_SELNEVEX_TProtoCVParam__Descriptor,
+              new string[] { "Type", "Value", });
+          internal__static_SELNEVEX_TProtoWaterCooler__Descriptor = Descriptor.MessageTypes[16];
+          internal__static_SELNEVEX_TProtoWaterCooler__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoWaterCooler, global::SELNEVEX.TProtoWaterCooler.Builder>(internal__static_SELNEVEX_TProtoWaterCooler__Descriptor,
+              new string[] { "Temp", "Flow", });
+          // TProtoSimSet lists SimMaxVolt and SimMinVolt with capital first letters. These are the
+          // generated property names, and the list must use them rather than the lowercase
+          // spelling used in the schema.
+          internal__static_SELNEVEX_TProtoSimSet__Descriptor = Descriptor.MessageTypes[17];
+          internal__static_SELNEVEX_TProtoSimSet__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoSimSet, global::SELNEVEX.TProtoSimSet.Builder>(internal__static_SELNEVEX_TProtoSimSet__Descriptor,
+              new string[] { "SimGuid", "SimMode", "SimMult", "SimMaxVolt", "SimMinVolt", });
+          // TProtoSpeedSetting keeps the spelling Opration. Changing it here alone would break the
+          // match with the generated property.
+          internal__static_SELNEVEX_TProtoSpeedSetting__Descriptor = Descriptor.MessageTypes[18];
+          internal__static_SELNEVEX_TProtoSpeedSetting__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoSpeedSetting, global::SELNEVEX.TProtoSpeedSetting.Builder>(internal__static_SELNEVEX_TProtoSpeedSetting__Descriptor,
+              new string[] { "ValueLower", "ValueUpper", "TimeInterval", "Opration", "DetalValue", });
+          internal__static_SELNEVEX_TProtoBiasDeviate__Descriptor = Descriptor.MessageTypes[19];
+          internal__static_SELNEVEX_TProtoBiasDeviate__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBiasDeviate, global::SELNEVEX.TProtoBiasDeviate.Builder>(internal__static_SELNEVEX_TProtoBiasDeviate__Descriptor,
+              new string[] { "ValueLower", "ValueUpper", "DetalValue", });
+          internal__static_SELNEVEX_TProtoSecondParaType__Descriptor = Descriptor.MessageTypes[20];
+          internal__static_SELNEVEX_TProtoSecondParaType__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoSecondParaType, global::SELNEVEX.TProtoSecondParaType.Builder>(internal__static_SELNEVEX_TProtoSecondParaType__Descriptor,
+              new string[] { "ChangeVol", "AbnormalVolCnt", "ChangeTemp", "AbnormalTempCnt", "TimeInterval", });
+          // TProtoStepCondition carries both CmpDataF and CmpData as separate fields. Both names
+          // must stay, in this order, with CmpDataF first.
+          internal__static_SELNEVEX_TProtoStepCondition__Descriptor = Descriptor.MessageTypes[21];
+          internal__static_SELNEVEX_TProtoStepCondition__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepCondition, global::SELNEVEX.TProtoStepCondition.Builder>(internal__static_SELNEVEX_TProtoStepCondition__Descriptor,
+              new string[] { "CmpType", "ExpCodeBuf", "ExpCode", "ExpCodeName", "Func", "ArrayType", "ArrayNum", "OperatorCondition", "JumpStepNo", "CmpDataF", "CmpData", "GroupAction", "GlobalType", "GlobalUserID", "GlobalVarID", "AuxID", "WaterFlow", "WaterTemp", "RateValue", "RateTime", "Environment", "RandomMin", "RandomMax", "BmsSendSignal", "ExtDevCondition", "AutoPlcCond", "ExtDevCondCmp", "ExtDevCondSet", });
+          internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor = Descriptor.MessageTypes[22];
+          internal__static_SELNEVEX_TProtoAutoPlcCondition__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAutoPlcCondition, global::SELNEVEX.TProtoAutoPlcCondition.Builder>(internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor,
+              new string[] { "StatusType", "AndOrNot", "Index", });
+          internal__static_SELNEVEX_TProtoExtDevCondition__Descriptor = Descriptor.MessageTypes[23];
+          internal__static_SELNEVEX_TProtoExtDevCondition__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCondition, global::SELNEVEX.TProtoExtDevCondition.Builder>(internal__static_SELNEVEX_TProtoExtDevCondition__Descriptor,
+              new string[] { "CmpType", "SigIndex", });
+          internal__static_SELNEVEX_TProtoBmsTriggerSendSignal__Descriptor = Descriptor.MessageTypes[24];
+          internal__static_SELNEVEX_TProtoBmsTriggerSendSignal__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBmsTriggerSendSignal, global::SELNEVEX.TProtoBmsTriggerSendSignal.Builder>(internal__static_SELNEVEX_TProtoBmsTriggerSendSignal__Descriptor,
+              new string[] { "SendIndex", "BmsBusID", "Name", });
+          // The DBC and SMBus condition tables have the same shape with different names:
+          // SignalName against Name, and BMSCondSet against SMBCondSet. A change to one type does
+          // not carry over to the other.
+          internal__static_SELNEVEX_TProtoStepDbcCondition__Descriptor = Descriptor.MessageTypes[25];
+          internal__static_SELNEVEX_TProtoStepDbcCondition__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepDbcCondition, global::SELNEVEX.TProtoStepDbcCondition.Builder>(internal__static_SELNEVEX_TProtoStepDbcCondition__Descriptor,
+              new string[] { "CmpType", "OperatorCondition", "CmpDataF", "JumpStepNo", "GlobalType", "GlobalUserID", "SignalName", "SignalUnit", "Comment", "BmsSendSignal", "BMSCondSetExtDev", "BMSCondSetEnv", });
+          internal__static_SELNEVEX_TProtoStepSmbusCondition__Descriptor = Descriptor.MessageTypes[26];
+          internal__static_SELNEVEX_TProtoStepSmbusCondition__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepSmbusCondition, global::SELNEVEX.TProtoStepSmbusCondition.Builder>(internal__static_SELNEVEX_TProtoStepSmbusCondition__Descriptor,
+              new string[] { "CmpType", "OperatorCondition", "CmpDataF", "JumpStepNo", "GlobalType", "GlobalUserID", "Name", "SignalUnit", "Comment", "BmsSendSignal", "SMBCondSetExtDev", "SMBCondSetEnv", });
+          internal__static_SELNEVEX_TProtoExpressionLimit__Descriptor = Descriptor.MessageTypes[27];
+          internal__static_SELNEVEX_TProtoExpressionLimit__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExpressionLimit, global::SELNEVEX.TProtoExpressionLimit.Builder>(internal__static_SELNEVEX_TProtoExpressionLimit__Descriptor,
+              new string[] { "ExpCodeBuf", "ExpCode", "ExpCodeName", });
+          // TProtoCtrlStepPara keeps the spelling VaccuumVar. The name must match the generated
+          // property exactly.
+          internal__static_SELNEVEX_TProtoCtrlStepPara__Descriptor = Descriptor.MessageTypes[28];
+          internal__static_SELNEVEX_TProtoCtrlStepPara__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCtrlStepPara, global::SELNEVEX.TProtoCtrlStepPara.Builder>(internal__static_SELNEVEX_TProtoCtrlStepPara__Descriptor,
+              new string[] { "CtrlType", "SyncTime", "VaccuumVar", "VacuumMethod", "VacuumType", "ValveOpenTime", "ValveCloseTime", "LeakVar", "PressVar", "TempVar", "ModeOpenClose", "PolarStatus", "HumidityVar", "Thickness", "Flow", "Voc", "OcvMode", "OcvMaxTestCount", "PressureSensorCtrl", "VacuumN2TriggerValue", "Environment", "BmsData", "Rs485BinData", "SmbusBin", "CanDbcCount", "Rs485DbcCount", "SmbusPath", "ExtDevCtrlData", "ExtDevCtrlBlock", });
+          internal__static_SELNEVEX_TProtoExtDevCtrlData__Descriptor = Descriptor.MessageTypes[29];
+          internal__static_SELNEVEX_TProtoExtDevCtrlData__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlData, global::SELNEVEX.TProtoExtDevCtrlData.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlData__Descriptor,
+              new string[] { "Version", "Chl", "LevelInfo", });
+          // TProtoExtDevCtrlBlock and TProtoExtDevCtrlData each form a chain of nested types. The
+          // types used inside them, from index 31 to 37, are bound in the order they are declared
+          // in the schema.
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlock__Descriptor = Descriptor.MessageTypes[30];
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlock__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlBlock, global::SELNEVEX.TProtoExtDevCtrlBlock.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlBlock__Descriptor,
+              new string[] { "Version", "BlockItem", });
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlockItem__Descriptor = Descriptor.MessageTypes[31];
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlockItem__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlBlockItem, global::SELNEVEX.TProtoExtDevCtrlBlockItem.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlBlockItem__Descriptor,
+              new string[] { "AllPacks", "BtsUsed", });
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemPack__Descriptor = Descriptor.MessageTypes[32];
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemPack__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlBlockItemPack, global::SELNEVEX.TProtoExtDevCtrlBlockItemPack.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemPack__Descriptor,
+              new string[] { "Plc", "Level", "ProtoType", "CustomBlock", "SpecialBlock", });
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemCustom__Descriptor = Descriptor.MessageTypes[33];
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemCustom__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlBlockItemCustom, global::SELNEVEX.TProtoExtDevCtrlBlockItemCustom.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemCustom__Descriptor,
+              new string[] { "RequestBuf", "RespLen", "RespHeadBuf", "RespTailBuf", "Group", });
+          // The Special types list the same first five names as the Custom types. Only the
+          // DataPackInfo variants add a sixth name, BtsUsed.
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemSpecial__Descriptor = Descriptor.MessageTypes[34];
+          internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemSpecial__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlBlockItemSpecial, global::SELNEVEX.TProtoExtDevCtrlBlockItemSpecial.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlBlockItemSpecial__Descriptor,
+              new string[] { "FunType", "RegAddr", "RegBitAddr", "DataBuf", "Group", });
+          internal__static_SELNEVEX_TProtoExtDevCtrlDataLevelInfo__Descriptor = Descriptor.MessageTypes[35];
+          internal__static_SELNEVEX_TProtoExtDevCtrlDataLevelInfo__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlDataLevelInfo, global::SELNEVEX.TProtoExtDevCtrlDataLevelInfo.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlDataLevelInfo__Descriptor,
+              new string[] { "Plc", "Level", "ProtoType", "CustomPack", "SpecialPack", });
+          internal__static_SELNEVEX_TProtoExtDevCtrlDataCustomPackInfo__Descriptor = Descriptor.MessageTypes[36];
+          internal__static_SELNEVEX_TProtoExtDevCtrlDataCustomPackInfo__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlDataCustomPackInfo, global::SELNEVEX.TProtoExtDevCtrlDataCustomPackInfo.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlDataCustomPackInfo__Descriptor,
+              new string[] { "RequestBuf", "RespLen", "RespHeadBuf", "RespTailBuf", "Group", "BtsUsed", });
+          internal__static_SELNEVEX_TProtoExtDevCtrlDataSpecialPackInfo__Descriptor = Descriptor.MessageTypes[37];
+          internal__static_SELNEVEX_TProtoExtDevCtrlDataSpecialPackInfo__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCtrlDataSpecialPackInfo, global::SELNEVEX.TProtoExtDevCtrlDataSpecialPackInfo.Builder>(internal__static_SELNEVEX_TProtoExtDevCtrlDataSpecialPackInfo__Descriptor,
+              new string[] { "FunType", "RegAddr", "RegBitAddr", "DataBuf", "Group", "BtsUsed", });
+          internal__static_SELNEVEX_TProtoEnvironment__Descriptor = Descriptor.MessageTypes[38];
+          internal__static_SELNEVEX_TProtoEnvironment__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoEnvironment, global::SELNEVEX.TProtoEnvironment.Builder>(internal__static_SELNEVEX_TProtoEnvironment__Descriptor,
+              new string[] { "Temp", "Flow", "Press", "AirPressure", "Bar", });
+          internal__static_SELNEVEX_TProtoMultTemp__Descriptor = Descriptor.MessageTypes[39];
+          internal__static_SELNEVEX_TProtoMultTemp__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoMultTemp, global::SELNEVEX.TProtoMultTemp.Builder>(internal__static_SELNEVEX_TProtoMultTemp__Descriptor,
+              new string[] { "MultChNum", "MultTemp", "HasMultTempOper", });
+          internal__static_SELNEVEX_TProtoSecTempUnion__Descriptor = Descriptor.MessageTypes[40];
+          internal__static_SELNEVEX_TProtoSecTempUnion__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoSecTempUnion, global::SELNEVEX.TProtoSecTempUnion.Builder>(internal__static_SELNEVEX_TProtoSecTempUnion__Descriptor,
+              new string[] { "SecondTempUpper", "SecondTempUpperCnt", "SecondTempUpperSmokeCnt", });
+          internal__static_SELNEVEX_TProtoPrtVoltDrop__Descriptor = Descriptor.MessageTypes[41];
+          internal__static_SELNEVEX_TProtoPrtVoltDrop__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoPrtVoltDrop, global::SELNEVEX.TProtoPrtVoltDrop.Builder>(internal__static_SELNEVEX_TProtoPrtVoltDrop__Descriptor,
+              new string[] { "Value", "Time", });
+          // TProtoContinuous, TProtoSuddenChange and TProtoSuddenChangeUint are the building
+          // blocks of the N2, PPM and AirPress protections. All three must be bound before those
+          // combinations are used.
+          internal__static_SELNEVEX_TProtoContinuous__Descriptor = Descriptor.MessageTypes[42];
+          internal__static_SELNEVEX_TProtoContinuous__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoContinuous, global::SELNEVEX.TProtoContinuous.Builder>(internal__static_SELNEVEX_TProtoContinuous__Descriptor,
+              new string[] { "ChangeVal", "AbnormalCnt", "LiveTime", });
+          internal__static_SELNEVEX_TProtoSuddenChange__Descriptor = Descriptor.MessageTypes[43];
+          internal__static_SELNEVEX_TProtoSuddenChange__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoSuddenChange, global::SELNEVEX.TProtoSuddenChange.Builder>(internal__static_SELNEVEX_TProtoSuddenChange__Descriptor,
+              new string[] { "ChangeVal", "LiveTime", });
+          // TProtoSuddenChangeUint has the same two names as TProtoSuddenChange. It is still a
+          // separate message and must keep its own descriptor index.
+          internal__static_SELNEVEX_TProtoSuddenChangeUint__Descriptor = Descriptor.MessageTypes[44];
+          internal__static_SELNEVEX_TProtoSuddenChangeUint__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoSuddenChangeUint, global::SELNEVEX.TProtoSuddenChangeUint.Builder>(internal__static_SELNEVEX_TProtoSuddenChangeUint__Descriptor,
+              new string[] { "ChangeVal", "LiveTime", });
+          internal__static_SELNEVEX_TProtoBiasDeviateCond__Descriptor = Descriptor.MessageTypes[45];
+          internal__static_SELNEVEX_TProtoBiasDeviateCond__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBiasDeviateCond, global::SELNEVEX.TProtoBiasDeviateCond.Builder>(internal__static_SELNEVEX_TProtoBiasDeviateCond__Descriptor,
+              new string[] { "BiasDeviate", "ErrCount", "LiveTime", "TimeInterval", });
+          internal__static_SELNEVEX_TProtoRestVolSuddenly__Descriptor = Descriptor.MessageTypes[46];
+          internal__static_SELNEVEX_TProtoRestVolSuddenly__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoRestVolSuddenly, global::SELNEVEX.TProtoRestVolSuddenly.Builder>(internal__static_SELNEVEX_TProtoRestVolSuddenly__Descriptor,
+              new string[] { "ChangeUp", "ChangeDown", "ChangeTime", "LiveTime", });
+          internal__static_SELNEVEX_TProtoSuperDiff__Descriptor = Descriptor.MessageTypes[47];
+          internal__static_SELNEVEX_TProtoSuperDiff__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoSuperDiff, global::SELNEVEX.TProtoSuperDiff.Builder>(internal__static_SELNEVEX_TProtoSuperDiff__Descriptor,
+              new string[] { "VolAbs", "VolPer", "LiveTime", });
+          // TProtoN2UserDefinedCombination uses short field names, V1 to V7, T1 to T4, P1, P2 and
+          // S1. They are listed exactly as declared.
+          internal__static_SELNEVEX_TProtoN2UserDefinedCombination__Descriptor = Descriptor.MessageTypes[48];
+          internal__static_SELNEVEX_TProtoN2UserDefinedCombination__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoN2UserDefinedCombination, global::SELNEVEX.TProtoN2UserDefinedCombination.Builder>(internal__static_SELNEVEX_TProtoN2UserDefinedCombination__Descriptor,
+              new string[] { "V1", "V2", "V3", "V4", "V5", "V6", "V7", "T1", "T2", "T3", "T4", "P1", "P2", "S1", });
+          internal__static_SELNEVEX_TProtoTempResumAuto__Descriptor = Descriptor.MessageTypes[49];
+          internal__static_SELNEVEX_TProtoTempResumAuto__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoTempResumAuto, global::SELNEVEX.TProtoTempResumAuto.Builder>(internal__static_SELNEVEX_TProtoTempResumAuto__Descriptor,
+              new string[] { "LowTemp", "UpTemp", });
+          internal__static_SELNEVEX_TProtoUpLowerLimit__Descriptor = Descriptor.MessageTypes[50];
+          internal__static_SELNEVEX_TProtoUpLowerLimit__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoUpLowerLimit, global::SELNEVEX.TProtoUpLowerLimit.Builder>(internal__static_SELNEVEX_TProtoUpLowerLimit__Descriptor,
+              new string[] { "Upper", "Lower", "LiveTime", });
+          // TProtoPPMCond uses the short names F1 to F5, as declared.
+          internal__static_SELNEVEX_TProtoPPMCond__Descriptor = Descriptor.MessageTypes[51];
+          internal__static_SELNEVEX_TProtoPPMCond__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoPPMCond, global::SELNEVEX.TProtoPPMCond.Builder>(internal__static_SELNEVEX_TProtoPPMCond__Descriptor,
+              new string[] { "F1", "F2", "F3", "F4", "F5", });
+          internal__static_SELNEVEX_TProtoPPMUserDefinedCombination__Descriptor = Descriptor.MessageTypes[52];
+          internal__static_SELNEVEX_TProtoPPMUserDefinedCombination__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoPPMUserDefinedCombination, global::SELNEVEX.TProtoPPMUserDefinedCombination.Builder>(internal__static_SELNEVEX_TProtoPPMUserDefinedCombination__Descriptor,
+              new string[] { "LResi", "RResi", "UResi", "DResi", "Press", });
+          internal__static_SELNEVEX_TProtoVoltBiasByTime__Descriptor = Descriptor.MessageTypes[53];
+          internal__static_SELNEVEX_TProtoVoltBiasByTime__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltBiasByTime, global::SELNEVEX.TProtoVoltBiasByTime.Builder>(internal__static_SELNEVEX_TProtoVoltBiasByTime__Descriptor,
+              new string[] { "Time", "Bias", });
+          internal__static_SELNEVEX_TProtoDTdtSetting__Descriptor = Descriptor.MessageTypes[54];
+          internal__static_SELNEVEX_TProtoDTdtSetting__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDTdtSetting, global::SELNEVEX.TProtoDTdtSetting.Builder>(internal__static_SELNEVEX_TProtoDTdtSetting__Descriptor,
+              new string[] { "TheDT", "Timedt", });
+          internal__static_SELNEVEX_TProtoVoltIntervalDeviation__Descriptor = Descriptor.MessageTypes[55];
+          internal__static_SELNEVEX_TProtoVoltIntervalDeviation__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltIntervalDeviation, global::SELNEVEX.TProtoVoltIntervalDeviation.Builder>(internal__static_SELNEVEX_TProtoVoltIntervalDeviation__Descriptor,
+              new string[] { "RecordTime", "IntervalTime", "DiffVolt", });
+          internal__static_SELNEVEX_TProtoChgDchgStartVoltRate__Descriptor = Descriptor.MessageTypes[56];
+          internal__static_SELNEVEX_TProtoChgDchgStartVoltRate__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoChgDchgStartVoltRate, global::SELNEVEX.TProtoChgDchgStartVoltRate.Builder>(internal__static_SELNEVEX_TProtoChgDchgStartVoltRate__Descriptor,
+              new string[] { "Time", "Volt", });
+          internal__static_SELNEVEX_TProtoCycleCap__Descriptor = Descriptor.MessageTypes[57];
+          internal__static_SELNEVEX_TProtoCycleCap__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCycleCap, global::SELNEVEX.TProtoCycleCap.Builder>(internal__static_SELNEVEX_TProtoCycleCap__Descriptor,
+              new string[] { "CycleMode", "Cap", });
+          internal__static_SELNEVEX_TProtoFollowParam__Descriptor = Descriptor.MessageTypes[58];
+          internal__static_SELNEVEX_TProtoFollowParam__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoFollowParam, global::SELNEVEX.TProtoFollowParam.Builder>(internal__static_SELNEVEX_TProtoFollowParam__Descriptor,
+              new string[] { "FollowType", "DBCGlobalID", "MaxValue", "MinValue", "CutoffValue", "DiffValue", "MsgUnit", "SignalType", "CurrFollow", "PowerFollow", "VoltFollow", });
+          internal__static_SELNEVEX_TProtoFollowParamItem__Descriptor = Descriptor.MessageTypes[59];
+          internal__static_SELNEVEX_TProtoFollowParamItem__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoFollowParamItem, global::SELNEVEX.TProtoFollowParamItem.Builder>(internal__static_SELNEVEX_TProtoFollowParamItem__Descriptor,
+              new string[] { "DBCGlobalID", "MaxValue", "MinValue", "CutoffValue", "DiffValue", "MsgUnit", "SignalName", "SignalUnit", "InitialValue", });
+          internal__static_SELNEVEX_TProtoBmsLimit__Descriptor = Descriptor.MessageTypes[60];
+          internal__static_SELNEVEX_TProtoBmsLimit__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBmsLimit, global::SELNEVEX.TProtoBmsLimit.Builder>(internal__static_SELNEVEX_TProtoBmsLimit__Descriptor,
+              new string[] { "LimitType", "DBCGlobalID", "MsgUnit", "IsAbs", "Comparison", "SignalName", "SignalUnit", });
+          internal__static_SELNEVEX_TProtoTempFollow__Descriptor = Descriptor.MessageTypes[61];
+          internal__static_SELNEVEX_TProtoTempFollow__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoTempFollow, global::SELNEVEX.TProtoTempFollow.Builder>(internal__static_SELNEVEX_TProtoTempFollow__Descriptor,
+              new string[] { "TempL", "TempH", "IntervalType", "Value", "AuxID", "DevID", "UnitID", "ChlID", });
+          internal__static_SELNEVEX_TProtoBmsChgDchgSignalLimit__Descriptor = Descriptor.MessageTypes[62];
+          internal__static_SELNEVEX_TProtoBmsChgDchgSignalLimit__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBmsChgDchgSignalLimit, global::SELNEVEX.TProtoBmsChgDchgSignalLimit.Builder>(internal__static_SELNEVEX_TProtoBmsChgDchgSignalLimit__Descriptor,
+              new string[] { "LimitType", "LimitMode", "DBCGlobalID", "MsgUnit", "IsAbs", "SignalName", "SignalUnit", });
+          // TProtoStepGlobalProtect lists fifteen names. ThrowParam is backed by TStepThrowParam
+          // at index 65, and CycleStatics by TCycleStatistics at index 64.
+          internal__static_SELNEVEX_TProtoStepGlobalProtect__Descriptor = Descriptor.MessageTypes[63];
+          internal__static_SELNEVEX_TProtoStepGlobalProtect__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepGlobalProtect, global::SELNEVEX.TProtoStepGlobalProtect.Builder>(internal__static_SELNEVEX_TProtoStepGlobalProtect__Descriptor,
+              new string[] { "ValidAuxChlCount", "TempUpper", "TempLower", "ScramVoltUpper", "ScramVoltLower", "TempEarlyWarning", "TempWarning", "FreeCurrH", "FreeCurrL", "ThrowParam", "ExternalDevMapInfo", "CycleStatics", "VCdelayCurCutoffResume", "CCDisProtWhenCurZero", "CapRetentionRateCycle", });
+          // TCycleStatistics takes its index from its declared position, which comes after
+          // TProtoStepGlobalProtect even though TProtoStepGlobalProtect refers to it.
+          internal__static_SELNEVEX_TCycleStatistics__Descriptor = Descriptor.MessageTypes[64];
+          internal__static_SELNEVEX_TCycleStatistics__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TCycleStatistics, global::SELNEVEX.TCycleStatistics.Builder>(internal__static_SELNEVEX_TCycleStatistics__Descriptor,
+              new string[] { "Type", "SimAsDC", });
+          internal__static_SELNEVEX_TStepThrowParam__Descriptor = Descriptor.MessageTypes[65];
+          internal__static_SELNEVEX_TStepThrowParam__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TStepThrowParam, global::SELNEVEX.TStepThrowParam.Builder>(internal__static_SELNEVEX_TStepThrowParam__Descriptor,
+              new string[] { "ParamType", "ParamNumber", "GlobalValueNum", });
+          internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor = Descriptor.MessageTypes[66];
+          internal__static_SELNEVEX_TProtoIntervalVolDeviate__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoIntervalVolDeviate, global::SELNEVEX.TProtoIntervalVolDeviate.Builder>(internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor,
+              new string[] { "IntervalTime", "IdleVol", "BusyVol", "LiveTime", });
+          internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor = Descriptor.MessageTypes[67];
+          internal__static_SELNEVEX_TProtoBMSCommTime__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBMSCommTime, global::SELNEVEX.TProtoBMSCommTime.Builder>(internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor,
+              new string[] { "BusesCount", "BusesIndex", "SingleTimeOut", "TimeOutNum", "Rs485ReadNum", });
+          internal__static_SELNEVEX_TProtoFreeCurr__Descriptor = Descriptor.MessageTypes[68];
+          internal__static_SELNEVEX_TProtoFreeCurr__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoFreeCurr, global::SELNEVEX.TProtoFreeCurr.Builder>(internal__static_SELNEVEX_TProtoFreeCurr__Descriptor,
+              new string[] { "FreeCurr", "LiveTime", });
+          internal__static_SELNEVEX_TProtoAddVolt__Descriptor = Descriptor.MessageTypes[69];
+          internal__static_SELNEVEX_TProtoAddVolt__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAddVolt, global::SELNEVEX.TProtoAddVolt.Builder>(internal__static_SELNEVEX_TProtoAddVolt__Descriptor,
+              new string[] { "VoltDiffAbs", "LiveTime", });
+          internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[70];
+          internal__static_SELNEVEX_TProtoGlobalVoltUpLow__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalVoltUpLow, global::SELNEVEX.TProtoGlobalVoltUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor,
+              new string[] { "OperatorConditionH", "VoltH", "OperatorConditionL", "VoltL", "LiveTime", });
+          internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor = Descriptor.MessageTypes[71];
+          internal__static_SELNEVEX_TProtoVoltOnTime__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltOnTime, global::SELNEVEX.TProtoVoltOnTime.Builder>(internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor,
+              new string[] { "VoltValue", "Time", "OperatorCondition", });
+          internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor = Descriptor.MessageTypes[72];
+          internal__static_SELNEVEX_TProtoVoltRiseSpeed__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltRiseSpeed, global::SELNEVEX.TProtoVoltRiseSpeed.Builder>(internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor,
+              new string[] { "StartCap", "EndCap", "RiseValue", });
+          internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor = Descriptor.MessageTypes[73];
+          internal__static_SELNEVEX_TProtoAbsEndTime__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAbsEndTime, global::SELNEVEX.TProtoAbsEndTime.Builder>(internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor,
+              new string[] { "Hour", "Minutes", "Sec", "DTime", });
+          // TProtoDTVdtSetting and TProtoDTdtSetting, at index 54, are separate types. Their first
+          // field names differ, TheDV and TheDT.
+          internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor = Descriptor.MessageTypes[74];
+          internal__static_SELNEVEX_TProtoDTVdtSetting__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDTVdtSetting, global::SELNEVEX.TProtoDTVdtSetting.Builder>(internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor,
+              new string[] { "TheDV", "Timedt", });
+          internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor = Descriptor.MessageTypes[75];
+          internal__static_SELNEVEX_TProtoGlobalPowUpLow__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalPowUpLow, global::SELNEVEX.TProtoGlobalPowUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor,
+              new string[] { "OperatorConditionH", "PowH", "OperatorConditionL", "PowL", });
+          internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor = Descriptor.MessageTypes[76];
+          internal__static_SELNEVEX_TProtoCapEngBaseValue__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCapEngBaseValue, global::SELNEVEX.TProtoCapEngBaseValue.Builder>(internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor,
+              new string[] { "ClearValue", "CapValue", "EngValue", });
+          internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor = Descriptor.MessageTypes[77];
+          internal__static_SELNEVEX_TProtoStepMinDuration__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepMinDuration, global::SELNEVEX.TProtoStepMinDuration.Builder>(internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor,
+              new string[] { "Type", "Time", });
+          internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor = Descriptor.MessageTypes[78];
+          internal__static_SELNEVEX_TProtoRateValueOnTime__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoRateValueOnTime, global::SELNEVEX.TProtoRateValueOnTime.Builder>(internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor,
+              new string[] { "RateValue", "RateTime", });
+          internal__static_SELNEVEX_TProtoExtDevCondCmp__Descriptor = Descriptor.MessageTypes[79];
+          internal__static_SELNEVEX_TProtoExtDevCondCmp__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCondCmp, global::SELNEVEX.TProtoExtDevCondCmp.Builder>(internal__static_SELNEVEX_TProtoExtDevCondCmp__Descriptor,
+              new string[] { "CmpType", "FunIndex", "Single", });
+          internal__static_SELNEVEX_TProtoExtDevCondSet__Descriptor = Descriptor.MessageTypes[80];
+          internal__static_SELNEVEX_TProtoExtDevCondSet__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoExtDevCondSet, global::SELNEVEX.TProtoExtDevCondSet.Builder>(internal__static_SELNEVEX_TProtoExtDevCondSet__Descriptor,
+              new string[] { "EnableGoto", "Block", });
+          // TProtoAdapterCtrlCutomBtsInfo keeps the spelling Cutom. The generic arguments must
+          // name the generated class exactly as spelled.
+          internal__static_SELNEVEX_TProtoAdapterCtrlCutomBtsInfo__Descriptor = Descriptor.MessageTypes[81];
+          internal__static_SELNEVEX_TProtoAdapterCtrlCutomBtsInfo__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAdapterCtrlCutomBtsInfo, global::SELNEVEX.TProtoAdapterCtrlCutomBtsInfo.Builder>(internal__static_SELNEVEX_TProtoAdapterCtrlCutomBtsInfo__Descriptor,
+              new string[] { "Name", "DataContentType", "StrInputType", });
+          internal__static_SELNEVEX_TProtoCtrlWriteFunBlockBtsInfo__Descriptor = Descriptor.MessageTypes[82];
+          internal__static_SELNEVEX_TProtoCtrlWriteFunBlockBtsInfo__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCtrlWriteFunBlockBtsInfo, global::SELNEVEX.TProtoCtrlWriteFunBlockBtsInfo.Builder>(internal__static_SELNEVEX_TProtoCtrlWriteFunBlockBtsInfo__Descriptor,
+              new string[] { "WriteFunIndex", "ValueItem", });
+          internal__static_SELNEVEX_TProtoCtrlBtsInfoItem__Descriptor = Descriptor.MessageTypes[83];
+          internal__static_SELNEVEX_TProtoCtrlBtsInfoItem__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCtrlBtsInfoItem, global::SELNEVEX.TProtoCtrlBtsInfoItem.Builder>(internal__static_SELNEVEX_TProtoCtrlBtsInfoItem__Descriptor,
+              new string[] { "Index", "SetValue", });
+          internal__static_SELNEVEX_TProtoAirPressRangeProtect__Descriptor = Descriptor.MessageTypes[84];
+          internal__static_SELNEVEX_TProtoAirPressRangeProtect__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAirPressRangeProtect, global::SELNEVEX.TProtoAirPressRangeProtect.Builder>(internal__static_SELNEVEX_TProtoAirPressRangeProtect__Descriptor,
+              new string[] { "RejudgeCond", "AirPUpper", "AirPLower", "AirPFullUpper", });
+          // Index 85 is the last message type. A message added to the schema would need a new pair
+          // here at its own declared index.
+          internal__static_SELNEVEX_TProtoRejudgmentConditions__Descriptor = Descriptor.MessageTypes[85];
+          internal__static_SELNEVEX_TProtoRejudgmentConditions__FieldAccessorTable = new global::Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoRejudgmentConditions, global::SELNEVEX.TProtoRejudgmentConditions.Builder>(internal__static_SELNEVEX_TProtoRejudgmentConditions__Descriptor,
+              new string[] { "VacuumReleaseTime", "WaitTime", });
+          // A fresh registry is built for this file. The builder uses it to resolve extensions
+          // when it parses the descriptor and the messages defined in it.
+          global::Google.ProtocolBuffers.ExtensionRegistry registry = global::Google.ProtocolBuffers.ExtensionRegistry.CreateInstance();
+          // This file's own extensions are registered first, then those of each imported file.
+          // Every file the schema imports should appear here.
+          RegisterAllExtensions(registry);
+          // The wrapper types file is registered because many fields here use its value wrappers.
+          global::google.protobuf.Wrappers.RegisterAllExtensions(registry);
+          global::SELNEVEX.StepType.RegisterAllExtensions(registry);
+          global::SELNEVEX.DbcBase.RegisterAllExtensions(registry);
+          global::SELNEVEX.ThermostatMap.RegisterAllExtensions(registry);
+          // The delegate returns the registry to the descriptor builder, which keeps it with this
+          // file.
+          return registry;
+        };
+        // The dependency array must list every file this schema imports, and each of those files'
+        // Descriptor properties must be ready by this point. Cross-file field types, such as the
+        // step type enum and the DBC items, are resolved against this array. A dependency left out
+        // makes the build fail when the class loads.
+        global::Google.ProtocolBuffers.Descriptors.FileDescriptor.InternalBuildGeneratedFileFrom(by,
+            new global::Google.ProtocolBuffers.Descriptors.FileDescriptor[] {global::google.protobuf.Wrappers.Descriptor, global::SELNEVEX.StepType.Descriptor, global::SELNEVEX.DbcBase.Descriptor, global::SELNEVEX.ThermostatMap.Descriptor, }, assigner);
+      }
+    }
+}
