@@ -1,5 +1,4 @@
 using System;
-using NCalc;
 
 namespace Drarira.Mass.Platform
 {

@@ -12,7 +12,7 @@ namespace Bramedor.BTS.Service
     {
 
         [OperationContract]
-        ServiceResult TestResultWithAtlMes(ATL.MesResult mesResult);
+        ServiceResult TestResultWithAtlMes(TELLETIA.MesResult mesResult);
 
         /// <summary>
         /// Takes a long and returns a long, letting the caller compare the echoed value against

@@ -20,7 +20,7 @@ namespace Bramedor.BTS.Service
         ServiceResult<FileSetting> TestFileWithAtlMes(string cell);
 
         [OperationContract]
-        ServiceResult TestFinishWithAtlMes(ATL.TestResult testResult);
+        ServiceResult TestFinishWithAtlMes(TELLETIA.TestResult testResult);
 
         [OperationContract]
         ServiceResult<bool> TrayValidWithBatmes(string trayCode, string ops);
