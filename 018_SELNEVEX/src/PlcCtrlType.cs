@@ -435,8 +435,8 @@ namespace SELNEVEX {
             }
             case 8: {
               object unknown;
-              // An enum number not defined in TPlcCtrlType leaves CtrlType unset. The raw number
-              // is stored as unknown field 1, so re-serializing keeps it instead of dropping it.
+              // The schema is proto3, so the enum is open: a number TPlcCtrlType does not name is
+              // kept in CtrlType as it is. The unknown-field branch stays for closed enums.
               if(input.ReadEnum(ref result.ctrlType_, out unknown)) {
                 result.hasCtrlType = true;
               } else if(unknown is int) {

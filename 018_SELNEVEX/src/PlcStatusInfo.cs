@@ -182,7 +182,7 @@ namespace SELNEVEX {
             "b3RvYnVmLlVJbnQzMlZhbHVlUgtGaXhSZXFTcHJheRI2CgdUdXJuQ2FwGB0g",
             "ASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUgdUdXJuQ2FwEjoK",
             "CUZhblN0YXR1cxgeIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1",
-            "ZVIJRmFuU3RhdHVzIkEKE1RQcm90b1BsY1N0YXR1c19NVDrariRaKgoDRml4GAEg",
+            "ZVIJRmFuU3RhdHVzIkEKE1RQcm90b1BsY1N0YXR1c19NVFcSKgoDRml4GAEg",
             "AygLMhguQlRTUExVUy5UUHJvdG9NVFdTdGF0dXNSA0ZpeCKNHwoPVFByb3Rv",
             "TVRXU3RhdHVzEhoKCEZpeExldmVsGAEgASgNUghGaXhMZXZlbBIaCghTZXRQ",
             "cmVzcxgCIAMoAlIIU2V0UHJlc3MSHAoJUmVhbFByZXNzGAMgAygCUglSZWFs",

@@ -284,7 +284,7 @@ public static partial class StepInfo {
           "bERlc2NlbmRBYm5vcm1hbBIoCg9Wb2xSaXNlQWJub3JtYWwYaSADKA1SD1Zv" +
           "bFJpc2VBYm5vcm1hbBIoCg9DdXJSaXNlQWJub3JtYWwYaiADKA1SD0N1clJp" +
           "c2VBYm5vcm1hbBI8CgtQcnRWb2x0RHJvcBhrIAEoCzIaLkJUU1BMVVMuVFBy" +
-          "b3RvUHJ0Vm9sdERyb3BSC1PriralorFZvbHREcm9wEloKFVZvbHRJbnRlcnZhbERl" +
+          "b3RvUHJ0Vm9sdERyb3BSC1BydFZvbHREcm9wEloKFVZvbHRJbnRlcnZhbERl" +
           "dmlhdGlvbhhsIAEoCzIkLkJUU1BMVVMuVFByb3RvVm9sdEludGVydmFsRGV2" +
           "aWF0aW9uUhVWb2x0SW50ZXJ2YWxEZXZpYXRpb24STAoSU3RlcFN0YXJ0Vm9s" +
           "dERlbGF5GG0gASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUhJT" +

@@ -12,12 +12,6 @@ namespace SELNEVEX {
 
     public sealed partial class Builder : pb::GeneratedBuilder<TProtoMTWStatus, Builder> {
       /// <summary>
-      /// Every field change writes into this one message, after PrepareBuilder has run, so all
-      /// mutators call PrepareBuilder before touching result.
-      /// </summary>
-      private TProtoMTWStatus result;
-
-      /// <summary>
       /// Drops the value and the has-flag together, so HasMultiCellTempAlarm turns false and the
       /// field is treated as absent rather than zero.
       /// </summary>
