@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
+using Resource = Common.Resource;
 using Network;
 using BTSCS;
 using AutoLine;

@@ -4,7 +4,7 @@ namespace BTS
 
     using Common;
     using Common.Resource;
-    using Common.SystemSet;
+    using static Common.SystemSet;
 
     using Network;
 

@@ -3,7 +3,8 @@ using System.Text;
 using System.Windows.Forms;
 
 using Common;
-using Common.AutoLinePlusConfig;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
+using static Common.AutoLinePlusConfig;
 
 namespace BTS
 {

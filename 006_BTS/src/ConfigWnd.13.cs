@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using Network;
 using Common;
 using Common.Resource;
-using Common.SysSet;
+using static Common.SysSet;
 
 namespace BTS
 {

@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using BTSAPI;
 using Common;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 using Regedit;
 using AutoLine;
 using System.Xml.Serialization;

@@ -14,12 +14,11 @@ using BTS.HDDView;
 using Common.Nda.Hdd;
 using BTS.ChlView;
 using Common.Nda;
-using Common.Log;
+using static Common.Log;
 using Common.Version;
 using Common.UI;
 using Common.Nda.NdaDefine;
 using BTS.ChlMap;
-using Common.Step.Coord;
 using Common.Operate;
 using BTS.Operate;
 

@@ -92,6 +92,7 @@ using BTS.WBFPGA;
 using BTSAPI;
 using BTSDALib;
 using Common;
+using Common.Resource;
 using BTS.FileService;
 using BTS.Instrument;
 using BTS.API.ClientHook;

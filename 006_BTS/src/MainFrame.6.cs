@@ -12,6 +12,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
 using Common;
+using Resource = Common.Resource;
 
 namespace BTS
 {

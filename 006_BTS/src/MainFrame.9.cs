@@ -1,4 +1,5 @@
 using Common;
+using Resource = Common.Resource;
 using Network;
 using System;
 using System.Collections.Generic;
@@ -8,7 +9,7 @@ using System.Windows.Forms;
 using BTSCS;
 
 using System.Runtime.InteropServices;
-using Common.SysSet;
+using static Common.SysSet;
 using Common.Sys;
 using Common.DevRemark;
 using Common.ModbusConfig;

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Data;
 using Network;
 using Common;
+using Resource = Common.Resource;
 using BTSCS;
 
 namespace BTS

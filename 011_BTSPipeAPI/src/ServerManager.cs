@@ -1,5 +1,6 @@
 using BTSCS;
 using Common;
+using Resource = Common.Resource;
 using Network;
 using NetworkBase;
 using System;

@@ -1,6 +1,7 @@
 namespace AutoLine
 {
     using Common;
+    using Resource = Common.Resource;
     using Network;
     using System;
     using System.Collections.Generic;

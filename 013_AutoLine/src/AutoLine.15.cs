@@ -1,7 +1,7 @@
 using BTSDALib;
 using Common;
 using Common.Chl;
-using Common.Log;
+using static Common.Log;
 using Common.Ndc;
 using Common.Nda.Curve;
 using GARRAVEX.Net;

@@ -7,7 +7,7 @@ using System.Text;
 using System.Threading;
 using Common;
 using Common.DBF;
-using Common.Log;
+using static Common.Log;
 using Common.Ndc;
 using Common.Resource;
 using Network;

@@ -6,7 +6,7 @@ using System.Text;
 using System.Data;
 using Bramedor.BTS;
 using Common;
-using Common.Log;
+using static Common.Log;
 using NwCal;
 using BTSData;
 using BTSApi;

@@ -1,6 +1,6 @@
 using CATL.MES.CellTest;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Threading;
 using Common;
-using Common.Log;
+using static Common.Log;
 using static Common.SystemSet;
 using static Interface.LeakRate.N2Define;
 

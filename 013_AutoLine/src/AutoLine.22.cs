@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
-using Common.Log;
+using static Common.Log;
 using Network;
 using Common.Resource;
 using BTSData;

@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using IniFiles;
-using Common.Log;
+using static Common.Log;
 using Common.Ndc;
 using Common.DBF;
 using Common;

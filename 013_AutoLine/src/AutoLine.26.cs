@@ -6,7 +6,7 @@ using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
-using Common.Log;
+using static Common.Log;
 using StartMode = Common.SystemSet.StartMode;
 using InterfaceType = Common.SystemSet.InterfaceType;
 using Network;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading;
 using BTSZipSharp;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using Drarira.Mass.Platform;
 using Lyric.Cabinet;

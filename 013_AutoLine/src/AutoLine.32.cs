@@ -29,7 +29,7 @@ using CATL.MES.FTLServiceModel;
 using CATL.MES.FTLServiceModel.Model;
 using CATL.MES.LabData;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.ThirdPart.AutoID;
 using EasyModbus;
 using Drarira.MesInterface;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Common;
-using Common.SysSet;
+using static Common.SysSet;
 using Common.Nda;
 using Common.Nda.Curve;
 using Common.Ndc;
@@ -13,8 +13,8 @@ using BTSDALib;
 using Network;
 using NPOI.OpenXmlFormats.Spreadsheet;
 using Proto;
-using Common.Log;
-using Common.MiniCellConfig;
+using static Common.Log;
+using static Common.MiniCellConfig;
 
 namespace AutoLine
 {

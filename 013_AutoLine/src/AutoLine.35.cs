@@ -10,6 +10,7 @@ using BTSDAL;
 using BTSDALib;
 using CATL.MES.CellTest;
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl;
 using CommonMySql;
 using Com.ATL.PIEF;

@@ -4,13 +4,13 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using Bramedor.BTS.Service;
-using Common.Log;
+using static Common.Log;
 using Common;
 using System.IO;
 using Network;
 using Common.Resource;
 using System.Data;
-using Common.SystemSet;
+using static Common.SystemSet;
 namespace AutoLine
 {
     public partial class AutoLine

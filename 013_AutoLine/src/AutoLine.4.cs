@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Web.Script.Serialization;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Nda;
 using Common.Ndc;
 using Common.Nw;

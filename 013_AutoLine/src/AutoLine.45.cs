@@ -1,7 +1,7 @@
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
-using Common.SystemSet;
+using static Common.SystemSet;
 using System;
 using System.Collections.Generic;
 using System.Net;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using static Common.SystemSet;
 

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 using Common.Ndc;
 using Common.Nda.Curve;
 using Common.Resource;
-using Common.SysSet;
-using Common.SystemSet;
+using static Common.SysSet;
+using static Common.SystemSet;
 using Common.BTSJudgOKNG;
 using CommonMySql;
 

@@ -9,7 +9,7 @@ using Proto;
 using Merry_Log;
 using BatMes;
 using Ipc.EvtBus;
-using Common.SystemSet;
+using static Common.SystemSet;
 using Keyence.AutoID.SDK;
 using Com.ATL.PIEF;
 using AutoLineInterface;

@@ -4,7 +4,7 @@ namespace AutoLine
     using AutoLineInterface;
     using Common;
     using Common.DBF;
-    using Common.Log;
+    using static Common.Log;
     using Common.Ndc;
     using Common.Resource;
     using Braralor.Cabinet;

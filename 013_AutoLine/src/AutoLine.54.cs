@@ -4,7 +4,7 @@ using System.Web.Services.Protocols;
 using System.Collections.Generic;
 using Common;
 using System.IO;
-using Common.Log;
+using static Common.Log;
 using Interface;
 using Newtonsoft.Json;
 using System.Web;

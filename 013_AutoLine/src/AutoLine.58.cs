@@ -3,7 +3,7 @@ using BatMes;
 using BatMes.Service.Model;
 using Common;
 using Common.Interface;
-using Common.Log;
+using static Common.Log;
 using CommonMySql;
 using Drarira.Mass.Platform;
 using Drarira.Mass.Platform.Interface;

@@ -1,6 +1,6 @@
 using System;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 
 namespace AutoLine

@@ -1,8 +1,8 @@
 using Common;
-using Common.Device;
-using Common.Log;
+using static Common.Device;
+using static Common.Log;
 using Common.Resource;
-using Common.SystemSet;
+using static Common.SystemSet;
 using Common.Tray;
 using Common.UI;
 using CommonCtrl;

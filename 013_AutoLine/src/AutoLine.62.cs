@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 namespace AutoLine
 {

@@ -10,14 +10,14 @@ using Common;
 using Common.BettaFile;
 using Common.Constant;
 using Common.Function;
-using Common.Log;
+using static Common.Log;
 using Common.Report;
 using Common.Resource;
-using Common.SystemSet;
+using static Common.SystemSet;
 using Common.Ndc;
 using Common.Nda.Curve;
 using System.IO.Compression;
-using Common.Unit;
+using static Common.Unit;
 using Common.VMEDevice;
 using Common.Nda;
 

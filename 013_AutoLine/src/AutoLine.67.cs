@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Network;
 using System.Text.RegularExpressions;
 using System.Threading;

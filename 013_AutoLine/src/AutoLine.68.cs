@@ -1,7 +1,7 @@
 #region 引用
 using Common;
 using Common.BTSPara;
-using Common.Log;
+using static Common.Log;
 using Common.Nda;
 using Common.Nda.Curve;
 using Common.ZT.CusFunction;

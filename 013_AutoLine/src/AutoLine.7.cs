@@ -2,7 +2,7 @@ using Common;
 using Common.BarcodeCollect;
 using Common.BTSJudgOKNG;
 using Common.Ndc;
-using Common.SysSet;
+using static Common.SysSet;
 using Common.IP.Bean.Result;
 using Common.IP.Bean.Constant;
 using Bramedor.BTS.Service.Service;

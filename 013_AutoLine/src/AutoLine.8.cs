@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using Common;
 using Common.FunctionalFormula;
-using Common.MiniCellConfig;
+using static Common.MiniCellConfig;
 using Interface.LeakRate;
 using Bramedor.BTS.Service;
 using NwCaliUI.TaskPage;

@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using Com.ATL.PIEF;
 using Kel.IFactory.Mqtt.Client;
 using Common;
+using Resource = Common.Resource;
 using System.Net.Http;
 
 namespace AutoLine

@@ -1,6 +1,6 @@
 using Common;
 using Common.DBF;
-using Common.Log;
+using static Common.Log;
 using Common.Ndc;
 using Common.Resource;
 using Kel.IFactory.Mqtt.Client;

@@ -1,6 +1,6 @@
 using Common;
 using Common.Enume;
-using Common.Log;
+using static Common.Log;
 using Kel.IFactory.Mqtt.Client;
 using Network;
 using System;

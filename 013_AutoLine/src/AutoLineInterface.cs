@@ -9,7 +9,7 @@ using Network;
 using AutoLineInterface;
 using NPOI.HSSF.UserModel;
 using AutoLineLogistics;
-using Common.Log;
+using static Common.Log;
 using BatMes.RemoteService;
 using BatMes.Service.Model;
 using BatMes.Service.SDK;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using Common.SysSet;
+using static Common.SysSet;
 using System.Drawing;
 
 

@@ -4,7 +4,7 @@ using Common;
 using System.Web.Script.Serialization;
 using Common.LJB;
 using Common.BTSJudgOKNG;
-using Common.MiniCellConfig;
+using static Common.MiniCellConfig;
 namespace AutoLine
 {
     public partial class AutoLineSysConfig

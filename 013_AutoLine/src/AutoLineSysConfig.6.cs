@@ -1,7 +1,7 @@
 using Common;
 using Common.BTSJudgOKNG;
 using Common.Resource;
-using Common.SysSet;
+using static Common.SysSet;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,6 @@
 using Common;
-using Common.MiniCellConfig;
-using Common.SysSet;
+using static Common.MiniCellConfig;
+using static Common.SysSet;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

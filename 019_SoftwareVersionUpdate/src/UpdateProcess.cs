@@ -1,6 +1,6 @@
 using Common;
 using Common.Helper;
-using Common.SysSet;
+using static Common.SysSet;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
 using ICSharpCode.SharpZipLib.Zip;

@@ -1,6 +1,5 @@
 using Common.Resource;
 using MySql.Data.MySqlClient;
-using Log;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -831,16 +831,5 @@ namespace Common
             MySqlHelper.ExecuteNonQuery(strIp, text);
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            // Null and empty values are returned unchanged. Otherwise backslashes are doubled
-            // first and then single quotes, so the quotes added for escaping are not doubled
-            // again.
-            if (string.IsNullOrEmpty(value))
-            {
-                return value;
-            }
-            return value.Replace("\\", "\\\\").Replace("'", "''");
-        }
     }
 }

@@ -5,7 +5,7 @@ using System.Text;
 using System.Data;
 using MySql.Data;
 using MySql.Data.MySqlClient;
-using Common.Device;
+using static Common.Device;
 
 namespace Common
 {

@@ -66,7 +66,7 @@ namespace Common
                     nTestID = GetCurrTestID(strIP, btDevType, sDevID, (int)btUnitID, nChlID);
                 }
 
-                string strName = LookForTableName(strIP, btDevType, sDevID, btUnitID, nChlID, nTestID);
+                string strName = LookForTableName(strIP, (DevType.type)btDevType, sDevID, btUnitID, nChlID, nTestID);
                 string strTableName = "h_xwj_guid" + strName;
 
                 //不存在表先创建

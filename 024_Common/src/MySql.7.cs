@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using Common.Properties;
 using Common.Resource;
 using MySql.Data.MySqlClient;
 using MySql.Data.Types;
@@ -54,7 +53,7 @@ namespace Common
         /// </summary>
         private class LogCodeData
         {
-            public MySql.DevLogItem.LogLeaver logLeaver { get; set; }
+            public DevLogItem.LogLeaver logLeaver { get; set; }
             public string strLog { get; set; }
             public int SteqID { get; set; }
         }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using CommonCtrl;
 using Common;
+using Resource = Common.Resource;
 using WPS;
 using SNEDIT;
 using System.Linq;

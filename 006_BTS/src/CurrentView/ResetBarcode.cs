@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using CommonCtrl;
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl.LimitTextBox;
 using Network;
 using BTS9;

@@ -10,7 +10,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Common.Helper;
-using Common.MiniCellConfig;
+using static Common.MiniCellConfig;
 using System.Data.OleDb;
 using BTSZip;
 

@@ -7,9 +7,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Common;
-using Common.DevType;
-using Common.AutoLinePlusConfig;
-using Common.AutoLinePlusConfig.ELog;
+using static Common.DevType;
+using static Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig.ELog;
 using Common.Resource;
 using AutoLine;
 using Network;

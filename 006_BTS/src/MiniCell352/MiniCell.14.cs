@@ -1,9 +1,9 @@
 using AutoLine;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.Command;
-using Common.Device;
-using Common.Log;
+using static Common.Device;
+using static Common.Log;
 using Common.Resource;
 using Bramedor;
 using Network;

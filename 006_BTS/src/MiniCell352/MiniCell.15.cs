@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using AutoLine;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Plc10PPM = Common.Device.Plc10PPM;
 using System.Collections.Generic;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using AutoLine;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 
 namespace BTS.MiniCell352
 {

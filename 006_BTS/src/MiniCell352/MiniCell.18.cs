@@ -6,7 +6,7 @@ using Network;
 using MyExtendMethod;
 using static Common.AutoLinePlusConfig;
 using Common;
-using Common.Device;
+using static Common.Device;
 using Common.Report.ExcelHoder;
 using Common.Report;
 using AutoLine;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common;
 using Common.Resource;
 using static Common.Device;

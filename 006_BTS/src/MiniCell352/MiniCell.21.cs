@@ -3,7 +3,7 @@ using AutoLine.VALUE;
 using BtsLib;
 using Common;
 using Common.AlarmDefine;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.BtsData.BatteryCode;
 using Common.BtsData.PartDevice;
 using Common.DataStruct.FlocRevocer;

@@ -1,6 +1,6 @@
 using AutoLine;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.Level1.IvTest;
 using Common.LogInfo;
 using Common.Resource;

@@ -11,7 +11,7 @@ using sd = System.Drawing;
 using static Common.SystemSet;
 using RestSharp;
 using Newtonsoft.Json.Linq;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Resource = Common.Resource;
 
 

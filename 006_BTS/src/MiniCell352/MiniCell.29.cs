@@ -41,7 +41,7 @@ using BTSLib.XRDIntermitWnd;
 using BTSReports;
 using Common;
 using Common.ApTmp;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.CellModeClass;
 using Common.ClassOptimization.OtherParams;
 using Common.ClassOptimization.ParamModel;

@@ -12,7 +12,7 @@ using System;
 using System.Net.NetworkInformation;
 using System.Windows;
 using System.Windows.Forms;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using AutoLine.AutoLinePlusConfig;
 
 namespace BTS.MiniCell352

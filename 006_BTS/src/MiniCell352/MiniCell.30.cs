@@ -5,7 +5,7 @@ using Common;
 using Common.Resource;
 using Resource = Common.Resource;
 using AutoLine.EntryInterface;
-using Common.Log;
+using static Common.Log;
 using AutoLine.AirPressure;
 using AutoLine;
 using CommonCtrl;

@@ -16,7 +16,7 @@ using System.Linq;
 using Common.Resource;
 using System.Data.SqlClient;
 using System.Globalization;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Newtonsoft.Json;
 using BTS.MiniCell352.SelectStep;
 

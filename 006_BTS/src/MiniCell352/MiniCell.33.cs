@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Common;
 using BtsLib;
 using Regedit;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.ColorSetting;
 
 

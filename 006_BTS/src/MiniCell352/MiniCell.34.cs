@@ -9,7 +9,7 @@ using AutoLine;
 using BTS.MiniCell352.Config;
 using BTSDALib;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.Resource;
 using DevComponents.DotNetBar;
 using AutoLineLogistics.Process.GetStep;

@@ -10,7 +10,6 @@ using CommonCtrlEx;
 using CommonCtrl;
 using BtsLib.Business;
 using Common;
-using Common.Step;
 using Common.Query;
 using Common.Resource;
 using Common.AutoLineProject;

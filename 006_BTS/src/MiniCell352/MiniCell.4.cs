@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using AutoLine;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.TabPlusWindow;
 using Common;
 using System.Management;

@@ -7,7 +7,7 @@ using BTSAPI.WCF;
 using AutoLine;
 using Basic;
 using DeviceOnlineStatus = Common.MsgInfo.DeviceOnlineStatus;
-using Common.SystemSet;
+using static Common.SystemSet;
 
 namespace BTS.MiniCell352
 {

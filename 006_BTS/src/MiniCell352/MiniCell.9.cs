@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Network;
 using Common;
 using AutoLine;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.Resource;
 
 namespace BTS.MiniCell352

@@ -1,6 +1,6 @@
 using Common;
-using Common.AutoLinePlusConfig;
-using Common.DevType;
+using static Common.AutoLinePlusConfig;
+using static Common.DevType;
 using System;
 using System.Windows.Forms;
 

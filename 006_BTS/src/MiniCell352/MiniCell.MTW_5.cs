@@ -4,10 +4,10 @@ using BTSDALib;
 
 using Common;
 using Common.SnManager;
-using Common.Device;
+using static Common.Device;
 using Common.ChlPort;
 using Common.Resource;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 
 using BTSDALib.BTSDataSetTableAdapters;
 using BtsDAL;

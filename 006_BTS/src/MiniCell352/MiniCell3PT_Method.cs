@@ -14,6 +14,7 @@ using Network;
 using CommonCtrlEx;
 using CommonCtrl;
 using Common;
+using Resource = Common.Resource;
 using AutoLine;
 using AutoLine.Report;
 

@@ -1,6 +1,6 @@
 using AutoLine;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.Resource;
 using BtsDal.BTSModel;
 using BtsDal.DBILib;

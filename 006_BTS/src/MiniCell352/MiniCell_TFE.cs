@@ -6,7 +6,7 @@ using AutoLine;
 using Common.Resource;
 using BTS.Global;
 using Log;
-using Common.Log;
+using static Common.Log;
 
 namespace BTS.MiniCell352
 {

@@ -6,6 +6,7 @@ using System.Net;
 using System.Windows.Forms;
 using AutoLine;
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl;
 
 namespace BTS.MiniCell352

@@ -1,7 +1,7 @@
 using AutoLine;
 using BTS.MiniCell352.Config;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.Resource;
 using Network;
 using Newtonsoft.Json;

@@ -1,4 +1,5 @@
 using Common;
+using Resource = Common.Resource;
 using Interface;
 using Interface.LeakRate;
 using System;

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Common;
+using Resource = Common.Resource;
 using Common.Resource;
 
 namespace AutoLine.NegativePressCali

@@ -1,4 +1,5 @@
 using Common;
+using Resource = Common.Resource;
 using Interface.LeakRate;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using Interface.LeakRate;
 using System;
 using Common; 
+using Resource = Common.Resource;
 
 namespace AutoLine.PowerCalibration
 {

@@ -1,7 +1,7 @@
 using BatMes.Service.Model.Model;
 using Common;
-using Common.AutoLinePlusConfig;
-using Common.Log;
+using static Common.AutoLinePlusConfig;
+using static Common.Log;
 using Network;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using Common;
 using Common.Cail;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 using Common.Cail.Calculate;
 
 namespace DorveMex.BLL

@@ -10,7 +10,7 @@ using Common;
 using Common.Cali;
 using Common.Cail;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 using Common.Cail.Calculate;
 using Common.Comm;
 

@@ -6,7 +6,7 @@ using System.Timers;
 using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using Modbus.Device;
 using Network;

@@ -11,7 +11,7 @@ using Common.Cail.CapacityAdjust;
 using System.Linq;
 using RestSharp;
 using Common.Resource;
-using Common.Log;
+using static Common.Log;
 
 namespace DorveMex.BLL
 {

@@ -6,7 +6,7 @@ using System.IO;
 using RestSharp;
 using Newtonsoft.Json;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Cail;
 using Common.Cail.Calculate;
 

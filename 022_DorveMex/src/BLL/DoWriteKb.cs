@@ -4,7 +4,7 @@ using Common;
 using Common.Cail.Calculate;
 using Common.Cail;
 using Common.Cail.CailEnum;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using CommonMySql.Method;
 

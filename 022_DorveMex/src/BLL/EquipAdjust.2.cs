@@ -3,7 +3,7 @@ using Common.Cail;
 using Common.Cail.Calculate;
 using Common.Cail.NwCaliEnum;
 using Common.Cail.UserProtocol;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using Common.Resource.Server;
 using Common.Result;

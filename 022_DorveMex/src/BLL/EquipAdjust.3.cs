@@ -8,7 +8,7 @@ using Common.Cail.Calculate;
 using Common.Cail.Device;
 using Common.BramedorCalculation;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Network.ClientSide;
 using Common.Hardware;
 using Common.Resource;

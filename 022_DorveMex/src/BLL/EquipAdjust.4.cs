@@ -1,7 +1,7 @@
 using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using DorveMex.MeasureEquip;
 using System;

@@ -2,7 +2,7 @@ using Common;
 using Common.Cail;
 using Common.Cail.ToolUp;
 using Common.Cail.Calculate;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using Log;
 using Network;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.Cail;
-using Common.Log;
+using static Common.Log;
 using DorveMex.BLL.Export;
 
 namespace DorveMex.BLL

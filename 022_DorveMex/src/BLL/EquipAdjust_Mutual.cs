@@ -1,6 +1,6 @@
 using Common;
 using Common.Cail;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using DataBase.BLL_lqd;
 using System;

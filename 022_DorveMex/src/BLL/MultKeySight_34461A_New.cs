@@ -5,7 +5,7 @@ using System.Threading;
 
 using System.Runtime.InteropServices;
 
-using Common.Log;
+using static Common.Log;
 using Common;
 using Common.Thread;
 using Common.CommFunc;

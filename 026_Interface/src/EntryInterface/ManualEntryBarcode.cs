@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl;
 using System.IO;
 

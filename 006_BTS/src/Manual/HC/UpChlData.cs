@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BTSDALib.DCIR;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Nda.Curve;
 using Log;
 using MySql.Data.MySqlClient;

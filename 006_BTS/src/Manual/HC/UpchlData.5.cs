@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Oracle.ManagedDataAccess.Client;
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using System.Collections.Concurrent;
 

@@ -1,7 +1,7 @@
 using AutoLine;
 using Common;
 using Common.Resource;
-using Common.SystemSet;
+using static Common.SystemSet;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Microsoft.WindowsAPICodePack.Dialogs;

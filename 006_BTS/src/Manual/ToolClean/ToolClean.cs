@@ -1,5 +1,6 @@
 using AutoLine;
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using CommonCtrl;
 using BTS.Steps;
 using Common.Nda.Curve;
-using Common.Unit;
+using static Common.Unit;
 using Common;
 using Common.Resource;
 

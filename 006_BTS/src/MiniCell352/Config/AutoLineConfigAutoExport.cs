@@ -6,8 +6,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AutoLineProject.Config;
 using Common;
-using Common.AutoLinePlusConfig;
-using Common.AutoLinePlusConfig.ConfigInterface;
+using static Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig.ConfigInterface;
 using System.Collections.Concurrent;
 
 namespace BTS.MiniCell352.Config

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
-using Common.SysSet;
+using static Common.SysSet;
 
 namespace BTS.MiniCell352.Config
 {

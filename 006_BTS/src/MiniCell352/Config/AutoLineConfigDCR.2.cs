@@ -2,7 +2,7 @@ using System;
 using BTS.API;
 using BTS.API.Resource;
 using Common;
-using Common.SysSet;
+using static Common.SysSet;
 using Common.UI;
 using SysParam_1C2P;
 using UI_1C2P;

@@ -1,5 +1,5 @@
 using Common;
-using Common.AutoLineConfigEnum;
+using static Common.AutoLineConfigEnum;
 using System;
 using System.Windows.Forms;
 using Common.Resource;

@@ -13,7 +13,7 @@ using Common.Log.Net;
 using static Common.MiniCellConfig;
 using Common.Mode;
 using Common.Resource;
-using Common.SystemSet;
+using static Common.SystemSet;
 using CommonCtrl;
 using MiniCell;
 

@@ -7,8 +7,8 @@ using BTSDALib.Interface;
 using Common;
 using CommonCtrl;
 using Common.Resource;
-using Common.SysSet;
-using Common.MiniCellConfig;
+using static Common.SysSet;
+using static Common.MiniCellConfig;
 
 namespace BTS.MiniCell352.Config
 {

@@ -6,7 +6,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Log;
-using Common.Log;
+using static Common.Log;
 using AutoLine;
 
 namespace BTS.MiniCell352.FireAlarm1230

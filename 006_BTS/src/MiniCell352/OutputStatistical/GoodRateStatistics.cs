@@ -1,5 +1,6 @@
 using AutoLine;
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

@@ -1,6 +1,7 @@
 using AutoLine;
 using BTSDBLib;
 using Common;
+using Resource = Common.Resource;
 using Network;
 using System;
 using System.Collections.Generic;

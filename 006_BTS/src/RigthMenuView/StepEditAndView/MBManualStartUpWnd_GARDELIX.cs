@@ -20,7 +20,7 @@ using AutoLine;
 using Common.BackupService;
 using Newtonsoft.Json;
 using Sockets;
-using Common.MiniCellConfig;
+using static Common.MiniCellConfig;
 
 namespace BTS.RigthMenuView.StepEditAndView
 {

@@ -1,11 +1,11 @@
 using Common;
-using Common.AutoLinePlusConfig;
-using Common.AutoLinePlusConfig.ConfigInterface;
-using Common.Device;
-using Common.Log;
+using static Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig.ConfigInterface;
+using static Common.Device;
+using static Common.Log;
 using Common.MessageQueue;
 using Common.Resource;
-using Common.SystemSet;
+using static Common.SystemSet;
 using Log;
 using Network;
 using System;
@@ -19,7 +19,7 @@ using AutoLineLogistics.UI;
 using AutoLineLogistics.Offer.Other;
 using AutoLineLogistics.Offer.Plc.MitsubiShiPLC;
 using Common.Constant;
-using Common.AutoLinePlusConfig.ConfigGroup;
+using static Common.AutoLinePlusConfig.ConfigGroup;
 
 namespace AutoLineLogistics.Offer.Plc
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using Common.AutoLineConfigEnum;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLineConfigEnum;
+using static Common.AutoLinePlusConfig;
 using Common.Chls;
 using Common.Equip;
-using Common.Log;
+using static Common.Log;
 using Common.Ndc;
 using Common.Network;
 using Common.Resource;

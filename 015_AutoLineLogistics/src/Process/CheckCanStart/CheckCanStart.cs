@@ -1,6 +1,6 @@
 using AutoLineLogistics.Static;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.FunctionalFormula;
 using CommonCtrl;
 using System;

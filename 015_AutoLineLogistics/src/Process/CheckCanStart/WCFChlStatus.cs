@@ -2,13 +2,13 @@ using Common;
 using System;
 using System.Collections.Generic;
 using Common.Resource;
-using Common.AutoLinePlusConfig;
-using Common.AutoLineConfigEnum;
+using static Common.AutoLinePlusConfig;
+using static Common.AutoLineConfigEnum;
 using Bramedor.BTS.Service;
 using WCFManager;
 using Common.Network;
 using Newtonsoft.Json;
-using Common.Log;
+using static Common.Log;
 using AutoLineLogistics.Static;
 
 namespace AutoLineLogistics.Process.CheckCanStart

@@ -1,14 +1,13 @@
 using Common;
-using Common.AutoLinePlusConfig;
-using Common.AutoLinePlusConfig.ExportData;
+using static Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig.ExportData;
 using Common.AutoLineSql;
 using Common.CSV;
-using Common.Log;
+using static Common.Log;
 using Common.Ndc;
 using Common.Nda.Curve;
 using Common.Resource;
 using Common.DALRONO;
-using Common.WorkType;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,8 +1,9 @@
 using Common;
-using Common.AutoLinePlusConfig;
+using Resource = Common.Resource;
+using static Common.AutoLinePlusConfig;
 using Common.Nda.Curve;
 using Common.Ndc;
-using Common.Unit;
+using static Common.Unit;
 using Proto;
 using System;
 using System.Collections.Generic;

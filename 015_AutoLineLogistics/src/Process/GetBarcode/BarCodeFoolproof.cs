@@ -3,8 +3,8 @@ using System.Linq;
 using BatMes.Service.Model.Fc;
 using BatMes.Service.SDK.Fc;
 using Common;
-using Common.AutoLinePlusConfig;
-using Common.SystemSet;
+using static Common.AutoLinePlusConfig;
+using static Common.SystemSet;
 using AutoLineLogistics.Static;
 using Common.IoDirFile;
 

@@ -1,6 +1,7 @@
 using AutoLineLogistics.Static;
 using Common;
-using Common.AutoLinePlusConfig;
+using Resource = Common.Resource;
+using static Common.AutoLinePlusConfig;
 using System;
 using System.Collections.Generic;
 using System.Linq;

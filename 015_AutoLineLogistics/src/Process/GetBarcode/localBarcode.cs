@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using AutoLineLogistics.Static;
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.IoDirFile;
-using Common.Log;
-using Common.SystemSet;
+using static Common.Log;
+using static Common.SystemSet;
 
 namespace AutoLineLogistics.Process.GetBarcode
 {

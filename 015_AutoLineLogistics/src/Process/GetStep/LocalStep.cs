@@ -1,7 +1,7 @@
 using Common;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using Common.IoDirFile;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using AutoLineLogistics.Offer.Other;
 using AutoLineLogistics.Offer.StepCom;

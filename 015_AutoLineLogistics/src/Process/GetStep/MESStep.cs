@@ -3,8 +3,8 @@ using AutoLineLogistics.Static;
 using BatMes.Service.Model;
 using BatMes.Service.SDK.Fc;
 using Common;
-using Common.AutoLinePlusConfig;
-using Common.Log;
+using static Common.AutoLinePlusConfig;
+using static Common.Log;
 using Common.Resource;
 using System;
 

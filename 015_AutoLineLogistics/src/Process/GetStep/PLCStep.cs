@@ -1,8 +1,8 @@
 using AutoLineLogistics.Offer.Other;
 using AutoLineLogistics.Static;
 using Common;
-using Common.AutoLinePlusConfig;
-using Common.Log;
+using static Common.AutoLinePlusConfig;
+using static Common.Log;
 using Common.Resource;
 using System;
 

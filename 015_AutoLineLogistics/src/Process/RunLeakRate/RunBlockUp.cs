@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using AutoLineLogistics.Offer.GetDevFixID;
 using AutoLineLogistics.Static;
 using Common;
-using Common.AutoLineConfigEnum;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLineConfigEnum;
+using static Common.AutoLinePlusConfig;
 using Common.Chls;
 using Interface.LeakRate;
 

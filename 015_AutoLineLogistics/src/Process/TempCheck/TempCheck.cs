@@ -1,8 +1,9 @@
 using AutoLineLogistics.Static;
 using Common;
-using Common.AutoLinePlusConfig;
+using Resource = Common.Resource;
+using static Common.AutoLinePlusConfig;
 using static Common.Device;
-using Common.Log;
+using static Common.Log;
 using Common.BramedorCalculation;
 using System;
 

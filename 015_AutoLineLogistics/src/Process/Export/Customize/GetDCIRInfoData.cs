@@ -1,5 +1,5 @@
 using AutoLineLogistics.Process.GetResult;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using System;
 using System.Collections.Generic;
 

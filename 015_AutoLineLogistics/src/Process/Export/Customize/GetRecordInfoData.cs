@@ -1,4 +1,4 @@
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using System;
 using System.Collections.Generic;
 

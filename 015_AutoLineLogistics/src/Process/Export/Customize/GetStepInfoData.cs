@@ -4,12 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Common.Unit;
+using static Common.Unit;
 using AutoLineLogistics.Static;
 using AutoLineLogistics.Offer;
 using AutoLineLogistics.Offer.GetDevFixID;
 using AutoLineLogistics.Offer.OfferChlInfo;
-using Common.AutoLinePlusConfig;
+using static Common.AutoLinePlusConfig;
 using AutoLineLogistics.Offer.OfferSql;
 using AutoLineLogistics.Process.CheckBarcodeFinish;
 

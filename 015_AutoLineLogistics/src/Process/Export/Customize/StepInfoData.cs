@@ -1,7 +1,7 @@
 using Common;
 using Common.Nda;
 using Common.Ndc;
-using Common.Unit;
+using static Common.Unit;
 
 namespace AutoLineLogistics.Process.Export.Customize
 {

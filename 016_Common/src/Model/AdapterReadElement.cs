@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common
+{
+    public class AdapterReadElement
+    {
+        public int GloIndex;
+        public AdapterReadElement Clone() { return default(AdapterReadElement); } // TODO: behaviour not shown by the callers
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common
+{
+    public class BarcodeDefine
+    {
+        public byte DevType;
+        public ushort DevID;
+        public byte UnitID;
+        public int ChlID;
+        public string Barcode;
+        public bool Retest;
+        public string FormResult;
+        public string DevUid;
+        public byte SubType;
+        public string Remark;
+        public string BdmsBarcode;
+        public string BatteryMass;
+        public int Index;
+        public string Uid;
+    }
+}

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common
+{
+    public class Channel : ChlBase
+    {
+        public Channel() { }
+
+        /// <summary>复制通道(浅拷贝全部字段)</summary>
+        public Channel(Channel src)
+        {
+            for (Type t = typeof(Channel); t != typeof(object); t = t.BaseType)
+                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly))
+                    if (!f.IsInitOnly && !typeof(Delegate).IsAssignableFrom(f.FieldType)) f.SetValue(this, f.GetValue(src));
+        }
+
+        /// <summary>正在运行(工作状态属于工作中): 列表的状态列这时显示工步类型, 否则显示工作状态</summary>
+        public bool IsRunning
+        {
+            get { return Common.WorkType.IsWorking(WorkTypee); }
+        }
+
+        /// <summary>"设备号-单元号-通道号"</summary>
+        public string devUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", DevID, UnitID, ChlID);
+        }
+
+        /// <summary>"设备Uid-单元号-通道号"</summary>
+        public string devUidUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", DevUid, UnitID, ChlID);
+        }
+
+        /// <summary>设定界面上显示的单元号、通道号</summary>
+        public void SetDisplayUnitChl(int unitID, int chlID)
+        {
+            UnitIDDisplay = unitID;
+            ChlIDDisplay = (uint)chlID;
+        }
+
+        public AuxChl LookForAuxChl(int auxID)
+        {
+            return ListAuxChl.FirstOrDefault(a => a.ChlID == auxID);
+        }
+
+        public bool Is9S()
+        {
+            return Common.DevType.Is9S(DevType);
+        }
+
+        public override string ToString()
+        {
+            return devUnitChl_ID_ToString();
+        }
+
+        /// <summary>工作状态变化(新状态的显示名)</summary>
+        public event Action<Channel, string> WorkTypeChange;
+
+        private WorkType.type _workTypee;
+
+        /// <summary>工作状态, 变化时发 WorkTypeChange</summary>
+        public WorkType.type WorkTypee
+        {
+            get { return _workTypee; }
+            set
+            {
+                if (_workTypee == value) return;
+                _workTypee = value;
+                var handler = WorkTypeChange;
+                if (handler != null) handler(this, Common.WorkType.Text(value));
+            }
+        }
+        public uint DevUid;
+        public uint TestID;
+        public bool mesLocked;
+        public bool Locked;
+        public bool chlNG;
+        public int ReservePauseTimeOut;
+        public bool HaveReservePause;
+        public int ReservePauseStep;
+        public uint ReservePauseCycle;
+        public List<AuxChl> ListAuxChl = new List<AuxChl>();
+        public bool HaveReservePausePreTime;
+        public bool IsOnline;
+        public bool IsAuxOnline;
+        public List<object> ChlRtParam9 = new List<object>();
+        public StepType.type StepType;
+        public double Curr;
+        public int VoiceLightState;
+        public List<object> ListVirtualAuxChl = new List<object>();
+        public int CombChlID;
+        public int CombUnitID;
+        public int Index;
+        public List<Channel> ParallChls = new List<Channel>();
+        public string Remark;
+        public uint StepID;
+        public uint Cycle;
+        public uint[] SubStepID = new uint[0];
+        public float CurrStepRange;
+        public float ChgCurrRange;
+        public uint RtTestID;
+        public string SvrIP;
+        public ZwjItem Zwj;
+        public double Cap;
+        public double Volt;
+        public uint VoltRange;
+        public bool bRequery;
+        public bool bTestIDChange;
+        public List<object> ListRtValue9 = new List<object>();
+        public double DtRecTime;
+        public bool IsSelect;
+        public bool ForbidResume;
+        public double TotalCap;
+        public double Eng;
+        public double TotalEng;
+        public ChlDcrInfo DcrInfo;
+        public List<DBC> ListDbc = new List<DBC>();
+        public Grouping CusVarGroup;
+        public SMBUS Smbus;
+        public string AutoLineStatus;
+        public ushort IR;
+        public ChlLockParam LockInfo;
+        public long TotalTime;
+        public List<RtCurveItem> ListRtCurveData = new List<RtCurveItem>();
+        public double TestTime;
+        public Device Dev;
+        public double ReservePauseTime;
+        public List<float> ListStepRange = new List<float>();
+        public bool MailRemind;
+        public Channel ParallMainChl;
+        public string Barcode;
+        public string StartRemark;
+        public string BdmsBarcode;
+        public float ChgParalRange;
+        public List<float> ListParalRange = new List<float>();
+        public bool IsCaling;
+        public uint PrtCode;
+        public bool IsUploadingDF;
+        public bool isMaped;
+        public float DchgCurrRange;
+        public int XwjID;
+        public int WorkType;
+        public short Temp;
+        public Dictionary<string, AuxChl> DicAuxChlPlus = new Dictionary<string, AuxChl>();
+        public List<string> GetAuxDataList(object p0, bool p1) { return default(List<string>); } // TODO: behaviour not shown by the callers
+        public double CEng;
+        public double DEng;
+        public double CCap;
+        public double DCap;
+        public float PrtValue;
+        public float nCEng;
+        public float nDEng;
+        public bool IsReservePauseTimeOut;
+        public double Pow;
+        public List<object> ListCLabVirtualAuxChl = new List<object>();
+        public bool IsMouseIn;
+        public WorkStatus.type WorkStatuss;
+        public bool IsLighted;
+        public Dictionary<string, AuxChl> DicAuxChl = new Dictionary<string, AuxChl>();
+        public double CapRetentionRate;
+        public string StartLongRemark;
+        public int ReservePauseType;
+        public bool Is10000Accuracy;
+        public string BatteryMass;
+        public long SeqID;
+        public long CurrSeqID;
+        public AdapterRtDf AdapterRt;
+        public string StepIDStr;
+        public string ChlLockReason;
+        public int FlowType;
+        public List<string> ListMac = new List<string>();
+        public List<string> ListBoxIP = new List<string>();
+        public List<int> ListCan = new List<int>();
+        public List<int> ListRs485 = new List<int>();
+        public List<object> ToList() { return default(List<object>); } // TODO: behaviour not shown by the callers
+        public int Count() { return default(int); } // TODO: behaviour not shown by the callers
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common
+{
+    public class DBCItem
+    {
+        public bool HasPath;
+        public string Path;
+        public bool HasInterfaceID;
+        public uint InterfaceID;
+        public bool HasCommParam;
+        public string CommParam;
+        public bool HasAuxID;
+        public int IsAuxChl;
+        public bool HasAdjacentInterval;
+        public string AdjacentInterval;
+        public bool HasIsCanFD;
+        public byte IsCanFD;
+        public bool HasMessageChannel;
+        public sbyte MessageChannel;
+        public bool HasCommBox;
+        public byte CommBox;
+        public uint SignalType;
+        public string MsgName;
+        public uint MessageID;
+        public string SignalName;
+        public bool HasCtrlSignalIndex;
+        public uint CtrlSignalIndex;
+        public bool HasMultiplexorValue;
+        public uint MultiplexorValue;
+        public string MsgComment;
+        public int MessageType;
+        public bool HasBinaryParam;
+        public List<byte> BinaryParam = new List<byte>();
+        public bool HasResHead;
+        public List<byte> ResHead = new List<byte>();
+        public bool HasResTail;
+        public List<byte> ResTail = new List<byte>();
+        public bool HasBaud;
+        public string Baud;
+        public bool HasMessageType;
+        public int Scale;
+        public int Offset;
+        public string StartPos;
+        public int Length;
+        public string MaxValue;
+        public double MinValue;
+        public bool IsSigned;
+        public int ByteFormat;
+        public string GlobalVariable;
+        public int DataPos;
+        public int AuxID;
+        public string SignalComment;
+        public string Unit;
+        public bool HasSignalDataType;
+        public int SignalDataType;
+        public bool HasCtrlSignalType;
+        public int CtrlSignalType;
+        public System.Guid ParamGroup;
+        public string GroupsName;
+        public int CalculateType;
+        public int ListJoinItemCount;
+        public List<JoinItem> ListJoinItemList = new List<JoinItem>();
+        public bool HasDbcAddParamGroup;
+        public System.Guid DbcAddParamGroup;
+        public string Cycle;
+        public int StepLength;
+        public bool HasDbcIndex;
+        public bool HasPackInterval;
+        public string PackInterval;
+        public bool HasPackSend;
+        public int PackSend;
+        public bool HasCycleType;
+        public uint CycleType;
+        public bool HasPackRemark;
+        public string PackRemark;
+        public string FrameInterval;
+        public string FrameSend;
+        public List<object> ListAutoAddList = new List<object>();
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common
+{
+    public class RecordStepItem
+    {
+        public double Value;
+    }
+}

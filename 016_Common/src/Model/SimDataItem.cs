@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common
+{
+    public class SimDataItem
+    {
+        public double TimeData;
+        public double ValueData;
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common
+{
+    public class WorkStatus
+    {
+        public enum type
+        {
+            Running,
+        }
+    }
+}
