@@ -4,6 +4,9 @@ using Google.ProtocolBuffers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DBCItem = SELNEVEX.DBCItem;
+using SmbusItem = SELNEVEX.SmbusItem;
+using JoinItem = SELNEVEX.JoinItem;
 
 namespace GARRAVEX.Net
 {

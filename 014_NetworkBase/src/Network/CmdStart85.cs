@@ -11,6 +11,8 @@ using System.Timers;
 using GARRAVEX.Net;
 using Proto;
 using Common;
+using DBCItem = SELNEVEX.DBCItem;
+using StepType = Common.StepType;
 
 
 
@@ -480,7 +482,7 @@ namespace Network
                     return;
                 }
                 uint nOneVarBufSize = 0;
-                DBC.Net.DBCEncodePlus.EncodeCustomVar(customVarGroup, dicListBufVar, ref nOneVarBufSize);
+                DBCEncodePlus.EncodeCustomVar(customVarGroup, dicListBufVar, ref nOneVarBufSize);
                 nAllCount += nOneVarBufSize;
             }
             catch (Exception ex)
@@ -536,7 +538,7 @@ namespace Network
                     // The recursive call starts its own stepID at 1.
                     stepInfo.StepID = (uint)(i + 1);
                     stepInfo.StepIndex = stepID;
-                    stepInfo.StepType = oneItem.StepTypee;
+                    stepInfo.StepType = (TStepType)oneItem.StepTypee;
                     subBuilder.StartStepID = (uint)oneItem.SubStep.StartStepID;
                     stepInfo.SubStepRemark = oneItem.SubStep.Remark;
 
@@ -560,7 +562,7 @@ namespace Network
                     TStepInfo.Builder stepInfo = Proto.ProtoStep.Encode(oneItem, step.StandardCap);
                     stepInfo.StepID = (uint)(i + 1);
                     stepInfo.StepIndex = stepID;
-                    stepInfo.StepType = oneItem.StepTypee;
+                    stepInfo.StepType = (TStepType)oneItem.StepTypee;
 
                     build.StepInfoList.Add(stepInfo.Build());
                 }
@@ -1075,7 +1077,7 @@ namespace Network
             // These switch flags are always sent, with booleans encoded as 1 or 0.
             build.StepSwitchProtWhenFanAbor = UInt32Value.CreateBuilder().SetValue((uint)prt.PrtWhenPanErr).Build();
             build.StepSwitchCountTimeWhenRecvXwjData = UInt32Value.CreateBuilder().SetValue((uint)(prt.IsRevDataAddTime ?1:0)).Build();
-            build.CCDelaySampling = UInt32Value.CreateBuilder().SetValue((uint)(prt.IsCCDelaySampling ? 1 : 0)).Build();
+            build.CCDelaySampling = UInt32Value.CreateBuilder().SetValue((uint)(prt.IsCCDelaySampling != 0 ? 1 : 0)).Build();
             build.ProcessType = UInt32Value.CreateBuilder().SetValue((uint)(bSend ? 2 : 1)).Build();
 
             globalPrt.Proto = build.Build();

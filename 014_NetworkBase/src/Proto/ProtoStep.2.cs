@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Common;
 using SELNEVEX;
+using StepType = Common.StepType;
 using Google.ProtocolBuffers;
 
 namespace Proto

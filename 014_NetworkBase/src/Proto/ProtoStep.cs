@@ -115,7 +115,7 @@ namespace Proto
                 var stepItem = new StepItem();
 
                 stepItem.StepID = (int)stepMsg.StepID;
-                stepItem.StepTypee = stepMsg.StepType;
+                stepItem.StepTypee = (StepType.type)stepMsg.StepType;
 
                 // A jump step carries a nested plan. It is decoded recursively into its own Step
                 // with the same standard capacity. Its set, cutoff, record, protect and condition

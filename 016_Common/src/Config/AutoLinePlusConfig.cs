@@ -230,12 +230,62 @@ namespace Common
         }
 
         /// <summary>
-        /// DCR 取值条件
+        /// 从工步数据取一个值的方式: 第几个工步, 取起始/结束/第几条记录/按时间
+        /// </summary>
+        [Serializable]
+        public class GetResultAttributesValues
+        {
+            public int stepsNumber { get; set; }
+
+            public DCRAttributesValuesType dcrValuesType { get; set; }
+
+            public int articleRecords { get; set; }
+
+            public int msRecord { get; set; }
+        }
+
+        /// <summary>
+        /// 电压判定: 取值方式和上下限(IsOutofRange: 超出范围为合格)
+        /// </summary>
+        [Serializable]
+        public class VoltageValues
+        {
+            public GetResultAttributesValues attributesValues { get; set; } = new GetResultAttributesValues();
+
+            public bool IsOutofRange { get; set; }
+
+            public double MinValue { get; set; }
+
+            public double MaxValue { get; set; }
+        }
+
+        /// <summary>
+        /// 容量判定; IsGrandTotalCap: 用累计容量
+        /// </summary>
+        [Serializable]
+        public class CapValues : VoltageValues
+        {
+            public bool IsGrandTotalCap { get; set; }
+        }
+
+        /// <summary>
+        /// 工步数判定: 最后工步号应为 StepNum
+        /// </summary>
+        [Serializable]
+        public class StepNumValues
+        {
+            public int StepNum { get; set; }
+        }
+
+        /// <summary>
+        /// DCR 判定: 各取值点的取值方式和上下限
         /// </summary>
         [Serializable]
         public class DCRValues
         {
-            public List<DCRAttributes> dcrAttributesValues { get; set; } = new List<DCRAttributes>();
+            public Dictionary<DCRAttributes, GetResultAttributesValues> dcrAttributesValues { get; set; } = new Dictionary<DCRAttributes, GetResultAttributesValues>();
+
+            public int DCIRExportID { get; set; }
 
             public bool IsOutofRange { get; set; }
 
@@ -279,6 +329,19 @@ namespace Common
         [Serializable]
         public class CustomGetResultsParameter
         {
+            public CustomGetResults.CheckTypeName checkTypeName { get; set; }
+
+            public CustomGetResults.DiffeProcessTypes DistProcessType { get; set; }
+
+            public int NgjudgmentResult { get; set; }
+
+            public VoltageValues voltageValues { get; set; } = new VoltageValues();
+
+            public CapValues capValues { get; set; } = new CapValues();
+
+            public DCRValues dcrValues { get; set; } = new DCRValues();
+
+            public StepNumValues stepNumValues { get; set; } = new StepNumValues();
         }
 
         /// <summary>
@@ -356,6 +419,17 @@ namespace Common
             [Serializable]
             public class CtReportConfig
             {
+                public CustomReportEnum.ReportFileType reportFileType { get; set; }
+
+                /// <summary>
+                /// 循环按 充电-放电 统计
+                /// </summary>
+                public bool CycStyleCC_DC { get; set; }
+
+                /// <summary>
+                /// 循环按 放电-充电 统计
+                /// </summary>
+                public bool CycStyleDC_CC { get; set; }
             }
         }
 

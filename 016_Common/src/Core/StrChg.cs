@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
 using System.Net;
 using System.Text;
@@ -36,6 +37,18 @@ namespace Common
                 sb.Append(buf[i].ToString("X2"));
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// 前nMaxLen个字节写成带空格的十六进制文本(日志用, 超长部分不写)
+        /// </summary>
+        public static string BufToStr16(List<byte> buf, int nMaxLen)
+        {
+            if (buf == null)
+            {
+                return string.Empty;
+            }
+            return BufToStr16(buf.Take(Math.Max(0, nMaxLen)).ToArray(), true);
         }
 
         /// <summary>

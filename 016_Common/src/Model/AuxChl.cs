@@ -45,7 +45,7 @@ namespace Common
         public double TotalEng;
         public uint VoltRange;
         public uint TempRange;
-        public string IrRange;
+        public uint IrRange;
         public int XwjID;
     }
 }

@@ -90,7 +90,7 @@ namespace Common
         public StepType.type StepType;
         public double Curr;
         public int VoiceLightState;
-        public List<object> ListVirtualAuxChl = new List<object>();
+        public List<VirtualAuxChl> ListVirtualAuxChl = new List<VirtualAuxChl>();
         public int CombChlID;
         public int CombUnitID;
         public int Index;
@@ -150,16 +150,16 @@ namespace Common
         public double DEng;
         public double CCap;
         public double DCap;
-        public float PrtValue;
+        public float[] PrtValue = new float[0];
         public float nCEng;
         public float nDEng;
         public bool IsReservePauseTimeOut;
         public double Pow;
-        public List<object> ListCLabVirtualAuxChl = new List<object>();
+        public List<CLabVirtualAuxChl> ListCLabVirtualAuxChl = new List<CLabVirtualAuxChl>();
         public bool IsMouseIn;
         public WorkStatus.type WorkStatuss;
         public bool IsLighted;
-        public Dictionary<string, AuxChl> DicAuxChl = new Dictionary<string, AuxChl>();
+        public Dictionary<int, AuxChl> DicAuxChl = new Dictionary<int, AuxChl>();
         public double CapRetentionRate;
         public string StartLongRemark;
         public int ReservePauseType;

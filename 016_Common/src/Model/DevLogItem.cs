@@ -38,6 +38,24 @@ namespace Common
             }
             return bShowCode ? string.Format("0x{0:X8} {1}", logCode, text) : text;
         }
+
+        /// <summary>日志说明, 占位处依次填入实时数据带的日志值(通道的PrtValue); 值为null时不填</summary>
+        public string Text(uint logCode, SysConfigParam.Language_Tpye language, float[] values, SystemSet.StartMode startMode = 0)
+        {
+            string text = LogDescribe ?? string.Empty;
+            if (values == null || values.Length == 0)
+            {
+                return text;
+            }
+            try
+            {
+                text = string.Format(text, Array.ConvertAll(values, v => (object)v));
+            }
+            catch (FormatException)
+            {
+            }
+            return text;
+        }
         public enum PrtReason
         {
             stepEnd,

@@ -13,7 +13,7 @@ namespace Common
             if (!DicXwjInfo.TryGetValue(xwjID, out info)) DicXwjInfo[xwjID] = info = new XwjInfo();
             return info;
         }
-        public Dictionary<string, SysConfigParam.Language_Tpye> XwjLanguage = new Dictionary<string, SysConfigParam.Language_Tpye>();
+        public Dictionary<long, SysConfigParam.Language_Tpye> XwjLanguage = new Dictionary<long, SysConfigParam.Language_Tpye>();
         public bool EnableFreeData;
         public List<ZwjItem> ListZwj = new List<ZwjItem>();
         public Dictionary<OtherDev.type, List<TempBoxMapItem>> DicOtherDevMap = new Dictionary<OtherDev.type, List<TempBoxMapItem>>();
@@ -29,7 +29,7 @@ namespace Common
         public bool EnableCanFdBinData;
         public TempBoxMap TempMap;
         public object DevInfoPlus;
-        public Device.ZwjStatus ZwjStatuss;
+        public ZwjStatus ZwjStatuss = new ZwjStatus();
         public string ZwjVer;
         public Dictionary<int, Device.XwjInfo> DicXwjInfo = new Dictionary<int, Device.XwjInfo>();
         public string IP;
@@ -107,6 +107,10 @@ namespace Common
         public Device.PlcTFE PlcStatusTFE;
         public class PlcM2AU : PlcBase
         {
+            /// <summary>加热状态(每个加热工装一个状态字)</summary>
+            public new List<int> ListHotStatus = new List<int>();
+            /// <summary>冷却工装状态</summary>
+            public new List<PlcM2AUCool> ListCoolStatus = new List<PlcM2AUCool>();
             public enum type
             {
                 PowerWorking,
@@ -231,7 +235,8 @@ namespace Common
                 Alarm5,
             }
             public static bool GetPlcStatus(int p0, Device.PlcM2AU.type p1) { return default(bool); } // TODO: behaviour not shown by the callers
-            public List<string> ListBarcode = new List<string>();
+            /// <summary>每个加热工装上的电池条码</summary>
+            public List<List<string>> ListBarcode = new List<List<string>>();
             public List<object> listBatteryLoc = new List<object>();
             public static List<object> typeFtw = new List<object>();
             public static List<object> typeFtwSOC = new List<object>();
@@ -280,6 +285,8 @@ namespace Common
             }
             public int GeneralStatus;
             public int WholeStatus;
+            /// <summary>每个工装的状态</summary>
+            public new List<PlcLY3PTItem> ListStatus = new List<PlcLY3PTItem>();
             public bool HaveTray(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
         }
         public Device.PlcLY3PT Plc3PT;
@@ -309,6 +316,10 @@ namespace Common
         public Device.PlcMiniCell PlcMiniCellStatus;
         public class Plc10PPM : PlcBase
         {
+            /// <summary>加热状态(每个加热工装一个状态字)</summary>
+            public new List<int> ListHotStatus = new List<int>();
+            /// <summary>冷却工装状态</summary>
+            public new List<Plc10PPMCool> ListCoolStatus = new List<Plc10PPMCool>();
             public static bool GetPlcStatus(int p0, Device.Plc10PPM.type p1) { return default(bool); } // TODO: behaviour not shown by the callers
             public enum type
             {
@@ -742,11 +753,18 @@ namespace Common
                 BlowingCoolingVacuumPotRob142,
                 DryingBakingVacuumPotRob141,
             }
-            public int GetCtrlType(int p0) { return default(int); } // TODO: behaviour not shown by the callers
-            public List<sbyte> Press = new List<sbyte>();
-            public List<object> FireTemp = new List<object>();
+            /// <summary>第nIndex个工装的控制类型(正压值取整); 超出范围时为0</summary>
+            public int GetCtrlType(int nIndex)
+            {
+                return nIndex >= 0 && nIndex < CtrlType.Length ? (int)CtrlType[nIndex] : 0;
+            }
+            /// <summary>4个工装的负压</summary>
+            public short[] Press = new short[4];
+            /// <summary>4个工装的火警温度</summary>
+            public float[] FireTemp = new float[4];
             public int Status;
-            public List<object> CtrlType = new List<object>();
+            /// <summary>4个工装的控制类型(正压)</summary>
+            public float[] CtrlType = new float[4];
             public bool IsClose(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
             public bool HaveTray(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
         }
@@ -891,11 +909,32 @@ namespace Common
                 上网门压合到位0x04,
                 到位压合超时0x05,
             }
-            public bool Enable(Device.PlcLY3PTItem.type p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>状态字Status中type位是否为1</summary>
+            public bool Enable(Device.PlcLY3PTItem.type type)
+            {
+                return ((Status >> (int)type) & 1) != 0;
+            }
+            public int Status;
+            /// <summary>负压, 环境温度(左/右/3~8), 控制类型, 错误码: 按PLC上报的数值</summary>
+            public int AirPressure;
+            public int EvnTempLeft;
+            public int EvnTempRight;
+            public int EvnTemp3;
+            public int EvnTemp4;
+            public int EvnTemp5;
+            public int EvnTemp6;
+            public int EvnTemp7;
+            public int EvnTemp8;
+            public int CtrlType;
+            public int ErrCode;
         }
         public static bool IsDockingPlc(object p0) { return default(bool); } // TODO: behaviour not shown by the callers
         public class PlcM2AU_Plus : PlcBase
         {
+            /// <summary>加热工装状态</summary>
+            public new List<PlcM2AUHeat_Plus> ListHotStatus = new List<PlcM2AUHeat_Plus>();
+            /// <summary>冷却工装状态</summary>
+            public new List<PlcM2AUCool_Plus> ListCoolStatus = new List<PlcM2AUCool_Plus>();
             public int Count;
             public enum type
             {
@@ -1136,7 +1175,8 @@ namespace Common
             public string GetFanStateStatus(int p0) { return default(string); } // TODO: behaviour not shown by the callers
             public string GetCheckResult(object p0, ushort p1, int p2) { return default(string); } // TODO: behaviour not shown by the callers
             public string GetFixAlarmTxt(object p0) { return default(string); } // TODO: behaviour not shown by the callers
-            public Dictionary<string, object> PlcStatuss = new Dictionary<string, object>();
+            /// <summary>每层工装的状态字</summary>
+            public Dictionary<int, List<int>> PlcStatuss = new Dictionary<int, List<int>>();
         }
         public Device.PlcStatusMTW PlcStatusMTWs;
         public class PlcJNDcr : PlcBase
@@ -1267,9 +1307,6 @@ namespace Common
             public List<object> Take(int p0) { return default(List<object>); } // TODO: behaviour not shown by the callers
             public string Substring(int p0, int p1) { return default(string); } // TODO: behaviour not shown by the callers
         }
-        public enum PlcM2AUCool
-        {
-        }
         public List<byte> AdapterGuid = new List<byte>();
         public bool EnableAdapterFun;
         public class PlcTSC42Status : PlcBase
@@ -1316,26 +1353,77 @@ namespace Common
         public Device.PlcM2AU_Plus PlcM2AUBackup_Plus;
         public Device.PlcLY3PT Plc3PTBackup;
         public bool EnableFreeTime;
-        public class ZwjStatus
+
+        /// <summary>
+        /// M2AU冷却工装: 状态字、温度、压力(实际/设定)、来料方向
+        /// </summary>
+        public class PlcM2AUCool
         {
-            public Device.ZwjStatus.CpuInfo CpuInfoo;
-            public Device.ZwjStatus.MemoryInfo MemoryInfoo;
-            public List<ZwjStatus.DiskInfo> ListDiskInfo = new List<ZwjStatus.DiskInfo>();
-            public ZwjStatus.BatteryStatusType BatteryStatus;
-            public enum DiskInfo
+            public int Status;
+            public float TempIn;
+            public float TempOut1;
+            public float TempOut2;
+            public float Press;
+            public float PressSet;
+            public int ComeFrom;
+            public List<float> ListTemp = new List<float>();
+        }
+
+        /// <summary>
+        /// 10PPM冷却工装, 字段同M2AU冷却工装
+        /// </summary>
+        public class Plc10PPMCool : PlcM2AUCool
+        {
+        }
+
+        /// <summary>
+        /// M2AU(Plus)加热工装: Status为本中位机的状态字, listStatus为其他中位机的状态字, 每位含义见PlcM2AU_Plus.type
+        /// </summary>
+        public class PlcM2AUHeat_Plus
+        {
+            public int Status;
+            public List<string> listBarcode = new List<string>();
+            public int BatterySerialNumber;
+            public List<int> listStatus = new List<int>();
+            public int LocationAddress;
+
+            /// <summary>
+            /// 第nIndex个状态字(listStatus; 没有时用Status)的type位是否为1
+            /// </summary>
+            public bool Enable(int nIndex, PlcM2AU_Plus.type type)
             {
+                int word = (nIndex >= 0 && nIndex < listStatus.Count) ? listStatus[nIndex] : Status;
+                return ((word >> (int)type) & 1) != 0;
             }
-            public enum BatteryStatusType
+
+            public bool Equal(PlcM2AUHeat_Plus other)
             {
+                return other != null && Status == other.Status && BatterySerialNumber == other.BatterySerialNumber
+                    && LocationAddress == other.LocationAddress
+                    && listStatus.SequenceEqual(other.listStatus) && listBarcode.SequenceEqual(other.listBarcode);
             }
-            public class MemoryInfo
+        }
+
+        /// <summary>
+        /// M2AU(Plus)冷却工装: 状态字每位含义见PlcM2AU_Plus.type
+        /// </summary>
+        public class PlcM2AUCool_Plus
+        {
+            public int Status;
+            public float Press;
+            public float PressSet;
+            public int ComeFrom;
+            public int BatterySerialNumber;
+
+            public bool Enable(PlcM2AU_Plus.type type)
             {
-                public double Total;
-                public double Used;
+                return ((Status >> (int)type) & 1) != 0;
             }
-            public class CpuInfo
+
+            public bool Equal(PlcM2AUCool_Plus other)
             {
-                public float Rate;
+                return other != null && Status == other.Status && Press == other.Press && PressSet == other.PressSet
+                    && ComeFrom == other.ComeFrom && BatterySerialNumber == other.BatterySerialNumber;
             }
         }
     }

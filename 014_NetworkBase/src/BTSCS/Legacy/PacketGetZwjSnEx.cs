@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using Network;
+
+namespace BTSCS
+{
+    /// <summary>
+    /// 获取中位机序列号(6_19-3)，TestID为0时为设备信息
+    /// </summary>
+    public class PacketGetZwjSnEx : PacketSendEx
+    {
+        private uint _testID;
+
+        public uint TestID
+        {
+            get { return _testID; }
+            set { _testID = value; }
+        }
+
+        public PacketGetZwjSnEx()
+        {
+            CmdEx = PacketCS.CMD_GET_ZWJ_SN_EX;
+        }
+
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            Packet.EncodeValue(data, _testID);
+            EncodeTail(data);
+        }
+
+        public override int Decode(byte[] data)
+        {
+            int index = DecodeHead(data);
+            if (index < 0)
+                return index;
+            index += Packet.DecodeValue(data, index, ref _testID);
+            int result = DecodeTail(data, index);
+            if (result < 0)
+                return result;
+            return index + result;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using Network;
+
+namespace BTSCS
+{
+    /// <summary>
+    /// 复制粘贴(拷贝迁移)通道关系回应
+    /// </summary>
+    public class PacketSendCopyMoveMapResp : PacketRespEx
+    {
+        private byte[] _guid = new byte[16];
+
+        public byte[] Guid
+        {
+            get { return _guid; }
+            set
+            {
+                _guid = new byte[16];
+                Array.Copy(value, _guid, Math.Min(value.Length, 16));
+            }
+        }
+
+        public PacketSendCopyMoveMapResp()
+        {
+            CmdEx = PacketCS.RESP_SEND_COPY_MOVE_MAP;
+        }
+
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            Packet.EncodeValue(data, _guid);
+            EncodeTail(data);
+        }
+
+        public override int Decode(byte[] data)
+        {
+            int index = DecodeHead(data);
+            if (index < 0)
+                return index;
+            index += Packet.DecodeValue(data, index, ref _guid);
+            int result = DecodeTail(data, index);
+            if (result < 0)
+                return result;
+            return index + result;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using Network;
+
+namespace BTSCS
+{
+    /// <summary>
+    /// 设置声光报警
+    /// </summary>
+    public class PacketSetAlarm : PacketSendEx
+    {
+        private List<AlarmChl> _listChl = new List<AlarmChl>();
+
+        public List<AlarmChl> ListChl
+        {
+            get { return _listChl; }
+            set { _listChl = value; }
+        }
+
+        public PacketSetAlarm()
+        {
+            CmdEx = PacketCS.CMD_SET_ALARM;
+        }
+
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            Packet.EncodeValue(data, (ushort)_listChl.Count);
+            foreach (AlarmChl item in _listChl)
+                item.Encode(data);
+            EncodeTail(data);
+        }
+
+        public override int Decode(byte[] data)
+        {
+            int index = DecodeHead(data);
+            if (index < 0)
+                return index;
+            ushort countListChl = 0;
+            index += Packet.DecodeValue(data, index, ref countListChl);
+            _listChl.Clear();
+            for (int i = 0; i < countListChl; i++)
+            {
+                AlarmChl item = new AlarmChl();
+                index += item.Decode(data, index);
+                _listChl.Add(item);
+            }
+            int result = DecodeTail(data, index);
+            if (result < 0)
+                return result;
+            return index + result;
+        }
+    }
+}

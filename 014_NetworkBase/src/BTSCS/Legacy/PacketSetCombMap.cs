@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using Network;
+
+namespace BTSCS
+{
+    /// <summary>
+    /// 设置超级映射，DevID为超级设备号
+    /// </summary>
+    public class PacketSetCombMap : PacketSendEx
+    {
+        private List<CombMap> _listCombMap = new List<CombMap>();
+
+        public List<CombMap> ListCombMap
+        {
+            get { return _listCombMap; }
+            set { _listCombMap = value; }
+        }
+
+        public PacketSetCombMap()
+        {
+            CmdEx = PacketCS.CMD_SET_COMBMAP;
+        }
+
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            Packet.EncodeValue(data, (ushort)_listCombMap.Count);
+            foreach (CombMap item in _listCombMap)
+                item.Encode(data);
+            EncodeTail(data);
+        }
+
+        public override int Decode(byte[] data)
+        {
+            int index = DecodeHead(data);
+            if (index < 0)
+                return index;
+            ushort countListCombMap = 0;
+            index += Packet.DecodeValue(data, index, ref countListCombMap);
+            _listCombMap.Clear();
+            for (int i = 0; i < countListCombMap; i++)
+            {
+                CombMap item = new CombMap();
+                index += item.Decode(data, index);
+                _listCombMap.Add(item);
+            }
+            int result = DecodeTail(data, index);
+            if (result < 0)
+                return result;
+            return index + result;
+        }
+    }
+}

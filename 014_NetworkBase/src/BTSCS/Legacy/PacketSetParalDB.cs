@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using Network;
+
+namespace BTSCS
+{
+    /// <summary>
+    /// 设置并联，ListParalChl第一个为主通道
+    /// </summary>
+    public class PacketSetParalDB : PacketSendEx
+    {
+        private byte _paralMainUnit;
+        private byte _paralMainChl;
+        private List<UnitChl> _listParalChl = new List<UnitChl>();
+
+        public byte ParalMainUnit
+        {
+            get { return _paralMainUnit; }
+            set { _paralMainUnit = value; }
+        }
+
+        public byte ParalMainChl
+        {
+            get { return _paralMainChl; }
+            set { _paralMainChl = value; }
+        }
+
+        public List<UnitChl> ListParalChl
+        {
+            get { return _listParalChl; }
+            set { _listParalChl = value; }
+        }
+
+        public PacketSetParalDB()
+        {
+            CmdEx = PacketCS.CMD_SET_PARAL_DB;
+        }
+
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            Packet.EncodeValue(data, _paralMainUnit);
+            Packet.EncodeValue(data, _paralMainChl);
+            Packet.EncodeValue(data, (ushort)_listParalChl.Count);
+            foreach (UnitChl item in _listParalChl)
+                item.Encode(data);
+            EncodeTail(data);
+        }
+
+        public override int Decode(byte[] data)
+        {
+            int index = DecodeHead(data);
+            if (index < 0)
+                return index;
+            index += Packet.DecodeValue(data, index, ref _paralMainUnit);
+            index += Packet.DecodeValue(data, index, ref _paralMainChl);
+            ushort countListParalChl = 0;
+            index += Packet.DecodeValue(data, index, ref countListParalChl);
+            _listParalChl.Clear();
+            for (int i = 0; i < countListParalChl; i++)
+            {
+                UnitChl item = new UnitChl();
+                index += item.Decode(data, index);
+                _listParalChl.Add(item);
+            }
+            int result = DecodeTail(data, index);
+            if (result < 0)
+                return result;
+            return index + result;
+        }
+    }
+}

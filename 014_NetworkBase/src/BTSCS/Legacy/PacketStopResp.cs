@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using Network;
+
+namespace BTSCS
+{
+    /// <summary>
+    /// 试验停止回应
+    /// </summary>
+    public class PacketStopResp : PacketRespEx
+    {
+        private ulong _channelID;
+
+        /// <summary>通道位图，第i位为单元内第i+1个通道</summary>
+        public ulong ChannelID
+        {
+            get { return _channelID; }
+            set { _channelID = value; }
+        }
+
+        public PacketStopResp()
+        {
+            CmdEx = PacketCS.RESP_STOP;
+        }
+
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            Packet.EncodeValue(data, _channelID);
+            EncodeTail(data);
+        }
+
+        public override int Decode(byte[] data)
+        {
+            int index = DecodeHead(data);
+            if (index < 0)
+                return index;
+            index += Packet.DecodeValue(data, index, ref _channelID);
+            int result = DecodeTail(data, index);
+            if (result < 0)
+                return result;
+            return index + result;
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace Common.Ndc
+{
+    /// <summary>
+    /// 测试数据文件(主数据)的读游标: 打开后Seek到某条记录, 再用各取值方法读该记录.
+    /// 原格式不在代码里, 这里用一种简单的定长格式(小端):
+    ///   文件头: "NDC1"(4字节) 记录长度(uint32)
+    ///   记录:   SeqID u32, CycleID u32, StepIndex u32, StepChgCount u32, StepType i32,
+    ///           SubStepCount u8, SubStepID u32[8], ATime i64(Unix毫秒),
+    ///           TestTime u64(ms), TotalTime u64(ms),
+    ///           Volt(V) Curr(A) CCap DCap(Ah) CEng DEng(Wh) TotalCap(Ah) TotalEng(Wh) 各f64
+    /// 数值按基本单位保存, 取值时可给单位(Unit.UnitIndex)换算.
+    /// </summary>
+    public class NdcFile : IDisposable
+    {
+        public const int MAX_SUB_STEP = 8;
+        private static readonly byte[] MAGIC = Encoding.ASCII.GetBytes("NDC1");
+        private const int HEAD_LEN = 8;
+        /// <summary>本格式的记录长度</summary>
+        public const int RECORD_LEN = 4 * 4 + 4 + 1 + 4 * MAX_SUB_STEP + 8 + 8 + 8 + 8 * 8;
+
+        private FileStream _stream;
+        private int _recordLen;
+        private byte[] _record;
+        private uint _currSeqID;
+
+        /// <summary>主数据文件路径</summary>
+        public string FilePathMain { get; set; } = string.Empty;
+
+        /// <summary>
+        /// 打开主数据文件; 文件不存在或格式不对时返回false
+        /// </summary>
+        public bool OpenFile(bool bReadOnly = true)
+        {
+            CloseFile();
+            try
+            {
+                if (!File.Exists(FilePathMain))
+                {
+                    return false;
+                }
+                _stream = new FileStream(FilePathMain, FileMode.Open, bReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite);
+                byte[] head = new byte[HEAD_LEN];
+                if (_stream.Read(head, 0, HEAD_LEN) != HEAD_LEN
+                    || head[0] != MAGIC[0] || head[1] != MAGIC[1] || head[2] != MAGIC[2] || head[3] != MAGIC[3])
+                {
+                    CloseFile();
+                    return false;
+                }
+                _recordLen = BitConverter.ToInt32(head, 4);
+                if (_recordLen < RECORD_LEN)
+                {
+                    CloseFile();
+                    return false;
+                }
+                return true;
+            }
+            catch (IOException)
+            {
+                CloseFile();
+                return false;
+            }
+        }
+
+        /// <summary>主数据记录数; 未打开时为0</summary>
+        public uint DataCount()
+        {
+            if (_stream == null)
+            {
+                return 0;
+            }
+            return (uint)((_stream.Length - HEAD_LEN) / _recordLen);
+        }
+
+        /// <summary>
+        /// 定位到第nSeqID条(从1开始)记录; nKey为0(主数据). 超出范围时返回false
+        /// </summary>
+        public bool Seek(int nKey, uint nSeqID)
+        {
+            _record = null;
+            if (_stream == null || nKey != 0 || nSeqID < 1 || nSeqID > DataCount())
+            {
+                return false;
+            }
+            byte[] buf = new byte[_recordLen];
+            _stream.Position = HEAD_LEN + (long)(nSeqID - 1) * _recordLen;
+            if (_stream.Read(buf, 0, _recordLen) != _recordLen)
+            {
+                return false;
+            }
+            _record = buf;
+            _currSeqID = nSeqID;
+            return true;
+        }
+
+        public void CloseFile()
+        {
+            _record = null;
+            if (_stream != null)
+            {
+                _stream.Dispose();
+                _stream = null;
+            }
+        }
+
+        public void Dispose()
+        {
+            CloseFile();
+        }
+
+        #region 当前记录的值
+        private const int OFS_SEQ = 0, OFS_CYCLE = 4, OFS_STEP_INDEX = 8, OFS_STEP_CHG = 12, OFS_STEP_TYPE = 16,
+            OFS_SUB_COUNT = 20, OFS_SUB_ID = 21, OFS_ATIME = OFS_SUB_ID + 4 * MAX_SUB_STEP, OFS_TEST_TIME = OFS_ATIME + 8,
+            OFS_TOTAL_TIME = OFS_TEST_TIME + 8, OFS_VOLT = OFS_TOTAL_TIME + 8, OFS_CURR = OFS_VOLT + 8, OFS_CCAP = OFS_CURR + 8,
+            OFS_DCAP = OFS_CCAP + 8, OFS_CENG = OFS_DCAP + 8, OFS_DENG = OFS_CENG + 8, OFS_TOTAL_CAP = OFS_DENG + 8,
+            OFS_TOTAL_ENG = OFS_TOTAL_CAP + 8;
+
+        private byte[] Record
+        {
+            get
+            {
+                if (_record == null)
+                {
+                    throw new InvalidOperationException("NdcFile: 没有定位到记录");
+                }
+                return _record;
+            }
+        }
+
+        private double Value(int ofs, Unit.UnitIndex index)
+        {
+            return SystemUnit.ToDisplayValue(BitConverter.ToDouble(Record, ofs), index);
+        }
+
+        /// <summary>
+        /// 序号: bFromRecord时为记录里保存的序号, 否则为当前定位到的记录位置(从1开始)
+        /// </summary>
+        public uint SeqID(bool bFromRecord = false)
+        {
+            byte[] record = Record;
+            return bFromRecord ? BitConverter.ToUInt32(record, OFS_SEQ) : _currSeqID;
+        }
+        public uint CycleID() { return BitConverter.ToUInt32(Record, OFS_CYCLE); }
+        public uint StepIndex() { return BitConverter.ToUInt32(Record, OFS_STEP_INDEX); }
+        public uint StepChgCount() { return BitConverter.ToUInt32(Record, OFS_STEP_CHG); }
+        public int StepType() { return BitConverter.ToInt32(Record, OFS_STEP_TYPE); }
+
+        public int SubStepCount() { return Math.Min((int)Record[OFS_SUB_COUNT], MAX_SUB_STEP); }
+
+        /// <summary>第nIndex个子工步号(从0开始), 超出个数时为0</summary>
+        public uint SubStepID(int nIndex)
+        {
+            if (nIndex < 0 || nIndex >= SubStepCount())
+            {
+                return 0;
+            }
+            return BitConverter.ToUInt32(Record, OFS_SUB_ID + 4 * nIndex);
+        }
+
+        /// <summary>记录的绝对时间(本地时间)</summary>
+        public DateTime ATime()
+        {
+            return DateTimeOffset.FromUnixTimeMilliseconds(BitConverter.ToInt64(Record, OFS_ATIME)).LocalDateTime;
+        }
+
+        /// <summary>工步运行时间, ms</summary>
+        public ulong TestTime() { return BitConverter.ToUInt64(Record, OFS_TEST_TIME); }
+
+        /// <summary>总运行时间, ms</summary>
+        public ulong TotalTime() { return BitConverter.ToUInt64(Record, OFS_TOTAL_TIME); }
+
+        public double Volt(Unit.UnitIndex index = Unit.UnitIndex.Volt) { return Value(OFS_VOLT, index); }
+        public double Curr(Unit.UnitIndex index = Unit.UnitIndex.Curr) { return Value(OFS_CURR, index); }
+        public double CCap(Unit.UnitIndex index = Unit.UnitIndex.Cap) { return Value(OFS_CCAP, index); }
+        public double DCap(Unit.UnitIndex index = Unit.UnitIndex.Cap) { return Value(OFS_DCAP, index); }
+        public double CEng(Unit.UnitIndex index = Unit.UnitIndex.Eng) { return Value(OFS_CENG, index); }
+        public double DEng(Unit.UnitIndex index = Unit.UnitIndex.Eng) { return Value(OFS_DENG, index); }
+        public double TotalCap(Unit.UnitIndex index = Unit.UnitIndex.Cap) { return Value(OFS_TOTAL_CAP, index); }
+        public double TotalEng(Unit.UnitIndex index = Unit.UnitIndex.Eng) { return Value(OFS_TOTAL_ENG, index); }
+        #endregion
+    }
+}
