@@ -12,6 +12,7 @@ using static Common.AutoLinePlusConfig;
 using static Common.AutoLinePlusConfig.ELog;
 using Common.Resource;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using Network;
 using rpcToClient;
 using Bramedor.Utility;

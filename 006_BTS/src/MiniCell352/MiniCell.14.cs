@@ -1,4 +1,5 @@
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using Common;
 using static Common.AutoLinePlusConfig;
 using Common.Command;

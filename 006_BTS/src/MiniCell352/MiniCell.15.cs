@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using Common;
 using static Common.AutoLinePlusConfig;
 using Plc10PPM = Common.Device.Plc10PPM;

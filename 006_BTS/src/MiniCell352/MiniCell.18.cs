@@ -10,6 +10,7 @@ using static Common.Device;
 using Common.Report.ExcelHoder;
 using Common.Report;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using System.Linq;
 using Bramedor.Tools;
 using Common.Properties;

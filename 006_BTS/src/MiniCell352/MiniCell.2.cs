@@ -9,6 +9,7 @@ using Common.Resource;
 using static Common.Device;
 using Network;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using CommonCtrl;
 
 namespace BTS.MiniCell352

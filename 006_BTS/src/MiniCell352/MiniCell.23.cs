@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Network;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using Common;
 using System.Net.NetworkInformation;
 using BTSDALib;

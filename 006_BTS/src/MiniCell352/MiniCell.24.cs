@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Common;
 using Resource = Common.Resource;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using static Common.Device;
 using DataGridViewX;
 using static Common.AutoLinePlusConfig;

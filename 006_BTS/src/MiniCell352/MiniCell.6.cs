@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Network;
 using Common;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using Step;
 using Newtonsoft.Json;
 using static Common.Device;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Network;
 using Common;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 using static Common.AutoLinePlusConfig;
 using Common.Resource;
 

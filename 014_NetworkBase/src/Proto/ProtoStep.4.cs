@@ -296,7 +296,33 @@ namespace Proto
                 b.StepStartCurrDelay = U32(prt.StepStartCurrDelay, Unit.UnitIndex.S);
             if (Has(prt.ChgDchgTimePrt))
                 b.ChgDchgTimePrt = U32(prt.ChgDchgTimePrt, Unit.UnitIndex.S);
+            //第三方电压、电源电压
+            if (Has(prt.ThridPartyVolUpper))
+                b.ThridPartyVolUpper = Fv(prt.ThridPartyVolUpper, Unit.UnitIndex.V);
+            if (Has(prt.ThridPartyVolLower))
+                b.ThridPartyVolLower = Fv(prt.ThridPartyVolLower, Unit.UnitIndex.V);
+            if (Has(prt.PowerVolUpper))
+                b.PowerVolUpper = Fv(prt.PowerVolUpper, Unit.UnitIndex.V);
+            if (Has(prt.PowerVolLower))
+                b.PowerVolLower = Fv(prt.PowerVolLower, Unit.UnitIndex.V);
+            //电流变化量
+            if (Has(prt.DeltaIUp))
+                b.DeltaIUp = Fv(prt.DeltaIUp, Unit.UnitIndex.A);
+            if (Has(prt.DeltaIDown))
+                b.DeltaIDown = Fv(prt.DeltaIDown, Unit.UnitIndex.A);
             return b.Build();
+        }
+
+        /// <summary>
+        /// 解码时的工步级(ATL)整体保护；新建的 StepItem 没有 Atl，用到时再建
+        /// </summary>
+        private static AtlPrtWhole AtlWhole(StepItem stepItem)
+        {
+            if (stepItem.Atl == null)
+                stepItem.Atl = new StepAtlPrtItem();
+            if (stepItem.Atl.Whole == null)
+                stepItem.Atl.Whole = new AtlPrtWhole();
+            return stepItem.Atl.Whole;
         }
 
         //以下为 DecodePrt / DecodePrtInStep 的各部分，与 EncodeStepPrt / EncodePrt 相对
@@ -331,7 +357,7 @@ namespace Proto
         //ATL 工步保护与主通道保护取同一组协议值
         private static void DecodeAtlPrt(StepItem stepItem, TProtoStepProtect pro)
         {
-            AtlPrtWhole w = stepItem.Atl.Whole;
+            AtlPrtWhole w = AtlWhole(stepItem);
             if (pro.HasCurUpper)
                 w.prtCurrH = Base(pro.CurUpper.Value, Unit.UnitIndex.A);
             if (pro.HasCurLower)
@@ -345,13 +371,13 @@ namespace Proto
         private static void DecodeAuxPrtAtl(StepItem stepItem, TProtoStepProtect pro)
         {
             if (pro.HasAuxTempUpper)
-                stepItem.Atl.Whole.auxPrtTempH = Base(pro.AuxTempUpper.Value, Unit.UnitIndex.Temperature);
+                AtlWhole(stepItem).auxPrtTempH = Base(pro.AuxTempUpper.Value, Unit.UnitIndex.Temperature);
         }
 
         //二级保护
         private static void DecodeSecondPrt(StepItem stepItem, TProtoStepProtect pro)
         {
-            AtlPrtWhole w = stepItem.Atl.Whole;
+            AtlPrtWhole w = AtlWhole(stepItem);
             if (pro.HasSecondVoltUpper)
                 w.prtAtlVoltH = Base(pro.SecondVoltUpper.Value, Unit.UnitIndex.V);
             if (pro.HasSecondVoltLower)
@@ -360,7 +386,7 @@ namespace Proto
 
         private static void DecodeAirPressPrt(StepItem stepItem, TProtoStepProtect pro)
         {
-            AtlPrtWhole w = stepItem.Atl.Whole;
+            AtlPrtWhole w = AtlWhole(stepItem);
             if (pro.HasAuxPressUpper)
                 w.prtPressureH = Base(pro.AuxPressUpper.Value, Unit.UnitIndex.Pressure);
             if (pro.HasAuxPressLower)
@@ -371,7 +397,7 @@ namespace Proto
 
         private static void DecodeFreeVoltPrt(StepItem stepItem, TProtoStepProtect pro)
         {
-            AtlPrtWhole w = stepItem.Atl.Whole;
+            AtlPrtWhole w = AtlWhole(stepItem);
             if (pro.HasIdleVolRiseSud)
                 w.prtVoltUpperFree = Base(pro.IdleVolRiseSud.Value, Unit.UnitIndex.V);
             if (pro.HasAuxIdleTempRiseSud)
@@ -387,13 +413,13 @@ namespace Proto
         private static void DecodeVoltDip(StepItem stepItem, TProtoStepProtect pro)
         {
             if (pro.HasVoltDrop)
-                stepItem.Atl.Whole.prtVoltDrop = Base(pro.VoltDrop.RiseValue, Unit.UnitIndex.V);
+                AtlWhole(stepItem).prtVoltDrop = Base(pro.VoltDrop.RiseValue, Unit.UnitIndex.V);
         }
 
         private static void DecodeCurrJump(StepItem stepItem, TProtoStepProtect pro)
         {
             if (pro.HasCurrSurge)
-                stepItem.Atl.Whole.prtCurrRise = Base(pro.CurrSurge.RiseValue, Unit.UnitIndex.A);
+                AtlWhole(stepItem).prtCurrRise = Base(pro.CurrSurge.RiseValue, Unit.UnitIndex.A);
         }
 
         //循环容量变化、充放电起始电压变化
@@ -413,11 +439,40 @@ namespace Proto
             }
         }
 
-        // 以下保护在 Common.StepPrtItem / AtlPrtWhole 中还没有对应字段，解码时不保存；
-        // 模型有了字段后在这里补上。
+        //启动前电压检查
+        private static void DecodePrtBefStart(StepItem stepItem, TProtoStepProtect pro)
+        {
+            AtlPrtWhole w = AtlWhole(stepItem);
+            if (pro.HasHasVolUpperBefStart)
+                w.VolUpperBefStart = pro.HasVolUpperBefStart.Value;
+            if (pro.HasHasVolLowerBefStart)
+                w.VolLowerBefStart = pro.HasVolLowerBefStart.Value;
+        }
+
+        private static void DecodeOtherVolt(StepPrtItem prt, TProtoStepProtect pro)
+        {
+            if (pro.HasThridPartyVolUpper)
+                prt.ThridPartyVolUpper = Base(pro.ThridPartyVolUpper.Value, Unit.UnitIndex.V);
+            if (pro.HasThridPartyVolLower)
+                prt.ThridPartyVolLower = Base(pro.ThridPartyVolLower.Value, Unit.UnitIndex.V);
+            if (pro.HasPowerVolUpper)
+                prt.PowerVolUpper = Base(pro.PowerVolUpper.Value, Unit.UnitIndex.V);
+            if (pro.HasPowerVolLower)
+                prt.PowerVolLower = Base(pro.PowerVolLower.Value, Unit.UnitIndex.V);
+        }
+
+        private static void DecodeDetalI(StepPrtItem prt, TProtoStepProtect pro)
+        {
+            if (pro.HasDeltaIUp)
+                prt.DeltaIUp = Base(pro.DeltaIUp.Value, Unit.UnitIndex.A);
+            if (pro.HasDeltaIDown)
+                prt.DeltaIDown = Base(pro.DeltaIDown.Value, Unit.UnitIndex.A);
+        }
+
+        // 以下保护在第一版代码里没有任何调用方给出 Common.StepPrtItem / AtlPrtWhole 的字段(多为嵌套消息)，
+        // 解码时不保存。
         private static void DecodeCapPrtAtl(StepItem stepItem, TProtoStepProtect pro, int nStandardCap) { }
         private static void DecodeLeadTempPrt(StepItem stepItem, TProtoStepProtect pro) { }
-        private static void DecodePrtBefStart(StepItem stepItem, TProtoStepProtect pro) { }
         private static void DecodeN2Group(StepItem stepItem, TProtoStepProtect pro) { }
         private static void DecodePPMGroup(StepItem stepItem, TProtoStepProtect pro) { }
         private static void DecodeFireTempPrt(StepItem stepItem, TProtoStepProtect pro) { }
@@ -428,25 +483,66 @@ namespace Proto
         private static void DecodeBMSCommunicationErr(StepItem stepItem, TProtoStepProtect pro) { }
         private static void DecodeAdjacentVoltDrop(StepItem stepItem, TProtoStepProtect pro) { }
         private static void DecodeVoltOnTime(StepItem stepItem, TProtoStepProtect pro) { }
-        private static void DecodeOtherVolt(StepPrtItem prt, TProtoStepProtect pro) { }
         private static void DecodeLoopResi(StepPrtItem prt, TProtoStepProtect pro) { }
         private static void DecodeTempResumAuto(StepPrtItem prt, TProtoStepProtect pro) { }
         private static void DecodeDtdt(StepPrtItem prt, TProtoStepProtect pro) { }
-        private static void DecodeDetalI(StepPrtItem prt, TProtoStepProtect pro) { }
         private static void DecodeVoltIntervalDiff(StepPrtItem prt, TProtoStepProtect pro) { }
         private static void DecodePopUp(StepPrtItem prt, TProtoStepProtect pro) { }
         private static void DecodeWxCapEnable(StepPrtItem prt, TProtoStepProtect pro) { }
 
         /// <summary>
-        /// 方案级全局参数；Common.StepGlobalPrt 只有外接设备实时数据(AdapterRtDf/ReadFuns)，协议中没有对应字段
+        /// 方案级全局保护(温度、急停电压、静置电流)，与 DecodeGlobalPrt 相对；
+        /// 外接设备实时数据(AdapterRtDf/ReadFuns)不在此编码
         /// </summary>
         public static TProtoStepGlobalProtect EncodeStepGlobalPrt(StepGlobalPrt globalPrt)
         {
-            return TProtoStepGlobalProtect.CreateBuilder().Build();
+            var b = TProtoStepGlobalProtect.CreateBuilder();
+            if (globalPrt == null)
+                return b.Build();
+            if (Has(globalPrt.TempUpper))
+                b.TempUpper = Fv(globalPrt.TempUpper, Unit.UnitIndex.Temperature);
+            if (Has(globalPrt.TempLower))
+                b.TempLower = Fv(globalPrt.TempLower, Unit.UnitIndex.Temperature);
+            if (Has(globalPrt.TempWarning))
+                b.TempWarning = Fv(globalPrt.TempWarning, Unit.UnitIndex.Temperature);
+            if (Has(globalPrt.TempEarlyWarning))
+                b.TempEarlyWarning = Fv(globalPrt.TempEarlyWarning, Unit.UnitIndex.Temperature);
+            if (Has(globalPrt.ScramVoltUpper))
+                b.ScramVoltUpper = Fv(globalPrt.ScramVoltUpper, Unit.UnitIndex.V);
+            if (Has(globalPrt.ScramVoltLower))
+                b.ScramVoltLower = Fv(globalPrt.ScramVoltLower, Unit.UnitIndex.V);
+            if (Has(globalPrt.FreeCurrH))
+                b.FreeCurrH = Fv(globalPrt.FreeCurrH, Unit.UnitIndex.A);
+            if (Has(globalPrt.FreeCurrL))
+                b.FreeCurrL = Fv(globalPrt.FreeCurrL, Unit.UnitIndex.A);
+            return b.Build();
         }
 
+        /// <summary>
+        /// 方案级全局保护；协议中没有任何一项时 step.StepGlobalPrt 保持原样
+        /// </summary>
         private static void DecodeGlobalPrt(TProtoStepGlobalProtect pro, Step step)
         {
+            if (pro == null || !(pro.HasTempUpper || pro.HasTempLower || pro.HasTempWarning || pro.HasTempEarlyWarning
+                || pro.HasScramVoltUpper || pro.HasScramVoltLower || pro.HasFreeCurrH || pro.HasFreeCurrL))
+                return;
+            StepGlobalPrt g = step.StepGlobalPrt ?? (step.StepGlobalPrt = new StepGlobalPrt());
+            if (pro.HasTempUpper)
+                g.TempUpper = Base(pro.TempUpper.Value, Unit.UnitIndex.Temperature);
+            if (pro.HasTempLower)
+                g.TempLower = Base(pro.TempLower.Value, Unit.UnitIndex.Temperature);
+            if (pro.HasTempWarning)
+                g.TempWarning = Base(pro.TempWarning.Value, Unit.UnitIndex.Temperature);
+            if (pro.HasTempEarlyWarning)
+                g.TempEarlyWarning = Base(pro.TempEarlyWarning.Value, Unit.UnitIndex.Temperature);
+            if (pro.HasScramVoltUpper)
+                g.ScramVoltUpper = Base(pro.ScramVoltUpper.Value, Unit.UnitIndex.V);
+            if (pro.HasScramVoltLower)
+                g.ScramVoltLower = Base(pro.ScramVoltLower.Value, Unit.UnitIndex.V);
+            if (pro.HasFreeCurrH)
+                g.FreeCurrH = Base(pro.FreeCurrH.Value, Unit.UnitIndex.A);
+            if (pro.HasFreeCurrL)
+                g.FreeCurrL = Base(pro.FreeCurrL.Value, Unit.UnitIndex.A);
         }
 
         private static void EncodeAtlExtra(StepItem stepItem, TProtoStepProtect.Builder b)
@@ -454,6 +550,10 @@ namespace Proto
             AtlPrtWhole w = stepItem.Atl == null ? null : stepItem.Atl.Whole;
             if (w != null && Has(w.prtVoltDrop))
                 b.VoltDrop = TProtoVoltRiseSpeed.CreateBuilder().SetRiseValue((float)SystemUnit.ToDisplayValue(w.prtVoltDrop, Unit.UnitIndex.V)).Build();
+            if (w != null && w.VolUpperBefStart)
+                b.HasVolUpperBefStart = BoolValue.CreateBuilder().SetValue(true).Build();
+            if (w != null && w.VolLowerBefStart)
+                b.HasVolLowerBefStart = BoolValue.CreateBuilder().SetValue(true).Build();
             if (w != null && Has(w.prtCurrRise))
                 b.CurrSurge = TProtoVoltRiseSpeed.CreateBuilder().SetRiseValue((float)SystemUnit.ToDisplayValue(w.prtCurrRise, Unit.UnitIndex.A)).Build();
             StepPrtItem prt = stepItem.Prt;

@@ -667,9 +667,9 @@ namespace Common
         {
             if (pinfo.Name == IniAttribute.GetPropName<SysConfigParam>(a => a.Language))
             {
+                // 键 language(ini 的键不分大小写)存语言的数值
                 int language;
-                string str = IniAttribute.Read(SysConfigParamApp, "language", null);
-                if (str != null && int.TryParse(str.Trim(), out language))
+                if (strValue != null && int.TryParse(strValue.Trim(), out language))
                 {
                     sysConfig.Language = (Language_Tpye)language;
                 }

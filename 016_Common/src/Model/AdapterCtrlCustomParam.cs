@@ -6,6 +6,6 @@ namespace Common
 {
     public class AdapterCtrlCustomParam
     {
-        public List<object> ListCtrlItem = new List<object>();
+        public List<AdapterCtrlCustomItem> ListCtrlItem = new List<AdapterCtrlCustomItem>();
     }
 }

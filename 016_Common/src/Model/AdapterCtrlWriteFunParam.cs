@@ -6,7 +6,7 @@ namespace Common
 {
     public class AdapterCtrlWriteFunParam
     {
-        public List<object> ListCtrlFunItem = new List<object>();
+        public List<AdapterCtrlFunItem> ListCtrlFunItem = new List<AdapterCtrlFunItem>();
         public AdapterCtrlWriteFunParam AdapterCtrlFun;
     }
 }

@@ -43,5 +43,8 @@ namespace Common
         public AtlVoltSectionPrt chgVoltRiseSpeed1;
         public AtlVoltSectionPrt dchgVoltDescend1;
         public string prtVoltAbs;
+        //启动前检查电压上限/下限(协议 HasVolUpperBefStart/HasVolLowerBefStart)
+        public bool VolUpperBefStart;
+        public bool VolLowerBefStart;
     }
 }

@@ -6,6 +6,6 @@ namespace Common
 {
     public class BmsCommTimeParam
     {
-        public List<object> ListBusCommTime = new List<object>();
+        public List<BusCommTime> ListBusCommTime = new List<BusCommTime>();
     }
 }

@@ -6,6 +6,6 @@ namespace Common
 {
     public class BmsLimitParam
     {
-        public List<object> ListSigLimit = new List<object>();
+        public List<SignalLimit> ListSigLimit = new List<SignalLimit>();
     }
 }

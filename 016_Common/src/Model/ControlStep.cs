@@ -86,11 +86,14 @@ namespace Common
             control_temperature_hum,
             control_waitall_hum,
         }
-        public class VacuumStyle
+        /// <summary>
+        /// 抽真空方式(协议 VacuumMethod)
+        /// </summary>
+        public enum VacuumStyle
         {
-            public static double AlwaysValue;
-            public static int AdsorptionType;
-            public static ControlStep.VacuumStyle AtmospherictoNegativePressure;
+            AlwaysValue,
+            AdsorptionType,
+            AtmospherictoNegativePressure,
         }
         public enum VacuumType
         {

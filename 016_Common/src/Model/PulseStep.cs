@@ -13,7 +13,7 @@ namespace Common
             Current,
             CURRENT_PULSE,
         }
-        public List<object> ListPulse = new List<object>();
+        public List<PulseStepItem> ListPulse = new List<PulseStepItem>();
         public string VoltH;
         public string VoltL;
     }

@@ -13,6 +13,6 @@ namespace Common
         public CompareBase.compareType CmpType;
         public string SigName;
         public string SigUnit;
-        public List<object> ListSigLimit = new List<object>();
+        public List<ChgDchgSigLimit> ListSigLimit = new List<ChgDchgSigLimit>();
     }
 }

@@ -13,6 +13,6 @@ namespace Common
             VOLT_CHARGE_SLOPE,
             VOLT_DISCHARGE_SLOPE,
         }
-        public List<object> ListSlopeItem = new List<object>();
+        public List<SlopeStepItem> ListSlopeItem = new List<SlopeStepItem>();
     }
 }

@@ -22,6 +22,15 @@ namespace Common
         {
             return SetParams().Select(f => f.Name + ":" + f.GetValue(this)).ToList();
         }
+        //方案级全局保护(协议 TProtoStepGlobalProtect), 基本单位
+        public string TempUpper;
+        public string TempLower;
+        public string TempWarning;
+        public string TempEarlyWarning;
+        public string ScramVoltUpper;
+        public string ScramVoltLower;
+        public string FreeCurrH;
+        public string FreeCurrL;
         public AdapterRtDf AdapterRtDf;
         public string ReadFuns;
     }

@@ -49,5 +49,13 @@ namespace Common
         public string StepStartCurrDelay;
         public string ChgDchgStartVoltRateVolt;
         public string delayTime;
+        //第三方电压、电源电压上下限(协议 ThridPartyVolUpper/Lower, PowerVolUpper/Lower)
+        public string ThridPartyVolUpper;
+        public string ThridPartyVolLower;
+        public string PowerVolUpper;
+        public string PowerVolLower;
+        //电流变化量上下限(协议 DeltaIUp/DeltaIDown)
+        public string DeltaIUp;
+        public string DeltaIDown;
     }
 }

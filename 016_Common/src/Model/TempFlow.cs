@@ -6,6 +6,6 @@ namespace Common
 {
     public class TempFlow
     {
-        public List<object> ListItem = new List<object>();
+        public List<TempFlowItem> ListItem = new List<TempFlowItem>();
     }
 }

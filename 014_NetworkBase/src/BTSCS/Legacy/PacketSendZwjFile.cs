@@ -63,6 +63,8 @@ namespace BTSCS
         {
             /// <summary>固件(转接板配置)更新文件</summary>
             CT_UPDATEFIRMWARE = 1,
+            /// <summary>历史数据接续文件(ES文件)</summary>
+            CT_ESFILE = 2,
         }
     }
 }
