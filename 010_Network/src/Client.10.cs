@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BTSCS;
 using Common;
-using Common.ArrayEx;
-using Common.LocalFile;
 
 namespace Network
 {
@@ -316,12 +314,14 @@ namespace Network
                     case 0x80F0:
                         this.OnRespSetStepGlobal(listRecBuf);
                         break;
+#if CALIBRATION
                     case 0x80E7:
                         this.OnRespCailMsg(listRecBuf);
                         break;
                     case 0x8220:
                         this.OnRespCaliPlus(listRecBuf);
                         break;
+#endif
                     case 0x80E9:
                         this.OnRespSendDBC(listRecBuf);
                         break;
@@ -418,7 +418,7 @@ namespace Network
             if (_isLogined)
             {
                 //发送nbv/nwm新协议心跳
-                if (SvrVersion >= 0x0800 && AllowPlusHeartBeat)
+                if (SvrVersion >= Common.Version.ServerVersion.NX && AllowPlusHeartBeat)
                 {
                     SendCmdHeartBeatPlus();
                     return;
@@ -619,7 +619,7 @@ namespace Network
                 {
                     if (cmdgetchlview.Parent != null)
                     {
-                        SendMsgToParent(cmd, resp, NetEvent.type.failedGetChlView, resp.Result, 0, 0, null, null);
+                        SendMsgToParent(cmd, resp, NetEvent.type.GetChlViewFailed, resp.Result, 0, 0, null, null);
                     }
 
                     return;
@@ -772,11 +772,11 @@ namespace Network
             CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.typeSet, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(cmd, resp, NetEvent.type.failedSetMapDb, resp.Result, 0, 0, null, null);
+                SendMsgToParent(cmd, resp, NetEvent.type.SetMapDb_Failed, resp.Result, 0, 0, null, null);
             }
             else
             {
-                SendMsgToParent(cmd, resp, NetEvent.type.successSetMapDb, resp.Result, 0, 0, null, null);
+                SendMsgToParent(cmd, resp, NetEvent.type.SetMapDb_Success, resp.Result, 0, 0, null, null);
             }
 
             UpdateDevice(resp.DevType, resp.DevID);
@@ -822,7 +822,7 @@ namespace Network
             // refreshed either way.
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(null, resp, NetEvent.type.failedSetMapDb, resp.Result, 0, 0, null, null);
+                SendMsgToParent(null, resp, NetEvent.type.SetMapDb_Failed, resp.Result, 0, 0, null, null);
             }
 
             UpdateDevice(resp.DevType, resp.DevID);
@@ -949,7 +949,7 @@ namespace Network
                 {
                     // A failed stop inside a move is reported as a failed move. Plain stops are
                     // only logged.
-                    SendMsgToParent(cmd, resp, NetEvent.type.failedMove, resp.Result, 0, 0, null, null);
+                    SendMsgToParent(cmd, resp, NetEvent.type.Move_Failed, resp.Result, 0, 0, null, null);
                 }
             }
         }

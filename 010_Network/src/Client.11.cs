@@ -6,7 +6,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using Common.Nda;
-using Common.TestModel;
 
 namespace Network
 {
@@ -72,10 +71,10 @@ namespace Network
                         null, null);
                 else if (resp.ContinueType == BTSCS.PacketSpecialContinue.Type.Start ||
                     resp.ContinueType == BTSCS.PacketSpecialContinue.Type.Continue)
-                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.failedMove, resp.Result, resp.Channel, 0);
+                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.Move_Failed, resp.Result, resp.Channel, 0);
                 else if (resp.ContinueType == BTSCS.PacketSpecialContinue.Type.UpgradeContinue)
                     // 升级接续失败
-                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.failedUpgradeContinue, resp.Result, resp.Channel, 0);
+                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.UpgradeContinue_Failed, resp.Result, resp.Channel, 0);
                 // This comes on top of the event chosen by ContinueType above. One failed reply
                 // can therefore raise two events: one by continue type and one by queued command
                 // type.
@@ -84,11 +83,11 @@ namespace Network
                     if (cmdToSvr.CurrCmdType == CmdToSvr.CmdType.CT_StartUpgradeMove83)
                     {
                         //当前允许升级迁移
-                        SendMsgToParent(cmdToSvr, resp, NetEvent.type.failedUpgradeMove, resp.Result, resp.Channel, ((CmdUpgradeMove83)cmdToSvr).ChlIndex);
+                        SendMsgToParent(cmdToSvr, resp, NetEvent.type.UpgradeMove_Failed, resp.Result, resp.Channel, ((CmdUpgradeMove83)cmdToSvr).ChlIndex);
                     }
                     else if (cmdToSvr.CurrCmdType == CmdToSvr.CmdType.CT_HisContinue)
                     {
-                        SendMsgToParent(cmdToSvr, resp, NetEvent.type.failedHisContinue,
+                        SendMsgToParent(cmdToSvr, resp, NetEvent.type.HisContinue_Failed,
                             null, null, null);
                     }
                 }
@@ -100,11 +99,11 @@ namespace Network
                 if (cmdToSvr != null && cmdToSvr.CurrCmdType == CmdToSvr.CmdType.CT_StartUpgradeMove83)
                 {
                     //当前允许升级迁移
-                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.specialContinue, resp.Result, resp.Channel, ((CmdUpgradeMove83)cmdToSvr).ChlIndex, GetStartStep(cmdToSvr), GetStepStartXmlInfo(cmdToSvr));
+                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.SpecialContinue, resp.Result, resp.Channel, ((CmdUpgradeMove83)cmdToSvr).ChlIndex, GetStartStep(cmdToSvr), GetStepStartXmlInfo(cmdToSvr));
                 }
                 else
                 {
-                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.specialContinue, resp.Result, resp.Channel, 0);
+                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.SpecialContinue, resp.Result, resp.Channel, 0);
                 }
                 if (cmdToSvr != null)
                 {
@@ -340,7 +339,7 @@ namespace Network
             CmdToSvr cmdToSvr = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.CT_Start, resp.Result);
             if (!ResultSuccess(resp.Result))                        //迁移失败
             {
-                SendMsgToParent(cmdToSvr, resp, NetEvent.type.failedMove, resp.Result, 0, 0);
+                SendMsgToParent(cmdToSvr, resp, NetEvent.type.Move_Failed, resp.Result, 0, 0);
                 return;
             }
             // A null command means this client did not send the request, so the device is reloaded
@@ -366,7 +365,7 @@ namespace Network
             CmdToSvr cmdToSvr = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.CT_Start, resp.Result);
             if (!ResultSuccess(resp.Result))                        //迁移失败
             {
-                SendMsgToParent(cmdToSvr, resp, NetEvent.type.failedMove, resp.Result, 0, 0);
+                SendMsgToParent(cmdToSvr, resp, NetEvent.type.Move_Failed, resp.Result, 0, 0);
                 return;
             }
             if (cmdToSvr == null)                                   //如果该包没有对应的请求包，说明是自动启动的，
@@ -401,12 +400,12 @@ namespace Network
                 if (cmdToSvr != null && cmdToSvr.CurrCmdType == CmdToSvr.CmdType.CT_StartUpgradeMove83)
                 {
                     //当前允许升级迁移
-                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.failedUpgradeMove, resp.Result, 
+                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.UpgradeMove_Failed, resp.Result, 
                         (ulong)((CmdUpgradeMove83)cmdToSvr).MoveToChl.ChlID, ((CmdUpgradeMove83)cmdToSvr).ChlIndex);
                 }
                 else
                 {
-                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.failedMove, resp.Result, 0, 0);
+                    SendMsgToParent(cmdToSvr, resp, NetEvent.type.Move_Failed, resp.Result, 0, 0);
                 }
                 return;
             }
@@ -455,7 +454,7 @@ namespace Network
                             new List<BTSCS.PacketGetPopedomResp.UserInfo>();
                         BTSCS.PacketGetPopedomResp.DecodeBuf(cmdGPop.ListRespBuf.ToArray(), 
                             ref senGroup, ref senUser);
-                        SendMsgToParent(NetEvent.type.getPopedom, 0, 0, 0, senGroup, senUser, 
+                        SendMsgToParent(NetEvent.type.GetPopedom, 0, 0, 0, senGroup, senUser, 
                             cmdGPop.ParentWnd, resp.Result);
                     }
                 }
@@ -588,12 +587,12 @@ namespace Network
             if (cmdToSvr is CmdGetVersionInfo)
             {
                 CmdGetVersionInfo cmdGetVer = (CmdGetVersionInfo)cmdToSvr;
-                SendMsgToParent(cmdToSvr, resp, NetEvent.type.GetVersionInfo,
+                SendMsgToParent(cmdToSvr, resp, NetEvent.type.GetVersion,
                     ndaVerInfo, cmdGetVer.Parent, (int)resp.ChlID, resp.TestID);
             }
             else                                        //说明是自动获取取
             {
-                SendMsgToParent(cmdToSvr, resp, NetEvent.type.GetVersionInfo,
+                SendMsgToParent(cmdToSvr, resp, NetEvent.type.GetVersion,
                     ndaVerInfo, null, (int)resp.ChlID, resp.TestID);
             }
         }

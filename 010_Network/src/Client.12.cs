@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 
 using BTSCS;
-using CmdStart83 = BTSCS.PacketProto;
 using Common;
 using Google.ProtocolBuffers;
 
@@ -29,7 +28,7 @@ namespace Network
                 LogDebug("获取温箱基表设备类型错误:" + btDevType);
                 return;
             }
-            CmdStart83 startPack = new CmdStart83((ushort)Cmd.CmdType.GetTempMap, ProtocGetTempMap.DefaultInstance);
+            BTSCS.PacketProto startPack = new BTSCS.PacketProto((ushort)Cmd.CmdType.GetTempMap, ProtocGetTempMap.DefaultInstance);
             // Protobuf messages are immutable, so the default body is turned into a builder,
             // filled in, and the built message replaces Proto before SendCmd.
             ProtocGetTempMap.Builder newProto = ((ProtocGetTempMap)startPack.Proto).ToBuilder();
@@ -105,7 +104,7 @@ namespace Network
             //为空则可能解包出错，则暂时忽略相应的包
             if (bCompare || dev.TempMap.DicMap.Count > 0)
             {
-                SendMsgToParent(null, pk, NetEvent.type.updateTempBoxMap, null);
+                SendMsgToParent(null, pk, NetEvent.type.UpdateTempBoxMap, null);
             }
         }
 
@@ -126,7 +125,7 @@ namespace Network
                 return;
             }
 
-            CmdStart83 startPack = new CmdStart83((ushort)Cmd.CmdType.SetSvrTftp, ProtocTFTPFile.DefaultInstance);
+            BTSCS.PacketProto startPack = new BTSCS.PacketProto((ushort)Cmd.CmdType.SetSvrTftp, ProtocTFTPFile.DefaultInstance);
             ProtocTFTPFile.Builder newTftp = ((ProtocTFTPFile)startPack.Proto).ToBuilder();
             newTftp.DevType = (int)devType;
             newTftp.DevID = sDevID;
@@ -316,7 +315,7 @@ namespace Network
                     return;
                 }
 
-                CmdStart83 startPack = new CmdStart83((ushort)Cmd.CmdType.GetLastDfTime, ProtocLastRecDf.DefaultInstance);
+                BTSCS.PacketProto startPack = new BTSCS.PacketProto((ushort)Cmd.CmdType.GetLastDfTime, ProtocLastRecDf.DefaultInstance);
                 // This is a fresh builder rather than one built from startPack.Proto, because
                 // Proto is overwritten with the built message before sending.
                 ProtocLastRecDf.Builder newProto = ProtocLastRecDf.CreateBuilder();
@@ -327,7 +326,7 @@ namespace Network
 
                 foreach (Device dev in listDev)
                 {
-                    TZwjLastDfTime.Builder itemProto = TZwjLastDfTime.CreateBuilder();
+                    SELNEVEX.TZwjLastDfTime.Builder itemProto = SELNEVEX.TZwjLastDfTime.CreateBuilder();
                     itemProto.DevType = (int)dev.DevType;
                     itemProto.DevID = dev.DevID;
                     // Time is sent as 0 in the request; the reply carries the values.
@@ -373,7 +372,7 @@ namespace Network
         {
             try
             {
-                CmdStart83 startPack = new CmdStart83((ushort)Cmd.CmdType.SetOtherDevCtrl, ProtocSetOtherDevCtrl.DefaultInstance);
+                BTSCS.PacketProto startPack = new BTSCS.PacketProto((ushort)Cmd.CmdType.SetOtherDevCtrl, ProtocSetOtherDevCtrl.DefaultInstance);
                 ProtocSetOtherDevCtrl.Builder newProto = ProtocSetOtherDevCtrl.CreateBuilder();
 
                 newProto.DevType = (int)devType;
@@ -424,15 +423,15 @@ namespace Network
                 LogErr(string.Format("外接设备控制失败:{0}, 外接类型:{1}", pk.Result, resp.OtherDevType));
                 if (resp.OtherDevType == (int)OtherDev.type.Box)
                 {
-                    SendMsgToParent(null, pk, NetEvent.type.failedTempBoxCtrl, pk.Result, 0, 0);
+                    SendMsgToParent(null, pk, NetEvent.type.TempBoxCtrlFailed, pk.Result, 0, 0);
                 }
                 else if (resp.OtherDevType == (int)OtherDev.type.Water)
                 {
-                    SendMsgToParent(null, pk, NetEvent.type.failedWaterCtrl, pk.Result, 0, 0);
+                    SendMsgToParent(null, pk, NetEvent.type.WaterCtrlFailed, pk.Result, 0, 0);
                 }
                 else if (resp.OtherDevType == (int)OtherDev.type.Pressure)
                 {
-                    SendMsgToParent(null, pk, NetEvent.type.failedPressureCtrl, pk.Result, 0, 0);
+                    SendMsgToParent(null, pk, NetEvent.type.PressureCtrlFailed, pk.Result, 0, 0);
                 }
             }
         }
@@ -597,7 +596,7 @@ namespace Network
                 ev.DevID = cmd.MoveToChl.DevID;
                 ev.UnitID = cmd.MoveToChl.UnitID;
                 ev.ChlID = cmd.MoveToChl.ChlID;
-                ev.MsgType = NetEvent.type.MoveSuccess;
+                ev.MsgType = NetEvent.type.Move_Success;
                 ev.Msg1 = cmd.XmlInfo;
                 lock (_lockMsgToParent)
                 {
@@ -628,7 +627,7 @@ namespace Network
                 ev.DevID = cmd.MoveToChl.DevID;
                 ev.UnitID = cmd.MoveToChl.UnitID;
                 ev.ChlID = cmd.MoveToChl.ChlID;
-                ev.MsgType = NetEvent.type.MoveSuccess;
+                ev.MsgType = NetEvent.type.Move_Success;
                 ev.Msg1 = cmd.XmlInfo;
                 lock (_lockMsgToParent)
                 {
@@ -659,7 +658,7 @@ namespace Network
                 ev.DevID = cmd.MoveToChl.DevID;
                 ev.UnitID = cmd.MoveToChl.UnitID;
                 ev.ChlID = cmd.MoveToChl.ChlID;
-                ev.MsgType = NetEvent.type.MoveSuccess;
+                ev.MsgType = NetEvent.type.Move_Success;
                 ev.Msg1 = cmd.XmlInfo;
                 lock (_lockMsgToParent)
                 {
@@ -690,7 +689,7 @@ namespace Network
                 ev.DevID = cmd.MoveToChl.DevID;
                 ev.UnitID = cmd.MoveToChl.UnitID;
                 ev.ChlID = cmd.MoveToChl.ChlID;
-                ev.MsgType = NetEvent.type.MoveSuccess;
+                ev.MsgType = NetEvent.type.Move_Success;
                 ev.Msg1 = cmd.XmlInfo;
                 lock (_lockMsgToParent)
                 {
@@ -725,7 +724,7 @@ namespace Network
                 ev.DevID = cmd.Chl.DevID;
                 ev.UnitID = cmd.Chl.UnitID;
                 ev.ChlID = cmd.Chl.ChlID;
-                ev.MsgType = NetEvent.type.HisContinueSuccess;
+                ev.MsgType = NetEvent.type.HisContinue_Success;
                 ev.Msg1 = cmd.XmlInfo;
                 ev.Msg2 = cmd.BackupTask;
                 lock (_lockMsgToParent)
@@ -761,7 +760,7 @@ namespace Network
                 ev.DevType = cmd.DevType;
                 ev.DevID = cmd.DevID;
                 ev.ChlID = (int)cmd.ChlID;
-                ev.MsgType = NetEvent.type.HisContinueSuccess;
+                ev.MsgType = NetEvent.type.HisContinue_Success;
                 ev.Msg1 = cmd.XmlInfo;
                 ev.Msg2 = cmd.BackupTask;
                 lock (_lockMsgToParent)

@@ -801,7 +801,7 @@ namespace Network
             #region PLC状态反馈
             // Clients of version 1026 skip this packet completely: no decode, no device update and
             // no forwarding to the parent.
-            if (Version == new Common.Version.ClientVersion(1026))
+            if (Version == (Common.Version.ClientVersion)1026)
             {
                 //先不兼容
                 return;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.Device;
+using static Common.Device;
 using Google.ProtocolBuffers;
-using Log;
-using Net;
 
 namespace Network
 {
@@ -239,7 +237,7 @@ namespace Network
             if (proto.HasPLCStatusTFE)
             {
                 var PlcStatusTFE = dev.PlcStatusTFE;
-                PLCStatusTFEInfo infoTFE = proto.PLCStatusTFE;
+                BTSCS.PLCStatusTFEInfo infoTFE = proto.PLCStatusTFE;
 
                 // Bed, smoke and vacuum arrays index 0 upper, 1 middle, 2 lower. Tray and pressure
                 // arrays are [floor, position 0 to 3].
@@ -295,7 +293,7 @@ namespace Network
                 PlcStatusTFE.Pressure[2, 3] = infoTFE.Pressure4Lower;
 
                 //温度报警            
-                PlcStatusTFE.TempAlarm = infoTFE.TempAlarm;
+                PlcStatusTFE.TempAlarm = infoTFE.TempAlarm.ToString();
 
                 //真空
                 PlcStatusTFE.HighVacuum[0] = infoTFE.HighVaccummUpper;
@@ -589,7 +587,7 @@ namespace Network
         /// <param name="data"></param>
         void OnRespFormationResult(List<byte> data)
         {
-            var packetResp = new BTSCS.PacketProtoResp(Command.NONE);
+            var packetResp = new BTSCS.PacketProtoResp(SELNEVEX.Command.NONE);
             packetResp.ParseProto += BTSCS.ProtocPLCFormationResultResp.ParseFrom;
             // On a decode failure, SendNextCmd is never called, so the reply is not matched to any
             // command.
@@ -642,7 +640,7 @@ namespace Network
 
         void SendBedCtrl80(DevType.type devType, ushort sDevID, byte btFloorID,
             bool bOpen,
-            SELNEVEX.TPlcCtrlType plcCtrlType = SELNEVEX.TPlcCtrlType.DAB)
+            SELNEVEX.TPlcCtrlType plcCtrlType = SELNEVEX.TPlcCtrlType.ctpctCylinder)
         {
             var cmd = new SELNEVEX.PacketPlus(SELNEVEX.Command.BED_CONTROL,
                SELNEVEX.TPacketPlcCtrl.DefaultInstance);

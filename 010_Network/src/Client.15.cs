@@ -100,17 +100,17 @@ namespace Network
             // formation-result command and hands it to SaveCmd.
             if (DevType.IsPlus(devType))//95平台
             {
-                if (btPlcType == (byte)PlcBase.PlcType.N112)//压力
+                if (btPlcType == (byte)Common.Device.PlcType.N112)//压力
                 {
                     // Only the first result is sent, so an empty list throws
                     // ArgumentOutOfRangeException.
                     SendBedCtrl80(devType, sDevID, btFixID, btResults[0], TPlcCtrlType.ePreSetPress);
                 }
-                else if (btPlcType == (byte)PlcBase.PlcType.AU)//温度
+                else if (btPlcType == (byte)Common.Device.PlcType.AU)//温度
                 {
                     SendBedCtrl80(devType, sDevID, btFixID, btResults[0], TPlcCtrlType.ePreSetTemp);
                 }
-                else if (btPlcType == (byte)PlcBase.PlcType.MTW)//MTW压力，温度一起发
+                else if (btPlcType == (byte)Common.Device.PlcType.MTW)//MTW压力，温度一起发
                 {
                     // MTW takes pressure and temperature together, so listValue80 carries the
                     // float values alongside the first result.
@@ -334,8 +334,8 @@ namespace Network
                 
                 // The snapshot must be overwritten only after the comparison loop above. Doing it
                 // earlier would make every error look already known, so none would be reported.
-                devInfo.PlcWholeStatus.PanStatuss = getZwjTotalRT.PanStatusList.ToArray(); 
-                devInfo.PlcWholeStatus.PlcBlowerStatus = getZwjTotalRT.DraughtFanList.ToArray();
+                devInfo.PlcWholeStatus.PanStatuss = Array.ConvertAll(getZwjTotalRT.PanStatusList.ToArray(), x => (uint)x); 
+                devInfo.PlcWholeStatus.PlcBlowerStatus = Array.ConvertAll(getZwjTotalRT.DraughtFanList.ToArray(), x => (uint)x);
 
                 foreach (var status in getZwjTotalRT.TemperatureList)
                 {
@@ -371,7 +371,7 @@ namespace Network
                 {
                     // The list is replaced even when empty, but the refresh event is raised only
                     // when at least one disk was reported.
-                    SendMsgToParent(null, respCmd, NetEvent.type.RefreshZwjStatus);
+                    SendMsgToParent(null, respCmd, NetEvent.type.DownStatusChanged);
                 }
             }
 
@@ -381,7 +381,7 @@ namespace Network
 
             if (bEx)
             {
-                SendMsgToParent(null, respCmd, NetEvent.type.PanException);
+                SendMsgToParent(null, respCmd, NetEvent.type.Pan_Exception);
             }
         }
        

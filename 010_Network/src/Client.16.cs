@@ -63,8 +63,8 @@ namespace Network
                     else
                         chl.StepID = 0;
                     chl.SubStepID = main.StepNoList.ToArray();
-                    chl.StepType = (uint)main.StepType;
-                    chl.WorkType = (uint)main.ChStatus;
+                    chl.StepType = (Common.StepType.type)(uint)main.StepType;
+                    chl.WorkType = (int)main.ChStatus;
                     chl.TestTime = (ulong)main.StepRunTime;
                     chl.Volt = Common.SystemUnit.ToBaseValue(main.Voltage, Common.Unit.UnitIndex.Volt);
                     chl.Curr = Common.SystemUnit.ToBaseValue(main.Current, Common.Unit.UnitIndex.Curr);
@@ -75,7 +75,7 @@ namespace Network
                     chl.CurrStepRange = (int)main.CurRange;
                     chl.PrtCode = main.LogInfo;
                     chl.PrtValue = main.LogValueList.ToArray();
-                    chl.TotalTime = main.TotolRunTime;
+                    chl.TotalTime = (long)main.TotolRunTime;
                     chl.ReservePauseStep = main.ReserveStepNo;
                     chl.ReservePauseCycle = main.ReserveCycle;
                     // 0xFF in the reserve type is stored as 0, so both values mean the same pause
@@ -221,18 +221,18 @@ namespace Network
                 }
                 tmpDev.ZwjStatuss.ListDiskInfo = listDiskInfo;
                 tmpDev.ZwjStatuss.BatteryStatus = (Common.ZwjStatus.BatteryStatusType)rtData.ZwjSysInfo.BatteryStatus;
-                SendMsgToParent(null, packet, NetEvent.type.RefreshZwjStatus);
+                SendMsgToParent(null, packet, NetEvent.type.DownStatusChanged);
             }
             // Real-time data is sent even when empty; listAuxChl is never filled in this method,
             // so it always goes up empty.
             SendMsgToParent(null, packet, NetEvent.type.RecRtData, listChlData, listAuxChl);
 
             if (listPrt.Count > 0)
-                SendMsgToParent(null, packet, NetEvent.type.PrtChanged, listPrt);
+                SendMsgToParent(null, packet, NetEvent.type.PrtStateChange, listPrt);
             if(bPanStatusException)
             {
                 // The trailing 0 is passed along with the event.
-                SendMsgToParent(null, packet, NetEvent.type.PanException,0);
+                SendMsgToParent(null, packet, NetEvent.type.Pan_Exception,0);
             }
 		
         }
@@ -351,7 +351,7 @@ namespace Network
             if (!ResultSuccess(packet.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送启动通道信息回应:{2}", (Common.DevType.type)packet.DevType, packet.DevID, packet.ResultStr));
-                SendMsgToParent(cmd, packet, NetEvent.type.failedSendChlInfo, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
+                SendMsgToParent(cmd, packet, NetEvent.type.SendChlInfo_Failed, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
             }
         }
@@ -376,7 +376,7 @@ namespace Network
             if (!ResultSuccess(packet.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送启动备注信息回应:{2}", (Common.DevType.type)packet.DevType, packet.DevID, packet.ResultStr));
-                SendMsgToParent(cmd, packet, NetEvent.type.failedSendChlInfo, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
+                SendMsgToParent(cmd, packet, NetEvent.type.SendChlInfo_Failed, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
             }
         }
@@ -399,12 +399,12 @@ namespace Network
             if (!ResultSuccess(packet.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送工步信息回应:{2}", (Common.DevType.type)packet.DevType, packet.DevID, packet.ResultStr));
-                SendMsgToParent(cmd, packet, NetEvent.type.failedSendStep, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
+                SendMsgToParent(cmd, packet, NetEvent.type.SendStep_Failed, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 // A failed upgrade move also raises its own event with the target channel and
                 // index, besides the generic step failure.
                 if (cmd != null && cmd.CurrCmdType == CmdToSvr.CmdType.upgradeMovePlus)
                 {
-                    SendMsgToParent(cmd, packet, NetEvent.type.failedUpgradeMove, packet.ResultEx, (ulong)((CmdUpgradeMovePlus)cmd).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmd).ChlIndex);
+                    SendMsgToParent(cmd, packet, NetEvent.type.UpgradeMove_Failed, packet.ResultEx, (ulong)((CmdUpgradeMovePlus)cmd).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmd).ChlIndex);
                 }
                 return;
             }
@@ -431,10 +431,10 @@ namespace Network
             if (!ResultSuccess(packet.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送工步DBC回应:{2}", (Common.DevType.type)packet.DevType, packet.DevID, packet.ResultStr));
-                SendMsgToParent(cmd, packet, NetEvent.type.failedSendStep, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
+                SendMsgToParent(cmd, packet, NetEvent.type.SendStep_Failed, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 if (cmd != null && cmd.CurrCmdType == CmdToSvr.CmdType.upgradeMovePlus)
                 {
-                    SendMsgToParent(cmd, packet, NetEvent.type.failedUpgradeMove, packet.ResultEx, (ulong)((CmdUpgradeMovePlus)cmd).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmd).ChlIndex);
+                    SendMsgToParent(cmd, packet, NetEvent.type.UpgradeMove_Failed, packet.ResultEx, (ulong)((CmdUpgradeMovePlus)cmd).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmd).ChlIndex);
                 }
                 return;
             }
@@ -509,7 +509,7 @@ namespace Network
             if (!ResultSuccess(packet.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送启动信息回应:{2}", (Common.DevType.type)packet.DevType, packet.DevID, packet.ResultStr));
-                SendMsgToParent(cmd, packet, NetEvent.type.failedSendStart, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
+                SendMsgToParent(cmd, packet, NetEvent.type.SendStart_Failed, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
             }
         }
@@ -532,7 +532,7 @@ namespace Network
             if (!ResultSuccess(packet.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送启动确认回应:{2}", (Common.DevType.type)packet.DevType, packet.DevID, packet.ResultStr));
-                SendMsgToParent(cmd, packet, NetEvent.type.failedStartConfirm, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
+                SendMsgToParent(cmd, packet, NetEvent.type.StartConfirm_Failed, packet.ResultEx, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
             }
 
@@ -552,14 +552,14 @@ namespace Network
                 }
                 // The stored adapter mapping is read before the update so UpdateXmlInfo gets both
                 // the old and the new mapping.
-                var oldAdapterMapInfo = Common.MySql.GetZwjExternalAdapterConfigXmlStr(SvrIP, (int)packet.DevType, (int)packet.DevID);
+                var oldAdapterMapInfo = Common.MySql.GetZwjExternalAdapterConfigXmlStr(SvrIP, packet.DevType, (int)packet.DevID);
                 var adapterMapInfo = tmpXmlInfo.AdapterMapXmlInfo;
                 //回应启动成功时，把适配通道映射格式更新非最新的外部适配器映射格式			
                 Common.MySql.UpdateXmlInfo(tmpXmlInfo, oldAdapterMapInfo, adapterMapInfo, SvrIP, packet.DevType, packet.DevID, packet.UnitID);
             }
             // Virtual auxiliary channels are initialised before the success event is sent upward.
             InitListChlVirtualAux(tmpChls, true);
-            SendMsgToParent(cmd, packet, NetEvent.type.successSendStart, resp.TestId, tmpChls, GetStartStep(cmd), GetStartParent(cmd), tmpXmlInfo);
+            SendMsgToParent(cmd, packet, NetEvent.type.SendStartSuccess, resp.TestId, tmpChls, GetStartStep(cmd), GetStartParent(cmd), tmpXmlInfo);
         }
         private void SendGlobalPrtPlus(Common.Device dev, Common.SysGlobalPrt prt, bool bSend = false)
         {

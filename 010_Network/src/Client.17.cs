@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Timers;
-using ThreadCalc;
 using Common;
-using CommonMySql;
 using NetworkBase;
-using CorelationCalc;
-using SystemDataCenter;
-using MathAlgorithm;
 using SELNEVEX;
 using Google.ProtocolBuffers;
 using Network;
@@ -34,7 +29,7 @@ namespace Network
             }
             if (pkt.SubFlagg == PacketPlus.SubFlag.resp)
             {
-                Client.LogDebug(string.Format("发送全局保护回应:{0}", pkt.ResultStr));
+                LogDebug(string.Format("发送全局保护回应:{0}", pkt.ResultStr));
             }
             List<CmdToSvr.CmdType> lstCmdType = new List<CmdToSvr.CmdType> {
                     CmdToSvr.CmdType.START, 
@@ -45,11 +40,11 @@ namespace Network
             // UPGRADE_UPDATE or HISTORY_CONTINUE command moves on whether the device accepted the
             // settings or not. Both the failure and the success notifications use the returned
             // cmdSend.
-            CmdToSvr cmdSend = base.SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, lstCmdType, pkt.ResultEx);
+            CmdToSvr cmdSend = SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, lstCmdType, pkt.ResultEx);
             if (!OnLineEx.ResultSuccess(pkt.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送全局保护回应:{2}", (DevType.type)pkt.DevType, pkt.DevID, pkt.ResultStr));
-                base.SendMsgToParent(cmdSend, pkt, NetEvent.type.failedSendStep, pkt.ResultEx, (ushort)cmdSend.GetStartChl(), cmdSend.GetStartStep(), cmdSend.GetStartParent());
+                base.SendMsgToParent(cmdSend, pkt, NetEvent.type.SendStep_Failed, pkt.ResultEx, GetStartChl(cmdSend), GetStartStep(cmdSend), GetStartParent(cmdSend));
                 return;
             }
             Device dev = this.LookForDev((DevType.type)pkt.DevType, pkt.DevID);
@@ -129,11 +124,11 @@ namespace Network
                 }
                 if (proto.RespGlobalPrt.HasCCDelaySampling)
                 {
-                    sysGlobPrt.IsCCDelaySampling = byte.Parse(proto.RespGlobalPrt.CCDelaySampling.Value.ToString()) == 1;
+                    sysGlobPrt.IsCCDelaySampling = (byte)(byte.Parse(proto.RespGlobalPrt.CCDelaySampling.Value.ToString()) == 1 ? 1 : 0);
                 }
                 // Replaces the device's settings object in a single assignment.
                 dev.GlobPrt = sysGlobPrt;
-                base.SendMsgToParent(cmdSend, pkt, NetEvent.type.SendGlobalPrtSuccess, pkt.ResultEx, (ushort)cmdSend.GetStartChl(), cmdSend.GetStartStep(), cmdSend.GetStartParent());
+                base.SendMsgToParent(cmdSend, pkt, NetEvent.type.SendGlobalPrtSuccess, pkt.ResultEx, GetStartChl(cmdSend), GetStartStep(cmdSend), GetStartParent(cmdSend));
             }
         }
         private void SendPlusStop(List<Channel> listChl, bool bAllowStopWhenPause)
@@ -165,7 +160,7 @@ namespace Network
                 }
             }
             pkt.Proto = builder.Build();
-            Client.LogHit(string.Format("设备{0}-{1}发送停止测试，通道:{2}", listChl[0].DevType, listChl[0].DevID, Str));
+            LogHit(string.Format("设备{0}-{1}发送停止测试，通道:{2}", listChl[0].DevType, listChl[0].DevID, Str));
             this.SendPlusCmd(pkt);
         }
         private void OnPlusRespStop(List<byte> data)
@@ -190,7 +185,7 @@ namespace Network
 				CmdToSvr cmdSend = SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, CmdToSvr.CmdType.MOVE, pkt.ResultEx);
 				if (!OnLineEx.ResultSuccess(pkt.ResultEx))
 				{
-					SendMsgToParent(null, pkt, NetEvent.type.failedMove);
+					SendMsgToParent(null, pkt, NetEvent.type.Move_Failed);
 				}
 			}
 		}
@@ -213,12 +208,12 @@ namespace Network
                     Str += (chl.ChlID.ToString() + "、");
                 }
             }
-            Client.LogHit(string.Format("设备{0}-{1}发送接续测试，通道:{2}", listChl[0].DevType, listChl[0].DevID, Str));
+            LogHit(string.Format("设备{0}-{1}发送接续测试，通道:{2}", listChl[0].DevType, listChl[0].DevID, Str));
             // When every channel is filtered out, no packet is sent and the parent is not
             // notified.
             if (builder.ChNoList.Count <= 0)
             {
-                Client.LogHit("要接续的通道数量为0");
+                LogHit("要接续的通道数量为0");
                 return;
             }
             pkt.Proto = builder.Build();
@@ -243,10 +238,10 @@ namespace Network
                     CmdToSvr.CmdType.HISTORY_CONTINUE };
             // The queue is advanced before SubFlagg is checked. Only a resp sub-flag runs the
             // success handling below. The failure handling further down runs for any sub-flag.
-            CmdToSvrPlus cmdSend = (CmdToSvrPlus)base.SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, lstCmdType, pkt.ResultEx);
+            CmdToSvrPlus cmdSend = (CmdToSvrPlus)SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, lstCmdType, pkt.ResultEx);
             if (pkt.SubFlagg == PacketPlus.SubFlag.resp)
             {
-                Client.LogHit(string.Format("接续测试回应:{0}", pkt.ResultStr));
+                LogHit(string.Format("接续测试回应:{0}", pkt.ResultStr));
                 if(OnLineEx.ResultSuccess(pkt.ResultEx)&&cmdSend!=null)
                 {
                     // chlId stays 0 when cmdSend matches none of the four types. In that case
@@ -254,8 +249,8 @@ namespace Network
                     int chlId = 0;
                     if(cmdSend.CurrCmdType==CmdToSvr.CmdType.RESET_STEP)
                     {
-                        StepStartXmlInfo xmlinfo = cmdSend.GetStepStartXmlInfo();
-                        SendEventResetStep(cmdSend.GetResetParent(), pkt.DevType, pkt.DevID, pkt.UnitID, ((CmdResetStep85)cmdSend).ChlID, pkt.ResultEx, cmdSend.GetStartStep(), xmlinfo as StepStartXmlInfo);
+                        StepStartXmlInfo xmlinfo = GetStepStartXmlInfo(cmdSend);
+                        SendEventResetStep(GetResetParent(cmdSend), pkt.DevType, pkt.DevID, pkt.UnitID, ((CmdResetStep85)cmdSend).ChlID, pkt.ResultEx, GetStartStep(cmdSend), xmlinfo as StepStartXmlInfo);
                         chlId = ((CmdResetStep85)cmdSend).ChlID;
                         if(xmlinfo!=null)
                         {
@@ -270,7 +265,7 @@ namespace Network
                     {
                         // For a move, the special-continue event carries the destination channel,
                         // not the source.
-                        base.SendMsgToParent(cmdSend, pkt, NetEvent.type.specialContinue, pkt.ResultEx, ((CmdMovePlus)cmdSend).MoveToChl.ChlID);
+                        base.SendMsgToParent(cmdSend, pkt, NetEvent.type.SpecialContinue, pkt.ResultEx, ((CmdMovePlus)cmdSend).MoveToChl.ChlID);
                         chlId = ((CmdMovePlus)cmdSend).MoveToChl.ChlID;
                         CmdMovePlus cmd = (CmdMovePlus)cmdSend;
                         StepStartXmlInfo xmlInfo = cmd.XmlInfo;
@@ -297,7 +292,7 @@ namespace Network
                     }
                     else if (cmdSend.CurrCmdType == CmdToSvr.CmdType.HISTORY_CONTINUE)
                     {
-                        base.SendMsgToParent(cmdSend, pkt, NetEvent.type.specialContinue, pkt.ResultEx, ((CmdHisContinue)cmdSend).ChlID);
+                        base.SendMsgToParent(cmdSend, pkt, NetEvent.type.SpecialContinue, pkt.ResultEx, ((CmdHisContinue)cmdSend).ChlID);
                         chlId = ((CmdHisContinue)cmdSend).ChlID;
                         CmdHisContinue cmd=(CmdHisContinue)cmdSend;
                         StepStartXmlInfo xmlInfo = cmd.XmlInfo;
@@ -319,7 +314,7 @@ namespace Network
                     }
                     else if (cmdSend.CurrCmdType == CmdToSvr.CmdType.UPGRADE_UPDATE)
                     {
-                        base.SendMsgToParent(cmdSend, pkt, NetEvent.type.specialContinue, pkt.ResultEx, ((CmdUpgradeMovePlus)cmdSend).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmdSend).ChlIndex, cmdSend.GetStartStep(), cmdSend.GetStepStartXmlInfo());
+                        base.SendMsgToParent(cmdSend, pkt, NetEvent.type.SpecialContinue, pkt.ResultEx, ((CmdUpgradeMovePlus)cmdSend).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmdSend).ChlIndex, GetStartStep(cmdSend), GetStepStartXmlInfo(cmdSend));
                         chlId = ((CmdUpgradeMovePlus)cmdSend).MoveToChl.ChlID;
                         CmdUpgradeMovePlus cmd = (CmdUpgradeMovePlus)cmdSend;
                         StepStartXmlInfo xmlInfo = cmd.XmlInfo;
@@ -340,15 +335,15 @@ namespace Network
                     // listener reads the updated configuration.
                     if (cmdSend.CurrCmdType == CmdToSvr.CmdType.MOVE)
                     {
-                        base.SendEventMove((CmdMovePlus)cmdSend);
+                        SendEventMove((CmdMovePlus)cmdSend);
                     }
                     else if (cmdSend.CurrCmdType == CmdToSvr.CmdType.UPGRADE_UPDATE)
                     {
-                        base.SendEventMove((CmdUpgradeMovePlus)cmdSend);
+                        SendEventMove((CmdUpgradeMovePlus)cmdSend);
                     }
                     else if (cmdSend.CurrCmdType == CmdToSvr.CmdType.HISTORY_CONTINUE)
                     {
-                        base.SendEventHisConginue((CmdHisContinue)cmdSend);
+                        SendEventHisConginue((CmdHisContinue)cmdSend);
                     }
                     // Virtual auxiliary channels are re-initialised only for Plus devices, and
                     // only when a branch above resolved a channel id.
@@ -370,21 +365,21 @@ namespace Network
                 {
                     // A failed reset passes null step and xml info, so the parent gets the failure
                     // without configuration data.
-                    SendEventResetStep(cmdSend.GetResetParent(), pkt.DevType, pkt.DevID, pkt.UnitID, ((CmdResetStep85)cmdSend).ChlID, pkt.ResultEx, null, null);
+                    SendEventResetStep(GetResetParent(cmdSend), pkt.DevType, pkt.DevID, pkt.UnitID, ((CmdResetStep85)cmdSend).ChlID, pkt.ResultEx, null, null);
                 }
                 else if (cmdSend != null && cmdSend.CurrCmdType == CmdToSvr.CmdType.MOVE)
                 {
-                    base.SendMsgToParent(cmdSend, pkt, NetEvent.type.failedMove);
+                    base.SendMsgToParent(cmdSend, pkt, NetEvent.type.Move_Failed);
                 }
                 else if (cmdSend != null && cmdSend.CurrCmdType == CmdToSvr.CmdType.HISTORY_CONTINUE)
                 {
-                    base.SendMsgToParent(cmdSend, pkt, NetEvent.type.failedHisContinue);
+                    base.SendMsgToParent(cmdSend, pkt, NetEvent.type.HisContinue_Failed);
                 }
                 else if (cmdSend != null && cmdSend.CurrCmdType == CmdToSvr.CmdType.UPGRADE_UPDATE)
                 {
                     // Upgrade-move failures include the destination channel and channel index, so
                     // the parent can tell which leg failed.
-                    base.SendMsgToParent(cmdSend, pkt, NetEvent.type.failedUpgradeMove, pkt.ResultEx, ((CmdUpgradeMovePlus)cmdSend).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmdSend).ChlIndex);
+                    base.SendMsgToParent(cmdSend, pkt, NetEvent.type.UpgradeMove_Failed, pkt.ResultEx, ((CmdUpgradeMovePlus)cmdSend).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmdSend).ChlIndex);
                 }
             }
         }
@@ -422,7 +417,7 @@ namespace Network
             }
             
             pkt.Proto = builder.Build();
-            Client.LogHit(string.Format("设备{0}-{1}发送跳转测试，通道:{2},跳转工步号:{3}", listChl[0].DevType, listChl[0].DevID, chSTR, strListSubStep));
+            LogHit(string.Format("设备{0}-{1}发送跳转测试，通道:{2},跳转工步号:{3}", listChl[0].DevType, listChl[0].DevID, chSTR, strListSubStep));
             this.SendPlusCmd(pkt);
         }
         /// <summary>
@@ -439,7 +434,7 @@ namespace Network
             }
             if (pkt.SubFlagg == PacketPlus.SubFlag.resp)
             {
-                Client.LogHit(string.Format("跳转测试回应:{0}", pkt.ResultStr));
+                LogHit(string.Format("跳转测试回应:{0}", pkt.ResultStr));
             }
         }
         private void SendPlusClear(List<Channel> listChl)
@@ -460,7 +455,7 @@ namespace Network
                 Str += (chl.ChlID.ToString() + "、");
             }
             pkt.Proto = builder.Build();
-            Client.LogHit(string.Format("设备{0}-{1}发送清除标记，通道:{2}", listChl[0].DevType, listChl[0].DevID, Str));
+            LogHit(string.Format("设备{0}-{1}发送清除标记，通道:{2}", listChl[0].DevType, listChl[0].DevID, Str));
             this.SendPlusCmd(pkt);
             // The parent is told about the clear as soon as it is sent, before any reply arrives.
             base.SendMsgToParent(null, pkt, NetEvent.type.ClearFlag, listChl);
@@ -476,11 +471,11 @@ namespace Network
             }
             if (pkt.SubFlagg == PacketPlus.SubFlag.resp)
             {
-                Client.LogHit(string.Format("清除标记回应:{0}", pkt.ResultStr));
+                LogHit(string.Format("清除标记回应:{0}", pkt.ResultStr));
             }
             // The reply result is passed on for a pending HISTORY_CONTINUE command. The returned
             // command is not used here.
-            CmdToSvr cmdSend = base.SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, CmdToSvr.CmdType.HISTORY_CONTINUE, pkt.ResultEx);
+            CmdToSvr cmdSend = SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, CmdToSvr.CmdType.HISTORY_CONTINUE, pkt.ResultEx);
         }
 
         /// <summary>

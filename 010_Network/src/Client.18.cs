@@ -10,11 +10,8 @@ using Google.ProtocolBuffers;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json;
 
-using NetWork;
 using Common;
-using Common.CTS4S;
 using Common.Nda;
-using Common.Original;
 
 using SELNEVEX;
 
@@ -99,14 +96,14 @@ namespace Network
                 // Only a CmdGetVersionInfoPlus supplies a Parent; otherwise the parent is null.
                 SendMsgToParent(curCmd, respVerInfo, NetEvent.type.GetZwjSnEx, zwjSNEx, cmdGetVer.Parent);
                 SendMsgToParent(curCmd, respVerInfo, NetEvent.type.GetXwjSn, listXwjSN, cmdGetVer.Parent);
-                SendMsgToParent(curCmd, respVerInfo, NetEvent.type.GetVersionInfo, verInfo, cmdGetVer.Parent, (int)respInfo.ChlID);
+                SendMsgToParent(curCmd, respVerInfo, NetEvent.type.GetVersion, verInfo, cmdGetVer.Parent, (int)respInfo.ChlID);
 
             }
             else
             {
                 SendMsgToParent(curCmd, respVerInfo, NetEvent.type.GetZwjSnEx, zwjSNEx);
                 SendMsgToParent(curCmd, respVerInfo, NetEvent.type.GetXwjSn, listXwjSN);
-                SendMsgToParent(curCmd, respVerInfo, NetEvent.type.GetVersionInfo, verInfo, null, (int)respInfo.ChlID);
+                SendMsgToParent(curCmd, respVerInfo, NetEvent.type.GetVersion, verInfo, null, (int)respInfo.ChlID);
             }
         }
 
@@ -144,7 +141,7 @@ namespace Network
                 var curCmd = SendNextCmd((Common.DevType.type)respSetMap.DevType, respSetMap.DevID, CmdToSvr.CmdType.SetMap, respSetMap.ResultEx);
                 if (!ResultSuccess(respSetMap.ResultEx))
                 {
-                    SendMsgToParent(curCmd, respSetMap, NetEvent.type.failedSendMap);
+                    SendMsgToParent(curCmd, respSetMap, NetEvent.type.SendMap_Failed);
                 }
                 else
                 {
@@ -158,7 +155,7 @@ namespace Network
 
                 if (ResultSuccess(respSetMap.ResultEx))
                 {
-                    SendMsgToParent(curCmd, respSetMap, NetEvent.type.successSendMap);
+                    SendMsgToParent(curCmd, respSetMap, NetEvent.type.SendMapSuccess);
                 }
             }
         }
@@ -195,14 +192,14 @@ namespace Network
                     else
                     {
                         // 发送文件失败，不一定是工步文件
-                        SendMsgToParent(curCmd, respPutFile, NetEvent.type.failedSendStep, respPutFile.ResultEx, GetStartChl(curCmd), GetStartStep(curCmd), GetStartParent(curCmd));
+                        SendMsgToParent(curCmd, respPutFile, NetEvent.type.SendStep_Failed, respPutFile.ResultEx, GetStartChl(curCmd), GetStartStep(curCmd), GetStartParent(curCmd));
 
                         // A failed MoveEx raises both failedSendStep and failedUpgradeMove. The
                         // cast relies on MoveEx commands being CmdUpgradeMovePlus.
                         if (curCmd != null && curCmd.CurrCmdType == CmdToSvr.CmdType.MoveEx)
                         {
                             // 迁移失败的时候会发送工步文件
-                            SendMsgToParent(curCmd, respPutFile, NetEvent.type.failedUpgradeMove, respPutFile.ResultEx,
+                            SendMsgToParent(curCmd, respPutFile, NetEvent.type.UpgradeMove_Failed, respPutFile.ResultEx,
                                 (ulong)((CmdUpgradeMovePlus)curCmd).MoveToChl.ChlID,
                             ((CmdUpgradeMovePlus)curCmd).ChlIndex);
                         }
@@ -268,7 +265,7 @@ namespace Network
 
             var proto = (TPacketXwjUpdateState)packet.Proto;
             // 下位机升级直接发提示到UI
-            SendMsgToParent(null, packet, NetEvent.type.updateXwjProgress, proto.XwjCount, proto.CurrXwjIndex, proto.ProcessPercent);
+            SendMsgToParent(null, packet, NetEvent.type.UpdateXwjProgress, proto.XwjCount, proto.CurrXwjIndex, proto.ProcessPercent);
         }
 
         // 发送重置命令，根据重置工步id找开始工步，然后开始步，开始步的全局序号24(时间)，设置成上次循环结束的步全局序号24
@@ -291,7 +288,7 @@ namespace Network
                 cmd.Parent = parent;
                 // 配方信息赋值
                 cmd.XmlInfo = step.XmlInfo;
-                cmd.ChlID = (uint)chl.ChlID;
+                cmd.ChlID = chl.ChlID;
                 cmd.Guid = guid.ToByteArray();
                 cmd.Step = step;
                 cmd.sysConfig = this.sysConfig;
@@ -339,7 +336,7 @@ namespace Network
 
         // 返回表格指针用来设置工步表格迁移字段
 
-        public uint SendHisContinue(Channel chl, UInt32 nTestID, Channel hisChl, UInt32 nHisTestID, byte[] esBuf, Ndc.NdcFile ndcLastDf,
+        public uint SendHisContinue(Channel chl, UInt32 nTestID, Channel hisChl, UInt32 nHisTestID, byte[] esBuf, Common.Ndc.NdcFile ndcLastDf,
             Step step, uint nMaxSeqID, bool bResumeWorking, bool bTestRecover, UInt32 nLogCount, UInt32 nFreeCount, UInt32 nRunIndex, StepStartXmlInfo stepStartXmlInfo = null,
             BackupParam backupTask = null)
         {
@@ -467,7 +464,7 @@ namespace Network
 
             cmd.XmlInfo = stepStartXmlInfo;
             cmd.BackupTask = backupTask;
-            cmd.ChlID = (uint)chl.ChlID;
+            cmd.ChlID = chl.ChlID;
             cmd.HisContinueChl = hisChl;
             cmd.HisContinueTestID = nHisTestID;
             cmd.Guid = guid.ToByteArray();
@@ -511,7 +508,7 @@ namespace Network
                 LogErr(string.Format("{0}-{1}历史数据接续回应:{2}", (Common.DevType.type)respHis.DevType, respHis.DevID, respHis.ResultStr));
                 // Only failure is reported; a successful continuation raises no event from this
                 // handler.
-                SendMsgToParent(cmdResp, respHis, NetEvent.type.failedHisContinue);
+                SendMsgToParent(cmdResp, respHis, NetEvent.type.HisContinue_Failed);
                 return;
             }
         }
@@ -550,7 +547,7 @@ namespace Network
                 if (cmdResp != null && cmdResp.CurrCmdType == CmdToSvr.CmdType.MoveEx)
                 {
                     // 迁移失败的时候会发送工步文件
-                    SendMsgToParent(cmdResp, respMove, NetEvent.type.failedUpgradeMove, respMove.ResultEx,
+                    SendMsgToParent(cmdResp, respMove, NetEvent.type.UpgradeMove_Failed, respMove.ResultEx,
                         (ulong)((CmdUpgradeMovePlus)cmdResp).MoveToChl.ChlID, ((CmdUpgradeMovePlus)cmdResp).ChlIndex);
                 }
 

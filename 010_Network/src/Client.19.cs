@@ -1,12 +1,5 @@
 using SELNEVEX;
 using Common;
-using Common.FormatConver;
-using Log;
-using Log.LogGlobal;
-using MySql.Data.SqlMessage;
-using Network.ChlControl;
-using Network.OffLine;
-using Network.Pause;
 using Newtonsoft.Json;
 using Proto;
 using System;
@@ -126,7 +119,7 @@ namespace Network
             // Sent only after every status field is updated, so the parent reads a complete
             // snapshot.
             SendMsgToParent(NetEvent.type.ServiceStatus);
-            SendMsgToParent(null, packet, NetEvent.type.ClientHeartBeatResp, resp);
+            SendMsgToParent(null, packet, NetEvent.type.ClientHeartBeat, resp);
             // Keeps only the newest 50 samples; the oldest sit at index 0.
             while (_svrFreeDisk.Count > 50)
             {
@@ -395,7 +388,7 @@ namespace Network
             // Only failures are passed to the parent; success is only logged.
             if (!ResultSuccess(packet.ResultEx))
             {
-                SendMsgToParent(null, packet, NetEvent.type.failedReservePause);
+                SendMsgToParent(null, packet, NetEvent.type.SendReservePause_Failed);
             }
         }
 
@@ -429,7 +422,7 @@ namespace Network
                 LogErr(string.Format("获取预约暂停指令回应失败，{0}-{1}，result:{2}", (DevType.type)packet.DevType, packet.DevID, packet.ResultStr));
                 return;
             }
-            SendMsgToParent(null, packet, NetEvent.type.getReservePausePlus, packet.ResultEx, null, resp);
+            SendMsgToParent(null, packet, NetEvent.type.GetReservePausePlus, packet.ResultEx, null, resp);
         }
 
 

@@ -42,7 +42,7 @@ namespace Network
                     CmdStart83 cdds83 = (CmdStart83)lastCddc;
                     foreach (UnitChlStartInfo val in respProc.StartChlInfoList)
                     {
-                        cdds83.ListConfirmTest.Add(new Tuple<int, int, uint>(val.UnitID, val.ChlID, val.TestID));
+                        cdds83.ListConfirmTest.Add(new Tuple<int, int, uint>(val.UnitID, val.ChlID, (uint)val.TestID));
                     }
                 }
             }
@@ -54,13 +54,13 @@ namespace Network
             if (!ResultSuccess(recvp.Result))
             {
                 //向父级发送此事件
-                SendMsgToParent(cddcFinish, recvp, NetEvent.type.failedSendStart, recvp.Result,
+                SendMsgToParent(cddcFinish, recvp, NetEvent.type.SendStart_Failed, recvp.Result,
                     GetStartChl(cddcFinish), GetStartStep(cddcFinish), GetStartParent(cddcFinish), null);
 
                 //启动命令之后的全部设置为失败
                 if (cddcFinish!=null && cddcFinish.CurrCmdType == CmdToSvr.CmdType.CT_UpgradeMove)
                 {
-                    SendMsgToParent(cddcFinish, recvp, NetEvent.type.failedUpgradeMove, recvp.Result,
+                    SendMsgToParent(cddcFinish, recvp, NetEvent.type.UpgradeMove_Failed, recvp.Result,
                         (ulong)((CmdUpgradeMove83)cddcFinish).MoveToChl.ChlID, ((CmdUpgradeMove83)cddcFinish).ChlIndex, null, null);
                 }
             }
@@ -95,7 +95,7 @@ namespace Network
                         chl.TestID = 0;
                         // Each entry holds the device uid, unit ID, channel ID and the test ID
                         // returned by the device.
-                        listShitTestID.Add(new Tuple<uint, uint, int, uint>(chl.DevUid, (uint)val.UnitID, val.ChlID, val.TestID));
+                        listShitTestID.Add(new Tuple<uint, uint, int, uint>(chl.DevUid, (uint)val.UnitID, val.ChlID, (uint)val.TestID));
                     }
                     // Channels that cannot be found are still logged but are not added to the
                     // test-ID list or cleared.
@@ -115,7 +115,7 @@ namespace Network
                 InitListChlVirtualAux(GetStartChl(cddcFinish), true);   //开始成功前，先初始化这个辅助通道才算
 
                 //发消息给父级，启动成功
-                SendMsgToParent(cddcFinish, recvp, NetEvent.type.successStartStep, recvp.Result,
+                SendMsgToParent(cddcFinish, recvp, NetEvent.type.TestStarted, recvp.Result,
                     GetStartChl(cddcFinish), GetStartStep(cddcFinish), GetStartParent(cddcFinish), ssi);
 
                 //开始如果使用了条码之后就自动保存，这样重启后条码就能保留了
@@ -142,12 +142,12 @@ namespace Network
                         StrChg.BufToStr16(respProc.Guid.ToArray()), recvp.Result, strLogString));
 
                 //通知设备管理器刷新界面
-                SendMsgToParent(cddcFinish, recvp, NetEvent.type.StartTestID, respProc, 0, 0, null, null);
+                SendMsgToParent(cddcFinish, recvp, NetEvent.type.SendStartTest_Id, respProc, 0, 0, null, null);
             }
         }
 
         public uint SendHisContinue83(Channel chl, uint nTestID, Channel hisChl, uint nHisTestID,
-                                    byte[] esBuf, Ndc.NdcFile ndcLastDf,
+                                    byte[] esBuf, Common.Ndc.NdcFile ndcLastDf,
                                     Step step, uint nMaxSeqID, bool bResumeWorking, bool bTestRecover,
                                     uint nLogCount, uint nFreeCount, uint nRunIndex,
             StepStartXmlInfo stepStartXmlInfo = null, BackupParam backupTask = null)
@@ -356,7 +356,7 @@ namespace Network
                 if (lastCddc is CmdHisContinue83)        //因为有可能中间接续的单点启动83命令，回应达到之后需要检查上一条命令是不是启动命令
                 {
                     //向父级发送此事件
-                    SendMsgToParent(lastCddc, recvp, NetEvent.type.failedHisContinue, null, null, null, null, null);
+                    SendMsgToParent(lastCddc, recvp, NetEvent.type.HisContinue_Failed, null, null, null, null, null);
                 }
             }
 

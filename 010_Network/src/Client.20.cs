@@ -7,8 +7,6 @@ using System.Text;
 using BTSCS;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Log;
-using NetProto;
 using Proto;
 
 namespace Network
@@ -416,7 +414,7 @@ namespace Network
                     {
                         chl.Cycle = rtData.Cycle;
                         chl.StepID = rtData.StepID;
-                        chl.StepType = (StepType.type) rtData.StepType;
+                        chl.StepType = (Common.StepType.type) rtData.StepType;
                         chl.WorkType = rtData.WorkType;
                         chl.TestTime = rtData.TestTime;
                         chl.Volt = rtData.Volt;
@@ -473,7 +471,7 @@ namespace Network
                     {
                         chl.Cycle = rtData.Cycle;
                         chl.StepID = rtData.StepID;
-                        chl.StepType = (StepType.type) rtData.StepType;
+                        chl.StepType = (Common.StepType.type) rtData.StepType;
                         chl.WorkType = rtData.WorkType;
                         chl.TestTime = rtData.TestTime;
                         chl.Volt = rtData.Volt;
@@ -525,7 +523,7 @@ namespace Network
                     {
                         chl.Cycle = rtData.Cycle;
                         chl.StepID = rtData.StepID;
-                        chl.StepType = (StepType.type) rtData.StepType;
+                        chl.StepType = (Common.StepType.type) rtData.StepType;
                         chl.WorkType = rtData.WorkType;
                         chl.TestTime = rtData.TestTime;
                         chl.Volt = rtData.Volt;
@@ -579,7 +577,7 @@ namespace Network
                     {
                         chl.Cycle = rtData.Cycle;
                         chl.StepID = rtData.StepID;
-                        chl.StepType = (StepType.type) rtData.StepType;
+                        chl.StepType = (Common.StepType.type) rtData.StepType;
                         chl.WorkType = rtData.WorkType;
                         chl.TestTime = rtData.TestTime;
                         chl.Volt = rtData.Volt;

@@ -1,4 +1,3 @@
-using BTNet;
 using BTSCS;
 using Common;
 using System;
@@ -45,7 +44,7 @@ namespace Network
                     // event.
                     if (null != chl)
                     {
-                        chl.Cycle = RtData.Cycle;
+                        chl.Cycle = (uint)RtData.Cycle;
                         chl.StepID = RtData.StepID;
                         chl.StepType = (StepType.type)RtData.StepType;
                         chl.WorkType = RtData.WorkType;
@@ -61,8 +60,8 @@ namespace Network
                         chl.nCEng = RtData.CEng;
                         chl.nDEng = RtData.DEng;
                         chl.CurrStepRange = RtData.CurrStepRange;
-                        chl.PrtCode = RtData.PrtCode;
-                        chl.RtTestID = RtData.TestID;
+                        chl.PrtCode = (uint)RtData.PrtCode;
+                        chl.RtTestID = (uint)RtData.TestID;
                         chl.TotalTime = RtData.TotalTime;
                         chl.SeqID = RtData.SeqID;
                         listChls.Add(chl);
@@ -156,11 +155,11 @@ namespace Network
                     {
                         // Must stay ahead of the assignments below, because it reads the previous
                         // WorkType and PrtCode from chl.
-                        if (CheckChlPrtected(chl, RtData.WorkType, RtData.PrtCode))
+                        if (CheckChlPrtected(chl, (uint)RtData.WorkType, (uint)RtData.PrtCode))
                         {
                             prtRtChls.Add(chl);
                         }
-                        chl.Cycle = RtData.Cycle;
+                        chl.Cycle = (uint)RtData.Cycle;
                         chl.StepID = RtData.StepID;
                         chl.StepType = (StepType.type)RtData.StepType;
                         chl.WorkType = RtData.WorkType;
@@ -176,8 +175,8 @@ namespace Network
                         chl.nCEng = RtData.CEng;
                         chl.nDEng = RtData.DEng;
                         chl.CurrStepRange = RtData.CurrStepRange;
-                        chl.PrtCode = RtData.PrtCode;
-                        chl.RtTestID = RtData.TestID;
+                        chl.PrtCode = (uint)RtData.PrtCode;
+                        chl.RtTestID = (uint)RtData.TestID;
                         chl.TotalTime = RtData.TotalTime;
                         chl.SeqID = RtData.SeqID;
                         chl.CurrSeqID = RtData.DfCurrSeqID;
@@ -213,7 +212,7 @@ namespace Network
             // RecRtData for the same packet.
             if (prtRtChls.Count > 0)
             {
-                SendMsgToParent(null, packet, NetEvent.type.PrtChanged, prtRtChls);
+                SendMsgToParent(null, packet, NetEvent.type.PrtStateChange, prtRtChls);
             }
         }
         #endregion
@@ -251,7 +250,7 @@ namespace Network
                         {
                             // Must stay ahead of the assignments below, because it reads the
                             // previous WorkType and PrtCode from chl.
-                            if (CheckChlPrtected(chl, RtData.WorkType, RtData.PrtCode))
+                            if (CheckChlPrtected(chl, (uint)RtData.WorkType, (uint)RtData.PrtCode))
                             {
                                 prtRtChls.Add(chl);
                             }
@@ -267,7 +266,7 @@ namespace Network
                                 chl.bRequery = true;
                                 chl.bTestIDChange = true;
                             }
-                            chl.Cycle = RtData.Cycle;
+                            chl.Cycle = (uint)RtData.Cycle;
                             chl.StepID = (ushort)RtData.StepID;
                             chl.StepType = (StepType.type)RtData.StepType;
                             chl.WorkType = RtData.WorkType;
@@ -283,13 +282,13 @@ namespace Network
                             chl.nCEng = RtData.CEng;
                             chl.nDEng = RtData.DCEng;
                             chl.CurrStepRange = (float)RtData.CurStepRange;
-                            chl.PrtCode = RtData.PrtCode;
-                            chl.RtTestID = RtData.TestID;
+                            chl.PrtCode = (uint)RtData.PrtCode;
+                            chl.RtTestID = (uint)RtData.TestID;
                             chl.TotalTime = RtData.TotalTime;
                             chl.SeqID = RtData.SeqID;
                             chl.CurrSeqID = RtData.DfSeqIDCurr;
                             chl.ReservePauseStep = RtData.ReserveStopStep;
-                            chl.ReservePauseCycle = RtData.ReserveStopCycle;
+                            chl.ReservePauseCycle = (uint)RtData.ReserveStopCycle;
                             // A device value of 255 is stored as ReservePauseType 0; any other
                             // value passes through unchanged.
                             if (RtData.ReserveStopType == 255)
@@ -348,10 +347,10 @@ namespace Network
                             auxChlFlo.Curr = RtData.Curr;
                             auxChlFlo.Temp = (short)RtData.Temp;
                             auxChlFlo.IR = (short)RtData.IR;
-                            auxChlFlo.CCap = RtData.CCap;
-                            auxChlFlo.DCap = RtData.DCCap;
-                            auxChlFlo.CEng = RtData.CEng;
-                            auxChlFlo.DEng = RtData.DCEng;
+                            auxChlFlo.CCap = (ulong)RtData.CCap;
+                            auxChlFlo.DCap = (ulong)RtData.DCCap;
+                            auxChlFlo.CEng = (ulong)RtData.CEng;
+                            auxChlFlo.DEng = (ulong)RtData.DCEng;
                             auxChlFlo.CurrStepRange = (int)RtData.CurStepRange;
                             auxChlFlo.PrtCode = RtData.PrtCode;
                             auxChlFlo.TotalTime = RtData.TotalTime;
@@ -371,7 +370,7 @@ namespace Network
                         var chl = LookForChl(DevType, (byte)packet.DevID, packet.UnitID, (byte)RtData.ChlID);
                         if (null != chl)
                         {
-                            if (CheckChlPrtected(chl, RtData.WorkType, RtData.PrtCode))
+                            if (CheckChlPrtected(chl, (uint)RtData.WorkType, (uint)RtData.PrtCode))
                             {
                                 prtRtChls.Add(chl);
                             }
@@ -387,7 +386,7 @@ namespace Network
                                 chl.bRequery = true;
                                 chl.bTestIDChange = true;
                             }
-                            chl.Cycle = RtData.Cycle;
+                            chl.Cycle = (uint)RtData.Cycle;
                             chl.StepID = (ushort)RtData.StepID;
                             chl.StepType = (StepType.type)RtData.StepType;
                             chl.WorkType = RtData.WorkType;
@@ -406,13 +405,13 @@ namespace Network
                             chl.nCEng = BitConverter.ToUInt64(BitConverter.GetBytes(RtData.CEng), 0);
                             chl.nDEng = BitConverter.ToUInt64(BitConverter.GetBytes(RtData.DCEng), 0);
                             chl.CurrStepRange = RtData.CurStepRange;
-                            chl.PrtCode = RtData.PrtCode;
-                            chl.RtTestID = RtData.TestID;
+                            chl.PrtCode = (uint)RtData.PrtCode;
+                            chl.RtTestID = (uint)RtData.TestID;
                             chl.TotalTime = RtData.TotalTime;
                             chl.SeqID = RtData.SeqID;
                             chl.CurrSeqID = RtData.DfSeqIDCurr;
                             chl.ReservePauseStep = RtData.ReserveStopStep;
-                            chl.ReservePauseCycle = RtData.ReserveStopCycle;
+                            chl.ReservePauseCycle = (uint)RtData.ReserveStopCycle;
                             // A device value of 255 is stored as ReservePauseType 0; any other
                             // value passes through unchanged.
                             if (RtData.ReserveStopType == 255)
@@ -534,7 +533,7 @@ namespace Network
             {
                 using (new FuncTime("OnRespRtData82 Send PrtChanged", 1000, true))
             {
-                    SendMsgToParent(null, packet, NetEvent.type.PrtChanged, prtRtChls);
+                    SendMsgToParent(null, packet, NetEvent.type.PrtStateChange, prtRtChls);
                 }
             }
         }

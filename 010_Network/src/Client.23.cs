@@ -3,11 +3,9 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
-using Network.FrameWork;
-using Network.Net;
 using Common;
+using Resource = Common.Resource;
 using BTSCS;
-using Protocol;
 
 namespace Network
 { 
@@ -467,11 +465,11 @@ namespace Network
             CmdToSvr item = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.STEP_76, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(item, resp, NetEvent.type.failedSendBarcode, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendBarcode_Failed, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
             else
             {
-                SendMsgToParent(item, resp, NetEvent.type.successSendBarcode, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendBarcodeSuccess, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
             }
         }
 
@@ -494,11 +492,11 @@ namespace Network
             CmdToSvr item = SendNextCmd((DevType.type)resp.DevType, resp.DevID, new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.STEP_76, CmdToSvr.CmdType.WORD_80 }, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(item, resp, NetEvent.type.failedSendBarcode, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendBarcode_Failed, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
             }
             else
             {
-                SendMsgToParent(item, resp, NetEvent.type.successSendBarcode, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendBarcodeSuccess, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
             }
         }
         /// <summary>
@@ -524,11 +522,11 @@ namespace Network
             CmdToSvr item = SendNextCmd((DevType.type)resp.DevType, resp.DevID, listFiterCmd, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(item, resp, NetEvent.type.failedSendMap, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendMap_Failed, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
             else
             {
-                SendMsgToParent(item, resp, NetEvent.type.successSendMap, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendMapSuccess, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
             }
         }
         /// <summary>
@@ -550,11 +548,11 @@ namespace Network
             CmdToSvr item = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.STEP_76, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(item, resp, NetEvent.type.failedSendAux, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendAux_Failed, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
             else
             {
-                SendMsgToParent(item, resp, NetEvent.type.successSendAux, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendAuxSuccess, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
         }
 
@@ -581,11 +579,11 @@ namespace Network
             CmdToSvr item = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.STEP_76, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(item, resp, NetEvent.type.failedSendStep, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendStep_Failed, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
             else
             {
-                SendMsgToParent(item, resp, NetEvent.type.successSendStep, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendStepSuccess, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
         }
         /// <summary>
@@ -605,11 +603,11 @@ namespace Network
             CmdToSvr item = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.STEP_76, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(item, resp, NetEvent.type.failedSendStep, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendStep_Failed, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
             else
             {
-                SendMsgToParent(item, resp, NetEvent.type.successSendStep, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendStepSuccess, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
         }
         /// <summary>
@@ -629,11 +627,11 @@ namespace Network
             CmdToSvr item = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.STEP_76, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(item, resp, NetEvent.type.failedSendStep, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendStep_Failed, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
             else
             {
-                SendMsgToParent(item, resp, NetEvent.type.successSendStep, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendStepSuccess, resp.Result, GetStartChl(item), GetStartStep(item),GetStartParent(item), null);
             }
         }
         /// <summary>
@@ -672,11 +670,11 @@ namespace Network
             CmdToSvr item = SendNextCmd((DevType.type)resp.DevType, resp.DevID, listFiterCmd, resp.Result);
             if (!ResultSuccess(resp.Result))
             {
-                SendMsgToParent(item, resp, NetEvent.type.failedSendStep, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendStep_Failed, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
             }
             else
             {
-                SendMsgToParent(item, resp, NetEvent.type.successSendStep, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
+                SendMsgToParent(item, resp, NetEvent.type.SendStepSuccess, resp.Result, GetStartChl(item), GetStartStep(item), GetStartParent(item), null);
             }
         }
         #endregion

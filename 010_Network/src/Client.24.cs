@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BTSCS;
 using Common;
-using Acl.Log;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 
@@ -49,11 +48,11 @@ namespace Network
 
             if (!ResultSuccess((Int32)pkg.Result))
             {
-                SendMsgToParent(store, pkg, NetEvent.type.failedSendStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+                SendMsgToParent(store, pkg, NetEvent.type.SendStep_Failed, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
                 return;
             }
 
-            SendMsgToParent(store, pkg, NetEvent.type.successSendStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+            SendMsgToParent(store, pkg, NetEvent.type.SendStepSuccess, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
         }
 
         /// <summary>
@@ -98,11 +97,11 @@ namespace Network
 
             if (!ResultSuccess((Int32)pkg.Result))
             {
-                SendMsgToParent(store, pkg, NetEvent.type.failedSendStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+                SendMsgToParent(store, pkg, NetEvent.type.SendStep_Failed, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
                 return;
             }
 
-            SendMsgToParent(store, pkg, NetEvent.type.successSendStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+            SendMsgToParent(store, pkg, NetEvent.type.SendStepSuccess, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
         }
 
 
@@ -124,12 +123,12 @@ namespace Network
 
             if (!ResultSuccess((Int32)pkg.Result))
             {
-                SendMsgToParent(store, pkg, NetEvent.type.failedSendStart, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+                SendMsgToParent(store, pkg, NetEvent.type.SendStart_Failed, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
                 return;
             }
 
             // On success the reported result is always 0, not the device value.
-            SendMsgToParent(store, pkg, NetEvent.type.successSendStart, 0, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+            SendMsgToParent(store, pkg, NetEvent.type.SendStartSuccess, 0, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
         }
 
         /// <summary>
@@ -152,7 +151,7 @@ namespace Network
 
             if (!ResultSuccess((Int32)pkg.Result))
             {
-                SendMsgToParent(store, pkg, NetEvent.type.failedSendStart, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+                SendMsgToParent(store, pkg, NetEvent.type.SendStart_Failed, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
                 return;
             }
 
@@ -164,14 +163,14 @@ namespace Network
                 InitListChlVirtualAux(GetStartChl(store), true);
             }
 
-            SendMsgToParent(store, pkg, NetEvent.type.successStartStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+            SendMsgToParent(store, pkg, NetEvent.type.TestStarted, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
 
             // When HasConfirm is set, successSendStart is not raised here. OnRespStartConfirm
             // raises it later with the confirmed channels.
             if (!HasConfirm)
             {
                 // Passes a null step, unlike the successStartStep event above.
-                SendMsgToParent(store, pkg, NetEvent.type.successSendStart, 0, GetStartChl(store), null, GetStartParent(store), null);
+                SendMsgToParent(store, pkg, NetEvent.type.SendStartSuccess, 0, GetStartChl(store), null, GetStartParent(store), null);
             }
         }
 
@@ -418,7 +417,7 @@ namespace Network
             LogDebug($"发送启动测试ID回应，{(DevType.type)pkg.DevType}-{pkg.DevID}-{pkg.UnitID} GUID:{StrChg.BufToStr16(pkg.Guid, false)}，result:{pkg.Result}, Chl-TestID:{msgChlTestID}");
 
             // This event does not depend on the queue; SendNextCmd is never called for this reply.
-            SendMsgToParent(NetEvent.type.StartTestID, pkg.DevType, pkg.DevID, pkg.UnitID, pkg.ListTestID, 0, 0, null, null);
+            SendMsgToParent(NetEvent.type.SendStartTest_Id, pkg.DevType, pkg.DevID, pkg.UnitID, pkg.ListTestID, 0, 0, null, null);
             
         }
 
@@ -458,14 +457,14 @@ namespace Network
                     {
                         // An upgrade-move failure raises failedSendStep first and then
                         // failedUpgradeMove.
-                        SendMsgToParent(store, pkg, NetEvent.type.failedSendStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+                        SendMsgToParent(store, pkg, NetEvent.type.SendStep_Failed, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
                     }
 
                     if (store.CurrCmdType == CmdToSvr.CmdType.CMDTypeUpgradMove)
                     {
                         // Any command typed CMDTypeUpgradMove is cast to CmdUpgradeMove83. Another
                         // class with that type would throw InvalidCastException.
-                        SendMsgToParent(store, pkg, NetEvent.type.failedUpgradeMove, pkg.Result, (UInt64)((CmdUpgradeMove83)store).MoveToChl.ChlID, ((CmdUpgradeMove83)store).ChlIndex, null, null);
+                        SendMsgToParent(store, pkg, NetEvent.type.UpgradeMove_Failed, pkg.Result, (UInt64)((CmdUpgradeMove83)store).MoveToChl.ChlID, ((CmdUpgradeMove83)store).ChlIndex, null, null);
                     }
                 }
                 return;
@@ -486,7 +485,7 @@ namespace Network
                     else
                     {
                         // Non-plate-boot commands report success whatever the file type.
-                        SendMsgToParent(store, pkg, NetEvent.type.successSendStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+                        SendMsgToParent(store, pkg, NetEvent.type.SendStepSuccess, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
                     }
                 }
 
@@ -525,15 +524,15 @@ namespace Network
                 LogErr($"发送SIM文件失败,失败原因：{pkg.Result}, cmdType:{pkg.CmdTypee}");
                 // failedSendStep is raised even when store is null, with an empty channel list and
                 // a null step and parent.
-                SendMsgToParent(store, pkg, NetEvent.type.failedSendStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+                SendMsgToParent(store, pkg, NetEvent.type.SendStep_Failed, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
 
                 if (store != null && store.CurrCmdType == CmdToSvr.CmdType.CMDTypeUpgradMove)
                 {
-                    SendMsgToParent(store, pkg, NetEvent.type.failedUpgradeMove, pkg.Result, (UInt64)((CmdUpgradeMove83)store).MoveToChl.ChlID, ((CmdUpgradeMove83)store).ChlIndex, null, null);
+                    SendMsgToParent(store, pkg, NetEvent.type.UpgradeMove_Failed, pkg.Result, (UInt64)((CmdUpgradeMove83)store).MoveToChl.ChlID, ((CmdUpgradeMove83)store).ChlIndex, null, null);
                 }
                 return;
             }
-            SendMsgToParent(store, pkg, NetEvent.type.successSendStep, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
+            SendMsgToParent(store, pkg, NetEvent.type.SendStepSuccess, pkg.Result, GetStartChl(store), GetStartStep(store), GetStartParent(store), null);
         }
 
         /// <summary>
@@ -558,7 +557,7 @@ namespace Network
             if (!ResultSuccess((Int32)pkg.Result))
             {
                 // Failure carries no channels, step or parent.
-                SendMsgToParent(store, pkg, NetEvent.type.failedSendStart, pkg.Result, null, null, null, null);
+                SendMsgToParent(store, pkg, NetEvent.type.SendStart_Failed, pkg.Result, null, null, null, null);
                 return;
             }
 
@@ -573,7 +572,7 @@ namespace Network
                 lstChl.Add(tmpChl);
             }
 
-            SendMsgToParent(store, pkg, NetEvent.type.successSendStart, 0, lstChl, null, null, null);
+            SendMsgToParent(store, pkg, NetEvent.type.SendStartSuccess, 0, lstChl, null, null, null);
         }
 
         /// <summary>
@@ -603,7 +602,7 @@ namespace Network
             {
                 if (store != null && store.CurrCmdType == CmdToSvr.CmdType.CMDTypeUpgradMove)
                 {
-                    SendMsgToParent(store, pkg, NetEvent.type.failedUpgradeMove, pkg.Result, (UInt64)((CmdUpgradeMove83)store).MoveToChl.ChlID, ((CmdUpgradeMove83)store).ChlIndex, null, null);
+                    SendMsgToParent(store, pkg, NetEvent.type.UpgradeMove_Failed, pkg.Result, (UInt64)((CmdUpgradeMove83)store).MoveToChl.ChlID, ((CmdUpgradeMove83)store).ChlIndex, null, null);
                 }
                 return;
             }
@@ -642,7 +641,7 @@ namespace Network
                 // carries channels, a step or a parent.
                 if (store.CurrCmdType == CmdToSvr.CmdType.CMDType81)
                 {//启动
-                    SendMsgToParent(store, pkg, NetEvent.type.failedSendStart, pkg.Result, null, null, null, null);
+                    SendMsgToParent(store, pkg, NetEvent.type.SendStart_Failed, pkg.Result, null, null, null, null);
                 }
                 else if (store.CurrCmdType == CmdToSvr.CmdType.CMDType82)
                 {//清零步号
@@ -650,11 +649,11 @@ namespace Network
                 }
                 else if (store.CurrCmdType == CmdToSvr.CmdType.CMDTypeHisTestStepCon)
                 {
-                    SendMsgToParent(store, pkg, NetEvent.type.failedHisContinue, pkg.Result, null, null, null, null);
+                    SendMsgToParent(store, pkg, NetEvent.type.HisContinue_Failed, pkg.Result, null, null, null, null);
                 }
                 else if (store.CurrCmdType == CmdToSvr.CmdType.CMDTypeUpgradMove)
                 {
-                    SendMsgToParent(store, pkg, NetEvent.type.failedUpgradeMove, pkg.Result, null, null, null, null);
+                    SendMsgToParent(store, pkg, NetEvent.type.UpgradeMove_Failed, pkg.Result, null, null, null, null);
                 }
             }
         }

@@ -7,10 +7,7 @@ using NetworkBase;
 using BTSCS;
 using SELNEVEX;
 using Google.ProtocolBuffers;
-using UITestPak.Protoc.BatteryCollect;
-using LoggerServer;
 using Common;
-using Common.Exchange;
 
 namespace Network
 {

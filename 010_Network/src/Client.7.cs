@@ -6,9 +6,6 @@ using System.Net.NetworkInformation;
 
 using Common;
 using NetworkBase;
-using NetworkBase.Telveren;
-using NetworkBase.CaliCellPro;
-using Common.Utils.StructMarshalHelpers;
 using Common.Cail;
 using Common.Cail.Calculate;
 namespace Network

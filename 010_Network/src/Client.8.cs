@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 
 namespace Network
 {
+#if CALIBRATION   // XWJ calibration replies: calibration is out of this build (Network.csproj)
     partial class Client
     {
         void OnGetBaseInfoResp(CaliPacketZWJMsgTransmitResp respZwj, CaliResult respMain)
@@ -118,6 +119,7 @@ namespace Network
                 cailMsg.box = box;
         }
     }
+#endif
     partial class Client
     {
         void SendLogin()
@@ -156,8 +158,8 @@ namespace Network
             _svrStatus.SvrMemoryStatus = 0;
             _svrStatus.SvrThreadStatus = 0;
             _svrStatus.SvrMysqlStatus = 0;
-            SendMsgToParent(null, resp, NetEvent.type.svrOnline);
-            SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.login);
+            SendMsgToParent(null, resp, NetEvent.type.SvrOnline);
+            SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.login, resp.ResultEx);
         }
 
         void OnGetSvrVersion(List<byte> data)
@@ -236,7 +238,7 @@ namespace Network
                 return;
             }
             UpdateDevice(resp.DevType, resp.DevID, resp.Version, resp.Status, false);
-            this.SendMsgToParent(null, resp, NetEvent.type.OnUpDevStatus, resp.Status, 0, 0);
+            this.SendMsgToParent(null, resp, NetEvent.type.UpDevStatus, resp.Status, 0, 0);
         }
 
         void SendGetDevListPlus()
@@ -245,7 +247,7 @@ namespace Network
             // The builder starts from the packet's current message. The result is built and
             // assigned back because the built message is not changed in place.
             var proto = SELNEVEX.TPacketGetDeviceList.CreateBuilder((SELNEVEX.TPacketGetDeviceList)packet.Proto);
-            proto.ClientVersion = this._clientVer;
+            proto.ClientVersion = this._version;   // TPacketGetDeviceList.ClientVersion is uint32 (018), the login version number
             packet.Proto = proto.Build();
             SendCmd(packet);
         }
@@ -262,10 +264,10 @@ namespace Network
                 return;
             }
             var res = (SELNEVEX.TRespGetDeviceList)resp.Proto;
-            if (!this.ResultSuccess(resp.ResultEx))
+            if (!ResultSuccess(resp.ResultEx))
             {
                 LogErr(string.Format("获取设备列表回应失败，result:{0}", resp.ResultStr));
-                this.SendMsgToParent(null, resp, NetEvent.type.failedGetDevList, resp.ResultEx);
+                this.SendMsgToParent(null, resp, NetEvent.type.GetDevList_Failed, resp.ResultEx);
                 return;
             }
             Dictionary<byte, List<UInt16>> dicOnLineDev = new Dictionary<byte, List<UInt16>>();
@@ -288,13 +290,13 @@ namespace Network
             }
             foreach (var item in dicOnLineDev)
             {
-                this.SendMsgToParent(NetEvent.type.OnGetDevList, item.Key, 0, 0, null, item.Value);
+                this.SendMsgToParent(NetEvent.type.GetDevList, item.Key, 0, 0, null, item.Value);
                 SendGetVirDevList((byte)item.Key);
             }
             // Each abnormal device is reported to the parent as a separate message.
             foreach (var item in res.AbnDevsList)
             {
-                SendMsgToParent(null, resp, NetEvent.type.AbnormalDevStatus, item);
+                SendMsgToParent(null, resp, NetEvent.type.OnUploadStatusChange, item);
             }
         }
 
@@ -329,7 +331,7 @@ namespace Network
             }
             // The parent is notified even for an empty list. The virtual-device request below only
             // goes out when at least one device was returned.
-            this.SendMsgToParent(null, resp, NetEvent.type.OnGetDevList, resp.ListDevInfo, listOnLineDev);
+            this.SendMsgToParent(null, resp, NetEvent.type.GetDevList, resp.ListDevInfo, listOnLineDev);
             if (resp.ListDevInfo.Count > 0)
             {
                 SendGetVirDevList(resp.DevType);
@@ -382,7 +384,7 @@ namespace Network
             }
             var devUid = ValueValidate.MakeDevUid((byte)dev.DevType, dev.DevID);
             _dicDev[devUid] = dev;
-            this.SendMsgToParent(NetEvent.type.updateDev, btDevType, sDevID, 0, dev.IsOnline, 0, 0);
+            this.SendMsgToParent(NetEvent.type.UpdateDevStatus, btDevType, sDevID, 0, dev.IsOnline, 0, 0);
             if (dev.IsOnline)
             {
                 SelectDev((DevType.type)btDevType, (UInt16)sDevID);
@@ -630,7 +632,7 @@ namespace Network
             {
                 SendChlLockReq(resp.DevType, resp.DevID);
             }
-            this.SendMsgToParent(null, resp, NetEvent.type.updateChlMap);
+            this.SendMsgToParent(null, resp, NetEvent.type.UpdateChlMap);
             SendGetParal(resp.DevType, resp.DevID);
             // If a move is pending, the target channel is swapped for the newly built object,
             // because the old reference points at a discarded channel.
@@ -652,12 +654,12 @@ namespace Network
                     else
                     {
                         this.LogErr("拷贝迁移通道后获取新的通道失败");
-                        this.SendMsgToParent(cmd, resp, NetEvent.type.failedMove, resp.Result, 0, 0);
+                        this.SendMsgToParent(cmd, resp, NetEvent.type.Move_Failed, resp.Result, 0, 0);
                     }
                 }
                 else
                 {
-                    this.SendMsgToParent(cmd, resp, NetEvent.type.failedMove, resp.Result, 0, 0);
+                    this.SendMsgToParent(cmd, resp, NetEvent.type.Move_Failed, resp.Result, 0, 0);
                 }
             }
             // The channel view is requested only for online devices.

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bramedor;
 using System.Net.Sockets;
-using Bramedor.Log;
 using System.Timers;
 using BTSCS;
 using Proto;
-using Common.Curve;
-using Common.Cali;
-using Common.Log;
+using static Common.Log;
 
 using Leaver = Common.Log.Leaver;
 using Common;
@@ -57,7 +53,7 @@ namespace Network
             }
 
             // The parent is notified even if some channels were not found.
-            base.SendMsgToParent(null, infoResp, NetEvent.type.getChlInfo);
+            base.SendMsgToParent(null, infoResp, NetEvent.type.GetChlInfo);
         }
         #region 辅助通道信息
         /// <summary>
@@ -177,7 +173,7 @@ namespace Network
             {
                 AddCombID(item);
                 strMsg += item.ToString() + " ";
-                SendMsgToParent(NetEvent.type.updateDev, (byte)255, item, 0, true, getVirListResp.DevType, 0);
+                SendMsgToParent(NetEvent.type.UpdateDevStatus, (byte)255, item, 0, true, getVirListResp.DevType, 0);
             }
             // This is logged only for a non-empty list; an empty reply leads to no further
             // requests.
@@ -222,7 +218,7 @@ namespace Network
 
             LogHit(string.Format("获取超级映射个数:{0}, 设备类型:{1}", getCombMapResp.ListCombMap.Count, getCombMapResp.DevType));
             // 上报映射信息
-            SendMsgToParent(NetEvent.type.updateChlMap, 255, getCombMapResp.DevID, 0, getCombMapResp.DevType, 0, 0);
+            SendMsgToParent(NetEvent.type.UpdateChlMap, 255, getCombMapResp.DevID, 0, getCombMapResp.DevType, 0, 0);
         }
 
         /// <summary>
@@ -251,7 +247,7 @@ namespace Network
             }
 
             LogHit(string.Format("设置超级映射回应:{0},设备号：{1}，设备类型：{2}", setCombMapResp.Result, setCombMapResp.DevID, setCombMapResp.DevType));
-            SendMsgToParent(NetEvent.type.updateDev, (byte)255, setCombMapResp.DevID, 0, true, setCombMapResp.DevType, 0);
+            SendMsgToParent(NetEvent.type.UpdateDevStatus, (byte)255, setCombMapResp.DevID, 0, true, setCombMapResp.DevType, 0);
 
             // 重新获取该设备的超级映射信息
             SendGetCombMap(setCombMapResp.DevType, setCombMapResp.DevID);
@@ -635,7 +631,7 @@ namespace Network
                     {
                         if (cmd is CmdHisContinue83 || cmd is CmdHisContinue)
                         {
-                            base.SendMsgToParent(cmd, null, NetEvent.type.HisContinueTimeout);
+                            base.SendMsgToParent(cmd, null, NetEvent.type.HistContinueTimeout);
                         }
                     }
 
@@ -656,7 +652,9 @@ namespace Network
                         {
                             // Calibration bookkeeping for the dropped head is cleared before it
                             // leaves the queue.
+#if CALIBRATION
                             CaliRemoveInfo(listCmd[0]);
+#endif
                             listCmd.RemoveAt(0);
                         }
                         if (listCmd.Count > 0)
@@ -682,7 +680,9 @@ namespace Network
                     {
                         _dicSendCmdList.Clear();
                     }
+#if CALIBRATION
                     ResendCaliCmd(bDisconnect);
+#endif
                 }
                 catch (Exception exClear)
                 {
@@ -759,7 +759,7 @@ namespace Network
                 }
 
                 // The parent hears of the outage before the base cleanup runs.
-                SendMsgToParent(NetEvent.type.svrOffline, 0, 0, 0, this);
+                SendMsgToParent(NetEvent.type.SvrOffline, 0, 0, 0, this);
                 base.OnDisconnet();
             }
             catch (Exception ex)

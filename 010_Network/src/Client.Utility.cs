@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using Common;
+using Resource = Common.Resource;
 using BTSCS;
-using Proto32;
 using SELNEVEX;
 using System.Net.Cache;
 
@@ -284,7 +284,7 @@ namespace Network
                 }
                 else
                 {
-                    uBeginIndex = srcStep.GetUseEndAuxID() + 1;
+                    uBeginIndex = (uint)(srcStep.GetUseEndAuxID() + 1);
                 }
                 AdapterMapItem item = MySql.GetAdapterMap(SvrIP,  chl);
                 if (!srcStep.SetAdapterMapEnable(item, ref strMsg))

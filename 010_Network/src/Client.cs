@@ -6,23 +6,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Common;
-using Common.BarcodeDefine;
-using Common.Channel;
 using Common.Cail;
-using Common.Device.PacketPlus;
-using Common.Device;
-using SELNEVEX = Common.Device.PacketPlus;
-using BTSCS = Common.Device.PacketExpand;
-using Common.Device.PacketSendStep;
-using Common.DevInfo;
-using Common.FunctionalAvailability;
-using Common.Packet;
-using Common.Services;
-using Common.StepDefine;
-using Common.User;
-using Log;
+using static Common.Device;
 
-using Network.ProtoPacket;
 
 using Proto;
 using Google.ProtocolBuffers;
@@ -40,7 +26,6 @@ namespace Network
         private bool _isUserLogin;
         private bool _isLogined;
         private int _errPacketCount;
-        private ulong _DiskEnableTime;
         private uint _heartIndex;
 
         private void UpdateDevice83(byte btDevType, ushort sDevID)
@@ -95,7 +80,7 @@ namespace Network
             // already holds the new channels when the move result arrives.
             SendMsgToParent(cmd,
                 resp,
-                NetEvent.type.updateChlMap);
+                NetEvent.type.UpdateChlMap);
 
             OnDevInfoAfterMove83(resp);
 
@@ -103,10 +88,10 @@ namespace Network
             string sRemark = StrChg.Utf8ToUnicode(proto.Remark);
             if (!string.IsNullOrWhiteSpace(sRemark))
             {
-                SendMsgToParent(cmd, resp, NetEvent.type.getDevInfo, resp.Result, sRemark, 0);
+                SendMsgToParent(cmd, resp, NetEvent.type.DevInfo, resp.Result, sRemark, 0);
             }
 
-            SendMsgToParent(cmd, resp, NetEvent.type.DevInfoPlus);
+            SendMsgToParent(cmd, resp, NetEvent.type.OnDevInfoPlus);
         }
 
         private void OnDevInfoInitXwj83(Device dev, SELNEVEX.PacketPlusResp resp, SELNEVEX.DevInfo83 devInfo, Dictionary<uint, uint> dicOnlineChlType, Dictionary<uint, SELNEVEX.TProtoXwjInfo83> dicXwjInfo)
@@ -474,14 +459,14 @@ namespace Network
                         LogErr("拷贝迁移通道后获取新的通道失败");
                         SendMsgToParent(cmd,
                                             resp,
-                                            NetEvent.type.failedMove);
+                                            NetEvent.type.Move_Failed);
                     }
                 }
                 else
                 {
                     SendMsgToParent(cmd,
                                             resp,
-                                            NetEvent.type.failedMove);
+                                            NetEvent.type.Move_Failed);
                 }
             }
         }

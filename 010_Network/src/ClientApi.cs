@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Common;
 using BTSCS;
-using CmdToSvr = Common.CmdToSvr;
 using System.Runtime.InteropServices;
 using System.Linq;
 using System.Data.SqlClient;
@@ -206,7 +205,7 @@ namespace Network
             if (ResultSuccess(resp.Result)) //标记释放之后可以切换状态  当设置了无切换工步的时候，这里无法获取是启动状态还是重置状态，而导致不会发送sendStart事件
             {
                 // cmd may be whatever SendNextCmd returned for this device and is passed on as is.
-                SendMsgToParent(cmd, resp, NetEvent.type.successSendStart, resp.ChannelID);            //保存状态
+                SendMsgToParent(cmd, resp, NetEvent.type.SendStartSuccess, resp.ChannelID);            //保存状态
             }
         }
         #endregion 标记为释放

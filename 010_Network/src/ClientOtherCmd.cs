@@ -28,7 +28,7 @@ namespace Network
             if (!ResultSuccess((int)pkt.Result))
             {
                 //发送启动停止通道失败
-                SendMsgToParent(null, pkt, NetEvent.type.failedSetParal, pkt.Result, GetStartChl(sendCmd), 0);
+                SendMsgToParent(null, pkt, NetEvent.type.SetParal_Failed, pkt.Result, GetStartChl(sendCmd), 0);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Network
             }
             // This response is not matched to a queued command. Count, current index and progress
             // are passed straight to the parent.
-            SendMsgToParent(null, pkt, NetEvent.type.updateXwjProgress, (uint)pkt.XwjCount, (uint)pkt.CurrXwjIndex, (uint)pkt.Progress);
+            SendMsgToParent(null, pkt, NetEvent.type.UpdateXwjProgress, (uint)pkt.XwjCount, (uint)pkt.CurrXwjIndex, (uint)pkt.Progress);
         }
 
         #region SendReservePause-预约暂停
@@ -200,7 +200,7 @@ namespace Network
                 builder.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(Guid.NewGuid().ToByteArray());
                 foreach (List<Channel> unitChl in listChlOneUnit)
                 {
-                    UnitChl64Info.Builder builderUnitChl = new UnitChl64Info.Builder();
+                    BTSCS.UnitChl64Info.Builder builderUnitChl = new BTSCS.UnitChl64Info.Builder();
                     builderUnitChl.UnitID = (int)unitChl[0].UnitID;
                     builderUnitChl.ChlID = GetStartChl(unitChl, false);
                     builder.AddUnitChl(builderUnitChl.Build());
@@ -249,7 +249,7 @@ namespace Network
             if (!ResultSuccess((int)pkt.Result))
             {
                 //预约暂停失败
-                SendMsgToParent(null, pkt, NetEvent.type.failedReservePause, pkt.Result, 0, 0);
+                SendMsgToParent(null, pkt, NetEvent.type.SendReservePause_Failed, pkt.Result, 0, 0);
             }
         }
         #endregion
@@ -301,7 +301,7 @@ namespace Network
             // command was queued.
             if (sendCmd is CmdGetReservePause)
             {
-                SendMsgToParent(sendCmd, pkt, NetEvent.type.getReservePause, pkt.Result, ((CmdGetReservePause)sendCmd).Parent, pkt.Proto);
+                SendMsgToParent(sendCmd, pkt, NetEvent.type.GetReservePause, pkt.Result, ((CmdGetReservePause)sendCmd).Parent, pkt.Proto);
             }
         }
         #endregion
@@ -358,7 +358,7 @@ namespace Network
             // A failed get raises no event. It is only logged.
             if (ResultSuccess((int)pkt.Result))
             {
-                SendMsgToParent(null, pkt, NetEvent.type.getDevInfo, pkt.Result, strRemarkUnicode, 0);
+                SendMsgToParent(null, pkt, NetEvent.type.DevInfo, pkt.Result, strRemarkUnicode, 0);
             }
         }
         #endregion
@@ -605,7 +605,7 @@ namespace Network
                 builder.FloorID = listMap[0].FloorID;
                 foreach (TempBoxMapItem item in listMap)
                 {
-                    StartChlInfo.Builder tmp = new StartChlInfo.Builder();
+                    BTSCS.StartChlInfo.Builder tmp = new BTSCS.StartChlInfo.Builder();
                     tmp.UnitID = item.UnitID;
                     tmp.ChlID = item.ChlID;
                     builder.AddChlMaps(tmp.Build());
@@ -674,19 +674,19 @@ namespace Network
             {
                 if (protoHead.OtherDevType == (int)OtherDev.type.Thermostat)
                 {
-                    SendMsgToParent(sendCmd, pkt, NetEvent.type.failedSendTempMap, pkt.Result, GetStartChl(sendCmd), 0);
+                    SendMsgToParent(sendCmd, pkt, NetEvent.type.SetTempMap_Failed, pkt.Result, GetStartChl(sendCmd), 0);
                 }
                 else if (protoHead.OtherDevType == (int)OtherDev.type.WaterCooling)
                 {
-                    SendMsgToParent(sendCmd, pkt, NetEvent.type.failedSendWaterMap, pkt.Result, GetStartChl(sendCmd), 0);
+                    SendMsgToParent(sendCmd, pkt, NetEvent.type.SendWaterMapFailed, pkt.Result, GetStartChl(sendCmd), 0);
                 }
                 else if (protoHead.OtherDevType == (int)OtherDev.type.Presure)
                 {
-                    SendMsgToParent(sendCmd, pkt, NetEvent.type.failedSendPressureMap, pkt.Result, GetStartChl(sendCmd), 0);
+                    SendMsgToParent(sendCmd, pkt, NetEvent.type.SendPressureMapFailed, pkt.Result, GetStartChl(sendCmd), 0);
                 }
                 else if (protoHead.OtherDevType == (int)OtherDev.type.HeightGuage)
                 {
-                    SendMsgToParent(sendCmd, pkt, NetEvent.type.failedSendHeightGaugeMap, pkt.Result, GetStartChl(sendCmd), 0);
+                    SendMsgToParent(sendCmd, pkt, NetEvent.type.SendHeightGaugeMapFailed, pkt.Result, GetStartChl(sendCmd), 0);
                 }
 
             }

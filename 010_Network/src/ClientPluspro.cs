@@ -5,7 +5,6 @@ using Common;
 
 
 using Network;
-using Network.Base;
 using SELNEVEX;
 using Google.ProtocolBuffers;
 
@@ -120,21 +119,21 @@ namespace Network
                 // four handled here sends no failure notice.
                 if (proto.Thermostat != null)
                 {
-                    SendMsgToParent(null, pkt, NetEvent.type.failedSendTempMap, pkt.Result);
+                    SendMsgToParent(null, pkt, NetEvent.type.SetTempMap_Failed, pkt.Result);
                 }
                 else if (proto.DevsList.Count > 0)
                 {
                     if (proto.DevsList[0].DevType == (uint)OtherDev.type.waterGauge)
                     {
-                        SendMsgToParent(null, pkt, NetEvent.type.failedSendWaterMap, pkt.Result);
+                        SendMsgToParent(null, pkt, NetEvent.type.SendWaterMapFailed, pkt.Result);
                     }
                     else if (proto.DevsList[0].DevType == (uint)OtherDev.type.pressure)
                     {
-                        SendMsgToParent(null, pkt, NetEvent.type.failedSendPressureMap, pkt.Result);
+                        SendMsgToParent(null, pkt, NetEvent.type.SendPressureMapFailed, pkt.Result);
                     }
                     else if (proto.DevsList[0].DevType == (uint)OtherDev.type.heightGauge)
                     {
-                        SendMsgToParent(null, pkt, NetEvent.type.failedSendHeightGaugeMap, pkt.Result);
+                        SendMsgToParent(null, pkt, NetEvent.type.SendHeightGaugeMapFailed, pkt.Result);
                     }
                     else if (proto.DevsList[0].DevType == (uint)OtherDev.type.adapter)
                     {
@@ -235,7 +234,7 @@ namespace Network
                 }
                 if (proto.HasDevType && proto.DevType != (uint)OtherDev.type.adapter)
                 {
-                    this.SendMsgToParent(null, pkt, NetEvent.type.updateTempBoxMap);
+                    this.SendMsgToParent(null, pkt, NetEvent.type.UpdateTempBoxMap);
                 }
             }
             //设置温箱类型不为空才需给前端回应
@@ -261,7 +260,7 @@ namespace Network
             // A failed result is dropped without any notice.
             if (ResultSuccess(pkt.ResultEx))
             {
-                SendMsgToParent(null, pkt, NetEvent.type.AbnormalDevStatus, proto.Status);
+                SendMsgToParent(null, pkt, NetEvent.type.OnUploadStatusChange, proto.Status);
             }
         }
 
@@ -282,7 +281,7 @@ namespace Network
             {
                 // The unit's cached status is updated before the parent is notified.
                 UpdateDevice(pkt.DevType, pkt.DevID, 0, (byte)proto.Status, false);
-                SendMsgToParent(null, pkt, NetEvent.type.OnUpDevStatus, (byte)proto.Status);
+                SendMsgToParent(null, pkt, NetEvent.type.UpDevStatus, (byte)proto.Status);
             }
         }
 

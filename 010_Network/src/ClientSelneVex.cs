@@ -1,7 +1,5 @@
 using SELNEVEX;
 using Common;
-using CommonMySql;
-using Log;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -7,12 +7,11 @@ using System.Data;
 
 using BTSCS;
 using Common;
-using Common.DevType;
+using static Common.DevType;
 using Common.Cail;
 using NetworkBase;
 using Common.Cail.CailEnum;
-using Common.FCMode;
-using Common.Unit;
+using static Common.Unit;
 using SELNEVEX;
 
 namespace Network

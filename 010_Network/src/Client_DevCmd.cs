@@ -188,7 +188,7 @@ namespace Network
                 }
             }
 
-            SendMsgToParent(null, resp, NetEvent.type.updateParal, null, null, null, null, null);
+            SendMsgToParent(null, resp, NetEvent.type.UpdateParall, null, null, null, null, null);
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace Network
 
             LogHit(string.Format("{0}-{1}发送设置并联回应,result:{2},chl：{3}", (DevType.type)resp.DevType, resp.DevID, resp.Result, str));
 
-            SendMsgToParent(null, resp, NetEvent.type.updateParal, null, null, null, null, null);  // 通知界面更新
+            SendMsgToParent(null, resp, NetEvent.type.UpdateParall, null, null, null, null, null);  // 通知界面更新
             // The result is reported with the main channel's unit and channel IDs.
             SendMsgToParent(null, resp, NetEvent.type.SetParalToDb, (uint)resp.Result
                     , (int)listUnitChl[0].UnitID, (int)listUnitChl[0].ChlID
@@ -343,7 +343,7 @@ namespace Network
 
             LogHit(string.Format("{0}-{1}发送删除并联回应,result:{2},chl：{3}", (DevType.type)resp.DevType, resp.DevID, resp.Result, str));
 
-            SendMsgToParent(null, resp, NetEvent.type.updateParal, null, null, null, null, null);  // 通知界面更新
+            SendMsgToParent(null, resp, NetEvent.type.UpdateParall, null, null, null, null, null);  // 通知界面更新
             // The result is reported with the first listed channel's IDs.
             SendMsgToParent(null, resp, NetEvent.type.DelParalToDb, (uint)resp.Result
                 , (int)resp.ListParalChl[0].UnitID, (int)resp.ListParalChl[0].ChlID

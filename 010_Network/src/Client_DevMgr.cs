@@ -157,12 +157,12 @@ namespace Network
             if (cmd is CmdGetIP)
             {
                 CmdGetIP getcmd = (CmdGetIP)cmd;
-                SendMsgToParent(cmd, resp, NetEvent.type.GetZwjIP, sDevIP
+                SendMsgToParent(cmd, resp, NetEvent.type.GetZwjIp, sDevIP
                     , getcmd.Parent, null, null, null);
             }
             else
             {
-                SendMsgToParent(cmd, resp, NetEvent.type.GetZwjIP, sDevIP
+                SendMsgToParent(cmd, resp, NetEvent.type.GetZwjIp, sDevIP
                     , null, null, null, null);
             }
         }
@@ -408,7 +408,7 @@ namespace Network
             // 发送到ccServer
             if (!ResultSuccess((int)resp.Result))
             {
-                SendMsgToParent(null, resp, NetEvent.type.FailedModifyDevID, null, null, null, null, null);
+                SendMsgToParent(null, resp, NetEvent.type.ModifyDevID_Fail, null, null, null, null, null);
             }
         }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using SELNEVEX;
 using Common;
 using Google.ProtocolBuffers;
-using Log;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 namespace Network
@@ -80,7 +79,7 @@ namespace Network
                 // refer to the new channel objects.
                 InitChlLockReq(dev.DevType, dev.DevID, proto.LockedChlList.ToList());
             }
-            SendMsgToParent(null, resp, NetEvent.type.updateChlMap);
+            SendMsgToParent(null, resp, NetEvent.type.UpdateChlMap);
 
             // This must run after the channel rebuild, so the pending move target can be found
             // again among the new channel objects.
@@ -91,11 +90,11 @@ namespace Network
             string sRemark = StrChg.Utf8ToUnicode(proto.Remark);
             if (string.IsNullOrWhiteSpace(sRemark) == false)
             {
-                SendMsgToParent(cmd, resp, NetEvent.type.getDevInfo, resp.Result, sRemark, 0);
+                SendMsgToParent(cmd, resp, NetEvent.type.DevInfo, resp.Result, sRemark, 0);
             }
 
             //把数据包丢到界面上去处理
-            SendMsgToParent(cmd, resp, NetEvent.type.DevInfoPlus);
+            SendMsgToParent(cmd, resp, NetEvent.type.OnDevInfoPlus);
             SetAdapterInfo(dev, proto);
             LogDebug(string.Format("{0}通道创建完成", resp.DevID));
         }
@@ -546,12 +545,12 @@ namespace Network
 					else
 					{
 						LogErr("拷贝迁移通道后获取新的通道失败");
-						SendMsgToParent(cmd, resp, NetEvent.type.failedMove);
+						SendMsgToParent(cmd, resp, NetEvent.type.Move_Failed);
 					}
 				}
 				else
 				{
-					SendMsgToParent(cmd, resp, NetEvent.type.failedMove);
+					SendMsgToParent(cmd, resp, NetEvent.type.Move_Failed);
 				}
 			}
 		}

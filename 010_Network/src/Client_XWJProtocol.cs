@@ -4,7 +4,6 @@ using System.Text;
 using Common;
 using System.Net.Sockets;
 using NetworkBase;
-using Common.Protocol;
 using Google.ProtocolBuffers;
 using System.Collections.Concurrent;
 using Common.Cail;

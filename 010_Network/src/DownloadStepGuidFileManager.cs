@@ -5,7 +5,6 @@ using System.Linq;
 using Common;
 using System.Text;
 using Common.Nda;
-using MISC;
 
 namespace Network
 {
@@ -504,10 +503,10 @@ namespace Network
             {
                 switch (e.MsgType)
                 {
-                    case NetEvent.type.svrOffline:
+                    case NetEvent.type.SvrOffline:
                         OnSvrOffline(e);
                         break;
-                    case NetEvent.type.svrOnline:
+                    case NetEvent.type.SvrOnline:
                         StartDownloadSingleStep();
                         break;
                     case NetEvent.type.msg1:

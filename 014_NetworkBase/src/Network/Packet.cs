@@ -48,6 +48,12 @@ namespace Network
         public ushort CmdEx { get { return _cmdEx; } set { _cmdEx = value; } }
         public byte DevType { get { return _devType; } set { _devType = value; } }
         public ushort DevID { get { return _devID; } set { _devID = value; } }
+        /// <summary>设备UID = DevType*10000 + DevID (Common.ValueValidate.MakeDevUid)</summary>
+        public uint DevUid
+        {
+            get { return Common.ValueValidate.MakeDevUid(_devType, _devID); }
+            set { _devType = Common.ValueValidate.GetDevTypeFromDevUid(value); _devID = Common.ValueValidate.GetDevIDFromDevUid(value); }
+        }
         public byte UnitID { get { return _unitID; } set { _unitID = value; } }
         public ushort ChlID { get { return _chlID; } set { _chlID = value; } }
         public uint ResultEx { get { return _result; } set { _result = value; } }

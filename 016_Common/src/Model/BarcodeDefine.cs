@@ -13,7 +13,7 @@ namespace Common
         public string Barcode;
         public bool Retest;
         public string FormResult;
-        public string DevUid;
+        public uint DevUid;
         public byte SubType;
         public string Remark;
         public string BdmsBarcode;

@@ -59,10 +59,10 @@ namespace Common
         /// <summary>工作状态变化(新状态的显示名)</summary>
         public event Action<Channel, string> WorkTypeChange;
 
-        private WorkType.type _workTypee;
+        private Common.WorkType.type _workTypee;
 
         /// <summary>工作状态, 变化时发 WorkTypeChange</summary>
-        public WorkType.type WorkTypee
+        public Common.WorkType.type WorkTypee
         {
             get { return _workTypee; }
             set
@@ -142,7 +142,8 @@ namespace Common
         public bool isMaped;
         public float DchgCurrRange;
         public int XwjID;
-        public int WorkType;
+        /// <summary>工作状态的数值(协议里的字段), 读写的就是 WorkTypee</summary>
+        public int WorkType { get { return (int)WorkTypee; } set { WorkTypee = (Common.WorkType.type)value; } }
         public short Temp;
         public Dictionary<string, AuxChl> DicAuxChlPlus = new Dictionary<string, AuxChl>();
         public List<string> GetAuxDataList(object p0, bool p1) { return default(List<string>); } // TODO: behaviour not shown by the callers

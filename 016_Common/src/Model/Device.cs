@@ -496,6 +496,8 @@ namespace Common
         public enum PlcType
         {
             NEW_LINE1_HOLDER3,
+            N112,
+            AU,
             NEW_LINE1_HOLDER4,
             NEW_LINE1_ONE_HOLDER,
             NEW_LINE1_TWO_HOLDER,
@@ -696,7 +698,7 @@ namespace Common
             public bool Equal(Device.PLCWholeStatus p0, int p1, Device.PLCWholeStatus.type p2) { return default(bool); } // TODO: behaviour not shown by the callers
             public void Clone(Device.PLCWholeStatus p0) { } // TODO: behaviour not shown by the callers
         }
-        public Device.PLCWholeStatus PlcWholeStatus;
+        public Device.PLCWholeStatus PlcWholeStatus = new Device.PLCWholeStatus();
         public class PlcStatus24Ch : PlcBase
         {
             public bool GetStatus(Device.PlcStatus24Ch.StatusType p0) { return default(bool); } // TODO: behaviour not shown by the callers
@@ -1298,6 +1300,8 @@ namespace Common
         public bool EnableHisContinueCustom;
         public ushort Version;
         public byte DevStatus;
+        /// <summary>设备在线: 状态(DevStatus)为1</summary>
+        public new bool IsOnline { get { return DevStatus == 1; } set { DevStatus = (byte)(value ? 1 : 0); } }
         public class XwjInfo
         {
             public string Ver;

@@ -97,6 +97,43 @@ namespace Common.Ndc
             return true;
         }
 
+        /// <summary>主数据文件的完整路径</summary>
+        public string FullFilePathMain { get { return Path.GetFullPath(FilePathMain); } }
+
+        /// <summary>本格式不压缩, 打开失败总是别的原因</summary>
+        public bool IsCompressed { get { return false; } }
+
+        /// <summary>本格式不记下位机类型(Plus与否)</summary>
+        public bool IsPlus() { return false; }
+
+        /// <summary>
+        /// 某类数据(nKey: 0为主数据, AuxKey.GetLogKey()为日志...)的记录数; 本格式只有主数据, 其余为0
+        /// </summary>
+        public uint DataCount(long nKey, long nSubKey)
+        {
+            return nKey == 0 ? DataCount() : 0;
+        }
+
+        /// <summary>定位到某类数据的第nSeqID条记录</summary>
+        public bool Seek(long nKey, uint nSeqID)
+        {
+            if (nKey < int.MinValue || nKey > int.MaxValue)
+            {
+                _record = null;
+                return false;
+            }
+            return Seek((int)nKey, nSeqID);
+        }
+
+        /// <summary>最近一次Seek是否定位到了记录</summary>
+        public bool IsOK() { return _record != null; }
+
+        /// <summary>当前日志记录的日志码; 本格式没有日志记录</summary>
+        public uint LogCode()
+        {
+            throw new InvalidOperationException("NdcFile: 没有日志记录");
+        }
+
         public void CloseFile()
         {
             _record = null;

@@ -1,0 +1,12 @@
+namespace Network
+{
+    /// <summary>
+    /// TFTP 升级同步文件的文件类型(Client.SendSetTftp / SendTftpPlus 按 int 发给中位机)
+    /// </summary>
+    public class FtpUpgradeType
+    {
+        public enum UpgradeType
+        {
+        }
+    }
+}
