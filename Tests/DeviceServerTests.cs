@@ -1,0 +1,95 @@
+// The network client (Network.Client) against the stand-in device server (stubs/DeviceServer) on
+// loopback: login, device list and channels, a started step list, stop. The start also writes the
+// step list into the server's MariaDB (db/schema.sql, started by .ci/run) with the pushed account.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using Common;
+using Common.Version;
+using DeviceServer;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    public class DeviceServerTests : IDisposable
+    {
+        const DevType.type Plus = DevType.type.SELNEVEXMini;
+        readonly Server _server;
+        readonly Client _client;
+
+        public DeviceServerTests()
+        {
+            var settings = new Settings { Port = 0, RtInterval = 200 };
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 1, Channels = 8 });
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 2, Channels = 16 });
+            _server = new Server(settings);
+            _server.Start();
+            MySqlHelper.DbName = "bts63";
+            _client = new Client("127.0.0.1:" + _server.Port, null, ClientVersion.V513, true);
+        }
+
+        public void Dispose()
+        {
+            _client.Dispose();
+            _server.Stop();
+        }
+
+        static void WaitFor(Func<bool> done, string what)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 20000, "timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void Client_logs_in_and_gets_device_list_and_channels()
+        {
+            WaitFor(() => _client.LookForChls(Plus, 1).Count == 8 && _client.LookForChls(Plus, 2).Count == 16, "channels of both devices");
+            Assert.Equal(2049, (int)_client.SvrVersion);
+            // one lower board per 8 channels: ChlID = (XwjNo - 1) * 8 + i + 1
+            Assert.Equal(Enumerable.Range(1, 16), _client.LookForChls(Plus, 2).Select(c => c.ChlID).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void Started_step_list_changes_live_values_and_stop_ends_it()
+        {
+            WaitFor(() => _client.LookForChl(Plus, 1, 0, 3) != null, "channel 3");
+            Channel chl = _client.LookForChl(Plus, 1, 0, 3);
+            // what the start window fills in before a start
+            chl.Barcode = chl.StartRemark = chl.StartLongRemark = chl.BdmsBarcode = string.Empty;
+            chl.BatteryMass = "0";
+            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+            item.Limit.limitCurr = "2000";
+            item.Limit.limitTime = "600000";
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "DeviceServerTests", StepFileName = "DeviceServerTests",
+                Remark = string.Empty, Creator = string.Empty, BatteryMass = "0" };
+            step.ListStep.Add(item);
+            step.XmlInfo = new StepStartXmlInfo("DeviceServerTests", "<Step />", string.Empty);
+
+            _client.SendStartStep(new List<Channel> { chl }, step, new SysConfigParam());
+            WaitFor(() => chl.WorkTypee == WorkType.type.START && chl.CCap > 0, "channel 3 running");
+            double volt = chl.Volt, cap = chl.CCap;
+            WaitFor(() => chl.Volt > volt && chl.CCap > cap && chl.TestTime > 0, "live values changing");
+            Assert.Equal(WorkType.type.Idle, _client.LookForChl(Plus, 1, 0, 4).WorkTypee);
+
+            _client.SendStop(new List<Channel> { chl }, true);
+            WaitFor(() => chl.WorkTypee == WorkType.type.Stop && chl.Curr == 0, "channel 3 stopped");
+            volt = chl.Volt;
+            Thread.Sleep(600);
+            Assert.Equal(volt, chl.Volt);
+
+            // the start confirm wrote the step list into the server's database
+            string table = string.Format("Step_Start_Xml{0:yyyyMM}", DateTime.Now);
+            uint testID = _server.Dev((byte)Plus, 1).Chl(3).TestID;
+            DataView dv = MySqlHelper.Execute("127.0.0.1", "select step_name from " + table + " where chl_id = 3 and test_id = " + testID, false);
+            Assert.Equal("DeviceServerTests", Sql.ParseStr(dv, 0, "step_name"));
+        }
+    }
+}

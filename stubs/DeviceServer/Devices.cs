@@ -1,0 +1,174 @@
+// Stand-in for the middle-machine (中位机) device server: the devices and channels it keeps, and a
+// plain run of a started step list (voltage, current, capacity, energy and step time change each tick).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common;
+using SELNEVEX;
+
+namespace DeviceServer
+{
+    public class SimChannel
+    {
+        public int ChlID;
+        public WorkType.type Status = WorkType.type.Idle;
+        public List<TStepInfo> Steps = new List<TStepInfo>();
+        public int StepIndex;
+        public uint TestID;
+        public uint Cycle;
+        public float Voltage = 3.0f;
+        public float Current;
+        public float ChgCap, DchgCap, ChgEng, DchgEng;
+        /// <summary>step and total run time in ms</summary>
+        public ulong StepTime, TotalTime;
+        public bool Locked;
+        public string Barcode = string.Empty;
+        int _loopCount;
+
+        public uint StepID { get { return StepIndex < Steps.Count ? Steps[StepIndex].StepID : 0; } }
+
+        public TStepType CurStepType { get { return StepIndex < Steps.Count ? Steps[StepIndex].StepType : default(TStepType); } }
+
+        /// <summary>Starts the step list at the step whose StepID is startStepID (the first one if none).</summary>
+        public void Start(List<TStepInfo> steps, uint startStepID, uint testID)
+        {
+            Steps = steps;
+            TestID = testID;
+            StepIndex = Math.Max(0, steps.FindIndex(s => s.StepID == startStepID));
+            Cycle = 1;
+            _loopCount = 0;
+            ChgCap = DchgCap = ChgEng = DchgEng = 0;
+            StepTime = TotalTime = 0;
+            Status = steps.Count > 0 ? WorkType.type.START : WorkType.type.Finish;
+        }
+
+        public void Stop() { if (Running || Status == WorkType.type.Pause) { Status = WorkType.type.Stop; Current = 0; } }
+
+        public void Pause() { if (Running) { Status = WorkType.type.Pause; Current = 0; } }
+
+        public void Resume() { if (Status == WorkType.type.Pause || Status == WorkType.type.Stop) Status = WorkType.type.START; }
+
+        /// <summary>Goes on at the step whose StepID is stepNo; false when there is none.</summary>
+        public bool Jump(uint stepNo)
+        {
+            int idx = Steps.FindIndex(s => s.StepID == stepNo);
+            if (idx < 0)
+                return false;
+            StepIndex = idx;
+            StepTime = 0;
+            return true;
+        }
+
+        public bool Running { get { return Status == WorkType.type.START; } }
+
+        /// <summary>Runs the current step for the given seconds and moves on when its cut-off is reached.</summary>
+        public void Tick(double seconds)
+        {
+            if (!Running)
+            {
+                Current = 0;
+                return;
+            }
+            if (StepIndex >= Steps.Count)
+            {
+                Finish();
+                return;
+            }
+            TStepInfo step = Steps[StepIndex];
+            var type = (Common.StepType.type)(int)step.StepType;
+            string name = type.ToString().ToLower();
+            if (name == "end" || name.Contains("stepend") || name.Contains("typeend"))
+            {
+                Finish();
+                return;
+            }
+            if (type == Common.StepType.type.cycleEnd)
+            {
+                // loop back to the cycle start step until the loop count is reached
+                uint loops = step.HasStepSet ? step.StepSet.CycleLoopCnt : 0;
+                if (++_loopCount < loops && Jump(step.StepSet.CycleStartNo))
+                {
+                    Cycle++;
+                    return;
+                }
+                _loopCount = 0;
+                NextStep();
+                return;
+            }
+
+            int sign = Common.StepType.IsCharge(type) ? 1 : Common.StepType.IsDisCharge(type) ? -1 : 0;
+            float set = step.HasStepSet && step.StepSet.HasCurrent ? Math.Abs(step.StepSet.Current.Value) : 1f;
+            Current = sign * set;
+            Voltage = Math.Max(2.0f, Math.Min(4.5f, Voltage + (float)(sign * 0.01 * seconds)));
+            double ah = Math.Abs(Current) * seconds / 3600.0;
+            if (sign > 0) { ChgCap += (float)ah; ChgEng += (float)(ah * Voltage); }
+            if (sign < 0) { DchgCap += (float)ah; DchgEng += (float)(ah * Voltage); }
+            ulong ms = (ulong)(seconds * 1000);
+            StepTime += ms;
+            TotalTime += ms;
+
+            if (step.HasStepCut)
+            {
+                TProtoStepCutoff cut = step.StepCut;
+                // the cut-off time comes in s (ProtoStep.EncodeCutoff), the step time runs in ms
+                bool end = cut.HasTime && cut.Time.Value > 0 && StepTime >= cut.Time.Value * 1000;
+                if (cut.HasVoltage && cut.Voltage.Value > 0)
+                    end |= (sign > 0 && Voltage >= cut.Voltage.Value) || (sign < 0 && Voltage <= cut.Voltage.Value);
+                if (end)
+                    NextStep();
+            }
+        }
+
+        void NextStep()
+        {
+            StepIndex++;
+            StepTime = 0;
+            if (StepIndex >= Steps.Count)
+                Finish();
+        }
+
+        void Finish()
+        {
+            Status = WorkType.type.Finish;
+            Current = 0;
+        }
+
+        public TProtoOneRt ToRt()
+        {
+            var main = TProtoMainRt.CreateBuilder();
+            main.ChStatus = (uint)Status;
+            main.StepType = CurStepType;
+            main.StepNoList.Add(StepID);
+            main.CycleNo = Cycle;
+            main.StepRunTime = StepTime;
+            main.TotolRunTime = TotalTime;
+            main.Voltage = Voltage;
+            main.Current = Current;
+            main.ChgCap = ChgCap;
+            main.DchgCap = DchgCap;
+            main.ChgEnergy = ChgEng;
+            main.DchgEEnergy = DchgEng;
+            return TProtoOneRt.CreateBuilder().SetChNo((uint)ChlID).SetMainRt(main.Build()).Build();
+        }
+    }
+
+    public class SimDevice
+    {
+        public byte DevType;
+        public ushort DevID;
+        public List<SimChannel> Channels = new List<SimChannel>();
+
+        public SimDevice(DeviceSetting setting)
+        {
+            DevType = setting.DevType;
+            DevID = setting.DevID;
+            for (int i = 1; i <= setting.Channels; i++)
+                Channels.Add(new SimChannel { ChlID = i });
+        }
+
+        public SimChannel Chl(uint chNo)
+        {
+            return Channels.FirstOrDefault(c => c.ChlID == chNo);
+        }
+    }
+}

@@ -1,0 +1,116 @@
+// Stand-in for the middle-machine (中位机) device server: its settings, read from DeviceServer.ini
+// beside the program and from the command line (--port N, --ini path).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+
+namespace DeviceServer
+{
+    public class DeviceSetting
+    {
+        /// <summary>a plus device type (Common.DevType.type) that takes the plus start sequence 0x203..0x206</summary>
+        public byte DevType = (byte)Common.DevType.type.SELNEVEXMini;
+        public ushort DevID = 1;
+        public int Channels = 8;
+    }
+
+    public class Settings
+    {
+        public int Port = 8001;
+        public ushort Version = 2049;
+        public string SvrVer = "6.18.90.9(2024.12.03)";
+        public string DbUser = "BtsClient";
+        public string DbPwd = "BtsClient63";
+        public int RtInterval = 1000;
+        public List<DeviceSetting> Devices = new List<DeviceSetting>();
+
+        /// <summary>
+        /// Reads the ini ([Server] and one [DeviceN] section per device); a missing file keeps the defaults
+        /// with one device.
+        /// </summary>
+        public static Settings Load(string path)
+        {
+            var s = new Settings();
+            var sections = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
+            if (File.Exists(path))
+            {
+                Dictionary<string, string> cur = null;
+                foreach (string raw in File.ReadAllLines(path))
+                {
+                    string line = raw.Trim();
+                    if (line.Length == 0 || line.StartsWith(";") || line.StartsWith("#"))
+                        continue;
+                    if (line.StartsWith("[") && line.EndsWith("]"))
+                    {
+                        cur = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                        sections[line.Substring(1, line.Length - 2).Trim()] = cur;
+                        continue;
+                    }
+                    int eq = line.IndexOf('=');
+                    if (cur != null && eq > 0)
+                        cur[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+                }
+            }
+            Dictionary<string, string> svr;
+            if (sections.TryGetValue("Server", out svr))
+            {
+                s.Port = Int(svr, "Port", s.Port);
+                s.Version = (ushort)Int(svr, "Version", s.Version);
+                s.RtInterval = Int(svr, "RtInterval", s.RtInterval);
+                string v;
+                if (svr.TryGetValue("SvrVer", out v)) s.SvrVer = v;
+                if (svr.TryGetValue("DbUser", out v)) s.DbUser = v;
+                if (svr.TryGetValue("DbPwd", out v)) s.DbPwd = v;
+            }
+            for (int i = 1; sections.ContainsKey("Device" + i); i++)
+            {
+                var sec = sections["Device" + i];
+                s.Devices.Add(new DeviceSetting
+                {
+                    DevType = DevTypeOf(sec),
+                    DevID = (ushort)Int(sec, "DevID", i),
+                    Channels = Int(sec, "Channels", 8),
+                });
+            }
+            if (s.Devices.Count == 0)
+                s.Devices.Add(new DeviceSetting());
+            return s;
+        }
+
+        /// <summary>
+        /// --ini path chooses the settings file (default DeviceServer.ini beside the program), --port N
+        /// overrides its port.
+        /// </summary>
+        public static Settings FromArgs(string[] args)
+        {
+            string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceServer.ini");
+            int port = -1;
+            for (int i = 0; i + 1 < args.Length; i++)
+            {
+                if (args[i] == "--ini") ini = args[++i];
+                else if (args[i] == "--port") port = int.Parse(args[++i], CultureInfo.InvariantCulture);
+            }
+            var s = Load(ini);
+            if (port >= 0)
+                s.Port = port;
+            return s;
+        }
+
+        /// <summary>DevType= a name of Common.DevType.type or its number</summary>
+        static byte DevTypeOf(Dictionary<string, string> sec)
+        {
+            string v;
+            if (!sec.TryGetValue("DevType", out v))
+                return (byte)Common.DevType.type.SELNEVEXMini;
+            return (byte)(Common.DevType.type)Enum.Parse(typeof(Common.DevType.type), v, true);
+        }
+
+        static int Int(Dictionary<string, string> sec, string key, int def)
+        {
+            string v;
+            int n;
+            return sec.TryGetValue(key, out v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out n) ? n : def;
+        }
+    }
+}
