@@ -44,14 +44,7 @@ namespace Common
         /// </summary>
         public static int ReadInt(string path, string section, string key, string strDefault)
         {
-            string value;
-            lock (_lock)
-            {
-                if (!IniDocument.Load(path).TryGetValue(section, key, out value))
-                {
-                    value = strDefault;
-                }
-            }
+            string value = Read(path, section, key, strDefault, 0);
             int n;
             if (ParseLeadingInt(value, out n) || ParseLeadingInt(strDefault, out n))
             {

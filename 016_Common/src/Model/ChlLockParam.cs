@@ -14,10 +14,10 @@ namespace Common
         public bool Locked;
         public DevType.type DevType;
         public ushort DevID;
-        /// <summary>设备标识: 设备类型*10000 + 设备号(通道锁文件按它分组, 文件名再拆回类型和设备号)</summary>
+        /// <summary>设备标识 (ValueValidate.MakeDevUid; 通道锁文件按它分组, 文件名再拆回类型和设备号)</summary>
         public int DevUid
         {
-            get { return (int)DevType * 10000 + DevID; }
+            get { return (int)ValueValidate.MakeDevUid((byte)DevType, DevID); }
         }
     }
 }
