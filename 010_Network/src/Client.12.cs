@@ -203,6 +203,15 @@ namespace Network
         /// <summary>
         /// 发送停止发送BMS数据给中位机
         /// </summary>
+        public void StopSendBms(List<Channel> listChl)
+        {
+            // 停止全部: CAN, RS485, SMBUS 各发一次
+            foreach (CmdSendDBC.StopType t in Enum.GetValues(typeof(CmdSendDBC.StopType)))
+            {
+                StopSendBms(listChl, t);
+            }
+        }
+
         public void StopSendBms(List<Channel> listChl, CmdSendDBC.StopType t)
         {
             try

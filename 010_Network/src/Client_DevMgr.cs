@@ -465,7 +465,7 @@ namespace Network
         /// A restart type of 0 is logged as a restart, and any other value as a shutdown. Plus
         /// types use their own path.
         /// </summary>
-        public void SendRestartZwj(DevType.type devType, ushort sDevID, byte btRestartType)
+        public void SendRestartZwj(DevType.type devType, ushort sDevID, byte btRestartType = 0)
         {
             if(btRestartType == 0)
             {

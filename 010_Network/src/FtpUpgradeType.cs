@@ -7,6 +7,8 @@ namespace Network
     {
         public enum UpgradeType
         {
+            /// <summary>中位机程序(中位机收到后从 TFTP 取文件并升级)</summary>
+            Zwj = 1,
         }
     }
 }

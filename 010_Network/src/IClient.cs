@@ -25,6 +25,17 @@ namespace Network
         List<Channel> LookForAllChls(DevType.type devType = 0);
         void SendStop(List<Channel> listChl, bool bAllowStopWhenPause);
         void SendContinue(List<Channel> listChl);
+        void SendStopAll(DevType.type devType, ushort sDevID, bool bAllowStopWhenPause);
+        void SendJump(List<Channel> listChl, List<int> listSubStep);
+        void SendResetChlStatus(List<Channel> listChl, bool bAllow = true);
+        void SendGetAlarm(DevType.type devType, ushort sDevID, bool bClearAllDevAlarm, List<Channel> listChl);
+        List<int> LookForCombDevIDByRealDevID(byte btDevType, ushort sDevID);
+        /// <summary>当前登录用户的组(权限)</summary>
+        BTSCS.PacketGetPopedomResp.UGroupInfo UserGroup { get; }
+        BTSCS.PacketGetPopedomResp.UserInfo UserInfo { get; }
+        bool IsUserLogin { get; }
+        void SetUserLoginSuccess(BTSCS.PacketGetPopedomResp.UGroupInfo userGroup, BTSCS.PacketGetPopedomResp.UserInfo userInfo);
+        void LoginOut();
         /// <summary>断开并释放联机</summary>
         void Dispose();
     }

@@ -248,6 +248,10 @@ namespace Network
         public object Msg3;
         public object Msg4;
         public object Msg5;
+        /// <summary>9系列: 消息所属中位机模块的 Nuid (Client9 填写)</summary>
+        public uint Nuid;
+        /// <summary>9系列: 中位机类型 (Client9 填写，同 DevType)</summary>
+        public byte MidType;
 
         /// <summary>设备类型(枚举形式，与 DevType 同一个值)</summary>
         public DevType.type DevTypee

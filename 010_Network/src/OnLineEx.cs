@@ -118,6 +118,11 @@ namespace Network
 
         /// <summary>本端类型(终端机为 DevType.type.Client)</summary>
         public DevType.type LocalType { get { return _localType; } }
+
+        /// <summary>
+        /// 消息分发线程 (OnLineMsg 事件在此线程上发出; Start 之前为 null)
+        /// </summary>
+        public Thread RecThread { get { return _threadMsg; } }
         #endregion
 
         #region 启动与停止
@@ -580,12 +585,21 @@ namespace Network
             }
             try
             {
+                ev = ToParentMsg(ev);
                 handler(ev);
             }
             catch (Exception ex)
             {
                 LogErr(string.Format("处理消息{0}异常:{1}", ev.MsgType, ex.ToString()));
             }
+        }
+
+        /// <summary>
+        /// 消息送出前的最后一步(在分发线程上)：派生类可改写消息的类型与内容
+        /// </summary>
+        protected virtual NetEvent ToParentMsg(NetEvent ev)
+        {
+            return ev;
         }
 
         /// <summary>

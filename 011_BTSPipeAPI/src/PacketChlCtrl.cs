@@ -11,6 +11,17 @@ namespace BTS.PipeAPI
     /// </summary>
     public class PacketChlCtrl : PacketBase
     {
+        /// <summary>
+        /// 通道控制类型(chl_ctrl 节点的文本)；0(含不是整数的文本)不是有效的控制类型
+        /// </summary>
+        public enum State
+        {
+            /// <summary>强制</summary>
+            Forced = 1,
+            /// <summary>跟随</summary>
+            Following = 2,
+        }
+
         public List<Tuple<Common.Channel, int>> ListChl
         {
             get { return _listChl; }

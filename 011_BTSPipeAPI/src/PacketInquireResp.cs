@@ -7,6 +7,7 @@ using GARRAVEX.Net;
 
 namespace BTS.PipeAPI
 {
+    using Ndc = Common.Ndc;
     /// <summary>
     /// Response to an inquire request: one "inquire" element per tuple of channel, aux selector and
     /// barcode under a single "list" element.
@@ -81,7 +82,7 @@ namespace BTS.PipeAPI
                     // Current, capacity and energy are divided by the range scale before display;
                     // voltage and the times are not.
                     double CurrScale = Unit.GetCurrScale((float)chl.CurrStepRange, chl.DevType);
-                    UStep steprg = chl.CurrStepRange;
+                    float steprg = chl.CurrStepRange;
                     SetAttribute(_xmlDoc, nodeInq, "current", SystemUnit.ToDisplayValueStr(chl.Curr / CurrScale,
                                                                                            Unit.UnitIndex.CURR_IN_TEST, (float)steprg));
                     SetAttribute(_xmlDoc, nodeInq, "voltage", SystemUnit.ToDisplayValueStr(chl.Volt,
@@ -283,6 +284,7 @@ namespace BTS.PipeAPI
         /// </summary>
         void EncodeDbc(Channel chl, XmlNode nodeChl)
         {
+#if DBC_DECODE
             string displayValue = null;
             try
             {
@@ -362,6 +364,9 @@ namespace BTS.PipeAPI
             {
                 LogFile.LogErr("EncodeDbc()" + ex.ToString());
             }
+#else
+            // 总线数据要用 DBC 解析(GARRAVEX.Net 的 DBCDecode 与 Common 的 DBC 模型)，未编入：应答不带 DBC/SMBUS/组数据
+#endif
         }
         #endregion
     }

@@ -11,6 +11,8 @@ using Network;
 
 namespace BTS.PipeAPI
 {
+    // the namespace MySql of MySql.Data would hide the class Common.MySql that this file calls as MySql.X
+    using MySql = Common.MySql;
     /// <summary>
     /// API管道管理,只有机台管理软件和前置软件才侦听该管理
     /// </summary>
@@ -826,7 +828,7 @@ namespace BTS.PipeAPI
                             List<Tuple<string, string>> listAdapterErr = new List<Tuple<string, string>>();
                             if (bUpdateAdapter)
                             {
-                                stepCur.CheckAdapterParam(adapterConfigInfo, _sysConfig.sysSet.HideCtrlStepID, out listAdapterErr);
+                                stepCur.CheckAdapterParam(adapterConfigInfo, _sysConfig.sysSet.HideCtrlStepID, ref listAdapterErr);
                             }
                             string strChlUid = string.Format("{0}-{1}", chlPathS.Value.Item1.SvrIP,
                                 chlPathS.Value.Item2[0].DevUid);
@@ -868,8 +870,8 @@ namespace BTS.PipeAPI
                             }
                         }
                     }
-                    StepAtlPrt atl = null;
-                    bool bLoadAtl = _baseFun.LoadAtlPrt(chlPathS.Value.Item2[0], out atl);
+                    StepTelletiaPrt atl = null;
+                    bool bLoadAtl = _baseFun.LoadTelletiaPrt(chlPathS.Value.Item2[0], ref atl);
                     if (!bLoadAtl)
                     {
                         _baseFun.SetStartFinished(chlPathS.Value, dicActionFinished, "加载高级保护参数失败");
@@ -878,7 +880,7 @@ namespace BTS.PipeAPI
                     if ((atl != null) && !SystemSet.IsALDETOR(_sysConfig.sysSet.StartModee))
                     {
                         //非catl，屏蔽AdvOnline2，用配置文件中的
-                        atl.Atl.Safe.ListN2Group.Clear();
+                        atl.Telletia.Safe.ListN2Group.Clear();
                     }
                     if (!bLoadAtl)
                     {
@@ -1052,14 +1054,14 @@ namespace BTS.PipeAPI
                     }
                     stepCur.StepFileName = Path.GetFileName(chlPathS.Value.Item3);
                     //重置工步时，重新下发一次CAN参数检查
-                    StepDetail stepStart = null;
+                    Step stepStart = null;
                     if (((_sysConfig.sysSet.IsBusIndexMap && stepCur.HasNormalDBC()) || stepCur.HasAuxChlDBC()) || (stepCur.HaveAdapterConfig()))
                     {
                         stepStart = CommonInterface.GetXmlStep(chlPathS.Value.Item1.SvrIP,
                     (byte)chlPathS.Value.Item2[0].DevType, chlPathS.Value.Item2[0].DevID,
                     chlPathS.Value.Item2[0].UnitID, chlPathS.Value.Item2[0].ChlID, 0, -1);
-                        string resetErr;
-                        if (stepCur.HasResetStepNonsupportParamChangeErr(stepStart, out resetErr))
+                        string resetErr = string.Empty;
+                        if (stepCur.HasResetStepNonsupportParamChangeErr(stepStart, ref resetErr))
                         {
                             _baseFun.SetStartFinished(chlPathS.Value, dicActionFinished, resetErr);
                             continue;
@@ -1107,7 +1109,7 @@ namespace BTS.PipeAPI
                             List<Tuple<string, string>> listAdapterErr = new List<Tuple<string, string>>();
                             if (bUpdateAdapter)
                             {
-                                stepCur.CheckAdapterParam(adapterConfigInfo, _sysConfig.sysSet.HideCtrlStepID, out listAdapterErr);
+                                stepCur.CheckAdapterParam(adapterConfigInfo, _sysConfig.sysSet.HideCtrlStepID, ref listAdapterErr);
                             }
                             string strChlUid = string.Format("{0}-{1}", chlPathS.Value.Item1.SvrIP,
                                 chlPathS.Value.Item2[0].DevUid);
@@ -1148,8 +1150,8 @@ namespace BTS.PipeAPI
                             }
                         }
                     }
-                    StepAtlPrt atl = null;
-                    bool bLoadAtl = _baseFun.LoadAtlPrt(chlPathS.Value.Item2[0], out atl);
+                    StepTelletiaPrt atl = null;
+                    bool bLoadAtl = _baseFun.LoadTelletiaPrt(chlPathS.Value.Item2[0], ref atl);
                     if (!bLoadAtl)
                     {
                         _baseFun.SetStartFinished(chlPathS.Value, dicActionFinished, "加载高级保护参数失败");
@@ -1158,7 +1160,7 @@ namespace BTS.PipeAPI
                     if ((atl != null) && !SystemSet.IsALDETOR(_sysConfig.sysSet.StartModee))
                     {
                         //非catl，屏蔽AdvOnline2，用配置文件中的
-                        atl.Atl.Safe.ListN2Group.Clear();
+                        atl.Telletia.Safe.ListN2Group.Clear();
                     }
                     if (!bLoadAtl)
                     {

@@ -13,6 +13,10 @@ using System.Windows.Forms;
 
 namespace BTS.PipeAPI
 {
+    // the namespace MySql of MySql.Data would hide the class Common.MySql that this file calls as MySql.X
+    using MySql = Common.MySql;
+    using Ndc = Common.Ndc;
+    using Nda = Common.Nda;
     public class ServerManager
     {
         private ServerSocket _socket;
@@ -143,6 +147,8 @@ namespace BTS.PipeAPI
                                     if (cache != null && cache.Count > 0)
                                     {
                                         Dictionary<string, float> cache2 = null;
+#if NDC_DATA
+                                        // 首工步容量取自 NDC 文件的工步统计(NDC 数据库，未编入)：未编入时不上抛首工步容量
                                         if (!this._dicChlFirstCapValue.TryGetValue(chl + "", out cache2))
                                         {
                                             var path = MySql.GetNdcPath(chl);
@@ -190,6 +196,7 @@ namespace BTS.PipeAPI
                                             }
 
                                         }
+#endif
                                         if (cache2 != null && cache2.Count > 0)
                                         {
                                             foreach (var pv in cache2)

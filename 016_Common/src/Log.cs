@@ -317,6 +317,18 @@ namespace Common
             SqlInfoErr = 163,
             TERR = 164,
             WCS = 165,
+            // 拉线工程 (013/015) 用的级别
+            ALARM = 166,
+            A级 = 167,
+            C级 = 168,
+            严重级 = 169,
+            信息 = 170,
+            异常 = 171,
+            日志级 = 172,
+            正常 = 173,
+            系统 = 174,
+            警告 = 175,
+            错误 = 176,
         };
 
         #endregion
@@ -335,12 +347,12 @@ namespace Common
         static Log()
         {
             foreach (Leaver l in new[] { Leaver.E, Leaver.ERROR, Leaver.ERR, Leaver.Err, Leaver.error, Leaver.eError, Leaver.ER, Leaver.SysError,
-                Leaver.LataError, Leaver.AutoErr, Leaver.Excp, Leaver.Exception, Leaver.Fail, Leaver.FATAL, Leaver.TERR, Leaver.SqlInfoErr })
+                Leaver.LataError, Leaver.AutoErr, Leaver.Excp, Leaver.Exception, Leaver.Fail, Leaver.FATAL, Leaver.TERR, Leaver.SqlInfoErr, Leaver.错误, Leaver.异常, Leaver.严重级 })
                 WorkValueToTypeTable[l] = WorkValueToTypeTable[Leaver.Error];
-            foreach (Leaver l in new[] { Leaver.Warn, Leaver.WARN, Leaver.W, Leaver.WARNING, Leaver.AutoWorn })
+            foreach (Leaver l in new[] { Leaver.Warn, Leaver.WARN, Leaver.W, Leaver.WARNING, Leaver.AutoWorn, Leaver.警告, Leaver.ALARM })
                 WorkValueToTypeTable[l] = WorkValueToTypeTable[Leaver.Warning];
             foreach (Leaver l in new[] { Leaver.Info, Leaver.INFO, Leaver.info, Leaver.I, Leaver.Tip, Leaver.TIP, Leaver.HIT, Leaver.hit, Leaver.Prompt,
-                Leaver.MSG, Leaver.Mesage, Leaver.MESSAGE, Leaver.Normal, Leaver.NORMAL, Leaver.eNormal, Leaver.Informative, Leaver.LogTypeInformation, Leaver.LogTypeMessage })
+                Leaver.MSG, Leaver.Mesage, Leaver.MESSAGE, Leaver.Normal, Leaver.NORMAL, Leaver.eNormal, Leaver.Informative, Leaver.LogTypeInformation, Leaver.LogTypeMessage, Leaver.信息, Leaver.正常 })
                 WorkValueToTypeTable[l] = WorkValueToTypeTable[Leaver.Hit];
             foreach (Leaver l in new[] { Leaver.BUG, Leaver.Ddd, Leaver.Debugger })
                 WorkValueToTypeTable[l] = WorkValueToTypeTable[Leaver.Debug];

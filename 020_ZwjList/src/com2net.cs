@@ -460,6 +460,25 @@ namespace ZwjList
         }
 
         /// <summary>
+        /// 写包: 先把中位机IP和服务器IP换成给定值, 再按 EncodeModify 编码
+        /// </summary>
+        public void EncodeModify(List<byte> Data, string strMidIP, string strServerIP)
+        {
+            LocalIP = strMidIP;
+            RemoteIP = strServerIP;
+            EncodeModify(Data);
+        }
+
+        /// <summary>中位机自己的IP</summary>
+        public string GetMidIP() { return LocalIP; }
+
+        /// <summary>中位机的MAC</summary>
+        public string GetMac() { return SrcMac; }
+
+        /// <summary>中位机连接的服务器IP</summary>
+        public string GetServerIP() { return RemoteIP; }
+
+        /// <summary>
         /// Reads a device reply in wire order. The fixed head runs through the device ID; later
         /// groups are read only when enough bytes remain, so replies from older firmware leave
         /// those fields at their previous values.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Common;
-using Nc = Common.Nda.Curve;
+using Nc = Common.Nda.Curve.Curve;
 
 namespace Curve
 {
@@ -69,8 +69,8 @@ namespace Curve
         /// <summary>表示名称を自由に変更するため</summary>
         public String CustomXName { get { return _customXName; } set { _customXName = value; } }
         /// <summary>カーブ測定バスのタイプ</summary>
-        private Nc.AxisType _xType;
-        public Nc.AxisType XType
+        private Common.Nda.Curve.AxisType _xType;
+        public Common.Nda.Curve.AxisType XType
         {
             get { return _xType; }
             set { _xType = value; }

@@ -3,7 +3,7 @@ using System.Drawing;
 using Common;
 using Common.Nda;
 using Common.Resource;
-using Nc = Common.Nda.Curve;
+using Nc = Common.Nda.Curve.Curve;
 using Ndc = Common.Ndc;
 
 namespace Curve
@@ -353,7 +353,7 @@ namespace Curve
             {
                 UnitIndex = Unit.UnitIndex.None;
             }
-            else if (lineParam.AxisType == Nc.AxisType.auxData)
+            else if (lineParam.AxisType == Common.Nda.Curve.AxisType.auxData)
             {
                 if (lineParam.AuxDataType == Common.AuxDataType.type.NdfAux)
                 {

@@ -12,7 +12,7 @@ using static Common.Unit;
 
 namespace Curve
 {
-    public class MultiYDemo : DemoBase, IDisposable
+    public partial class MultiYDemo : DemoBase, IDisposable
     {
         private bool
             _isCheckmodule;
@@ -727,8 +727,8 @@ namespace Curve
                     (myCurve as CurveItem).YAxisIndex = 1;
                 }
 
-                myCurve.Line.CurveTypee = _curverItem.LineTypee;
-                myCurve.Line.DotTypee = _curverItem.DotTypee;
+                myCurve.Line.CurveTypee = CurveStyle.ToCurveType(_curverItem.LineTypee);
+                myCurve.Line.DotTypee = CurveStyle.ToDotType(_curverItem.LineTypee, _curverItem.DotTypee);
                 myCurve.Line.DotSize = _curverItem.DotSize;
                 myCurve.Line.DotAlpha = _curverItem.DotAlpha;
                 myCurve.Line.DotColor = _curverItem.DotColor;

@@ -376,6 +376,11 @@ namespace Common
             return strCreator;
         }
 
+        public static string GetSn(Channel chl)
+        {
+            return GetSn(chl, chl.TestID);
+        }
+
         public static string GetSn(Channel chl, uint nTestID)
         {
             if (DevType.Is9S(chl.DevType))

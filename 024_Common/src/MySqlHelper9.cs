@@ -196,7 +196,7 @@ namespace Common
             chl.VoltRange = BTS.ToUInt32(Sql.ParseDouble(dataView, 0, "unit_range_volt0"));
             chl.ChgCurrRange = BTS.ToFloat(Sql.ParseDouble(dataView, 0, "unit_range_ccurr0"));
             chl.DchgCurrRange = BTS.ToFloat(Sql.ParseDouble(dataView, 0, "unit_range_dcurr0"));
-            chl.Zwj.DevType = (BTS9.BTS.eMIDDLETYPE)Sql.ParseUInt16(dataView, 0, "unit_type");
+            chl.Zwj.DevType = (DevType.type)Sql.ParseUInt16(dataView, 0, "unit_type");
             chl.Zwj.FirewareVer = Sql.ParseUInt16(dataView, 0, "unit_firm_ware_ver");
             chl.Zwj.HardwareVer = Sql.ParseUInt16(dataView, 0, "unit_hard_ware_ver");
             return true;
@@ -2095,7 +2095,7 @@ namespace Common
                     result = new ZwjItem
                     {
                         Nuid = Sql.ParseUInt32(dataView, 0, "mid_nuid"),
-                        DevType = (BTS9.BTS.eMIDDLETYPE)Sql.ParseInt32(dataView, 0, "mid_dev_type"),
+                        DevType = (DevType.type)Sql.ParseInt32(dataView, 0, "mid_dev_type"),
                         FirewareVer = Sql.ParseUInt16(dataView, 0, "mid_firm_ware_ver"),
                         HardwareVer = Sql.ParseUInt16(dataView, 0, "mid_hard_ware_ver"),
                         ZwjSn = Sql.ParseStr(dataView, 0, "mid_sn"),
@@ -2206,7 +2206,7 @@ namespace Common
             }
             // Null passes through unchanged. Every other value is escaped with the MySql.Data
             // helper before being placed inside quoted SQL literals.
-            return MySql.Data.MySqlClient.MySqlHelper.EscapeString(value);
+            return global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(value);
         }
 
         private static string _charSet = "latin1";

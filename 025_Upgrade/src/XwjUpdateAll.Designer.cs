@@ -378,7 +378,7 @@ namespace Upgrade
             this.ClientSize = new System.Drawing.Size(1170, 515);
             this.Controls.Add(this.panelEx1);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Common.ProgramImage.Icon;
             this.MinimizeBox = false;
             this.Name = "XwjUpdateAll";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -3,23 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Data.OleDb;
-using NPOI.HPSF;
-using NPOI.POIFS.FileSystem;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.HSSF.Util;
-using NPOI.SS.Util;
 using Common;
 using Common.Resource;
 using CommonCtrl;
-using BTClient;
 using Microsoft.Win32;
-using LXA101;
 using System.Collections.Concurrent;
 using System.Linq;
-using NPOI.XSSF.UserModel;
 
 namespace Steps
 {

@@ -7,16 +7,10 @@ using System.Runtime.InteropServices;
 using CommonCtrl;
 using Common;
 using Resource = Common.Resource;
-using WPS;
-using SNEDIT;
 using System.Linq;
 using System.Collections.Concurrent;
 using System.Security;
-using NPOI.SS.UserModel;
-using DbcNetCtrl;
 using DevComponents.DotNetBar;
-using static Common.FormVoltageCal;
-using static CommonCtrl.TextBoxEx;
 
 namespace Steps
 {

@@ -1,15 +1,12 @@
 using CommonCtrl;
 using CommonCtrlEx;
-using Microsoft.VisualBasic;
 using Network;
-using Secs4Net;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Steps
 {
@@ -276,7 +273,7 @@ namespace Steps
                 if ((Common.SystemSet.StartMode)_sysConfig.sysSet.StartModee == Common.SystemSet.StartMode.COMMBOX_CXFC)
                 {
                     string SetBaudRebootFail = string.Empty;
-                    if (!this.UsrWnd.SetBaudReboot(this._listStartChl, this._startStep, this.Client, ref SetBaudRebootFail))
+                    if (!UsrWnd.SetBaudReboot(this._listStartChl, this._startStep, this.Client, ref SetBaudRebootFail))
                     {
                         MessageBox.Show(String.Format(Common.Resource.Resource1.CommBoxSetBaudFail, SetBaudRebootFail), Common.Resource.Resource.error);
                         return;
@@ -801,6 +798,12 @@ namespace Steps
                         return false;
                     }
                 }
+            }
+
+            // With CATL steps on, the auto line adds its control steps; a failed add stops the start.
+            if (this.EnableCatlStep && this.StepEditstartMergeCtrlStepCatl != null && !this.StepEditstartMergeCtrlStepCatl(step))
+            {
+                return false;
             }
 
             if (Common.DevType.Is4SNormal(_devType))

@@ -4,19 +4,13 @@ using System.IO;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
-using BTSServer.SingleStep;
-using BTSServer.AifluxAOI;
 using System.CodeDom.Compiler;
 using System.CodeDom;
 using System.Diagnostics;
-using Common.newpro;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Newtonsoft.Json;
-using BTSServer;
-using BTSServer.Dialog;
-using BTSServer.Analyse.MultHighPowerByCap;
 
 namespace Steps
 {
@@ -754,7 +748,7 @@ namespace Steps
 
 
         /// <summary>
-        /// Replaces an existing whole setting with a fresh TelletiaPrtWhole instead of null. Items
+        /// Replaces an existing whole setting with a fresh AtlPrtWhole instead of null. Items
         /// without Telletia data are left alone. Errors are logged, so the load continues.
         /// </summary>
         private  void ClearTelletiaWholePrt(Step step)
@@ -769,7 +763,7 @@ namespace Steps
                 {
                     if (item != null && item.Telletia != null && item.Telletia.Whole != null)
                     {
-                        item.Telletia.Whole = new TelletiaPrtWhole();
+                        item.Telletia.Whole = new AtlPrtWhole();
                     }
                 }
             }

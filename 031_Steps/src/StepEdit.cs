@@ -10,9 +10,6 @@ using System.Security.Cryptography;
 using Network;
 using CommonCtrl;
 using Common;
-using Common_MsgPack;
-using CommonMySql;
-using CommonNpoi;
 using Newtonsoft.Json;
 using System.Linq;
 
@@ -1138,11 +1135,12 @@ namespace Steps
 
         #region 委托
         /// <summary>
-        /// Callback shapes for starting a step with a merge control, or, in the Aldetor variant,
-        /// with only channel and step.
+        /// Callback shapes for merging the control steps into the step before a start: the first
+        /// returns an error text (blank when the merge went through), the Aldetor variant returns
+        /// whether the control steps could be added.
         /// </summary>
-        public delegate void StepEditstartMergeCtrlStepDelegate(Channel chl, Step step, MergeCtrl merge, bool isAppleChinease);
-        public delegate void StepEditstartMergeCtrlStepDelegateAldetor(Channel chl, Step step);
+        public delegate string StepEditstartMergeCtrlStepDelegate(Step step);
+        public delegate bool StepEditstartMergeCtrlStepDelegateAldetor(Step step);
 
         /// <summary>
         /// Public delegate fields are null until a caller assigns them. Invoking one while it is
@@ -1152,9 +1150,10 @@ namespace Steps
         public StepEditstartMergeCtrlStepDelegateAldetor StepEditstartMergeCtrlStepAldetor;
 
         /// <summary>
-        /// Returns the bool result of a password check supplied from outside.
+        /// Returns the bool result of a password check supplied from outside, for an admin check
+        /// or not, with the client and config of this window.
         /// </summary>
-        public delegate bool DelegateCheckPwd();
+        public delegate bool DelegateCheckPwd(bool bAdmin, Client client, SysConfigParam sysConfig);
         /// <summary>
         /// Null until assigned; a caller must check for null before invoking it.
         /// </summary>

@@ -1,8 +1,7 @@
 using BatMes.Enums;
 using BatMes.Service.Model;
 using BatMes.Service.Model.Fc;
-using BatMes.Service.Model.Ng;
-using Bramedor.BTS.Service;
+using TestResult = Bramedor.BTS.Service.TestResult;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using static BatMes.Service.SDK.Tools;

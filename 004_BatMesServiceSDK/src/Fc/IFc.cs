@@ -1,7 +1,7 @@
 using BatMes.Enums;
 using BatMes.Service.Model;
 using BatMes.Service.Model.Fc;
-using Bramedor.BTS.Service;
+using TestResult = Bramedor.BTS.Service.TestResult;
 using System.Collections.Generic;
 
 namespace BatMes.Service.SDK.Fc

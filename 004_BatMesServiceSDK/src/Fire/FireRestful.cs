@@ -1,7 +1,5 @@
 using BatMes.Enums;
 using BatMes.Service.Model;
-using BatMes.Service.Model.Fire;
-using BatMes.Service.Model.Ng;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using static BatMes.Service.SDK.Tools;

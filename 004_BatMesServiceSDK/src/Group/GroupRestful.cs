@@ -1,6 +1,5 @@
 using BatMes.Service.Model;
 using BatMes.Service.Model.Group;
-using BatMes.Service.Model.Ng;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using static BatMes.Service.SDK.Tools;

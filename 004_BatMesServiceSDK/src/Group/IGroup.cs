@@ -1,7 +1,6 @@
 using BatMes.Service.Model;
 using BatMes.Service.Model.Group;
 
-using BatMes.Service.Model.Ng;
 using System.Collections.Generic;
 
 namespace BatMes.Service.SDK.Group

@@ -1,6 +1,5 @@
 using BatMes.Enums;
 using BatMes.Service.Model;
-using BatMes.Service.Model.Ng;
 using BatMes.Service.Model.Ocv;
 using System.Collections.Generic;
 

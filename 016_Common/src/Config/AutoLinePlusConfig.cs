@@ -7,7 +7,7 @@ namespace Common
     /// 自动线Plus(AutoLineLogistics)的配置和夹具状态类型
     /// </summary>
     [Serializable]
-    public class AutoLinePlusConfig
+    public partial class AutoLinePlusConfig
     {
         /// <summary>
         /// 流程向界面报告提示和日志(由自动线窗口实现)
@@ -387,6 +387,8 @@ namespace Common
                 /// </summary>
                 public enum ReportFileType
                 {
+                    Excel,
+                    CSV,
                 }
 
                 /// <summary>
@@ -394,6 +396,10 @@ namespace Common
                 /// </summary>
                 public enum ReportTypeName
                 {
+                    ReportOfEachChannel,
+                    ReportOfOneLineOfEachCell,
+                    /// <summary>自定义(非系统)</summary>
+                    UserDefine1,
                 }
 
                 /// <summary>
@@ -410,6 +416,32 @@ namespace Common
                 public static string ReportTypeNameText(ReportTypeName t)
                 {
                     return t.ToString();
+                }
+
+                /// <summary>
+                /// 由显示文本取报表文件类型，认不出时为第一个
+                /// </summary>
+                public static ReportFileType ReportFileTypeToText(string text)
+                {
+                    foreach (ReportFileType t in Enum.GetValues(typeof(ReportFileType)))
+                    {
+                        if (ReportFileTypeText(t) == text)
+                            return t;
+                    }
+                    return default(ReportFileType);
+                }
+
+                /// <summary>
+                /// 由显示文本取报表类型，认不出时为第一个
+                /// </summary>
+                public static ReportTypeName ReportTypeNameToText(string text)
+                {
+                    foreach (ReportTypeName t in Enum.GetValues(typeof(ReportTypeName)))
+                    {
+                        if (ReportTypeNameText(t) == text)
+                            return t;
+                    }
+                    return default(ReportTypeName);
                 }
             }
 
@@ -475,8 +507,54 @@ namespace Common
         /// 自动线Plus的配置(&lt;名称&gt;AutoLineConfigPlus.iconf)
         /// </summary>
         [Serializable]
-        public class AutoLineConfigPlus
+        public partial class AutoLineConfigPlus
         {
+            const string ConfigApp = "AutoLineConfigPlus";
+
+            /// <summary>
+            /// 保存到 配置目录\&lt;strFileName&gt;AutoLineConfigPlus.iconf (节 AutoLineConfigPlus); 失败只记日志
+            /// </summary>
+            public static void SaveConfig(AutoLineConfigPlus config, string strFileName)
+            {
+                if (config == null)
+                {
+                    return;
+                }
+                try
+                {
+                    string path = BTS.ConfigDir() + "\\" + strFileName + ConfigApp + ".iconf";
+                    ComSaveIni.dicPathAndContent?.Clear();
+                    IniAttribute.SaveIniConfig<AutoLineConfigPlus>(config, path, ConfigApp);
+                    ComSaveIni.SaveIni(path);
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr("AutoLineConfigPlus.SaveConfig " + ex.ToString());
+                }
+            }
+
+            /// <summary>
+            /// 从 SaveConfig 的文件读取; 文件不存在或读取出错时为缺省配置
+            /// </summary>
+            public static AutoLineConfigPlus LoadConfig(string strFileName)
+            {
+                AutoLineConfigPlus config = new AutoLineConfigPlus();
+                try
+                {
+                    string path = BTS.ConfigDir() + "\\" + strFileName + ConfigApp + ".iconf";
+                    if (System.IO.File.Exists(path))
+                    {
+                        IniAttribute.LoadAllConfigParams(path);
+                        config = IniAttribute.LoadIniConfig<AutoLineConfigPlus>(config, path, ConfigApp) ?? new AutoLineConfigPlus();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr("AutoLineConfigPlus.LoadConfig " + ex.ToString());
+                }
+                return config;
+            }
+
             [IniConventionalAttributes]
             public bool OneZwjSomeFix { get; set; }
 
@@ -727,7 +805,7 @@ namespace Common
         /// 一个夹具的运行状态
         /// </summary>
         [Serializable]
-        public class FixStatusPlus
+        public partial class FixStatusPlus
         {
             public int FixtureID { get; set; }
 
@@ -864,7 +942,7 @@ namespace Common
         /// 冷却夹具的状态
         /// </summary>
         [Serializable]
-        public class CoolFixStatusPlus
+        public partial class CoolFixStatusPlus
         {
             public int FixtureID { get; set; }
         }

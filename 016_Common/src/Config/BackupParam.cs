@@ -117,6 +117,16 @@ namespace Common
 
         public bool Is9s { get; set; }
 
+        /// <summary>
+        /// 9系列: 中位机的 nuid
+        /// </summary>
+        public uint Nuid { get; set; }
+
+        /// <summary>
+        /// 自定义报表的设置
+        /// </summary>
+        public CustomReportParam CustomReport { get; set; } = new CustomReportParam();
+
         public int MidType9 { get; set; }
 
         public BackupType BackupTypee { get; set; } = BackupType.None;
@@ -178,6 +188,7 @@ namespace Common
             param.AllCustomFileNameTypee = new List<SystemSet.CustomFileNameType>(AllCustomFileNameTypee);
             param.SelectCustomFileNameType = new List<SystemSet.CustomFileNameType>(SelectCustomFileNameType);
             param.BackupFileInfos = new List<BackupFileInfo>(BackupFileInfos);
+            param.CustomReport = CustomReport == null ? new CustomReportParam() : CustomReport.Clone();
             if (bNewTask)
             {
                 param.TaskStatuss = default(TaskStatus);

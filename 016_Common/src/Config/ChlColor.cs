@@ -15,6 +15,34 @@ namespace Common
         /// </summary>
         public enum type
         {
+            Idle,
+            WorkTypeNormal,
+            Pause,
+            Stop,
+            Finish,
+            Protect,
+            ForceStop,
+            Fault,
+            Free,
+            Ready,
+            Delay,
+            Recover,
+            PrepareTest,
+        }
+
+        /// <summary>
+        /// 未配置时的图例: 主要工作状态各一色
+        /// </summary>
+        private static Dictionary<type, ChlColorItem> DefaultColors()
+        {
+            Dictionary<type, ChlColorItem> dic = new Dictionary<type, ChlColorItem>();
+            dic[type.Idle] = new ChlColorItem { BlackColor = Color.White };
+            dic[type.WorkTypeNormal] = new ChlColorItem { BlackColor = Color.LightGreen };
+            dic[type.Pause] = new ChlColorItem { BlackColor = Color.Khaki };
+            dic[type.Stop] = new ChlColorItem { BlackColor = Color.LightGray };
+            dic[type.Finish] = new ChlColorItem { BlackColor = Color.LightSkyBlue };
+            dic[type.Protect] = new ChlColorItem { BlackColor = Color.LightCoral };
+            return dic;
         }
 
         /// <summary>
@@ -28,7 +56,7 @@ namespace Common
             public bool Show { get; set; } = true;
         }
 
-        public Dictionary<type, ChlColorItem> DicChlColor { get; set; } = new Dictionary<type, ChlColorItem>();
+        public Dictionary<type, ChlColorItem> DicChlColor { get; set; } = DefaultColors();
 
         /// <summary>
         /// 类型的背景色; 没有配置的类型为白色. bList: 列表视图(不显示的类型也取其颜色)
@@ -54,6 +82,19 @@ namespace Common
                 return GetColor(t, false);
             }
             return Color.White;
+        }
+
+        /// <summary>
+        /// 通道的颜色类型(同 GetBlackColor: 按工作状态的名字)
+        /// </summary>
+        public static type GetType(Channel chl)
+        {
+            type t;
+            if (chl != null && Enum.TryParse<type>(chl.WorkTypee.ToString(), out t))
+            {
+                return t;
+            }
+            return default(type);
         }
 
         /// <summary>

@@ -85,17 +85,37 @@ namespace Common
         /// <summary>
         /// 显示项的数值单位
         /// </summary>
-        public static Unit.UnitIndex GetUnitType(type t)
+        public static Unit.type GetUnitType(type t)
         {
             switch (t)
             {
-                case type.Volt:
-                    return Unit.UnitIndex.V;
                 case type.Current:
                 case type.Curr:
-                    return Unit.UnitIndex.A;
+                    return Unit.type.Current;
+                case type.Capacity:
+                case type.TotalCapacity:
+                case type.Cap:
+                case type.TotalCap:
+                    return Unit.type.Capacity;
+                case type.Energy:
+                case type.TotalEnergy:
+                case type.Eng:
+                case type.TotalEng:
+                    return Unit.type.Energy;
+                case type.CapRate:
+                    return Unit.type.CapRate;
+                case type.Dcr:
+                case type.DCR:
+                    return Unit.type.Resistance;
+                case type.StepTimed:
+                case type.TotalTimed:
+                case type.FreeTimed:
+                case type.EndTimedPoint:
+                case type.StepTime:
+                case type.TestTime:
+                    return Unit.type.Time;
                 default:
-                    return Unit.UnitIndex.V;
+                    return Unit.type.Voltage;
             }
         }
     }

@@ -485,6 +485,16 @@ namespace Common
         [Serializable]
         public class QuabeDorUploadSet
         {
+            /// <summary>电池厂家</summary>
+            public string BatteryFactory { get; set; } = string.Empty;
+            /// <summary>测试温度</summary>
+            public string Temperature { get; set; } = string.Empty;
+            /// <summary>阶段(Build)</summary>
+            public string Stage { get; set; } = string.Empty;
+            /// <summary>项目</summary>
+            public string Project { get; set; } = string.Empty;
+            /// <summary>测试单号</summary>
+            public string TestId { get; set; } = string.Empty;
         }
 
         /// <summary>

@@ -78,6 +78,10 @@ namespace Common
         [Serializable]
         public class SupCapCndParam
         {
+            /// <summary>
+            /// 同时测内阻(DCR): 结果按容量和内阻两项着色, 配置页显示 DCR 页
+            /// </summary>
+            public bool DcrSelecUseing { get; set; }
         }
 
         /// <summary>
@@ -94,6 +98,24 @@ namespace Common
         [Serializable]
         public class FTSLocationList
         {
+            /// <summary>左(A)侧库位; 没有时为 null</summary>
+            public FTSLocation locLeft { get; set; }
+
+            /// <summary>右(B)侧库位; 没有时为 null</summary>
+            public FTSLocation locRight { get; set; }
+        }
+
+        /// <summary>
+        /// 一个 FTS 库位: 排、列、层
+        /// </summary>
+        [Serializable]
+        public class FTSLocation
+        {
+            public string row { get; set; }
+
+            public int column { get; set; }
+
+            public int layer { get; set; }
         }
 
         /// <summary>
@@ -126,6 +148,15 @@ namespace Common
             public double capacitance { get; set; }
 
             public double resistance { get; set; }
+
+            /// <summary>结果所属的通道: 设备类型、设备号、单元号、通道号</summary>
+            public DevType.type _devType { get; set; }
+
+            public ushort _devID { get; set; }
+
+            public byte _unitID { get; set; }
+
+            public int _chlID { get; set; }
         }
 
         /// <summary>

@@ -69,16 +69,16 @@ namespace Common
         public bool IsSimAsDC { get; set; }
 
         [IniConventionalAttributes]
-        public string SupperCapL { get; set; } = "";
+        public double SupperCapL { get; set; }
 
         [IniConventionalAttributes]
-        public string SupperCapH { get; set; } = "";
+        public double SupperCapH { get; set; }
 
         [IniConventionalAttributes]
-        public string PlatVolt { get; set; } = "";
+        public double PlatVolt { get; set; }
 
         [IniConventionalAttributes]
-        public string PlatVoltRange { get; set; } = "";
+        public double PlatVoltRange { get; set; }
 
         [IniConventionalAttributes]
         public int AttCycleID { get; set; }
@@ -93,7 +93,19 @@ namespace Common
         public bool StartTimeInLayerReport { get; set; }
 
         /// <summary>
-        /// 检查数值: Excel 行数和导出线程数至少为1
+        /// 循环统计方式
+        /// </summary>
+        [IniJsonSerializeAttributes]
+        public SysCycleMode CycleMode { get; set; } = new SysCycleMode();
+
+        /// <summary>
+        /// 自定义报表的设置
+        /// </summary>
+        [IniJsonSerializeAttributes]
+        public CustomReportParam CustomReport { get; set; } = new CustomReportParam();
+
+        /// <summary>
+        /// 检查数值: Excel 行数和导出线程数至少为1, 循环统计方式和自定义报表不为空
         /// </summary>
         public void Init()
         {
@@ -104,6 +116,15 @@ namespace Common
             if (ExcelThreadCount <= 0)
             {
                 ExcelThreadCount = 1;
+            }
+            // 旧配置里没有这两项
+            if (CycleMode == null)
+            {
+                CycleMode = new SysCycleMode();
+            }
+            if (CustomReport == null)
+            {
+                CustomReport = new CustomReportParam();
             }
         }
     }

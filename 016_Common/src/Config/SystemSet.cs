@@ -2293,7 +2293,7 @@ namespace Common
         public bool ShowAllChls { get; set; }
 
         [IniConventionalAttributes]
-        public int BarcodeCountEachUnit { get; set; }
+        public uint BarcodeCountEachUnit { get; set; }
 
         [IniConventionalAttributes]
         public bool ShowDevType { get; set; }

@@ -113,6 +113,11 @@ namespace Common
         /// <summary>
         /// 字符串写成定长字节(不足补0, 过长截断)
         /// </summary>
+        public static byte[] CharTobyte(char[] chars, int nLength)
+        {
+            return CharTobyte(new string(chars), nLength);
+        }
+
         public static byte[] CharTobyte(string str, int nLength)
         {
             byte[] buf = new byte[Math.Max(0, nLength)];

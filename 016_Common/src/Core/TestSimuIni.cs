@@ -71,6 +71,14 @@ namespace Common
         }
 
         /// <summary>
+        /// 设备树菜单是否提供"2系列中位机升级到8系列"(调试开关): 发布版本中关闭
+        /// </summary>
+        public static bool EnableUpgrade2Xto8X()
+        {
+            return false;
+        }
+
+        /// <summary>
         /// 界面标签后附加的映射位说明; 只在客户端调试时显示, 例如 "[1,25]"
         /// </summary>
         public static string GetMap(int map, int bit)

@@ -8,9 +8,9 @@ namespace Common
     {
         public float ValueF;
         public int LowF;
-        public string UpperF;
+        public float UpperF;
         public int Interval;
-        public string Compare;
+        public AtlVoltSectionPrt.CompareType Compare;
         public enum CompareType
         {
             GE_LE,

@@ -8,7 +8,8 @@ namespace Common
     {
         public int AuxID;
         public uint TypeID;
-        public double DtRecTime;
+        /// <summary>最近一次收到数据的时间</summary>
+        public DateTime DtRecTime;
         public int PlusAuxMap;
         public List<int> ListCustomDataType = new List<int>();
         public List<int> ListCustomDDataType = new List<int>();

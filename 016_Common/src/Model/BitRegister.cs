@@ -12,8 +12,8 @@ namespace Common
         public string Comment;
         public int DataPos;
         public int Length;
-        public string dFactor;
-        public int dOffset;
+        public double dFactor;
+        public double dOffset;
         public string Unit;
     }
 }

@@ -56,6 +56,35 @@ namespace Common
             return devUnitChl_ID_ToString();
         }
 
+        /// <summary>
+        /// "设备号-单元号-通道号"，bShowSvrIP 时前面加服务器 IP
+        /// </summary>
+        public string ToString(bool bShowSvrIP)
+        {
+            return ToString(bShowSvrIP, false, false);
+        }
+
+        /// <summary>
+        /// "[IP ][设备类型 ]设备号-单元号-通道号[ 测试号]"
+        /// </summary>
+        public string ToString(bool bShowSvrIP, bool bShowDevType, bool bShowTestID)
+        {
+            string str = devUnitChl_ID_ToString();
+            if (bShowDevType)
+            {
+                str = string.Format("{0} {1}", Common.DevType.Text(DevType), str);
+            }
+            if (bShowSvrIP && !string.IsNullOrEmpty(SvrIP))
+            {
+                str = string.Format("{0} {1}", SvrIP, str);
+            }
+            if (bShowTestID)
+            {
+                str = string.Format("{0} ({1})", str, TestID);
+            }
+            return str;
+        }
+
         /// <summary>工作状态变化(新状态的显示名)</summary>
         public event Action<Channel, string> WorkTypeChange;
 
@@ -86,7 +115,7 @@ namespace Common
         public bool HaveReservePausePreTime;
         public bool IsOnline;
         public bool IsAuxOnline;
-        public List<object> ChlRtParam9 = new List<object>();
+        public ChlRtParam9 ChlRtParam9 = new ChlRtParam9();
         public StepType.type StepType;
         public double Curr;
         public int VoiceLightState;
@@ -110,8 +139,11 @@ namespace Common
         public bool bRequery;
         public bool bTestIDChange;
         public List<object> ListRtValue9 = new List<object>();
-        public double DtRecTime;
+        /// <summary>最近一次收到数据的时间(辅助通道数据按与它的间隔判断是否过期)</summary>
+        public DateTime DtRecTime;
         public bool IsSelect;
+        /// <summary>MES 绑定关系(Quavilor): 2 已使用, 1 未使用, 0 未知</summary>
+        public int QuavilorMesBindInfoIsUer;
         public bool ForbidResume;
         public double TotalCap;
         public double Eng;

@@ -27,8 +27,64 @@ namespace Common
             ParentCtrl,
             ChildCtrl,
         }
-        public static int GetRawValue(object p0, int p1, int p2, int p3 = default(int)) { return default(int); } // TODO: behaviour not shown by the callers
-        public static double GetValue(int p0, object p1, int p2, object p3, int p4, ref string p5, object p6 = default(object), object p7 = default(object)) { return default(double); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 从数据中取原始值: 自 nStartBit 位起 nLength 位(Intel 字节序, 低位在前), 最多32位; 数据不够时缺的位为0
+        /// </summary>
+        public static int GetRawValue(List<byte> data, int nStartBit, int nLength)
+        {
+            uint raw = 0;
+            for (int i = 0; i < nLength && i < 32; i++)
+            {
+                int bit = nStartBit + i;
+                if (data != null && bit >= 0 && bit / 8 < data.Count && (data[bit / 8] & (1 << (bit % 8))) != 0)
+                {
+                    raw |= 1u << i;
+                }
+            }
+            return (int)raw;
+        }
+
+        /// <summary>
+        /// 物理值 → 原始值: (值 - 偏移) / 系数, 取 nLength 位
+        /// </summary>
+        public static int GetRawValue(double dValue, double dFactor, double dOffset, int nLength)
+        {
+            long raw = (long)Math.Round((dValue - dOffset) / (dFactor == 0 ? 1 : dFactor));
+            return nLength >= 32 ? (int)raw : (int)(raw & ((1L << nLength) - 1));
+        }
+
+        /// <summary>
+        /// 原始值 → 物理值: 原始值 × 系数 + 偏移; 有符号时按 nLength 位的补码. strValue 为显示文字
+        /// </summary>
+        public static double GetValue(double nRawValue, double dFactor, double dOffset, bool bSigned, int nLength, ref string strValue, byte dataType = 0, byte dataFormat = 0)
+        {
+            double value = GetValue(nRawValue, dFactor, dOffset, bSigned, nLength, dataType, dataFormat);
+            strValue = value.ToString();
+            return value;
+        }
+
+        public static double GetValue(double nRawValue, double dFactor, double dOffset, bool bSigned, int nLength, byte dataType, byte dataFormat)
+        {
+            double raw = nRawValue;
+            if (bSigned && nLength > 0 && nLength <= 32)
+            {
+                long r = (long)(uint)(int)nRawValue & (nLength == 32 ? 0xFFFFFFFFL : ((1L << nLength) - 1));
+                if ((r & (1L << (nLength - 1))) != 0)
+                {
+                    r -= 1L << nLength;
+                }
+                raw = r;
+            }
+            return raw * dFactor + dOffset;
+        }
+
+        /// <summary>
+        /// SMBUS 寄存器位: 原始值 × 系数 + 偏移
+        /// </summary>
+        public static double GetValue(int nRawValue, int nFormat, int nLength, double dFactor, double dOffset)
+        {
+            return nRawValue * dFactor + dOffset;
+        }
         public enum Type
         {
             can,

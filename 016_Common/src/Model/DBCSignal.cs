@@ -13,7 +13,8 @@ namespace Common
         public DBC.ReadWrite ReadWrite;
         public double nRawValue;
         public uint DataPos;
-        public string GetLength() { return default(string); } // TODO: behaviour not shown by the callers
+        /// <summary>信号长度(位)</summary>
+        public uint GetLength() { return iLength; }
         public double dValue;
         public double dFactor;
         public double dOffset;

@@ -100,7 +100,7 @@ namespace Common
         }
         public string BatteryMass;
         public Step.RateType RateTypee;
-        public string Remark;
+        public string Remark = string.Empty;
         public SysGlobalPrt GlobalPrt;
         public int StartStepID;
         public string Creator;
@@ -149,7 +149,7 @@ namespace Common
         public void RefreshElementInfo() { } // TODO: behaviour not shown by the callers
         public bool IsUseAdapterReadFun() { return default(bool); } // TODO: behaviour not shown by the callers
         public StepTelletiaPrt TelletiaPrt;
-        public void MergeTelletiaPrt(StepTelletiaPrt p0, SystemSet p1, int p2, bool p3) { } // TODO: behaviour not shown by the callers
+        public void MergeTelletiaPrt(StepTelletiaPrt p0, SystemSet p1, float p2, bool p3) { } // TODO: behaviour not shown by the callers
         public void CheckStep(StepCheckCnd p0) { } // TODO: behaviour not shown by the callers
         public bool HasResetStepNonsupportParamChangeErr(Step p0, ref string p1) { return default(bool); } // TODO: behaviour not shown by the callers
         public IEnumerable<AldetorFirstEndCap> AldetorFirstEndCapStepList = new List<AldetorFirstEndCap>();
@@ -169,11 +169,33 @@ namespace Common
         public int StandardCap;
         public void Decode(List<SqlStep> p0, float p1, DevType.type p2, bool p3) { } // TODO: behaviour not shown by the callers
         public string ClientVersion;
-        public static int GetRateType(object p0, bool p1, object p2) { return default(int); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 工步值的类型: 不用倍率时为数值(CAP); 用倍率时按容量倍率(SX), 或按电芯质量比容量时按质量单位
+        /// (g: mAh/g, kg: W/kg, cm3: mAh/cm3, L: W/L)
+        /// </summary>
+        public static Step.RateType GetRateType(Unit.UnitIndex batteryMassUnit, bool bRateMode, bool bNominalSpecificCap)
+        {
+            if (!bRateMode) return RateType.CAP;
+            if (!bNominalSpecificCap) return RateType.SX;
+            switch (batteryMassUnit)
+            {
+                case Unit.UnitIndex.kg: return RateType.Value_5W_Per_kg;
+                case Unit.UnitIndex.cm3: return RateType.Value_5mAh_Per_cm3;
+                case Unit.UnitIndex.L: return RateType.Value_5W_Per_L;
+                default: return RateType.Value_5mAh_Per_g;
+            }
+        }
         public bool IsRateMode;
         public bool HideCtrlStep;
         public string Operator;
-        public void SetRateType(object p0, bool p1, object p2) { } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 工步编辑器保存时: 是否倍率模式及由它和质量单位得出的值类型(GetRateType)
+        /// </summary>
+        public void SetRateType(Unit.UnitIndex batteryMassUnit, bool bRateMode, bool bNominalSpecificCap)
+        {
+            IsRateMode = bRateMode;
+            RateTypee = GetRateType(batteryMassUnit, bRateMode, bNominalSpecificCap);
+        }
         public void SetStartBmsID(object p0) { } // TODO: behaviour not shown by the callers
     }
 }

@@ -4,17 +4,17 @@ using System.Linq;
 
 namespace Common
 {
-    public class Step9
+    public partial class Step9
     {
         public string BatteryMass;
-        public List<object> GetChlRtCustom() { return default(List<object>); } // TODO: behaviour not shown by the callers
+        public ChlRtParam9 GetChlRtCustom() { return default(ChlRtParam9); } // TODO: behaviour not shown by the callers
         public string BatteryStyle;
         public string SN;
         public string TestName;
         public string Creator;
         public string StepName;
         public int StartStepID;
-        public string BackupParam;
+        public BackupParam BackupParam;
         public List<object> ListStep = new List<object>();
         public string GlobalPrt;
     }

@@ -105,6 +105,9 @@ namespace Common
             type.CCChg, type.CCCVChg, type.CCDChg, type.Rest, type.Cycle, type.End,
         };
 
+        /// <summary>LG 显示的工步类型(代码里没有LG专用的列表: 与默认列表相同)</summary>
+        public static readonly List<type> DisplayStepTypeLg = new List<type>(DefaultStepType);
+
         /// <summary>WX 显示的工步类型</summary>
         public static readonly List<type> DisplayStepTypeWX = new List<type>
         {

@@ -4,6 +4,7 @@ using System.Linq;
 
 namespace Common
 {
+    [Serializable]
     public class SystemUnit : Unit
     {
         // 各物理量当前选用的显示单位(单位选择的序号, 见 Unit.GetRadio)
@@ -35,6 +36,18 @@ namespace Common
             return FromRadio(t, 0);
         }
 
+        /// <summary>物理量在当前显示单位和量程下显示的小数位数</summary>
+        public int GetRadio(type t, float range)
+        {
+            return GetDecimals(GetUnitIndex(t), range);
+        }
+
+        /// <summary>显示单位 index 在量程下的小数位数</summary>
+        public int GetRadio(UnitIndex index, float range)
+        {
+            return GetDecimals(index, range);
+        }
+
         /// <summary>物理量当前的显示单位符号</summary>
         public string GetUnitStr(type t)
         {
@@ -63,22 +76,22 @@ namespace Common
             return ToDisplayValueStr(ParseValue(value), GetUnitIndex(type.Voltage), 0, bNoUnit);
         }
 
-        public string ToDisplayCurrStr(object value, int range, bool bNoUnit = true)
+        public string ToDisplayCurrStr(object value, float range, bool bNoUnit = true)
         {
             return ToDisplayValueStr(ParseValue(value), GetUnitIndex(type.Current), range, bNoUnit);
         }
 
-        public string ToDisplayCapStr(object value, int range, bool bNoUnit = true)
+        public string ToDisplayCapStr(object value, float range, bool bNoUnit = true)
         {
             return ToDisplayValueStr(ParseValue(value), GetUnitIndex(type.Capacity), range, bNoUnit);
         }
 
-        public string ToDisplayEngStr(object value, int range, bool bNoUnit = true)
+        public string ToDisplayEngStr(object value, float range, bool bNoUnit = true)
         {
             return ToDisplayValueStr(ParseValue(value), GetUnitIndex(type.Energy), range, bNoUnit);
         }
 
-        public string ToDisplayPowStr(object value, int range, bool bNoUnit = true)
+        public string ToDisplayPowStr(object value, float range, bool bNoUnit = true)
         {
             return ToDisplayValueStr(ParseValue(value), GetUnitIndex(type.Power), range, bNoUnit);
         }
@@ -197,6 +210,12 @@ namespace Common
             return ToBaseValue(value, GetUnitIndex(t));
         }
 
+        /// <summary>当前显示单位下的文本值 → 基本单位的值</summary>
+        public double ToBaseValue(string value, type t)
+        {
+            return ToBaseValue(value, GetUnitIndex(t));
+        }
+
         /// <summary>Plus 辅助通道上报的值 → 基本单位的值</summary>
         public static double ToBaseValue(double value, ChlType.type chlType)
         {
@@ -218,10 +237,10 @@ namespace Common
             return (SystemUnit)MemberwiseClone();
         }
 
-        /// <summary>单位选择的显示: 单位符号, 时间按时分秒时为 "hh:mm:ss"</summary>
+        /// <summary>显示单位 index 在量程下的小数位数(文本): 导出报表按它取整和选数字样式</summary>
         public string GetRadioStr(UnitIndex index, float range)
         {
-            return index == UnitIndex.hhmmss ? "hh:mm:ss" : GetUnit(index);
+            return GetDecimals(index, range).ToString();
         }
 
         /// <summary>绝对时间的显示</summary>

@@ -4,6 +4,7 @@ using System.Linq;
 
 namespace Common
 {
+    [Serializable]
     public class Unit
     {
         /// <summary>物理量的同义名 → 规范物理量</summary>

@@ -10,5 +10,31 @@ namespace Common.Ndc
         {
             return 1L << 32;
         }
+
+        // 键的位: 0-15 辅助通道号, 16-31 辅助类型, 32-39 数据种类(NDC_DATA_TYPE), 40-47 类型号(表格时的列/行)
+
+        /// <summary>键中的辅助通道号</summary>
+        public static int GetAuxID(long key)
+        {
+            return (int)(key & 0xFFFF);
+        }
+
+        /// <summary>键中的辅助类型(下位机的类型号)</summary>
+        public static int GetAuxType(long key)
+        {
+            return (int)((key >> 16) & 0xFFFF);
+        }
+
+        /// <summary>键中的数据种类</summary>
+        public static NdcDefine.NDC_DATA_TYPE GetNdcDataType(long key)
+        {
+            return (NdcDefine.NDC_DATA_TYPE)((key >> 32) & 0xFF);
+        }
+
+        /// <summary>键中的类型号</summary>
+        public static int GetAuxTypeID(long key)
+        {
+            return (int)((key >> 40) & 0xFF);
+        }
     }
 }

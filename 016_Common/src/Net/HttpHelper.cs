@@ -13,6 +13,47 @@ namespace Common.Helper
     public class HttpHelper
     {
         /// <summary>
+        /// GET; strQuery 为查询串(不带 ?，可为空)。retCode 为HTTP状态, retStatus为应答正文(连不上时为错误说明，retCode 为 0)
+        /// </summary>
+        public HttpReturnPack Get(string strUrl, string strQuery, Encoding encode, int nTimeOut, bool bKeepAlive = true)
+        {
+            HttpReturnPack pack = new HttpReturnPack();
+            encode = encode ?? Encoding.UTF8;
+            string url = string.IsNullOrEmpty(strQuery) ? strUrl : strUrl + "?" + strQuery;
+            try
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+                request.Method = "GET";
+                request.Timeout = nTimeOut;
+                request.KeepAlive = bKeepAlive;
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                {
+                    pack.retCode = response.StatusCode;
+                    pack.retStatus = ReadBody(response, encode);
+                }
+            }
+            catch (WebException ex)
+            {
+                HttpWebResponse response = ex.Response as HttpWebResponse;
+                if (response != null)
+                {
+                    pack.retCode = response.StatusCode;
+                    pack.retStatus = ReadBody(response, encode);
+                    response.Close();
+                }
+                else
+                {
+                    pack.retStatus = ex.Message;
+                }
+            }
+            catch (Exception ex)
+            {
+                pack.retStatus = ex.Message;
+            }
+            return pack;
+        }
+
+        /// <summary>
         /// POST; bSuccess表示请求是否完成(收到任一HTTP状态), retStatus为应答正文(失败时为错误说明)
         /// </summary>
         public HttpReturnPack Post(string strUrl, string strData, Encoding encode, string strContentType, int nTimeOut,

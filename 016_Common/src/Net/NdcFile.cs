@@ -15,7 +15,7 @@ namespace Common.Ndc
     ///           Volt(V) Curr(A) CCap DCap(Ah) CEng DEng(Wh) TotalCap(Ah) TotalEng(Wh) 各f64
     /// 数值按基本单位保存, 取值时可给单位(Unit.UnitIndex)换算.
     /// </summary>
-    public class NdcFile : IDisposable
+    public partial class NdcFile : IDisposable
     {
         public const int MAX_SUB_STEP = 8;
         private static readonly byte[] MAGIC = Encoding.ASCII.GetBytes("NDC1");
@@ -99,6 +99,15 @@ namespace Common.Ndc
 
         /// <summary>主数据文件的完整路径</summary>
         public string FullFilePathMain { get { return Path.GetFullPath(FilePathMain); } }
+
+        /// <summary>日志文件的完整路径(主文件名加 .log); 本格式不写日志文件, 删除测试时一并删掉</summary>
+        public string FullFilePathLog { get { return FullFilePathMain + ".log"; } }
+
+        /// <summary>辅助通道索引文件的完整路径(主文件名加 .aux); 本格式不写辅助通道文件</summary>
+        public string FullFilePathAuxIndex { get { return FullFilePathMain + ".aux"; } }
+
+        /// <summary>各辅助通道数据文件(辅助通道号 → 完整路径); 本格式没有, 为空</summary>
+        public Dictionary<int, string> DicFullPathAux { get; } = new Dictionary<int, string>();
 
         /// <summary>本格式不压缩, 打开失败总是别的原因</summary>
         public bool IsCompressed { get { return false; } }

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using Common.Nda;
+using Common.Nda.Curve;
+
+namespace Common.Ndc
+{
+    /// <summary>
+    /// NdcFile 的其余成员: 文件版本、当前记录的派生值与文字、辅助/自定义数据(本格式没有)、复制当前记录
+    /// </summary>
+    public partial class NdcFile : IBTSFile
+    {
+        /// <summary>打开文件; bTryCompressed 表示也试压缩文件, 本格式不压缩</summary>
+        public bool OpenFile(bool bReadOnly, bool bTryCompressed)
+        {
+            return OpenFile(bReadOnly);
+        }
+
+        /// <summary>文件的格式版本: 打开的文件为本格式(NDC1), 否则 Invalid</summary>
+        public NdcDefine.NdcVer NdcVersion { get { return _stream != null ? NdcDefine.NdcVer.NDC1 : NdcDefine.NdcVer.Invalid; } }
+
+        /// <summary>文件实际的格式版本(同 NdcVersion)</summary>
+        public NdcDefine.NdcVer RealNdcVersion { get { return NdcVersion; } }
+
+        /// <summary>写文件时的时区(小时); 本格式记的是Unix时间, 按当前时区读出, 故为当前时区</summary>
+        public double TimeZonee { get { return ValueValidate.GetCurrTimeZone(); } }
+
+        /// <summary>是否9系列设备的文件; 本格式不是</summary>
+        public bool Is9s() { return false; }
+
+        /// <summary>
+        /// 移动过的通道(测试中途换过通道)的数据文件: 文件、从本文件的第几条记录起、原通道
+        /// </summary>
+        public List<Tuple<NdcFile, uint, Channel>> ListMoveNdcFile { get; } = new List<Tuple<NdcFile, uint, Channel>>();
+
+        /// <summary>工步号; 本格式的工步字段即工步号</summary>
+        public uint StepID() { return StepIndex(); }
+
+        public string StepIDStr() { return StepID().ToString(); }
+
+        /// <summary>当前记录的键: 0为主数据(本格式只有主数据)</summary>
+        public long CurrAuxKey()
+        {
+            if (!IsOK())
+            {
+                throw new InvalidOperationException("NdcFile: 没有定位到记录");
+            }
+            return 0;
+        }
+
+        /// <summary>工作状态; 本格式不记, 有记录时为运行中</summary>
+        public WorkType.type WorkTypee()
+        {
+            return IsOK() ? WorkType.type.WorkTypeNormal : WorkType.type.Idle;
+        }
+
+        /// <summary>当前工步的电流量程(A); 本格式不记量程, 为0(按数值自动取小数位)</summary>
+        public float CurStepRangeF() { return 0f; }
+
+        public int ATimeYear() { return ATime().Year; }
+        public int ATimeMonth() { return ATime().Month; }
+        public int ATimeDay() { return ATime().Day; }
+        public int ATimeHour() { return ATime().Hour; }
+        public int ATimeMin() { return ATime().Minute; }
+        public int ATimeSec() { return ATime().Second; }
+
+        /// <summary>功率 = 电压 × 电流</summary>
+        public double Pow(Unit.UnitIndex index = Unit.UnitIndex.W)
+        {
+            return SystemUnit.ToDisplayValue(Volt() * Curr(), index);
+        }
+
+        /// <summary>当前工步的容量: 放电工步为放电容量, 其余为充电容量(基本单位)</summary>
+        public double Cap()
+        {
+            return Common.StepType.IsDisCharge((Common.StepType.type)StepType()) ? DCap() : CCap();
+        }
+
+        /// <summary>当前工步的能量: 放电工步为放电能量, 其余为充电能量(基本单位)</summary>
+        public double Eng()
+        {
+            return Common.StepType.IsDisCharge((Common.StepType.type)StepType()) ? DEng() : CEng();
+        }
+
+        public string CapStr(SystemUnit sysUnit, bool bNoUnit)
+        {
+            return sysUnit.ToDisplayValueStr(Cap(), Unit.type.Capacity, CurStepRangeF(), bNoUnit);
+        }
+
+        public string EngStr(SystemUnit sysUnit, bool bNoUnit)
+        {
+            return sysUnit.ToDisplayValueStr(Eng(), Unit.type.Energy, CurStepRangeF(), bNoUnit);
+        }
+
+        /// <summary>工步运行时间(秒)按系统的时间单位写成文字</summary>
+        public string TestTimeStr(SystemUnit sysUnit, bool bNoUnit)
+        {
+            return sysUnit.ToDisplayValueStr(TestTime() / 1000.0, Unit.type.Time, 0, bNoUnit);
+        }
+
+        #region 辅助通道与自定义数据: 本格式没有
+        /// <summary>某主记录时各温度辅助通道的最高温度; 本格式没有辅助通道, 为 NaN</summary>
+        public double MaxAuxTemp(uint nSeqID) { return double.NaN; }
+        public double MinAuxTemp(uint nSeqID) { return double.NaN; }
+        public double AvgAuxTemp(uint nSeqID) { return double.NaN; }
+        public double AvgAuxVolt(uint nSeqID) { return double.NaN; }
+        public double MaxAuxPress(uint nSeqID) { return double.NaN; }
+        public double MinAuxPress(uint nSeqID) { return double.NaN; }
+
+        /// <summary>测试的自定义数据(辅助键 → 名称); 本格式没有</summary>
+        public Dictionary<long, string> GetAllCustom() { return new Dictionary<long, string>(); }
+
+        /// <summary>测试的带单位自定义数据(辅助键 → 名称); 本格式没有</summary>
+        public Dictionary<long, string> GetAllCustomD() { return new Dictionary<long, string>(); }
+
+        /// <summary>9系列的辅助数据参数(辅助键 → 名称); 本格式没有</summary>
+        public Dictionary<long, string> GetAuxDataParam9() { return new Dictionary<long, string>(); }
+
+        /// <summary>测试的SMBUS信号定义; 本格式不带, 为空</summary>
+        public SMBUS Smbus { get; } = new SMBUS();
+
+        /// <summary>SMBUS日志的文字; 本格式不带SMBUS定义, 为空</summary>
+        public string SmbusStingValue(uint nLogCode, uint nRealID) { return string.Empty; }
+        #endregion
+
+        /// <summary>
+        /// 各日志记录按曲线的数据轴取值加到各曲线的 ListData. 本格式没有日志记录(日志键的记录数为0), 各曲线不变
+        /// </summary>
+        public void GetAllLogDataEx(List<CurveDatas> listCurveData)
+        {
+            if (DataCount(AuxKey.GetLogKey(), 0) != 0)
+            {
+                throw new InvalidOperationException("NdcFile: 本格式不读日志记录");
+            }
+        }
+
+        #region 复制当前记录
+        /// <summary>只带当前记录的副本(不占文件), 用来与后面的记录比较</summary>
+        public NdcFile CloneCurrData()
+        {
+            NdcFile copy = new NdcFile();
+            copy.FilePathMain = FilePathMain;
+            copy._recordLen = _recordLen;
+            copy._record = _record == null ? null : (byte[])_record.Clone();
+            copy._currSeqID = _currSeqID;
+            return copy;
+        }
+
+        /// <summary>同 CloneCurrData</summary>
+        public NdcFile Clone() { return CloneCurrData(); }
+
+        /// <summary>把当前记录复制进另一个(由 Clone 得到的)副本</summary>
+        public void Clone(IBTSFile target)
+        {
+            NdcFile dest = target as NdcFile;
+            if (dest == null)
+            {
+                throw new ArgumentException("NdcFile: 只能复制到 NdcFile", nameof(target));
+            }
+            dest._recordLen = _recordLen;
+            dest._record = _record == null ? null : (byte[])_record.Clone();
+            dest._currSeqID = _currSeqID;
+        }
+        #endregion
+    }
+}

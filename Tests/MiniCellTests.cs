@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Common;
+using Xunit;
+
+namespace BTS.Tests
+{
+    public class MiniCellTests
+    {
+        private static DataGridView Grid(int rows)
+        {
+            DataGridView dgv = new DataGridView { AllowUserToAddRows = false };
+            dgv.Columns.Add("c", "c");
+            for (int i = 0; i < rows; i++)
+            {
+                dgv.Rows.Add("r" + i);
+            }
+            return dgv;
+        }
+
+        [Fact]
+        public void SelectedRowsComeLastFirstSoRemovingThemInOrderDeletesExactlyThose()
+        {
+            using (DataGridView dgv = Grid(5))
+            {
+                dgv.Rows[1].Selected = true;
+                dgv.Rows[3].Selected = true;
+
+                var dic = Steps.NetCommWnd.GetSelectRow(dgv);
+                Assert.Equal(new[] { 3, 1 }, dic.Keys.ToArray());
+                foreach (var item in dic)
+                {
+                    dgv.Rows.RemoveAt(item.Key);
+                }
+                Assert.Equal(new[] { "r0", "r2", "r4" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AscendingOrderCountsTheRowOfEachSelectedCellOnce()
+        {
+            using (DataGridView dgv = Grid(4))
+            {
+                dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
+                dgv.Rows[2].Cells[0].Selected = true;
+                dgv.Rows[0].Cells[0].Selected = true;
+
+                Assert.Equal(new[] { 0, 2 }, Steps.NetCommWnd.GetSelectRow(dgv, true).Keys.ToArray());
+            }
+        }
+
+        [Fact]
+        public void LineLogWritesDatedFileUnderItsOwnFolderAndDropsDebugLines()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "btslinelog" + Guid.NewGuid().ToString("N"));
+            LogDPL log = LogDPL.GetInstance();
+            log.Dir = dir;
+            log.WriteLine(Log.Leaver.Error, "dpl refused");
+            log.WriteLine(Log.Leaver.Debug, "hidden");
+
+            string file = Path.Combine(dir, "LogData", "DPL", string.Format("DPL{0:yyyyMMdd}.log", DateTime.Now));
+            string text;
+            using (var fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(fs, Encoding.Unicode))
+                text = reader.ReadToEnd();
+            Assert.Contains("dpl refused", text);
+            Assert.DoesNotContain("hidden", text);
+        }
+    }
+}

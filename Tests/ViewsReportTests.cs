@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using BTSDALib.Export;
+using Common;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// The export-report workbook (BtsExcel: rows written through the sheet writer that replaces NPOI's
+    /// missing write-sheet event), the decimals the report takes from the unit settings, and the MDB export's error path.
+    /// </summary>
+    public class ViewsReportTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "views-report-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
+        }
+
+        [Fact]
+        public void RowsWrittenThroughTheSheetWriterAreSavedWithTheirDecimalStyle()
+        {
+            BtsExcel excel = new BtsExcel();
+            XSSFWorkbook wb = excel.CreateWorkBook("me", "title", HorizontalAlignment.Right);
+            XSSFSheet sheet = excel.CreateSheet(wb, "Cycle", 0, true);
+            var e = new BtsExcel.EventWriteSheet(sheet, 0);
+            uint style2 = excel.GetStyle(2);
+            Assert.Equal(style2, excel.GetStyle(2));
+            excel.AddRowHead(e.stream, 3);
+            var text = excel.GetCellValue("Test Name");
+            excel.AddCell(e.stream, 3, 0, text.v, text.t, text.s);
+            var num = excel.GetCellValue(excel.SetPointCount(3.14159, "2"));
+            excel.AddCell(e.stream, 3, 1, num.v, num.t, style2);
+            excel.AddRowTail(e.stream);
+            string path = Path.Combine(_dir, "r.xlsx");
+            excel.SaveExcel(wb, path);
+
+            using (FileStream fs = File.OpenRead(path))
+            {
+                IRow row = new XSSFWorkbook(fs).GetSheet("Cycle").GetRow(3);
+                Assert.Equal("Test Name", row.GetCell(0).StringCellValue);
+                Assert.Equal(CellType.Numeric, row.GetCell(1).CellType);
+                Assert.Equal(3.14, row.GetCell(1).NumericCellValue);
+                Assert.Equal("0.00", row.GetCell(1).CellStyle.GetDataFormatString());
+            }
+        }
+
+        [Fact]
+        public void PointCountRoundsHalfAwayAndLeavesUnusableInputAlone()
+        {
+            BtsExcel excel = new BtsExcel();
+            Assert.Equal(2.35, excel.SetPointCount(2.345, "2"));
+            Assert.Equal(2.345, excel.SetPointCount(2.345, "V"));
+            Assert.True(double.IsNaN(excel.SetPointCount(double.NaN, "2")));
+            // NaN is written as an empty text cell, not as a number
+            Assert.Equal(string.Empty, excel.GetCellValue(double.NaN).v);
+        }
+
+        [Fact]
+        public void RadioStrIsTheDecimalCountTheReportParses()
+        {
+            SystemUnit unit = new SystemUnit();
+            string radio = unit.GetRadioStr(Unit.UnitIndex.Volt, 0f);
+            Assert.Equal(unit.GetRadio(Unit.UnitIndex.Volt, 0f), int.Parse(radio));
+        }
+
+        [Fact]
+        public void MdbUpdateOnAMissingDatabaseFailsWithoutThrowing()
+        {
+            Assert.False(AccessDbHelper.Access_Mdb_Update("insert into capacity_table (Barcode) values ('x')", Path.Combine(_dir, "none.mdb")));
+        }
+    }
+}
