@@ -163,5 +163,18 @@ namespace Tests
             Assert.Equal(5000UL, param.GetChlTotalTime(values));
             Assert.Equal(0, param.GetCap(values));
         }
+
+        [Fact]
+        public void ChlColor_ColoursChannelByWorkStateCategory()
+        {
+            ChlColor colors = new ChlColor();
+            Assert.Equal(6, colors.DicChlColor.Count);
+            Channel running = new Channel { WorkTypee = WorkType.type.WorkTypeNormal };
+            Channel paused = new Channel { WorkTypee = WorkType.type.Pause };
+            Assert.Equal(ChlColor.type.Working, ChlColor.GetType(running));
+            Assert.Equal(colors.DicChlColor[ChlColor.type.Working].BlackColor, colors.GetBlackColor(running));
+            Assert.Equal(ChlColor.type.Pause, ChlColor.GetType(paused));
+            Assert.Equal(ChlColor.type.Pause, ChlColor.TextToType(ChlColor.Text(ChlColor.type.Pause)));
+        }
     }
 }

@@ -88,8 +88,8 @@ namespace BTS.Tests
             // the start confirm wrote the step list into the server's database
             string table = string.Format("Step_Start_Xml{0:yyyyMM}", DateTime.Now);
             uint testID = _server.Dev((byte)Plus, 1).Chl(3).TestID;
-            DataView dv = MySqlHelper.Execute("127.0.0.1", "select step_name from " + table + " where chl_id = 3 and test_id = " + testID, false);
-            Assert.Equal("DeviceServerTests", Sql.ParseStr(dv, 0, "step_name"));
+            string sql = "select step_name from " + table + " where chl_id = 3 and test_id = " + testID;
+            WaitFor(() => Sql.ParseStr(MySqlHelper.Execute("127.0.0.1", sql, false), 0, "step_name") == "DeviceServerTests", "the start written into the database");
         }
     }
 }

@@ -117,6 +117,22 @@ namespace Tests
         }
 
         [Fact]
+        public void CycleStatisticsEx_AccumulatesStepsOfOneKindWhenAsked()
+        {
+            using (var ndc = new NdcFile { FilePathMain = Write(TwoCycles) })
+            {
+                Assert.True(ndc.OpenFile(true));
+                var cnd = All();
+                cnd.AutolineAccStepCap = true;
+                List<CycleParam> cycles = ndc.CycleStatisticsEx(cnd);
+
+                // 第二循环的充电 0.05 加上第一循环的充电 0.2; 放电不计入
+                Assert.Equal(0.25, cycles[1].ListStep[0].AutolineAccStepCap, 6);
+                Assert.Equal(0.15, cycles[0].ListStep[2].AutolineAccStepCap, 6);
+            }
+        }
+
+        [Fact]
         public void MackSingleDcir_DividesVoltageStepByCurrentStep()
         {
             using (var ndc = new NdcFile { FilePathMain = Write(TwoCycles) })

@@ -8,11 +8,14 @@ using System.IO;
 using Common.Ndc;
 using GARRAVEX.Net;
 using Common.Nda;
+using BTSDALib.DCIR;
 
 namespace BTS.PipeAPI
 {
     // the namespace MySql of MySql.Data would hide the class Common.MySql that this file calls as MySql.X
     using MySql = Common.MySql;
+    // the namespace Curve (021_Curve) would hide Common.Nda.Curve, which this file calls as Curve.X
+    using Curve = Common.Nda.Curve;
     public class CommonInterface
     {
         private Dictionary<string, Client> _dicClient;
@@ -264,7 +267,6 @@ namespace BTS.PipeAPI
 
         public string OnDownload(PacketDownload pack)
         {
-#if NDC_DATA
             PacketDownloadResp packResp = new PacketDownloadResp();
             Channel chl = pack.Chl.Item1;
             if (chl.TestID == 0)
@@ -331,7 +333,7 @@ namespace BTS.PipeAPI
                                             {
                                                 ndc.Seek(item.AuxKey, i);
                                                 string strName = AuxDataType.Text(item);
-                                                double dValue = Curve.GetAuxValue(ndc, item.AuxDataTypee, AuxKey.GetNdcDataType(item.AuxKey));
+                                                double dValue = Curve.Curve.GetAuxValue(ndc, item.AuxDataTypee, AuxKey.GetNdcDataType(item.AuxKey));
                                                 Unit.UnitIndex index = Unit.GetPlusDefaultIndex(AuxDataType.UnitType(item.AuxDataTypee));
                                                 df.ListAuxData.Add(new PacketDownloadResp.DfData.AuxData(strName, SystemUnit.ToDisplayValue(dValue, index).ToString()));
                                             }
@@ -397,18 +399,10 @@ namespace BTS.PipeAPI
             }
             packResp.Chl = pack.Chl;
             return packResp.Encode();
-#else
-            // 按 NDC 文件取数据要用 NDC 数据库(DBC/SMBUS/组数据、辅助数据类型、曲线、DCIR)，未编入：回复不带数据的应答
-            LogFile.LogErr(string.Format("{0}-{1}下载数据失败:未编入NDC数据读取", pack.Chl.Item1.ToString(), pack.Chl.Item1.TestID));
-            PacketBase packResp = new PacketBase();
-            packResp.Cmd = "download_resp";
-            return packResp.Encode();
-#endif
         }
 
         public string OnDownloadStepLayer(PacketDownloadStepLayer pack)
         {
-#if NDC_DATA
             PacketDownloadStepLayerResp packResp = new PacketDownloadStepLayerResp();
             Channel chl = pack.Chl;
             if (chl.TestID == 0)
@@ -581,13 +575,6 @@ namespace BTS.PipeAPI
             }
             packResp.Chl = pack.Chl;
             return packResp.Encode();
-#else
-            // 按 NDC 文件取数据要用 NDC 数据库(DBC/SMBUS/组数据、辅助数据类型、曲线、DCIR)，未编入：回复不带数据的应答
-            LogFile.LogErr(string.Format("{0}-{1}下载数据失败:未编入NDC数据读取", pack.Chl.ToString(), pack.Chl.TestID));
-            PacketBase packResp = new PacketBase();
-            packResp.Cmd = "downloadsteplayer_resp";
-            return packResp.Encode();
-#endif
         }
 
         public string OnInquire(PacketInquire pack)
@@ -1636,7 +1623,6 @@ namespace BTS.PipeAPI
             string strNdcPath = MySql.GetNdcPath(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.TestID);
             if (!string.IsNullOrWhiteSpace(strNdcPath))
             {
-#if NDC_DATA
                 using (NdcFile ndc = new NdcFile())
                 {
                     ndc.FilePathMain = strNdcPath;
@@ -1676,9 +1662,6 @@ namespace BTS.PipeAPI
                         ndc.CloseFile();
                     }
                 }
-#else
-                LogFile.LogErr(string.Format("{0}-{1}读取LOG数据失败:未编入NDC数据读取", chl.ToString(), chl.TestID));
-#endif
             }
             else
             {
@@ -1688,7 +1671,6 @@ namespace BTS.PipeAPI
             return packResp.Encode();
         }
 
-#if NDC_DATA // LOG 数据读取要用 NDC 数据库(曲线数据、分区文件)，未编入
         /// <summary>
         /// 获取LOG数据 PLUS 私有
         /// </summary>
@@ -1782,7 +1764,6 @@ namespace BTS.PipeAPI
                 return list.OrderBy(table => table.SeqID).ThenBy(table2 => table2.ATime).ToList();
             }
         }
-#endif
 
         private BackupParam GetBackupInfo(PacketStart pack)
         {

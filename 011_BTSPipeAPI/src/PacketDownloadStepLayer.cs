@@ -42,7 +42,7 @@ namespace BTS.PipeAPI
         /// <bts version="1.0">
         ///     <cmd>downloadsteplayer</cmd>
         ///     <download devtype="12" devid="1" subdevid="1" chlid="1" testid="1020" dcir="1">
-        ///         <v1 t="2" cycleid="1" stepid="2" n="0" />
+        ///         <v1 t="2" cycleid="1" stepid="2" n="0" previousstep="1" />
         ///         <v2 t="3" cycleid="1" stepid="3" n="0" />
         ///     </download>
         /// </bts>
@@ -78,6 +78,7 @@ namespace BTS.PipeAPI
             cnd.CycleID = (int)InnerTextInt64(node, "cycleid");
             cnd.StepID = (int)InnerTextInt64(node, "stepid");
             cnd.N = (uint)InnerTextInt64(node, "n");
+            cnd.PreviousStep = InnerTextInt64(node, "previousstep") != 0;
             return cnd;
         }
     }

@@ -284,7 +284,6 @@ namespace BTS.PipeAPI
         /// </summary>
         void EncodeDbc(Channel chl, XmlNode nodeChl)
         {
-#if DBC_DECODE
             string displayValue = null;
             try
             {
@@ -364,9 +363,6 @@ namespace BTS.PipeAPI
             {
                 LogFile.LogErr("EncodeDbc()" + ex.ToString());
             }
-#else
-            // 总线数据要用 DBC 解析(GARRAVEX.Net 的 DBCDecode 与 Common 的 DBC 模型)，未编入：应答不带 DBC/SMBUS/组数据
-#endif
         }
         #endregion
     }

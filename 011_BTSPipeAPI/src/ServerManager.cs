@@ -147,11 +147,9 @@ namespace BTS.PipeAPI
                                     if (cache != null && cache.Count > 0)
                                     {
                                         Dictionary<string, float> cache2 = null;
-#if NDC_DATA
-                                        // 首工步容量取自 NDC 文件的工步统计(NDC 数据库，未编入)：未编入时不上抛首工步容量
                                         if (!this._dicChlFirstCapValue.TryGetValue(chl + "", out cache2))
                                         {
-                                            var path = MySql.GetNdcPath(chl);
+                                            var path = MySql.GetNdcPath(chl, chl.TestID);
                                             var ndc = new Ndc.NdcFile();
                                             ndc.FilePathMain = path;
                                             if (!ndc.OpenFile(true, false))
@@ -165,7 +163,7 @@ namespace BTS.PipeAPI
                                             else if (MySql.IsNdcUploadFinsh(ndc, chl.ToString(false), chl.SvrIP, chl.DevType))
                                             {
                                                 cache2 = new Dictionary<string, float>();
-                                                var finshStepID = new List<uint>();
+                                                var finshStepID = new List<int>();
                                                 var cndCapEng = new Ndc.NdcFile.CycleStatisticsCnd();
                                                 cndCapEng.Aux = false;
                                                 cndCapEng.CycleMode = new SysCycleMode();
@@ -196,7 +194,6 @@ namespace BTS.PipeAPI
                                             }
 
                                         }
-#endif
                                         if (cache2 != null && cache2.Count > 0)
                                         {
                                             foreach (var pv in cache2)

@@ -64,6 +64,9 @@ namespace Upgrade
         /// <summary>操作员(记操作日志)</summary>
         public string User { get; set; } = string.Empty;
 
+        /// <summary>自动线上升级所在的夹具号(结果里带回)</summary>
+        public int FixID { get; set; }
+
         public bool IsRunningUpdate { get; set; }
 
         public bool IsUpdateFinished { get; private set; }
@@ -134,6 +137,24 @@ namespace Upgrade
                 if (!listChl.Any(p => p.XwjID + 1 == xwjID))
                 {
                     AddRow(dev, xwjID, ChlType.type.Unknow);
+                }
+            }
+            Refresh();
+        }
+
+        /// <summary>把(另一个升级任务的)行加到列表末尾，已有的(同设备、下位机、通道类型)不重复加</summary>
+        public void AddRows(List<UpdateXwjStatus> rows)
+        {
+            lock (_lock)
+            {
+                foreach (UpdateXwjStatus row in rows)
+                {
+                    if (_listXwjInfo.Any(p => p.DevType == row.DevType && p.DevID == row.DevID && p.XwjID == row.XwjID && p.ChlType == row.ChlType))
+                    {
+                        continue;
+                    }
+                    row.Index = _listXwjInfo.Count + 1;
+                    _listXwjInfo.Add(row);
                 }
             }
             Refresh();
@@ -272,7 +293,7 @@ namespace Upgrade
             {
                 LogFile.LogErr(strErr);
             }
-            OnUpgradeResult?.Invoke(this, new EventUpgradeResult { Success = bSuccess, ErrCode = strErr ?? string.Empty });
+            OnUpgradeResult?.Invoke(this, new EventUpgradeResult { Success = bSuccess, ErrCode = strErr ?? string.Empty, FixID = FixID });
         }
         #endregion
 

@@ -55,6 +55,27 @@ namespace Upgrade
             set { _txtFile.Text = value; }
         }
 
+        /// <summary>中位机升级文件的内容</summary>
+        public byte[] ZwjBuf { get; set; }
+
+        /// <summary>引导程序(boot)文件的内容</summary>
+        public byte[] BootBuf { get; set; }
+
+        /// <summary>升级文件的版本</summary>
+        public string ZwjBinVer { get; set; } = string.Empty;
+
+        /// <summary>4S 中位机升级文件的版本</summary>
+        public string Zwj4SBinVer { get; set; } = string.Empty;
+
+        /// <summary>4S 中位机的升级文件</summary>
+        public string UpgradeFile4SVer { get; set; } = string.Empty;
+
+        /// <summary>升级后的设备类型</summary>
+        public DevType.type NewDevType { get; set; }
+
+        /// <summary>放升级文件的 TFTP 目录</summary>
+        public string TftpPath { get; set; } = ZwjUpgrade.TftpDir;
+
         /// <summary>勾选要升级的中位机</summary>
         public List<Device> ListUpgradeZwj
         {

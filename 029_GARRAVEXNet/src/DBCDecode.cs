@@ -21,7 +21,7 @@ namespace GARRAVEX.Net
             try
             {
                 //从数据库里面查找dbc
-                byte[] chlDbcChar = MySql.GetSqlDBCdata(strSvrIP, btDevType, sDevID, btUnitID, nChlID, nTestID, nModifyIndex);
+                byte[] chlDbcChar = Common.MySql.GetSqlDBCdata(strSvrIP, btDevType, sDevID, btUnitID, nChlID, nTestID, nModifyIndex);
                 // An empty or missing record counts as success and leaves listDbc and the groups
                 // untouched.
                 if (chlDbcChar != null && chlDbcChar.Count() > 0)

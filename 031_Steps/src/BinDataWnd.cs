@@ -172,7 +172,7 @@ namespace Steps
                 if (!colBus.Items.Contains(bus)) colBus.Items.Add(bus);
                 foreach (DBCMessage msg in list[i].messages)
                 {
-                    _grid.Rows.Add(bus, msg.nMessage_Id.ToString("X"), msg.ListBinData, msg.Interval, msg.SendNum);
+                    _grid.Rows.Add(bus, msg.nMessage_Id.ToString("X"), StrChg.BufToStr16(msg.ListBinData?.ToArray()), msg.Interval, msg.SendNum);
                 }
             }
         }
@@ -227,7 +227,7 @@ namespace Steps
                 {
                     target.Add(new DBC { sendType = target == listCan ? DBC.Type.CANBin : DBC.Type.RS485Bin });
                 }
-                target[index - 1].messages.Add(new DBCMessage { nMessage_Id = id, ListBinData = data, Interval = interval, SendNum = num });
+                target[index - 1].messages.Add(new DBCMessage { nMessage_Id = id, ListBinData = StrChg.Str16ToBuf(data), Interval = interval, SendNum = num });
             }
             if (ShowCan) _listCanDbc = listCan;
             if (ShowRs485) _listRs485 = listRs485;

@@ -47,7 +47,7 @@ namespace CommonCtrl
 
             SetBoxButton(_btnMin, "0", (s, e) => WindowState = FormWindowState.Minimized);
             SetBoxButton(_btnMax, "1", (s, e) => WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized);
-            SetBoxButton(_btnClose, "r", (s, e) => Close());
+            SetBoxButton(_btnClose, "r", (s, e) => OnClosePictureClick());
             _boxes.FlowDirection = FlowDirection.RightToLeft;
             _boxes.Dock = DockStyle.Right;
             _boxes.WrapContents = false;
@@ -116,6 +116,12 @@ namespace CommonCtrl
         {
             base.OnTextChanged(e);
             lblTitle.Text = Text;
+        }
+
+        /// <summary>Called when the close button of the title is clicked; closes the window.</summary>
+        protected virtual void OnClosePictureClick()
+        {
+            Close();
         }
 
         /// <summary>Called when the settings button of the title is clicked.</summary>

@@ -20,6 +20,12 @@ namespace CommonCtrl
         {
             return MessageBox.Show(text, caption, buttons, icon);
         }
+
+        /// <summary>只有"确定"按钮的提示</summary>
+        public static DialogResult Show(string text, string caption)
+        {
+            return Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
     }
 
     /// <summary>

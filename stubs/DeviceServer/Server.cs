@@ -20,13 +20,14 @@ namespace DeviceServer
         TcpListener _listener;
         Timer _timer;
         DateTime _lastTick;
-        uint _lastTestID;
+        // test IDs are unique in the database: one counter for every server in the process
+        static uint s_lastTestID = (uint)(DateTime.Now - new DateTime(2020, 1, 1)).TotalSeconds;
+        static readonly object s_testIDLock = new object();
 
         public Server(Settings settings)
         {
             Settings = settings;
             Devices = settings.Devices.Select(d => new SimDevice(d)).ToList();
-            _lastTestID = (uint)(DateTime.Now - new DateTime(2020, 1, 1)).TotalSeconds;
         }
 
         /// <summary>the port listened on (the settings' port, or the one chosen when it is 0)</summary>
@@ -78,7 +79,7 @@ namespace DeviceServer
 
         public uint NewTestID()
         {
-            lock (Lock) return ++_lastTestID;
+            lock (s_testIDLock) return ++s_lastTestID;
         }
 
         /// <summary>runs every channel for the time since the last tick, then pushes live data (0x202) per device</summary>

@@ -367,6 +367,10 @@ namespace Common
 
                 [IniConventionalAttributes]
                 public int nIndex { get; set; }
+
+                /// <summary>设备类型</summary>
+                [IniConventionalAttributes]
+                public DevType.type Type { get; set; }
             }
         }
 

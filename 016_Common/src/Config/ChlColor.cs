@@ -11,33 +11,26 @@ namespace Common
     public class ChlColor
     {
         /// <summary>
-        /// 颜色类型(按名字对应通道的工作状态 WorkType.type)
+        /// 颜色类型: 通道工作状态的类别(WorkType.Text 的类别), 图例每类一色
         /// </summary>
         public enum type
         {
             Idle,
-            WorkTypeNormal,
+            Working,
             Pause,
             Stop,
             Finish,
             Protect,
-            ForceStop,
-            Fault,
-            Free,
-            Ready,
-            Delay,
-            Recover,
-            PrepareTest,
         }
 
         /// <summary>
-        /// 未配置时的图例: 主要工作状态各一色
+        /// 未配置时的图例: 每类一色
         /// </summary>
         private static Dictionary<type, ChlColorItem> DefaultColors()
         {
             Dictionary<type, ChlColorItem> dic = new Dictionary<type, ChlColorItem>();
             dic[type.Idle] = new ChlColorItem { BlackColor = Color.White };
-            dic[type.WorkTypeNormal] = new ChlColorItem { BlackColor = Color.LightGreen };
+            dic[type.Working] = new ChlColorItem { BlackColor = Color.LightGreen };
             dic[type.Pause] = new ChlColorItem { BlackColor = Color.Khaki };
             dic[type.Stop] = new ChlColorItem { BlackColor = Color.LightGray };
             dic[type.Finish] = new ChlColorItem { BlackColor = Color.LightSkyBlue };
@@ -72,12 +65,12 @@ namespace Common
         }
 
         /// <summary>
-        /// 通道按工作状态的背景色
+        /// 通道按工作状态类别的背景色
         /// </summary>
         public Color GetBlackColor(Channel chl)
         {
             type t;
-            if (chl != null && Enum.TryParse<type>(chl.WorkTypee.ToString(), out t))
+            if (chl != null && TryGetType(chl.WorkTypee, out t))
             {
                 return GetColor(t, false);
             }
@@ -85,23 +78,48 @@ namespace Common
         }
 
         /// <summary>
-        /// 通道的颜色类型(同 GetBlackColor: 按工作状态的名字)
+        /// 通道的颜色类型(工作状态的类别); 不属于任何类别时为 Idle
         /// </summary>
         public static type GetType(Channel chl)
         {
             type t;
-            if (chl != null && Enum.TryParse<type>(chl.WorkTypee.ToString(), out t))
+            if (chl != null && TryGetType(chl.WorkTypee, out t))
             {
                 return t;
             }
-            return default(type);
+            return type.Idle;
+        }
+
+        private static bool TryGetType(WorkType.type workType, out type t)
+        {
+            string text = WorkType.Text(workType);
+            foreach (type item in Enum.GetValues(typeof(type)))
+            {
+                if (Text(item) == text)
+                {
+                    t = item;
+                    return true;
+                }
+            }
+            // 预约暂停也归入暂停
+            t = type.Pause;
+            return text == "预约暂停";
         }
 
         /// <summary>
-        /// 显示文本
+        /// 显示文本(同 WorkType.Text 的类别名)
         /// </summary>
         public static string Text(type t)
         {
+            switch (t)
+            {
+                case type.Idle: return "空闲";
+                case type.Working: return "工作";
+                case type.Pause: return "暂停";
+                case type.Stop: return "停止";
+                case type.Finish: return "完成";
+                case type.Protect: return "保护";
+            }
             return t.ToString();
         }
 

@@ -214,9 +214,9 @@ namespace Common
         /// <summary>
         /// 项目模式
         /// </summary>
-        public enum Mode
+        public static class Mode
         {
-            WH_LT_Auto = 0,
+            public const SystemSet.StartMode WH_LT_Auto = SystemSet.StartMode.WH_LT_Auto;
         }
 
         /// <summary>

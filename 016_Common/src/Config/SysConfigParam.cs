@@ -320,9 +320,9 @@ namespace Common
         /// <summary>
         /// 测试方式
         /// </summary>
-        public enum CTestWay
+        public static class CTestWay
         {
-            TWCheckLearn = 0,
+            public const SystemSet.StartMode TWCheckLearn = SystemSet.StartMode.TWCheckLearn;
         }
 
         /// <summary>

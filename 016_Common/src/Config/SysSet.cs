@@ -66,6 +66,17 @@ namespace Common
             [IniConventionalAttributes]
             public int CycleID { get; set; }
 
+            /// <summary>按输入取值时的起始/结束电压(mV)</summary>
+            [IniConventionalAttributes]
+            public int DcrIntputStartV { get; set; }
+
+            [IniConventionalAttributes]
+            public int DcrIntputEndV { get; set; }
+
+            /// <summary>取值点在上一个工步(而不是本工步)上</summary>
+            [IniConventionalAttributes]
+            public bool PreviousStep { get; set; }
+
             public override string ToString()
             {
                 return string.Format("{0},{1},{2},{3}", CycleID, StepID, T, N);

@@ -2044,6 +2044,8 @@ namespace Common
             msgn = 2089,
             TIMEDEFENSEMODE = 2090,
             CHECKMODE = 2091,
+            TWCheckLearn = 2092,
+            Simens_HZSX = 2093,
         }
 
         /// <summary>

@@ -120,6 +120,10 @@ namespace Common
                     {
                         LogFile.LogHit(string.Format("Kafka {0} 发送: {1}, 结果 {2}", topic, message, err));
                     }
+                    if (PrintMsg)
+                    {
+                        System.Diagnostics.Trace.WriteLine(string.Format("Kafka {0} 发送: {1}, 结果 {2}", topic, message, err));
+                    }
                     return err == 0;
                 }
             }

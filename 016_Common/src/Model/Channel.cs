@@ -150,8 +150,8 @@ namespace Common
         public double TotalEng;
         public ChlDcrInfo DcrInfo;
         public List<DBC> ListDbc = new List<DBC>();
-        public Grouping CusVarGroup;
-        public SMBUS Smbus;
+        public Grouping CusVarGroup = new Grouping();
+        public SMBUS Smbus = new SMBUS();
         public string AutoLineStatus;
         public ushort IR;
         public ChlLockParam LockInfo;

@@ -13,10 +13,28 @@ namespace Common
         public string GetValue(object p0) { return default(string); } // TODO: behaviour not shown by the callers
         public byte CusType;
         public uint GlobalVar;
-        public bool SetListSignalGlobal(byte[] p0) { return default(bool); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 组内信号的全局变量号: 每个4字节, 低字节在前(与 DBCEncodePlus.EncodeCustomVar 相对).
+        /// 数据为空或长度不是4的倍数时返回false, ListSignalGlobal 不变
+        /// </summary>
+        public bool SetListSignalGlobal(byte[] btSignalGlobal)
+        {
+            if (btSignalGlobal == null || btSignalGlobal.Length == 0 || btSignalGlobal.Length % 4 != 0)
+                return false;
+            List<uint> list = new List<uint>();
+            for (int i = 0; i < btSignalGlobal.Length; i += 4)
+                list.Add(BitConverter.ToUInt32(btSignalGlobal, i));
+            ListSignalGlobal = list;
+            return true;
+        }
         public DbcJoin JoinInfo;
-        public string GetIfStr() { return default(string); } // TODO: behaviour not shown by the callers
+        /// <summary>自定义变量的全名(信号全名表里的名字)</summary>
+        public string GetIfStr()
+        {
+            return Name;
+        }
         public List<uint> ListSignalGlobal = new List<uint>();
-        public List<object> ListSignalStr = new List<object>();
+        /// <summary>组内信号的全名</summary>
+        public List<string> ListSignalStr = new List<string>();
     }
 }

@@ -113,8 +113,31 @@ namespace Common
         public byte CanFD;
         public sbyte MsgChl;
         public byte CommBoxType;
-        public static string DefVector;
-        public string GetPrefix() { return default(string); } // TODO: behaviour not shown by the callers
+        /// <summary>DBC 文件里未指定接收节点时的默认节点名</summary>
+        public static string DefVector = "Vector__XXX";
+        /// <summary>
+        /// 信号来源: 总线名+接口号, 如 CAN1、RS48516(信号全名、自定义变量组名的前缀)
+        /// </summary>
+        public string GetPrefix()
+        {
+            string strBus;
+            switch (sendType)
+            {
+                case Type.rs485:
+                case Type.RS485:
+                case Type.Rs485:
+                case Type.RS485Bin:
+                    strBus = "RS485";
+                    break;
+                case Type.SMBUS:
+                    strBus = "SMBUS";
+                    break;
+                default:
+                    strBus = "CAN";
+                    break;
+            }
+            return string.Format("{0}{1}", strBus, CanID);
+        }
         public uint Interval;
         public uint SendNum;
         public DBC.CycleType CycleMode;

@@ -11,9 +11,12 @@ namespace Common
         public uint nMessage_Id;
         public string MsgComment;
         public byte nFrame;
-        public string ListBinData;
-        public string ListResHead;
-        public string ListResTail;
+        /// <summary>二进制发送数据(帧内容)</summary>
+        public List<byte> ListBinData = new List<byte>();
+        /// <summary>应答头</summary>
+        public List<byte> ListResHead = new List<byte>();
+        /// <summary>应答尾</summary>
+        public List<byte> ListResTail = new List<byte>();
         public uint ResLen;
         public byte DataType;
         public byte InputType;
@@ -21,6 +24,6 @@ namespace Common
         public uint Interval;
         public uint SendNum;
         public DBC.SendMode SendType;
-        public List<object> ListDataAdd = new List<object>();
+        public List<DataAdd> ListDataAdd = new List<DataAdd>();
     }
 }

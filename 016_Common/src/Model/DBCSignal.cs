@@ -23,18 +23,26 @@ namespace Common
         public byte DataType;
         public byte DataFormat;
         public string Unit;
-        public List<string> DicMultiplexorValue = new List<string>();
+        /// <summary>子控制信号: 父信号名 → 选中本信号的父信号值</summary>
+        public Dictionary<string, string> DicMultiplexorValue = new Dictionary<string, string>();
         public uint iStartBit;
         public double dMaxinum;
         public double dMininum;
         public byte Order;
         public uint GlobalVariable;
-        public List<object> Receiver = new List<object>();
+        public List<string> Receiver = new List<string>();
         public int ValueType;
         public int EndianType;
         public double CycleTime;
         public int StepLength;
-        public List<object> ListCustomVar = new List<object>();
-        public string GetIfStr(string p0) { return default(string); } // TODO: behaviour not shown by the callers
+        /// <summary>引用本信号的自定义变量名</summary>
+        public List<string> ListCustomVar = new List<string>();
+        /// <summary>
+        /// 信号全名(条件、自定义变量里引用信号用): 来源_信号名, 来源为 DBC.GetPrefix()
+        /// </summary>
+        public string GetIfStr(string strPrefix)
+        {
+            return string.Format("{0}_{1}", strPrefix, strName);
+        }
     }
 }

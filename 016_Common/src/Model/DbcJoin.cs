@@ -6,6 +6,6 @@ namespace Common
 {
     public class DbcJoin
     {
-        public List<object> ListJoinItem = new List<object>();
+        public List<DbcJoinItem> ListJoinItem = new List<DbcJoinItem>();
     }
 }

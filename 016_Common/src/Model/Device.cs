@@ -410,6 +410,13 @@ namespace Common
             public ushort PolarityErr;
             public ushort PauseFinish;
             public ushort OnOffTest;
+            /// <summary>冷却工装的来料夹具号</summary>
+            public ushort CoolComeFrom;
+
+            public int GetCoolComeFrom()
+            {
+                return CoolComeFrom;
+            }
 
             private static bool Bit(ulong word, int bit)
             {
@@ -669,12 +676,13 @@ namespace Common
                 ReqCoolTempCtrl_TemperatureCountdown,
             }
             public bool GetPlcStatus(Device.PlcMiniCell.type p0, int p1) { return default(bool); } // TODO: behaviour not shown by the callers
-            public string GetFormStatus(int p0) { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetMove2(int p0) { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetLayer(int p0) { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetFinish(int p0) { return default(string); } // TODO: behaviour not shown by the callers
+            // 每个设备槽一个状态位: 第 p0 个槽的位紧跟在第一个之后(调用者也写 type.FORM_STATUS + 槽号)
+            public Device.PlcMiniCell.type GetFormStatus(int p0) { return Device.PlcMiniCell.type.FORM_STATUS + p0; }
+            public Device.PlcMiniCell.type GetMove2(int p0) { return Device.PlcMiniCell.type.Move2 + p0; }
+            public Device.PlcMiniCell.type GetLayer(int p0) { return Device.PlcMiniCell.type.Shield + p0; }
+            public Device.PlcMiniCell.type GetFinish(int p0) { return Device.PlcMiniCell.type.FORM_FINISH + p0; }
             public double GetPressure(int p0, int p1 = default(int)) { return default(double); } // TODO: behaviour not shown by the callers
-            public string GetPress(int p0) { return default(string); } // TODO: behaviour not shown by the callers
+            public Device.PlcMiniCell.type GetPress(int p0) { return Device.PlcMiniCell.type.TEST_PRESSURE + p0; }
             public List<object> ListPressure = new List<object>();
             public List<object> ListPressSetting1 = new List<object>();
             public List<object> ListPressSetting2 = new List<object>();
@@ -929,6 +937,11 @@ namespace Common
             public int EvnTemp8;
             public int CtrlType;
             public int ErrCode;
+            /// <summary>控制类型(PLC上报的数值)</summary>
+            public int GetCtrlType()
+            {
+                return CtrlType;
+            }
         }
         public static bool IsDockingPlc(object p0) { return default(bool); } // TODO: behaviour not shown by the callers
         public class PlcM2AU_Plus : PlcBase
@@ -1169,10 +1182,10 @@ namespace Common
             }
             public bool GetPlcStatus(object p0, int p1, int p2) { return default(bool); } // TODO: behaviour not shown by the callers
             public int GetStatus(Device.PlcStatusMTW.type p0, ushort p1, int p2) { return default(int); } // TODO: behaviour not shown by the callers
-            public string GetFinishStatus(int p0) { return default(string); } // TODO: behaviour not shown by the callers
+            public Device.PlcStatusMTW.type GetFinishStatus(int p0) { return default(Device.PlcStatusMTW.type); } // TODO: behaviour not shown by the callers
             public string GetPress(int p0) { return default(string); } // TODO: behaviour not shown by the callers
             public int GetPressure(object p0, ushort p1, int p2) { return default(int); } // TODO: behaviour not shown by the callers
-            public string GetFormStatus(int p0) { return default(string); } // TODO: behaviour not shown by the callers
+            public Device.PlcStatusMTW.type GetFormStatus(int p0) { return default(Device.PlcStatusMTW.type); } // TODO: behaviour not shown by the callers
             public string GetMoveStatus(int p0) { return default(string); } // TODO: behaviour not shown by the callers
             public string GetFanStateStatus(int p0) { return default(string); } // TODO: behaviour not shown by the callers
             public string GetCheckResult(object p0, ushort p1, int p2) { return default(string); } // TODO: behaviour not shown by the callers
@@ -1418,6 +1431,8 @@ namespace Common
             public float PressSet;
             public int ComeFrom;
             public int BatterySerialNumber;
+            /// <summary>各层温度(每层一个)</summary>
+            public List<float> ListTemp = new List<float>();
 
             public bool Enable(PlcM2AU_Plus.type type)
             {

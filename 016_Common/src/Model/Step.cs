@@ -119,8 +119,8 @@ namespace Common
         public void MergeWholePrt(SystemSet p0, bool p1 = default(bool)) { } // TODO: behaviour not shown by the callers
         public void MergeStepGlobalPrt() { } // TODO: behaviour not shown by the callers
         public List<DBC> ListDbc = new List<DBC>();
-        public SMBUS Smbus;
-        public Grouping CusVarGroup;
+        public SMBUS Smbus = new SMBUS();
+        public Grouping CusVarGroup = new Grouping();
         public void CheckZwjVer(Device p0, bool p1 = default(bool)) { } // TODO: behaviour not shown by the callers
         public List<StepErr> ListCheckErr = new List<StepErr>();
         public void SetCCCVRange(SystemSet p0, object p1) { } // TODO: behaviour not shown by the callers

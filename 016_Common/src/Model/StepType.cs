@@ -6,6 +6,9 @@ namespace Common
 {
     public class StepType
     {
+        /// <summary>数据记录里循环工步的工步类型值</summary>
+        public const int STEP_LOOP = (int)type.LOOP;
+
         private static readonly System.Text.RegularExpressions.Regex _rxDisCharge = new System.Text.RegularExpressions.Regex(@"dchg|dischar|dsc|dish|_d$|放电|dcir|dc_|cd$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         private static readonly System.Text.RegularExpressions.Regex _rxCharge = new System.Text.RegularExpressions.Regex(@"chg|charge|充电|^cc|^cv|^cp|^cr|cccv|恒流", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         private static readonly System.Text.RegularExpressions.Regex _rxNoPower = new System.Text.RegularExpressions.Regex(@"rest|静置|shelve|static|stand|pause|cycle|loop|end|结束|jump|跳转|goto|ctrl|control|ocv|record|null|none|dialog|counter|else|leave|^sub$|^fol|follow|contactor|check|probe|chktra|lay|各工步|tempctrl|restore|调压", System.Text.RegularExpressions.RegexOptions.IgnoreCase);

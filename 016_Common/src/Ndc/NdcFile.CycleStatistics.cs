@@ -48,7 +48,9 @@ namespace Common.Ndc
             uint lastChg = 0, lastStep = 0, lastCycle = 0;
             int stepIndex = 0;
             uint count = DataCount();
-            double totalCCap = 0, totalDCap = 0, totalCEng = 0, totalDEng = 0, lastTotalTime = 0, sumVolt = 0;
+            double totalCCap = 0, totalDCap = 0, totalCEng = 0, totalDEng = 0, lastTotalTime = 0;
+            // 同类工步(充电/放电)的 Cap/Eng 之和, 到上一工步为止
+            double accChgCap = 0, accChgEng = 0, accDChgCap = 0, accDChgEng = 0, accCap = 0, accEng = 0;
             for (uint seq = 1; seq <= count; seq++)
             {
                 if (!Seek(0, seq))
@@ -65,8 +67,17 @@ namespace Common.Ndc
                         totalCEng += curr.CEng;
                         totalDEng += curr.DEng;
                         lastTotalTime = curr.TotalTime;
+                        if (Common.StepType.IsCharge(curr.StepTypee))
+                        {
+                            accChgCap += curr.Cap;
+                            accChgEng += curr.Eng;
+                        }
+                        else if (Common.StepType.IsDisCharge(curr.StepTypee))
+                        {
+                            accDChgCap += curr.Cap;
+                            accDChgEng += curr.Eng;
+                        }
                     }
-                    sumVolt = 0;
                     stepIndex++;
                     curr = new StepParam
                     {
@@ -80,6 +91,13 @@ namespace Common.Ndc
                         StartCurr = Curr(),
                         LastStepTotalTime = lastTotalTime,
                     };
+                    bool acc = cnd != null && cnd.AutolineAccStepCap;
+                    accCap = !acc ? 0 : (Common.StepType.IsCharge(curr.StepTypee) ? accChgCap : (Common.StepType.IsDisCharge(curr.StepTypee) ? accDChgCap : 0));
+                    accEng = !acc ? 0 : (Common.StepType.IsCharge(curr.StepTypee) ? accChgEng : (Common.StepType.IsDisCharge(curr.StepTypee) ? accDChgEng : 0));
+                    for (int i = 0; i < SubStepCount(); i++)
+                    {
+                        curr.ListSubStepID.Add(SubStepID(i));
+                    }
                     if (IsCounted(curr.StepTypee, cnd))
                     {
                         CycleParam cp = listCycle.Count > 0 ? listCycle[listCycle.Count - 1] : null;
@@ -105,12 +123,15 @@ namespace Common.Ndc
                 curr.DEng = DEng();
                 curr.TestTime = TestTime() / 1000.0;
                 curr.TotalTime = TotalTime() / 1000.0;
+                curr.AutolineAccStepCap = accCap + curr.Cap;
+                curr.AutolineAccStepEng = accEng + curr.Eng;
                 curr.TotalCCap = totalCCap + curr.CCap;
                 curr.TotalDCap = totalDCap + curr.DCap;
                 curr.TotalCEng = totalCEng + curr.CEng;
                 curr.TotalDEng = totalDEng + curr.DEng;
-                sumVolt += curr.EndVolt;
-                curr.AvgVolt = sumVolt / curr.DataCount;
+                curr.TotalVolt += curr.EndVolt;
+                curr.VoltDataCount++;
+                curr.AvgVolt = curr.TotalVolt / curr.VoltDataCount;
             }
             return listCycle;
         }

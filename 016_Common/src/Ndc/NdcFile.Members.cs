@@ -92,6 +92,12 @@ namespace Common.Ndc
             return sysUnit.ToDisplayValueStr(Eng(), Unit.type.Energy, CurStepRangeF(), bNoUnit);
         }
 
+        /// <summary>工步运行时间换算到 index 单位(基本单位为秒)</summary>
+        public double TestTime(Unit.UnitIndex index)
+        {
+            return SystemUnit.ToDisplayValue(TestTime() / 1000.0, index);
+        }
+
         /// <summary>工步运行时间(秒)按系统的时间单位写成文字</summary>
         public string TestTimeStr(SystemUnit sysUnit, bool bNoUnit)
         {
@@ -99,13 +105,13 @@ namespace Common.Ndc
         }
 
         #region 辅助通道与自定义数据: 本格式没有
-        /// <summary>某主记录时各温度辅助通道的最高温度; 本格式没有辅助通道, 为 NaN</summary>
-        public double MaxAuxTemp(uint nSeqID) { return double.NaN; }
-        public double MinAuxTemp(uint nSeqID) { return double.NaN; }
-        public double AvgAuxTemp(uint nSeqID) { return double.NaN; }
-        public double AvgAuxVolt(uint nSeqID) { return double.NaN; }
-        public double MaxAuxPress(uint nSeqID) { return double.NaN; }
-        public double MinAuxPress(uint nSeqID) { return double.NaN; }
+        // 某主记录时各辅助通道(温度、电压、气压)的最高/最低/平均值; 没有这类辅助通道时为0(本格式没有辅助通道)
+        public double MaxAuxTemp(uint nSeqID) { return 0; }
+        public double MinAuxTemp(uint nSeqID) { return 0; }
+        public double AvgAuxTemp(uint nSeqID) { return 0; }
+        public double AvgAuxVolt(uint nSeqID) { return 0; }
+        public double MaxAuxPress(uint nSeqID) { return 0; }
+        public double MinAuxPress(uint nSeqID) { return 0; }
 
         /// <summary>测试的自定义数据(辅助键 → 名称); 本格式没有</summary>
         public Dictionary<long, string> GetAllCustom() { return new Dictionary<long, string>(); }
@@ -116,8 +122,10 @@ namespace Common.Ndc
         /// <summary>9系列的辅助数据参数(辅助键 → 名称); 本格式没有</summary>
         public Dictionary<long, string> GetAuxDataParam9() { return new Dictionary<long, string>(); }
 
-        /// <summary>测试的SMBUS信号定义; 本格式不带, 为空</summary>
-        public SMBUS Smbus { get; } = new SMBUS();
+        // 测试的总线信号定义(DBC、SMBUS、自定义变量组): 本格式不带, 由调用处从测试的工步(Step)设进来
+        public SMBUS Smbus { get; set; } = new SMBUS();
+        public List<DBC> ListDbc { get; set; } = new List<DBC>();
+        public Grouping CusVarGroup { get; set; }
 
         /// <summary>SMBUS日志的文字; 本格式不带SMBUS定义, 为空</summary>
         public string SmbusStingValue(uint nLogCode, uint nRealID) { return string.Empty; }

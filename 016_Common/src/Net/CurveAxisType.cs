@@ -112,6 +112,7 @@ namespace Common.Nda.Curve
         LogCode,
         LogIndex,
         ATime,
+        气压_百帕,
 
         Dbc1 = 1000,
         Dbc100 = 1099,

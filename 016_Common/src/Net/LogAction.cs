@@ -133,6 +133,15 @@ namespace Common
             GetInstance().Write(type, strUser, strRemark, str);
         }
 
+        /// <summary>
+        /// 按夹具的操作(自动线); strExtra附在夹具号后
+        /// </summary>
+        public static void WriteLine(LogType type, string strUser, string strRemark, List<int> listFixID, string strExtra = "")
+        {
+            string strFix = listFixID == null ? string.Empty : "夹具:" + string.Join(",", listFixID);
+            GetInstance().Write(type, strUser, strRemark, Join(strFix, strExtra));
+        }
+
         private static string ChlText(List<Channel> listChl)
         {
             if (listChl == null)

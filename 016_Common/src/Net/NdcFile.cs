@@ -13,7 +13,8 @@ namespace Common.Ndc
     ///           SubStepCount u8, SubStepID u32[8], ATime i64(Unix毫秒),
     ///           TestTime u64(ms), TotalTime u64(ms),
     ///           Volt(V) Curr(A) CCap DCap(Ah) CEng DEng(Wh) TotalCap(Ah) TotalEng(Wh) 各f64
-    /// 数值按基本单位保存, 取值时可给单位(Unit.UnitIndex)换算.
+    /// 数值按基本单位保存, 取值时可给单位(Unit.UnitIndex)换算. CCap DCap CEng DEng 为本工步内的累计,
+    /// TotalCap TotalEng 为整个测试的累计; 工步切换(工步号、StepChgCount 或循环号变化)时工步内的累计从0起.
     /// </summary>
     public partial class NdcFile : IDisposable
     {

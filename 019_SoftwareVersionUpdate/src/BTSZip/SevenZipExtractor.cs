@@ -114,6 +114,26 @@ namespace BTSZip
             }
         }
 
+        /// <summary>把给出序号的条目按包内的相对路径解压到 directory 下(已有的文件被覆盖)</summary>
+        public void ExtractFiles(string directory, params int[] indexes)
+        {
+            foreach (int index in indexes)
+            {
+                ArchiveFileInfo info = ArchiveFileData[index];
+                string path = Path.Combine(directory, info.FileName);
+                if (info.IsDirectory)
+                {
+                    Directory.CreateDirectory(path);
+                    continue;
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
+                {
+                    ExtractFile(index, fs);
+                }
+            }
+        }
+
         public void Dispose()
         {
         }

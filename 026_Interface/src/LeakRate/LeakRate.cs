@@ -1,4 +1,4 @@
-using N2Define;
+using static Interface.LeakRate.N2Define;
 using Add = Common.Resource.ResourceN;
 using Resource = Common.Resource;
 using System;
@@ -1898,7 +1898,7 @@ namespace Interface.LeakRate
         {
             curverItem = new CurverItem();
             curverItem.Text = Resource.Resource.timeBarometricCurve;
-            curverItem.XType = Common.Nda.Curve.AxisType.TIME;
+            curverItem.XType = Common.Nda.Curve.AxisType.Time;
             curverItem.UnitIndex = Common.Unit.UnitIndex.时间_ms;
             curverItem.IsShow = true;
             curverItem.BackColor = Color.Transparent;
@@ -1913,8 +1913,8 @@ namespace Interface.LeakRate
 
             curve = new MultiYDemo(curverItem);
             curve.IsCheckModule = false;
-            curve.ClickMode = MultiYDemo.enumClickMode.CLICK_RELEVANCY;
-            curve.TipMode = MultiYDemo.enumTipMode.TIP_OFF;
+            curve.ClickMode = MultiYDemo.enumClickMode.ShowVMark;
+            curve.TipMode = MultiYDemo.enumTipMode.ShowNull;
             curve.ValmeDexControl.ContextMenuStrip.Opening += ContextMenuStrip_Opening;
             curve.ValmeDexControl.AllowUserResize = false;//禁用用户更改坐标
             curve.ValmeDexControl.Cursor = Cursors.Default;

@@ -14,7 +14,7 @@ namespace CommonCtrlEx
     public class postResponseValue
     {
         public bool IsPostResponseReturn { get; set; }
-        public string postResponseCode { get; set; }
+        public int postResponseCode { get; set; }
         public string postResponseMessage { get; set; }
     }
 

@@ -189,10 +189,24 @@ namespace BTSDALib.Export
             {
                 cell.SetCellValue(strValue ?? string.Empty);
             }
-            if (nStyle < _workbook.NumCellStyles)
+            // 样式序号属于该表所在的工作簿(调用者也可用 StylesTable.PutStyle 自行登记样式)
+            IWorkbook workbook = w.Sheet.Workbook;
+            if (nStyle < workbook.NumCellStyles)
             {
-                cell.CellStyle = _workbook.GetCellStyleAt((short)nStyle);
+                cell.CellStyle = workbook.GetCellStyleAt((short)nStyle);
             }
+        }
+
+        /// <summary>写一整行文本: nRowID 为从 1 起的行号, 值从第 1 列起依次写入 nCount 个</summary>
+        public void AddRow(StreamWriter sw, int nRowID, int nCount, string[] values, uint nStyle)
+        {
+            int nRowIndex = nRowID - 1;
+            AddRowHead(sw, nRowIndex);
+            for (int i = 0; i < nCount && i < values.Length; i++)
+            {
+                AddCell(sw, nRowIndex, i, values[i], ST_CellType.str, nStyle);
+            }
+            AddRowTail(sw);
         }
 
         public void AddRowTail(StreamWriter sw)
@@ -203,6 +217,45 @@ namespace BTSDALib.Export
         public void SetColWidth(ISheet sheet, int nCol, double dWidth)
         {
             sheet.SetColumnWidth(nCol, (int)Math.Min(255 * 256, dWidth * 256));
+        }
+
+        /// <summary>按从 1 起的列号设列宽(字符数)</summary>
+        public void SetColIDWidth(ISheet sheet, int nColID, double dWidth)
+        {
+            SetColWidth(sheet, nColID - 1, dWidth);
+        }
+
+        /// <summary>标题样式: 居中、加粗、细边框、灰底(每个工作簿建一次)</summary>
+        public uint TitleStyle(XSSFWorkbook workbook)
+        {
+            if (workbook != _styleBook)
+            {
+                NewSharedStyles(workbook);
+            }
+            return _titleStyle;
+        }
+
+        /// <summary>数据样式: 按建工作簿时的对齐方式、细边框(每个工作簿建一次)</summary>
+        public uint DefaultStyle(XSSFWorkbook workbook)
+        {
+            if (workbook != _styleBook)
+            {
+                NewSharedStyles(workbook);
+            }
+            return _defaultStyle;
+        }
+
+        private XSSFWorkbook _styleBook;
+        private uint _titleStyle;
+        private uint _defaultStyle;
+
+        private void NewSharedStyles(XSSFWorkbook workbook)
+        {
+            IFont font = workbook.CreateFont();
+            font.Boldweight = (short)FontBoldWeight.Bold;
+            _titleStyle = AddColorStyle(Color.LightGray, true, workbook, HorizontalAlignment.Center, font);
+            _defaultStyle = AddColorStyle(Color.Empty, true, workbook, _align, null);
+            _styleBook = workbook;
         }
 
         public void MergeCells(ISheet sheet, int nFirstRow, int nLastRow, int nFirstCol, int nLastCol)

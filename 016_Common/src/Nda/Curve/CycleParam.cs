@@ -33,7 +33,7 @@ namespace Common.Nda.Curve
         /// <summary>最后一个工步结束时的总运行时间, 秒</summary>
         public double TotalTime { get { return ListStep.Count > 0 ? ListStep[ListStep.Count - 1].TotalTime : 0; } }
         /// <summary>最后一个工步的结束温度</summary>
-        public double EndTemp { get { return ListStep.Count > 0 ? ListStep[ListStep.Count - 1].EndTemp : double.NaN; } }
+        public double EndTemp { get { return ListStep.Count > 0 ? ListStep[ListStep.Count - 1].EndTemp : 0; } }
 
         /// <summary>第一个充电工步的起始电压; 没有充电工步时为 NaN</summary>
         public double ChgStepStartVolt { get { return First(ChgSteps, s => s.StartVolt, double.NaN); } }
@@ -99,35 +99,10 @@ namespace Common.Nda.Curve
             return n == 0 ? 0 : steps.Sum(s => s.AvgVolt * s.DataCount) / n;
         }
 
-        /// <summary>
-        /// 恒流充电容量: 恒流充电工步(工步类型名以 CC 开头且不是 CCCV)的充电容量, 加上恒流恒压工步里
-        /// 电压未到 dVoltRange(恒压点, V; 0 表示不分)前的充电容量(从记录里找转恒压的那一条)
-        /// </summary>
+        /// <summary>各充电工步恒流段的充电容量之和(Ah), 见 StepParam.GetCCCap</summary>
         public double GetCCCap(Step step, Ndc.NdcFile ndc, double dVoltRange)
         {
-            double cap = 0;
-            foreach (StepParam s in ChgSteps)
-            {
-                string name = s.StepTypee.ToString().ToUpperInvariant();
-                if (!name.StartsWith("CC"))
-                {
-                    continue;
-                }
-                if (!name.StartsWith("CCCV") || dVoltRange <= 0 || ndc == null)
-                {
-                    cap += s.CCap;
-                    continue;
-                }
-                for (uint seq = s.StartSeqID; seq <= s.EndSeqID && ndc.Seek(0, seq); seq++)
-                {
-                    if (ndc.Volt() >= dVoltRange)
-                    {
-                        break;
-                    }
-                    cap = Math.Max(cap, ndc.CCap());
-                }
-            }
-            return cap;
+            return ChgSteps.Sum(s => s.GetCCCap(step, ndc, dVoltRange));
         }
 
         /// <summary>充电容量到达本循环充电容量 40% 时的电压; 没有充电时为 NaN</summary>

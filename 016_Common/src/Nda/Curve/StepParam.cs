@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Common.Nda.Curve
 {
@@ -40,10 +41,28 @@ namespace Common.Nda.Curve
         public double TotalDCap;
         public double TotalCEng;
         public double TotalDEng;
+        /// <summary>
+        /// 容量、能量的累计: 条件 AutolineAccStepCap 时为测试开始到本工步同类工步(充电或放电)的 Cap/Eng 之和,
+        /// 否则同本工步的 Cap/Eng
+        /// </summary>
+        public double AutolineAccStepCap;
+        public double AutolineAccStepEng;
         /// <summary>工步各记录电压的平均值</summary>
         public double AvgVolt;
-        /// <summary>结束温度; 本数据格式不记温度, 为 NaN</summary>
-        public double EndTemp = double.NaN;
+        /// <summary>结束温度; 没有温度数据时为0(本数据格式不记温度)</summary>
+        public double EndTemp;
+
+        /// <summary>工步各记录电压之和(V)与记录数, 调用处相除得平均电压</summary>
+        public double TotalVolt;
+        public int VoltDataCount;
+        /// <summary>工步开始时的子工步号</summary>
+        public List<uint> ListSubStepID { get; } = new List<uint>();
+
+        /// <summary>第 nIndex 个子工步号(从0开始), 没有时为0</summary>
+        public uint GetSubStepID(int nIndex)
+        {
+            return nIndex >= 0 && nIndex < ListSubStepID.Count ? ListSubStepID[nIndex] : 0;
+        }
 
         /// <summary>工步的记录数</summary>
         public int DataCount { get { return EndSeqID >= StartSeqID && StartSeqID > 0 ? (int)(EndSeqID - StartSeqID + 1) : 0; } }
@@ -66,8 +85,78 @@ namespace Common.Nda.Curve
         /// <summary>工步的容量: 放电工步为放电容量, 其余为充电容量</summary>
         public double Cap { get { return StepType.IsDisCharge(StepTypee) ? DCap : CCap; } }
 
+        /// <summary>净放电容量、能量: 放电减充电</summary>
+        public double NetDCap { get { return DCap - CCap; } }
+        public double NetDEng { get { return DEng - CEng; } }
+
         /// <summary>工步的能量: 放电工步为放电能量, 其余为充电能量</summary>
         public double Eng { get { return StepType.IsDisCharge(StepTypee) ? DEng : CEng; } }
+
+        /// <summary>
+        /// 恒流段: 充电工步开头电流不低于首条记录电流 99% 的那些记录(转恒压后电流下降). 给出恒流段最后一条
+        /// 记录的位置; 不是充电工步或没有记录时返回0. step、dVoltRange 为调用处带的工步与电压量程, 判断只看电流
+        /// </summary>
+        private uint LastCCSeq(Ndc.NdcFile ndc)
+        {
+            if (!IsChg || ndc == null || !ndc.Seek(0, StartSeqID))
+            {
+                return 0;
+            }
+            double limit = Math.Abs(ndc.Curr()) * 0.99;
+            uint last = StartSeqID;
+            for (uint seq = StartSeqID + 1; seq <= EndSeqID && ndc.Seek(0, seq); seq++)
+            {
+                if (Math.Abs(ndc.Curr()) < limit)
+                {
+                    break;
+                }
+                last = seq;
+            }
+            ndc.Seek(0, last);
+            return last;
+        }
+
+        /// <summary>恒流段的充电容量(Ah)</summary>
+        public double GetCCCap(Step step, Ndc.NdcFile ndc, double dVoltRange)
+        {
+            return LastCCSeq(ndc) == 0 ? 0 : ndc.CCap();
+        }
+
+        /// <summary>恒流段的时间(秒)</summary>
+        public double GetCCTime(Step step, Ndc.NdcFile ndc, double dVoltRange)
+        {
+            return LastCCSeq(ndc) == 0 ? 0 : ndc.TestTime() / 1000.0;
+        }
+
+        /// <summary>恒流段容量占工步充电容量的比例(0~1); 没有充电容量时为0</summary>
+        public double GetCCPercent(Step step, Ndc.NdcFile ndc, double dVoltRange)
+        {
+            return CCap == 0 ? 0 : GetCCCap(step, ndc, dVoltRange) / CCap;
+        }
+
+        /// <summary>中值电压: 容量到达工步容量一半的第一条记录的电压; 工步没有容量时为0</summary>
+        public double GetMidVolt(Ndc.NdcFile ndc)
+        {
+            double half = Cap / 2;
+            if (ndc == null || half <= 0)
+            {
+                return 0;
+            }
+            for (uint seq = StartSeqID; seq <= EndSeqID && ndc.Seek(0, seq); seq++)
+            {
+                if (ndc.Cap() >= half)
+                {
+                    return ndc.Volt();
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>放电中值电压: 放电工步的 GetMidVolt, 其它工步为0</summary>
+        public double GetDChgMidVolt(Ndc.NdcFile ndc)
+        {
+            return IsDChg ? GetMidVolt(ndc) : 0;
+        }
 
         /// <summary>某数据轴的值(基本单位); 工步没有的轴为 NaN</summary>
         public double Value(AxisType t)

@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using Common;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// 拉线工程 (013_AutoLine): 产线配置的 INI 保存与读入, 运行状态 INI, 工装流程的保存与恢复; Modbus CRC.
+    /// </summary>
+    public class AutoLineTests
+    {
+        private static string UniqueName()
+        {
+            return "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        [Fact]
+        public void ConfigSavedAsIniLoadsBackTopicsAndSettings()
+        {
+            string name = UniqueName();
+            var cfg = new AutoLine.AutoLineSysConfig();
+            cfg.KafkaUrl = "127.0.0.1:9092";
+            cfg.MqttPort = 1883;
+            cfg.ListTopic.Add(new AutoLine.TopicConfig { T = KafkaTopic.Type.MesKafakMes, Topic = "mes" });
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, name);
+
+            var back = AutoLine.AutoLineSysConfig.LoadConfig(name);
+
+            Assert.Equal("127.0.0.1:9092", back.KafkaUrl);
+            Assert.Equal(1883, back.MqttPort);
+            Assert.Single(back.ListTopic);
+            Assert.Equal(KafkaTopic.Type.MesKafakMes, back.ListTopic[0].T);
+            Assert.Equal("mes", back.ListTopic[0].Topic);
+        }
+
+        [Fact]
+        public void RunIniKeepsValuesPerSectionAndIntFallsBackToDefault()
+        {
+            var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
+            line.WriteIni("TrayCode1", "TRAY-01");
+            line.WriteIni("PLC", "TrayCode1", "other");
+            line.WriteIni("TestCount", "abc");
+
+            Assert.Equal("TRAY-01", line.ReadIniStr("TrayCode1", ""));
+            Assert.Equal("other", line.ReadIniStr("PLC", "TrayCode1", ""));
+            Assert.Equal(7, line.ReadIniInt("TestCount", "7"));
+        }
+
+        [Fact]
+        public void SavedProgressIsRestoredWhenTheLineIsCreatedAgain()
+        {
+            string name = UniqueName();
+            var cfg = new AutoLine.AutoLineSysConfig();
+            cfg.OneZwjSomeFix = false;
+            cfg.PlcCount = 1;
+            cfg.FixCountEachPlc = 2;
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, name);
+
+            var line = new AutoLine.AutoLine(name, new SysConfigParam());
+            Assert.Equal(2, line.ListFixStatus.Count);
+            line.SaveProgress(line.ListFixStatus[1], AutoLine.FixtureStatus.Progress.Running);
+
+            var again = new AutoLine.AutoLine(name, new SysConfigParam());
+            Assert.Equal(AutoLine.FixtureStatus.Progress.Free, again.ListFixStatus[0].Progres);
+            Assert.Equal(AutoLine.FixtureStatus.Progress.Running, again.ListFixStatus[1].Progres);
+        }
+
+        [Fact]
+        public void ModbusCrcOfReadHoldingRegisterFrame()
+        {
+            // 01 03 00 00 00 01 -> CRC 0x0A84, sent low byte first
+            byte[] frame = { 0x01, 0x03, 0x00, 0x00, 0x00, 0x01 };
+            Assert.Equal(new byte[] { 0x84, 0x0A }, ModbusCRC16.CRC16(frame, frame.Length));
+        }
+    }
+}
