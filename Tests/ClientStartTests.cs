@@ -98,8 +98,12 @@ namespace BTS.Tests
                 .FirstOrDefault(n => n.NodeType == NodeEx.type.device && n.DeviceType == Plus && n.DevID == 1)) != null
                 && dev.IsOnline && dev.ListChl.Count == 8, "device 1 with its 8 channels");
             Assert.True(svr.IsOnline);
+            tree.SelectedNode = dev;
 
             var view = Field<ChlView.PanelChlView>(_frame, "_currView");
+            // the view button's choice: the grid of channel cells
+            typeof(MainFrame).GetMethod("OnSubBtnViewClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(_frame, new object[] { SysConfigParam.View_Type.middle });
             WaitFor(() => (view = Field<ChlView.PanelChlView>(_frame, "_currView")) != null && view.Cells.Count == 8, "8 channel cells");
 
             // a started channel's voltage changes, and the cell showing it paints

@@ -252,7 +252,7 @@ namespace BTS
                 // The global protection is loaded fresh just before sending, so the step carries
                 // the current system-wide settings, not those saved in the file.
                 step.GlobalPrt = SysGlobalPrt.Load();
-                client.SendStartStep(listChl, step, null, sysConfig.sysSet.IsBusIndexMap);
+                client.SendStartStep(listChl, step, sysConfig, null, sysConfig.sysSet.IsBusIndexMap);
                 LogAction.LogType startStepSelect = LogAction.LogType.启动流程_单个;
                 string currUserName = client.CurrUserName;
                 string remark = " ";
@@ -474,7 +474,7 @@ namespace BTS
                     step2 = new StepStartXmlInfo(startStep.StepFileName, startStep.XmlInfo.StepXmlInfo, startStep.XmlInfo.AdvancedPrtXmlInfo);
                 }
                 startStep.GlobalPrt = SysGlobalPrt.Load();
-                client.SendStartStep(listChl, startStep, null, sysConfig.sysSet.IsBusIndexMap);
+                client.SendStartStep(listChl, startStep, sysConfig, null, sysConfig.sysSet.IsBusIndexMap);
                 if (step2 != null)
                 {
                     // The file is written only after the send, so a failed send, which throws into

@@ -11,6 +11,9 @@ using Common;
 
 namespace BTS
 {
+    // MySql.Data brings a namespace MySql into the global namespace; this file means the class Common.MySql
+    using MySql = Common.MySql;
+
     public partial class ChlViewRightMenu
     {
         #region 事件==============================================================

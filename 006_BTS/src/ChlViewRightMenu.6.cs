@@ -1,7 +1,5 @@
 using AutoLine;
 using BTS.RigthMenuView;
-using BTS.RigthMenuView.BitCommand;
-using BTS.RigthMenuView.Print;
 using BTS.RigthMenuView.StepEditAndView;
 using BTSDALib;
 using Common;
@@ -33,7 +31,7 @@ namespace BTS
 
             if (!CheckParalRange(chl)) return;
 
-            if (iclient is Client9 || chl.DevType.Is9S())
+            if (iclient is Client9 || DevType.Is9S(chl.DevType))
             {
                 OnMenuStartSingle9(sysConfig, iclient, chl, listChl, listAllChl);
                 return;
@@ -203,7 +201,7 @@ namespace BTS
             }
             newstep.GlobalPrt = SysGlobalPrt.Load();
 
-            client.SendStartStep(listChl, newstep, null, sysConfig.sysSet.IsBusIndexMap);
+            client.SendStartStep(listChl, newstep, sysConfig, null, sysConfig.sysSet.IsBusIndexMap);
 
 
             if (stepStartXmlInfo != null)
@@ -535,7 +533,7 @@ namespace BTS
             // DownloadFinish handler instead of here.
             if (!stepData.HasXmlInfo())
             {
-                DownloadStepGuidFileManager manager = new DownloadStepGuidFileManager(stepData, chl, null);
+                DownloadStepGuidFileManager manager = new DownloadStepGuidFileManager(stepData, chl, null, chl.TestID);
                 manager.ParentClient = client;
                 manager.DownloadFinish += GuidManager_DownloadFinish;
                 manager.RunDownLoadStepCnd();
@@ -567,7 +565,7 @@ namespace BTS
 
             // A cycle start always goes to the clicked channel alone, with its last barcode;
             // listChl is used only for the log line.
-            client.SendStartStep(chl.DevType, chl.DevID, stepData, listBarcode, null, null, false);
+            client.SendStartStep(chl.DevType, chl.DevID, stepData, listBarcode, sysConfig, null, null, false);
 
         }
 
@@ -606,7 +604,7 @@ namespace BTS
             manager.Step.IsCycleStart = true;
 
 
-            ((Client)manager.ParentClient).SendStartStep(ch.DevType, ch.DevID, manager.Step, listBarcode, null, null, false);
+            ((Client)manager.ParentClient).SendStartStep(ch.DevType, ch.DevID, manager.Step, listBarcode, null, null, null, false);
         }
         #endregion
         #region  启动MES模式

@@ -1,12 +1,7 @@
 using System;
-using Client.Resource;
-using Client.UserInfo;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using BuildingTestSystem.CustomControl;
 using System.Drawing.Drawing2D;
-using BtsClientTest;
-using Microsoft.VisualBasic.CompilerServices;
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 using System.Collections.Generic;
@@ -15,18 +10,12 @@ using System.Windows.Forms;
 using System.Collections;
 using Common;
 using System.Linq;
-using ProtoBuf;
 using System.Data;
 using Common.Resource;
 using Newtonsoft.Json.Converters;
-using Microsoft.VisualBasic.FileIO;
-using JXDIV3.Information;
 using BTS.CurrentView;
 using BTS.RigthMenuView.StepEditAndView;
-using BTS.DataDispose;
 using AutoLine;
-using BTS.BtsAuxPower;
-using BTS.Tools;
 using BTS.MiniCell352;
 using BTS.RigthMenuView;
 
@@ -42,7 +31,7 @@ namespace BTS
         /// <param name="iclient">客户端对象</param>
         /// <param name="listAllChl">当前设备所有通道</param>
         /// <param name="listChl">当前通道集合</param>
-        public static void OnMenuMBBarcodeStart(Common.SysConfigParam sysConfig, BuildingTestSystem.NodeEx currNode, Network.IClient iclient, Common.Channel chl, List<Common.Channel> listAllChl,List<Common.Channel> listChl,bool bProduction=false)
+        public static void OnMenuMBBarcodeStart(Common.SysConfigParam sysConfig, NodeEx currNode, Network.IClient iclient, Common.Channel chl, List<Common.Channel> listAllChl,List<Common.Channel> listChl,bool bProduction=false)
         {
             try
             {
@@ -148,10 +137,10 @@ namespace BTS
         /// <param name="currNode">当前选中结点</param>
         /// <param name="iclient">客户端对象</param>
         /// <param name="chl">当前通道对象</param>
-        public static void OnMenuStartFloor(Common.SysConfigParam sysConfig, BuildingTestSystem.NodeEx currNode, Network.IClient iclient, Common.Channel chl,MiniCell352.MiniCell MiniCellWnd =null,bool bProduction=false)
+        public static void OnMenuStartFloor(Common.SysConfigParam sysConfig, NodeEx currNode, Network.IClient iclient, Common.Channel chl,MiniCell352.MiniCell MiniCellWnd =null,bool bProduction=false)
         {
             Network.Client client = iclient as Network.Client;
-            if (client == null || currNode == null || currNode.NodeType != BuildingTestSystem.NodeEx.type.device)
+            if (client == null || currNode == null || currNode.NodeType != NodeEx.type.device)
             {
                 return;
             }
@@ -215,7 +204,7 @@ namespace BTS
                 // For device type 255, each barcode is resolved against the client's channel table
                 // and rebuilt from the real channel's IDs. Barcodes with no matching channel are
                 // dropped, and nothing is sent if none remain.
-                if (sarte.DevTypee == 255)
+                if ((int)sarte.DevTypee == 255)
                 {
                     List<BarcodeDefine> lstbarcode = new List<BarcodeDefine>();
 
@@ -238,7 +227,7 @@ namespace BTS
 
                     if (lstbarcode.Count > 0)
                     {
-                        sarte.Client.SendStartStep(sarte.DevTypee, sarte.DevID, sarte.Stepp, lstbarcode);
+                        sarte.Client.SendStartStep(sarte.DevTypee, sarte.DevID, sarte.Stepp, lstbarcode, null);
                     }
                     else
                     {
@@ -280,7 +269,7 @@ namespace BTS
         /// 菜单-停止全部
         /// </summary>
         /// <param name="client">客户端对象</param>
-        public static void OnMenuStopAll(Common.SysConfigParam sysConfig, Network.IClient client, BuildingTestSystem.NodeEx currNode, Common.Channel chl)
+        public static void OnMenuStopAll(Common.SysConfigParam sysConfig, Network.IClient client, NodeEx currNode, Common.Channel chl)
         {
             if (client == null)
             {
@@ -302,7 +291,7 @@ namespace BTS
         }
 
 
-        public static void OnMenuParall(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem MenuItemParall, BuildingTestSystem.NodeEx currNode, List<Common.Channel> listChl)
+        public static void OnMenuParall(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem MenuItemParall, NodeEx currNode, List<Common.Channel> listChl)
         {
             Network.Client client = iclient as Network.Client;
             if (client == null)
@@ -325,7 +314,7 @@ namespace BTS
         }
 
 
-        public static void OnMenuFreeParall(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem MenuItemFreeParall, BuildingTestSystem.NodeEx currNode, Common.Channel currChl, List<Common.Channel> listChl)
+        public static void OnMenuFreeParall(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem MenuItemFreeParall, NodeEx currNode, Common.Channel currChl, List<Common.Channel> listChl)
         {
 
             Network.Client client = iclient as Network.Client;
@@ -345,7 +334,7 @@ namespace BTS
 
 
 
-        public static void OnMenuOneKeyParall(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem MenuItemParall, BuildingTestSystem.NodeEx currNode, List<Common.Channel> listChl)
+        public static void OnMenuOneKeyParall(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem MenuItemParall, NodeEx currNode, List<Common.Channel> listChl)
         {
             Network.Client client = iclient as Network.Client;
             if (client == null)
@@ -375,7 +364,7 @@ namespace BTS
             }
         }
 
-        public static void OnMenuOneKeyFreeParall(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem MenuItemFreeParall, BuildingTestSystem.NodeEx currNode, List<Common.Channel> listChl)
+        public static void OnMenuOneKeyFreeParall(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem MenuItemFreeParall, NodeEx currNode, List<Common.Channel> listChl)
         {
             Network.Client client = iclient as Network.Client;
             if (client == null)
@@ -392,7 +381,7 @@ namespace BTS
             Common.LogAction.WriteLine(Common.LogAction.LogType.取消并联, client.CurrUserName, " ", listChl);
         }
 
-        public static void OnMenuSetTempBox(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem menuItem, BuildingTestSystem.NodeEx currNode, List<Common.Channel> listChl)
+        public static void OnMenuSetTempBox(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem menuItem, NodeEx currNode, List<Common.Channel> listChl)
         {
             Network.Client client = iclient as Network.Client;
             if (client == null)
@@ -449,7 +438,7 @@ namespace BTS
             }
         }
 
-        public static void OnMenuFreeTempBox(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem menuItem, BuildingTestSystem.NodeEx currNode, Common.Channel currChl, List<Common.Channel> listChl)
+        public static void OnMenuFreeTempBox(Common.SysConfigParam sysConfig, Network.IClient iclient, ToolStripMenuItem menuItem, NodeEx currNode, Common.Channel currChl, List<Common.Channel> listChl)
         {
             Network.Client client = iclient as Network.Client;
             if (client == null)
@@ -616,7 +605,7 @@ namespace BTS
                 // The resumed test takes the next free test ID for this device on its server. For
                 // example, a stored maximum of 120 gives 121.
                 uint testId = Common.MySql.GetMaxTestID(chl.SvrIP, chl.DevType, chl.DevID);
-                client.SendHisContinue(chl, testId + 1, wnd.HisChl, wnd.HisChl.TestID, wnd.EsBuf, wnd.NdcLast, wnd.Step, wnd.MaxSeqID, sysConfig.sysSet.IsHisContinueWorking);
+                client.SendHisContinue(chl, testId + 1, wnd.HisChl, wnd.HisChl.TestID, wnd.EsBuf, wnd.NdcLast, wnd.Step, wnd.MaxSeqID, sysConfig.sysSet.IsHisContinueWorking, false, 0, 0, 0);
             }
         }
 
@@ -718,7 +707,7 @@ namespace BTS
             {
                 return;
             }
-            RigthMenuView.StepJump wnd = new RigthMenuView.StepJump();
+            StepJump wnd = new StepJump();
             // The window state is stored as an integer and defaults to 0 when nothing is saved.
             wnd.WindowState = (System.Windows.Forms.FormWindowState)Common.BTSAuto.ReadInt("StepJumpWndState", "0");
             System.Drawing.Size s = Common.BTSAuto.ReadSize("StepJumpWndSize", "");

@@ -9,7 +9,6 @@ using AutoLine;
 using BTSDALib;
 using System.Windows.Forms;
 using Common.Resource;
-using AutoLine.Resouce;
 
 namespace BTS
 {
@@ -577,7 +576,7 @@ namespace BTS
             // the dialog.
             step.GlobalPrt = SysGlobalPrt.Load();
 
-            client.SendStartStep(listTo, step, null, sysConfig.sysSet.IsBusIndexMap);
+            client.SendStartStep(listTo, step, sysConfig, null, sysConfig.sysSet.IsBusIndexMap);
 
             List<Common.Channel> listFrom = new List<Common.Channel>();
             listFrom.Add(chl);

@@ -8,6 +8,7 @@ namespace BTS
     using Google.ProtocolBuffers;
     using Network;
     using BTS.ChlMap;
+    using UserManager = Common.UserManager;
     public partial class ChlViewRightMenu
     {
         private static void OnMenuChlCopy9(Common.SysConfigParam sysConfig, IClient iclient, Common.Channel chl, List<Common.Channel> listChl, NodeEx currNode)
@@ -160,12 +161,12 @@ namespace BTS
             {
                 return;
             }
-            List<Common.ChlLock> ListLock = new List<Common.ChlLock>();
+            List<Common.ChlLockParam> ListLock = new List<Common.ChlLockParam>();
             // The lock applies to every channel in listChl; chl is only used for the null check
             // and the permission check.
             foreach (Common.Channel chlObj in listChl)
             {
-                Common.ChlLock locktemp = new Common.ChlLock();
+                Common.ChlLockParam locktemp = new Common.ChlLockParam();
                 locktemp.DevType = chlObj.DevType;
                 locktemp.DevID = chlObj.DevID;
                 locktemp.UnitID = chlObj.UnitID;
@@ -180,7 +181,7 @@ namespace BTS
                 // lock even if saving fails.
                 chlObj.LockInfo = locktemp;
             }
-            Common.ChlLock.SaveLock(iclient.SvrIP, ListLock);
+            Network.ChlLock.SaveLock(iclient.SvrIP, ListLock, iclient as Network.Client);
 
             Common.LogAction.WriteLine(Common.LogAction.LogType.Lock, iclient.CurrUserName, lockReasonwnd.strContent, listChl);
         }
@@ -199,12 +200,12 @@ namespace BTS
                 return;
             }
             //先修改设备的锁定标记，再修改锁定状态
-            List<Common.ChlLock> listUnLockFlag = new List<Common.ChlLock>();
+            List<Common.ChlLockParam> listUnLockFlag = new List<Common.ChlLockParam>();
             // The device lock flags are cleared first and the lock state after that. Each channel
             // must still have LockInfo here, because its reason and time are copied.
             foreach (Common.Channel chlObj in listChl)
             {
-                Common.ChlLock locktemp = new Common.ChlLock();
+                Common.ChlLockParam locktemp = new Common.ChlLockParam();
                 locktemp.DevType = chlObj.DevType;
                 locktemp.DevID = chlObj.DevID;
                 locktemp.UnitID = chlObj.UnitID;
@@ -214,12 +215,12 @@ namespace BTS
                 locktemp.LockTime = chlObj.LockInfo.LockTime;
                 listUnLockFlag.Add(locktemp);
             }
-            Common.ChlLock.SaveLockFlag(iclient.SvrIP, listUnLockFlag);
+            Network.ChlLock.SaveLockFlag(iclient.SvrIP, listUnLockFlag);
 
-            List<Common.ChlLock> ListLock = new List<Common.ChlLock>();
+            List<Common.ChlLockParam> ListLock = new List<Common.ChlLockParam>();
             foreach (Common.Channel chlObj in listChl)
             {
-                Common.ChlLock locktemp = new Common.ChlLock();
+                Common.ChlLockParam locktemp = new Common.ChlLockParam();
                 locktemp.DevType = chlObj.DevType;
                 locktemp.DevID = chlObj.DevID;
                 locktemp.UnitID = chlObj.UnitID;
@@ -238,7 +239,7 @@ namespace BTS
                     autoLine.UpdateTableTimeValue(locktemp.DevID, locktemp.UnitID, locktemp.ChlID);//通道解锁，重置取走时间
                 }
             }
-            Common.ChlLock.SaveLock(iclient.SvrIP, ListLock);
+            Network.ChlLock.SaveLock(iclient.SvrIP, ListLock, iclient as Network.Client);
 
             Common.LogAction.WriteLine(Common.LogAction.LogType.UnLock, iclient.CurrUserName, "", listChl);
         }

@@ -1,6 +1,5 @@
 namespace BTS
 {
-    using BTSAPI.User;
 
     using Common;
     using Common.Resource;
@@ -12,10 +11,8 @@ namespace BTS
     using System.Collections.Generic;
     using System.Windows.Forms;
 
-    using static Common.ChlInfo;
     using static Common.DevType;
     using static Common.SysConfigParam;
-    using static Common.Measure.Step;
 
     public partial class ChlViewRightMenu
     {

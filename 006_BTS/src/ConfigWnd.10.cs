@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using BTSAPI;
 using Common;
 using Newtonsoft.Json;
 using AutoLine;

@@ -2,7 +2,6 @@ using BTS.MenuBarView.Config;
 using CommonCtrl;
 using DevComponents.DotNetBar;
 using Newtonsoft.Json;
-using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -5,20 +5,8 @@ using System.Management;
 using System.Security.AccessControl;
 using System.Windows.Forms;
 using CommonCtrl;
-using CommonCtrl.ChannelControl;
-using CommonCtrl.CtrlHelper;
 using AutoLine;
-using OpenThreadType;
 using Common;
-using BTSAPI;
-using BTSAPI.ChlParamInfo;
-using BTSAPI.Permission;
-using CommonCtrl.GoOutLog;
-using BtsLib.Log;
-using Keyence.AutoID.SDK;
-using CtrlLib.Task;
-using WCFManager;
-using BtsLib.Device;
 namespace BTS
 {
     public partial class ConfigWnd : Form

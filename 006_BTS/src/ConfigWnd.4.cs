@@ -7,21 +7,12 @@ using System.Reflection.Emit;
 using Common;
 using Network;
 using AutoLine;
-using S_DataBaseSvr;
 using Bramedor.BTS.Service;
-using WCFManager;
-using WCFManager.S_DataBaseSvr;
-using BtsLogisticsCabinet;
+using StepType = Common.StepType;
 
 using BTS.MenuBarView.Config;
 using BTSDALib;
-using BTS.MenuBarView.Log;
-using BTS.Test;
-using BTS.MenuBarView.TestChl;
-using BTS.MenuBarView.Query;
 using System.Net.Mail;
-using BTS.MenuBarView.Tags;
-using BTS.BleTagApi;
 
 namespace BTS
 {

@@ -2,21 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using BTSAPI;
 using Common;
 using BTSJudgOKNG = Common.BTSJudgOKNG;
 using Regedit;
 using AutoLine;
 using System.Xml.Serialization;
-using NC;
-using NwCaliUI;
 using BTSDALib;
-using Bramedor.NetClient.NetApi;
-using Bramedor.NetProtocol;
-using Bramedor.NetClient.Channle;
-using Bramedor.Log;
-using BTSGlobalParament;
-using BrasaZo;
 
 namespace BTS
 {

@@ -27,17 +27,25 @@ namespace BTS
 			set { _sysConfig = value; }
 		}
 
-		private BTS.DownLoad.DownLoadWnd _downLoadWnd;
-		public BTS.DownLoad.DownLoadWnd DownloadWnd
+		private DownLoad.DownLoadWnd _downLoadWnd;
+		public DownLoad.DownLoadWnd DownloadWnd
 		{
 			set { _downLoadWnd = value; }
 		}
 
 		private HistoryCondition _cndWnd;
-		public BTS.HistoryCondition CndWnd
+		public HistoryCondition CndWnd
 		{
 			get { return _cndWnd; }
-			set { _cndWnd = value; }
+			set
+			{
+				_cndWnd = value;
+				// 条件窗口的"查询"按钮
+				if (_cndWnd != null)
+				{
+					_cndWnd.QueryClick += (s, e) => Query();
+				}
+			}
 		}		
 
 		private DataTable _dataSource = new DataTable();
@@ -1554,7 +1562,7 @@ namespace BTS
                 wnd.SysConfig = _sysConfig;
 				wnd.WndConfig.Load();
 				wnd.SvrIP = _cndWnd.Client.SvrIP;
-				wnd.SetTask(listTasksSorted, min, max);
+				wnd.SetTask(listTasksSorted, min, max, 1);
 				wnd.IsShowDialog = true;
 				wnd.ShowDialog();
 			}
@@ -1592,7 +1600,7 @@ namespace BTS
             try
             {
                 var listChl = LookForSelectedChl();
-                ChlViewRightMenu.OnMenuDCIR(_sysConfig, _client, listChl);
+                ChlViewRightMenu.OnMenuDCIR(_sysConfig, _client, listChl, false);
             }
             catch (Exception ex)
             {
@@ -1605,7 +1613,7 @@ namespace BTS
             try
             {
                 var listChl = LookForSelectedChl();
-                ChlViewRightMenu.OnMenuCurveCompare(_sysConfig, _client, listChl);
+                ChlViewRightMenu.OnMenuCurveCompare(_sysConfig, _client, listChl, false);
             }
             catch (Exception ex)
             {
@@ -1625,7 +1633,7 @@ namespace BTS
 				{
 					return;
 				}
-				if (!BTS.UserLogin.CheckPwd(_client, _sysConfig, UserLogin.type.CheckPwd, UserManager.type.DelHisData))
+				if (!UserLogin.CheckPwd(_client, _sysConfig, UserLogin.type.CheckPwd, UserManager.type.DelHisData))
 				{
 					return;
 				}

@@ -5,15 +5,12 @@ using DevComponents.AdvTree;
 using Network;
 using Common;
 using System.IO;
-using DevComponents.Editors.IntegerInput;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using CommonCtrl;
 using BTSCS;
 using System.Linq;
-using DevComponents.Editors;
 using System.Diagnostics;
-using BtsLib;
 
 namespace BTS
 {

@@ -10,33 +10,22 @@ using NPOI.HSSF;
 using Common;
 using Common.Resource;
 using System.Drawing.Printing;
-using BTS.HDDView;
-using Common.Nda.Hdd;
 using BTS.ChlView;
 using Common.Nda;
 using static Common.Log;
 using Common.Version;
-using Common.UI;
-using Common.Nda.NdaDefine;
+using static Common.Nda.NdaDefine;
 using BTS.ChlMap;
-using Common.Operate;
-using BTS.Operate;
 
 using BTS.Download;
 using Network;
 using Steps;
 using BTS.PipeAPI;
-using Common.LogOp;
-using CommonMySql;
-using ADOX;
-using Common.UpdateSoftware;
 using BTS.CurrentView;
-using NewWare.BTS.Service;
 using DataTable = System.Data.DataTable;
-using Common.Task;
 namespace BTS
 {
- public partial class MainFrame : NotifyIconForm
+ public partial class MainFrame : CommonCtrl.NotifyIconForm
   {
     #region NetMsg消息处理
     void OnNetMsg(NetEvent e)
@@ -411,7 +400,7 @@ namespace BTS
     {
       // The device comes from the client's own data and the node from the tree; both have to exist
       // before the node is updated.
-      Device dev = ((Client)e.Client).LookForDev((DevType.type)e.DevType, (int)e.DevID);
+      Device dev = ((Client)e.Client).LookForDev((DevType.type)e.DevType, e.DevID);
       NodeEx nodeDev = LookForDev(e.SvrIP, e.Client.Port, (DevType.type)e.DevType, e.DevID);
       if (nodeDev != null && dev != null)
       {
@@ -684,9 +673,9 @@ namespace BTS
       ServerVersion version = (ServerVersion)e.Msg2;
       string ver = e.Msg3 as string;
 
-      // The server node is looked up with port "8001" and the IP from Msg1, while the charset key
-      // below uses e.SvrIP with port 3306.
-      NodeEx svrNode = LookForSvr(svrIP, "8001");
+      // The server node is looked up with the IP from Msg1 and the connection's port, while the
+      // charset key below uses e.SvrIP with port 3306.
+      NodeEx svrNode = LookForSvr(svrIP, e.Client.Port);
       if (svrNode != null)
       {
         svrNode.SvrVersion = version;
@@ -949,7 +938,7 @@ namespace BTS
         string zwjVer = string.Empty;
         string zwjVerMain = string.Empty;
         string zwjVerAux = string.Empty;
-        Device dev = client.LookForDev((DevType.type)e.DevType, (int)e.DevID);
+        Device dev = client.LookForDev((DevType.type)e.DevType, e.DevID);
         if (dev != null)
         {
           zwjVer = dev.ZwjVer; //主控固件版本号

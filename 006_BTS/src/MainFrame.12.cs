@@ -1,19 +1,10 @@
 using AutoLineLogistics.Static;
-using AutoLineLogistics.Thread;
-using BTS.Common;
 using BTS.Properties;
 using SELNEVEX;
 using CommonCtrl;
 using DevComponents.AdvTree;
-using DevComponents.Diagrams;
 using DevComponents.DotNetBar;
 using Bramedor;
-using Bramedor.App;
-using Bramedor.BTS.Winform.Form.ConfigSimplify;
-using Bramedor.DevUpdate;
-using Bramedor.HtUpdate;
-using Bramedor.MsgBox;
-using Bramedor.PopForm;
 using Newtonsoft.Json;
 using Proto;
 using System;
@@ -21,83 +12,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using BTS.API;
-using BTS.ApiInClient;
-using BTS.ApiInClient.Api;
-using BTS.ArdStep;
-using BTS.AutoLineagv;
-using BTS.AutoLinePack;
-using BTS.AutoLineProject;
-using BTS.CalibrateQuick;
-using BTS.Calibration;
-using BTS.CapSort;
-using BTS.Card;
 using BTS.ChlView;
-using BTS.CommonConfig;
-using BTS.CompStandard;
-using BTS.Complex;
-using BTS.Configuration;
-using BTS.Curve;
-using BTS.Curve3;
-using BTS.Data;
-using BTS.DBAnalyser;
-using BTS.DBAnalyserPlus;
-using BTS.DBBugReport;
-using BTS.DBBugReport.Signle;
-using BTS.DBOper;
-using BTS.DBOper.Data;
-using BTS.DBOper.VersionHelper;
-using BTS.DBOper2;
-using BTS.DBReport;
-using BTS.DevAdvSet;
-using BTS.DevInfo;
-using BTS.DevPipe;
-using BTS.DevPipe.PipePacket;
-using BTS.DeviceFrm;
-using BTS.Form;
-using BTS.FTP;
-using BTS.FTP2;
-using BTS.Help;
-using BTS.IO;
-using BTS.Log;
-using BTS.LYCellInfo;
-using BTS.LYFixStatus;
 using BTS.MiniCell352;
-using BTS.MiniCell352.Lib;
-using BTS.MiniCellPlus.Global;
-using BTS.MiniCellPlus.Thread;
-using BTS.ModCtx;
-using BTS.Net;
-using BTS.NetEx;
-using BTS.ProDAL;
-using BTS.ProDAL.DAL.MROrder;
-using BTS.ProParam;
-using BTS.ProStep;
-using BTS.ProStepMap;
-using BTS.ProTemplet;
-using BTS.ProTemplet.UnitWorkOrder;
-using BTS.ProWb;
-using BTS.Pubilc;
-using BTS.Pubilc.Api;
-using BTS.Pubilc.Helper;
-using BTS.RegTable;
-using BTS.ServerConfig;
-using BTS.ServiceChannel;
-using BTS.StepRuleLib;
-using BTS.StepRuleToolDll;
-using BTS.User;
-using BTS.Version;
-using BTS.ViewSort.Graphics;
-using BTS.WBFPGA;
-using BTSAPI;
 using BTSDALib;
 using Common;
 using Common.Resource;
-using BTS.FileService;
-using BTS.Instrument;
-using BTS.API.ClientHook;
-using BTS.ProTemplet.JSONModule;
-using BTS.Work;
 
 namespace BTS
 {
@@ -155,7 +74,7 @@ namespace BTS
                     if (_miniCellWnd.AutoLinee != null)
                     {
                         string remark = string.Empty;
-                        if (_miniCellWnd.AutoLinee.GetResource_AB_DevIdToDevID(sDevID, out remark))
+                        if (_miniCellWnd.AutoLinee.GetResource_AB_DevIdToDevID(sDevID, ref remark))
                         {
                             node.Remark = remark;
                         }
@@ -655,7 +574,7 @@ namespace BTS
         /// <param name="packet"></param>
         private void OnAbnormalDevStatus(Network.NetEvent e)
         {
-            TAbnormalDevStatus packet = e.Msg1 as TAbnormalDevStatus;
+            Network.TAbnormalDevStatus packet = e.Msg1 as Network.TAbnormalDevStatus;
             if (packet == null)
             {
                 return;
@@ -783,7 +702,7 @@ namespace BTS
                         advTree1.SelectedNode = node;
                     }
                 }
-                if (BTS.Common.SysSet.UpdateConfig.Instance.IsDevEnabled)
+                if (global::Common.SysSet.UpdateConfig.Instance.IsDevEnabled)
                 {
                     CheckDevVersion(node);
                 }

@@ -10,9 +10,7 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using Network;
 using BTS.ChlView;
-using BTS.ChlView.Print;
 using AutoLine;
-using Interface.Local;
 
 namespace BTS
 {

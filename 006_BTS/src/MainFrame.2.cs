@@ -632,7 +632,7 @@ PRIMARY KEY (`dev`,`unit`,`chl`)
 ";
             // The server version selects the table charset. A table that already exists is not
             // changed, because of "if not exists".
-            if (_currentClient.SvrVersion >= 2048)
+            if ((int)_currentClient.SvrVersion >= 2048)
             {
                 sql += ") ENGINE=InnoDB DEFAULT CHARSET=utf8";
             }

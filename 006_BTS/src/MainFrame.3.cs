@@ -1,5 +1,4 @@
 using BTS.MiniCell352;
-using BTS.UControls;
 using CommonCtrl;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -19,7 +18,6 @@ using System.Web;
 using System.Net.WebSockets;
 using System.IO;
 using System.Text;
-using BTSAPI;
 using BTS.Manual.PIEF;
 using Common;
 
@@ -62,8 +60,7 @@ namespace BTS
 
                 var newSelectRes = from f in listChls
                                    group f by f.DevUid into TableNewGroup
-                                   from newTable in TableNewGroup
-                                   select newTable;
+                                   select TableNewGroup;
 
                 string strJsonDev = string.Empty;
                 
@@ -135,7 +132,7 @@ namespace BTS
                         Dictionary<string, object> dicStep = new Dictionary<string, object>();
                         if (_sysConfig.sysSet.IsTimingPushNew)
                         {
-                            long t_ms = item.TestTime;
+                            long t_ms = (long)item.TestTime;
                             DateTime dTime = DateTime.Now;
                             // The step start is taken as now minus the channel's TestTime in
                             // milliseconds. For example, a TestTime of 90000 gives a time 90 s
@@ -375,10 +372,10 @@ namespace BTS
         /// <returns></returns>
         private string GetEndTimeFromNdc(Channel Chl, string strMainNdcPath)
         {
-            Ndc.NdcFile ndcFile = null;
+            Common.Ndc.NdcFile ndcFile = null;
             try
             {
-                ndcFile = new Ndc.NdcFile();
+                ndcFile = new Common.Ndc.NdcFile();
                 ndcFile.FilePathMain = strMainNdcPath;
                 if (!ndcFile.OpenFile(true, false))
                 {
@@ -523,8 +520,7 @@ namespace BTS
 
                 var newSelectRes = from f in listChls
                                    group f by f.DevUid into TableNewGroup
-                                   from newTable in TableNewGroup
-                                   select newTable;
+                                   select TableNewGroup;
                 foreach (var newTable in newSelectRes)
                 {
                     if (newTable.Count() < 1) { continue; }

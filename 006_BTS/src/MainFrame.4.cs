@@ -6,16 +6,13 @@ using System.Linq;
 using System.Text;
 using Network;
 using Common;
-using BTSAPI;
 using MySql.Data.MySqlClient;
 using System.IO;
 using Newtonsoft.Json;
 using AutoLine;
-using Bramedor.BTS.DAL;
 using System.Net;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
-using Bramedor.BTS.DAL.MySql;
 
 namespace BTS
 {
@@ -44,7 +41,7 @@ namespace BTS
                         {
                             if (chl.IsOnline)
                             {
-                                if (devid == chl.DevID && IsGetTestID(chl.WorkType))
+                                if (devid == chl.DevID && IsGetTestID((uint)chl.WorkType))
                                 {
                                     chlInfo info = new chlInfo();
                                     string strStartTime = Common.MySql.GetStartTime(_currentClient.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
@@ -198,7 +195,7 @@ namespace BTS
                                 // empty.
                                 if (Steps.StepEdit.DicTestID != null && (Steps.StepEdit.DicTestID.Count == 0 || !Steps.StepEdit.DicTestID.ContainsKey((int)chl.DevID)))
                                 {
-                                    if (bTest && IsGetTestID(chl.WorkType) && _config.nTestID == 1 && !GetTestID(chl.DevID, strHostIP))
+                                    if (bTest && IsGetTestID((uint)chl.WorkType) && _config.nTestID == 1 && !GetTestID(chl.DevID, strHostIP))
                                     {
                                         LogFile.LogErr(string.Format("设备{0}-{1}获取任务编号失败", chl.DevID, chl.ChlID));
                                     }
@@ -391,7 +388,7 @@ namespace BTS
                                 info.WINCC = strHostIP;
                                 info.UNIT = chl.UnitID.ToString();
                                 info.CHANNEL = chl.ChlID.ToString();
-                                info.STATE = GetChlStatusNow(chl.StepType, chl.WorkType);
+                                info.STATE = GetChlStatusNow(chl.StepType, (uint)chl.WorkType);
                                 info.ETIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                                 
                                 // A status is sent only when it differs from the last one recorded

@@ -1,13 +1,9 @@
 using AutoLine;
-using BTS.WebReference_CapEng;
 using Common;
 using Common.Nda.Curve;
 using Common.Ndc;
 using Common.Resource;
-using Common.Setting;
-using CommonCtrl.CtrlForm;
 using Network;
-using Network.dbtype;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -652,7 +648,7 @@ namespace BTS
         {
             string strRemarks = string.Empty;
             string strRemark = string.Empty;
-            Common.MySql.GetOutRemark(strSvrIP, btDevType, nDevID, nUnitID, nChlID, nTestID, ref strRemarks);
+            Common.MySql.GetOutRemark(strSvrIP, btDevType, nDevID, nUnitID, nChlID, nTestID, out strRemarks);
             if (string.IsNullOrWhiteSpace(strRemarks))
             {
                 var ServerVersion = Common.MySql.GetSvrVersion(_currentClient.SvrIP, false);

@@ -337,8 +337,8 @@ namespace BTS
         {
             //初始化数据库
             Common.MySqlHelper.DbName = "bts63";
-            Common.MySqlHelper.UserName = "BtsClient";
-            Common.MySqlHelper.Pwd = "YOUR_DB_PASSWORD";
+            // 空IP: 所有服务器的缺省账号(中位机推送的账号按IP另设)
+            Common.MySqlHelper.SetUserInfo(string.Empty, "BtsClient", "YOUR_DB_PASSWORD");
         }
 
         #endregion

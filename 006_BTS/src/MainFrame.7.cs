@@ -6,12 +6,10 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
-using common;
+using BTS.common;
 using Common;
 using System.IO;
 using System.Diagnostics;
-using NwCaliUI;
-using AutoLineProject;
 
 namespace BTS
 {

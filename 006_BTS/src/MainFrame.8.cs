@@ -8,16 +8,18 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Resources;
 using System.Collections.Concurrent;
-using System.Web.Services;
 using System.Dynamic;
+using ZwjList;
+using Regedit;
+using Upgrade;
+using ValmeDex;
+using AutoLineLogistics;
+using WCFManager;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
-using System.Net.EasySock.Tcp;
-using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using RestSharp;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
 using ICSharpCode.SharpZipLib.Zip;
@@ -25,38 +27,15 @@ using ICSharpCode.SharpZipLib.Zip;
 using AutoLine;
 using CommonCtrl;
 using Network;
-using System.Net.EasySock;
-using EntityClassLibrary;
 using BTS.ChlView;
-using Config;
 using BTSDALib;
 
-using NwCaliUI;
-using Regedit;
 using System.Security.Cryptography;
-using BTS.Help;
-using NPOI.SS.UserModel;
 using NPOI.HPSF;
 using NPOI.HSSF.UserModel;
-using NPOI.XSSF.UserModel;
-using AutoLineLogistics;
-using BTS.Control;
-using WCFManager;
-using Upgrade;
-using DownLoadFile;
-using System.Threading.Tasks.Dataflow;
-using BTS.Comm;
 using System.Net.WebSockets;
-using ZwjList;
-using ValmeDex;
-using BTS.UDControl;
-using Interface;
-using Regedit.Controls;
-using GARRAVEX.Net.LinkAdo;
-using BTS.ctrlUpgrade;
 using Bramedor.BTS.Service;
 using System.Web.UI.WebControls;
-using CommonMySql;
 
 namespace BTS
 {
@@ -318,7 +297,7 @@ namespace BTS
             // btnAbout
             // 
             this.btnAbout.CanCustomize = false;
-            this.btnAbout.Image = ((System.Drawing.Image)(resources.GetObject("btnAbout.Image")));
+            this.btnAbout.Image = ResImage(resources, "btnAbout.Image");
             this.btnAbout.Name = "btnAbout";
             this.btnAbout.Text = "关于 BTS(&A)";
             this.btnAbout.Click += new System.EventHandler(this.btnAbout_Click);
@@ -420,7 +399,7 @@ namespace BTS
             // btnExit
             // 
             this.btnExit.CanCustomize = false;
-            this.btnExit.Image = ((System.Drawing.Image)(resources.GetObject("btnExit.Image")));
+            this.btnExit.Image = ResImage(resources, "btnExit.Image");
             this.btnExit.Name = "btnExit";
             this.btnExit.Text = "退出";
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
@@ -911,7 +890,7 @@ namespace BTS
             // 
             // imageListOnline
             // 
-            this.imageListOnline.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListOnline.ImageStream")));
+            ResImages(this.imageListOnline, resources, "imageListOnline.ImageStream", 13);
             this.imageListOnline.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListOnline.Images.SetKeyName(0, "finish");
             this.imageListOnline.Images.SetKeyName(1, "offline");
@@ -1042,7 +1021,7 @@ namespace BTS
             // 
             // imageListCurrHis
             // 
-            this.imageListCurrHis.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListCurrHis.ImageStream")));
+            ResImages(this.imageListCurrHis, resources, "imageListCurrHis.ImageStream", 2);
             this.imageListCurrHis.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListCurrHis.Images.SetKeyName(0, "new");
             this.imageListCurrHis.Images.SetKeyName(1, "Open");
@@ -1178,7 +1157,7 @@ namespace BTS
             this.btnView.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnView.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnView.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
-            this.btnView.Image = ((System.Drawing.Image)(resources.GetObject("btnView.Image")));
+            this.btnView.Image = ResImage(resources, "btnView.Image");
             this.btnView.Images = this.imageListView;
             this.btnView.Location = new System.Drawing.Point(996, 2);
             this.btnView.Name = "btnView";
@@ -1191,7 +1170,7 @@ namespace BTS
             // 
             // imageListView
             // 
-            this.imageListView.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListView.ImageStream")));
+            ResImages(this.imageListView, resources, "imageListView.ImageStream", 7);
             this.imageListView.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListView.Images.SetKeyName(0, "large");
             this.imageListView.Images.SetKeyName(1, "small");
@@ -1273,7 +1252,7 @@ namespace BTS
             // btnTip
             // 
             this.btnTip.CanCustomize = false;
-            this.btnTip.Image = ((System.Drawing.Image)(resources.GetObject("btnTip.Image")));
+            this.btnTip.Image = ResImage(resources, "btnTip.Image");
             this.btnTip.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnTip.Name = "btnTip";
             this.btnTip.Tooltip = "消息";
@@ -1282,7 +1261,7 @@ namespace BTS
             // btnPan
             // 
             this.btnPan.CanCustomize = false;
-            this.btnPan.Image = ((System.Drawing.Image)(resources.GetObject("btnPan.Image")));
+            this.btnPan.Image = ResImage(resources, "btnPan.Image");
             this.btnPan.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnPan.Name = "btnPan";
             this.btnPan.Text = "buttonItem1";
@@ -1292,7 +1271,7 @@ namespace BTS
             // btnExport
             // 
             this.btnExport.CanCustomize = false;
-            this.btnExport.Image = ((System.Drawing.Image)(resources.GetObject("btnExport.Image")));
+            this.btnExport.Image = ResImage(resources, "btnExport.Image");
             this.btnExport.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnExport.Name = "btnExport";
             this.btnExport.Tooltip = "数据导出";
@@ -1301,7 +1280,7 @@ namespace BTS
             // btnBackup
             // 
             this.btnBackup.CanCustomize = false;
-            this.btnBackup.Image = ((System.Drawing.Image)(resources.GetObject("btnBackup.Image")));
+            this.btnBackup.Image = ResImage(resources, "btnBackup.Image");
             this.btnBackup.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnBackup.Name = "btnBackup";
             this.btnBackup.Text = "buttonItem1";
@@ -1311,7 +1290,7 @@ namespace BTS
             // btnDownload
             // 
             this.btnDownload.CanCustomize = false;
-            this.btnDownload.Image = ((System.Drawing.Image)(resources.GetObject("btnDownload.Image")));
+            this.btnDownload.Image = ResImage(resources, "btnDownload.Image");
             this.btnDownload.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnDownload.Name = "btnDownload";
             this.btnDownload.Tooltip = "下载";
@@ -1320,7 +1299,7 @@ namespace BTS
             // btnBeep
             // 
             this.btnBeep.CanCustomize = false;
-            this.btnBeep.Image = ((System.Drawing.Image)(resources.GetObject("btnBeep.Image")));
+            this.btnBeep.Image = ResImage(resources, "btnBeep.Image");
             this.btnBeep.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnBeep.Name = "btnBeep";
             this.btnBeep.Tooltip = "通道保护时蜂鸣报警";
@@ -1329,8 +1308,8 @@ namespace BTS
             // btnDisplay
             // 
             this.btnDisplay.CanCustomize = false;
-            this.btnDisplay.HoverImage = ((System.Drawing.Image)(resources.GetObject("btnDisplay.HoverImage")));
-            this.btnDisplay.Image = ((System.Drawing.Image)(resources.GetObject("btnDisplay.Image")));
+            this.btnDisplay.HoverImage = ResImage(resources, "btnDisplay.HoverImage");
+            this.btnDisplay.Image = ResImage(resources, "btnDisplay.Image");
             this.btnDisplay.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnDisplay.Name = "btnDisplay";
             this.btnDisplay.Tooltip = "参数显示设置";
@@ -1340,7 +1319,7 @@ namespace BTS
             // 
             this.btnZoom.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             this.btnZoom.CanCustomize = false;
-            this.btnZoom.Image = ((System.Drawing.Image)(resources.GetObject("btnZoom.Image")));
+            this.btnZoom.Image = ResImage(resources, "btnZoom.Image");
             this.btnZoom.Name = "btnZoom";
             this.btnZoom.Text = "100%";
             this.btnZoom.Tooltip = "电池图标缩放功能";
@@ -1420,7 +1399,7 @@ namespace BTS
             // 
             // imageListBeep
             // 
-            this.imageListBeep.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListBeep.ImageStream")));
+            ResImages(this.imageListBeep, resources, "imageListBeep.ImageStream", 2);
             this.imageListBeep.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListBeep.Images.SetKeyName(0, "Beep");
             this.imageListBeep.Images.SetKeyName(1, "UnBeep");
@@ -1464,7 +1443,7 @@ namespace BTS
             // 
             // imageListWarning
             // 
-            this.imageListWarning.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListWarning.ImageStream")));
+            ResImages(this.imageListWarning, resources, "imageListWarning.ImageStream", 3);
             this.imageListWarning.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListWarning.Images.SetKeyName(0, "warning");
             this.imageListWarning.Images.SetKeyName(1, "warning1");

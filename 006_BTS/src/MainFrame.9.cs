@@ -10,13 +10,8 @@ using BTSCS;
 
 using System.Runtime.InteropServices;
 using static Common.SysSet;
-using Common.Sys;
-using Common.DevRemark;
-using Common.ModbusConfig;
-using CurveCtrl.ComboDevice;
-using CommonCtrl.ChlDevStatus;
-using BTS.CurrentView.Chl1Dev;
-using CurveCtrl;
+using FixMode = Common.AutoLinePlusConfig.FixMode;
+using SvrVersion = Common.Version.ServerVersion;
 
 
 namespace BTS
@@ -298,7 +293,7 @@ namespace BTS
                         // its end are skipped rather than treated as running.
                         if ((fixIndex + i) < _miniCellWnd.ListFixStatus.Count)
                         {
-                            if (_miniCellWnd.ListFixStatus[fixIndex + i].Modee == FixMode.Mode.BURN)
+                            if (_miniCellWnd.ListFixStatus[fixIndex + i].Modee == AutoLine.FixtureStatus.Mode.production)
                             {
                                 strMsg = Resource.Resource.ExistProductionMode;
                                 return true;
@@ -313,7 +308,7 @@ namespace BTS
                     // stays enabled.
                     if (fixIndex < _miniCellWnd.ListFixStatus.Count)
                     {
-                        if (_miniCellWnd.ListFixStatus[fixIndex].Modee == FixMode.Mode.BURN)
+                        if (_miniCellWnd.ListFixStatus[fixIndex].Modee == AutoLine.FixtureStatus.Mode.production)
                         {
                             strMsg = Resource.Resource.ExistProductionMode;
                             return true;

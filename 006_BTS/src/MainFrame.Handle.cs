@@ -285,7 +285,7 @@ namespace BTS
             // whichever of the two applies.
             List<Channel> listChl = this.LookForCurrNodeSelectedChl();
             Channel currChl = this.LookForCurrNodeMouseInChl();
-            Common.ChlViewRightMenu.OnMenuChlInfo(_sysConfig, _currentClient, currChl, listChl, this.ProductVersion.ToString());
+            ChlViewRightMenu.OnMenuChlInfo(_sysConfig, _currentClient, currChl, listChl, this.ProductVersion.ToString());
         }
 
         /// <summary>
@@ -330,11 +330,11 @@ namespace BTS
                     // FreeFormation or CloudStep falls through to the plain single start.
                     if(_sysConfig.sysSet.StartModee == SystemSet.StartMode.FreeFormation)
                     {
-                        Common.ChlViewRightMenu.ViewStatusControlBox(_sysConfig, _currentClient, currChl, listChl, listAllChl, _currNode);
+                        ChlViewRightMenu.ViewStatusControlBox(_sysConfig, _currentClient, currChl, listChl, listAllChl, _currNode);
                     }
                     else if(_sysConfig.sysSet.StartModee == SystemSet.StartMode.CloudStep)
                     {
-                        Common.ChlViewRightMenu.OnMenuStartSingleDS_CloudStep(_sysConfig, _currentClient, currChl, listChl, listAllChl, _currNode);
+                        ChlViewRightMenu.OnMenuStartSingleDS_CloudStep(_sysConfig, _currentClient, currChl, listChl, listAllChl, _currNode);
                     }
                     else
                     {
@@ -354,25 +354,25 @@ namespace BTS
                     break;
                 case SysConfigParam.RightMenuType.CycleStart:
                     {
-                        Common.ChlViewRightMenu.OnMenuCycleStart(_sysConfig, _currentClient, currChl, listChl, productMode);
+                        ChlViewRightMenu.OnMenuCycleStart(_sysConfig, _currentClient, currChl, listChl, productMode);
                     }
                     break;
                 // 停止单个通道
                 case SysConfigParam.RightMenuType.NetStepStop:
                     // The last argument is passed as true here, while the stop-all fallback in
                     // OnMenuStopAll passes false for the argument before it.
-                    Common.ChlViewRightMenu.OnMenuStopSingle(_sysConfig, _currentClient, currChl, listChl, productMode, true);
+                    ChlViewRightMenu.OnMenuStopSingle(_sysConfig, _currentClient, currChl, listChl, productMode, true);
                     break;
                 // 启动全部
                 case SysConfigParam.RightMenuType.StartAllTest:
                     {
-                        Common.ChlViewRightMenu.OnMenuStartAll(_sysConfig, _currNode, _currentClient, currChl, listAllChl, productMode);
+                        ChlViewRightMenu.OnMenuStartAll(_sysConfig, _currNode, _currentClient, currChl, listAllChl, productMode);
 
                     }
                     break;
                 case SysConfigParam.RightMenuType.FloorStart:
                     {
-                        Common.ChlViewRightMenu.OnMenuStartFloor(_sysConfig, _currNode, _currentClient, currChl, _miniCellWnd, productMode);
+                        ChlViewRightMenu.OnMenuStartFloor(_sysConfig, _currNode, _currentClient, currChl, _miniCellWnd, productMode);
                     }
                     break;
                 // 停止全部
@@ -384,31 +384,31 @@ namespace BTS
                 // 设备组合
                 case SysConfigParam.RightMenuType.Parall:
                     {
-                        Common.ChlViewRightMenu.OnMenuParall(_sysConfig, _currentClient, menuItem, _currNode, listChl);
+                        ChlViewRightMenu.OnMenuParall(_sysConfig, _currentClient, menuItem, _currNode, listChl);
                     }
                     break;
                 // 设备解除组合
                 case SysConfigParam.RightMenuType.FreeParall:
                     {
-                        Common.ChlViewRightMenu.OnMenuFreeParall(_sysConfig, _currentClient, menuItem, _currNode, currChl, listChl);
+                        ChlViewRightMenu.OnMenuFreeParall(_sysConfig, _currentClient, menuItem, _currNode, currChl, listChl);
                     }
                     break;
                 // 温度箱组合
                 case SysConfigParam.RightMenuType.SetTempBox:
                     {
-                        Common.ChlViewRightMenu.OnMenuSetTempBox(_sysConfig, _currentClient, menuItem, _currNode, listChl);
+                        ChlViewRightMenu.OnMenuSetTempBox(_sysConfig, _currentClient, menuItem, _currNode, listChl);
                     }
                     break;
                 // 温度箱解除组合
                 case SysConfigParam.RightMenuType.FreeTempBox:
                     {
-                        Common.ChlViewRightMenu.OnMenuFreeTempBox(_sysConfig, _currentClient, menuItem, _currNode, currChl, listChl);
+                        ChlViewRightMenu.OnMenuFreeTempBox(_sysConfig, _currentClient, menuItem, _currNode, currChl, listChl);
                     }
                     break;
                 // 继续
                 case SysConfigParam.RightMenuType.Continue:
                     {
-                        Common.ChlViewRightMenu.OnMenuContinue(_sysConfig, _currentClient, currChl, listChl);
+                        ChlViewRightMenu.OnMenuContinue(_sysConfig, _currentClient, currChl, listChl);
                     }
                     break;
                 // 历史记录 恢复
@@ -426,31 +426,31 @@ namespace BTS
                 // 负压继续
                 case SysConfigParam.RightMenuType.NegativePressureContinue:
                     {
-                        Common.ChlViewRightMenu.OnMenuNegativePressureContinue(_sysConfig, _currentClient, currChl, listChl);
+                        ChlViewRightMenu.OnMenuNegativePressureContinue(_sysConfig, _currentClient, currChl, listChl);
                     }
                     break;
                 // 跳转
                 case SysConfigParam.RightMenuType.Jump:
                     {
-                        Common.ChlViewRightMenu.OnMenuJump(_sysConfig, _currentClient, currChl, listChl);
+                        ChlViewRightMenu.OnMenuJump(_sysConfig, _currentClient, currChl, listChl);
                     }
                     break;
                 // 跳转下步
                 case SysConfigParam.RightMenuType.JumpNextStep:
                     {
-                        Common.ChlViewRightMenu.OnMenuJumpNext(_sysConfig, _currentClient, currChl, listChl);
+                        ChlViewRightMenu.OnMenuJumpNext(_sysConfig, _currentClient, currChl, listChl);
                     }
                     break;
                 // 转移通道
                 case SysConfigParam.RightMenuType.ChlMove:
                     {
-                        Common.ChlViewRightMenu.OnMenuMove(_sysConfig, _currentClient, currChl, listChl, _currNode);
+                        ChlViewRightMenu.OnMenuMove(_sysConfig, _currentClient, currChl, listChl, _currNode);
                     }
                     break;
                 // 重置工步
                 case SysConfigParam.RightMenuType.ResetStep:
                     {
-                        Common.ChlViewRightMenu.OnMenuResetStep(_sysConfig, _currentClient, currChl, listChl, _currNode);
+                        ChlViewRightMenu.OnMenuResetStep(_sysConfig, _currentClient, currChl, listChl, _currNode);
                     }
                     break;
                 // 标签重置
@@ -460,7 +460,7 @@ namespace BTS
                 // 复制通道
                 case SysConfigParam.RightMenuType.ChlCopy:
                     {
-                        Common.ChlViewRightMenu.OnMenuChlCopy(_sysConfig, _currentClient, currChl, listChl, _currNode);
+                        ChlViewRightMenu.OnMenuChlCopy(_sysConfig, _currentClient, currChl, listChl, _currNode);
                     }
                     break;
                 // 锁定通道
@@ -498,13 +498,13 @@ namespace BTS
                 // 通道信息
                 case SysConfigParam.RightMenuType.ChlMap:
                     {
-                        Common.ChlViewRightMenu.OnMenuMap(_sysConfig, _currentClient, _currNode);
+                        ChlViewRightMenu.OnMenuMap(_sysConfig, _currentClient, _currNode);
                     }
                     break;
                 // 全部通道信息
                 case SysConfigParam.RightMenuType.AllChlInfo:
                     {
-                        Common.ChlViewRightMenu.OnMenuChlInfo(_sysConfig, _currentClient, currChl, listChl, this.ProductVersion.ToString());
+                        ChlViewRightMenu.OnMenuChlInfo(_sysConfig, _currentClient, currChl, listChl, this.ProductVersion.ToString());
                     }
                     break;
                 // 清除标记
@@ -520,13 +520,13 @@ namespace BTS
                 // 另存为nda
                 case SysConfigParam.RightMenuType.SaveNda:
                     {
-                        Common.ChlViewRightMenu.OnMenuSaveAsNda(_sysConfig, _currentClient, listChl, _downLoadWnd, this.ProductVersion.ToString());
+                        ChlViewRightMenu.OnMenuSaveAsNda(_sysConfig, _currentClient, listChl, _downLoadWnd, this.ProductVersion.ToString());
                     }
                     break;
                 // 另存为Excel
                 case SysConfigParam.RightMenuType.SaveExcel:
                     {
-                        Common.ChlViewRightMenu.OnMenuSaveAsExcel(_sysConfig, _currentClient, listChl, _downLoadWnd, this.ProductVersion.ToString());
+                        ChlViewRightMenu.OnMenuSaveAsExcel(_sysConfig, _currentClient, listChl, _downLoadWnd, this.ProductVersion.ToString());
                     }
                     break;
 
@@ -534,13 +534,13 @@ namespace BTS
                     {
                         // These pause exports take every channel of the current node and ignore
                         // the selection.
-                        Common.ChlViewRightMenu.OnMenuSaveAsNdaPause(_sysConfig, _currentClient, this._currNode.ListChl, _downLoadWnd, this.ProductVersion.ToString());
+                        ChlViewRightMenu.OnMenuSaveAsNdaPause(_sysConfig, _currentClient, this._currNode.ListChl, _downLoadWnd, this.ProductVersion.ToString());
                     }
                     break;
 
                 case SysConfigParam.RightMenuType.SaveExcelPause:
                     {
-                        Common.ChlViewRightMenu.OnMenuSaveAsExcelPause(_sysConfig, _currentClient, this._currNode.ListChl, _downLoadWnd, this.ProductVersion.ToString());
+                        ChlViewRightMenu.OnMenuSaveAsExcelPause(_sysConfig, _currentClient, this._currNode.ListChl, _downLoadWnd, this.ProductVersion.ToString());
                     }
                     break;
                 case SysConfigParam.RightMenuType.ChlReport:
@@ -582,24 +582,24 @@ namespace BTS
                     break;
                 case SysConfigParam.RightMenuType.DcirView:
                     {
-                        Common.ChlViewRightMenu.OnMenuDCIR(_sysConfig, _currentClient, listChl,true);
+                        ChlViewRightMenu.OnMenuDCIR(_sysConfig, _currentClient, listChl,true);
                     }
                     break;
                 case SysConfigParam.RightMenuType.BCO_Report:
                     {
-                        Common.ChlViewRightMenu.OnMenuBCO(_sysConfig, _currentClient, listChl,true);
+                        ChlViewRightMenu.OnMenuBCO(_sysConfig, _currentClient, listChl,true);
                     }
                     break;
                 case SysConfigParam.RightMenuType.GF_Report:
                     {
-                        Common.ChlViewRightMenu.OnMenuGF(_sysConfig, _currentClient, listChl, true);
+                        ChlViewRightMenu.OnMenuGF(_sysConfig, _currentClient, listChl, true);
                     }
                     break;
                 case SysConfigParam.RightMenuType.CyclePause:
                     {
                         // The title is built here, only for the cycle pause report.
                         string messageTitle = string.Format("BTSClient {0}({1})(R3)", this.ProductVersion.ToString(), "2023.10.31");
-                        Common.ChlViewRightMenu.OnCyclePauseReport(_sysConfig, _currentClient, _currNode, messageTitle);
+                        ChlViewRightMenu.OnCyclePauseReport(_sysConfig, _currentClient, _currNode, messageTitle);
                     }
                     break;
                 case SysConfigParam.RightMenuType.CurveCompare:
@@ -616,7 +616,7 @@ namespace BTS
                     {
                         // The unit views are refreshed only when the unit setting reports success.
                         // Windows that are not open are skipped.
-                        if (Common.ChlViewRightMenu.OnMenuSetUnit(_sysConfig, _currentClient, listChl))
+                        if (ChlViewRightMenu.OnMenuSetUnit(_sysConfig, _currentClient, listChl))
                         {
                             if (null != _listViewWnd)
                             {
@@ -633,27 +633,27 @@ namespace BTS
                     break;
                 case SysConfigParam.RightMenuType.ViewLog:
                     {
-                        Common.ChlViewRightMenu.OnMenuViewLog(_sysConfig, _currentClient, currChl, listChl);
+                        ChlViewRightMenu.OnMenuViewLog(_sysConfig, _currentClient, currChl, listChl);
                     }
                     break;
                 case SysConfigParam.RightMenuType.ViewData:
                     {
-                        Common.ChlViewRightMenu.OnMenuViewData(_sysConfig, _currentClient, currChl, listChl, this._downLoadWnd, this.ProductVersion.ToString());
+                        ChlViewRightMenu.OnMenuViewData(_sysConfig, _currentClient, currChl, listChl, this._downLoadWnd, this.ProductVersion.ToString());
                     }
                     break;
                 case SysConfigParam.RightMenuType.SetParallTestPause:
                     {
-                        Common.ChlViewRightMenu.OnMenuSetReservePause(_sysConfig, _currentClient, currChl, listChl);
+                        ChlViewRightMenu.OnMenuSetReservePause(_sysConfig, _currentClient, currChl, listChl);
                     }
                     break;
                 case SysConfigParam.RightMenuType.CancelParallTestPause:
                     {
-                        Common.ChlViewRightMenu.OnMenuCancelReservePause(_sysConfig, _currentClient, currChl, listChl);
+                        ChlViewRightMenu.OnMenuCancelReservePause(_sysConfig, _currentClient, currChl, listChl);
                     }
                     break;
                 case SysConfigParam.RightMenuType.EnablePreTime:
                     {
-                        Common.ChlViewRightMenu.OnMenuEnablePausePreTime(_sysConfig, _currentClient, currChl, listChl);
+                        ChlViewRightMenu.OnMenuEnablePausePreTime(_sysConfig, _currentClient, currChl, listChl);
                     }
                     break;
                 case SysConfigParam.RightMenuType.CancelPreTime:
@@ -737,7 +737,7 @@ namespace BTS
                     break;
 #endregion
                 case SysConfigParam.RightMenuType.ViewCanBusIndexMap:
-                    Common.ChlViewRightMenu.OnBusIndexMap(_sysConfig, _currentClient, _currNode);
+                    ChlViewRightMenu.OnBusIndexMap(_sysConfig, _currentClient, _currNode);
                     break;
                 case SysConfigParam.RightMenuType.ViewWaterMap:
                     {
@@ -770,17 +770,17 @@ namespace BTS
 
                 case SysConfigParam.RightMenuType.OneKeyParall:
                     {
-                        Common.ChlViewRightMenu.OnMenuOneKeyParall(_sysConfig, _currentClient, menuItem, _currNode, listAllChl);
+                        ChlViewRightMenu.OnMenuOneKeyParall(_sysConfig, _currentClient, menuItem, _currNode, listAllChl);
                     }
                     break;
                 case SysConfigParam.RightMenuType.OneKeyFreeParall:
                     {
-                        Common.ChlViewRightMenu.OnMenuOneKeyFreeParall(_sysConfig, _currentClient, menuItem, _currNode, listAllChl);
+                        ChlViewRightMenu.OnMenuOneKeyFreeParall(_sysConfig, _currentClient, menuItem, _currNode, listAllChl);
                     }
                     break;
 
                 case SysConfigParam.RightMenuType.ViewAuxCanBusIndexMap:
-                    Common.ChlViewRightMenu.OnAuxCANBusIndexMap(_sysConfig, _currentClient, _currNode);
+                    ChlViewRightMenu.OnAuxCANBusIndexMap(_sysConfig, _currentClient, _currNode);
                     break;
                 case SysConfigParam.RightMenuType.ME_GetModeData:
                     // This menu type opens the same dialog as a net step start, with all channels
@@ -801,11 +801,11 @@ namespace BTS
         {
             if (NodeEx.type.device == _currNode.NodeType && DevType.type.NONE != _currNode.DeviceType)
             {
-                Common.ChlViewRightMenu.OnMenuStopAll(_sysConfig, _currentClient, _currNode, currChl);
+                ChlViewRightMenu.OnMenuStopAll(_sysConfig, _currentClient, _currNode, currChl);
             }
             else
             {
-                Common.ChlViewRightMenu.OnMenuStopSingle(_sysConfig, _currentClient, currChl, listChl, false, true);
+                ChlViewRightMenu.OnMenuStopSingle(_sysConfig, _currentClient, currChl, listChl, false, true);
             }
         }
 

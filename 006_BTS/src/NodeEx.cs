@@ -40,7 +40,14 @@ namespace BTS
             other = 5,
             otherWithImage = 6,
             AbnormalDev = 7,
-            task = 8
+            task = 8,
+            // 服务器节点的其他叫法(同一值)
+            server = service,
+            svr = service,
+            // 全部通道节点
+            all = 9,
+            // 自动线客户端(检测台)节点
+            client = 10
         }
 
         /// <summary>
@@ -53,6 +60,12 @@ namespace BTS
             location = 1,
             _default = 2
         }
+
+        /// <summary>
+        /// 本客户端所知的最新中位机版本; 在线的服务器低于它时提示升级
+        /// </summary>
+        private static readonly Common.Version.ServerVersion CurrentSvrVersion =
+            System.Linq.Enumerable.Max((Common.Version.ServerVersion[])Enum.GetValues(typeof(Common.Version.ServerVersion)));
 
         private bool _showedUpdate = false;
         private type _nodeType = type.service;
@@ -647,7 +660,7 @@ namespace BTS
                                 {
                                     // The upgrade hint appears only while online, since an offline
                                     // server's version may not be current.
-                                    if (SvrVersion < Common.Version.Current)
+                                    if (SvrVersion < CurrentSvrVersion)
                                         base.Tooltip += string.Format("\n{0}", Resource.pleaseUpgradeSvr);
                                 }
                                 if (_svrDiskStatus != 0)
@@ -962,7 +975,7 @@ namespace BTS
                         {
                             // For non-9S servers an old version wins over the resource warnings,
                             // and both win over the open or closed icon.
-                            if (SvrVersion < Common.Version.Current)
+                            if (SvrVersion < CurrentSvrVersion)
                                 _nextImageName = "Forbit";
                             else if (this._svrDiskStatus != 0 || this._svrMemoryStatus != 0 ||
                                 this._svrThreadStatus != 0 || this._svrMysqlStatus != 0)

@@ -5,7 +5,6 @@ using System.Linq;
 using Common;
 using Common.Helper;
 using Network;
-using UserManagerWnd;
 using Common.Resource;
 using Newtonsoft.Json;
 

@@ -1,6 +1,7 @@
 using AutoLine;
 using Common;
 using Common.Resource;
+using HttpHelper = Common.Helper.HttpHelper;
 using CommonCtrl;
 using Newtonsoft.Json;
 using System;

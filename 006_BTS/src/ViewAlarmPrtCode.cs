@@ -8,7 +8,6 @@ using CommonCtrl;
 using Common;
 using Common.Resource;
 using BTS.common;
-using BTS.PopBubble;
 
 namespace BTS
 {
@@ -298,7 +297,9 @@ namespace BTS
             // 
             // imageListBeep
             // 
-            this.imageListBeep.ImageStream = ((ImageListStreamer)(resources.GetObject("imageListBeep.ImageStream")));
+            // 图片以 png 字节存放(ViewAlarmPrtCode.resx), 两项共用一张
+            Image beepImage = new Bitmap(new System.IO.MemoryStream((byte[])resources.GetObject("imageListBeep.ImageStream")));
+            this.imageListBeep.Images.AddRange(new Image[] { beepImage, beepImage });
             this.imageListBeep.TransparentColor = Color.Transparent;
             this.imageListBeep.Images.SetKeyName(0, "Beep");
             this.imageListBeep.Images.SetKeyName(1, "UnBeep");

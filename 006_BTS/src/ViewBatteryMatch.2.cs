@@ -99,7 +99,7 @@ namespace BTS
                 // With a blank table name, the lookup is skipped only when the server version is
                 // 2048 or higher. Below that version, the query runs against the bare cap_step
                 // table.
-                if (string.IsNullOrWhiteSpace(tbl_name) && Common.MySql.GetSvrVersion(sortData.SvrIP, false) >= 2048)
+                if (string.IsNullOrWhiteSpace(tbl_name) && (int)Common.MySql.GetSvrVersion(sortData.SvrIP, false) >= 2048)
                 {
                     return;
                 }

@@ -244,7 +244,7 @@ namespace BTS
                                 //预约程序
                                 ReservePause.ReservePauseStepOrCycle roc = new Common.ReservePause.ReservePauseStepOrCycle();
 
-                                roc.StepID = chl.ReservePauseStep; //当前搁置的工步
+                                roc.StepID = (uint)chl.ReservePauseStep; //当前搁置的工步
                                 roc.CycleID = chl.ReservePauseCycle; //当前搁置的循环
 
                                 // Step values 0 and 65535 mean no paused step, so the cycle is
@@ -299,7 +299,7 @@ namespace BTS
                                     Step dcStep = StepHelper.GetStep(chl, chl.SvrIP, this._sysConfig.sysSet.HideCtrlStepID, null);
                                     // StepID is 1-based, and ListStep is 0-based. Out-of-range
                                     // indices and steps without a preset pause time show nothing.
-                                    int curIndx = chl.StepID - 1; //当前工步
+                                    int curIndx = (int)chl.StepID - 1; //当前工步
                                     if (curIndx < 0 || curIndx >= dcStep.ListStep.Count)
                                         return;
                                     StepItem curStepItem = dcStep.ListStep[curIndx];

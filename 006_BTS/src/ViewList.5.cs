@@ -12,7 +12,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
-using RestSharp;
 using Newtonsoft.Json.Converters;
 
 namespace BTS
@@ -94,7 +93,7 @@ namespace BTS
                     {
                         // ACIM devices use the combined unit/channel IDs and never list parallel
                         // channels.
-                        if (_currNode.DeviceType == DevType.id.ACIM)
+                        if (_currNode.DeviceType.ToString() == DevType.id.ACIM.ToString())
                         {
                             if (_sysConfig.sysSet.HideUnitID)
                             {
@@ -314,7 +313,7 @@ namespace BTS
                     {
                         e.Value = _sysConfig.SysUnit.ToDisplayValueStr("0", Unit.type.TIME, 0f, true, 0);
                     }
-                    else if (chlItem.Chl.TotalTime > 1099511627775ul)
+                    else if (chlItem.Chl.TotalTime > 1099511627775L)
                     {
                         e.Value = _sysConfig.SysUnit.ToDisplayValueStr("0", Unit.type.TIME, 0f, true, 0);
                     }

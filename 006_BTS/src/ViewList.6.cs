@@ -547,7 +547,7 @@ namespace BTS
         {
             // A device node other than BTS_S300 stops through the device-wide call. Every other
             // case stops channel by channel over the list it was given.
-            if (_currNode.NodeType == NodeEx.type.device && _currNode.DeviceType != NodeEx.devType.BTS_S300)
+            if (_currNode.NodeType == NodeEx.type.device && _currNode.DeviceType.ToString() != "BTS_S300")
             {
                 ChlViewRightMenu.OnMenuStopAll(_sysConfig, client, this._currNode, currChl);
             }

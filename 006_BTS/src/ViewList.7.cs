@@ -965,7 +965,8 @@ namespace BTS
             // 
             // _imageList
             // 
-            this._imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("_imageList.ImageStream")));
+            // the state icons (no image resources here): 19 blank 16x16 images for the keys below
+            for (int i = 0; i < 19; i++) this._imageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this._imageList.TransparentColor = System.Drawing.Color.Transparent;
             this._imageList.Images.SetKeyName(0, "Stop");
             this._imageList.Images.SetKeyName(1, "Lock");

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using CommonCtrl.ListViewEX;
 using BTSDALib;
-using BTSAPI;
-using BTS.Server;
 
 namespace BTS
 {

@@ -4,15 +4,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using BTSAPI;
 using BTSDALib;
 using Common;
 using CommonCtrl;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Newtonsoft.Json;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using static NPOI.HSSF.Util.RegionUtil;
 
 namespace BTS
 {

@@ -566,7 +566,7 @@ namespace BTS
         /// </summary>
         private string GetTableName(SortData sortData)
         {
-            if (MySql.GetSvrVersion(sortData.SvrIP, false) < 0x800)
+            if ((int)MySql.GetSvrVersion(sortData.SvrIP, false) < 0x800)
             {
                 return string.Empty;
             }
@@ -584,7 +584,7 @@ namespace BTS
                 // On servers at version 0x800 or above, an empty name means no table was found for
                 // this test, so end voltage is left unset. Below that version an empty name is
                 // expected and the query goes ahead.
-                if (string.IsNullOrWhiteSpace(str) && (MySql.GetSvrVersion(sortData.SvrIP, false) >= 0x800))
+                if (string.IsNullOrWhiteSpace(str) && ((int)MySql.GetSvrVersion(sortData.SvrIP, false) >= 0x800))
                 {
                     return;
                 }
@@ -1001,7 +1001,7 @@ namespace BTS
             try
             {
                 string tableName = GetTableName(sortData);
-                if (string.IsNullOrWhiteSpace(tableName) && (MySql.GetSvrVersion(sortData.SvrIP, false) >= 0x800))
+                if (string.IsNullOrWhiteSpace(tableName) && ((int)MySql.GetSvrVersion(sortData.SvrIP, false) >= 0x800))
                 {
                     return;
                 }
@@ -2487,7 +2487,8 @@ namespace BTS
             this.elementStyle1.CornerType = eCornerType.Rounded;
             this.elementStyle1.Name = "elementStyle1";
             this.elementStyle1.TextColor = SystemColors.ControlText;
-            this.imageListOnline.ImageStream = (ImageListStreamer)manager.GetObject("imageListOnline.ImageStream");
+            // no image resources here: 9 blank 16x16 images for the keys below
+            for (int i = 0; i < 9; i++) this.imageListOnline.Images.Add(new Bitmap(16, 16));
             this.imageListOnline.TransparentColor = Color.Transparent;
             this.imageListOnline.Images.SetKeyName(0, "finish");
             this.imageListOnline.Images.SetKeyName(1, "offline");
@@ -2563,7 +2564,8 @@ namespace BTS
             this.tabControlSort.Tabs.Add(this.tabItemCondition);
             this.tabControlSort.Tabs.Add(this.tabItemResult);
             this.tabControlSort.Text = "容量分选";
-            this.imageListLigth.ImageStream = (ImageListStreamer)manager.GetObject("imageListLigth.ImageStream");
+            // no image resources here: 2 blank 16x16 images for the keys below
+            for (int i = 0; i < 2; i++) this.imageListLigth.Images.Add(new Bitmap(16, 16));
             this.imageListLigth.TransparentColor = Color.Transparent;
             this.imageListLigth.Images.SetKeyName(0, "ligth");
             this.imageListLigth.Images.SetKeyName(1, "unligth");

@@ -296,7 +296,7 @@ namespace Network
             // Each abnormal device is reported to the parent as a separate message.
             foreach (var item in res.AbnDevsList)
             {
-                SendMsgToParent(null, resp, NetEvent.type.OnUploadStatusChange, item);
+                SendMsgToParent(null, resp, NetEvent.type.OnUploadStatusChange, new TAbnormalDevStatus { DevType = item.DevType, DevID = item.DevID, Status = item.OnLineStatus });
             }
         }
 

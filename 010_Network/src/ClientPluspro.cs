@@ -260,7 +260,7 @@ namespace Network
             // A failed result is dropped without any notice.
             if (ResultSuccess(pkt.ResultEx))
             {
-                SendMsgToParent(null, pkt, NetEvent.type.OnUploadStatusChange, proto.Status);
+                SendMsgToParent(null, pkt, NetEvent.type.OnUploadStatusChange, new TAbnormalDevStatus { DevType = pkt.DevType, DevID = pkt.DevID, Status = proto.Status });
             }
         }
 

@@ -8,6 +8,8 @@ using Common.Nda;
 
 namespace Network
 {
+    using Nda = Common.Nda;
+
     public class DownloadStepGuidFileManager : IDisposable
     {
         private Step _step = null;
@@ -855,7 +857,7 @@ namespace Network
                             // An assignment with JumpLine 65525 or 65524 goes into the safe N2
                             // group instead of the condition list. DownloadAllFinish and the
                             // STEPSETTING decode both look for it there.
-                            if (cnd.JumpLine == 65525 || cnd.JumpLine == 65524)
+                            if ((int)cnd.JumpLine == 65525 || (int)cnd.JumpLine == 65524)
                             {
                                 stepItem.Atl.Safe.ListN2Group.Add(cnd);
                                 continue;

@@ -16,6 +16,8 @@ namespace Network
         /// <summary>中位机版本(登录后由中位机推送)</summary>
         ServerVersion SvrVersion { get; }
         bool Connected { get; }
+        /// <summary>连续连接失败的次数</summary>
+        int ConnectCount { get; }
         string CurrUserName { get; }
         List<Channel> ListAllChl { get; }
         List<Device> LookForAllDev(DevType.type devType = 0);

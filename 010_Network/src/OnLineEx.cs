@@ -46,6 +46,7 @@ namespace Network
         private volatile bool _disposed;
         private volatile bool _running;
         private int _connecting;
+        private int _connectCount;
         private DateTime _lastConnectTry = DateTime.MinValue;
         private DateTime _lastHeartBeat = DateTime.MinValue;
 
@@ -107,6 +108,9 @@ namespace Network
         public string Port { get { return _port; } }
 
         public bool Connected { get { return _connected; } }
+
+        /// <summary>连续连接失败的次数，连接成功时清0</summary>
+        public int ConnectCount { get { return _connectCount; } }
 
         public object Parent { get { return _parent; } set { _parent = value; } }
 
@@ -223,6 +227,7 @@ namespace Network
                     {
                         tcp.Close();
                         LogDebug(string.Format("连接{0}:{1}失败", _svrIP, _port));
+                        ConnectFailed();
                         return;
                     }
                     tcp.EndConnect(ar);
@@ -237,6 +242,7 @@ namespace Network
                         _tcp = tcp;
                         _stream = tcp.GetStream();
                         _connected = true;
+                        _connectCount = 0;
                     }
                     Thread threadRecv = new Thread(RecvLoop);
                     threadRecv.IsBackground = true;
@@ -251,12 +257,26 @@ namespace Network
                 catch (Exception ex)
                 {
                     LogDebug(string.Format("连接{0}:{1}异常:{2}", _svrIP, _port, ex.Message));
+                    ConnectFailed();
                 }
                 finally
                 {
                     Interlocked.Exchange(ref _connecting, 0);
                 }
             });
+        }
+
+        private void ConnectFailed()
+        {
+            Interlocked.Increment(ref _connectCount);
+            if (_disposed)
+            {
+                return;
+            }
+            lock (_lockWork)
+            {
+                OnConnectFailed();
+            }
         }
         #endregion
 
@@ -473,6 +493,11 @@ namespace Network
 
         /// <summary>连接断开</summary>
         protected virtual void OnDisconnet()
+        {
+        }
+
+        /// <summary>一次连接失败(ConnectCount 已加1)</summary>
+        protected virtual void OnConnectFailed()
         {
         }
         #endregion

@@ -333,7 +333,7 @@ namespace BTS.PipeAPI
                                             {
                                                 ndc.Seek(item.AuxKey, i);
                                                 string strName = AuxDataType.Text(item);
-                                                double dValue = Curve.Curve.GetAuxValue(ndc, item.AuxDataTypee, AuxKey.GetNdcDataType(item.AuxKey));
+                                                double dValue = Curve.Curve.GetAuxValue(ndc, item.AuxDataTypee, (int)AuxKey.GetNdcDataType(item.AuxKey));
                                                 Unit.UnitIndex index = Unit.GetPlusDefaultIndex(AuxDataType.UnitType(item.AuxDataTypee));
                                                 df.ListAuxData.Add(new PacketDownloadResp.DfData.AuxData(strName, SystemUnit.ToDisplayValue(dValue, index).ToString()));
                                             }

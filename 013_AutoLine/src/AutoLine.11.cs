@@ -1,4 +1,5 @@
 using Common;
+using static Common.SysSet;
 using Drarira.Mass.Platform;
 using Newtonsoft.Json;
 using System;
@@ -27,7 +28,7 @@ namespace AutoLine
                     }
                     foreach (FixtureStatus fix in this._listFistureStatus)
                     {
-                        if (fix.Progres == FixtureStatus.Progress.Free && fix.Modee == FixtureStatus.StartMode.Local)
+                        if (fix.Progres == FixtureStatus.Progress.Free && fix.Modee == FixtureStatus.Mode.production)
                         {
                             // 获取最后一次自动抽真空的时间  如果当前表示当天第一次启动设备或者换了电脑那么则要重新获取最后一次自动抽真空的时间
                             string strLastTime = ReadIniStr(string.Format("StopLineVaccumTime{0}", fix.FixtureID), "0001.01.01 00:00:00");
@@ -49,7 +50,7 @@ namespace AutoLine
                             #region 如果是第一次抽 初始化抽真空时间相关变量
                             // No start time is stored yet, so the current time becomes the start.
                             // The first vacuum then comes one full interval from now, not at once.
-                            if (fix.StopLineVacuumTime == DateTime.MinValue && fix.Progres == FixtureStatus.Progress.Free && fix.Modee == FixtureStatus.StartMode.Local)
+                            if (fix.StopLineVacuumTime == DateTime.MinValue && fix.Progres == FixtureStatus.Progress.Free && fix.Modee == FixtureStatus.Mode.production)
                             {
                                 // 如果没有记录上次时间则从此处开始记录时间
                                 WriteIni("BTS", string.Format("StopLineVaccumTime{0}", fix.FixtureID), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")); // 记录启动时间
@@ -104,7 +105,7 @@ namespace AutoLine
                                 // Progress and mode are checked again just before the switch,
                                 // since another thread may have started the fixture since the
                                 // check at the top of the loop.
-                                if (fix.Progres == FixtureStatus.Progress.Free && fix.Modee == FixtureStatus.StartMode.Local)
+                                if (fix.Progres == FixtureStatus.Progress.Free && fix.Modee == FixtureStatus.Mode.production)
                                 {
                                     SaveProgress(fix, FixtureStatus.Progress.StopLineVacuum, true);
                                 }
@@ -214,7 +215,7 @@ namespace AutoLine
             {
                 // Skips fixtures that already have a vacuum cycle in progress, and fixtures not in
                 // local mode. The busy flag is set by the worker thread itself once it runs.
-                if (fix.bStopLineVacuuming || fix.Modee != FixtureStatus.StartMode.Local)
+                if (fix.bStopLineVacuuming || fix.Modee != FixtureStatus.Mode.production)
                 {
                     return;
                 }

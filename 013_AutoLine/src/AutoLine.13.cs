@@ -8,6 +8,7 @@ using NPOI.XSSF.Model;
 using NPOI.OpenXmlFormats;
 using NPOI.OpenXmlFormats.Spreadsheet;
 using BTSDALib;
+using BtsExcel = BTSDALib.Export.BtsExcel;
 using System.IO;
 using System.Xml.Serialization;
 using System.Web.Services;
@@ -23,24 +24,14 @@ using Common.Ndc;
 using Common.Nda.Curve;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Bramedor.BTS.Service.Model;
 using WCFManager;
-using Com.Bramedor.ServiceManager;
 using Interface;
-using BTSDALib.Config;
-using Common.Encrypt;
 using CATL.MES.CellTest;
 using Upgrade;
 using AutoLineLogistics;
-using Drarira.Mass.Platform.DAL;
 using System.Data.Common;
 using BatMes.Service.SDK;
-using Kel.IFactory.Client;
 using BatMes.Service.Model;
-using Common.MesMachine;
-using NW.DispenseESS;
-using NW.DispenseESS.Model;
-using EasyModbus;
 using UnitIndex = Common.Unit.UnitIndex;
 
 namespace AutoLine
@@ -78,7 +69,7 @@ namespace AutoLine
                     }
 
                     // GetN4C2ExcelBackupData fills the shared fields _currN4C2ExcelData and
-                    // listStep, and the sheet handlers read _currN4C2ExcelData while SaveExcel
+                    // listStep, and the sheet writers read _currN4C2ExcelData before SaveExcel
                     // runs. The lock keeps one channel's fill and save together, so another caller
                     // on this instance cannot swap the data between the two.
                     lock (this)
@@ -120,20 +111,17 @@ namespace AutoLine
                                 LogFile.LogErr("infoSheet in null");
                                 return false;
                             }
-                            CT_SheetData sheetData1 = infoSheet.GetCTWorksheet().sheetData;
-                            sheetData1.IsSimple = true;
-                            sheetData1.SheetName = infoSheet.SheetName;
-                            sheetData1.Sheet = infoSheet;
                             // sheetIndex2 must give 0, 1 and 2 in the same order the sheets are
                             // created, because N4C2ExcelBackupData_OnWriteSheet picks the writer
                             // by this number.
-                            sheetData1.SheetIndex = sheetIndex2++;
+                            BtsExcel.EventWriteSheet sheetData1 = new BtsExcel.EventWriteSheet(infoSheet, sheetIndex2++);
                             IRow dataRow = infoSheet.CreateRow(0);
                             _cell = dataRow.CreateCell(0) as XSSFCell;
                             N4C2ExcelSetInfoColWidth(infoSheet);
-                            // Rows are not filled here. The handler streams the title and data
-                            // rows into the sheet XML when SaveExcel serialises this sheet.
-                            sheetData1.OnWriteSheet += new CT_SheetData.WriteSheetEventHandle(N4C2ExcelBackupData_OnWriteSheet);
+                            // NPOI 2.4.1 (NuGet) has no write-sheet event on CT_SheetData: the title
+                            // and data rows are written here, after the column widths, through the
+                            // normal API; SaveExcel then saves them.
+                            N4C2ExcelBackupData_OnWriteSheet(this, sheetData1);
 
 
 
@@ -145,15 +133,11 @@ namespace AutoLine
                                 LogFile.LogErr("stepSheet in null");
                                 return false;
                             }
-                            CT_SheetData sheetData2 = stepSheet.GetCTWorksheet().sheetData;
-                            sheetData2.IsSimple = true;
-                            sheetData2.SheetName = stepSheet.SheetName;
-                            sheetData2.Sheet = stepSheet;
-                            sheetData2.SheetIndex = sheetIndex2++;
+                            BtsExcel.EventWriteSheet sheetData2 = new BtsExcel.EventWriteSheet(stepSheet, sheetIndex2++);
                             dataRow = stepSheet.CreateRow(0);
                             _cell = dataRow.CreateCell(0) as XSSFCell;
                             N4C2ExcelSetStepColWidth(stepSheet);
-                            sheetData2.OnWriteSheet += new CT_SheetData.WriteSheetEventHandle(N4C2ExcelBackupData_OnWriteSheet);
+                            N4C2ExcelBackupData_OnWriteSheet(this, sheetData2);
 
 
                             XSSFSheet backupsheet;
@@ -164,25 +148,21 @@ namespace AutoLine
                                 LogFile.LogErr("recordSheet in null");
                                 return false;
                             }
-                            CT_SheetData sheetData3 = backupsheet.GetCTWorksheet().sheetData;
-                            sheetData3.IsSimple = true;
-                            sheetData3.SheetName = backupsheet.SheetName;
-                            sheetData3.Sheet = backupsheet;
-                            sheetData3.SheetIndex = sheetIndex2++;
+                            BtsExcel.EventWriteSheet sheetData3 = new BtsExcel.EventWriteSheet(backupsheet, sheetIndex2++);
                             dataRow = backupsheet.CreateRow(0);
                             _cell = dataRow.CreateCell(0) as XSSFCell;
                             N4C2ExcelSetRecordColWidth(backupsheet);
-                            sheetData3.OnWriteSheet += new CT_SheetData.WriteSheetEventHandle(N4C2ExcelBackupData_OnWriteSheet);
+                            N4C2ExcelBackupData_OnWriteSheet(this, sheetData3);
 
 
 
                             SaveExcel(workbook, pathfilename);
 
 
-                            // The sheet handlers only read _currN4C2ExcelData inside SaveExcel, so
-                            // it can be cleared here once the file is written. Any later write
-                            // without a fresh fill produces the title rows only, because the data
-                            // writers return when it is null.
+                            // The sheet writers have read _currN4C2ExcelData above, so it can be
+                            // cleared here once the file is written. Any later write without a
+                            // fresh fill produces the title rows only, because the data writers
+                            // return when it is null.
                             _currN4C2ExcelData = null;
                         }
                     }
@@ -248,7 +228,7 @@ namespace AutoLine
                 columncellstyle1.SetFont(font);
                 // The index returned by PutStyle is the style id that AddCell writes into each
                 // cell. The four style fields are only valid for the workbook they were registered
-                // in, so this must run on every new workbook before SaveExcel.
+                // in, so this must run on every new workbook before the sheets are written.
                 _DoubleStyle1 = (uint)style.PutStyle(columncellstyle1);
 
                 //设置一位小数值样式2
@@ -474,7 +454,7 @@ namespace AutoLine
 
                     if (!GetNDCFilePath(chl, testID, ref dataFilePath, ref npaFilePath))
                     {
-                        fix.Errorr = string.Format(Resource.getNdcPathErr, Common.ChlMainAuxQuery.GetMainChl(chl).Remark());
+                        fix.Errorr = string.Format(Resource.getNdcPathErr, chl.ToString()); // guess: the main-channel lookup (ChlMainAuxQuery) is not in Common; chl is the fixture's main channel, named as the other getNdcPathErr tips do
                         SendTip(fix.FixtureID, Common.Log.Leaver.C级, fix.Errorr);
                         return false;
                     }
@@ -506,15 +486,15 @@ namespace AutoLine
                 _cndCycleSteps.Aux = true;
 
                 uint currtestid = Common.MySql.GetCurrTestID(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
-                SqlStepChl stepqlchl = Common.MySql.GetStepChlInfo(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.RtTestID, -1);
-                this.listStep = Common.MySql.GetStepInfo(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID, -1);
+                Step stepqlchl = Common.MySql.GetStepChlInfo(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.RtTestID, -1);
+                this.listStep = Common.MySql.GetStepInfo(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
                 //按步号升序排列，在数据库未完成此项之前先在此处理
                 for (int i = 0; i < this.listStep.Count - 1; i++)
                 {
                     int index = i;
                     for (int j = i + 1; j < this.listStep.Count; j++)
                     {
-                        if (this.listStep[j].Index < this.listStep[index].Index)
+                        if (this.listStep[j].StepID < this.listStep[index].StepID) // 步号 = SqlStep.StepID
                         {
                             index = j;
                         }
@@ -526,7 +506,7 @@ namespace AutoLine
                         this.listStep[index] = temp;
                     }
                 }
-                ChlDBCdata dbcodata = Common.MySql.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, stepqlchl.ListDbc, stepqlchl.Smbus, stepqlchl.CusVarGroup, chl.RtTestID, -1);
+                GARRAVEX.Net.DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, stepqlchl.ListDbc, stepqlchl.Smbus, stepqlchl.CusVarGroup, chl.RtTestID, -1);
                 // The copy carries the test ID being exported, so the range is read for that test
                 // rather than the channel's current one.
                 Channel _chl = new Channel(chl);
@@ -656,11 +636,11 @@ namespace AutoLine
             }
         }
 
-        void N4C2ExcelBackupData_OnWriteSheet(object sender, CT_SheetData.EventWriteSheet e)
+        void N4C2ExcelBackupData_OnWriteSheet(object sender, BtsExcel.EventWriteSheet e)
         {
             try
             {
-                // SheetIndex here is the value set on each CT_SheetData (0 Info, 1 Statis, 2
+                // SheetIndex here is the index given to each sheet's EventWriteSheet (0 Info, 1 Statis, 2
                 // Record). Any other value writes nothing, so adding a sheet needs a branch here
                 // as well.
                 if (e.SheetIndex == 0)
@@ -691,7 +671,7 @@ namespace AutoLine
         /// 写信息表标题
         /// </summary>
         /// <param name="e"></param>
-        void N4C2ExcelBackupData_OnWriteInfoSheetTitle(CT_SheetData.EventWriteSheet e)
+        void N4C2ExcelBackupData_OnWriteInfoSheetTitle(BtsExcel.EventWriteSheet e)
         {
             // Row 0 of the info sheet. The column order here must match
             // N4C2ExcelBackupData_OnWriteInfoSheetData and the widths in N4C2ExcelSetInfoColWidth.
@@ -733,7 +713,7 @@ namespace AutoLine
             iColIndex++;
             AddRowTail(e.stream);
         }
-        void N4C2ExcelBackupData_OnWriteInfoSheetData(CT_SheetData.EventWriteSheet e)
+        void N4C2ExcelBackupData_OnWriteInfoSheetData(BtsExcel.EventWriteSheet e)
         {
             try
             {
@@ -785,7 +765,7 @@ namespace AutoLine
         }
 
 
-        void N4C2ExcelBackupData_OnWriteStepSheetTitle(CT_SheetData.EventWriteSheet e)
+        void N4C2ExcelBackupData_OnWriteStepSheetTitle(BtsExcel.EventWriteSheet e)
         {
             // Header row of the step sheet. The 14 columns must stay in the same order as the step
             // data writer and the widths in N4C2ExcelSetStepColWidth.

@@ -5,8 +5,11 @@ using Common;
 using Common.Ndc;
 using Common.Resource;
 using BTSDALib;
+using BtsExcel = BTSDALib.Export.BtsExcel;
 using NPOI.OpenXmlFormats.Spreadsheet;
 using Newtonsoft.Json;
+using TempPress = AutoLineLogistics.Process.Export.Customize.TempPress;
+using TestTempPress = AutoLineLogistics.Process.Export.Customize.TestTempPress;
 
 namespace AutoLine
 {
@@ -16,7 +19,7 @@ namespace AutoLine
         /// Writes one row per step, starting under the header row; the cell order has to match the
         /// step sheet header columns.
         /// </summary>
-        private void N4C2ExcelBackupData_OnWriteStepSheetData(CT_SheetData.EventWriteSheet e)
+        private void N4C2ExcelBackupData_OnWriteStepSheetData(BtsExcel.EventWriteSheet e)
         {
             try
             {
@@ -81,7 +84,7 @@ namespace AutoLine
         /// Header row 0 of the record sheet; it must stay in step with the cell order in the record
         /// data writer.
         /// </summary>
-        private void N4C2ExcelBackupData_OnWriteRecordSheetTitle(CT_SheetData.EventWriteSheet e)
+        private void N4C2ExcelBackupData_OnWriteRecordSheetTitle(BtsExcel.EventWriteSheet e)
         {
 
             const int row = 0;
@@ -120,7 +123,7 @@ namespace AutoLine
         /// Writes one row per record; the twelve cells match the twelve titles written by the
         /// record sheet title handler, in the same order.
         /// </summary>
-        private void N4C2ExcelBackupData_OnWriteRecordSheetData(CT_SheetData.EventWriteSheet e)
+        private void N4C2ExcelBackupData_OnWriteRecordSheetData(BtsExcel.EventWriteSheet e)
         {
             try
             {
@@ -522,8 +525,8 @@ namespace AutoLine
                                         return false;
                                     }
                                     //气阀协议Param中Q/H表示计数，计算时要忽略
-                                    double tempVal1 = Convert.ToDouble(SysUnit.ToDisplayTempStr((ndcmain.CCap() & DefaultQH_FORMParam).ToString()));
-                                    double tempVal2 = Convert.ToDouble(SysUnit.ToDisplayTempStr(((ndcmain.CCap() >> 16) & DefaultQH_FORMParam).ToString()));
+                                    double tempVal1 = Convert.ToDouble(SysUnit.ToDisplayTempStr(((long)ndcmain.CCap() & DefaultQH_FORMParam).ToString()));
+                                    double tempVal2 = Convert.ToDouble(SysUnit.ToDisplayTempStr((((long)ndcmain.CCap() >> 16) & DefaultQH_FORMParam).ToString()));
                                     // These are assigned on every record, not accumulated, so
                                     // LocationTemp_max and LocationTemp_min end up holding the
                                     // pair from the last record only; with no records they stay at
@@ -555,7 +558,7 @@ namespace AutoLine
                                 TestData_Value.Add(TestData_ItemCode.cap, cap.ToString("f2"));
                                 TestData_Value.Add(TestData_ItemCode.compensate_cap, chromcap.ToString("f2"));
                                 TestData_Value.Add(TestData_ItemCode.bind_info, string.Format("托盘码:{0} 电芯Barcode:{1} 库位：{2}", fix.TrayCode, MySql.GetBarcode(chlInfo), fix.FixtureID));
-                                string EndTime = MySql.GetEndTime(_client.SvrIP, (byte)chlInfo.DevType, chlInfo.DevID, chlInfo.UnitID, chlInfo.ChlID, (int)BTSData.StepHdr.RunStepHeadType.NormalCurve, false);
+                                string EndTime = MySql.GetEndTime(_client.SvrIP, (byte)chlInfo.DevType, chlInfo.DevID, chlInfo.UnitID, chlInfo.ChlID, 0, false); // guess: the old curve-head argument (BTSData.StepHdr) is gone; 0 = the channel's current test, as GetEndTime reads it
                                 // With no end time in the database, the local current time is used
                                 // in its place.
                                 if (string.IsNullOrWhiteSpace(EndTime))
@@ -563,7 +566,7 @@ namespace AutoLine
                                     EndTime = DateTime.Now.ToString();
                                 }
                                 TestData_Value.Add(TestData_ItemCode.traylocation_info, string.Format("{0}|{1}", MySql.GetStartTime(chlInfo, 0), EndTime));
-                                TestData_Value.Add(TestData_ItemCode.process_name, MySql.GetStepFileName(chlInfo));
+                                TestData_Value.Add(TestData_ItemCode.process_name, MySql.GetStepFileName(chlInfo, 0));
                                 TestData_Value.Add(TestData_ItemCode.tanzhen_resistance, tanzhenResistance.ToString("f3"));
                                 TestData_Value.Add(TestData_ItemCode.end_volt1, endvolt1);
                                 TestData_Value.Add(TestData_ItemCode.discharge_cap1, discCap1);
@@ -590,7 +593,7 @@ namespace AutoLine
                                     }
                                 }
                                 TestData_Value.Add(TestData_ItemCode.device_num, Machine_id);
-                                TestData_Value.Add(TestData_ItemCode.stepname, MySql.GetStepFileName(chlInfo));
+                                TestData_Value.Add(TestData_ItemCode.stepname, MySql.GetStepFileName(chlInfo, 0));
                                 TestData_Value.Add(TestData_ItemCode.barcode, MySql.GetBarcode(chlInfo));
                                 // Shifts are split by the end time's hour, so 8:00 through 20:59
                                 // counts as day shift and everything else as night shift; EndTime
@@ -622,7 +625,7 @@ namespace AutoLine
                                             // Any device log entry at Warn level or higher, or
                                             // with code 150, marks the channel NG; the reason kept
                                             // is the one from the last such entry.
-                                            if (item.LogLeaverr >= Log.Leaver.Warn || item.LogCode == 150)
+                                            if (item.LogLeaverr >= DevLogItem.LogLeaver.Warning || item.LogCode == 150) // guess: device log levels from Warning (2) up, as MySql's NG check ((int)LogLeaverr >= 2)
                                             {
                                                 LogFile.LogErr(string.Format("通道{0}保护原因:{1}", chlInfo.devUnitChl_ID_ToString(), item.PrtCh));
                                                 sNgReason = string.Format("{0}：{1}", chlInfo.PrtCode.ToString("X"), item.PrtCh);
@@ -751,7 +754,7 @@ namespace AutoLine
                 {
                     using (new FuncTime("HttpPostToJsWeb", 5000))
                     {
-                        uploadAttr = HttpPostToJsWeb(address, json);
+                        uploadAttr = Common.Helper.HttpHelper.HttpPostToJsWeb(address, json);
                     }
                 }
 

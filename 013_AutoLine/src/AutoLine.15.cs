@@ -1,18 +1,13 @@
 using BTSDALib;
 using Common;
-using Common.Chl;
 using static Common.Log;
 using Common.Ndc;
 using Common.Nda.Curve;
 using GARRAVEX.Net;
 using Bramedor.BTS.Service;
 using Network;
-using Network.Download;
-using Network.Download.InDll;
 using Newtonsoft.Json;
-using NwCaliUI;
 using Proto;
-using Proto.SysCfg;
 using RestSharp.Extensions;
 using System;
 using System.Collections.Generic;
@@ -21,6 +16,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Timers;
 using System.Windows.Forms;
+using StepType = Common.StepType;
 namespace AutoLine
 {
     public partial class AutoLine
@@ -109,8 +105,8 @@ namespace AutoLine
                         {
                             foreach (StepParam sp in item.ListStep)
                             {
-                                test_stepcount = sp.StepID;
-                                if (sp.StepTypee != StepType.type.Simple)
+                                test_stepcount = (uint)sp.StepID;
+                                if (sp.StepTypee != StepType.type.eSimpleCycle)
                                 {
                                     stepint++;
                                     if (!dicStepInfo.ContainsKey(stepint))
@@ -139,7 +135,7 @@ namespace AutoLine
                                             // three decimals, for example 12.34567 becomes 12.346.
                                             upvalue.Capacity_Step = double.Parse(strCap);
                                             upvalue.Energy_Step = double.Parse(strEng);
-                                            StepID = sp.StepID;
+                                            StepID = (uint)sp.StepID;
 
                                         }
                                     }
@@ -161,7 +157,7 @@ namespace AutoLine
                         MySql.GetCurrTestID(_client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
                         Step step = MySql.GetStepChlInfo(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.RtTestID, -1);
                         DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, step.ListDbc, step.Smbus, step.CusVarGroup, chl.RtTestID, -1);
-                        ProtoStep.Decode(listStep, chl.ChgCurrRange, chl.DevType, step);
+                        ProtoStep.Decode(listStep, chl.ChgCurrRange, chl.DevType, step, false);
                         // The file gets the channel's DBC, Smbus and custom variable groups before
                         // GetAllDbc, so the signal lookups below can see bus signals.
                         ndc.ListDbc = step.ListDbc;

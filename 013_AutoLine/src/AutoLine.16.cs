@@ -707,7 +707,7 @@ namespace AutoLine
             string _tableName = string.Empty;
             // Servers with version 0x800 or later keep steps in per-test tables; if no table name
             // is found, nothing is filled in.
-            if (_client.SvrVersion >= 0x800)
+            if ((int)_client.SvrVersion >= 0x800)
             {
                 _tableName = MySql.LookForTableName(chl.SvrIP, DeviceType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(_tableName))

@@ -2,6 +2,7 @@ using Common;
 using static Common.Log;
 using Common.Ndc;
 using Common.Resource;
+using Com.ATL.PIEF;
 using Network;
 using System;
 using System.Collections.Generic;
@@ -455,8 +456,8 @@ namespace AutoLine
                                             // The FTW modes read temperature from the low 32 bits
                                             // of CCap and pressure from the high 32 bits of CEng,
                                             // divided by 10 using integer division.
-                                            item.TEMP = Convert.ToDouble(this.SysUnit.ToDisplayTempStr((ndcFile.CCap() & 4294967295L).ToString(), false));
-                                            item.PRESSURE = (int)long.Parse((ndcFile.CEng() >> 32 & 4294967295L).ToString()) / 10;
+                                            item.TEMP = Convert.ToDouble(this.SysUnit.ToDisplayTempStr(((long)ndcFile.CCap() & 4294967295L).ToString(), false));
+                                            item.PRESSURE = (int)long.Parse(((long)ndcFile.CEng() >> 32 & 4294967295L).ToString()) / 10;
                                         }
                                         else if (this._sysConfig.sysSet.StartModee == SystemSet.StartMode.normal)
                                         {
@@ -469,16 +470,16 @@ namespace AutoLine
                                         else if (this._sysConfig.sysSet.StartModee == SystemSet.StartMode.QH_FORM || this._sysConfig.sysSet.StartModee == SystemSet.StartMode.QH_FORM_HT || this._sysConfig.sysSet.StartModee == SystemSet.StartMode.QH_FORM_H1)
                                         {
                                             item.TEMP = Convert.ToDouble(this.ToDisplayValue((short)(ndcFile.Temp() & 65535), Unit.type.DegC));
-                                            item.PRESSURE = long.Parse((ndcFile.DCap() & DefaultQH_FORMParam).ToString()) / 10.0;
+                                            item.PRESSURE = long.Parse(((long)ndcFile.DCap() & DefaultQH_FORMParam).ToString()) / 10.0;
                                         }
                                         else if (this.StartModee == SystemSet.StartMode.BPD || this.StartModee == SystemSet.StartMode.ETC || this.StartModee == SystemSet.StartMode.ComDzMi || this.StartModee == SystemSet.StartMode.YJ_Pouch_CHM)
                                         {
                                             item.TEMP = Convert.ToDouble(this.ToDisplayValue((short)(ndcFile.Temp() & 65535), Unit.type.DegC));
-                                            item.PRESSURE = this.GetPress(ndcFile.DEng());
+                                            item.PRESSURE = this.GetPress((long)ndcFile.DEng());
                                         }
                                         else if (this.StartModee == SystemSet.StartMode.YJ_ZSS_BAT)
                                         {
-                                            item.TEMP = Convert.ToDouble(this.SysUnit.ToDisplayTempStr((ndcFile.DCap() & DefaultQH_FORMParam).ToString(), false));
+                                            item.TEMP = Convert.ToDouble(this.SysUnit.ToDisplayTempStr(((long)ndcFile.DCap() & DefaultQH_FORMParam).ToString(), false));
                                             item.PRESSURE = (long.Parse(ndcFile.CEng().ToString()) & 4294967295L) / 10.0;
                                         }
                                         else

@@ -36,7 +36,7 @@ namespace AutoLine
 		{
 			try
 			{
-                DataView dtResolatData = MySqlHelper.Execute(((OnLine)_client).SvrIP, strSql, false);
+                DataView dtResolatData = MySqlHelper.Execute(((OnLineEx)_client).SvrIP, strSql, false);
 
 				int FullChlCount = 0;
 
@@ -275,11 +275,11 @@ namespace AutoLine
 					TableName = "step_vol_data1_" + DateTime.Today.AddMonths(-i).ToString("yyyyMM");
 					if (CheckTableExist(TableName))
 					{
-						strSql = "select * from " + TableName + " where test_name = '" + EscapeSqlText(FormationName) + "'";
+						strSql = "select * from " + TableName + " where test_name = '" + EscapeSqlText_18(FormationName) + "'";
 
                         // The search stops at the first existing table that has rows for this test
                         // name.
-                        if (MySqlHelper.Execute(((OnLine)_client).SvrIP, strSql, false).Count > 0)
+                        if (MySqlHelper.Execute(((OnLineEx)_client).SvrIP, strSql, false).Count > 0)
 						{
 							break;
 						}
@@ -288,7 +288,7 @@ namespace AutoLine
 
 				// If no month matched, TableName is left as the last name tried, eleven months
 				// back. The update is queued against that table anyway.
-				strSql = "update " + TableName + " set result = " + nResult.ToString() + " where test_name = '" + EscapeSqlText(FormationName) + "' and unit_id = " + chl.UnitID.ToString() + " and chl_id = " + chl.ChlID.ToString() + ";";
+				strSql = "update " + TableName + " set result = " + nResult.ToString() + " where test_name = '" + EscapeSqlText_18(FormationName) + "' and unit_id = " + chl.UnitID.ToString() + " and chl_id = " + chl.ChlID.ToString() + ";";
 				// The statement is only queued here. Running listSql is left to the caller.
 				listSql.Add(strSql);
 
@@ -301,7 +301,7 @@ namespace AutoLine
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private static string EscapeSqlText(string value)
+        private static string EscapeSqlText_18(string value)
         {
             if (value == null)
             {
@@ -332,7 +332,7 @@ namespace AutoLine
                 {
                     // Fault statistics are recorded only when the server version is at least the
                     // one compared against here.
-                    if (((OnLineEx)_client).SvrVersion >= Client.SvrVersionCode.v20191023)
+                    if (((OnLineEx)_client).SvrVersion >= Common.Version.ServerVersion.NX) // guess: the 2019-10-23 server is taken as the 8 series (NX), the version the rest of AutoLine tests (>= 2048)
                     {
                         List<FixtureConfig> listFix = GetlistFixtureConfig(fix.FixtureID - 1);
                         List<PrtStatistics> listPrt = new List<PrtStatistics>();
@@ -468,7 +468,7 @@ namespace AutoLine
                 // other records are still collected.
                 uint testid = GetTestID(fix, item);
                 Channel chl = LookForChl(fix.FixtureID, item, false);
-                string barcode = MySql.GetBarcode(((OnLine)_client).SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testid);
+                string barcode = MySql.GetBarcode(((OnLineEx)_client).SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testid);
                 PrtStatistics prt = new PrtStatistics();
                 prt.TestName = fix.FormationName;
                 prt.TestId = testid;
@@ -477,8 +477,8 @@ namespace AutoLine
                 prt.FixID = fix.FixtureID;
                 prt.FixChlId = item.Index + 1;
                 prt.StepID = FilterCtrl(fix, ndc);
-                prt.Volt = ndc.Volt((Common.Unit.UnitIndex)Bramedor.UnitIndex.Voltage);
-                prt.Current = ndc.Curr((Common.Unit.UnitIndex)Bramedor.UnitIndex.Current);
+                prt.Volt = ndc.Volt(Common.Unit.UnitIndex.Volt);
+                prt.Current = ndc.Curr(Common.Unit.UnitIndex.Curr);
                 prt.PrtCode = log.LogCode;
                 prt.PrtReason = log.PrtCh;
                 prt.FixChlId = item.Index + 1;
@@ -571,7 +571,7 @@ namespace AutoLine
                                              "PRIMARY KEY(`test_id`,`dev_type`,`dev_id`,`unit_id`,`chl_id`,`step_id`,`seqid`), " +
                                              "KEY `test_time` (`prt_time`), " +
                                              "KEY `test_name` (`test_name`)) ENGINE = InnoDB;";
-                MySqlHelper.ExecuteNonQuery(((OnLine)_client).SvrIP, sqlCreate);
+                MySqlHelper.ExecuteNonQuery(((OnLineEx)_client).SvrIP, sqlCreate);
             }
             catch (Exception err)
             {
@@ -595,14 +595,14 @@ namespace AutoLine
                     // A record is skipped when a row already exists with the same test name, step,
                     // fixture and fixture channel. Only the first fault per channel and step is
                     // ever inserted, even if seqid differs.
-                    string sql = "select * from " + strTableName + " where test_name = '" + EscapeSqlText(tempPrt.TestName) + "' and step_id = " + tempPrt.StepID.ToString() + " and fix_id = " + tempPrt.FixID.ToString() + " and fix_chl_id = " + tempPrt.FixChlId.ToString() + "";
+                    string sql = "select * from " + strTableName + " where test_name = '" + EscapeSqlText_18(tempPrt.TestName) + "' and step_id = " + tempPrt.StepID.ToString() + " and fix_id = " + tempPrt.FixID.ToString() + " and fix_chl_id = " + tempPrt.FixChlId.ToString() + "";
                     // This runs one query per record, at build time, before any inserts from this
                     // batch are executed. Two records for the same key in one batch are therefore
                     // both inserted.
-                    if (MySqlHelper.Execute(((OnLine)_client).SvrIP, sql, false).Count <= 0)
+                    if (MySqlHelper.Execute(((OnLineEx)_client).SvrIP, sql, false).Count <= 0)
                     {
                         sql = "insert into " + strTableName + " (test_id,test_name,prtcode,seqid,fix_id,fix_chl_id,dev_type,dev_id,unit_id,chl_id,step_id,barcode,volt,current,prt_time,prtresion)" +
-                              " values (" + tempPrt.TestId.ToString() + ",'" + EscapeSqlText(tempPrt.TestName.ToString()) + "'," + tempPrt.PrtCode.ToString() + "," + tempPrt.SeqID.ToString() + "," + tempPrt.FixID.ToString() + "," + tempPrt.FixChlId.ToString() + "," + tempPrt.DevType.ToString() + "," + tempPrt.DevID.ToString() + "," + tempPrt.UnitID.ToString() + "," + tempPrt.ChlID.ToString() + "," + tempPrt.StepID.ToString() + ",'" + EscapeSqlText(tempPrt.BarCode.ToString()) + "'," + tempPrt.Volt.ToString() + "," + tempPrt.Current.ToString() + ",'" + EscapeSqlText(tempPrt.TestTime.ToString()) + "','" + EscapeSqlText(tempPrt.PrtReason) + "')";
+                              " values (" + tempPrt.TestId.ToString() + ",'" + EscapeSqlText_18(tempPrt.TestName.ToString()) + "'," + tempPrt.PrtCode.ToString() + "," + tempPrt.SeqID.ToString() + "," + tempPrt.FixID.ToString() + "," + tempPrt.FixChlId.ToString() + "," + tempPrt.DevType.ToString() + "," + tempPrt.DevID.ToString() + "," + tempPrt.UnitID.ToString() + "," + tempPrt.ChlID.ToString() + "," + tempPrt.StepID.ToString() + ",'" + EscapeSqlText_18(tempPrt.BarCode.ToString()) + "'," + tempPrt.Volt.ToString() + "," + tempPrt.Current.ToString() + ",'" + EscapeSqlText_18(tempPrt.TestTime.ToString()) + "','" + EscapeSqlText_18(tempPrt.PrtReason) + "')";
                         sqls.Add(sql);
                     }
                 }
@@ -651,7 +651,7 @@ namespace AutoLine
                 {
                     // When the completion-note check fails, automatic mode gives up. Other modes
                     // log the fact and continue, forcing the export.
-                    if (fix.Modee == FixtureStatus.Mode.Automatic)
+                    if (fix.Modee == FixtureStatus.Mode.production)
                     {
                         return false;
                     }

@@ -7,32 +7,17 @@ using System.Data;
 using Bramedor.BTS;
 using Common;
 using static Common.Log;
-using NwCal;
-using BTSData;
-using BTSApi;
 using Bramedor.BTS.Service;
 using Newtonsoft.Json;
 using ICSharpCode.SharpZipLib.Zip;
-using AutoLine.KafkaSendMesInfo;
-using LyricMes.LTPSensors;
 using AutoLineLogistics;
-using Common.MessageClass;
-using AutoLineInterface;
-using Common.BatMes.ProductionDataDefinition;
-using Common.BatMes.CommonProductionInterface;
-using Common.BatMes;
-using static Common.CommonData;
 using System.Windows;
 using Network;
-using ICSharpCode.SharpZipLib.Checksums;
-using AutoLine.ExportJsonClass;
-using Common.BramedorCalculation;
-using BatMes.Service.SDK.MesSyncService;
 using ALDETOR.MES.CellTest;
-using ALDETOR.WCFServiceManager;
 using NPOI.SS.Formula.Functions;
 
 
+using StepType = Common.StepType;
 namespace AutoLine
 {
     public partial class AutoLine

@@ -948,7 +948,7 @@ namespace AutoLine
                     // 拷贝数据文件名
                     //备份原始化成数据
 
-                    List<machineIntegrationParametricData> dataList = new List<machineIntegrationParametricData>();
+                    List<WebReference_postIC.machineIntegrationParametricData> dataList = new List<WebReference_postIC.machineIntegrationParametricData>();
                     string firstPath = fsInfo.FullName;
                     string strToBackupPath = formPath + "\\";
                     // The data file name is split by '_'. Field 0 is the cell barcode and field 3

@@ -1,14 +1,8 @@
 using Common;
-using Common.AlarmManager;
-using Common.BarcodeManager;
-using Common.BatteryParent;
 using Common.BTSJudgOKNG;
 using Common.Ndc;
 using Common.Resource;
-using Common.Upgrade;
-using CommonMySql;
 using Bramedor.BTS.Service;
-using Network.Para;
 using Newtonsoft.Json.Linq;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -24,6 +18,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
+using StepType = Common.StepType;
 namespace AutoLine
 {
     public partial class AutoLine
@@ -555,7 +550,7 @@ namespace AutoLine
                                 ",`formationName` varchar(40) NOT NULL DEFAULT ''";
                 // The character set depends on the server version value: newer servers get
                 // utf8mb4, others latin1.
-                if (_client.SvrVersion >= 2048)
+                if ((int)_client.SvrVersion >= 2048)
                 {
                     sqlAll += ") ENGINE=InnoDB DEFAULT CHARSET=utf8mb4";
                 }
@@ -591,7 +586,7 @@ namespace AutoLine
                 sqlAll += "`ok`int(10) unsigned NOT NULL DEFAULT '0'  ,";
                 sqlAll += "`ng` int(10) unsigned NOT NULL DEFAULT '0' ,";               
                 sqlAll += "PRIMARY KEY (`id`)";
-                if (_client.SvrVersion >= 2048)
+                if ((int)_client.SvrVersion >= 2048)
                 {
                     sqlAll += ") ENGINE=InnoDB DEFAULT CHARSET=utf8";
                 }
@@ -634,7 +629,7 @@ namespace AutoLine
 
             // Existing rows for the formation switch to updating, so a retest overwrites per
             // module instead of adding rows.
-            string sql = string.Format("select *from {0} where formationName = '{1}';", strTableName, EscapeSqlText(fix.FormationName));
+            string sql = string.Format("select *from {0} where formationName = '{1}';", strTableName, EscapeSqlText_20(fix.FormationName));
             var dv = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, sql, "");
             if (dv.Count > 0)
             {
@@ -647,7 +642,7 @@ namespace AutoLine
 
         }
 
-        private static string EscapeSqlText(string value)
+        private static string EscapeSqlText_20(string value)
         {
             if (value == null)
             {
@@ -680,7 +675,7 @@ namespace AutoLine
                     // A row is matched by formation, device, channel and module. A module with no
                     // row yet is not added by an update.
                     sqlAdd += string.Format(" where formationName = '{0}' and dev_no = '{1}' and ch_no = '{2}' and module_no = '{3}'",
-                        EscapeSqlText(fix.FormationName), EscapeSqlText(item.strDev), EscapeSqlText(item.strChl), EscapeSqlText(item.module_no));
+                        EscapeSqlText_20(fix.FormationName), EscapeSqlText_20(item.strDev), EscapeSqlText_20(item.strChl), EscapeSqlText_20(item.module_no));
 
                     if (MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, sqlAdd, null) == -1)
                     {
@@ -716,8 +711,8 @@ namespace AutoLine
                     sqlAdd = sqlAdd + "(" + item.strDev + ",";
                     sqlAdd = sqlAdd + item.strChl + ",'";
                     sqlAdd = sqlAdd + item.module_no + "','";
-                    sqlAdd = sqlAdd + EscapeSqlText(item.strBarCode) + "','";
-                    sqlAdd = sqlAdd + EscapeSqlText(item.strEndTime) + "','";
+                    sqlAdd = sqlAdd + EscapeSqlText_20(item.strBarCode) + "','";
+                    sqlAdd = sqlAdd + EscapeSqlText_20(item.strEndTime) + "','";
                     sqlAdd = sqlAdd + item.strResult + "','";
                     sqlAdd = sqlAdd + item.strV + "','";
                     sqlAdd = sqlAdd + item.strVResult + "','";
@@ -729,7 +724,7 @@ namespace AutoLine
                     sqlAdd = sqlAdd + item.strDiffDCIRResult + "','";
                     sqlAdd = sqlAdd + item.strDCIRDiscreteValue + "','";
                     sqlAdd = sqlAdd + item.strDCIRDiscreteResult + "','";
-                    sqlAdd = sqlAdd + EscapeSqlText(fix.FormationName) + "'),";
+                    sqlAdd = sqlAdd + EscapeSqlText_20(fix.FormationName) + "'),";
                 }
                 // Removes the comma after the last row tuple.
                 sqlAdd = sqlAdd.TrimEnd(new char[] { ',' });
@@ -767,7 +762,7 @@ namespace AutoLine
             try
             {
                 string strDB = @"SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA ";
-                strDB += "= '" + EscapeSqlText(_config.DplDbName) + "' AND TABLE_NAME LIKE '" + EscapeSqlText(strTable) + "%' ORDER BY table_name DESC";
+                strDB += "= '" + EscapeSqlText_20(_config.DplDbName) + "' AND TABLE_NAME LIKE '" + EscapeSqlText_20(strTable) + "%' ORDER BY table_name DESC";
 
                 DataView dv = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, strDB, "");
 

@@ -6,30 +6,18 @@ using System.Text;
 using System.IO;
 using System.Windows.Forms;
 
-using IniFiles;
 using static Common.Log;
 using Common.Ndc;
 using Common.DBF;
 using Common;
-using Bramedor.Facility.Automation.Db;
 
 using Interface;
-using Interface.File;
-using Interface.PublicData;
 using Interface.LeakRate;
 using BTSDALib;
-using BTSDALib.Auto;
-using BTSDALib.Pub;
-using Bramedor.General;
-using Common.ModbusBus;
-using Common.Ctrl;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 using System.Net.Http;
 using NPOI.HSSF.UserModel;
-using BatMes.Service.SDK.Request;
-using TextXmlStep.Element;
-using BatCtrl;
 using Network;
 using Common.Resource;
 

@@ -10,20 +10,11 @@ using static Common.Log;
 using StartMode = Common.SystemSet.StartMode;
 using InterfaceType = Common.SystemSet.InterfaceType;
 using Network;
-using BTS.API;
-using Common.ControlLoger;
 using Common.Resource;
-using Common.ChlData;
-using NpoiHelper;
 using AutoLine.WebReference_StartProcess;
 using System.Net.Http;
 using System.Data;
-using ReNameBarSoft;
-using Keyence.AutoID.SDK;
 using System.Web;
-using DBC;
-using Interface.SFCS;
-using Common.SFCS.SFCSModel;
 using AutoLineLogistics;
 
 namespace AutoLine
@@ -223,7 +214,7 @@ namespace AutoLine
                 Dictionary<int, string> dicEndTime = new Dictionary<int, string>();
                 if (!ExportN2BaseData(fix, ref dicEndTime))
                 {
-                    if (fix.Modee == AutoRunMode.Auto)
+                    if (fix.Modee == FixtureStatus.Mode.production)
                     {
                         fix.Errorr = Common.Resource.Resource.Export0Send39;
                         SendTip(fix.FixtureID, Leaver.FRM, fix.Errorr);
@@ -248,7 +239,7 @@ namespace AutoLine
                 {
                     if (!ExportN4C2ExcelBackupData(fix))
                     {
-                        if (fix.Modee == AutoRunMode.Auto)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             fix.Errorr = Common.Resource.Resource.exportExcelFailed;
                             SendTip(fix.FixtureID, Leaver.FRM, fix.Errorr);
@@ -699,7 +690,7 @@ namespace AutoLine
                 List<FixtureConfig> listfix = _config.GetChlConfig(fix.FixtureID - 1);
 
                 string strTableName = "DevUtilizationRate" + DateTime.Now.ToString("_yyyyMM");
-                string sqlTable = "select *from " + strTableName + " where formation_name = '" + EscapeSqlValue(fix.FormationName) + "' limit 1";
+                string sqlTable = "select *from " + strTableName + " where formation_name = '" + EscapeSqlValue_26(fix.FormationName) + "' limit 1";
                 if (MySqlHelper.Execute(_client.SvrIP, sqlTable, false).Count < 1)
                 {
                     return;
@@ -733,8 +724,8 @@ namespace AutoLine
                     }
 
                     //当前夹具当前通道的数据导出时间
-                    string sql = "update " + strTableName + " set end_time = '" + EscapeSqlValue(strEndTime) + "' where formation_name = '"
-                                + EscapeSqlValue(fix.FormationName) + "' and dev_id = " + chl.DevID + " and unit_id = " + chl.UnitID 
+                    string sql = "update " + strTableName + " set end_time = '" + EscapeSqlValue_26(strEndTime) + "' where formation_name = '"
+                                + EscapeSqlValue_26(fix.FormationName) + "' and dev_id = " + chl.DevID + " and unit_id = " + chl.UnitID 
                                 + " and chl_id = " + chl.ChlID + " and fix_id = " + fix.FixtureID + " and fix_chl_id = " + (value.Index + 1);
                     listSql.Add(sql);
                 }
@@ -762,15 +753,15 @@ namespace AutoLine
             //当前夹具当前通道的数据导出时间
             string strSql = "insert into " + strTableName
                         + " (formation_name,barcode,fix_id,fix_chl_id,dev_type,dev_id,unit_id,chl_id,test_id,sn,start_time) values ('"
-                        + EscapeSqlValue(strFormation) + "','" + EscapeSqlValue(strBarcode) + "'," + nFixID + "," + nChlIndexInFix + "," + (byte)chl.DevType + "," + chl.DevID + "," + chl.UnitID + "," + chl.ChlID + ","
-                        + nTestID + ",'" + EscapeSqlValue(strSN) + "','" + EscapeSqlValue(strStartTime) + "')";
+                        + EscapeSqlValue_26(strFormation) + "','" + EscapeSqlValue_26(strBarcode) + "'," + nFixID + "," + nChlIndexInFix + "," + (byte)chl.DevType + "," + chl.DevID + "," + chl.UnitID + "," + chl.ChlID + ","
+                        + nTestID + ",'" + EscapeSqlValue_26(strSN) + "','" + EscapeSqlValue_26(strStartTime) + "')";
             listSql.Add(strSql);
         }
 
         /// <summary>
         /// 转义SQL字符串值
         /// </summary>
-        private static string EscapeSqlValue(string value)
+        private static string EscapeSqlValue_26(string value)
         {
             if (value == null)
                 return value;

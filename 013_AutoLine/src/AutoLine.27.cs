@@ -126,7 +126,7 @@ namespace AutoLine
                 }
 
                 // The workbook is built only after listTime and listDevTime are filled. Its sheet
-                // writers read those fields when the file is saved.
+                // writers read those fields as the sheets are made.
                 UtilizationRate(dateTime);
             }
             catch (Exception ex)
@@ -150,8 +150,9 @@ namespace AutoLine
                 _workbook = _btsExcel.CreateWorkBook("BTS", "AggregateData", NPOI.SS.UserModel.HorizontalAlignment.Right);
 
                 //层利用率
-                NPOI.XSSF.UserModel.XSSFSheet dataSheet0 = _btsExcel.CreateSheet(_workbook, "层利用率", mergeTitle: true);
-                // Column 0 is left at its default width, and widths are set from column 1 on.
+                NPOI.XSSF.UserModel.XSSFSheet dataSheet0 = _btsExcel.CreateSheet(_workbook, "层利用率");
+                // Column IDs count from 1, as in Excel: the seven widths are those of the seven
+                // title columns.
                 int col0 = 1;//初始化为1:第一行index为0，跳过第一行
                 _btsExcel.SetColIDWidth(dataSheet0, col0++, 10);//设置列宽
                 _btsExcel.SetColIDWidth(dataSheet0, col0++, 10);//设置列宽
@@ -160,22 +161,21 @@ namespace AutoLine
                 _btsExcel.SetColIDWidth(dataSheet0, col0++, 10);//设置列宽
                 _btsExcel.SetColIDWidth(dataSheet0, col0++, 10);//设置列宽
                 _btsExcel.SetColIDWidth(dataSheet0, col0++, 10);//设置列宽
-                // Rows are not written now. This handler runs while the sheet XML is written
-                // during SaveExcel, so listDevTime must still hold the day's data at that point.
-                dataSheet0.GetCTWorksheet().sheetData.OnWriteSheet += ExportDevRuningTime;//写入sheet数据的事件
+                // NPOI 2.4.1 (NuGet) has no write-sheet event on CT_SheetData: the rows are written
+                // here from listDevTime, through the normal API, before SaveExcel.
+                ExportDevRuningTime(this, new BtsExcel.EventWriteSheet(dataSheet0, 0));//写入sheet数据
 
                 col0 = 1;//初始化为1:第一行index为0，跳过第一行
                 //通道利用率
-                NPOI.XSSF.UserModel.XSSFSheet dataSheet2 = _btsExcel.CreateSheet(_workbook, "通道利用率", mergeTitle: true);
+                NPOI.XSSF.UserModel.XSSFSheet dataSheet2 = _btsExcel.CreateSheet(_workbook, "通道利用率");
                 _btsExcel.SetColIDWidth(dataSheet2, col0++, 10);//设置列宽
                 _btsExcel.SetColIDWidth(dataSheet2, col0++, 10);//设置列宽
                 _btsExcel.SetColIDWidth(dataSheet2, col0++, 20);//设置列宽
                 _btsExcel.SetColIDWidth(dataSheet2, col0++, 20);//设置列宽
                 _btsExcel.SetColIDWidth(dataSheet2, col0++, 20);//设置列宽
                 _btsExcel.SetColIDWidth(dataSheet2, col0++, 20);//设置列宽
-                // This handler is also called during SaveExcel and reads listTime, one row per raw
-                // run record.
-                dataSheet2.GetCTWorksheet().sheetData.OnWriteSheet += ExportChlRuningTime;//写入sheet数据的事件
+                // This writer reads listTime, one row per raw run record.
+                ExportChlRuningTime(this, new BtsExcel.EventWriteSheet(dataSheet2, 1));//写入sheet数据
 
                 // The file is named by the report day, so a second export of the same day
                 // overwrites it.
@@ -194,7 +194,7 @@ namespace AutoLine
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ExportDevRuningTime(object sender, NPOI.OpenXmlFormats.Spreadsheet.CT_SheetData.EventWriteSheet e)
+        private void ExportDevRuningTime(object sender, BtsExcel.EventWriteSheet e)
         {
             try
             {
@@ -243,7 +243,7 @@ namespace AutoLine
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ExportChlRuningTime(object sender, NPOI.OpenXmlFormats.Spreadsheet.CT_SheetData.EventWriteSheet e)
+        private void ExportChlRuningTime(object sender, BtsExcel.EventWriteSheet e)
         {
             try
             {
@@ -509,7 +509,7 @@ namespace AutoLine
                                         // If a channel file cannot be opened, the whole export
                                         // fails in Formal mode. In other modes that channel is
                                         // skipped.
-                                        if (fix.Modee == BtsDevMode.Formal)
+                                        if (fix.Modee == FixtureStatus.Mode.production)
                                             return false;
                                         continue;
                                     }

@@ -6,14 +6,9 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
-using CommonMySql;
 using System.Windows.Forms;
-using Lyric.Cabinet;
 using AutoLineLogistics;
-using AutoLineInterface;
-using ATL.MES.CellTest;
 using System.Net;
-using Kel.IFactory.Mqtt;
 using Kel.IFactory.Mqtt.Client;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -334,7 +329,7 @@ namespace AutoLine
                         Thread.Sleep(5000);
                         continue;
                     }
-                    if (!this.CheckSqlTableSZHX(ExportLayerTypeSZHX.ChlStatus))
+                    if (!this.CheckSqlTableGALDADOR(ExportLayerTypeGALDADOR.ChlStatus))
                     {
                         online = true;
                         Thread.Sleep(60 * 1000);
@@ -382,20 +377,20 @@ namespace AutoLine
         {
             try
             {
-                string sqlHead = GetSqlHead(_exportChlStatusFieldSZHX.ToList(), _chlStatusTableNameSZHX, ExportLayerTypeSZHX.ChlStatus);
+                string sqlHead = GetSqlHead(_exportChlStatusFieldGALDADOR.ToList(), _chlStatusTableNameGALDADOR, ExportLayerTypeGALDADOR.ChlStatus);
                 List<string> sqlDataList = new List<string>();
                 foreach (var chl in listChl)
                 {
                     var dicData = GetDicValueChlStatusData(chl);
-                    string sqlData = GetSqlData(ExportLayerTypeSZHX.ChlStatus, dicData);
+                    string sqlData = GetSqlData(ExportLayerTypeGALDADOR.ChlStatus, dicData);
                     if (!string.IsNullOrWhiteSpace(sqlData))
                     {
                         sqlDataList.Add(sqlData);
                     }
                 }
-                if (sqlDataList.Count > 0 && !UploadDataToSqlSZHX(sqlHead, sqlDataList))
+                if (sqlDataList.Count > 0 && !UploadDataToSqlGALDADOR(sqlHead, sqlDataList))
                 {
-                    SendTip(0, Log.Leaver.Err, $"{GetExportLayerTypeText(ExportLayerTypeSZHX.ChlStatus)} {Common.Resource.Resource.upDatabaseFailed}");
+                    SendTip(0, Log.Leaver.Err, $"{GetExportLayerTypeText(ExportLayerTypeGALDADOR.ChlStatus)} {Common.Resource.Resource.upDatabaseFailed}");
                     return false;
                 }
                 return true;

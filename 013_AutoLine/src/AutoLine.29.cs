@@ -4,25 +4,16 @@ using System.Linq;
 using System.Diagnostics;
 using System.ServiceModel;
 using BatMes.Service;
-using BatMes.Service.Interface;
 using BatMes.Service.SDK;
 using BatMes.Service.Model;
 using Common;
 using Newtonsoft.Json;
-using Killall = Common.Process.Killall;
 using Nda = Common.Nda;
 using Ndc = Common.Ndc;
 using UnitIndex = Common.Unit.UnitIndex;
 using Dbc = GARRAVEX.Net;
-using CellTest.Common;
-using CellTest.Contract.Model.Request;
-using CellTest.Contract.Model.Response;
 using NPOI.SS.Formula.Functions;
-using CellTest.Contract;
 using Com.ATL.PIEF;
-using Com.ATL.PIEF.Services.Step;
-using Com.ATL.PIEF.Types;
-using MES;
 using NPOI.Util;
 
 namespace AutoLine
@@ -50,23 +41,23 @@ namespace AutoLine
                     SendTip(fix.FixtureID, Common.Log.Leaver.X, _config.ExportSqlDbName + " " + Common.Resource.Resource.Databasenotexist);
                     return false;
                 }
-                if (!CheckSqlTableSZHX(ExportLayerTypeSZHX.CycleLayer))
+                if (!CheckSqlTableGALDADOR(ExportLayerTypeGALDADOR.CycleLayer))
                 {
                     return false;
                 }
-                if (!CheckSqlTableSZHX(ExportLayerTypeSZHX.StepLayer))
+                if (!CheckSqlTableGALDADOR(ExportLayerTypeGALDADOR.StepLayer))
                 {
                     return false;
                 }
-                if (!CheckSqlTableSZHX(ExportLayerTypeSZHX.RecordLayer))
+                if (!CheckSqlTableGALDADOR(ExportLayerTypeGALDADOR.RecordLayer))
                 {
                     return false;
                 }
-                if (!CheckSqlTableSZHX(ExportLayerTypeSZHX.Log))
+                if (!CheckSqlTableGALDADOR(ExportLayerTypeGALDADOR.Log))
                 {
                     return false;
                 }
-                if (!CheckSqlTableSZHX(ExportLayerTypeSZHX.StepSet))
+                if (!CheckSqlTableGALDADOR(ExportLayerTypeGALDADOR.StepSet))
                 {
                     return false;
                 }
@@ -125,12 +116,12 @@ namespace AutoLine
                         string barcode = Common.MySql.GetBarcode(chl);
 
                         string startTime = Common.MySql.GetStartTime(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID,
-                            GetStepSetUnitSZHX(ExportFieldTypeSZHX.StartTime) == Common.Unit.UnitIndex.mtimestamp ? true : false);
-                        string chlEndTime = GetChlEndTime(GetStepSetUnitSZHX(ExportFieldTypeSZHX.EndTime), testID, ndc, chl);
+                            GetStepSetUnitGALDADOR(ExportFieldTypeGALDADOR.StartTime) == Common.Unit.UnitIndex.mtimestamp ? true : false);
+                        string chlEndTime = GetChlEndTime(GetStepSetUnitGALDADOR(ExportFieldTypeGALDADOR.EndTime), testID, ndc, chl);
 
                         // The return value is not used. Step info below is read with chl.RtTestID,
                         // while the step list uses testID.
-                        Common.MySql.GetCurrTestID(((Network.OnLine)_client).SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
+                        Common.MySql.GetCurrTestID(((Network.OnLineEx)_client).SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
                         //获取工步信息
                         Common.Step step = Common.MySql.GetStepChlInfo(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.RtTestID);
                         listStep = Common.MySql.GetStepInfo(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
@@ -158,21 +149,21 @@ namespace AutoLine
                         cycleStatisticsCnd.StatisticsTotalCapAndEng = false;
                         List<Nda.Curve.CycleParam> listCp = ndc.CycleStatisticsEx(cycleStatisticsCnd);
                         //设置统计特有变量
-                        uint setID = GetLastReqIDSZHX(_stepsetTableNameSZHX, testID, GetStepSetFieldNameSZHX(ExportFieldTypeSZHX.Test_ID),
-                            GetStepSetFieldNameSZHX(ExportFieldTypeSZHX.Data_No), GetStepSetFieldNameSZHX(ExportFieldTypeSZHX.Chl),
-                            chl.devUnitChl_ID_ToString(), GetStepSetFieldNameSZHX(ExportFieldTypeSZHX.PC_Name), _strHostName);
-                        uint logID = GetLastReqIDSZHX(_logTableNameSZHX, testID, GetLogFieldNameSZHX(ExportFieldTypeSZHX.Test_ID),
-                            GetLogFieldNameSZHX(ExportFieldTypeSZHX.Data_No), GetLogFieldNameSZHX(ExportFieldTypeSZHX.Chl),
-                            chl.devUnitChl_ID_ToString(), GetLogFieldNameSZHX(ExportFieldTypeSZHX.PC_Name), _strHostName);
-                        uint cycleID = GetLastReqIDSZHX(_cycleTableNameSZHX, testID, GetCycleFieldNameSZHX(ExportFieldTypeSZHX.Test_ID),
-                            GetCycleFieldNameSZHX(ExportFieldTypeSZHX.seqID), GetCycleFieldNameSZHX(ExportFieldTypeSZHX.Chl),
-                            chl.devUnitChl_ID_ToString(), GetCycleFieldNameSZHX(ExportFieldTypeSZHX.PC_Name), _strHostName);
-                        uint stepID = GetLastReqIDSZHX(_stepTableNameSZHX, testID, GetStepFieldNameSZHX(ExportFieldTypeSZHX.Test_ID),
-                            GetStepFieldNameSZHX(ExportFieldTypeSZHX.seqID), GetStepFieldNameSZHX(ExportFieldTypeSZHX.Chl),
-                            chl.devUnitChl_ID_ToString(), GetStepFieldNameSZHX(ExportFieldTypeSZHX.PC_Name), _strHostName);
-                        uint recordID = GetLastReqIDSZHX(_recordTableNameSZHX, testID, GetRecordFieldNameSZHX(ExportFieldTypeSZHX.Test_ID),
-                            GetRecordFieldNameSZHX(ExportFieldTypeSZHX.RecordID), GetRecordFieldNameSZHX(ExportFieldTypeSZHX.Chl),
-                            chl.devUnitChl_ID_ToString(), GetRecordFieldNameSZHX(ExportFieldTypeSZHX.PC_Name), _strHostName);
+                        uint setID = GetLastReqIDSZHX(_stepsetTableNameGALDADOR, testID, GetStepSetFieldNameGALDADOR(ExportFieldTypeGALDADOR.Test_ID),
+                            GetStepSetFieldNameGALDADOR(ExportFieldTypeGALDADOR.Data_No), GetStepSetFieldNameGALDADOR(ExportFieldTypeGALDADOR.Chl),
+                            chl.devUnitChl_ID_ToString(), GetStepSetFieldNameGALDADOR(ExportFieldTypeGALDADOR.PC_Name), _strHostName);
+                        uint logID = GetLastReqIDSZHX(_logTableNameGALDADOR, testID, GetLogFieldNameGALDADOR(ExportFieldTypeGALDADOR.Test_ID),
+                            GetLogFieldNameGALDADOR(ExportFieldTypeGALDADOR.Data_No), GetLogFieldNameGALDADOR(ExportFieldTypeGALDADOR.Chl),
+                            chl.devUnitChl_ID_ToString(), GetLogFieldNameGALDADOR(ExportFieldTypeGALDADOR.PC_Name), _strHostName);
+                        uint cycleID = GetLastReqIDSZHX(_cycleTableNameGALDADOR, testID, GetCycleFieldNameGALDADOR(ExportFieldTypeGALDADOR.Test_ID),
+                            GetCycleFieldNameGALDADOR(ExportFieldTypeGALDADOR.seqID), GetCycleFieldNameGALDADOR(ExportFieldTypeGALDADOR.Chl),
+                            chl.devUnitChl_ID_ToString(), GetCycleFieldNameGALDADOR(ExportFieldTypeGALDADOR.PC_Name), _strHostName);
+                        uint stepID = GetLastReqIDSZHX(_stepTableNameGALDADOR, testID, GetStepFieldNameGALDADOR(ExportFieldTypeGALDADOR.Test_ID),
+                            GetStepFieldNameGALDADOR(ExportFieldTypeGALDADOR.seqID), GetStepFieldNameGALDADOR(ExportFieldTypeGALDADOR.Chl),
+                            chl.devUnitChl_ID_ToString(), GetStepFieldNameGALDADOR(ExportFieldTypeGALDADOR.PC_Name), _strHostName);
+                        uint recordID = GetLastReqIDSZHX(_recordTableNameGALDADOR, testID, GetRecordFieldNameGALDADOR(ExportFieldTypeGALDADOR.Test_ID),
+                            GetRecordFieldNameGALDADOR(ExportFieldTypeGALDADOR.RecordID), GetRecordFieldNameGALDADOR(ExportFieldTypeGALDADOR.Chl),
+                            chl.devUnitChl_ID_ToString(), GetRecordFieldNameGALDADOR(ExportFieldTypeGALDADOR.PC_Name), _strHostName);
                         // The last stored record sequence number is pulled back by 20, so the
                         // newest 20 records already in the table are read and sent again on every
                         // export. Example: if the table's highest stored record is 150, records
@@ -183,13 +174,13 @@ namespace AutoLine
                             recordID -= 20;
                         }
                         //判断设置的数据数据库中的存储单位
-                        Dictionary<ExportFieldTypeSZHX, string> dic_Sqldata = GetStepParam(
-                            _exportSpecialFieldSZHX.ToList(),
+                        Dictionary<ExportFieldTypeGALDADOR, string> dic_Sqldata = GetStepParam(
+                            _exportSpecialFieldGALDADOR.ToList(),
                             chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
                         // Barcode and Test_ID overwrite whatever GetStepParam returned for those
                         // keys. The same dictionary is shared by all rows built below.
-                        dic_Sqldata[ExportFieldTypeSZHX.Barcode] = barcode;
-                        dic_Sqldata[ExportFieldTypeSZHX.Test_ID] = testID.ToString();
+                        dic_Sqldata[ExportFieldTypeGALDADOR.Barcode] = barcode;
+                        dic_Sqldata[ExportFieldTypeGALDADOR.Test_ID] = testID.ToString();
                         List<string> listCycleStr = new List<string>();
                         List<string> listStepStr = new List<string>();
                         List<string> listRecordStr = new List<string>();
@@ -205,8 +196,8 @@ namespace AutoLine
                             // an old cycle.
                             if (currCycle > cycleID)
                             {
-                                Dictionary<ExportFieldTypeSZHX, string> dicRead = GetDicValueCycleData(chl, cycle, step, dic_Sqldata);
-                                string temp = GetSqlData(ExportLayerTypeSZHX.CycleLayer, dicRead);
+                                Dictionary<ExportFieldTypeGALDADOR, string> dicRead = GetDicValueCycleData(chl, cycle, step, dic_Sqldata);
+                                string temp = GetSqlData(ExportLayerTypeGALDADOR.CycleLayer, dicRead);
                                 // Rows for which GetSqlData returns empty or whitespace are
                                 // dropped without any report.
                                 if (!string.IsNullOrWhiteSpace(temp))
@@ -221,8 +212,8 @@ namespace AutoLine
                                 uint currStep = (uint)stepparam.StepIndex;
                                 if (currStep > stepID)
                                 {
-                                    Dictionary<ExportFieldTypeSZHX, string> dicRead = GetDicValueStepData(chl, stepparam, step, dic_Sqldata);
-                                    string temp = GetSqlData(ExportLayerTypeSZHX.StepLayer, dicRead);
+                                    Dictionary<ExportFieldTypeGALDADOR, string> dicRead = GetDicValueStepData(chl, stepparam, step, dic_Sqldata);
+                                    string temp = GetSqlData(ExportLayerTypeGALDADOR.StepLayer, dicRead);
                                     if (!string.IsNullOrWhiteSpace(temp))
                                     {
                                         listStepStr.Add(temp);
@@ -244,8 +235,8 @@ namespace AutoLine
                                         // currCycle and currStep are taken from the enclosing
                                         // loops, so each record is labelled with the cycle and
                                         // step whose range holds it.
-                                        Dictionary<ExportFieldTypeSZHX, string> dicRead = GetDicValueRecordData(chl, ndc, step, (int)currStep, (int)currCycle, dic_Sqldata);
-                                        string temp = GetSqlData(ExportLayerTypeSZHX.RecordLayer, dicRead);
+                                        Dictionary<ExportFieldTypeGALDADOR, string> dicRead = GetDicValueRecordData(chl, ndc, step, (int)currStep, (int)currCycle, dic_Sqldata);
+                                        string temp = GetSqlData(ExportLayerTypeGALDADOR.RecordLayer, dicRead);
                                         if (!string.IsNullOrWhiteSpace(temp))
                                         {
                                             listRecordStr.Add(temp);
@@ -263,8 +254,8 @@ namespace AutoLine
                             // log ID is read and sent again on each run.
                             if (log.LogIndex >= logID)
                             {
-                                Dictionary<ExportFieldTypeSZHX, string> dicRead = GetDicValueLogData(chl, log, ndc, dic_Sqldata);
-                                string temp = GetSqlData(ExportLayerTypeSZHX.Log, dicRead);
+                                Dictionary<ExportFieldTypeGALDADOR, string> dicRead = GetDicValueLogData(chl, log, ndc, dic_Sqldata);
+                                string temp = GetSqlData(ExportLayerTypeGALDADOR.Log, dicRead);
                                 if (!string.IsNullOrWhiteSpace(temp))
                                 {
                                     listLogStr.Add(temp);
@@ -284,8 +275,8 @@ namespace AutoLine
                             // Example: with setID = 3 and five steps, steps 4 and 5 are sent.
                             if (index > setID || !string.IsNullOrWhiteSpace(chlEndTime))
                             {
-                                Dictionary<ExportFieldTypeSZHX, string> dicRead = GetDicValueStepSetData(chl, setItem, step, startTime, chlEndTime, dic_Sqldata);
-                                string temp = GetSqlData(ExportLayerTypeSZHX.StepSet, dicRead);
+                                Dictionary<ExportFieldTypeGALDADOR, string> dicRead = GetDicValueStepSetData(chl, setItem, step, startTime, chlEndTime, dic_Sqldata);
+                                string temp = GetSqlData(ExportLayerTypeGALDADOR.StepSet, dicRead);
                                 if (!string.IsNullOrWhiteSpace(temp))
                                 {
                                     listSetStr.Add(temp);
@@ -295,23 +286,23 @@ namespace AutoLine
 
 
                         //上传数据
-                        string headCycleStr = GetSqlHead(_exportCycleFieldSZHX.ToList(), _cycleTableNameSZHX, ExportLayerTypeSZHX.CycleLayer);
-                        string headStepStr = GetSqlHead(_exportStepFieldSZHX.ToList(), _stepTableNameSZHX, ExportLayerTypeSZHX.StepLayer);
-                        string headRecordStr = GetSqlHead(_exportRecordFieldSZHX.ToList(), _recordTableNameSZHX, ExportLayerTypeSZHX.RecordLayer);
-                        string headLogStr = GetSqlHead(_exportLogFieldSZHX.ToList(), _logTableNameSZHX, ExportLayerTypeSZHX.Log);
-                        string headSetStr = GetSqlHead(_exportStepSetFieldSZHX.ToList(), _stepsetTableNameSZHX, ExportLayerTypeSZHX.StepSet);
+                        string headCycleStr = GetSqlHead(_exportCycleFieldGALDADOR.ToList(), _cycleTableNameGALDADOR, ExportLayerTypeGALDADOR.CycleLayer);
+                        string headStepStr = GetSqlHead(_exportStepFieldGALDADOR.ToList(), _stepTableNameGALDADOR, ExportLayerTypeGALDADOR.StepLayer);
+                        string headRecordStr = GetSqlHead(_exportRecordFieldGALDADOR.ToList(), _recordTableNameGALDADOR, ExportLayerTypeGALDADOR.RecordLayer);
+                        string headLogStr = GetSqlHead(_exportLogFieldGALDADOR.ToList(), _logTableNameGALDADOR, ExportLayerTypeGALDADOR.Log);
+                        string headSetStr = GetSqlHead(_exportStepSetFieldGALDADOR.ToList(), _stepsetTableNameGALDADOR, ExportLayerTypeGALDADOR.StepSet);
                         // The layers are uploaded in a fixed order: cycle, step, record, log, step
                         // set. A failure in one layer returns false for the whole fixture. Layers
                         // already uploaded for this channel stay stored, and the channels after it
                         // are not exported.
                         if (listCycleStr.Count > 0)
                         {
-                            if (!UploadDataToSqlSZHX(headCycleStr, listCycleStr))
+                            if (!UploadDataToSqlGALDADOR(headCycleStr, listCycleStr))
                             {
                                 SendTip(fix.FixtureID, Common.Log.Leaver.X, string.Format("{0} {1} {2} {3}",
                                     Common.Resource.Resource.chl,
                                     chl.devUnitChl_ID_ToString(),
-                                    GetExportLayerTypeText(ExportLayerTypeSZHX.CycleLayer),
+                                    GetExportLayerTypeText(ExportLayerTypeGALDADOR.CycleLayer),
                                     Common.Resource.Resource.upDatabaseFailed));
                                 return false;
                             }
@@ -319,12 +310,12 @@ namespace AutoLine
                         }
                         if (listStepStr.Count > 0)
                         {
-                            if (!UploadDataToSqlSZHX(headStepStr, listStepStr))
+                            if (!UploadDataToSqlGALDADOR(headStepStr, listStepStr))
                             {
                                 SendTip(fix.FixtureID, Common.Log.Leaver.X, string.Format("{0} {1} {2} {3}",
                                     Common.Resource.Resource.chl,
                                     chl.devUnitChl_ID_ToString(),
-                                    GetExportLayerTypeText(ExportLayerTypeSZHX.StepLayer),
+                                    GetExportLayerTypeText(ExportLayerTypeGALDADOR.StepLayer),
                                     Common.Resource.Resource.upDatabaseFailed));
                                 return false;
                             }
@@ -332,12 +323,12 @@ namespace AutoLine
                         }
                         if (listRecordStr.Count > 0)
                         {
-                            if (!UploadDataToSqlSZHX(headRecordStr, listRecordStr))
+                            if (!UploadDataToSqlGALDADOR(headRecordStr, listRecordStr))
                             {
                                 SendTip(fix.FixtureID, Common.Log.Leaver.X, string.Format("{0} {1} {2} {3}",
                                     Common.Resource.Resource.chl,
                                     chl.devUnitChl_ID_ToString(),
-                                    GetExportLayerTypeText(ExportLayerTypeSZHX.RecordLayer),
+                                    GetExportLayerTypeText(ExportLayerTypeGALDADOR.RecordLayer),
                                     Common.Resource.Resource.upDatabaseFailed));
                                 return false;
                             }
@@ -345,12 +336,12 @@ namespace AutoLine
                         }
                         if (listLogStr.Count > 0)
                         {
-                            if (!UploadDataToSqlSZHX(headLogStr, listLogStr))
+                            if (!UploadDataToSqlGALDADOR(headLogStr, listLogStr))
                             {
                                 SendTip(fix.FixtureID, Common.Log.Leaver.X, string.Format("{0} {1} {2} {3}",
                                     Common.Resource.Resource.chl,
                                     chl.devUnitChl_ID_ToString(),
-                                    GetExportLayerTypeText(ExportLayerTypeSZHX.Log),
+                                    GetExportLayerTypeText(ExportLayerTypeGALDADOR.Log),
                                     Common.Resource.Resource.upDatabaseFailed));
                                 return false;
                             }
@@ -358,12 +349,12 @@ namespace AutoLine
                         }
                         if (listSetStr.Count > 0)
                         {
-                            if (!UploadDataToSqlSZHX(headSetStr, listSetStr))
+                            if (!UploadDataToSqlGALDADOR(headSetStr, listSetStr))
                             {
                                 SendTip(fix.FixtureID, Common.Log.Leaver.X, string.Format("{0} {1} {2} {3}",
                                     Common.Resource.Resource.chl,
                                     chl.devUnitChl_ID_ToString(),
-                                    GetExportLayerTypeText(ExportLayerTypeSZHX.StepSet),
+                                    GetExportLayerTypeText(ExportLayerTypeGALDADOR.StepSet),
                                     Common.Resource.Resource.upDatabaseFailed));
                                 return false;
                             }
@@ -389,126 +380,126 @@ namespace AutoLine
         /// Maps an export field to its column name in the channel-status table. Fields not listed
         /// here return an empty string.
         /// </summary>
-        private string GetChlStatusFieldNameSZHX(ExportFieldTypeSZHX t)
+        private string GetChlStatusFieldNameGALDADOR(ExportFieldTypeGALDADOR t)
         {
             string type = string.Empty;
             switch (t)
             {
-                case ExportFieldTypeSZHX.DevId:
+                case ExportFieldTypeGALDADOR.DevId:
                     type = "equiptCode";
                     break;
-                case ExportFieldTypeSZHX.UnitId:
+                case ExportFieldTypeGALDADOR.UnitId:
                     type = "channelNo";
                     break;
-                case ExportFieldTypeSZHX.ChlId:
+                case ExportFieldTypeGALDADOR.ChlId:
                     type = "channelCode";
                     break;
-                case ExportFieldTypeSZHX.PC_Name:
+                case ExportFieldTypeGALDADOR.PC_Name:
                     type = "pcName";
                     break;
-                case ExportFieldTypeSZHX.LocalIP:
+                case ExportFieldTypeGALDADOR.LocalIP:
                     type = "localIP";
                     break;
-                case ExportFieldTypeSZHX.Barcode:
+                case ExportFieldTypeGALDADOR.Barcode:
                     type = "packBarCode";
                     break;
-                case ExportFieldTypeSZHX.SystemStatus:
+                case ExportFieldTypeGALDADOR.SystemStatus:
                     type = "systemStatus";
                     break;
-                case ExportFieldTypeSZHX.SolutionName:
+                case ExportFieldTypeGALDADOR.SolutionName:
                     type = "solutionName";
                     break;
-                case ExportFieldTypeSZHX.ProjectName:
+                case ExportFieldTypeGALDADOR.ProjectName:
                     type = "projectName";
                     break;
-                case ExportFieldTypeSZHX.ProjectNO:
+                case ExportFieldTypeGALDADOR.ProjectNO:
                     type = "projectNO";
                     break;
-                case ExportFieldTypeSZHX.StepID://工步ID
+                case ExportFieldTypeGALDADOR.StepID://工步ID
                     type = "stepNO";
                     break;
-                case ExportFieldTypeSZHX.CycleGroupNo:
+                case ExportFieldTypeGALDADOR.CycleGroupNo:
                     type = "cycleGroupNO";
                     break;
-                case ExportFieldTypeSZHX.CycleCount:
+                case ExportFieldTypeGALDADOR.CycleCount:
                     type = "cycleCount";
                     break;
-                case ExportFieldTypeSZHX.StepTime://工步时间
+                case ExportFieldTypeGALDADOR.StepTime://工步时间
                     type = "stepTime";
                     break;
-                case ExportFieldTypeSZHX.TotalTime:
+                case ExportFieldTypeGALDADOR.TotalTime:
                     type = "totalTime";
                     break;
-                case ExportFieldTypeSZHX.BtsSysState:
+                case ExportFieldTypeGALDADOR.BtsSysState:
                     type = "btsSysState";
                     break;
-                case ExportFieldTypeSZHX.BtsRunMode:
+                case ExportFieldTypeGALDADOR.BtsRunMode:
                     type = "btsRunMode";
                     break;
-                case ExportFieldTypeSZHX.BtsControlMode:
+                case ExportFieldTypeGALDADOR.BtsControlMode:
                     type = "btsControlMode";
                     break;
-                case ExportFieldTypeSZHX.volt:
+                case ExportFieldTypeGALDADOR.volt:
                     type = "voltage";
                     break;
-                case ExportFieldTypeSZHX.curr:
+                case ExportFieldTypeGALDADOR.curr:
                     type = "current";
                     break;
-                case ExportFieldTypeSZHX.pow:
+                case ExportFieldTypeGALDADOR.pow:
                     type = "power";
                     break;
-                case ExportFieldTypeSZHX.cap:
+                case ExportFieldTypeGALDADOR.cap:
                     type = "stepAH";
                     break;
-                case ExportFieldTypeSZHX.TotalCap://总容量
+                case ExportFieldTypeGALDADOR.TotalCap://总容量
                     type = "totalAH";
                     break;
-                case ExportFieldTypeSZHX.eng:
+                case ExportFieldTypeGALDADOR.eng:
                     type = "stepWH";
                     break;
-                case ExportFieldTypeSZHX.TotalEng://总能量
+                case ExportFieldTypeGALDADOR.TotalEng://总能量
                     type = "totalKWH";
                     break;
-                case ExportFieldTypeSZHX.TotalChgCap://充电容量
+                case ExportFieldTypeGALDADOR.TotalChgCap://充电容量
                     type = "totalChargeAH";
                     break;
-                case ExportFieldTypeSZHX.TotalDChgCap://放电容量
+                case ExportFieldTypeGALDADOR.TotalDChgCap://放电容量
                     type = "totalDisChargeAH";
                     break;
-                case ExportFieldTypeSZHX.TotalChgEng://充电能量
+                case ExportFieldTypeGALDADOR.TotalChgEng://充电能量
                     type = "totalChargeKWH";
                     break;
-                case ExportFieldTypeSZHX.TotalDChgEng://放电能量
+                case ExportFieldTypeGALDADOR.TotalDChgEng://放电能量
                     type = "totalDisChargeKWH";
                     break;
-                case ExportFieldTypeSZHX.VolSet://电压设置
+                case ExportFieldTypeGALDADOR.VolSet://电压设置
                     type = "voltageSetting";
                     break;
-                case ExportFieldTypeSZHX.CurSet://电流设置
+                case ExportFieldTypeGALDADOR.CurSet://电流设置
                     type = "currentSetting";
                     break;
-                case ExportFieldTypeSZHX.MaxAuxVol://最大辅助电压
+                case ExportFieldTypeGALDADOR.MaxAuxVol://最大辅助电压
                     type = "maxSingleVoltage";
                     break;
-                case ExportFieldTypeSZHX.MinAuxVol://最小辅助电压
+                case ExportFieldTypeGALDADOR.MinAuxVol://最小辅助电压
                     type = "minSingleVoltage";
                     break;
-                case ExportFieldTypeSZHX.MaxAuxTemp://最大辅助温度
+                case ExportFieldTypeGALDADOR.MaxAuxTemp://最大辅助温度
                     type = "maxSingleTemperature";
                     break;
-                case ExportFieldTypeSZHX.MinAuxTemp://最小辅助温度
+                case ExportFieldTypeGALDADOR.MinAuxTemp://最小辅助温度
                     type = "minSingleTemperature";
                     break;
-                case ExportFieldTypeSZHX.absTime:
+                case ExportFieldTypeGALDADOR.absTime:
                     type = "transmitTime";
                     break;
-                case ExportFieldTypeSZHX.AuxVolt:
+                case ExportFieldTypeGALDADOR.AuxVolt:
                     type = "singleVoltage";
                     break;
-                case ExportFieldTypeSZHX.AuxTemp:
+                case ExportFieldTypeGALDADOR.AuxTemp:
                     type = "singleTemperature";
                     break;
-                case ExportFieldTypeSZHX.StepType:
+                case ExportFieldTypeGALDADOR.StepType:
                     type = "step_name";
                     break;
             }
@@ -519,48 +510,48 @@ namespace AutoLine
         /// Maps an export field to its column name in the cycle table. Unlisted fields return an
         /// empty string. The last-ID lookup needs the Test_ID, seqID, Chl and PC_Name entries.
         /// </summary>
-        private string GetCycleFieldNameSZHX(ExportFieldTypeSZHX t)
+        private string GetCycleFieldNameGALDADOR(ExportFieldTypeGALDADOR t)
         {
             string type = string.Empty;
             switch (t)
             {
-                case ExportFieldTypeSZHX.Chl:
+                case ExportFieldTypeGALDADOR.Chl:
                     type = "chl_id";
                     break;
-                case ExportFieldTypeSZHX.PC_Name:
+                case ExportFieldTypeGALDADOR.PC_Name:
                     type = "computer_name";//计算机名称
                     break;
-                case ExportFieldTypeSZHX.Test_ID:
+                case ExportFieldTypeGALDADOR.Test_ID:
                     type = "test_id";
                     break;
-                case ExportFieldTypeSZHX.seqID:
+                case ExportFieldTypeGALDADOR.seqID:
                     type = "seq_id";
                     break;
-                case ExportFieldTypeSZHX.Barcode:
+                case ExportFieldTypeGALDADOR.Barcode:
                     type = "barcode";
                     break;
-                case ExportFieldTypeSZHX.CycleID://循环号
+                case ExportFieldTypeGALDADOR.CycleID://循环号
                     type = "cycle_id";
                     break;
-                case ExportFieldTypeSZHX.ccap://当前充电容量
+                case ExportFieldTypeGALDADOR.ccap://当前充电容量
                     type = "charge_capacity";
                     break;
-                case ExportFieldTypeSZHX.dcap://放电容量
+                case ExportFieldTypeGALDADOR.dcap://放电容量
                     type = "discharge_capacity";
                     break;
-                case ExportFieldTypeSZHX.ceng://充电能量
+                case ExportFieldTypeGALDADOR.ceng://充电能量
                     type = "charge_energy";
                     break;
-                case ExportFieldTypeSZHX.deng://放电能量
+                case ExportFieldTypeGALDADOR.deng://放电能量
                     type = "discharge_energy";
                     break;
-                case ExportFieldTypeSZHX.StartTime://工步开始时间
+                case ExportFieldTypeGALDADOR.StartTime://工步开始时间
                     type = "start_time";
                     break;
-                case ExportFieldTypeSZHX.ProcessName://循环工序号
+                case ExportFieldTypeGALDADOR.ProcessName://循环工序号
                     type = "pn_code";
                     break;
-                case ExportFieldTypeSZHX.EndTime://工步结束时间
+                case ExportFieldTypeGALDADOR.EndTime://工步结束时间
                     type = "end_time";
                     break;
             }
@@ -571,78 +562,78 @@ namespace AutoLine
         /// Maps an export field to its column name in the step table. cap and ccap are different
         /// columns here: capacity and charge_capacity.
         /// </summary>
-        private string GetStepFieldNameSZHX(ExportFieldTypeSZHX t)
+        private string GetStepFieldNameGALDADOR(ExportFieldTypeGALDADOR t)
         {
             string type = string.Empty;
             switch (t)
             {
-                case ExportFieldTypeSZHX.Chl:
+                case ExportFieldTypeGALDADOR.Chl:
                     type = "chl_id";
                     break;
-                case ExportFieldTypeSZHX.PC_Name:
+                case ExportFieldTypeGALDADOR.PC_Name:
                     type = "computer_name";//计算机名称
                     break;
-                case ExportFieldTypeSZHX.Test_ID:
+                case ExportFieldTypeGALDADOR.Test_ID:
                     type = "test_id";
                     break;
-                case ExportFieldTypeSZHX.seqID:
+                case ExportFieldTypeGALDADOR.seqID:
                     type = "seq_id";
                     break;
-                case ExportFieldTypeSZHX.Barcode:
+                case ExportFieldTypeGALDADOR.Barcode:
                     type = "barcode";
                     break;
-                case ExportFieldTypeSZHX.StepIndex://工步号
+                case ExportFieldTypeGALDADOR.StepIndex://工步号
                     type = "step_num";
                     break;
-                case ExportFieldTypeSZHX.RealStepNo://实际的工步号
+                case ExportFieldTypeGALDADOR.RealStepNo://实际的工步号
                     type = "step_id";
                     break;
-                case ExportFieldTypeSZHX.StepType://工步类型
+                case ExportFieldTypeGALDADOR.StepType://工步类型
                     type = "step_type";
                     break;
-                case ExportFieldTypeSZHX.dcap://放电容量
+                case ExportFieldTypeGALDADOR.dcap://放电容量
                     type = "discharge_capacity";
                     break;
-                case ExportFieldTypeSZHX.ceng://充电能量
+                case ExportFieldTypeGALDADOR.ceng://充电能量
                     type = "charge_energy";
                     break;
-                case ExportFieldTypeSZHX.StepTime://工步时间 ms
+                case ExportFieldTypeGALDADOR.StepTime://工步时间 ms
                     type = "step_time";
                     break;
-                case ExportFieldTypeSZHX.CycleID://循环号
+                case ExportFieldTypeGALDADOR.CycleID://循环号
                     type = "cycle_id";
                     break;
-                case ExportFieldTypeSZHX.ccap://充电容量
+                case ExportFieldTypeGALDADOR.ccap://充电容量
                     type = "charge_capacity";
                     break;
-                case ExportFieldTypeSZHX.deng://放电能量
+                case ExportFieldTypeGALDADOR.deng://放电能量
                     type = "discharge_energy";
                     break;
-                case ExportFieldTypeSZHX.startVolt:
+                case ExportFieldTypeGALDADOR.startVolt:
                     type = "start_voltage";
                     break;
-                case ExportFieldTypeSZHX.endVolt:
+                case ExportFieldTypeGALDADOR.endVolt:
                     type = "end_voltage";
                     break;
-                case ExportFieldTypeSZHX.StartTime:
+                case ExportFieldTypeGALDADOR.StartTime:
                     type = "start_time";
                     break;
-                case ExportFieldTypeSZHX.EndTime:
+                case ExportFieldTypeGALDADOR.EndTime:
                     type = "end_time";
                     break;
-                case ExportFieldTypeSZHX.Remark:
+                case ExportFieldTypeGALDADOR.Remark:
                     type = "remark";
                     break;
-                case ExportFieldTypeSZHX.start_current:
+                case ExportFieldTypeGALDADOR.start_current:
                     type = "start_current";
                     break;
-                case ExportFieldTypeSZHX.cap:
+                case ExportFieldTypeGALDADOR.cap:
                     type = "capacity";
                     break;
-                case ExportFieldTypeSZHX.StepFileName://步骤文件名
+                case ExportFieldTypeGALDADOR.StepFileName://步骤文件名
                     type = "step_file";
                     break;
-                case ExportFieldTypeSZHX.end_current:
+                case ExportFieldTypeGALDADOR.end_current:
                     type = "end_current";
                     break;
             }
@@ -654,99 +645,99 @@ namespace AutoLine
         /// which the last-ID lookup uses. The test-total fields share the names charge_capacity and
         /// similar used by the cycle and step tables.
         /// </summary>
-        private string GetRecordFieldNameSZHX(ExportFieldTypeSZHX t)
+        private string GetRecordFieldNameGALDADOR(ExportFieldTypeGALDADOR t)
         {
             string type = string.Empty;
             switch (t)
             {
-                case ExportFieldTypeSZHX.Chl:
+                case ExportFieldTypeGALDADOR.Chl:
                     type = "chl_id";
                     break;
-                case ExportFieldTypeSZHX.PC_Name:
+                case ExportFieldTypeGALDADOR.PC_Name:
                     type = "computer_name";//计算机名称
                     break;
-                case ExportFieldTypeSZHX.Test_ID:
+                case ExportFieldTypeGALDADOR.Test_ID:
                     type = "test_id";
                     break;
-                case ExportFieldTypeSZHX.RecordID:
+                case ExportFieldTypeGALDADOR.RecordID:
                     type = "seq_id";
                     break;
-                case ExportFieldTypeSZHX.Barcode:
+                case ExportFieldTypeGALDADOR.Barcode:
                     type = "barcode";
                     break;
-                case ExportFieldTypeSZHX.StepIndex://工步号
+                case ExportFieldTypeGALDADOR.StepIndex://工步号
                     type = "step_num";
                     break;
-                case ExportFieldTypeSZHX.RealStepNo://实际的工步号
+                case ExportFieldTypeGALDADOR.RealStepNo://实际的工步号
                     type = "step_id";
                     break;
-                case ExportFieldTypeSZHX.recordTime:
+                case ExportFieldTypeGALDADOR.recordTime:
                     type = "record_time";
                     break;
-                case ExportFieldTypeSZHX.volt:
+                case ExportFieldTypeGALDADOR.volt:
                     type = "voltage";
                     break;
-                case ExportFieldTypeSZHX.curr:
+                case ExportFieldTypeGALDADOR.curr:
                     type = "current";
                     break;
-                case ExportFieldTypeSZHX.cap:
+                case ExportFieldTypeGALDADOR.cap:
                     type = "capacity";
                     break;
-                case ExportFieldTypeSZHX.eng:
+                case ExportFieldTypeGALDADOR.eng:
                     type = "energy";
                     break;
-                case ExportFieldTypeSZHX.pow:
+                case ExportFieldTypeGALDADOR.pow:
                     type = "power";
                     break;
-                case ExportFieldTypeSZHX.absTime:
+                case ExportFieldTypeGALDADOR.absTime:
                     type = "abs_time";
                     break;
-                case ExportFieldTypeSZHX.Remark:
+                case ExportFieldTypeGALDADOR.Remark:
                     type = "remark";
                     break;
-                case ExportFieldTypeSZHX.CycleID://循环号
+                case ExportFieldTypeGALDADOR.CycleID://循环号
                     type = "cycle_id";
                     break;
-                case ExportFieldTypeSZHX.StepType://工步类型
+                case ExportFieldTypeGALDADOR.StepType://工步类型
                     type = "step_type";
                     break;
-                case ExportFieldTypeSZHX.AuxTemp://辅助温度
+                case ExportFieldTypeGALDADOR.AuxTemp://辅助温度
                     type = "aux_temperature";
                     break;
-                case ExportFieldTypeSZHX.UploadTime://上传时间
+                case ExportFieldTypeGALDADOR.UploadTime://上传时间
                     type = "upload_time";
                     break;
-                case ExportFieldTypeSZHX.TotalTime://总时间 ms
+                case ExportFieldTypeGALDADOR.TotalTime://总时间 ms
                     type = "total_time_ms";
                     break;
-                case ExportFieldTypeSZHX.batterySn://电池编码
+                case ExportFieldTypeGALDADOR.batterySn://电池编码
                     type = "pn_code";
                     break;
-                case ExportFieldTypeSZHX.Total_chg_capacity_of_test://总充电容量
+                case ExportFieldTypeGALDADOR.Total_chg_capacity_of_test://总充电容量
                     type = "charge_capacity";
                     break;
-                case ExportFieldTypeSZHX.Total_Dchg_capacity_of_test://总放电容量
+                case ExportFieldTypeGALDADOR.Total_Dchg_capacity_of_test://总放电容量
                     type = "discharge_capacity";
                     break;
-                case ExportFieldTypeSZHX.Total_chg_energy_of_test://总充电能量
+                case ExportFieldTypeGALDADOR.Total_chg_energy_of_test://总充电能量
                     type = "charge_energy";
                     break;
-                case ExportFieldTypeSZHX.Total_Dchg_energy_of_test://总放电能量
+                case ExportFieldTypeGALDADOR.Total_Dchg_energy_of_test://总放电能量
                     type = "discharge_energy";
                     break;
-                case ExportFieldTypeSZHX.AuxVolt://辅助电压
+                case ExportFieldTypeGALDADOR.AuxVolt://辅助电压
                     type = "aux_voltage";
                     break;
-                case ExportFieldTypeSZHX.BedPress://压床压力
+                case ExportFieldTypeGALDADOR.BedPress://压床压力
                     type = "plc_pressure";
                     break;
-                case ExportFieldTypeSZHX.BedTemp://压床温度
+                case ExportFieldTypeGALDADOR.BedTemp://压床温度
                     type = "plc_temperature";
                     break;
-                case ExportFieldTypeSZHX.CurrentLocation://压床位置
+                case ExportFieldTypeGALDADOR.CurrentLocation://压床位置
                     type = "plc_electric_machinery_position";
                     break;
-                case ExportFieldTypeSZHX.MoveSpeed://压床移动速度
+                case ExportFieldTypeGALDADOR.MoveSpeed://压床移动速度
                     type = "plc_Electric_machinery_speed";
                     break;
             }
@@ -757,39 +748,39 @@ namespace AutoLine
         /// Maps an export field to its column name in the log table. Data_No maps to seq_id, which
         /// both the log and step-set last-ID lookups pass in.
         /// </summary>
-        private string GetLogFieldNameSZHX(ExportFieldTypeSZHX t)
+        private string GetLogFieldNameGALDADOR(ExportFieldTypeGALDADOR t)
         {
             string type = string.Empty;
             switch (t)
             {
-                case ExportFieldTypeSZHX.Chl:
+                case ExportFieldTypeGALDADOR.Chl:
                     type = "chl_id";
                     break;
-                case ExportFieldTypeSZHX.PC_Name:
+                case ExportFieldTypeGALDADOR.PC_Name:
                     type = "computer_name";//计算机名称
                     break;
-                case ExportFieldTypeSZHX.Test_ID:
+                case ExportFieldTypeGALDADOR.Test_ID:
                     type = "test_id";
                     break;
-                case ExportFieldTypeSZHX.Data_No:
+                case ExportFieldTypeGALDADOR.Data_No:
                     type = "seq_id";
                     break;
-                case ExportFieldTypeSZHX.DateTime:
+                case ExportFieldTypeGALDADOR.DateTime:
                     type = "timestamp";
                     break;
-                case ExportFieldTypeSZHX.Barcode:
+                case ExportFieldTypeGALDADOR.Barcode:
                     type = "barcode";
                     break;
-                case ExportFieldTypeSZHX.LogCode:
+                case ExportFieldTypeGALDADOR.LogCode:
                     type = "code";
                     break;
-                case ExportFieldTypeSZHX.Level:
+                case ExportFieldTypeGALDADOR.Level:
                     type = "class";
                     break;
-                case ExportFieldTypeSZHX.Event:
+                case ExportFieldTypeGALDADOR.Event:
                     type = "event";
                     break;
-                case ExportFieldTypeSZHX.UploadTime://上传时间
+                case ExportFieldTypeGALDADOR.UploadTime://上传时间
                     type = "upload_time";
                     break;
             }

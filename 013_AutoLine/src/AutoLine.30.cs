@@ -1,28 +1,13 @@
 using Common;
-using Common.common;
-using Common.Controls;
-using Common.FTP;
 using Bramedor.BTS.Service;
-using Bramedor.BTS.Util.File;
-using BramedorFtpLib;
-using BramedorOpenReportLib;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using DorveMex.Json;
 using System;
 using System.Data.SqlClient;
 using CommonCtrl;
 using System.Windows.Forms;
-using CommonCtrl.Controls;
 using Microsoft.Win32;
-using BTSData;
-using BTSData.BLL;
-using AutoLineLogistics.BLL;
-using BTSData.Controls;
-using AutoLine.ctrl;
 using AutoLineLogistics;
-using NwCaliUI;
-using BTSData.NewData;
 
 namespace AutoLine
 {

@@ -738,7 +738,7 @@ namespace AutoLine
                                 ndc.Seek(1, dataID);
                                 // Pressure is the top 16 bits of CCap. The cast to short keeps the
                                 // sign, so a top half of 0xFFFE gives -2, not 65534.
-                                short press = (short)(ndc.CCap() >> 48);
+                                short press = (short)((long)ndc.CCap() >> 48);
                                 chlValue[itemExport] = GetValue(nRadio, unitIndex, press, 1);
                             }
                             break;
@@ -835,7 +835,7 @@ namespace AutoLine
                         case ExportFieldTypeGALDADOR.LogCode:
                             // Plus logs print the code in decimal. Older logs print 8-digit hex,
                             // so 255 becomes "0x000000FF".
-                            if (Common.Ndc.NdcDefine.IsPlus(logItem.NdcVersion))
+                            if (Common.Ndc.NdcDefine.IsPlus((Common.Ndc.NdcDefine.NdcVer)logItem.NdcVersion))
                             {
                                 chlValue[itemExport] = String.Format("{0}", logItem.LogCode);
                             }
@@ -851,7 +851,7 @@ namespace AutoLine
                                 string strLevel = string.Empty;
                                 // The level is left empty when the code is in neither table. The
                                 // lookup table depends on the log's version, not the file's.
-                                if (Common.Ndc.NdcDefine.IsPlus(logItem.NdcVersion))
+                                if (Common.Ndc.NdcDefine.IsPlus((Common.Ndc.NdcDefine.NdcVer)logItem.NdcVersion))
                                 {
                                     if (Common.DevLog.GetInstance().DicLogsPlus.ContainsKey(logItem.LogCode))
                                     {
@@ -866,7 +866,7 @@ namespace AutoLine
                                     }
                                     else if (ndc != null && ndc.Smbus.Exists(logItem.LogCode))
                                     {
-                                        strLevel = ((int)Log.LogErrType.INFO).ToString();
+                                        strLevel = ((int)DevLogItem.LogLeaver.Null).ToString(); // guess: an SMBus signal log is informational, the lowest level of the device-log scale used just above
                                     }
                                 }
                                 chlValue[itemExport] = strLevel;
@@ -878,7 +878,7 @@ namespace AutoLine
                             {
                                 string strLogText = string.Empty;
                                 uint nLogCode = logItem.LogCode;
-                                if (Common.Ndc.NdcDefine.IsPlus(logItem.NdcVersion))
+                                if (Common.Ndc.NdcDefine.IsPlus((Common.Ndc.NdcDefine.NdcVer)logItem.NdcVersion))
                                 {
                                     if (Common.DevLog.GetInstance().DicLogsPlus.ContainsKey(nLogCode))
                                     {

@@ -7,8 +7,6 @@ using Common;
 using Common.Resource;
 using Common.Ndc;
 using Common.Nda;
-using Common.Msg;
-using Common.MainFrm;
 using System.Windows.Forms;
 using System.IO;
 using NPOI.HSSF;
@@ -22,24 +20,14 @@ using NPOI;
 using NPOI.OpenXmlFormats;
 using NPOI.SS.Util;
 using BTSDALib;
+using BtsExcel = BTSDALib.Export.BtsExcel;
 
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 namespace AutoLine
 {
     public partial class AutoLine
     {
-        private uint _DateTimeStyle;
-        private uint _DoubleStyle1;
-        private uint _DoubleStyle2;
-        private uint _headStyle;
-        private uint _headStyleno;
-        private uint _default;
-        private uint _rightside;
-        private uint StepID;
-        public const string IsOK = "0";
-        //发送强制抛出异常命令等待时间
-        private const int SendSingleStartCmdTimeOut = 20;
-
-        private Client _client;
 
         private XSSFCell _cell;
 
@@ -52,10 +40,10 @@ namespace AutoLine
         /// handled are simply absent from the result; any failure is logged and whatever was filled
         /// so far is returned.
         /// </summary>
-        public Dictionary<ExportFieldTypeSZHX, string> GetStepParam(List<ExportFieldTypeSZHX> listGetType, string strSvrIP,
+        public Dictionary<ExportFieldTypeGALDADOR, string> GetStepParam(List<ExportFieldTypeGALDADOR> listGetType, string strSvrIP,
                                            byte btDevType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID = 0, int nModifyIndex = -1)
         {
-            Dictionary<ExportFieldTypeSZHX, string> DicResult = new Dictionary<ExportFieldTypeSZHX, string>();
+            Dictionary<ExportFieldTypeGALDADOR, string> DicResult = new Dictionary<ExportFieldTypeGALDADOR, string>();
             try
             {
                 int nFlds = listGetType.Count;
@@ -111,16 +99,16 @@ namespace AutoLine
 
                     for (int i = 0; i < nFlds; ++i)
                     {
-                        ExportFieldTypeSZHX x = listGetType[i];
-                        if (x == ExportFieldTypeSZHX.batterySn)
+                        ExportFieldTypeGALDADOR x = listGetType[i];
+                        if (x == ExportFieldTypeGALDADOR.batterySn)
                         {
                             DicResult[x] = MySql.Utf8ToUnicode(Sql.ParseStr(dv, 0, "batch_no"), nSvrVer);
                         }
-                        else if (x == ExportFieldTypeSZHX.Remark)
+                        else if (x == ExportFieldTypeGALDADOR.Remark)
                         {
                             DicResult[x] = MySql.Utf8ToUnicode(Sql.ParseStr(dv, 0, "info"), nSvrVer);
                         }
-                        else if (x == ExportFieldTypeSZHX.StepFileName)
+                        else if (x == ExportFieldTypeGALDADOR.StepFileName)
                         {
                             DicResult[x] = Sql.ParseStr(dv, 0, "step_name");
                         }
@@ -132,16 +120,16 @@ namespace AutoLine
                     List<string> listField = new List<string>();
                     for (int i = 0; i < nFlds; ++i)
                     {
-                        ExportFieldTypeSZHX x = listGetType[i];
-                        if (x == ExportFieldTypeSZHX.batterySn)
+                        ExportFieldTypeGALDADOR x = listGetType[i];
+                        if (x == ExportFieldTypeGALDADOR.batterySn)
                         {
                             listField.Add("batch_no");
                         }
-                        else if (x == ExportFieldTypeSZHX.Remark)
+                        else if (x == ExportFieldTypeGALDADOR.Remark)
                         {
                             listField.Add("info");
                         }
-                        else if (x == ExportFieldTypeSZHX.StepFileName)
+                        else if (x == ExportFieldTypeGALDADOR.StepFileName)
                         {
                             listField.Add("step_name");
                         }
@@ -179,16 +167,16 @@ namespace AutoLine
                     }
                     for (int i = 0; i < nFlds; ++i)
                     {
-                        ExportFieldTypeSZHX x = listGetType[i];
-                        if (x == ExportFieldTypeSZHX.batterySn)
+                        ExportFieldTypeGALDADOR x = listGetType[i];
+                        if (x == ExportFieldTypeGALDADOR.batterySn)
                         {
                             DicResult[x] = MySql.Utf8ToUnicode(Sql.ParseStr(dv, nRowIndex, "batch_no"), nSvrVer);
                         }
-                        else if (x == ExportFieldTypeSZHX.Remark)
+                        else if (x == ExportFieldTypeGALDADOR.Remark)
                         {
                             DicResult[x] = MySql.Utf8ToUnicode(Sql.ParseStr(dv, nRowIndex, "info"), nSvrVer);
                         }
-                        else if (x == ExportFieldTypeSZHX.StepFileName)
+                        else if (x == ExportFieldTypeGALDADOR.StepFileName)
                         {
                             // Unlike batch_no and info, step_name is always read from the first
                             // row, whichever row nModifyIndex selected.
@@ -291,7 +279,7 @@ namespace AutoLine
                         return false;
                     }
 
-                    double dValue = Curve.GetAuxValue(ndc, nAuxType);
+                    double dValue = Common.Nda.Curve.Curve.GetAuxValue(ndc, nAuxType, (int)AuxKey.GetNdcDataType(nAuxKey));
 
                     ListValue.Add(dValue);
                 }
@@ -310,12 +298,12 @@ namespace AutoLine
                             continue;
                         }
 
-                        double dValue = Curve.GetAuxValue(ndc, nAuxType);
+                        double dValue = Common.Nda.Curve.Curve.GetAuxValue(ndc, nAuxType, (int)AuxKey.GetNdcDataType(nAuxKey));
 
                         ListValue.Add(dValue);
                     }
 
-                    UInt32 nAuxID = AuxKey.GetAuxID(nAuxKey);
+                    UInt32 nAuxID = (UInt32)AuxKey.GetAuxID(nAuxKey);
                     foreach (DataFlag.CustomItem item in listCustomItem)
                     {
                         // Custom items are matched against the full aux key, not the nAuxID
@@ -559,7 +547,7 @@ namespace AutoLine
         /// </summary>
         /// <param name="chl"></param>
         /// <returns></returns>
-        public string GetCutoffValue(Channel chl, ExportFieldTypeSZHX t, int radio, Unit.UnitIndex unitIndex)
+        public string GetCutoffValue(Channel chl, ExportFieldTypeGALDADOR t, int radio, Unit.UnitIndex unitIndex)
         {
             string strCutoffVoltOrCurr = string.Empty;
             try
@@ -586,7 +574,7 @@ namespace AutoLine
                         // decoding, so the steps are decoded with the same range set.
                         item.ListStepRange.AddRange(CopyChl.ListStepRange);
                     }
-                    Proto.ProtoStep.Decode(listSql, CopyChl.ChgParalRange, chl.DevType, step);
+                    Proto.ProtoStep.Decode(listSql, CopyChl.ChgParalRange, chl.DevType, step, false);
 
                     // The step must match both the running step id and its type; if none matches,
                     // an empty string is returned.
@@ -596,14 +584,14 @@ namespace AutoLine
                         return strCutoffVoltOrCurr;
                     }
                     double dValue = 0;
-                    if (t == ExportFieldTypeSZHX.VolSet)
+                    if (t == ExportFieldTypeGALDADOR.VolSet)
                     {
                         // An unparsable limit leaves dValue at 0, which is then formatted as zero
                         // rather than reported as missing.
                         double.TryParse(stepItem.Limit.cutoffVolt, out dValue);
                         strCutoffVoltOrCurr = GetValue(radio, unitIndex, dValue, 1.0);
                     }
-                    else if (t == ExportFieldTypeSZHX.CurSet)
+                    else if (t == ExportFieldTypeGALDADOR.CurSet)
                     {
                         double.TryParse(stepItem.Limit.cutoffCurr, out dValue);
                         strCutoffVoltOrCurr = GetValue(radio, unitIndex, dValue, 1.0);
@@ -765,7 +753,7 @@ namespace AutoLine
                 {
                     IWorkbook book = new XSSFWorkbook();
 
-                    POIXMLProperties.ExtendedProperties extendedProperties = ((XSSFWorkbook)book).GetProperties().ExtendedProperties;
+                    NPOI.ExtendedProperties extendedProperties = ((XSSFWorkbook)book).GetProperties().ExtendedProperties;
                     CT_ExtendedProperties properties2 = extendedProperties.GetUnderlyingProperties();
                     properties2.Application = "NDCTest";
                     //设置xlsx公司名
@@ -953,12 +941,6 @@ namespace AutoLine
                         LogFile.LogErr("sheet in null");
                         return;
                     }
-                    // The sheet is written as a stream: rows are produced by the OnWriteSheet
-                    // handler during save rather than built in memory first.
-                    CT_SheetData sheetData = sheet.GetCTWorksheet().sheetData;//使用数据流进行读写
-                    ((CT_SheetData)sheetData).IsSimple = true;
-                    ((CT_SheetData)sheetData).SheetName = sheet.SheetName;
-                    ((CT_SheetData)sheetData).Sheet = sheet;
                     IRow row1 = sheet.CreateRow(0);
                     _cell = row1.CreateCell(0) as XSSFCell;
                     // Row 1 holds a title spanning columns 1 to 38. Row 2 holds group headers
@@ -989,9 +971,9 @@ namespace AutoLine
                     // while scrolling.
                     sheet.CreateFreezePane(0, 3);
 
-                    // The handler must be attached before saving, because saving triggers the row
-                    // writing.
-                    sheetData.OnWriteSheet += GARRIVAN_fnSheetData_OnWriteSheet;//与method.WriteSheetEventHandle绑定
+                    // NPOI 2.4.1 (NuGet) has no write-sheet event on CT_SheetData: the rows are
+                    // written here, after the merges and column widths, through the normal API.
+                    GARRIVAN_fnSheetData_OnWriteSheet(this, new BtsExcel.EventWriteSheet(sheet, 0));
                                                                              //生成表格
                     using (FuncTime tt = new FuncTime("SaveExcel", 10))
                     {

@@ -10,6 +10,7 @@ using Common.Ndc;
 using Common.Resource;
 
 using BTSDALib;
+using BtsExcel = BTSDALib.Export.BtsExcel;
 using Network;
 using NPOI.OpenXmlFormats.Spreadsheet;
 using Proto;
@@ -160,7 +161,7 @@ namespace AutoLine
 
                         // The step list must be decoded before the BackCharging branch reads step
                         // limits from MainStep.ListStep.
-                        ProtoStep.Decode(listStep, chl.ChgCurrRange, chl.DevType, MainStep);
+                        ProtoStep.Decode(listStep, chl.ChgCurrRange, chl.DevType, MainStep, false);
                         ndcFilePath.ListDbc = MainStep.ListDbc;
                         ndcFilePath.Smbus = MainStep.Smbus;
                         ndcFilePath.CusVarGroup = MainStep.CusVarGroup;
@@ -521,7 +522,7 @@ namespace AutoLine
         /// before the data. The try/catch here keeps a failed export from propagating to the sheet
         /// writer.
         /// </summary>
-        void GARRIVAN_fnSheetData_OnWriteSheet(object sender, CT_SheetData.EventWriteSheet e)
+        void GARRIVAN_fnSheetData_OnWriteSheet(object sender, BtsExcel.EventWriteSheet e)
         {
             try
             {
@@ -541,7 +542,7 @@ namespace AutoLine
         /// 写Excel表头
         /// </summary>
         /// <param name="e"></param>
-        void GARRIVAN_fnSheetData_OnWriteSheetTitle(CT_SheetData.EventWriteSheet e)
+        void GARRIVAN_fnSheetData_OnWriteSheetTitle(BtsExcel.EventWriteSheet e)
         {
             try
             {

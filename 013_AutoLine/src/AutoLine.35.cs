@@ -1,29 +1,16 @@
-using AutoLineInterface;
 using BatMes;
 using BatMes.Service.Model;
 using BatMes.Service.SDK;
-using BatMes.Service.SDK.BusinessManager;
-using Drarira.Service.Contracts;
 using Interface;
-using BTSBroker.GenericProxy;
-using BTSDAL;
 using BTSDALib;
 using CATL.MES.CellTest;
 using Common;
 using Resource = Common.Resource;
 using CommonCtrl;
-using CommonMySql;
 using Com.ATL.PIEF;
 using System.Data.SqlClient;
-using Com.Benimi;
 using Drarira.Mass.Platform;
-using Drarira.Mass.Platform.Platform.SSO.Model;
-using Keyence.AutoID.SDK;
 using Kel.IFactory.Mqtt.Client;
-using Log;
-using MCAdapter.Handlers;
-using MCAdapter.Utils.Json;
-using BrasaZo;
 using Bramedor.BTS.Service;
 using Newtonsoft.Json;
 using Network;
@@ -36,14 +23,8 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using System.Web;
-using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using Upgrade;
-using ZwjData.Service;
-using static CommonCtrl.BatteryInfo;
-using static Interface.BTSClientService;
-using static AutoLine.PerPostIPRePonse.WipDataInfo;
-using PackNo = AutoLine.PackNoInfo.PackNo;
 
 namespace AutoLine
 {
@@ -81,7 +62,7 @@ namespace AutoLine
                 // Mode 150 recomputes the device ID from the fixture number and FixCountEachDev.
                 // This must happen before LookForDev so that the lookup targets the device that
                 // actually owns the fixture.
-                zwjDevID = (ushort)this.CalcDevIdByFixNumOfDZDSNegaForm(fixIndex + 1, this._config.FixCountEachDev, (int)zwjDevID, false);
+                zwjDevID = (ushort)this.CalcDevIdByFixIdOfDZDSNegaForm(fixIndex + 1, this._config.FixCountEachDev, (int)zwjDevID, false);
             }
             Device device = this._client.LookForDev(this.DeviceType, zwjDevID);
             // A missing device yields null rather than a ProgressCnd with every flag false.
@@ -303,10 +284,10 @@ namespace AutoLine
                 }
                 if (this.StartModee == SystemSet.StartMode.MTW_SPECIAL)
                 {
-                    progressCnd.FixTestCount = device.PlcM2AUStatus.listBatteryLoc[value];
+                    progressCnd.FixTestCount = Convert.ToInt32(device.PlcM2AUStatus.listBatteryLoc[value]);
                     // A battery location of 3 marks the last row. FixTestCount carries the raw
                     // location value.
-                    if (device.PlcM2AUStatus.listBatteryLoc[value] == 3)
+                    if (Convert.ToInt32(device.PlcM2AUStatus.listBatteryLoc[value]) == 3)
                     {
                         progressCnd.bLastRow = true;
                     }

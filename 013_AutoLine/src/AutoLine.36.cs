@@ -1,5 +1,4 @@
 using Network;
-using CellTestProgramCheck;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,24 +9,12 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
-using Common.ProdLine;
-using Common.DataRetransfer;
 using BTSDALib;
-using BTSAPIAgent.CabinetInfoInterface;
-using BTSAPIAgent.MaterialInfoInterface;
-using BTSAPIAgent.PutTrayInterface;
-using BTSAPIAgent.ErrorMaterialInterface;
-using Common.MesDao.UnLoadChlMapBarcodeDao;
 using BatMes;
 using System.Net.Http;
-using Lyric.Cabinet;
 using BatMes.Service;
-using BatMes.Log;
-using Com.ATL.PIEF.Client;
-using AutoLine.QFCellTest;
 using BatMes.Service.Model;
 using AutoLine.WebReference_wuliu_New;
-using BatMes.Service.Model.Enums;
 using Newtonsoft.Json;
 using AutoLine.WebReference_wuliu_L48;
 using AutoLine.WebReference_wuliu;
@@ -526,7 +513,7 @@ namespace AutoLine
                 // set before Set. Each new result overwrites the previous one.
                 FixResultData = info;
                 GetReslutResp.Set();
-                ret.Code = Bramedor.BTS.Service.ResultCode.OK;
+                ret.Code = Bramedor.BTS.Service.ResultCode.Success;
                 return ret;
             }
             catch (Exception ex)
@@ -544,7 +531,7 @@ namespace AutoLine
             }
             // The heartbeat count is echoed back as the message text so the scheduler can pair
             // replies with its own counter.
-            return new Bramedor.BTS.Service.ServiceResult<int> { Code = Bramedor.BTS.Service.ResultCode.OK, Message = beatCount.ToString() };
+            return new Bramedor.BTS.Service.ServiceResult<int> { Code = Bramedor.BTS.Service.ResultCode.Success, Message = beatCount.ToString() };
         }
         #region 其他
         public string GetBarcodePath(FixtureStatus fix, ref string strBarcodeFileName)
@@ -742,11 +729,11 @@ namespace AutoLine
                 uDevID = GetZwjDevID(iFixID, devConfig[0].DevID);
                 // The test name is escaped before being placed inside single quotes in the SQL
                 // text.
-                string strSafeTestName = EscapeSqlValue(strTestName);
+                string strSafeTestName = EscapeSqlValue_36(strTestName);
                 // Servers from version 0x800 split h_test across several tables. The search stops
                 // at the first table that returns any rows, even if none of them carries the
                 // marker.
-                if (_client.SvrVersion >= 0x800)//server表格分割
+                if ((int)_client.SvrVersion >= 0x800)//server表格分割
                 {
                     foreach (string strTableNameExt in MySql.GetAllTableName(_client.SvrIP))
                     {
@@ -805,7 +792,7 @@ namespace AutoLine
                 return false;
             }
         }
-        private static string EscapeSqlValue(string strValue)//转义SQL字符串值中的特殊字符
+        private static string EscapeSqlValue_36(string strValue)//转义SQL字符串值中的特殊字符
         {
             if (strValue == null)
             {

@@ -11,6 +11,7 @@ using Network;
 using Common.Resource;
 using System.Data;
 using static Common.SystemSet;
+using StepType = Common.StepType;
 namespace AutoLine
 {
     public partial class AutoLine

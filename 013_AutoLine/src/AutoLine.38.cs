@@ -7,26 +7,20 @@ using System.Net.NetworkInformation;
 using Common.Resource;
 using System.Windows.Forms;
 using System.IO;
-using Common.CaliSet;
 using System.Linq;
-using Common.XML;
 using System.Text;
-using Common.NDC2;
 using BTSDALib;
-using Common.Result;
-using Common.MES;
 using CATL.MES.CellTest;
 using System.Net.Http;
 using BatMes.Service.Model;
-using Common.XMLAuxClmpTem;
-using CATL.MES.Model;
 using AutoLine;
-using Drarira.Mass.Platform.Helper;
 using System.Runtime.Remoting.Messaging;
 using System.Net.Sockets;
 using Bramedor.BTS.Service;
 using System.Security.Cryptography;
 
+using StepType = Common.StepType;
+using DBF = Common.DBF;
 namespace AutoLine
 {
 	public partial class AutoLine

@@ -11,6 +11,10 @@ using static Common.Unit;
 using Network;
 using WCFManager;
 using Leaver = Common.Log.Leaver;
+using btsTestSetting = Bramedor.BTS.Service.TestSetting; // the WX dispatch WCF contract types (017)
+using btsStepSetting = Bramedor.BTS.Service.StepSetting;
+using btsChannelStatus = Bramedor.BTS.Service.ChannelStatus;
+using Dev = Common.Device;
 
 namespace AutoLine
 {
@@ -79,7 +83,7 @@ namespace AutoLine
                 // not fixed to channel slots.
                 strLockSatus = strLockSatus.TrimEnd(new char[] { ',' });
 
-                string strInsertDpl = string.Format("update sc_barcode_table set FixtureNO_LockChannel = '{0}' where TrayBarcode = '{1}'", EscapeSqlText(strLockSatus), EscapeSqlText(traycode));
+                string strInsertDpl = string.Format("update sc_barcode_table set FixtureNO_LockChannel = '{0}' where TrayBarcode = '{1}'", EscapeSqlText_39(strLockSatus), EscapeSqlText_39(traycode));
                 Common.MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strInsertDpl);
 
             }
@@ -93,7 +97,7 @@ namespace AutoLine
         /// <summary>
         /// 转义写入SQL语句的文本
         /// </summary>
-        private static string EscapeSqlText(string value)
+        private static string EscapeSqlText_39(string value)
         {
             if (value == null)
             {
@@ -296,14 +300,14 @@ namespace AutoLine
             {
                 foreach (TscIndeedData item in listData)
                 {
-                    string sqlSel = "select * from " + strTableName + " where test_name = '" + EscapeSqlText(item.FormName) + "'";
+                    string sqlSel = "select * from " + strTableName + " where test_name = '" + EscapeSqlText_39(item.FormName) + "'";
                     // A row is queued only when the table holds no row with this test_name. Once
                     // any earlier batch for a formation name has been written, every later row for
                     // that name is skipped. Inserts still waiting in the queue do not count,
                     // because the check only sees committed rows.
                     if (Common.MySqlHelper.Execute(_config.SQLDplIP, _config.SQLDplDbName, _config.SQLDplUserName, _config.SQLDplPwd, _config.nSQLDplPort.ToString(), sqlSel, "").Count <= 0)
                     {
-                        sqlSel = "insert into " + strTableName + " (FixtureNO,ChannelNO,StepNO,StepName,Barcode,StartVoL,StartVoLAux,StartCur,Start_contact_resistance,EndVoL,EndVoLAux,EndCur,End_contact_resistance,test_name) values (" + item.FixtureNO.ToString() + "," + item.ChannelNO.ToString() + "," + item.StepNO.ToString() + ",'" + EscapeSqlText(item.StepName) + "','" + EscapeSqlText(item.Barcode) + "'," + item.StartVoL.ToString() + "," + item.StartVoLAux.ToString() + "," + item.StartCur.ToString() + "," + item.Start_contact_resistance.ToString() + "," + item.EndVoL.ToString() + "," + item.EndVoLAux.ToString() + "," + item.EndCur.ToString() + "," + item.End_contact_resistance.ToString() + ",'" + EscapeSqlText(item.FormName) + "')";
+                        sqlSel = "insert into " + strTableName + " (FixtureNO,ChannelNO,StepNO,StepName,Barcode,StartVoL,StartVoLAux,StartCur,Start_contact_resistance,EndVoL,EndVoLAux,EndCur,End_contact_resistance,test_name) values (" + item.FixtureNO.ToString() + "," + item.ChannelNO.ToString() + "," + item.StepNO.ToString() + ",'" + EscapeSqlText_39(item.StepName) + "','" + EscapeSqlText_39(item.Barcode) + "'," + item.StartVoL.ToString() + "," + item.StartVoLAux.ToString() + "," + item.StartCur.ToString() + "," + item.Start_contact_resistance.ToString() + "," + item.EndVoL.ToString() + "," + item.EndVoLAux.ToString() + "," + item.EndCur.ToString() + "," + item.End_contact_resistance.ToString() + ",'" + EscapeSqlText_39(item.FormName) + "')";
                         listInsertSql.Add(sqlSel);
                     }
                 }
@@ -438,7 +442,7 @@ namespace AutoLine
                             // Any channel status other than None in the test setting clears the
                             // barcode, even when a code was supplied.
                             if (!string.IsNullOrWhiteSpace(barcodeinfo.Barcode) && WxStatusInfo[sKey].Channels.ContainsKey(i + 1)
-                            && WxStatusInfo[sKey].Channels[i + 1] != btsChannelStatus.None)
+                            && WxStatusInfo[sKey].Channels[i + 1] != btsChannelStatus.OK) // the contract's ChannelStatus has no None: OK is the normal channel
                             {
                                 barcodeinfo.Barcode = "";
                                 if (chl != null)
@@ -585,18 +589,18 @@ namespace AutoLine
                     StepItem pfItem = new StepItem();
                     pfItem.StepTypee = StepType.type.CC_CHARGE;
                     pfItem.Limit = new StepLimitItem();
-                    pfItem.Limit.limitCurr = WxStatusInfo[sKey].ContactSetting.ChargeCurrent;
-                    pfItem.Limit.limitTime = WxStatusInfo[sKey].ContactSetting.ChargeTime;
-                    pfItem.Prt.recordTime = WxStatusInfo[sKey].SampleTime;
+                    pfItem.Limit.limitCurr = WxStatusInfo[sKey].ContactSetting.ChargeCurrent.ToString();
+                    pfItem.Limit.limitTime = WxStatusInfo[sKey].ContactSetting.ChargeTime.ToString();
+                    pfItem.Prt.recordTime = WxStatusInfo[sKey].SampleTime.ToString();
                     // Temperatures from the test setting fill only blank fields, so values loaded
                     // by LoadAtlPrt take precedence.
                     if (string.IsNullOrWhiteSpace(atlInfo.Atl.Whole.auxPrtTempH))
                     {
-                        atlInfo.Atl.Whole.auxPrtTempH = WxStatusInfo[sKey].ProtectTemp;
+                        atlInfo.Atl.Whole.auxPrtTempH = WxStatusInfo[sKey].ProtectTemp.ToString();
                     }
                     if (string.IsNullOrWhiteSpace(atlInfo.Atl.Safe.auxPrtTempUpperFree))
                     {
-                        atlInfo.Atl.Safe.auxPrtTempUpperFree = WxStatusInfo[sKey].FireTemp;
+                        atlInfo.Atl.Safe.auxPrtTempUpperFree = WxStatusInfo[sKey].FireTemp.ToString();
                     }
                     step.ListStep.Add(pfItem);
 

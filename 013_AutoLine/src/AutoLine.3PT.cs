@@ -2,33 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Bramedor.Data;
 using Network;
 using System.Threading;
-using MES.Protocol;
-using AutoLineInterface;
 using System.Net.Sockets;
-using NwCaliUI;
-using Interop.ADOX;
-using DBC.DBI;
 using Newtonsoft.Json;
-using TextXmlSteps;
 using Bramedor.BTS.Service;
 using System.Net.Http;
 using AutoLineLogistics;
 using Common.Resource;
 using Common.FunctionalFormula;
 using static Common.Device;
+using static Common.SysSet;
 using static Common.Device.PlcLY3PT;
-using Common.DbOperator;
 using static System.Security.Claims.ClaimsIdentity;
 using Newtonsoft.Json.Linq;
 using static NPOI.HSSF.Util.HSSFColor;
-using static Common.ClientBase;
-using static Common.ClientChl;
-using static NPOI.HSSF.Util.HSSFColor.MAUVE;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using static Common.ClientDev;
 
 namespace AutoLine
 {
@@ -456,7 +445,7 @@ namespace AutoLine
                     foreach (var xev in jsonResult.event_data)
                     {
                         var tmpCmd = Mqtt3PT.GetCmdTypeByCode(xev.instruction_code);
-                        if (tmpCmd == Mqtt3PT.MqttCmdType.Unknow)
+                        if (tmpCmd == Mqtt3PT.MqttCmdType.undefine)
                         {
                             continue;
                         }
@@ -474,7 +463,7 @@ namespace AutoLine
             try
             {
                 // At present this only validates the input. No command type is acted upon yet.
-                if (cmdType == Mqtt3PT.MqttCmdType.Unknow
+                if (cmdType == Mqtt3PT.MqttCmdType.undefine
                     || dataList == null || dataList.Count == 0)
                 {
                     return;

@@ -3,30 +3,26 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Web.Script.Serialization;
 using Common;
 using static Common.Log;
 using Common.Nda;
 using Common.Ndc;
-using Common.Nw;
 using Network;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;
 using Common.Resource;
-using Lyric.Cabinet;
 using Com.ATL.PIEF;
 using Common.BTSJudgOKNG;
 using Bramedor.BTS.Service;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WCFManager;
-using Common.BarcodeRules;
-using BTSZipSharp;
 using System.Web;
 using Common.Nda.Curve;
 using CycleMode = Common.Nda.Curve.CycleMode;
 
+using StepType = Common.StepType;
 namespace AutoLine
 {
     public partial class AutoLine
@@ -87,9 +83,9 @@ namespace AutoLine
                 {
                     if (!NdcOpen(fix, i, ndcHelper))
                     {
-                        // In auto-export an unreadable data file aborts the fixture; in other
-                        // modes only that channel is skipped.
-                        if (fix.Modee == Modee.AutoExport)
+                        // For a production (auto-export) fixture an unreadable data file aborts the
+                        // fixture; in debug mode only that channel is skipped.
+                        if (fix.Modee == FixtureStatus.Mode.production)
                             return null;
                         else
                             continue;
@@ -97,7 +93,7 @@ namespace AutoLine
 
                     // Rewind before reading the start time and statistics, so earlier reads of
                     // this helper don't shift them.
-                    ndcHelper.Seek(0);
+                    ndcHelper.Seek(0, 0);
 
                     var aTime = ndcHelper.ATime();
                     NdcFile.CycleStatisticsCnd cnd = new NdcFile.CycleStatisticsCnd();
@@ -227,9 +223,9 @@ namespace AutoLine
                 //同一设备单元的通道最终状态是否都写入结果标志
                 if (_config.OneZwjSomeFix && !CheckSingleFixAllChlWriteTestNote(fix, fixChlConfigs))
                 {
-                    // In auto-export a missing result flag stops the export. A manual export logs
-                    // it and goes on.
-                    if (fix.Modee == Modee.AutoExport)
+                    // For a production (auto-export) fixture a missing result flag stops the
+                    // export. A debug-mode export logs it and goes on.
+                    if (fix.Modee == FixtureStatus.Mode.production)
                         return;
                     else
                         LogFile.LogErr(string.Format("夹具{0} 强制导出数据，不判断完成标志数量", fix.FixtureID));

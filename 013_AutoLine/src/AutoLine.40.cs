@@ -215,7 +215,7 @@ namespace AutoLine
             {
                 var chl = LookForChl(fix.FixtureID, config, false);
                 // The first aux channel must exist, or this throws and stops the whole list.
-                int nAuxCaliChlId = chl.ListAuxChl[0];
+                int nAuxCaliChlId = chl.ListAuxChl[0].AuxID;
 
                 listCh.Add(chl);
             }
@@ -233,7 +233,9 @@ namespace AutoLine
         /// </summary>
         private string GetWXDevIP(int fixtureID)
         {
-            var devId = GetZwjDevID(fixtureID);
+            // The device is the one the fixture's first configured channel maps to.
+            var listConfig = _config.GetChlConfig(fixtureID - 1);
+            var devId = GetZwjDevID(fixtureID, listConfig.Count > 0 ? listConfig[0].DevID : (ushort)1);
             var dev = _client.LookForDev(DeviceType, devId);
             if (dev != null)
                 return dev.IP;
@@ -390,7 +392,7 @@ namespace AutoLine
                 string backUpPath = string.Empty;
                 string csvFilePath = string.Empty;
                 var strStartDatTime = string.Empty;
-                var cell = new XSSFCell();
+                XSSFCell cell = null;
                 // Takes the start time from the first started channel that has one; a started
                 // channel whose test ID is 0 aborts the whole export.
                 foreach (var fixConfig in listFixtureConfig)

@@ -222,7 +222,7 @@ namespace AutoLine
                             // UploadFailBackupPath + "\T1.csv". A path with no backslash makes
                             // Substring throw, and the catch below only logs it.
                             string strTar = _config.UploadFailBackupPath + strSrcFile.Substring(strSrcFile.LastIndexOf("\\"));
-                            using (Common.FuncTime funcTime = new Common.FuncTime("上传MES失败拷贝结果文件", 5, true))
+                            using (Common.FuncTime funcTimeCopyResult = new Common.FuncTime("上传MES失败拷贝结果文件", 5, true))
                             {
                                 System.IO.File.Copy(strSrcFile, strTar, true);
                             }
@@ -255,7 +255,7 @@ namespace AutoLine
                                 return false;
                             }
                             string strTarDir = _config.UploadFailDetailedPath + "\\" + fix.TrayCodeWnd.TrayCode + "_" + _config.DevConfig + "_" + strDateStr;
-                            using (Common.FuncTime funcTime = new Common.FuncTime("上传MES失败拷贝详细数据文件", 10, true))
+                            using (Common.FuncTime funcTimeCopyDetail = new Common.FuncTime("上传MES失败拷贝详细数据文件", 10, true))
                             {
                                 if (false == System.IO.Directory.Exists(strTarDir))
                                 {

@@ -12,7 +12,7 @@ using NPOI.XSSF.Model;
 using NPOI.XSSF.UserModel;
 using NPOI.OpenXmlFormats;
 using NPOI.OpenXmlFormats.Spreadsheet;
-using CommonZip;
+using BtsExcel = BTSDALib.Export.BtsExcel;
 using System.Linq;
 using NPOI.HSSF.UserModel;
 using Network;
@@ -153,21 +153,13 @@ namespace AutoLine
                             LogFile.LogErr("sheet in null");
                             return;
                         }
-                        // IsSimple and the sheet back-reference let the sheet data call
-                        // OnWriteSheet at save time, instead of serialising the single placeholder
-                        // row created below.
-                        CT_SheetData sheetData = sheet.GetCTWorksheet().sheetData;
-                        sheetData.IsSimple = true;
-                        sheetData.SheetName = sheet.SheetName;
-                        sheetData.Sheet = sheet;
                         // A placeholder row and cell are created so the sheet is not empty. _cell
                         // keeps a reference for the write handler to use.
                         IRow row = sheet.CreateRow(0);
                         _cell = row.CreateCell(0) as XSSFCell;
-                        // Rows are not written through the NPOI row model. The handler streams the
-                        // header and data rows straight into the sheet XML when the workbook is
-                        // saved, so this subscription must happen before SaveExcel.
-                        sheetData.OnWriteSheet += new CT_SheetData.WriteSheetEventHandle(SheetStepData_OnWriteSheetMELVOFEN);
+                        // NPOI 2.4.1 (NuGet) has no write-sheet event on CT_SheetData: the header
+                        // and data rows are written here through the normal API, before SaveExcel.
+                        SheetStepData_OnWriteSheetMELVOFEN(this, new BtsExcel.EventWriteSheet(sheet, 0));
                         // Widths are in characters. SetColumnWidth takes 1/256 of a character, so
                         // 9.5 becomes 2432 units. There are 23 entries, one per title column.
                         var sheetwidths = new[] { 15, 12, 12, 15, 25, 9.5, 25, 25, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 9.5, 12 };
@@ -187,10 +179,10 @@ namespace AutoLine
         }
 
         /// <summary>
-        /// Streams the title row and every step row of channel iStepDataChlNum into the sheet XML.
+        /// Writes the title row and every step row of channel iStepDataChlNum into the sheet.
         /// Every data cell uses the right-aligned style.
         /// </summary>
-        private void SheetStepData_OnWriteSheetMELVOFEN(object sender, CT_SheetData.EventWriteSheet e)
+        private void SheetStepData_OnWriteSheetMELVOFEN(object sender, BtsExcel.EventWriteSheet e)
         {
             using (new FuncTime("SheetData_OnWriteSheet"))
             {

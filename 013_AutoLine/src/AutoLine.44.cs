@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
 
-using AutoLine.WebReference_postDCR;
 
 
 namespace AutoLine

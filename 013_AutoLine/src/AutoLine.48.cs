@@ -12,22 +12,16 @@ using System.Runtime.InteropServices;
 
 
 using Interface;
-using AutoLineInterface;
 using WCFManager;
 using Common;
 
 
 using Newtonsoft.Json;
 using NPOI.HSSF.Record;
-using CATL.MES;
-using CATL.MES.Model;
-using CATL.MES.SDK;
-using RTN_Gettary;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
 
-using WCFManager.Interface;
 
 
 namespace AutoLine
@@ -70,7 +64,7 @@ namespace AutoLine
                 string strHisOutputTable = string.Empty;
                 // The per-formation history table is only created and written for server version
                 // 2048 or higher. The same check guards the second insert further down.
-                if (_client.SvrVersion >= 2048)
+                if ((int)_client.SvrVersion >= 2048)
                 {
                     strHisOutputTable = GetOutPutTable(fix.FormationName);
                     CreateOutPutTable(strHisOutputTable);
@@ -174,7 +168,7 @@ namespace AutoLine
                     {
                         string strfortInfo = "";
                         string FlowType = "";
-                        GetTrayIdAndFlowType(fix, out strfortInfo, out FlowType);
+                        GetTrayIdAndFlowType(fix, ref strfortInfo, ref FlowType);
 
                         fix.TrayCode = strfortInfo;
                     }
@@ -193,7 +187,7 @@ namespace AutoLine
 
                     UpdateResultTostep_vol_data(fix.FormationName, fix.Result[i], chl, listSaveToOutput_cap);
 
-                    if (_client.SvrVersion >= 2048)
+                    if ((int)_client.SvrVersion >= 2048)
                     {
                         SaveToOutputSingle(strHisOutputTable, fix.FormationName, fix.FixtureID, i, barcode, strStartTime, chl, tid, fix.Result[i], listSaveToOutputNew);
                     }

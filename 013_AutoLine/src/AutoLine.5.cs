@@ -5,11 +5,11 @@ using System;
 using System.Collections.Generic;
 using Common.Ndc;
 using Common.Nda.Curve;
+using NdaUnitIndex = Common.Unit.UnitIndex;
 using Common.Resource;
 using static Common.SysSet;
 using static Common.SystemSet;
 using Common.BTSJudgOKNG;
-using CommonMySql;
 
 namespace AutoLine
 {
@@ -400,8 +400,8 @@ namespace AutoLine
                     tableName = _config.CapData;
                 }
                 //查是否有这个名字的数据
-                string sqlSel = string.Format("select *from {0} where test_name = '{1}';", tableName, EscapeSqlText(fix.FormationName));
-                Common.DataBase dataBack = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, sqlSel, false);
+                string sqlSel = string.Format("select *from {0} where test_name = '{1}';", tableName, EscapeSqlText_5(fix.FormationName));
+                System.Data.DataView dataBack = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, sqlSel, false);
                 if (dataBack.Count > 0)
                 {
                     UpData(fix, listChl, stepinfo);
@@ -430,7 +430,7 @@ namespace AutoLine
                     foreach (var item in listChl)
                     {
                         sql = string.Format("update `{0}` set ", _config.FromData);
-                        sql = sql + " SN = '" + EscapeSqlText(stepinfo.SN) + "', test_Starttime = '" + item.StartTime + "', test_Endtime = '" + item.EndTime
+                        sql = sql + " SN = '" + EscapeSqlText_5(stepinfo.SN) + "', test_Starttime = '" + item.StartTime + "', test_Endtime = '" + item.EndTime
                         + "', StartVolt = " + item.StartVolt + ", EndVolt = " + item.EndVolt + ",";
                         foreach (var formatOStepitem in _config.DicFromStep)
                         {
@@ -481,7 +481,7 @@ namespace AutoLine
                             }
                         }
                         sql = sql.Remove(sql.Length - 1, 1);
-                        sql += string.Format(" where test_name = '{0}' and BarCode = '{1}' and Dev_Unit_Chl = '{2}'", EscapeSqlText(fix.FormationName), EscapeSqlText(item.BarCode), item.Dev_uint_Chl);
+                        sql += string.Format(" where test_name = '{0}' and BarCode = '{1}' and Dev_Unit_Chl = '{2}'", EscapeSqlText_5(fix.FormationName), EscapeSqlText_5(item.BarCode), item.Dev_uint_Chl);
                         MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, sql);
                     }
                 }
@@ -490,7 +490,7 @@ namespace AutoLine
                     foreach (var item in listChl)
                     {
                         sql = string.Format("update `{0}` set ", _config.CapData);
-                        sql = sql + " SN = '" + EscapeSqlText(stepinfo.SN) + "', test_Starttime = '" + item.StartTime + "', test_Endtime = '" + item.EndTime + "', DCIR = " + item.DCir + ",";
+                        sql = sql + " SN = '" + EscapeSqlText_5(stepinfo.SN) + "', test_Starttime = '" + item.StartTime + "', test_Endtime = '" + item.EndTime + "', DCIR = " + item.DCir + ",";
                         foreach (var outptiOStepitem in _config.DicCapStep)
                         {
                             if (outptiOStepitem.Value.Item1)
@@ -555,7 +555,7 @@ namespace AutoLine
                             }
                         }
                         sql = sql.Remove(sql.Length - 1, 1);
-                        sql += string.Format(" where test_name = '{0}' and BarCode = '{1}' and Dev_Unit_Chl = '{2}'", EscapeSqlText(fix.FormationName), EscapeSqlText(item.BarCode), item.Dev_uint_Chl);
+                        sql += string.Format(" where test_name = '{0}' and BarCode = '{1}' and Dev_Unit_Chl = '{2}'", EscapeSqlText_5(fix.FormationName), EscapeSqlText_5(item.BarCode), item.Dev_uint_Chl);
                         MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, sql);
                     }
                 }
@@ -580,7 +580,7 @@ namespace AutoLine
                     sql += string.Format("`{0}` VALUES ", _config.FromData);
                     foreach (var item in listChl)
                     {
-                        sql = sql + "('" + item.Dev_uint_Chl + "','" + EscapeSqlText(item.BarCode) + "','" + EscapeSqlText(stepinfo.SN) + "','" + item.StartTime + "','" + item.EndTime + "','" + item.StartVolt + "','" + item.EndVolt + "','";
+                        sql = sql + "('" + item.Dev_uint_Chl + "','" + EscapeSqlText_5(item.BarCode) + "','" + EscapeSqlText_5(stepinfo.SN) + "','" + item.StartTime + "','" + item.EndTime + "','" + item.StartVolt + "','" + item.EndVolt + "','";
                         foreach (var formatOStepitem in _config.DicFromStep)
                         {
                             if (formatOStepitem.Value.Item1)
@@ -630,7 +630,7 @@ namespace AutoLine
                                 sql += "null','";
                             }
                         }
-                        sql = sql + EscapeSqlText(fix.FormationName) + "' ";
+                        sql = sql + EscapeSqlText_5(fix.FormationName) + "' ";
                         sql = sql + "),";
                     }
                 }
@@ -639,7 +639,7 @@ namespace AutoLine
                     sql += string.Format("`{0}` VALUES ", _config.CapData);
                     foreach (var item in listChl)
                     {
-                        sql = sql + "('" + item.Dev_uint_Chl + "','" + EscapeSqlText(item.BarCode) + "','" + EscapeSqlText(stepinfo.SN) + "','" + item.StartTime + "','" + item.EndTime
+                        sql = sql + "('" + item.Dev_uint_Chl + "','" + EscapeSqlText_5(item.BarCode) + "','" + EscapeSqlText_5(stepinfo.SN) + "','" + item.StartTime + "','" + item.EndTime
                        + "','" + item.DCir + "','";
                         foreach (var outptiOStepitem in _config.DicCapStep)
                         {
@@ -704,7 +704,7 @@ namespace AutoLine
                                 sql += "null','";
                             }
                         }
-                        sql = sql + EscapeSqlText(fix.FormationName) + "' ";
+                        sql = sql + EscapeSqlText_5(fix.FormationName) + "' ";
                         sql = sql + "),";
                     }
                 }
@@ -787,7 +787,7 @@ namespace AutoLine
                 {
                     if (!CheckSingleFixAllChlWriteTestNote(fix, listFixtureConfig))
                     {
-                        if (fix.Modee == FixtureStatus.ModeType.Normol)
+                        if (fix.Modee == FixtureStatus.Mode.normal) // ModeType.Normol of an older version = Mode.normal
                         {
                             return;
                         }
@@ -899,7 +899,7 @@ namespace AutoLine
         /// <summary>
         /// SQL字符串转义
         /// </summary>
-        private static string EscapeSqlText(string value)
+        private static string EscapeSqlText_5(string value)
         {
             if (value == null)
             {

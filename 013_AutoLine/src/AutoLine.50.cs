@@ -6,13 +6,9 @@ using BTSDALib;
 using Network;
 using Upgrade;
 using Proto;
-using Merry_Log;
 using BatMes;
-using Ipc.EvtBus;
 using static Common.SystemSet;
-using Keyence.AutoID.SDK;
 using Com.ATL.PIEF;
-using AutoLineInterface;
 using AutoLineLogistics;
 using System;
 using System.Data;
@@ -21,10 +17,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using System.Web.Script.Serialization;
-using EasyModbus;
 using System.Web;
-using Lyric.Cabinet;
 
 namespace AutoLine
 {
@@ -90,7 +83,7 @@ namespace AutoLine
             string strMainNdcPath = string.Empty;
             bool isFinish = false;
 
-            bool bHasVaifyData = (fix.Modee != WorkType.Mode.NULL);
+            bool bHasVaifyData = true; // FixtureStatus.Mode has no NULL value (WorkType.Mode.NULL is another enum), so every fixture mode is "not NULL"
             bool bRet = MySql.CheckFinish(chl, nTestID, item.Remark, "夹具" + nFixtureID
                 , ref strTip, ref strMainNdcPath, ref isFinish, bHasVaifyData);
 
@@ -180,7 +173,7 @@ namespace AutoLine
             string strTableName = string.Empty;
             if ((int)((OnLineEx)this.Client).SvrVersion >= 2048)
             {
-                strTableName = MySql.LookForTableName(((OnLine)this.Client).SvrIP, this.DeviceType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, nTestID);
+                strTableName = MySql.LookForTableName(((OnLineEx)this.Client).SvrIP, this.DeviceType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(strTableName))
                 {
                     return;
@@ -188,7 +181,7 @@ namespace AutoLine
             }
             if (DevType.IsPlus(this.DeviceType))
             {
-                List<SqlStep> ListSqlStep = MySql.GetStepInfo(((OnLine)this.Client).SvrIP, (byte)this.DeviceType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
+                List<SqlStep> ListSqlStep = MySql.GetStepInfo(((OnLineEx)this.Client).SvrIP, (byte)this.DeviceType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
                 Step StepInfo = new Step();
                 Proto.ProtoStep.Decode(ListSqlStep, chl.ChgParalRange, this.DeviceType, StepInfo, this._sysConfig.sysSet.HideCtrlStepID);
                 StepType.type eShowStepType = StepType.type.NULL;
@@ -207,7 +200,7 @@ namespace AutoLine
             {
                 string strSql = "select step_type, step_id from h_bts613_step" + strTableName + " where dev_uid = " + ValueValidate.MakeDevUid((byte)this.DeviceType, (int)chl.DevID)
                     + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_id = " + nTestID + " order by step_id asc";
-                DataView dv = MySqlHelper.Execute(((OnLine)this.Client).SvrIP, strSql);
+                DataView dv = MySqlHelper.Execute(((OnLineEx)this.Client).SvrIP, strSql);
                 if (dv == null || dv.Count <= 0)
                 {
                     return;
@@ -236,7 +229,7 @@ namespace AutoLine
         /// </summary>
         /// <param name="strValue">原始值</param>
         /// <returns>转义后的值</returns>
-        private static string EscapeSqlText(string strValue)
+        private static string EscapeSqlText_50(string strValue)
         {
             if (string.IsNullOrEmpty(strValue))
             {
@@ -266,15 +259,15 @@ namespace AutoLine
                 if ((int)((OnLineEx)this._client).SvrVersion >= 2048)
                 {
                     int nSearchCount = 0;
-                    foreach (string strTableName in MySql.GetAllTableName(((OnLine)this._client).SvrIP))
+                    foreach (string strTableName in MySql.GetAllTableName(((OnLineEx)this._client).SvrIP))
                     {
-                        strSql = "select test_id from h_test" + strTableName + " where test_name = '" + EscapeSqlText(fix.FormationName) + "' ORDER BY test_id DESC limit 1";
-                        if (MySqlHelper.Execute(((OnLine)this._client).SvrIP, strSql).Count > 0)
+                        strSql = "select test_id from h_test" + strTableName + " where test_name = '" + EscapeSqlText_50(fix.FormationName) + "' ORDER BY test_id DESC limit 1";
+                        if (MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql).Count > 0)
                         {
                             strSql = "select test_id from h_test" + strTableName + " where dev_uid = " + ValueValidate.MakeDevUid((byte)this.DeviceType, (int)chl.DevID)
-                                + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_name = '" + EscapeSqlText(fix.FormationName) + "' ORDER BY test_id DESC";
+                                + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_name = '" + EscapeSqlText_50(fix.FormationName) + "' ORDER BY test_id DESC";
 
-                            nTestID = Sql.ParseUInt32(MySqlHelper.Execute(((OnLine)this._client).SvrIP, strSql), 0, "test_id");
+                            nTestID = Sql.ParseUInt32(MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql), 0, "test_id");
                             if (nTestID == 0)
                             {
                                 LogFile.LogHit(string.Format("<=GetTestID() strSql:{0}", strSql));
@@ -296,10 +289,10 @@ namespace AutoLine
                 {
                     strSql = "select test_id from test_note where dev_uid = " + ValueValidate.MakeDevUid((byte)this.DeviceType, (int)chl.DevID)
                         + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID
-                        + (string.IsNullOrWhiteSpace(fix.FormationName) ? "" : " and test_name = '" + EscapeSqlText(fix.FormationName) + "'")
+                        + (string.IsNullOrWhiteSpace(fix.FormationName) ? "" : " and test_name = '" + EscapeSqlText_50(fix.FormationName) + "'")
                         + " ORDER BY test_id DESC";
 
-                    nTestID = Sql.ParseUInt32(MySqlHelper.Execute(((OnLine)this._client).SvrIP, strSql), 0, "test_id");
+                    nTestID = Sql.ParseUInt32(MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql), 0, "test_id");
                     if (nTestID == 0)
                     {
                         LogFile.LogHit(string.Format("<=GetTestID() strSql:{0}", strSql));
@@ -418,7 +411,7 @@ namespace AutoLine
             string strTableName = "barcode_history";
             if ((int)((OnLineEx)this._client).SvrVersion >= 2048)
             {
-                string strTableSuffix = MySql.LookForTableName(((OnLine)this._client).SvrIP, this.DeviceType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
+                string strTableSuffix = MySql.LookForTableName(((OnLineEx)this._client).SvrIP, this.DeviceType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(strTableSuffix))
                 {
                     return string.Empty;
@@ -429,7 +422,7 @@ namespace AutoLine
             string strSql = "SELECT battery_code FROM " + strTableName + " WHERE dev_uid = " + ValueValidate.MakeDevUid((byte)this.DeviceType, chl.DevID) + " AND unit_id = " + chl.UnitID
                 + " AND chl_id = " + chl.ChlID + " AND test_id = " + nTestID;
 
-            DataView dv = MySqlHelper.Execute(((OnLine)this._client).SvrIP, strSql);
+            DataView dv = MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql);
             if (dv.Count <= 0)
             {
                 return string.Empty;
@@ -533,13 +526,13 @@ namespace AutoLine
                                     dgvTemp.Rows[(int)dataIndex].Cells[iLayer].Value
                                       = this.SysUnit.ToDisplayTempStr(ndc.Temp().ToString());
                                     dgvTemp.Rows[(int)dataIndex].Cells[iLayer + 1].Value
-                                        = this.SysUnit.ToDisplayTempStr(((ndc.CCap() >> 16) & AutoLine.DefaultQH_FORMParam).ToString());
+                                        = this.SysUnit.ToDisplayTempStr((((long)ndc.CCap() >> 16) & AutoLine.DefaultQH_FORMParam).ToString());
                                 }
                                 else
                                 {
                                     dgvTemp.Rows[(int)dataIndex].Cells[iLayer].Value = this.SysUnit.ToDisplayTempStr(ndc.Temp().ToString());
                                     //将压力列头放入表格最后一列，并且值截取正数，093的接法要求是只有加速仓有传感器
-                                    dgvTemp.Rows[(int)dataIndex].Cells[this._config.FloorCountEachFix + 1].Value = GetPress(ndc.DEng()).ToString();
+                                    dgvTemp.Rows[(int)dataIndex].Cells[this._config.FloorCountEachFix + 1].Value = GetPress((long)ndc.DEng()).ToString();
                                     ndc.Seek(0, dataIndex + 1);
                                     dgvTemp.Rows[(int)dataIndex].Cells[this._config.FloorCountEachFix + 2].Value = ndc.ATimeStr(false);
                                 }
@@ -550,7 +543,7 @@ namespace AutoLine
                             {
                                 dgvTemp.Rows[(int)dataIndex].Cells[iLayer].Value = this.SysUnit.ToDisplayTempStr(ndc.Temp().ToString());
                                 //将压力列头放入表格最后一列，并且值截取正数
-                                dgvTemp.Rows[(int)dataIndex].Cells[this._config.FloorCountEachFix].Value = GetPress(ndc.DEng()).ToString();
+                                dgvTemp.Rows[(int)dataIndex].Cells[this._config.FloorCountEachFix].Value = GetPress((long)ndc.DEng()).ToString();
 
                                 ndc.Seek(0, dataIndex + 1);
                                 //将时间列头放入表格最后一列
@@ -564,7 +557,7 @@ namespace AutoLine
                                 dgvTemp.Rows[(int)dataIndex].Cells[iLayer].Value
                                     = this.SysUnit.ToDisplayTempStr(ndc.CCap().ToString());
                                 dgvTemp.Rows[(int)dataIndex].Cells[iLayer + 1].Value
-                                    = this.SysUnit.ToDisplayTempStr(((short)(ndc.DEng() & AutoLine.DefaultQH_FORMParam)).ToString());
+                                    = this.SysUnit.ToDisplayTempStr(((short)((long)ndc.DEng() & AutoLine.DefaultQH_FORMParam)).ToString());
                             }
                             else
                             {
@@ -765,7 +758,7 @@ namespace AutoLine
             string strTableName = string.Empty;
             if ((int)((OnLineEx)this._client).SvrVersion >= 2048)
             {
-                strTableName = MySql.LookForTableName(((OnLine)this._client).SvrIP, this.DeviceType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, nTestID);
+                strTableName = MySql.LookForTableName(((OnLineEx)this._client).SvrIP, this.DeviceType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(strTableName))
                 {
                     this.SendTip(fix.FixtureID, Log.Leaver.Low, string.Format(Resource1.Export1Send17, item.Remark));
@@ -775,7 +768,7 @@ namespace AutoLine
 
             strSql = "select start_time from h_test" + strTableName + " where dev_uid = " + ValueValidate.MakeDevUid((byte)this.DeviceType, (int)chl.DevID)
                 + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_id = " + nTestID + " LIMIT 1";
-            dv = MySqlHelper.Execute(((OnLine)this._client).SvrIP, strSql);
+            dv = MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql);
             if (dv.Count <= 0)
             {
                 this.SendTip(fix.FixtureID, Log.Leaver.Low, string.Format(Resource1.Export1Send17, item.Remark));
@@ -805,7 +798,7 @@ namespace AutoLine
             string strTableName = string.Empty;
             if ((int)((OnLineEx)this._client).SvrVersion >= 2048)
             {
-                strTableName = MySql.LookForTableName(((OnLine)this._client).SvrIP, this.DeviceType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
+                strTableName = MySql.LookForTableName(((OnLineEx)this._client).SvrIP, this.DeviceType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(strTableName))
                 {
                     this.SendTip(fix.FixtureID, Log.Leaver.Low, string.Format(Resource1.Export1Send17, item.Remark));
@@ -815,7 +808,7 @@ namespace AutoLine
 
             strSql = "select end_time from h_test" + strTableName + " where dev_uid = " + ValueValidate.MakeDevUid((byte)this.DeviceType, (int)chl.DevID)
                 + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_id = " + nTestID + " LIMIT 1";
-            dv = MySqlHelper.Execute(((OnLine)this._client).SvrIP, strSql);
+            dv = MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql);
             if (dv.Count <= 0)
             {
                 this.SendTip(fix.FixtureID, Log.Leaver.Low, string.Format(Resource1.Export1Send17, item.Remark));

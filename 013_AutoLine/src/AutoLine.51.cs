@@ -1,13 +1,10 @@
 namespace AutoLine
 {
-    using AutoLine.AutoLine1;
-    using AutoLineInterface;
     using Common;
     using Common.DBF;
     using static Common.Log;
     using Common.Ndc;
     using Common.Resource;
-    using Braralor.Cabinet;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using System;
@@ -37,18 +34,18 @@ namespace AutoLine
                 // Servers below version 0x800, or an empty MODEE table name, read only test_note.
                 // Otherwise the MODEE table is queried first, and test_note is used only when that
                 // query returns no row.
-                if ((_client.SvrVersion < 0x800) || string.IsNullOrWhiteSpace(AutoLineBaseFunc.MODEE))
+                if (((int)_client.SvrVersion < 0x800) || string.IsNullOrWhiteSpace(AutoLineBaseFunc.MODEE))
                 {
-                    sql = $"select step_name,test_name,batch_no from test_note where dev_uid = {ValueValidate.MakeDevUid(DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} LIMIT 1";
+                    sql = $"select step_name,test_name,batch_no from test_note where dev_uid = {ValueValidate.MakeDevUid((byte)DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} LIMIT 1";
                     dw = MySqlHelper.Execute(_client.SvrIP, sql, true);
                 }
                 else
                 {
-                    sql = $"select step_name,test_name,batch_no from {AutoLineBaseFunc.MODEE} where dev_uid = {ValueValidate.MakeDevUid(DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} LIMIT 1";
+                    sql = $"select step_name,test_name,batch_no from {AutoLineBaseFunc.MODEE} where dev_uid = {ValueValidate.MakeDevUid((byte)DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} LIMIT 1";
                     dw = MySqlHelper.Execute(_client.SvrIP, sql, true);
                     if (dw.Count <= 0)
                     {
-                        sql = $"select step_name,test_name,batch_no from test_note where dev_uid = {ValueValidate.MakeDevUid(DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} LIMIT 1";
+                        sql = $"select step_name,test_name,batch_no from test_note where dev_uid = {ValueValidate.MakeDevUid((byte)DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} LIMIT 1";
                         dw = MySqlHelper.Execute(_client.SvrIP, sql, true);
                     }
                 }
@@ -162,13 +159,13 @@ namespace AutoLine
             nStatus = 100;
             string sql = string.Empty;
             DataView dw;
-            if (MySql.GetSvrVersion(chl.SvrIP, false) >= 0x800)
+            if ((int)MySql.GetSvrVersion(chl.SvrIP, false) >= 0x800)
             {
-                sql = $"select COUNT(test_id) from bts_dfdata_finish where dev_uid = {ValueValidate.MakeDevUid(DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} and finish_status = 106";
+                sql = $"select COUNT(test_id) from bts_dfdata_finish where dev_uid = {ValueValidate.MakeDevUid((byte)DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} and finish_status = 106";
             }
             else
             {
-                sql = $"select COUNT(test_id) from test_note where dev_uid = {ValueValidate.MakeDevUid(DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} and finish_status = 106";
+                sql = $"select COUNT(test_id) from test_note where dev_uid = {ValueValidate.MakeDevUid((byte)DeviceType, chl.DevID)} and unit_id = {chl.UnitID} and chl_id = {chl.ChlID} and test_id = {nTestID} and finish_status = 106";
             }
             dw = MySqlHelper.Execute(_client.SvrIP, sql, false);
             if (dw.Count < 0)

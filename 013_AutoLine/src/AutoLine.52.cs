@@ -8,46 +8,20 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Linq;
 
-using Network.Module.KafKaModule;
-using Bramedor.Device;
 using Common;
-using Common.DataContract;
 using Common.Resource;
 using static Common.Log;
-using Common.DeviceControl;
-using Common.MultiplexModel;
 using static Common.SystemSet;
-using Common.MES;
-using Common.MES.WebReference_Resource;
-using Common.MES.WebReference_ttpr;
 using AutoLine.WebReference_postIC;
-using BTS.DALEx;
-using Common.Data;
-using Common.Report;
-using Common.MsgLib;
-using Common.Service;
-using Common.Base;
-using Network.Module.TcpModule;
 using Newtonsoft.Json;
-using Com.ATL.Config;
-using Com.ATL.Log;
-using Com.ATL.TcApp.UISvc;
 using Interface;
-using CommonControl;
-using BTS.TcAppSvc;
-using Common.MeasurePressureTemperature;
-using Common.FixtureModel;
-using Com.ATL.Network.Transport;
 using System.Data.OleDb;
 using System.Data.Common;
 using Com.ATL.PIEF;
 using Kel.IFactory.Mqtt.Client;
-using Common.Lyric;
-using MESMessageHandler.MESWebServiceProxies;
 using System.Web;
 
 using CATL.MES.CellTest;
-using MesItemRequest = BatMes.Service.Model.MesItemRequest;
 
 namespace AutoLine
 {
@@ -198,7 +172,7 @@ namespace AutoLine
 
                 strUrl = "";
                 
-                if (!this.GetMesUrl(fix, _config, StartModee, MesUrlType.postICResult, out strUrl))
+                if (!GetMesUrl(fix, _config, StartModee, MesUrlType.postICResult, out strUrl))
                 {
                     fix.Errorr = Common.Resource.Resource.mesUrlErr;
                     SendTip(fix.FixtureID, Leaver.Before, fix.Errorr);
@@ -470,7 +444,7 @@ namespace AutoLine
                     mesInfo.MesTimeOut = _config.MesTimeout;
 
                     string strUrl = "";
-                    if (!this.GetMesUrl(fix, _config, StartModee, MesUrlType.postICResult, out strUrl))
+                    if (!GetMesUrl(fix, _config, StartModee, MesUrlType.postICResult, out strUrl))
                     {
                         fix.Errorr = Common.Resource.Resource.mesUrlErr;
                         SendTip(fix.FixtureID, Leaver.Before, fix.Errorr);

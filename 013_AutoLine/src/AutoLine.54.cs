@@ -12,16 +12,9 @@ using System.Threading;
 using AutoLine.WebReference;
 using System.Net.Http;
 using WCFManager;
-using AutoLine.WebReference_Form;
-using AutoLine.WebReference_VI;
-using AutoLine.WebReference_Test;
-using AutoLine.WebReference_NeedleScan;
-using System.Web.Script.Serialization;
 using CommonCtrl;
-using AutoLine.WebReference_GetOCV;
 using AutoLine.WebReference_GetVolumeTime;
 using AutoLine.WebReference_CapStep;
-using AutoLine.WebReference_ProcessFile;
 
 namespace AutoLine
 {

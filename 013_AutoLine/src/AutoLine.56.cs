@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
+using FormationResult = Common.FormationResult;
 
 namespace AutoLine
 {
@@ -685,7 +686,7 @@ namespace AutoLine
             if (_config.advProparamSetectPath == Common.AutoLineConfigEnum.AdvancedProtectionParamPath.DefaultPath)
             {
                 SendTip(fix.FixtureID, Common.Log.Leaver.INFO, Common.Resource.Resource.HighLoadProtectionParameters_DefaultPath);
-                if (!Common.XmlProtect.LoadAtlPrt(PrtApplyToAll, devUid.ToString(), ref prtForm, ref prtCap, ref strPrtPath, bUseRetestPrt))
+                if (!Common.XmlProtect.LoadAtlPrt(PrtApplyToAll, devUid.ToString(), out prtForm, out prtCap, out strPrtPath, bUseRetestPrt))
                 {
                     fix.Errorr = string.Format(Common.Resource.Resource1.loadAtlPrtFailed, Common.XmlProtect.ErrCode);
                     SendTip(fix.FixtureID, Common.Log.Leaver.ERROR, fix.Errorr);

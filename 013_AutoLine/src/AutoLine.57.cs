@@ -1,7 +1,5 @@
 using Common;
-using Common.SysConfigEx;
 using CommonCtrl;
-using CommonCtrl.AddingSystemSetting;
 using CommonCtrlEx;
 using System;
 using System.Collections.Generic;

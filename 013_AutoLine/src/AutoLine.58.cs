@@ -1,12 +1,8 @@
-using AutoLineInterface;
 using BatMes;
 using BatMes.Service.Model;
 using Common;
-using Common.Interface;
 using static Common.Log;
-using CommonMySql;
 using Drarira.Mass.Platform;
-using Drarira.Mass.Platform.Interface;
 using Network;
 using Bramedor.BTS.Service;
 using System;

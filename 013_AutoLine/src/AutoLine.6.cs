@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using FormationResult = Common.FormationResult;
 
 namespace AutoLine
 {
@@ -489,7 +490,7 @@ namespace AutoLine
             }
         }
 
-        private static string EscapeSqlValue(string value)
+        private static string EscapeSqlValue_6(string value)
         {
             // Single quotes are doubled so the value stays inside its quoted SQL string literal.
             // Null becomes an empty string.
@@ -503,7 +504,7 @@ namespace AutoLine
             strQueryResult = string.Empty;
             // Only trays with tf_TrayStat = 1 are matched. If several rows match, the first one
             // returned is used.
-            string strStateExecute = string.Format("select Tf_BatchID from {0}.dbo.TB_Tray_index where Tf_TrayId = '{1}' and tf_TrayStat = 1", _config.DplDbName, EscapeSqlValue(strTf_TrayId));
+            string strStateExecute = string.Format("select Tf_BatchID from {0}.dbo.TB_Tray_index where Tf_TrayId = '{1}' and tf_TrayStat = 1", _config.DplDbName, EscapeSqlValue_6(strTf_TrayId));
             try
             {
                 Common.SqlServerHelper.InitName(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd);
@@ -528,7 +529,7 @@ namespace AutoLine
         private void GetTf_CellSnFromDispatch(string strTf_TrayId, string Tf_BatchID, ref DataTable QueryResult)
         {
             string strStateExecute = string.Format("select Tf_ChannelNo,Tf_CellSn from {0}.dbo.TB_After_GradeData where Tf_TrayId = '{1}' and Tf_BatchID = '{2}'"
-                , _config.DplDbName, EscapeSqlValue(strTf_TrayId), EscapeSqlValue(Tf_BatchID));
+                , _config.DplDbName, EscapeSqlValue_6(strTf_TrayId), EscapeSqlValue_6(Tf_BatchID));
             try
             {
                 Common.SqlServerHelper.InitName(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd);
@@ -654,7 +655,7 @@ namespace AutoLine
             try
             {
                 int nRow = 1;
-                NPOI.XSSF.UserModel.XSSFCell xssfCell = new NPOI.XSSF.UserModel.XSSFCell();
+                NPOI.XSSF.UserModel.XSSFCell xssfCell = null;
 
                 // The codes may be empty here, for example after a restart, so they are restored
                 // from the ini file that GetPriralorDcr256chBarCode wrote.

@@ -3,14 +3,8 @@ using static Common.Device;
 using static Common.Log;
 using Common.Resource;
 using static Common.SystemSet;
-using Common.Tray;
-using Common.UI;
 using CommonCtrl;
-using Lyric.Cabinet;
-using Lyric.Cabinet.Device;
-using Bramedor.BatMes;
 using Bramedor.BTS.Service;
-using NwCaliUI;
 
 namespace AutoLine
 {

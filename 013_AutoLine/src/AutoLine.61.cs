@@ -12,6 +12,7 @@ using Resource = Common.Resource;
 using Resource1 = Common.Resource.Resource1;
 using Resource2 = Common.Resource.Resource2;
 using ComATLPIEF = Com.ATL.PIEF.ComATLPIEF;
+using MqttIFactory = Kel.IFactory.Mqtt.Client.MqttIFactory;
 #endregion
 
 namespace AutoLine
@@ -231,7 +232,7 @@ namespace AutoLine
                         //启动WCF搬送机专用
                         StartWCFM2AU();
                         //到位
-                        MiddleNotify.Instance.OnTrayInDone += Instance_OnTrayInDone;
+                        WCFManager.MiddleNotify.Instance.OnTrayInDone += Instance_OnTrayInDone;
                     }
                 }
                 if (StartModee == SystemSet.StartMode.ScanTCPNew)
@@ -282,6 +283,8 @@ namespace AutoLine
                     MqttUploadThread();
                 }
 
+                // 调度数据库/LYH 接口 (SetSysLive 等使用)
+                _iFactory = new IFactory.IFactoryDb(_config, _listFistureStatus);
                 // Alive is cleared here and set again by the first OnTimer tick. This lets a stuck
                 // loop be seen as not alive.
                 SetSysLive(false);

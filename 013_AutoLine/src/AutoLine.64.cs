@@ -720,7 +720,7 @@ namespace AutoLine
                 return true;
             }
             CheckFormOrCap(fix);
-            if (Common.BarcodeFileType.Cap != (Common.BarcodeFileType)fix.FormOrCap)
+            if (fix.FormOrCap != 2 /* 2: 分容 (1: 化成) */)
             {
                 return true;
             }
@@ -845,7 +845,7 @@ namespace AutoLine
                 fix.DictNGChlNo = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<int>>();
                 fix.listNoDataChl.Clear();
                 CheckFormOrCap(fix);
-                if (Common.BarcodeFileType.Cap == (Common.BarcodeFileType)fix.FormOrCap)
+                if (fix.FormOrCap == 2 /* 2: 分容 (1: 化成) */)
                 {
                     bUseCatl = true;
                 }
@@ -948,7 +948,7 @@ namespace AutoLine
                 if (flowtype == 0)
                 {
                     fix.Retest = false;
-                    if (Common.BarcodeFileType.Cap == (Common.BarcodeFileType)fix.FormOrCap)
+                    if (fix.FormOrCap == 2 /* 2: 分容 (1: 化成) */)
                     {
                         bUseCatl = true;
                     }
@@ -956,7 +956,7 @@ namespace AutoLine
                 else if (1 == flowtype)
                 {
                     fix.Retest = true;
-                    if (Common.BarcodeFileType.Cap == (Common.BarcodeFileType)fix.FormOrCap)
+                    if (fix.FormOrCap == 2 /* 2: 分容 (1: 化成) */)
                     {
                         bUseCatl = true;
                     }

@@ -5,20 +5,14 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using AutoLineInterface.Exception;
 using Common;
-using Common.BettaFile;
-using Common.Constant;
-using Common.Function;
 using static Common.Log;
-using Common.Report;
 using Common.Resource;
 using static Common.SystemSet;
 using Common.Ndc;
 using Common.Nda.Curve;
 using System.IO.Compression;
 using static Common.Unit;
-using Common.VMEDevice;
 using Common.Nda;
 
 namespace AutoLine
@@ -599,8 +593,8 @@ namespace AutoLine
 
                         // The ratio is computed only for constant-current-constant-voltage steps;
                         // every other step type returns "0" even when a target capacity is set.
-                        if(stepData.StepTypee == StepType.ConstcVoltCharge
-                            || stepData.StepTypee == StepType.ConstcVoltDisCharge)
+                        if(stepData.StepTypee == StepType.type.CCCV_Chg
+                            || stepData.StepTypee == StepType.type.CCCV_DChg)
                         {
                             if(targetCap != 0)
                             {

@@ -881,7 +881,7 @@ namespace AutoLine
                 // holds the timeout error.
                 if (this._config.OneZwjSomeFix && this._sysConfig.sysSet.StartModee != Common.SystemSet.StartMode.ASDA1_FXL化成 && (!this.CheckSingleFixAllChlWriteTestNote(fix, ListConfig)))
                 {
-                    if (fix.Modee == FixtureStatus.CtrlMode.Normal)
+                    if (fix.Modee == FixtureStatus.Mode.normal)
                     {
                         return false;
                     }
@@ -918,13 +918,13 @@ namespace AutoLine
 
                     // Outside Normal mode, a failed table export is ignored and the export
                     // continues.
-                    if (!this.ExportScheduleTable(fix) && fix.Modee == FixtureStatus.CtrlMode.Normal)
+                    if (!this.ExportScheduleTable(fix) && fix.Modee == FixtureStatus.Mode.normal)
                     {
                         this.SendTip(fix.FixtureID, Common.Log.Leaver.ERR, Resource.Export0Send8);
                         fix.ExportErrCnt++;
                         return false;
                     }
-                    if (!this.ExportCellNameTable(fix) && fix.Modee == FixtureStatus.CtrlMode.Normal)
+                    if (!this.ExportCellNameTable(fix) && fix.Modee == FixtureStatus.Mode.normal)
                     {
                         //MES给的CellName单放一个表,基础数据类型
                         this.SendTip(fix.FixtureID, Common.Log.Leaver.ERR, Resource.Export0Send9);
@@ -952,7 +952,7 @@ namespace AutoLine
                     {
                         if (!this.SaveCellNameTableToDBF())
                         {
-                            if (fix.Modee == FixtureStatus.CtrlMode.Normal)
+                            if (fix.Modee == FixtureStatus.Mode.normal)
                             {
                                 this.SendTip(fix.FixtureID, Common.Log.Leaver.ERR, Resource.Export0Send9);
                                 fix.ExportErrCnt++;
@@ -965,7 +965,7 @@ namespace AutoLine
                         }
                         if (!this.SaveScheduleTableToDBF())
                         {
-                            if (fix.Modee == FixtureStatus.CtrlMode.Normal)
+                            if (fix.Modee == FixtureStatus.Mode.normal)
                             {
                                 this.SendTip(fix.FixtureID, Common.Log.Leaver.ERR, Resource.Export0Send8);
                                 fix.ExportErrCnt++;
@@ -980,14 +980,14 @@ namespace AutoLine
                 }
                 List<DcrCalcResult> result = new List<DcrCalcResult>();
                 SendTip(fix.FixtureID, Common.Log.Leaver.HIT, Resource.Export0Send12);
-                if (!this.CalcDcrResultAndBackUpData(result, fix) && fix.Modee == FixtureStatus.CtrlMode.Normal)
+                if (!this.CalcDcrResultAndBackUpData(result, fix) && fix.Modee == FixtureStatus.Mode.normal)
                 {
                     this.SendTip(fix.FixtureID, Common.Log.Leaver.ERR, Resource.Export0Send13);
                     fix.ExportErrCnt++;
                     return false;
                 }
 
-                if (!this.PostDcrTestResult(result, fix) && fix.Modee == FixtureStatus.CtrlMode.Normal)
+                if (!this.PostDcrTestResult(result, fix) && fix.Modee == FixtureStatus.Mode.normal)
                 {
                     this.SendTip(fix.FixtureID, Common.Log.Leaver.ERR, Resource.Export0Send14);
                     fix.ExportErrCnt++;

@@ -1,16 +1,12 @@
 #region 引用
 using Common;
-using Common.BTSPara;
 using static Common.Log;
 using Common.Nda;
 using Common.Nda.Curve;
-using Common.ZT.CusFunction;
 using GARRAVEX.Net;
-using MMShareMemory;
 using Network;
 using System;
 using System.Collections.Generic;
-using WCFManager.MES;
 using BTSDALib;
 using static Common.MiniCellConfig.CoolControl;
 using static Common.MiniCellConfig;
@@ -75,7 +71,7 @@ namespace AutoLine
                         return false;
                     }
                     string barCode = MySql.GetBarcode(chl);
-                    string stepFileName = MySql.GetStepFileName(chl);
+                    string stepFileName = MySql.GetStepFileName(chl, 0);
                     WH_LT_AutoSendResultData autoResultData = new WH_LT_AutoSendResultData();
                     autoResultData.ResultDatas = new List<WH_LT_AutoTestItem>();
                     // The station, process and line codes are fixed for every cell. The barcode is
@@ -138,7 +134,7 @@ namespace AutoLine
                     GARRAVEX.Net.DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID,
                         st.ListDbc, st.Smbus, st.CusVarGroup, chl.RtTestID);
                     //解析协议
-                    Proto.ProtoStep.Decode(listStep, chl.ChgCurrRange, chl.DevType, st);
+                    Proto.ProtoStep.Decode(listStep, chl.ChgCurrRange, chl.DevType, st, false);
                     // The decoded DBC, SMBus and custom-variable definitions must be attached
                     // before GetAllDbc and GetAllCustomVar below. Those calls read signals from
                     // these definitions.

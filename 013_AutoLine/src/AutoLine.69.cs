@@ -5,11 +5,9 @@ using NPOI.XSSF.UserModel;
 using System.Security.Cryptography;
 using RestSharp;
 using Bramedor.BTS.Service;
-using CamstarWebService;
 using System.Web.Services;
 using AutoLine.WebReference_postIC;
 using CATL.MES.CellTest;
-using BatteryService;
 
 namespace AutoLine
 {
@@ -536,16 +534,6 @@ namespace AutoLine
 
         private partial class MiPostCAP_AGData_3PT : MiPostData
         {
-            /// <summary>
-            /// Only the name list and default mask are shown for this class; the list ends with
-            /// ALLC like the others.
-            /// </summary>
-            public static string[] AGParamList_3PT = { "AGC0", "AGCD", "AGCT", "AGCV", "AGD0", "AGD2", "AGD3", "AGFLAG", "AGFV", "AGFixtureID", "AGLC", 
-                "AGLCC", "AGLDC", "AGLV", "AGOData", "AGSTARTTIME", "AGCAPAC", "AGCAPTYPE", "AGCnNo", "AGCnNo1", "AGCnNo10", "AGCnNo2", "AGCnNo3", 
-                "AGCnNo4", "AGCnNo5", "AGCnNo6", "AGCnNo7", "AGCnNo8", "AGCnNo9", "AGCycle", "AGDataCOUNT", "AGDataLeve1Size", "AGDataLeve2Size", "AGDataLeve3Size", 
-                "AGDataLeve4Size", "AGDataLeve5Size", "AGDataLeve6Size", "AGGradeName", "AGHConst", "AGHIndex", "AGHPara", "AGIndex", "AGMark", "AGMergePath", 
-                "AGMode", "AGPreCapacity", "AGPreEng", "AGSampType", "AGSta", "AGTem", "AGTime", "AGTotalCapacity", "AGTotalEnergy", "AGTotalTime", "AGType", 
-                "AGWorkFlowID", "AGLSpecIntensity", "AGProcessID", "AGPUMP", "AGD1", "AGGasFlux", "AGHSpecType", "AGLSpecType", "AGLIndex", "AGSampIndex", "AGStepNo","ALLC" };
             public MiPostCAP_AGData_3PT()
             {
                 // The default mask is 1023L, the low ten bits set.

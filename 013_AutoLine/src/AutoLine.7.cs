@@ -1,11 +1,7 @@
 using Common;
-using Common.BarcodeCollect;
 using Common.BTSJudgOKNG;
 using Common.Ndc;
 using static Common.SysSet;
-using Common.IP.Bean.Result;
-using Common.IP.Bean.Constant;
-using Bramedor.BTS.Service.Service;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -15,12 +11,9 @@ using System.Media;
 using System.Text;
 using System.Net.Sockets;
 using BTSDALib;
-using BTSDALib.SQLiteHelper;
-using BTSDALib.SQLDAL;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
-using Bramedor.Common;
 using Network;
 using Newtonsoft.Json;
 
@@ -29,32 +22,10 @@ namespace AutoLine
     /// <summary>
     /// 拉线工程
     /// </summary>
-    public class AutoLine
+    public partial class AutoLine
     {
-        private CsvStreamWriter _csvPriralor8Ch;
-        private StreamWriter _swPriralor8Ch;
-        private uint StepID;
-
-        public const string IsOK = "0";
-        private const int SendSingleStartCmdTimeOut = 20;
-        private Client _client;
         private DateTime _dtPriralor8Ch;
         private SysConfigParam _sysConfig;
-        private AutoLineSysConfig _config;
-
-        /// <summary>
-        /// 启动方式 Start_Mode
-        /// </summary>
-        public SystemSet.StartMode StartModee { get; }
-
-        /// <summary>
-        /// SysUnit
-        /// </summary>
-        public SystemUnit SysUnit { get; }
-        /// <summary>
-        /// DeviceType
-        /// </summary>
-        public DevType.type DeviceType { get; }
         #region Sheet_Statis
         /// <summary>
         /// 统计表sheet

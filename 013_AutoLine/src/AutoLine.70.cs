@@ -7,17 +7,7 @@ using System.ServiceModel;
 using System.Web.Services.Protocols;
 using BatMes.Service.SDK;
 using Bramedor;
-using Bramedor.AutoJudgment;
-using Bramedor.Config;
-using Bramedor.CriticalSection;
-using Bramedor.GlobalResources;
-using Bramedor.IO;
-using Bramedor.LogModule;
-using Bramedor.RecordDataManager;
-using Bramedor.WCFManager;
-using Bramedor.WCFService;
 using Newtonsoft.Json;
-using TestAuto;
 namespace AutoLine
 {
     public partial class AutoLine

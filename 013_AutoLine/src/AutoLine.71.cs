@@ -11,39 +11,20 @@ using System.IO.MemoryMappedFiles;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using AutoLineInterface;
 using System.Linq;
 using System.Linq.Expressions;
-using AutoLineLogistics.LogisticRoutes;
-using AutoLine.Equips;
-using Keyence.AutoID.SDK;
 using System.ServiceModel;
-using AutoLine.AlgorithmOptimize;
-using BrasaZo;
 using System.Data.SqlClient;
 using System.Web.Caching;
-using AutoLine.AutoMaintenanceRun;
 using System.Web.Security;
 using System.Web;
-using CommonWorkflow;
 using System.Media;
 using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
-using Common.Fixture.CCC;
-using BatMes.Service.Model.Models;
 using BatMes.Service.Model;
-using Common.Fixture.ChargingAndCharging;
-using BatMes.Service.SDK.Services.MixedLoadingService;
-using Common.Multilple;
-using AutoLine.Equips.Interface;
-using AutoLine.Equips.Impl;
-using System.Linq.Dynamic;
-using GARRAVEX.Net.Modle;
 using NPOI.Util;
-using NwCaliUI.Files;
-using CellTest.API;
-using Kel.IFactory.Mqtt.Message;
 
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 namespace AutoLine
 {
     public partial class AutoLine
@@ -566,8 +547,7 @@ namespace AutoLine
                         Directory.CreateDirectory(_configCheck.StrBackUp);
                     }
                     _btsExcel = new BTSDALib.Export.BtsExcel();
-                    // The sheet content is written in ExportAllData when the workbook is saved,
-                    // through the OnWriteSheet handler.
+                    // The sheet content is written in ExportAllData, before the workbook is saved.
                     _workbook = _btsExcel.CreateWorkBook("BTS", "AggregateData", HorizontalAlignment.Right);
                     XSSFSheet currSheet = _btsExcel.CreateSheet(_workbook, "结果导出", 0, true);
                     int col = 1;
@@ -583,7 +563,9 @@ namespace AutoLine
                     _btsExcel.SetColIDWidth(currSheet, col++, 10);
                     _btsExcel.SetColIDWidth(currSheet, col++, 10);
                     _btsExcel.SetColIDWidth(currSheet, col++, 30);
-                    currSheet.GetCTWorksheet().sheetData.OnWriteSheet += new NPOI.OpenXmlFormats.Spreadsheet.CT_SheetData.WriteSheetEventHandle(ExportAllData);
+                    // NPOI 2.4.1 (NuGet) has no write-sheet event on CT_SheetData: the rows are
+                    // written here through the normal API.
+                    ExportAllData(this, new BTSDALib.Export.BtsExcel.EventWriteSheet(currSheet, 0));
                     // The file name is the check start time and the fixture ID, for example
                     // 20240101083000-3.xlsx. Two runs for the same fixture in the same second
                     // would overwrite each other.
@@ -601,10 +583,10 @@ namespace AutoLine
             }
 
             /// <summary>
-            /// Called during the save. Row 1 is the title row, and data rows start at row 2, in the
+            /// Called before the save. Row 1 is the title row, and data rows start at row 2, in the
             /// order the channels were tested.
             /// </summary>
-            private void ExportAllData(object sender, NPOI.OpenXmlFormats.Spreadsheet.CT_SheetData.EventWriteSheet e)
+            private void ExportAllData(object sender, BTSDALib.Export.BtsExcel.EventWriteSheet e)
             {
                 try
                 {

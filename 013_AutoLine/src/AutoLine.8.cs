@@ -4,6 +4,7 @@ using System.Threading;
 using Common;
 using Common.FunctionalFormula;
 using static Common.MiniCellConfig;
+using static Common.SysSet;
 using Interface.LeakRate;
 using Bramedor.BTS.Service;
 using NwCaliUI.TaskPage;
@@ -262,8 +263,7 @@ namespace AutoLine {
                             bAll = false;
                             break;
                         }
-                        // The Nix default is always replaced by the floor index on the next line.
-                        int floor = Common.Resource.Resource.Nix;
+                        int floor = 0;
 
                         floor = GetFixIndexinDev(fix.FixtureID, (ushort)DevID);
                         if (plcStatusMTW.GetStatus(Common.Device.PlcStatusMTW.type.FTS_InsulationTestCalibrationResult, (ushort)DevID, floor) != 0)

@@ -636,7 +636,7 @@ namespace AutoLine
                 {
                     // Whole-fixture reports use the first channel, so GetFixChl must return at
                     // least one; otherwise the exception ends here as a tip.
-                    string str = Unit.GetCurrScale(GetCurrRange(listChl[0]), listChl[0].DevType);
+                    string str = Unit.GetCurrScale(GetCurrRange(listChl[0]), listChl[0].DevType).ToString();
                     CellUseRateHttp chl = new CellUseRateHttp();
                     Channel tmpChl = listChl[0];
                     chl.base_name = _config.TomHttpBase;
@@ -750,7 +750,7 @@ namespace AutoLine
                 }
                 else
                 {
-                    string str = Unit.GetCurrScale(GetCurrRange(listChl[0]), listChl[0].DevType);
+                    string str = Unit.GetCurrScale(GetCurrRange(listChl[0]), listChl[0].DevType).ToString();
                     CellMaintainHttp chl = new CellMaintainHttp();
                     Channel tmpChl = listChl[0];
                     chl.base_name = _config.TomHttpBase;

@@ -14,17 +14,11 @@ using CATL.MES.CellTest;
 using Com.ATL.PIEF;
 using Common.Resource;
 using Drarira.Mass.Platform;
-using Common.LogNS;
 using Kel.IFactory.Mqtt.Client;
 using Interface;
-using Auto_Line.Core.CommonDataNS;
-using Auto_Line.Core;
-using Common.PowerSupplyEx;
 using System.Net.Http;
 using RestSharp;
-using Fisc.FscData;
 using System.Web.Services.Description;
-using CommonLib.Help;
 
 namespace AutoLine
 {
@@ -101,7 +95,7 @@ namespace AutoLine
 
                 // The table charset follows the server version: utf8 when the server reports at
                 // least the utf8 level, latin1 otherwise.
-                if (_client.SvrVersion >= MysqlVersion.utf8)
+                if (_client.SvrVersion >= Common.Version.ServerVersion._2_0_0_12)
                 {
                     strCreateTable += (") ENGINE=InnoDB DEFAULT CHARSET=utf8");
                 }
@@ -221,7 +215,7 @@ namespace AutoLine
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private static string EscapeSqlValue(string value)
+        private static string EscapeSqlValue_PrineZo(string value)
         {
             // Null is returned unchanged. Callers that concatenate it get an empty piece of SQL
             // text.
@@ -249,14 +243,14 @@ namespace AutoLine
                 //插入之前先查询是否已经存在
                 foreach (TestDataZENVAREN itemTestData in listtestData)
                 {
-                    string strFormationName = EscapeSqlValue(itemTestData.formationName);
-                    string strBarCode = EscapeSqlValue(itemTestData.BarCode);
-                    string strAbTime = EscapeSqlValue(Convert.ToString(itemTestData.AbTime));
-                    string strStepType = EscapeSqlValue(Convert.ToString(itemTestData.StepType));
-                    string strVolt = EscapeSqlValue(Convert.ToString(itemTestData.Volt));
-                    string strCurr = EscapeSqlValue(Convert.ToString(itemTestData.Curr));
-                    string strCap = EscapeSqlValue(Convert.ToString(itemTestData.Cap));
-                    string strEng = EscapeSqlValue(Convert.ToString(itemTestData.Eng));
+                    string strFormationName = EscapeSqlValue_PrineZo(itemTestData.formationName);
+                    string strBarCode = EscapeSqlValue_PrineZo(itemTestData.BarCode);
+                    string strAbTime = EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.AbTime));
+                    string strStepType = EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.StepType));
+                    string strVolt = EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.Volt));
+                    string strCurr = EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.Curr));
+                    string strCap = EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.Cap));
+                    string strEng = EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.Eng));
 
                     // A row is identified by formationName, dev_no, ch_no and barcode together. If
                     // a matching row exists it is updated; otherwise a new one is inserted.
@@ -276,8 +270,8 @@ namespace AutoLine
                         {
                             if (itemTestData.dicVT.ContainsKey(i))
                             {
-                                strSql += string.Format(", cellVol{0} = '{1}'", i, EscapeSqlValue(Convert.ToString(itemTestData.dicVT[i].cellVol)));
-                                strSql += string.Format(", cellTemp{0} = '{1}'", i, EscapeSqlValue(Convert.ToString(itemTestData.dicVT[i].cellTemp)));
+                                strSql += string.Format(", cellVol{0} = '{1}'", i, EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.dicVT[i].cellVol)));
+                                strSql += string.Format(", cellTemp{0} = '{1}'", i, EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.dicVT[i].cellTemp)));
                             }
                         }
 
@@ -311,8 +305,8 @@ namespace AutoLine
                         {
                             if (itemTestData.dicVT.ContainsKey(i))
                             {
-                                strSql = strSql + EscapeSqlValue(Convert.ToString(itemTestData.dicVT[i].cellVol)) + "','";
-                                strSql = strSql + EscapeSqlValue(Convert.ToString(itemTestData.dicVT[i].cellTemp)) + "','";
+                                strSql = strSql + EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.dicVT[i].cellVol)) + "','";
+                                strSql = strSql + EscapeSqlValue_PrineZo(Convert.ToString(itemTestData.dicVT[i].cellTemp)) + "','";
                             }
                             else
                             {
@@ -673,7 +667,7 @@ namespace AutoLine
         {
             // This lookup goes to the test server at _client.SvrIP, not to the dispatch database.
             // strFlowType is left unchanged.
-            string strSql = "SELECT * FROM `test_note` WHERE test_name = '" + EscapeSqlValue(fix.FormationName) + "'";
+            string strSql = "SELECT * FROM `test_note` WHERE test_name = '" + EscapeSqlValue_PrineZo(fix.FormationName) + "'";
             DataView dv = Common.MySqlHelper.Execute(_client.SvrIP, strSql, false);
             if (dv == null || dv.Count <= 0)
             {

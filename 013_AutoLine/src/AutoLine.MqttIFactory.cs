@@ -840,7 +840,7 @@ namespace AutoLine
                                         if (StartModee == Common.SystemSet.StartMode.CLP1P2)
                                         {
                                             //TempX1 AuxV1
-                                            mqttDbfData.Temp = Convert.ToDouble(ToDisplayValue(ndcFile.DCap() & DefaultQH_FORMParam, Unit.type.eAuxDegC));
+                                            mqttDbfData.Temp = Convert.ToDouble(ToDisplayValue((long)ndcFile.DCap() & DefaultQH_FORMParam, Unit.type.eAuxDegC));
                                             //用了AuxV1的高32位
                                             mqttDbfData.Pressure = (long.Parse(ndcFile.CEng().ToString()) & 0xffffffff) / 10.0;
                                         }

@@ -1,18 +1,16 @@
 using Common;
-using Common.Enume;
 using static Common.Log;
 using Kel.IFactory.Mqtt.Client;
+using Com.ATL.PIEF;
 using Network;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Attribute = Common.Attribute;
 using System.Net.Sockets;
 using NPOI.HSSF.Util;
 using NPOI.SS.Formula.Functions;
-using BatMes.Service.Model.SpecialOrder;
 using Bramedor.BTS.Service;
 using NPOI.HSSF.UserModel;
 using NPOI.OpenXmlFormats.Spreadsheet;
@@ -20,16 +18,11 @@ using NPOI.XSSF.UserModel;
 using NwCaliUI;
 using System.Runtime.InteropServices;
 
-using BTSDALib.DataType;
 using BTSDALib;
 using BTSDALib.Export;
-using BatMes.Service.Model.Data;
-using BatMes.Interface.Entity;
-using BatMes.Service.Model.Maintenance;
-using Common.SqlServer;
+using static Common.SqlServer;
+using static Common.SysSet;
 using NetworkBase;
-using Lyric.Cabinet;
-using CommonMySql.Vo;
 using Newtonsoft.Json;
 
 namespace AutoLine
@@ -631,7 +624,7 @@ namespace AutoLine
         private bool _isBtsConnected;
         private bool _isDplConnected;
         private bool _isSqlSverConnected;
-        private IFactory _iFactory;
+        private IFactory.IFactoryDb _iFactory;
 
         public Common.KafkaHelper m_Kafka;
 

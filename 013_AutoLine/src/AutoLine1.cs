@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DorveMex;
 using System.Runtime.InteropServices;
-using CommonMySql;
 using KafkaNet;
 using Common;
 using KafkaNet.Model;
 using KafkaNet.Protocol;
-using TextXmlStep;
 using System.IO;
 using BTSDALib;
 using Bramedor.BTS.Service;
 using NetworkBase;
-using BrasaZo;
 using NPOI.HSSF.Model;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -53,7 +49,7 @@ namespace AutoLine
 
                 IFont font = book.CreateFont();//创建一个字体样式对象
                 font.FontHeightInPoints = 12;//设置字体大小
-                font.Boldweight = (short)NPOI.HSSF.Util.FontBoldWeight.Bold;//字体加粗样式
+                font.Boldweight = (short)NPOI.SS.UserModel.FontBoldWeight.Bold;//字体加粗样式
                 font.FontName = "宋体"; //和excel里面的字体对应
                 style.SetFont(font);//使用SetFont方法将字体样式添加到单元样式中 
 
@@ -110,7 +106,7 @@ namespace AutoLine
                 sheet.SetColumnWidth(nColumnIndex++, 15 * 256);
                 sheet.SetColumnWidth(nColumnIndex++, 12 * 256);
 
-                XSSFCell cell = new XSSFCell();
+                XSSFCell cell = null;
                 IRow row;
 
                 int nRowIndex = 0;

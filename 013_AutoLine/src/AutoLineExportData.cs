@@ -30,7 +30,7 @@ namespace AutoLine
                 // In other modes the export goes ahead without it.
                 if (!GetNoExportDataChl(fix))
                 {
-                    if (fix.Modee == FixtureStatus.Mode.auto)
+                    if (fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Leaver.E, Resource.getNotExportChlFailed);
                         fix.ExportErrCnt++;
@@ -386,7 +386,7 @@ namespace AutoLine
                         // is just skipped.
                         if (chl == null)
                         {
-                            if (fix.Modee != FixtureStatus.Mode.auto)
+                            if (fix.Modee != FixtureStatus.Mode.production)
                             {
                                 continue;
                             }
@@ -396,7 +396,7 @@ namespace AutoLine
                         //获取电池每个通道最大工步（不同方式用不同方法）
                         if (!GetChannelStatus(fix, chlItem, TestID, ref step))
                         {
-                            if (fix.Modee != FixtureStatus.Mode.auto)
+                            if (fix.Modee != FixtureStatus.Mode.production)
                             {
                                 continue;
                             }
@@ -413,7 +413,7 @@ namespace AutoLine
                         string strBarcode = GetBarcode(chl, TestID);
                         if (string.IsNullOrWhiteSpace(strBarcode))
                         {
-                            if (fix.Modee != FixtureStatus.Mode.auto)
+                            if (fix.Modee != FixtureStatus.Mode.production)
                             {
                                 continue;
                             }
@@ -535,7 +535,7 @@ namespace AutoLine
                     if (ndc.IsOK())
                     {
                         itemSam.Temp = Convert.ToDecimal(ndc.Temp(Unit.UnitIndex.Celsius));
-                        itemSam.Pressure = (decimal)GetPress(ndc.DEng());
+                        itemSam.Pressure = (decimal)GetPress((long)ndc.DEng());
                     }
                     item.SampleResult.Add(itemSam);
                 }
@@ -934,7 +934,7 @@ namespace AutoLine
         public string GetResendType(FixtureStatus.ResendType resendType)
         {
             string str = string.Empty;
-            if (resendType == FixtureStatus.ResendType.TrayCode)
+            if (resendType == FixtureStatus.ResendType.FixID)
             {
                 str = Resource.SelectFixID;
             }
@@ -968,7 +968,7 @@ namespace AutoLine
                     {
                         wcfRlt.resultCode = 0;
                         FileSet.CalibrationInfo = new Bramedor.BTS.Service.CalibrationInfo();
-                        FileSet.FilePathType = Bramedor.BTS.Service.FilePathType.FullPath;
+                        FileSet.FilePathType = Bramedor.BTS.Service.FilePathType.Local;
                         //设置72个条码
                         FileSet.BatteryCodes = new Dictionary<int, string>();
                         // Debug mode fills in 72 fake barcodes, numbered 1 to 72 with a two-digit

@@ -6,24 +6,16 @@ using System.Security.AccessControl;
 using Common;
 using System.Windows.Forms;
 using Network;
-using AutoLineInterface;
 using NPOI.HSSF.UserModel;
 using AutoLineLogistics;
 using static Common.Log;
-using BatMes.RemoteService;
 using BatMes.Service.Model;
 using BatMes.Service.SDK;
-using BtsData;
 using Com.ATL.PIEF;
 using Newtonsoft.Json;
-using BatMes.Service.Model.Tray;
-using BatMes.RemoteService.WMS_RSP;
 using Newtonsoft.Json.Linq;
 using System.Linq;
-using EasyModbus;
 using NPOI.SS.UserModel;
-using BrasaZo;
-using Lyric.Cabinet;
 using Kel.IFactory.Mqtt.Client;
 
 
@@ -443,7 +435,7 @@ namespace AutoLine
                 string sTableName = "barcode_current";
                 // Servers at version 2048 or later store current barcodes in the table "test"
                 // instead of "barcode_current".
-                if (_client.SvrVersion >= 2048)
+                if ((int)_client.SvrVersion >= 2048)
                 {
                     sTableName = "test";
                 }
@@ -575,12 +567,12 @@ namespace AutoLine
                 ushort DevID = GetZwjDevID(fix.FixtureID, ChlArray[0].DevID);            // 设备ID
                 // On version 2048 servers, the h_test tables are scanned in order and only the
                 // first table with matching rows is examined.
-                if (_client.SvrVersion >= 2048)
+                if ((int)_client.SvrVersion >= 2048)
                 {
                     foreach (string strTableName in MySql.GetAllTableName(_client.SvrIP))
                     {
                         string strSql = "select * from h_test" + strTableName + " where dev_uid = "
-                            + ValueValidate.MakeDevUid((byte)DeviceType, DevID) + " and test_name = '" + EscapeSqlText(fix.FormationName) + "'";
+                            + ValueValidate.MakeDevUid((byte)DeviceType, DevID) + " and test_name = '" + EscapeSqlText_Interface(fix.FormationName) + "'";
                         DataView dv = MySqlHelper.Execute(_client.SvrIP, strSql, false);
                         if (dv.Count > 0)
                         {
@@ -628,7 +620,7 @@ namespace AutoLine
         /// <summary>
         /// 转义SQL字符串常量中的特殊字符
         /// </summary>
-        private static string EscapeSqlText(string value)
+        private static string EscapeSqlText_Interface(string value)
         {
             // Null or empty input becomes an empty literal.
             if (string.IsNullOrEmpty(value)) return string.Empty;
@@ -753,7 +745,7 @@ namespace AutoLine
                 fix.GetBisTestResultCount++;        // 获取结果的次数
                 SendTip(fix.FixtureID, Leaver.LogTypeInformation, Common.Resource.Resource.IFactory0Send84);
                 InitFormationResult(fix, -1);
-                if (!GetTestResultFromMqtt123(fix, ref dictBisTestResult))
+                if (!GetResultFromIfactoryMqtt(fix, ref dictBisTestResult))
                 {
                     fix.Errorr = string.Format(Common.Resource.Resource.IFactory0Send87);
                     SendTip(fix.FixtureID, Leaver.LogTypeBlock, fix.Errorr);

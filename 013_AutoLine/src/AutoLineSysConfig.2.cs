@@ -1,37 +1,15 @@
 using System.Collections.Generic;
-using Lyric.Cabinet;
-using BTSData;
-using BTSZipSharp;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using System.Windows.Forms;
 using Common;
-using Tracer;
-using WCFManager.WCFStruct;
-using DorveMex;
-using NwCali;
 
 namespace AutoLine
 {
     public partial class AutoLineSysConfig
     {
+
         #region 配置文件相关项
-
-        private bool _IsAddEng = false;
-        [IniConventionalAttributes]
-        public bool IsAddEng
-        {
-            get { return _IsAddEng; }
-            set { _IsAddEng = value; }
-        }
-
-        private bool _IsPrintThrowMsg = false;
-        [IniConventionalAttributes]
-        public bool IsPrintThrowMsg
-        {
-            get { return _IsPrintThrowMsg; }
-            set { _IsPrintThrowMsg = value; }
-        }
 
         private bool _positive = false;
         [IniConventionalAttributes]
@@ -49,14 +27,6 @@ namespace AutoLine
             set { _negative = value; }
         }
 
-        private bool _NoExportDataChannel = false;
-        [IniConventionalAttributes]
-        public bool NoExportDataChannel
-        {
-            get { return _NoExportDataChannel; }
-            set { _NoExportDataChannel = value; }
-        }
-
         /// <summary>
         /// Upper voltage value used with NoExportDataChannel; 0 by default.
         /// </summary>
@@ -68,30 +38,6 @@ namespace AutoLine
             set { _NoExportDataVoltageH = value; }
         }
 
-        private bool _IsBisReslutJudge = false;
-        [IniConventionalAttributes]
-        public bool IsBisReslutJudge
-        {
-            get { return _IsBisReslutJudge; }
-            set { _IsBisReslutJudge = value; }
-        }
-
-        private bool _IsJudgeFloorPrt = false;
-        [IniConventionalAttributes]
-        public bool IsJudgeFloorPrt
-        {
-            get { return _IsJudgeFloorPrt; }
-            set { _IsJudgeFloorPrt = value; }
-        }
-
-        private bool _IsTestmaterial = false;
-        [IniConventionalAttributes]
-        public bool IsTestmaterial
-        {
-            get { return _IsTestmaterial; }
-            set { _IsTestmaterial = value; }
-        }
-
         /// <summary>
         /// Empty by default; it goes with IsTestmaterial.
         /// </summary>
@@ -101,30 +47,6 @@ namespace AutoLine
         {
             get { return _TestMaterialMI; }
             set { _TestMaterialMI = value; }
-        }
-
-        private bool _IsCellMarkingJudge = false;
-        [IniConventionalAttributes]
-        public bool IsCellMarkingJudge
-        {
-            get { return _IsCellMarkingJudge; }
-            set { _IsCellMarkingJudge = value; }
-        }
-
-        private bool _IsGroupCellResult = false;
-        [IniConventionalAttributes]
-        public bool IsGroupCellResult
-        {
-            get { return _IsGroupCellResult; }
-            set { _IsGroupCellResult = value; }
-        }
-
-        private bool _IsExportCoolData = false;
-        [IniConventionalAttributes]
-        public bool IsExportCoolData
-        {
-            get { return _IsExportCoolData; }
-            set { _IsExportCoolData = value; }
         }
 
         /// <summary>
@@ -139,14 +61,6 @@ namespace AutoLine
             set { _ExportCoolDataInterval = value; }
         }
 
-        private bool _IsBackupData = false;
-        [IniConventionalAttributes]
-        public bool IsBackupData
-        {
-            get { return _IsBackupData; }
-            set { _IsBackupData = value; }
-        }
-
         /// <summary>
         /// Empty by default; it goes with IsBackupData.
         /// </summary>
@@ -158,22 +72,6 @@ namespace AutoLine
             set { _BackupDataDirectory = value; }
         }
 
-        private bool _IsTimerDelHistory = false;
-        [IniConventionalAttributes]
-        public bool IsTimerDelHistory
-        {
-            get { return _IsTimerDelHistory; }
-            set { _IsTimerDelHistory = value; }
-        }
-
-        private bool _IsWriteVerFile = false;
-        [IniConventionalAttributes]
-        public bool IsWriteVerFile
-        {
-            get { return _IsWriteVerFile; }
-            set { _IsWriteVerFile = value; }
-        }
-
         /// <summary>
         /// Empty by default; it goes with IsWriteVerFile.
         /// </summary>
@@ -183,14 +81,6 @@ namespace AutoLine
         {
             get { return _VerFilePath; }
             set { _VerFilePath = value; }
-        }
-
-        private bool _IsDynamicVolLimit = false;
-        [IniConventionalAttributes]
-        public bool IsDynamicVolLimit
-        {
-            get { return _IsDynamicVolLimit; }
-            set { _IsDynamicVolLimit = value; }
         }
 
         /// <summary>
@@ -216,22 +106,6 @@ namespace AutoLine
             set { _RemoveCount = value; }
         }
 
-        private bool _IsUpperFormula = false;
-        [IniConventionalAttributes]
-        public bool IsUpperFormula
-        {
-            get { return _IsUpperFormula; }
-            set { _IsUpperFormula = value; }
-        }
-
-        private bool _IsLowerFormula = false;
-        [IniConventionalAttributes]
-        public bool IsLowerFormula
-        {
-            get { return _IsLowerFormula; }
-            set { _IsLowerFormula = value; }
-        }
-
         /// <summary>
         /// Empty unless set; it only matters when IsUpperFormula is on.
         /// </summary>
@@ -254,22 +128,6 @@ namespace AutoLine
             set { _LowerFactor = value; }
         }
 
-        private bool _IsDynamicCapLimit = false;
-        [IniConventionalAttributes]
-        public bool IsDynamicCapLimit
-        {
-            get { return _IsDynamicCapLimit; }
-            set { _IsDynamicCapLimit = value; }
-        }
-
-        private bool _IsEliminateVoltStep = false;
-        [IniConventionalAttributes]
-        public bool IsEliminateVoltStep
-        {
-            get { return _IsEliminateVoltStep; }
-            set { _IsEliminateVoltStep = value; }
-        }
-
         /// <summary>
         /// Text list that goes with IsEliminateVoltStep; empty by default.
         /// </summary>
@@ -279,42 +137,6 @@ namespace AutoLine
         {
             get { return _strEliminateVoltStep; }
             set { _strEliminateVoltStep = value; }
-        }
-        
-        /// <summary>
-        /// Defaults to true, unlike most flags in this class, so a missing INI key leaves this
-        /// check on.
-        /// </summary>
-        private bool _IsChannelStatus = true;
-        [IniConventionalAttributes]
-        public bool IsChannelStatus
-        {
-            get { return _IsChannelStatus; }
-            set { _IsChannelStatus = value; }
-        }
-
-        private bool _IsChannelAlarm = false;
-        [IniConventionalAttributes]
-        public bool IsChannelAlarm
-        {
-            get { return _IsChannelAlarm; }
-            set { _IsChannelAlarm = value; }
-        }
-
-        private bool _IsSecondPrtAlarm = false;
-        [IniConventionalAttributes]
-        public bool IsSecondPrtAlarm
-        {
-            get { return _IsSecondPrtAlarm; }
-            set { _IsSecondPrtAlarm = value; }
-        }
-
-        private bool _IsPrtCount = false;
-        [IniConventionalAttributes]
-        public bool IsPrtCount
-        {
-            get { return _IsPrtCount; }
-            set { _IsPrtCount = value; }
         }
 
         private string _StrUpdataTime = "";
@@ -365,22 +187,6 @@ namespace AutoLine
             set { _TestCount = value; }
         }
 
-        private bool _IsCapUpperFormula = false;
-        [IniConventionalAttributes]
-        public bool IsCapUpperFormula
-        {
-            get { return _IsCapUpperFormula; }
-            set { _IsCapUpperFormula = value; }
-        }
-
-        private bool _IsCapLowerFormula = false;
-        [IniConventionalAttributes]
-        public bool IsCapLowerFormula
-        {
-            get { return _IsCapLowerFormula; }
-            set { _IsCapLowerFormula = value; }
-        }
-
         /// <summary>
         /// Empty unless set; it pairs with IsCapUpperFormula.
         /// </summary>
@@ -401,14 +207,6 @@ namespace AutoLine
         {
             get { return _CapLowerFactor; }
             set { _CapLowerFactor = value; }
-        }
-
-        private bool _IsCustomComputerName = false;
-        [IniConventionalAttributes]
-        public bool IsCustomComputerName
-        {
-            get { return _IsCustomComputerName; }
-            set { _IsCustomComputerName = value; }
         }
 
         /// <summary>
@@ -432,14 +230,6 @@ namespace AutoLine
         {
             set { _OnOffPath = value; }
             get { return _OnOffPath; }
-        }
-
-        private bool _bOnOff = false;
-        [IniConventionalAttributes]
-        public bool bOnOff
-        {
-            set { _bOnOff = value; }
-            get { return _bOnOff; }
         }
 
         /// <summary>
@@ -497,82 +287,6 @@ namespace AutoLine
         {
             set { dicJudgeNumber = value; }
             get { return dicJudgeNumber; }
-        }
-
-        private bool _IsPresChgeFormation = false;
-        [IniConventionalAttributes]
-        public bool IsPresChgeFormation
-        {
-            set { _IsPresChgeFormation = value; }
-            get { return _IsPresChgeFormation; }
-        }
-
-        private bool _IsStepRetestPath = false;
-        [IniConventionalAttributes]
-        public bool IsStepRetestPath
-        {
-            set { _IsStepRetestPath = value; }
-            get { return _IsStepRetestPath; }
-        }
-
-        private bool _HightGroup = false;
-        [IniConventionalAttributes]
-        public bool HightGroup
-        {
-            set { _HightGroup = value; }
-            get { return _HightGroup; }
-        }
-
-        private bool _LowGroup = false;
-        [IniConventionalAttributes]
-        public bool LowGroup
-        {
-            set { _LowGroup = value; }
-            get { return _LowGroup; }
-        }
-
-
-        private bool _IsGroup = false;
-        [IniConventionalAttributes]
-        public bool IsGroup
-        {
-            set { _IsGroup = value; }
-            get { return _IsGroup; }
-        }
-
-        private bool _Is100HZ = false;
-        [IniConventionalAttributes]
-        public bool Is100HZ
-        {
-            set { _Is100HZ = value; }
-            get { return _Is100HZ; }
-        }
-
-        private bool _IsChlOnline = false;
-        [IniConventionalAttributes]
-        public bool IsChlOnline
-        {
-            set { _IsChlOnline = value; }
-            get { return _IsChlOnline; }
-        }
-
-        /// <summary>
-        /// Also defaults to true; a missing key keeps it on.
-        /// </summary>
-        private bool _IsChannelState = true;
-        [IniConventionalAttributes]
-        public bool IsChannelState
-        {
-            set { _IsChannelState = value; }
-            get { return _IsChannelState; }
-        }
-
-        private bool _IsUseTempPressUpload = false;
-        [IniConventionalAttributes]
-        public bool IsUseTempPressUpload
-        {
-            set { _IsUseTempPressUpload = value; }
-            get { return _IsUseTempPressUpload; }
         }
 
         /// <summary>
@@ -666,57 +380,6 @@ namespace AutoLine
             get { return _IFactoryShift; }
         }
 
-        private bool _IschangeAgDevice = false;
-        [IniConventionalAttributes]
-        public bool IschangeAgDevice
-        {
-            set { _IschangeAgDevice = value; }
-            get { return _IschangeAgDevice; }
-        }
-
-        private bool _IsPrintJson = false;
-        [IniConventionalAttributes]
-        public bool IsPrintJson
-        {
-            set { _IsPrintJson = value; }
-            get { return _IsPrintJson; }
-        }
-
-        private bool _IsPrintInterfaInfo = false;
-        [IniConventionalAttributes]
-        public bool IsPrintInterfaInfo
-        {
-            set { _IsPrintInterfaInfo = value; }
-            get { return _IsPrintInterfaInfo; }
-        }
-
-        /// <summary>
-        /// No initializer, so it is 0 until loaded.
-        /// </summary>
-        private byte _TransferMode;
-        [IniConventionalAttributes]
-        public byte TransferMode
-        {
-            set { _TransferMode = value; }
-            get { return _TransferMode; }
-        }
-
-        private bool _IsNgCell254 = false;
-        [IniConventionalAttributes]
-        public bool IsNgCell254
-        {
-            set { _IsNgCell254 = value; }
-            get { return _IsNgCell254; }
-        }
-
-        private bool _PressDouble = false;
-        [IniConventionalAttributes]
-        public bool PressDouble
-        {
-            set { _PressDouble = value; }
-            get { return _PressDouble; }
-        }
-
         //BtsSet.ini文件相关
         private string _DevConfig;
         [IniConventionalAttributes]
@@ -733,8 +396,6 @@ namespace AutoLine
             set { _ScannerCom = value; }
             get { return _ScannerCom; }
         }
-
-        private bool _isModeMes = false;
         [IniConventionalAttributes]
         public bool IsModeMes
         {
@@ -768,24 +429,6 @@ namespace AutoLine
             set { _StepDataPath = value; }
             get { return _StepDataPath; }
         }
-
-        private bool _IsUploadFailBackup = false;
-        [IniConventionalAttributes]
-        public bool IsUploadFailBackup
-        {
-            set { _IsUploadFailBackup = value; }
-            get { return _IsUploadFailBackup; }
-        }
-        /// <summary>
-        /// Only a flag; the per-channel values sit in dicTempDetectShield below.
-        /// </summary>
-        private bool _IsTempDetectShield=false;
-        [IniConventionalAttributes]
-        public bool IsTempDetectShield
-        {
-            set { _IsTempDetectShield = value; }
-            get { return _IsTempDetectShield; }
-        }
         /// <summary>
         /// Has no initializer, so it stays null until loaded or assigned; code reading it must
         /// handle null.
@@ -797,7 +440,6 @@ namespace AutoLine
             set { _dicTempDetectShield = value; }
             get { return _dicTempDetectShield; }
         }
-        private bool _isModeLocal = false;
         /// <summary>
         /// 是否为本机模式
         /// </summary>
@@ -827,8 +469,6 @@ namespace AutoLine
             set { TrayCodeWnd = value; }
             get { return TrayCodeWnd; }
         }
-
-        private bool _isHaveMaterialStartCheck = false;
         /// <summary>
         /// 是否开启开工物料检查
         /// </summary>
@@ -957,8 +597,6 @@ namespace AutoLine
             get { return _isMESProcess_DALRONO_Shorting; }
             set { _isMESProcess_DALRONO_Shorting = value; }
         }
-
-        private bool _isCapProcess_DALRONO_Shorting = false;
         /// <summary>
         /// 是否分容工步
         /// </summary>
@@ -968,8 +606,6 @@ namespace AutoLine
             get { return _isCapProcess_DALRONO_Shorting; }
             set { _isCapProcess_DALRONO_Shorting = value; }
         }
-
-        private bool _isDC1Process_DALRONO_Shorting = false;
         /// <summary>
         /// 是否DC1工步
         /// </summary>
@@ -979,8 +615,6 @@ namespace AutoLine
             get { return _isDC1Process_DALRONO_Shorting; }
             set { _isDC1Process_DALRONO_Shorting = value; }
         }
-        
-        private bool _isDC2Process_DALRONO_Shorting = false;
         /// <summary>
         /// 是否DC2工步
         /// </summary>
@@ -1026,8 +660,6 @@ namespace AutoLine
         public bool ChedulingXJTN { get; set; }
 
         #endregion
-
-        private bool _isBarcodeCustom = false;
         [IniConventionalAttributes]
         public bool IsBarcodeCustom
         {
@@ -1042,69 +674,41 @@ namespace AutoLine
             get { return _barcodeFolder; }
             set { _barcodeFolder = value; }
         }
-
-        private bool _IsShowWndSelect = false;
-        [IniConventionalAttributes]
-        public bool IsShowWndSelect
-        {
-            get { return _IsShowWndSelect; }
-            set { _IsShowWndSelect = value; }
-        }
-
-        private bool _isBarcodesDispatch = false;
         [IniConventionalAttributes]
         public bool IsBarcodesDispatch
         {
             get { return _isBarcodesDispatch; }
             set { _isBarcodesDispatch = value; }
         }
-
-        private bool _isBarcodesMes = false;
         [IniConventionalAttributes]
         public bool IsBarcodesMes
         {
             get { return _isBarcodesMes; }
             set { _isBarcodesMes = value; }
         }
-
-        private bool _isBarcodeFTS = false;
         [IniConventionalAttributes]
         public bool IsBarcodeFTS
         {
             get { return _isBarcodeFTS; }
             set { _isBarcodeFTS = value; }
         }
-
-        private bool _isLoadTxt = false;
         [IniConventionalAttributes]
         public bool IsLoadTxt
         {
             get { return _isLoadTxt; }
             set { _isLoadTxt = value; }
         }
-
-        private bool _isProgessCsv = false;
         [IniConventionalAttributes]
         public bool IsProgessCsv
         {
             get { return _isProgessCsv; }
             set { _isProgessCsv = value; }
         }
-
-        private bool _isProgessExcel = false;
         [IniConventionalAttributes]
         public bool IsProgessExcel
         {
             get { return _isProgessExcel; }
             set { _isProgessExcel = value; }
-        }
-
-        private bool _debugMode = false;
-        [IniConventionalAttributes]
-        public bool DebugMode
-        {
-            get { return _debugMode; }
-            set { _debugMode = value; }
         }
 
         private string _urlConfig;
@@ -1138,8 +742,6 @@ namespace AutoLine
             get { return _backUpBar; }
             set { _backUpBar = value; }
         }
-
-        private bool _isbackUpBar = false;
         [IniConventionalAttributes]
         public bool IsBackUpBar
         {
@@ -1276,114 +878,6 @@ namespace AutoLine
             set { _CapMagnification = value; }
         }
 
-        private bool _IsNGBackupExport = false;
-        /// <summary>
-        /// 是否在数据备份模式下导出不合格
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsNGBackupExport
-        {
-            get { return _IsNGBackupExport; }
-            set { _IsNGBackupExport = value; }
-        }
-
-        private bool _IsTraycodeCheck = false;
-        /// <summary>
-        /// 是否料框条码核对
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsTraycodeCheck
-        {
-            get { return _IsTraycodeCheck; }
-            set { _IsTraycodeCheck = value; }
-        }
-
-        private bool _IsBarcodeCheck = false;
-        /// <summary>
-        /// 是否电芯条码核对
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsBarcodeCheck
-        {
-            get { return _IsBarcodeCheck; }
-            set { _IsBarcodeCheck = value; }
-        }
-
-        private bool _IsOnlineMode = false;
-        /// <summary>
-        /// 是否在线运行模式
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsOnlineMode
-        {
-            // IsOnlineMode and IsOfflineMode are separate flags; nothing here stops both from
-            // being true.
-            get { return _IsOnlineMode; }
-            set { _IsOnlineMode = value; }
-        }
-
-        private bool _IsOfflineMode = false;
-        /// <summary>
-        /// 是否离线运行模式
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsOfflineMode
-        {
-            get { return _IsOfflineMode; }
-            set { _IsOfflineMode = value; }
-        }
-
-        private bool _IsCapForm1 = false;
-        /// <summary>
-        /// 是否容量分选1
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsCapForm1
-        {
-            get { return _IsCapForm1; }
-            set { _IsCapForm1 = value; }
-        }
-
-        private bool _IsCapForm2 = false;
-        /// <summary>
-        /// 是否容量分选2
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsCapForm2
-        {
-            get { return _IsCapForm2; }
-            set { _IsCapForm2 = value; }
-        }
-
-        /// <summary>
-        /// Defaults to 4 in simulation mode.
-        /// </summary>
-        private int _StepId_DALRONO_Shorting = 4;
-        /// <summary>
-        /// 工步Id
-        /// </summary>
-        [IniConventionalAttributes]
-        public int StepId_DALRONO_Shorting
-        {
-            get { return _StepId_DALRONO_Shorting; }
-            set { _StepId_DALRONO_Shorting = value; }
-        }
-
-        /// <summary>
-        /// The four Param_* defaults are 1.5, 10, 1 and 0.2; they are kept as doubles so no parsing
-        /// is needed.
-        /// </summary>
-        private double _Param_X1_DALRONO_Shorting = 1.5;
-        /// <summary>
-        /// 判上下限
-        /// </summary>
-        [IniConventionalAttributes]
-        public double Param_X1_DALRONO_Shorting
-        {
-            get { return _Param_X1_DALRONO_Shorting; }
-            set { _Param_X1_DALRONO_Shorting = value; }
-        }
-
         private double _Param_N2_DALRONO_Shorting = 10;
         /// <summary>
         /// 判上下限
@@ -1404,17 +898,6 @@ namespace AutoLine
         {
             get { return _Param_N1_DALRONO_Shorting; }
             set { _Param_N1_DALRONO_Shorting = value; }
-        }
-
-        private double _Param_X2_DALRONO_Shorting = 0.2;
-        /// <summary>
-        /// 判上下限
-        /// </summary>
-        [IniConventionalAttributes]
-        public double Param_X2_DALRONO_Shorting
-        {
-            get { return _Param_X2_DALRONO_Shorting; }
-            set { _Param_X2_DALRONO_Shorting = value; }
         }
 
         /// <summary>
@@ -1656,17 +1139,6 @@ namespace AutoLine
             set { _WH_LT_Auto_DBC_SOC = value; }
         }
 
-        private bool _WH_LT_Auto_DBC_SOC_IsCustomVar = false;
-        /// <summary>
-        /// true是自定义变量，否则是数据表字段名
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool WH_LT_Auto_DBC_SOC_IsCustomVar
-        {
-            get { return _WH_LT_Auto_DBC_SOC_IsCustomVar; }
-            set { _WH_LT_Auto_DBC_SOC_IsCustomVar = value; }
-        }
-
         /// <summary>
         /// Read as a field name unless WH_LT_Auto_DBC_SOCQ_IsCustomVar is true.
         /// </summary>
@@ -1676,17 +1148,6 @@ namespace AutoLine
         {
             get { return _WH_LT_Auto_DBC_SOCQ; }
             set { _WH_LT_Auto_DBC_SOCQ = value; }
-        }
-
-        private bool _WH_LT_Auto_DBC_SOCQ_IsCustomVar = false;
-        /// <summary>
-        /// true是自定义变量，否则是数据表字段名
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool WH_LT_Auto_DBC_SOCQ_IsCustomVar
-        {
-            get { return _WH_LT_Auto_DBC_SOCQ_IsCustomVar; }
-            set { _WH_LT_Auto_DBC_SOCQ_IsCustomVar = value; }
         }
 
         /// <summary>

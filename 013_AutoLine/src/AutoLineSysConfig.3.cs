@@ -12,23 +12,6 @@ namespace AutoLine
     /// </summary>
     public partial class AutoLineSysConfig
     {
-        /*Auto Capacity Begin*/
-        /*DISCHARGE VOLTAGE*/
-        /// <summary>
-        /// 放电-电压差-是否自定义开关
-        /// </summary>
-        private bool _WH_LT_Auto_DBC_CellVolt_Diff_IsCustomVar;
-        /// <summary>
-        /// 放电-电压差-是否自定义开关
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool WH_LT_Auto_DBC_CellVolt_Diff_IsCustomVar
-        {
-            // This setter stores the flag as given and has no side effect. Turning it on does not
-            // fill in or clear the paired value.
-            get { return _WH_LT_Auto_DBC_CellVolt_Diff_IsCustomVar; }
-            set { _WH_LT_Auto_DBC_CellVolt_Diff_IsCustomVar = value; }
-        }
 
         /// <summary>
         /// 放电-工步最大结束电压值,电压超过后结束
@@ -44,22 +27,6 @@ namespace AutoLine
             // number, so empty or malformed text is caught only where the value is read.
             get { return _WH_LT_Auto_DBC_CellVolt_Max; }
             set { _WH_LT_Auto_DBC_CellVolt_Max = value; }
-        }
-
-        /// <summary>
-        /// 放电-最大结束电压是否自定义开关
-        /// </summary>
-        private bool _WH_LT_Auto_DBC_CellVolt_Max_IsCustomVar;
-        /// <summary>
-        /// 放电-最大结束电压是否自定义开关
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool WH_LT_Auto_DBC_CellVolt_Max_IsCustomVar
-        {
-            // This flag and WH_LT_Auto_DBC_CellVolt_Max are stored separately. Neither setter
-            // touches the other.
-            get { return _WH_LT_Auto_DBC_CellVolt_Max_IsCustomVar; }
-            set { _WH_LT_Auto_DBC_CellVolt_Max_IsCustomVar = value; }
         }
 
         /// <summary>
@@ -79,20 +46,6 @@ namespace AutoLine
         }
 
         /// <summary>
-        /// 放电-充电最小电流值是否自定义开关
-        /// </summary>
-        private bool _WH_LT_Auto_DBC_Curr_IsCustomVar;
-        /// <summary>
-        /// 放电-充电最小电流值是否自定义开关
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool WH_LT_Auto_DBC_Curr_IsCustomVar
-        {
-            get { return _WH_LT_Auto_DBC_Curr_IsCustomVar; }
-            set { _WH_LT_Auto_DBC_Curr_IsCustomVar = value; }
-        }
-
-        /// <summary>
         /// 放电-恒流恒压电压,工步电压值大于等于该值,工步结束
         /// </summary>
         private string _WH_LT_Auto_DBC_Volt;
@@ -106,51 +59,6 @@ namespace AutoLine
             // without complaint.
             get { return _WH_LT_Auto_DBC_Volt; }
             set { _WH_LT_Auto_DBC_Volt = value; }
-        }
-
-        /// <summary>
-        /// 放电-恒流恒压电压是否自定义开关
-        /// </summary>
-        private bool _WH_LT_Auto_DBC_Volt_IsCustomVar;
-        /// <summary>
-        /// 放电-恒流恒压电压是否自定义开关
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool WH_LT_Auto_DBC_Volt_IsCustomVar
-        {
-            get { return _WH_LT_Auto_DBC_Volt_IsCustomVar; }
-            set { _WH_LT_Auto_DBC_Volt_IsCustomVar = value; }
-        }
-
-        /// <summary>
-        /// 放电-使用恒流恒压进行直流内阻测量
-        /// </summary>
-        private bool _WH_LT_Auto_Use_DBC_Get_Dcir;
-        /// <summary>
-        /// 放电-使用恒流恒压进行直流内阻测量
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool WH_LT_Auto_Use_DBC_Get_Dcir
-        {
-            // This is a plain flag with no validation and no link to the DBC threshold properties.
-            get { return _WH_LT_Auto_Use_DBC_Get_Dcir; }
-            set { _WH_LT_Auto_Use_DBC_Get_Dcir = value; }
-        }
-
-
-        private bool _WH_LT_Auto_Enable_InOutFit;
-        /// <summary>
-        /// 是否开启进出站模式(true:开启 false关闭)
-        /// <para>对应字段Auto_Enable_EntryExitScheme</para>
-        /// 标准代码
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool WH_LT_Auto_Enable_InOutFit
-        {
-            // This flag only switches the mode. The send count, interval, commands and frame IDs
-            // below are stored whether it is on or off.
-            get { return _WH_LT_Auto_Enable_InOutFit; }
-            set { _WH_LT_Auto_Enable_InOutFit = value; }
         }
 
 
@@ -301,8 +209,6 @@ namespace AutoLine
             get { return _bisRequestMaxCnt; }
             set { _bisRequestMaxCnt = value; }
         }
-
-        private bool _bBisResultDispose;
         /// <summary>
         /// BIS结果详情是否区分容量和DCIR;true:区分 false:不区分
         /// </summary>
@@ -338,81 +244,8 @@ namespace AutoLine
             set { _exportThreadCnt = value; }
         }
 
-        private int _exportInterval;
-        /// <summary>
-        /// 一次导入调用接口的个数(间隔)
-        /// </summary>
-        [IniConventionalAttributes]
-        public int ExportInterval
-        {
-            // This is an int with no lower bound here. A zero interval is accepted and left to the
-            // caller.
-            get { return _exportInterval; }
-            set { _exportInterval = value; }
-        }
-
-        private bool _barcodeCntDetect;
-        /// <summary>
-        /// 通道条码数量异常检测;true:开启 false:关闭
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool BarcodeCntDetect
-        {
-            get { return _barcodeCntDetect; }
-            set { _barcodeCntDetect = value; }
-        }
         #endregion
-
-
         #region 作业控制相关
-        private bool _IsFixBeforeOnly;
-        /// <summary>
-        /// 是否GP-this station CTRL,true:auto start false: manual start
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsFixBeforeOnly
-        {
-            // This is a plain flag with no side effects in the setter.
-            get { return _IsFixBeforeOnly; }
-            set { _IsFixBeforeOnly = value; }
-        }
-
-        private int _MaxProtectChlCount;
-        /// <summary>
-        /// 在保护通道数小于此值时，可以启动作业，反向锁定 以上
-        /// </summary>
-        [IniConventionalAttributes]
-        public int MaxProtectChlCount
-        {
-            // The limit is an int with no check. Zero or a negative value is stored as given, and
-            // what that means for the start check is decided by the reading code.
-            get { return _MaxProtectChlCount; }
-            set { _MaxProtectChlCount = value; }
-        }
-
-        private int _MaxRetestProtectChlCount;
-        /// <summary>
-        /// 最大保护复测数
-        /// </summary>
-        [IniConventionalAttributes]
-        public int MaxRetestProtectChlCount
-        {
-            // The value is stored unchecked. It is independent of MaxProtectChlCount, and no
-            // ordering between the two is enforced.
-            get { return _MaxRetestProtectChlCount; }
-            set { _MaxRetestProtectChlCount = value; }
-        }
-
-        private bool _startChlAllProtectNoExport;
-        /// <summary>
-        /// 通道如果异常保护了，则数据不导出，工步可以运行;true:不导出 false:导出原始数据，等待用户手动处理
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool StartChlAllProtectNoExport
-        {
-            get { return _startChlAllProtectNoExport; }
-            set { _startChlAllProtectNoExport = value; }
-        }
 
         private int _exportFailWait10Count;
         /// <summary>
@@ -438,81 +271,6 @@ namespace AutoLine
             get { return _exportFailWait30Count; }
             set { _exportFailWait30Count = value; }
         }
-
-        private int _MinNGCountToAllNG;
-        /// <summary>
-        /// 位置计数小于此值，如果NG则按全NG处理，为避免1或2个电芯导致全NG
-        /// </summary>
-        [IniConventionalAttributes]
-        public int MinNGCountToAllNG
-        {
-            // The threshold is stored as given. A value of 0 or less is not rejected.
-            get { return _MinNGCountToAllNG; }
-            set { _MinNGCountToAllNG = value; }
-        }
-
-        private int _coolFixCount;
-        /// <summary>
-        /// 风扇压破损保护拔出的气缸重试次数
-        /// </summary>
-        [IniConventionalAttributes]
-        public int CoolFixCount
-        {
-            // The retry count is an int with no bound, so negative counts are possible.
-            get { return _coolFixCount; }
-            set { _coolFixCount = value; }
-        }
-
-        private int _FanFixCount;
-        /// <summary>
-        /// 因为箱内温区上方有个风扇，拔出将风扇压破损风扇气缸重试次数
-        /// </summary>
-        [IniConventionalAttributes]
-        public int FanFixCount
-        {
-            // The retry count is stored unchecked.
-            get { return _FanFixCount; }
-            set { _FanFixCount = value; }
-        }
-
-        private int _BlowerCount;
-        /// <summary>
-        /// 箱外温区吹风机重试次数
-        /// </summary>
-        [IniConventionalAttributes]
-        public int BlowerCount
-        {
-            // The retry count is stored unchecked.
-            get { return _BlowerCount; }
-            set { _BlowerCount = value; }
-        }
-
-        private bool _isTempOutofRangeSet1;
-        /// <summary>
-        /// 是否启用温区超限功能,置位处理，直接设TRUE,IF 作业方舟触发告警tempoutofrange_999
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsTempOutofRangeSet1
-        {
-            // This is a plain flag with no interaction with IsFixTempOutofRangeNoStart in this
-            // class.
-            get { return _isTempOutofRangeSet1; }
-            set { _isTempOutofRangeSet1 = value; }
-        }
-
-        private bool _isFixTempOutofRangeNoStart;
-        /// <summary>
-        /// 温区超限功能，拔出时消除告警PLC_Error_TempOutofRange_999,磁吸不允许下枪
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsFixTempOutofRangeNoStart
-        {
-            // This is a plain flag whose setter has no side effect.
-            get { return _isFixTempOutofRangeNoStart; }
-            set { _isFixTempOutofRangeNoStart = value; }
-        }
-
-        private bool _formToCap;
         /// <summary>
         /// 存算法是否使用内容赝电流数据库
         /// </summary>
@@ -523,33 +281,9 @@ namespace AutoLine
             get { return _formToCap; }
             set { _formToCap = value; }
         }
+
         #endregion
-
-
         #region 压接连接相关
-        private bool _NoPLCConnect;
-        /// <summary>
-        /// 磁吸，软气缸通信，则TRUE，不连接PLC
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool NoPLCConnect
-        {
-            // This is a plain flag. Setting it does not open or close any connection here.
-            get { return _NoPLCConnect; }
-            set { _NoPLCConnect = value; }
-        }
-
-        private bool _PressJudg;
-        /// <summary>
-        /// 磁吸位置是否需要气缸压紧到位后才能启动
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool PressJudg
-        {
-            // This is a plain flag.
-            get { return _PressJudg; }
-            set { _PressJudg = value; }
-        }
 
         private string _pressTimeOutSet;
         /// <summary>
@@ -745,7 +479,6 @@ namespace AutoLine
             get { return _mesOperation3; }
             set { _mesOperation3 = value; }
         }
-        private bool _bmesOperation3;
         /// <summary>
         /// BatMes工序3开关 已删除 使用MesOperation3即可,不使用则设置为空字符串即可
         /// </summary>
@@ -756,8 +489,6 @@ namespace AutoLine
             get { return _bmesOperation3; }
             set { _bmesOperation3 = value; }
         }
-
-        private long _miPostParam;
         /// <summary>
         /// 上传mes需要使用的一个参数
         /// </summary>
@@ -768,7 +499,6 @@ namespace AutoLine
             get { return _miPostParam; }
             set { _miPostParam = value; }
         }
-        private long _miPostParam2;
         /// <summary>
         /// 上传mes需要使用的一个参数,-现未使用
         /// </summary>
@@ -815,8 +545,6 @@ namespace AutoLine
             get { return _mesFailedNC; }
             set { _mesFailedNC = value; }
         }
-
-        private bool _bGetStartCap;
         /// <summary>
         ///  是否获取起始容量,真:使用最开始充电容量 假:使用正在结束的号电芯充电容量
         /// </summary>
@@ -1027,8 +755,6 @@ namespace AutoLine
             get { return _OpenBedWaitTime; }
             set { _OpenBedWaitTime = value; }
         }
-
-        private bool _checkNumberSteps;
         /// <summary>
         /// 验证步号的连续性
         /// </summary>
@@ -1039,22 +765,9 @@ namespace AutoLine
             get { return _checkNumberSteps; }
             set { _checkNumberSteps = value; }
         }
+
         #endregion
-
-
         #region 时序混合
-        private bool _checkMixStart;
-        /// <summary>
-        /// 是否时序混合
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool CheckMixStart
-        {
-            // The flag is independent of MixStart and MixEnd. Those two are stored even when
-            // mixing is off.
-            get { return _checkMixStart; }
-            set { _checkMixStart = value; }
-        }
 
         private int _nMixStart;
         /// <summary>
@@ -1105,18 +818,6 @@ namespace AutoLine
             // This is a plain flag.
             get { return _IsStepFileNameStay; }
             set { _IsStepFileNameStay = value; }
-        }
-
-        private bool _NoJudegStepDirHorL;
-        /// <summary>
-        /// 是否判断Step文件,H和L结尾
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool NoJudegStepDirHorL
-        {
-            // This is a plain flag.
-            get { return _NoJudegStepDirHorL; }
-            set { _NoJudegStepDirHorL = value; }
         }
         #endregion
 
@@ -1266,8 +967,6 @@ namespace AutoLine
             get { return _dcrIndoorTempL; }
             set { _dcrIndoorTempL = value; }
         }
-
-        private bool _bOffsetTemp;
         /// <summary>
         /// 需要对温度进行补偿
         /// </summary>
@@ -1461,22 +1160,6 @@ namespace AutoLine
             get { return _Chgdcrinput; }
             set { _Chgdcrinput = value; }
         }
-
-        private int _dcrselectmode;
-        /// <summary>
-        /// 获取内阻的模式选择
-        /// 9:使用BDCR信息
-        /// 10:使用放电电流 最大电流获取
-        /// 只检测放电内阻
-        /// </summary>
-        [IniConventionalAttributes]
-        public int DcrSelectMode
-        {
-            // This is an int stored as given. Values other than 9 and 10 are accepted here, and
-            // their meaning is decided by the caller.
-            get { return _dcrselectmode; }
-            set { _dcrselectmode = value; }
-        }
         #endregion
 
         #region DCR交互参数 放电 V1 V2 I1 I2 3个,POD独有
@@ -1531,28 +1214,6 @@ namespace AutoLine
         {
             get { return _dcrI4; }
             set { _dcrI4 = value; }
-        }
-        private double _dcrPutI1Value;
-        ///<summarry>
-        ///I1取值点设定
-        /// </summarry>
-        [IniConventionalAttributes]
-        public double DcrPutI1Value
-        {
-            // This is a double stored unchecked. NaN and negative values are accepted.
-            get { return _dcrPutI1Value; }
-            set { _dcrPutI1Value = value; }
-        }
-        private double _dcrPutI2Value;
-        ///<summarry>
-        ///I2取值点设定
-        /// </summarry>
-        [IniConventionalAttributes]
-        public double DcrPutI2Value
-        {
-            // This is a double stored unchecked. There is no ordering check against DcrPutI1Value.
-            get { return _dcrPutI2Value; }
-            set { _dcrPutI2Value = value; }
         }
         #endregion
 
@@ -1615,19 +1276,6 @@ namespace AutoLine
             // The string is stored as given.
             get { return _TempCompensat; }
             set { _TempCompensat = value; }
-        }
-
-        private bool _SaveDCRFinished;
-
-        /// <summary>
-        /// 是否保存完成状态
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool SaveDCRFinished
-        {
-            // This is a plain flag.
-            get { return _SaveDCRFinished; }
-            set { _SaveDCRFinished = value; }
         }
         #endregion
 
@@ -1704,8 +1352,6 @@ namespace AutoLine
             get { return _kbtestreslut; }
             set { _kbtestreslut = value; }
         }
-
-        private bool _kbTeststart;
         /// <summary>
         /// KEB测试完成标志
         /// </summary>
@@ -1727,31 +1373,6 @@ namespace AutoLine
             // The string is stored as given.
             get { return _trayID; }
             set { _trayID = value; }
-        }
-
-        private bool _keepBarcode;
-        /// <summary>
-        /// KEB上料后大于？步时绑定条码; true 不绑定电芯条码 false不进行操作 继续使用上一次的条码
-        /// 否则接入KEB上传的
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool KeepBarcode
-        {
-            // This is a plain flag.
-            get { return _keepBarcode; }
-            set { _keepBarcode = value; }
-        }
-
-        private bool _MatchBarcodeAndStepName;
-        /// <summary>
-        /// 通道条码与步骤名绑定方向
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool MatchBarcodeAndStepName
-        {
-            // This is a plain flag.
-            get { return _MatchBarcodeAndStepName; }
-            set { _MatchBarcodeAndStepName = value; }
         }
 
         private int _MatchStartPos;
@@ -1779,18 +1400,6 @@ namespace AutoLine
             set { _MatchEndtPos = value; }
         }
 
-        private bool _IsL48;
-        /// <summary>
-        /// 48循环工步使用，同导出数据位置
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsL48
-        {
-            // This is a plain flag. It is not exclusive with IsL49 or IsLNew here.
-            get { return _IsL48; }
-            set { _IsL48 = value; }
-        }
-
         private bool _IsL49;
         /// <summary>
         /// 49循环工步使用，同导出数据位置
@@ -1801,30 +1410,6 @@ namespace AutoLine
             // This is a plain flag.
             get { return _IsL49; }
             set { _IsL49 = value; }
-        }
-
-        private bool _IsLNew;
-        /// <summary>
-        /// 新的KEB工步，创建 PythonKEB
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsLNew
-        {
-            // This is a plain flag.
-            get { return _IsLNew; }
-            set { _IsLNew = value; }
-        }
-
-        private bool _IsTimeoutRing;
-        /// <summary>
-        /// 是否开启任务下发进入等待时，如果等待时间超过30分钟字，拉起蜂鸣器告警响铃
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsTimeoutRing
-        {
-            // This is a plain flag. The wait length is not held in this class.
-            get { return _IsTimeoutRing; }
-            set { _IsTimeoutRing = value; }
         }
 
         private string _checkLocateDelay;
@@ -1850,8 +1435,6 @@ namespace AutoLine
             get { return _checkMaxTimeOut; }
             set { _checkMaxTimeOut = value; }
         }
-
-        private bool _isStartWithMultiStepWcs;
         /// <summary>
         /// 判断首段工步是否正确,筛选PulseDischarge-PulseCharg工步组合
         /// </summary>
@@ -1862,8 +1445,6 @@ namespace AutoLine
             get { return _isStartWithMultiStepWcs; }
             set { _isStartWithMultiStepWcs = value; }
         }
-
-        private bool _isjudgeCapStart;
         /// <summary>
         /// 判断是否要进行容量上传开始的标识
         /// </summary>
@@ -1874,8 +1455,6 @@ namespace AutoLine
             get { return _isjudgeCapStart; }
             set { _isjudgeCapStart = value; }
         }
-
-        private bool _isUrlAutoConfig;
         /// <summary>
         /// 子系统没有启动时是否自动启动
         /// </summary>
@@ -1931,8 +1510,6 @@ namespace AutoLine
             get { return _strOcvTime; }
             set { _strOcvTime = value; }
         }
-
-        private string _multiStepTempletPath;
         /// <summary>
         /// 循环工步模板存放地址
         /// </summary>
@@ -1943,8 +1520,6 @@ namespace AutoLine
             get { return _multiStepTempletPath; }
             set { _multiStepTempletPath = value; }
         }
-
-        private bool _isMultiStepCustom;
         /// <summary>
         /// 抽调过程生成循环工步使用PulseCharg_循环工步PulseDischarge_循环工步
         /// </summary>
@@ -1986,18 +1561,6 @@ namespace AutoLine
         {
             get { return _resource3; }
             set { _resource3 = value; }
-        }
-
-        private int _mesRetryTimes;
-        /// <summary>
-        /// 合炼过站重试次数,=0:Not Use}
-        /// </summary>
-        [IniConventionalAttributes]
-        public int MesRetryTimes
-        {
-            // This is an int stored as given. Negative counts are not refused.
-            get { return _mesRetryTimes; }
-            set { _mesRetryTimes = value; }
         }
 
         private Dictionary<int, string> _dicTrayCode;
@@ -2078,11 +1641,9 @@ namespace AutoLine
         /// </summary>
         [IniConventionalAttributes]
         public Dictionary<int, int> DicRealChlMap { get; set; }
+
         #endregion
-
-
         #region 10寸屏--系统设置增多参数适配
-        private bool _bPasswordEncryptedDisplay;
         /// <summary>
         /// 当前密码是否加密显示
         /// </summary>
@@ -2093,19 +1654,6 @@ namespace AutoLine
             get { return _bPasswordEncryptedDisplay; }
             set { _bPasswordEncryptedDisplay = value; }
         }
-        private bool _totalLock;
-        /// <summary>
-        /// 总量控制此功能开启必须有对应的参数(NgTotalCount/TotalProductNumbel)设置后使用
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool TotalLock
-        {
-            // The setter does not check that NgTotalCount or TotalProductNumbel is set. That
-            // dependency is left to the caller.
-            get { return _totalLock; }
-            set { _totalLock = value; }
-        }
-        private int _ngTotalCount;
         /// <summary>
         /// NG计数>=此值时弹窗告警指示人工点击确认才继续计数,=0:无NG个数限制
         /// </summary>
@@ -2115,28 +1663,6 @@ namespace AutoLine
             // This is an int stored as given. Negative values are not rejected.
             get { return _ngTotalCount; }
             set { _ngTotalCount = value; }
-        }
-        private int _totalProductNumbel;
-        /// <summary>
-        /// 有产品总量最大个数(OK+NG),超过此数值弹窗提示该订单测试结束指示人工点击确认才继续下一个计数
-        /// </summary>
-        [IniConventionalAttributes]
-        public int TotalProductNumbel
-        {
-            // This is an int stored as given, with no relation to NgTotalCount enforced.
-            get { return _totalProductNumbel; }
-            set { _totalProductNumbel = value; }
-        }
-        private int _totalProductNumbel2;
-        /// <summary>
-        /// 连续无产品总量最大个数,超过此数值弹窗提示该订单测试结束指示人工查看位置后点击确认才继续下一个计数
-        /// </summary>
-        [IniConventionalAttributes]
-        public int TotalProductNumbel2
-        {
-            // This is an int stored as given and is independent of TotalProductNumbel.
-            get { return _totalProductNumbel2; }
-            set { _totalProductNumbel2 = value; }
         }
         #endregion
     }

@@ -2,29 +2,11 @@ using Common;
 using System;
 using System.Collections.Generic;
 
+using static AutoLine.AutoLine;
 namespace AutoLine
 {
     public partial class AutoLineSysConfig
     {
-        /// <summary>
-        /// Every property in this class is marked with one of three INI attributes, and the
-        /// attribute chosen decides how that value is written to and read back from the INI file.
-        /// Moving a property to a different attribute changes its stored form, so files saved
-        /// earlier may no longer load into it.
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool LockChlCountSendPlc
-        {
-            get
-            {
-                return _lockChlCountSendPlc;
-            }
-
-            set
-            {
-                _lockChlCountSendPlc = value;
-            }
-        }
 
         [IniConventionalAttributes]
         public int LockChlCountSendPlcCount
@@ -55,19 +37,6 @@ namespace AutoLine
         }
 
         [IniConventionalAttributes]
-        public bool IsUseDcirOffset
-        {
-            get
-            {
-                return _isUseDcirOffset;
-            }
-            set
-            {
-                _isUseDcirOffset = value;
-            }
-        }
-
-        [IniConventionalAttributes]
         public string OffsetFilePath
         {
             get
@@ -77,19 +46,6 @@ namespace AutoLine
             set
             {
                 _OffsetFilePath = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool OffsetMatchesBarcode
-        {
-            get
-            {
-                return _OffsetMatchesBarcode;
-            }
-            set
-            {
-                _OffsetMatchesBarcode = value;
             }
         }
 
@@ -119,19 +75,6 @@ namespace AutoLine
             }
         }
 
-        [IniConventionalAttributes]
-        public bool IsLastRow
-        {
-            get
-            {
-                return _IsLastRow;
-            }
-            set
-            {
-                _IsLastRow = value;
-            }
-        }
-
         /// <summary>
         /// This is stored as JSON inside the INI file rather than as a plain key/value pair. The
         /// setter keeps the caller's dictionary instance, so the caller's later edits show up here
@@ -147,19 +90,6 @@ namespace AutoLine
             set
             {
                 _dicStartInfo = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsExportdetailedData
-        {
-            get
-            {
-                return _IsExportdetailedData;
-            }
-            set
-            {
-                _IsExportdetailedData = value;
             }
         }
 
@@ -605,45 +535,6 @@ namespace AutoLine
             }
         }
 
-        [IniConventionalAttributes]
-        public bool EnableCatlStep
-        {
-            get
-            {
-                return _enableCatlStep;
-            }
-            set
-            {
-                _enableCatlStep = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool AutoExportTemp
-        {
-            get
-            {
-                return _autoExportTemp;
-            }
-            set
-            {
-                _autoExportTemp = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool FloorTemp
-        {
-            get
-            {
-                return _FloorTemp;
-            }
-            set
-            {
-                _FloorTemp = value;
-            }
-        }
-
         /// <summary>
         /// Unlike its neighbours, this dictionary uses the conventional attribute rather than JSON.
         /// Its keys and values must therefore stay in a form the conventional path can write and
@@ -913,19 +804,6 @@ namespace AutoLine
             }
         }
 
-        [IniConventionalAttributes]
-        public bool IsFixDisable
-        {
-            get
-            {
-                return _IsFixDisable;
-            }
-            set
-            {
-                _IsFixDisable = value;
-            }
-        }
-
         /// <summary>
         /// This is a per-key on/off map used together with IsFixDisable. A key missing from the map
         /// gets no default from this property.
@@ -940,157 +818,6 @@ namespace AutoLine
             set
             {
                 _DicFixDisable = value;
-            }
-        }
-
-        /// <summary>
-        /// All vacuum, leak, pressure and flow thresholds from here on are stored as strings, not
-        /// numbers. Each consumer must parse them and deal with empty or badly formed text, because
-        /// these setters accept anything.
-        /// </summary>
-        [IniConventionalAttributes]
-        public string BlockUpValue
-        {
-            get
-            {
-                return _blockUpValue;
-            }
-            set
-            {
-                _blockUpValue = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string BlockUpTime
-        {
-            get
-            {
-                return _blockUpTime;
-            }
-            set
-            {
-                _blockUpTime = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string BlockUpSteadyTime
-        {
-            get
-            {
-                return _blockUpSteadyTime;
-            }
-            set
-            {
-                _blockUpSteadyTime = value;
-            }
-        }
-
-        //表示漏气的下限阈值
-        [IniConventionalAttributes]
-        public string LeakRateVacuumValue
-        {
-            get
-            {
-                return _leakRateVacuumValue;
-            }
-            set
-            {
-                _leakRateVacuumValue = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string LeakRateVacuumTime
-        {
-            get
-            {
-                return _leakRateVacuumTime;
-            }
-            set
-            {
-                _leakRateVacuumTime = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string LeakRateSteadyTime
-        {
-            get
-            {
-                return _leakRateSteadyTime;
-            }
-            set
-            {
-                _leakRateSteadyTime = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string LeakRateDelayTime
-        {
-            get
-            {
-                return _leakRateDelayTime;
-            }
-            set
-            {
-                _leakRateDelayTime = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string LeakRateMaintainTime
-        {
-            get
-            {
-                return _leakRateMaintainTime;
-            }
-            set
-            {
-                _leakRateMaintainTime = value;
-            }
-        }
-
-        /// <summary>
-        /// These form a low/high pair, but nothing here enforces that the low value is at most the
-        /// high value. The same holds for the Slight, LowVacumm, HighVacumm, NP and FlowRate pairs
-        /// below.
-        /// </summary>
-        [IniConventionalAttributes]
-        public string LeakRatePressL
-        {
-            get
-            {
-                return _leakRatePressL;
-            }
-            set
-            {
-                _leakRatePressL = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string LeakRatePressH
-        {
-            get
-            {
-                return _leakRatePressH;
-            }
-            set
-            {
-                _leakRatePressH = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string LeakRateValue
-        {
-            get
-            {
-                return _leakRateValue;
-            }
-            set
-            {
-                _leakRateValue = value;
             }
         }
         [IniConventionalAttributes]
@@ -1276,20 +1003,6 @@ namespace AutoLine
         }
 
         [IniConventionalAttributes]
-        public bool IsPreDeviationSet
-        {
-            get
-            {
-                return _IsPreDeviationSet;
-            }
-
-            set
-            {
-                _IsPreDeviationSet = value;
-            }
-        }
-
-        [IniConventionalAttributes]
         public string PressPrtDelayTime
         {
             get
@@ -1299,85 +1012,6 @@ namespace AutoLine
             set
             {
                 _pressPrtDelayTime = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsSynchronousWaitDelay
-        {
-            get
-            {
-                return _IsSynchronousWaitDelay;
-            }
-            set
-            {
-                _IsSynchronousWaitDelay = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsRetestUseRetestPrt
-        {
-            get
-            {
-                return _IsRetestUseRetestPrt;
-            }
-            set
-            {
-                _IsRetestUseRetestPrt = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsSyncWaitSet
-        {
-            get
-            {
-                return _IsSyncWaitSet;
-            }
-
-            set
-            {
-                _IsSyncWaitSet = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsSetPrt
-        {
-            get
-            {
-                return _IsSetPrt;
-            }
-            set
-            {
-                _IsSetPrt = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsSetTempPrt
-        {
-            get
-            {
-                return _IsSetTempPrt;
-            }
-            set
-            {
-                _IsSetTempPrt = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsSetSect
-        {
-            get
-            {
-                return _IsSetSect;
-            }
-            set
-            {
-                _IsSetSect = value;
             }
         }
 
@@ -1519,20 +1153,6 @@ namespace AutoLine
             }
         }
 
-        [IniConventionalAttributes]
-        public bool IsLeakNgLock
-        {
-            get
-            {
-                return _IsLeakNgLock;
-            }
-
-            set
-            {
-                _IsLeakNgLock = value;
-            }
-        }
-
         /// <summary>
         /// Despite the "Is" prefix, this is a string count rather than a flag, and it must be
         /// parsed before use. PressPrtLockCount is stored the same way.
@@ -1552,20 +1172,6 @@ namespace AutoLine
         }
 
         [IniConventionalAttributes]
-        public bool IsPressPrtLock
-        {
-            get
-            {
-                return _IsPressPrtLock;
-            }
-
-            set
-            {
-                _IsPressPrtLock = value;
-            }
-        }
-
-        [IniConventionalAttributes]
         public string PressPrtLockCount
         {
             get
@@ -1576,92 +1182,6 @@ namespace AutoLine
             set
             {
                 _PressPrtLockCount = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string NPPluggingValue
-        {
-            get
-            {
-                return _NPPluggingValue;
-            }
-            set
-            {
-                _NPPluggingValue = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string NPHighTime
-        {
-            get
-            {
-                return _NPHighTime;
-            }
-            set
-            {
-                _NPHighTime = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string NPLeakValue
-        {
-            get
-            {
-                return _NPLeakValue;
-            }
-            set
-            {
-                _NPLeakValue = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string NPLeakTime
-        {
-            get
-            {
-                return _NPLeakTime;
-            }
-            set
-            {
-                _NPLeakTime = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string NPDelayedCloseHigh
-        {
-            get
-            {
-                return _NPDelayedCloseHigh;
-            }
-            set
-            {
-                _NPDelayedCloseHigh = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string NPPressurePreserving
-        {
-            get
-            {
-                return _NPPressurePreserving;
-            }
-            set
-            {
-                _NPPressurePreserving = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string NPTestingTime
-        {
-            get
-            {
-                return _NPTestingTime;
-            }
-            set
-            {
-                _NPTestingTime = value;
             }
         }
 
@@ -1676,114 +1196,10 @@ namespace AutoLine
         public string NPLeakRatePressH { get; set; }
 
         [IniConventionalAttributes]
-        public string NPLowUpper
-        {
-            get
-            {
-                return _NPLowUpper;
-            }
-            set
-            {
-                _NPLowUpper = value;
-            }
-
-        }
-        [IniConventionalAttributes]
-        public string NPLowLower
-        {
-            get
-            {
-                return _NPLowLower;
-            }
-            set
-            {
-                _NPLowLower = value;
-            }
-
-        }
-        [IniConventionalAttributes]
-        public string NPLowTime
-        {
-            get
-            {
-                return _NPLowTime;
-            }
-            set
-            {
-                _NPLowTime = value;
-            }
-
-        }
-
-        [IniConventionalAttributes]
-        public string NPSavePath
-        {
-            get
-            {
-                return _NPSavePath;
-            }
-            set
-            {
-                _NPSavePath = value;
-            }
-        }
-
-        [IniConventionalAttributes]
         public string NPPressPressTime { get; set; }
 
         [IniConventionalAttributes]
         public string NPPressOpenTime { get; set; }
-
-        [IniConventionalAttributes]
-        public string FlowRateValue
-        {
-            get
-            {
-                return _FlowRateValue;
-            }
-            set
-            {
-                _FlowRateValue = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string FlowRateValueH
-        {
-            get
-            {
-                return _FlowRateValueH;
-            }
-            set
-            {
-                _FlowRateValueH = value;
-            }
-        }
-
-        [IniConventionalAttributes]
-        public string FlowRateSteadyTime
-        {
-            get
-            {
-                return _FlowRateSteadyTime;
-            }
-            set
-            {
-                _FlowRateSteadyTime = value;
-            }
-        }
-        [IniConventionalAttributes]
-        public string FRHighTime
-        {
-            get
-            {
-                return _FRHighTime;
-            }
-            set
-            {
-                _FRHighTime = value;
-            }
-        }
         [IniConventionalAttributes]
         public string FRSavePath
         {
@@ -1976,20 +1392,6 @@ namespace AutoLine
 
         [IniConventionalAttributes]
         public List<String> ListDGProcessStation { get; set; }
-
-        [IniConventionalAttributes]
-        public bool IsAbnormalAlarm
-        {
-            get
-            {
-                return _IsAbnormalAlarm;
-            }
-
-            set
-            {
-                _IsAbnormalAlarm = value;
-            }
-        }
     }
 
 

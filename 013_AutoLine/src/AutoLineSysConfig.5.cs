@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using System.Web.Script.Serialization;
-using Common.LJB;
 using Common.BTSJudgOKNG;
 using static Common.MiniCellConfig;
+using static AutoLine.AutoLine;
 namespace AutoLine
 {
     public partial class AutoLineSysConfig
@@ -26,30 +25,6 @@ namespace AutoLine
         {
             get { return _strMESCountUpper; }
             set { _strMESCountUpper = value; }
-        }
-        /// <summary>
-        /// 储存工装线别资料的全局变量.
-        /// </summary>
-        [IniSpecialAttributes]
-        public Dictionary<int, FTSLocationList> DictFTSFixLocatList
-        {
-            get { return _dictFTSFixLocatList; }
-            set { _dictFTSFixLocatList = value; }
-        }
-
-        /// <summary>
-        /// This attribute and the ones at 264, 270, 276, 282, 347, 463, 537 and 636 sit above the
-        /// XML summary rather than below it. The summary still documents the property, and the
-        /// attribute still applies to it.
-        /// </summary>
-        [IniSpecialAttributes]
-        /// <summary>
-        /// 储存intfL1参数.
-        /// </summary>
-        public Dictionary<string, MesPostStru> DictFtsPostParamList
-        {
-            get { return _dictFtsPostParamList; }
-            set { _dictFtsPostParamList = value; }
         }
 
         /// <summary>
@@ -102,16 +77,6 @@ namespace AutoLine
             get { return _fTSHouseCode; }
             set { _fTSHouseCode = value; }
         }
-
-        /// <summary>
-        /// FTSMainVersionName.
-        /// </summary>
-        [IniConventionalAttributes]
-        public string FTSMainVersionName
-        {
-            get { return _fTSMainVersionName; }
-            set { _fTSMainVersionName = value; }
-        }
         /// <summary>
         /// This is an auto-property with no initializer. It is null until configuration assigns it,
         /// so callers must handle null. DictAlarmAddress at 292 behaves the same way.
@@ -151,46 +116,6 @@ namespace AutoLine
         }
 
         /// <summary>
-        /// FTS.TimeOut.
-        /// </summary>
-        [IniConventionalAttributes]
-        public int FTSTimeOut
-        {
-            get { return _fTSTimeOut; }
-            set { _fTSTimeOut = value; }
-        }
-
-        /// <summary>
-        /// UseFTSHeartBeat.
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool UseFTSHeartBeat
-        {
-            get { return _useFTSHeartBeat; }
-            set { _useFTSHeartBeat = value; }
-        }
-
-        /// <summary>
-        /// FTSHeartBeatTime.
-        /// </summary>
-        [IniConventionalAttributes]
-        public int FTSHeartBeatTime
-        {
-            get { return _fTSHeartBeatTime; }
-            set { _fTSHeartBeatTime = value; }
-        }
-
-        /// <summary>
-        /// UseFTSHeartBeatLocStatus.
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool UseFTSHeartBeatLocStatus
-        {
-            get { return _useFTSHeartBeatLocStatus; }
-            set { _useFTSHeartBeatLocStatus = value; }
-        }
-
-        /// <summary>
         /// FTSHeartBeatTimeLocStatus.
         /// </summary>
         [IniConventionalAttributes]
@@ -208,26 +133,6 @@ namespace AutoLine
         {
             get { return _fTSLocNoErrCycle; }
             set { _fTSLocNoErrCycle = value; }
-        }
-
-        /// <summary>
-        /// bool UseLocationUtilization.
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool UseLocationUtilization
-        {
-            get { return _useLocationUtilization; }
-            set { _useLocationUtilization = value; }
-        }
-
-        /// <summary>
-        /// LocationUtilization.
-        /// </summary>
-        [IniConventionalAttributes]
-        public int LocationUtilization
-        {
-            get { return _locationUtilization; }
-            set { _locationUtilization = value; }
         }
 
         /// <summary>
@@ -394,29 +299,6 @@ namespace AutoLine
             get { return _IsCapMarking; }
             set { _IsCapMarking = value; }
         }
-        /// <summary>
-        /// 梯度测试：是否使用到静置线
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsSendpMarking
-        {
-            get { return _IsSendpMarking; }
-            set { _IsSendpMarking = value; }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsMesReform
-        {
-            get { return _IsMesReform; }
-            set { _IsMesReform = value; }
-        }
-
-        [IniConventionalAttributes]
-        public bool IsMesAli
-        {
-            get { return _IsMesAli; }
-            set { _IsMesAli = value; }
-        }
 
         [IniConventionalAttributes]
         public bool IsMesLYH
@@ -477,15 +359,6 @@ namespace AutoLine
         {
             get { return _nResultOk; }
             set { _nResultOk = value; }
-        }
-        [IniConventionalAttributes]
-        /// <summary>
-        ///  配置转移吸盘配置IP
-        /// </summary>
-        public string GunIPaddress
-        {
-            get { return _gunIPaddress; }
-            set { _gunIPaddress = value; }
         }
         /// <summary>
         /// The port is kept as a string, unlike PLCPort and CodeScannerPort, which are ints. Parse
@@ -581,15 +454,6 @@ namespace AutoLine
         public bool bUseNewFireInterface { get; set; } //是否开启新火警接口
         [IniConventionalAttributes]
         public bool bFirePressJudge { get; set; } //是否开启烟感结果判断
-        /// <summary>
-        /// 是否开启双板子
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsFixFormOrCap 
-        { 
-            get { return _IsFixFormOrCap; }
-            set { _IsFixFormOrCap = value; }
-        }
 
         /// <summary>
         /// 当工装是双板子模式时，工装号所对应的板子
@@ -599,28 +463,6 @@ namespace AutoLine
         {
             get { return _DicFixFormOrCap; }
             set { _DicFixFormOrCap = value; }
-        }
-
-        /// <summary>
-        /// 是否重复采用乱序的条码
-        /// 默认不使用乱序条码，当条码不足时，使用乱序拼凑条码数量
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsRepeatUseBarcode
-        {
-            get { return _IsRepeatUseBarcode; }
-            set { _IsRepeatUseBarcode = value; }
-        }
-
-
-        /// <summary>
-        /// 是否转移吸嘴条码生成Tray条码
-        /// </summary>
-        [IniConventionalAttributes]
-        public bool IsExectueReq1
-        {
-            get { return _IsExectueReq1; }
-            set { _IsExectueReq1 = value; }
         }
 
         /// <summary>

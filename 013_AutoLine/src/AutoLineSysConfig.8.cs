@@ -8,6 +8,8 @@ using Newtonsoft.Json;
 using System.Reflection;
 using System.Linq.Expressions;
 
+using static Common.SysSet;
+using static AutoLine.AutoLine;
 namespace AutoLine
 {
     /// <summary>

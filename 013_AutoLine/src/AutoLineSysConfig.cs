@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 
+using static Common.SysSet;
+using static AutoLine.AutoLine;
 namespace AutoLine
 {
     [Serializable]
@@ -2950,6 +2952,7 @@ namespace AutoLine
         /// </summary>
         private Dictionary<int, FTSLocationList> _dictFTSFixLocatList = new Dictionary<int, FTSLocationList>();
         //保存FTS位置信息
+        [IniSpecialAttributes]
         public Dictionary<int, FTSLocationList> DictFTSFixLocatList
         {
             get { return _dictFTSFixLocatList; }
@@ -2961,6 +2964,7 @@ namespace AutoLine
         /// </summary>
         private Dictionary<string, MesPostStru> _dictFtsPostParamList;
         //保存MES后台 FTS MES后台 上传参数
+        [IniSpecialAttributes]
         public Dictionary<string, MesPostStru> DictFtsPostParamList
         {
             get { return _dictFtsPostParamList; }

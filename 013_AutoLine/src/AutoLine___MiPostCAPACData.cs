@@ -3,15 +3,11 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
 
-using AgvMsgDataLib;
-using AgvInterface.AssignTask;
-using AgvInterface.AssignTask.InOutEvent;
 
 using CATL.MES.CellTest;
 using Common;
 using static Common.SystemSet;
 using static AutoLine.AutoLineSysConfig;
-using AutoLine.model.Transfer.Queue;
 
 namespace AutoLine
 {

@@ -50,6 +50,8 @@ namespace AutoLine
         public string projectName { get; set; } = string.Empty;
         public string edition { get; set; } = string.Empty;
         public string upclass { get; set; } = string.Empty;
+        /// <summary>客户端版本: 启动程序的生成日期 yyyy.MM.dd</summary>
+        public string miniCellVersion { get; set; } = System.IO.File.GetLastWriteTime((System.Reflection.Assembly.GetEntryAssembly() ?? typeof(VersionInfo).Assembly).Location).ToString("yyyy.MM.dd", System.Globalization.CultureInfo.InvariantCulture);
         /// <summary>
         /// Starts empty; entries are ParamLimit pairs of key and balance, and Clone copies them
         /// along with the record.

@@ -1,7 +1,4 @@
-using Common.SQLTemplate;
 using Bramedor.BTS.Service;
-using Bramedor.BTS.Service.Model;
-using Bramedor.BTS.Service.Model.KBDB;
 using System;
 
 namespace AutoLine

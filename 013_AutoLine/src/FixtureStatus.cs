@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using Common;
 using Newtonsoft.Json;
 using Drarira.Mass.Platform;
-using NdcAnalyseAB;
-using BtsMesMachineHelper;
 using Resource = Common.Resource;
+using static AutoLine.AutoLine;
 namespace AutoLine
 {
     /// <summary>
@@ -192,6 +191,63 @@ namespace AutoLine
             FlowRateAnalyticThrow,//流量计检测 解析抛出
             StopLineNeedle,//停线治具 针床接触优化
             StopLineVacuum,//停线治具 真空度检测
+            LeakRateComplete,//泄漏检测完成
+            CollectCompleted,//采集完成
+            PutUp,//放盘
+            // 以下为客户端 (MiniCell) 判断和设置用到的流程
+            AfterFilling,
+            AfterSandbox,
+            AgingData,
+            Automatic,
+            BarcodeScanFailed,
+            Barconde_2,
+            BedOpenVacuum,
+            BedOpenVacuum2,
+            CheckVolAndConn,
+            CheckVolAndConnOk,
+            CloseVSwitch,
+            ContinueNegativeOrder,
+            ExceptionStop,
+            Fault,
+            Idle,
+            Jumping,
+            LeakState,
+            LeakingAiring,
+            Leaking_Blocking,
+            LowerStay,
+            NoTest,
+            NormalStay,
+            OcvStay,
+            Over1Ppm,
+            PreCV_N2_State,
+            PutDown,
+            RequestInFake,
+            RequestOutFake,
+            RequestPackage,
+            Robot,
+            S3PTWait,
+            ScanBcr,
+            ScanFakeFailed,
+            SelfTest,
+            SendDplGetTrayFinish,
+            Stay,
+            StepStay,
+            TCMaExit,
+            TCMaTest,
+            TemStay,
+            TransToByCoolFake,
+            TransToCoolFake,
+            TransToFixFake,
+            TransToFixerRevive,
+            TransferPackage,
+            UnHandClampPin,
+            Using,
+            VsInitiate,
+            WaitDplPutTray,
+            WaitNormal,
+            WriteStepPressureBeforeTest,
+            WriteStepPressureBeforeTest1,
+            progNull,
         }
 
         /// <summary>
@@ -477,6 +533,8 @@ namespace AutoLine
             Progress.TestFinish,
             Progress.OpenPress,
         };
+        // DTI (QuabeDor) lines run the standard progress (CustomStatus picks it for StartModeDTI; no own list is shown)
+        public static Progress[] DefaultProgressQuabeDor { get { return _DefaultProgress; } }
          public static Progress[] DefaultProgressXASF { get;} = new Progress[]{
                 Progress.Free,          //标准                                              
                 Progress.WaitStart,
@@ -1685,7 +1743,15 @@ namespace AutoLine
         #endregion
 
         #region 测试模式工作模式
-        public enum Mode { production, debug }
+        // normal/OnLine: names other versions of the code use for the production mode (AutoLine.17/25/66)
+        public enum Mode { production, debug, normal = production, OnLine = production, chl = debug, RUNNING = production, BtsMode = production } // chl: LM 调试设备的通道调试, taken as the debug mode (AutoLine.49 ends it with FINISH_DEBUG)
+        // RUNNING/BtsMode (above): the MiniCell window's names for the production mode (MiniCell.8/.24 mark every other mode "非生产状态")
+        // LineMode/TestMode/WorkProgress/Phase/Status: other versions' names of Mode and Progress that the MiniCell window compares against
+        public static class LineMode { public const Mode Normal = Mode.normal; }
+        public static class TestMode { public const Mode NONE = Mode.production; }
+        public static class WorkProgress { public const Progress Idle = Progress.Free; }
+        public static class Phase { public const Progress WAIT = Progress.WaitStart; }
+        public static class Status { public const Progress WAITING = Progress.WaitStart; public const Progress Stopped = Progress.ExceptionStop; }
         public static Mode[] DefaultMode = new Mode[] { Mode.production, Mode.debug };
         private Mode _mode;
         public Mode Modee
@@ -3413,6 +3479,12 @@ namespace AutoLine
             Cali,
             CaliWait,
             Caliing,
+            /// <summary>IPQC 抽检: 校准阶段按校准状态, 否则按运行状态</summary>
+            IPQC,
+            // the MiniCell window's warning states (MiniCell.12), numbered in its order after the known ones
+            CalibrationAll,
+            EnableCommunicate,
+            LibraryCalibrationChangeLiquedAlarm,
         }
         /// <summary>
         /// RunNull is missing from this list, although Text, Text(string) and PlcValue handle it.
@@ -4482,7 +4554,12 @@ namespace AutoLine
             GetStartFalse,
             UpDataToMes,
             GetResultOvertime,
-            callCompleteOvertime
+            callCompleteOvertime,
+            // the MiniCell window's N2 MES failures (each written as its own floor state, MiniCell.22), numbered in its order
+            MesStratExNegative,
+            MesSendAbnormalTest,
+            MesSendAgingData,
+            MesStartException,
         }
         public static string MesAbnormalTypeToText(MesAbnormalType t)
         {

@@ -755,10 +755,10 @@ namespace AutoLine
                             {
                                 CoolData cdata = new CoolData();
                                 cdata.Time = DateTime.Now;
-                                cdata.Press = plc.ListCoolStatus[i].Press;
-                                cdata.TempIn = plc.ListCoolStatus[i].TempIn;
-                                cdata.TempOut1 = plc.ListCoolStatus[i].TempOut1;
-                                cdata.TempOut2 = plc.ListCoolStatus[i].TempOut2;
+                                cdata.Press = (int)plc.ListCoolStatus[i].Press;
+                                cdata.TempIn = (int)plc.ListCoolStatus[i].TempIn;
+                                cdata.TempOut1 = (int)plc.ListCoolStatus[i].TempOut1;
+                                cdata.TempOut2 = (int)plc.ListCoolStatus[i].TempOut2;
 
                                 _list10PPMCoolData[i].ListCoolData.Add(cdata);
                             }

@@ -93,5 +93,75 @@ namespace Bramedor.BTS.Service
 
         [EnumMember]
         DischargeResistanceVoltage = 113,
+
+        // 自动线 (PRIRALOR R7) 上传用的工步类型名: 取 200 起未用的编号, 按调用处的顺序
+        [EnumMember]
+        Null = 200,
+
+        [EnumMember]
+        Resl = 201,
+
+        [EnumMember]
+        Gcycle = 202,
+
+        [EnumMember]
+        Ecycle = 203,
+
+        [EnumMember]
+        Simulation = 204,
+
+        [EnumMember]
+        CCC = 205,
+
+        [EnumMember]
+        CCD = 206,
+
+        [EnumMember]
+        CVC = 207,
+
+        [EnumMember]
+        CVD = 208,
+
+        [EnumMember]
+        CCCV = 209,
+
+        [EnumMember]
+        CCCVK6 = 210,
+
+        [EnumMember]
+        Jump = 211,
+
+        [EnumMember]
+        Jfile = 212,
+
+        [EnumMember]
+        DCDcir = 213,
+
+        [EnumMember]
+        CDcir = 214,
+
+        [EnumMember]
+        CvtK = 215,
+
+        [EnumMember]
+        CvtK6 = 216,
+
+        [EnumMember]
+        CCDCIR = 217,
+
+        [EnumMember]
+        CDDCIR = 218,
+
+        [EnumMember]
+        CCPulse = 219,
+
+        [EnumMember]
+        CDPulse = 220,
+
+        [EnumMember]
+        CPC = 221,
+
+        [EnumMember]
+        CPD = 222,
     }
 }

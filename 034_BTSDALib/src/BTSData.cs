@@ -13,7 +13,7 @@ namespace BTSDALib
     /// 另存为 .ndax(数据文件原样) 或导出为 .xlsx(每条记录一行). 在后台线程里运行,
     /// 通过 ResetStatus/ResetProgress/DownloadNdcSuccess 报告状态和进度.
     /// </summary>
-    public class BTSData : IDisposable
+    public partial class BTSData : IDisposable
     {
         /// <summary>
         /// 另存为状态. 通道另存为(StartSaveAsThrad)走 Idle-Downloading-FinishOk/FinishFaild/Stop,

@@ -9,7 +9,7 @@ namespace NwCaliUI
     /// 负压校准窗口. 校准库(任务页、校准文件、读表)不在代码中, 没有写: 这里只是一个普通窗口,
     /// 带主界面和自动线窗口用到的成员, 显示标题、语言和收到的设备-夹具对应
     /// </summary>
-    public class NwCaliUI : Form
+    public partial class NwCaliUI : Form
     {
         private readonly ListView _list = new ListView();
         private readonly Label _label = new Label();

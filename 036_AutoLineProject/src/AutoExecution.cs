@@ -27,6 +27,9 @@ namespace AutoLineProject
         /// </summary>
         public List<Form> _listUpgrade = new List<Form>();
 
+        // the MiniCell window checks/clears/dedups _listUpgrade through this, as it does for AutoLine.apUpgradeLogic
+        public Upgrade.UpgradeLogic apUpgradeLogic { get; } = new Upgrade.UpgradeLogic();
+
         /// <summary>
         /// 外部调度数据库是否已连接(本调度不连外部调度库时为 false)
         /// </summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
 using CommonCtrlEx;
-using BTSAPI;
 using System.Drawing;
 using NetworkBase;
 using Network;

@@ -1,6 +1,5 @@
 using BTSDALib;
 using Common;
-using Common.FontGra;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -160,7 +159,7 @@ namespace BTS.ChlView
             {
                 // Only the Normal (large) view honours the stored flag. Other views show aux
                 // whenever there is at least one row, and ignore the setter.
-                if (_systemConfig.ViewType == Common.SysConfigParam.ChlViewType.Normal)//大图的的时候
+                if (_systemConfig.ViewType == Common.SysConfigParam.View_Type.middle)//大图的的时候
                 {
                     return _isShowAux;
                 }

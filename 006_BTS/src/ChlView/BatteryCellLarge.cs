@@ -534,7 +534,7 @@ namespace BTS.ChlView
             }
             else
             {
-                ulong num7 = _channel.TotalTime;
+                ulong num7 = (ulong)_channel.TotalTime;
                 // 9S devices take total time from the real-time parameters rather than the channel
                 // field.
                 if (DevType.Is9S(_channel.DevType))
@@ -650,12 +650,12 @@ namespace BTS.ChlView
             double range2 = SystemUnit.ToBaseValue((float)_channel.VoltRange, Unit.UnitIndex.MA);
             Curve.CurverLineItem curverLineItem = curverItem.YName[0];
             curverswap.RemoveCurver(curverLineItem, "");
-            curverswap.SetYScale(curverLineItem, yd1, -1.0, 1.0, 1.0, true);
-            curverswap.AddLineItem(curverLineItem, xd, yd1, curverItem.BackColor, 1.0, "", num4, range);
+            curverswap.SetYScale(curverLineItem, yd1, -1, 1, 1.0, true);
+            curverswap.AddLineItem(curverLineItem, xd, yd1, 1.0, "", num4, range);
             curverLineItem = curverItem.YName[1];
             curverswap.RemoveCurver(curverLineItem, "");
-            curverswap.SetYScale(curverLineItem, yd2, -1.0, -1.0, 1.0, true);
-            curverswap.AddLineItem(curverLineItem, xd, yd2, curverItem.BackColor, 1.0, "", num4, range2);
+            curverswap.SetYScale(curverLineItem, yd2, -1, -1, 1.0, true);
+            curverswap.AddLineItem(curverLineItem, xd, yd2, 1.0, "", num4, range2);
             curverswap.ValmeDexControl.AxisChange();
             curverswap.ValmeDexControl.ResizeMasterPane();
             // The shared graph control is rendered off-screen to a bitmap, which is then copied
@@ -696,11 +696,11 @@ namespace BTS.ChlView
                 curverLineItem.ForeColor = Color.Red;
                 curverLineItem.IsShow = true;
                 curverItem2.YName.Add(curverLineItem);
-                curve = new Curve.MultiYDemo(curverItem2, "", false);
+                curve = new Curve.MultiYDemo(curverItem2);
                 curve.IsCheckModule = false;
                 curve.IsShowLabelTitle = false;
-                curve.ClickMode = Curve.MultiYDemo.enumClickMode.禁止左右移动光标;
-                curve.TipMode = Curve.MultiYDemo.enumTipMode.悬浮;
+                curve.ClickMode = Curve.MultiYDemo.enumClickMode.None;
+                curve.TipMode = Curve.MultiYDemo.enumTipMode.ShowValue;
                 curve.ValmeDexControl.Dock = DockStyle.Fill;
                 curve.ValmeDexControl.IsDrawBorder = false;
                 curve.ValmeDexControl.AllowUserResize = false;
@@ -1124,7 +1124,7 @@ namespace BTS.ChlView
             {
                 // Plus aux readings older than the channel's own record by two seconds or more are
                 // skipped as stale.
-                if (DevType.IsPlus(item.ChlType) && (_channel.DtRecTime - item.DtRecTime).TotalSeconds >= 2.0)
+                if (DevType.IsPlus(item.DevType) && (_channel.DtRecTime - item.DtRecTime).TotalSeconds >= 2.0)
                 {
                     continue;
                 }

@@ -496,7 +496,7 @@ namespace BTS.ChlView
             }
             else
             {
-                ulong ulValue = _channel.TotalTime;
+                ulong ulValue = (ulong)_channel.TotalTime;
                 //9通道实测数据
                 if (Common.DevType.Is9S(_channel.DevType))
                 {

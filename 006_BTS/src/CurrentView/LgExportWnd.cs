@@ -1408,10 +1408,10 @@ namespace BTS.CurrentView
                     }
                 }
             }
-            // The handler is attached last, so the rows are produced only when the workbook is
-            // saved. By then _dicNdcFile must already be open, which ExportExcel ensures by
-            // opening the files before saving.
-            sheet.GetCTWorksheet().sheetData.OnWriteSheet += new CT_SheetData.WriteSheetEventHandle(SheetData_OnWriteSheet);
+            // NPOI 2.4.1 (NuGet) has no write-sheet event on CT_SheetData: the rows are written here,
+            // after the column widths, through the normal API. _dicNdcFile is already open, because
+            // ExportExcel opens the files before it creates the sheets.
+            SheetData_OnWriteSheet(this, new BtsExcel.EventWriteSheet(sheet, nSheetIndex));
         }
         private Dictionary<string, Tuple<NdcFile, ExportDataTestInfo>> OpenAllNdcFile()
         {
@@ -1495,7 +1495,7 @@ namespace BTS.CurrentView
                 Common.Step step = Common.MySql.GetStepChlInfo(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0, -1);
                 // The step settings decoded here give the rate type and battery mass that GetRate
                 // and GetRateCapUnit use for specific capacity.
-                Proto.ProtoStep.StepFromProto(listStep, chl.ChgParalRange, chl.DevType, step, false);
+                Proto.ProtoStep.Decode(listStep, chl.ChgParalRange, chl.DevType, step, false);
                 testInfo.Step = step;
 
                 // The task key is the lookup key used by every sheet writer. Duplicate keys keep
@@ -1544,7 +1544,7 @@ namespace BTS.CurrentView
         /// step data, and anything higher is record data. The split files pass Detail plus their
         /// file number.
         /// </summary>
-        private void SheetData_OnWriteSheet(object sender, CT_SheetData.EventWriteSheet e)
+        private void SheetData_OnWriteSheet(object sender, BtsExcel.EventWriteSheet e)
         {
             WriteSheetTestName(e.stream);
             if (e.SheetIndex == 0)
@@ -1892,7 +1892,7 @@ namespace BTS.CurrentView
                 {
                     // Units are looked up with the SX rate type for every field. Only the density
                     // fields below use the channel's own rate type.
-                    string strUnit = _sysConfig.SysUnit.GetUnitStr(Common.Nda.Curve.UnitType(item, Common.Step.RateType.SX));
+                    string strUnit = _sysConfig.SysUnit.GetUnitStr(Common.Nda.Curve.Curve.UnitType(item, Common.Step.RateType.SX));
 
                     if (item == AxisType.ChgCap)
                     {
@@ -2034,7 +2034,7 @@ namespace BTS.CurrentView
             {
                 foreach (AxisType item in listExportData)
                 {
-                    string strUnit = _sysConfig.SysUnit.GetUnitStr(Common.Nda.Curve.UnitType(item, Common.Step.RateType.SX));
+                    string strUnit = _sysConfig.SysUnit.GetUnitStr(Common.Nda.Curve.Curve.UnitType(item, Common.Step.RateType.SX));
                     if (item == AxisType.ChgCap)
                     {
                         cell = _btsExcel.GetCellValue(string.Format("CHG-CAP({0})", strUnit));
@@ -2172,7 +2172,7 @@ namespace BTS.CurrentView
         }
         private string GetRateCapUnit(AxisType t, Common.Step step)
         {
-            Unit.type unit = Common.Nda.Curve.UnitType(t, Common.Step.RateType.SX);
+            Unit.type unit = Common.Nda.Curve.Curve.UnitType(t, Common.Step.RateType.SX);
             UnitIndex unitIndex = _sysConfig.SysUnit.GetUnitIndex(unit);
             string strUnit = string.Empty;
             if (unit == Common.Unit.type.ChgDensity)
@@ -2221,7 +2221,7 @@ namespace BTS.CurrentView
             CT_Cell cell;
             foreach (AxisType item in _config.ListLgExportCycle)
             {
-                UnitIndex displayUnit = _sysConfig.SysUnit.GetUnitIndex(Common.Nda.Curve.UnitType(item, Common.Step.RateType.SX));
+                UnitIndex displayUnit = _sysConfig.SysUnit.GetUnitIndex(Common.Nda.Curve.Curve.UnitType(item, Common.Step.RateType.SX));
                 // Style and rounding are worked out per field from its display unit and the
                 // channel's current range.
                 uint nStyle = GetStyle(displayUnit, testInfo.CurrRange);
@@ -2707,7 +2707,7 @@ namespace BTS.CurrentView
             CT_Cell cell = null;
             foreach (AxisType item in _config.ListLgExportStep)
             {
-                UnitIndex u = _sysConfig.SysUnit.GetUnitIndex(Common.Nda.Curve.UnitType(item, Common.Step.RateType.SX));
+                UnitIndex u = _sysConfig.SysUnit.GetUnitIndex(Common.Nda.Curve.Curve.UnitType(item, Common.Step.RateType.SX));
                 uint nStyle = GetStyle(u, fCurrRange);
                 string strRadio = _sysConfig.SysUnit.GetRadioStr(u, fCurrRange);
                 if (item == AxisType.ChgCap)
@@ -3062,7 +3062,7 @@ namespace BTS.CurrentView
             {
                 // Totals from the steps before the current one in the same cycle are found here.
                 // The cumulative columns below add them to the current record's own value.
-                GetLastStepTotalCapEng(listCycle, ndc.SeqID(true), ndc.StepType(), ref dStepTotalCap, ref dStepTotalEng, ref dStepTotalTime, ref dStepTotalCCap, ref dStepTotalDCap, ref dStepTotalCEng, ref dStepTotalDEng, ref nStepIndex, ref nCycleID);
+                GetLastStepTotalCapEng(listCycle, ndc.SeqID(true), (byte)ndc.StepType(), ref dStepTotalCap, ref dStepTotalEng, ref dStepTotalTime, ref dStepTotalCCap, ref dStepTotalDCap, ref dStepTotalCEng, ref dStepTotalDEng, ref nStepIndex, ref nCycleID);
             }
             if (axisType == AxisType.AbsTime)
             {
@@ -3091,7 +3091,7 @@ namespace BTS.CurrentView
             }
             else if (axisType == AxisType.AuxTemp)
             {
-                double dResult = Common.Nda.Curve.ToDisplayValue(ndc, AxisType.AuxTemp, GetLgUnitIndex(axisType));
+                double dResult = Common.Nda.Curve.Curve.ToDisplayValue(ndc, AxisType.AuxTemp, GetLgUnitIndex(axisType));
                 dResult = _btsExcel.SetPointCount(dResult, strRadio);
                 cell = _btsExcel.GetCellValue(dResult);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, nStyle);
@@ -3102,7 +3102,7 @@ namespace BTS.CurrentView
                 // The cumulative value is the carried total of the earlier steps plus this
                 // record's value within its own step, both in the same display unit. Example: 70
                 // carried plus 12 in the current step shows 82.
-                double dResult = SystemUnit.ToDisplayValue(dStepTotalCap, GetLgUnitIndex(axisType)) + Common.Nda.Curve.ToDisplayValue(ndc, AxisType.Cap, GetLgUnitIndex(axisType));
+                double dResult = SystemUnit.ToDisplayValue(dStepTotalCap, GetLgUnitIndex(axisType)) + Common.Nda.Curve.Curve.ToDisplayValue(ndc, AxisType.Cap, GetLgUnitIndex(axisType));
                 dResult = _btsExcel.SetPointCount(dResult, strRadio);
                 cell = _btsExcel.GetCellValue(dResult);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, nStyle);
@@ -3110,7 +3110,7 @@ namespace BTS.CurrentView
             }
             else if (axisType == AxisType.EngTotal)
             {
-                double dResult = SystemUnit.ToDisplayValue(dStepTotalEng, GetLgUnitIndex(axisType)) + Common.Nda.Curve.ToDisplayValue(ndc, AxisType.Eng, GetLgUnitIndex(axisType));
+                double dResult = SystemUnit.ToDisplayValue(dStepTotalEng, GetLgUnitIndex(axisType)) + Common.Nda.Curve.Curve.ToDisplayValue(ndc, AxisType.Eng, GetLgUnitIndex(axisType));
                 dResult = _btsExcel.SetPointCount(dResult, strRadio);
                 cell = _btsExcel.GetCellValue(dResult);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, nStyle);
@@ -3118,7 +3118,7 @@ namespace BTS.CurrentView
             }
             else if (axisType == AxisType.TotalTime)
             {
-                double dResult = SystemUnit.ToDisplayValue(dStepTotalTime, GetLgUnitIndex(axisType)) + Common.Nda.Curve.ToDisplayValue(ndc, AxisType.Time, GetLgUnitIndex(axisType));
+                double dResult = SystemUnit.ToDisplayValue(dStepTotalTime, GetLgUnitIndex(axisType)) + Common.Nda.Curve.Curve.ToDisplayValue(ndc, AxisType.Time, GetLgUnitIndex(axisType));
                 dResult = _btsExcel.SetPointCount(dResult, strRadio);
                 cell = _btsExcel.GetCellValue(dResult);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, nStyle);
@@ -3126,7 +3126,7 @@ namespace BTS.CurrentView
             }
             else if (axisType == AxisType.ChgCap)
             {
-                double dResult = SystemUnit.ToDisplayValue(dStepTotalCCap, GetLgUnitIndex(axisType)) + Common.Nda.Curve.ToDisplayValue(ndc, AxisType.ChgCap, GetLgUnitIndex(axisType));
+                double dResult = SystemUnit.ToDisplayValue(dStepTotalCCap, GetLgUnitIndex(axisType)) + Common.Nda.Curve.Curve.ToDisplayValue(ndc, AxisType.ChgCap, GetLgUnitIndex(axisType));
                 dResult = _btsExcel.SetPointCount(dResult, strRadio);
                 cell = _btsExcel.GetCellValue(dResult);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, nStyle);
@@ -3134,7 +3134,7 @@ namespace BTS.CurrentView
             }
             else if (axisType == AxisType.DChgCap)
             {
-                double dResult = SystemUnit.ToDisplayValue(dStepTotalDCap, GetLgUnitIndex(axisType)) + Common.Nda.Curve.ToDisplayValue(ndc, AxisType.DChgCap, GetLgUnitIndex(axisType));
+                double dResult = SystemUnit.ToDisplayValue(dStepTotalDCap, GetLgUnitIndex(axisType)) + Common.Nda.Curve.Curve.ToDisplayValue(ndc, AxisType.DChgCap, GetLgUnitIndex(axisType));
                 dResult = _btsExcel.SetPointCount(dResult, strRadio);
                 cell = _btsExcel.GetCellValue(dResult);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, nStyle);
@@ -3142,7 +3142,7 @@ namespace BTS.CurrentView
             }
             else if (axisType == AxisType.ChgEng)
             {
-                double dResult = SystemUnit.ToDisplayValue(dStepTotalCEng, GetLgUnitIndex(axisType)) + Common.Nda.Curve.ToDisplayValue(ndc, AxisType.ChgEng, GetLgUnitIndex(axisType));
+                double dResult = SystemUnit.ToDisplayValue(dStepTotalCEng, GetLgUnitIndex(axisType)) + Common.Nda.Curve.Curve.ToDisplayValue(ndc, AxisType.ChgEng, GetLgUnitIndex(axisType));
                 dResult = _btsExcel.SetPointCount(dResult, strRadio);
                 cell = _btsExcel.GetCellValue(dResult);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, nStyle);
@@ -3150,7 +3150,7 @@ namespace BTS.CurrentView
             }
             else if (axisType == AxisType.DChgEng)
             {
-                double dResult = SystemUnit.ToDisplayValue(dStepTotalDEng, GetLgUnitIndex(axisType)) + Common.Nda.Curve.ToDisplayValue(ndc, AxisType.DChgEng, GetLgUnitIndex(axisType));
+                double dResult = SystemUnit.ToDisplayValue(dStepTotalDEng, GetLgUnitIndex(axisType)) + Common.Nda.Curve.Curve.ToDisplayValue(ndc, AxisType.DChgEng, GetLgUnitIndex(axisType));
                 dResult = _btsExcel.SetPointCount(dResult, strRadio);
                 cell = _btsExcel.GetCellValue(dResult);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, nStyle);
@@ -3180,7 +3180,7 @@ namespace BTS.CurrentView
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, _btsExcel.Style0);
                 return;
             }
-            double dValue = Common.Nda.Curve.ToDisplayValue(ndc, axisType, GetLgUnitIndex(axisType));
+            double dValue = Common.Nda.Curve.Curve.ToDisplayValue(ndc, axisType, GetLgUnitIndex(axisType));
             dValue = _btsExcel.SetPointCount(dValue, strRadio);
             // With ExportCurrAbs set, current is written without its sign. Rounding happens first,
             // so only the sign changes.
@@ -3477,7 +3477,7 @@ namespace BTS.CurrentView
                     // steps leave their lower cells empty.
                     if (item1.DataCount > nPointCount)
                     {
-                        nPointCount = item1.DataCount;
+                        nPointCount = (uint)item1.DataCount;
                     }
                 }
             }
@@ -3867,7 +3867,7 @@ namespace BTS.CurrentView
             {
                 return _sysConfig.SysUnit.GetUnitIndex(Unit.type.Time);
             }
-            return _sysConfig.SysUnit.GetUnitIndex(Common.Nda.Curve.UnitType(t, Common.Step.RateType.SX));
+            return _sysConfig.SysUnit.GetUnitIndex(Common.Nda.Curve.Curve.UnitType(t, Common.Step.RateType.SX));
         }
         /// <summary>
         /// 设置边框颜色为由浅到深，深灰色
@@ -4666,7 +4666,7 @@ namespace BTS.CurrentView
             /// </summary>
             public void Refresh()
             {
-                base.Text = Common.Nda.Curve.Text(_type);
+                base.Text = Common.Nda.Curve.Curve.Text(_type);
             }
         }
         public class NodeExportType : DevComponents.AdvTree.Node

@@ -713,10 +713,10 @@ namespace BTS.CurrentView
             _btsExcel.MergeCells(_sheet, 3, 3, 7, 10);
             _btsExcel.MergeCells(_sheet, 4, 4, 7, 10);
             _btsExcel.MergeCells(_sheet, 20, 20, 4, 11);
-            // Sheet rows are not built through NPOI row objects. This handler streams them
-            // straight into the sheet XML while the workbook is being saved. As a result,
-            // GetInfoFromNdc and all row writing run inside SaveExcel on the export thread.
-            _sheet.GetCTWorksheet().sheetData.OnWriteSheet += new CT_SheetData.WriteSheetEventHandle(SheetData_OnWriteSheet);
+            // NPOI 2.4.1 (NuGet) has no write-sheet event on CT_SheetData: the rows are written here
+            // through the normal API (GetInfoFromNdc and all row writing run on the export thread
+            // before SaveExcel).
+            SheetData_OnWriteSheet(this, new BtsExcel.EventWriteSheet(_sheet, 0));
         }
 
         /// <summary>
@@ -745,7 +745,7 @@ namespace BTS.CurrentView
         /// Exceptions are logged and rethrown, so the save fails. RunThreadExport then reports the
         /// message to the user.
         /// </summary>
-        private void SheetData_OnWriteSheet(object sender, CT_SheetData.EventWriteSheet e)
+        private void SheetData_OnWriteSheet(object sender, BtsExcel.EventWriteSheet e)
         {
             try
             {
@@ -1068,7 +1068,7 @@ namespace BTS.CurrentView
             listX.AddRange(CurveX);
             List<double> listY = new List<double>();
             listY.AddRange(CurveY.ListData);
-                curveDemo.AddLineItem("Y1", curverItem.YName[0].YLabel, listX, listY, Color.Black, Forecol,
+                curveDemo.AddLineItem("Y1", curverItem.YName[0].YLabel, listX, listY, Forecol,
                       curverItem.YName[0].ParamType.ToString(),-1);
         }
 
@@ -1076,7 +1076,7 @@ namespace BTS.CurrentView
         {
             if (xType == AxisType.axis_capecity)
             {
-                Common.Nda.Curve.UnitType(xType, Common.Step.RateType.ByStep);
+                Common.Nda.Curve.Curve.UnitType(xType, Common.Step.RateType.ByStep);
                 return _curConfig.NfUnitCap;
             }
             else if (xType == AxisType.axis_circle)

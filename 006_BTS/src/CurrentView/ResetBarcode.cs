@@ -7,10 +7,10 @@ using System.Windows.Forms;
 using CommonCtrl;
 using Common;
 using Resource = Common.Resource;
-using CommonCtrl.LimitTextBox;
+using static CommonCtrl.LimitTextBox;
 using Network;
 using BTS9;
-using Common.Nda.NdaFile;
+using static Common.Nda.NdaFile;
 
 namespace BTS.CurrentView
 {
@@ -240,7 +240,7 @@ namespace BTS.CurrentView
 
 				string sql = string.Concat(
 					" set battery_code = '", (chl.Barcode ?? "").Replace("\\", "\\\\").Replace("'", "''"), "' where dev_uid = ",
-					ValueValidate.MakeDevUid((int)chl.DevType, (int)chl.DevID).ToString(),
+					ValueValidate.MakeDevUid((byte)chl.DevType, (int)chl.DevID).ToString(),
 					" and unit_id = ", chl.UnitID.ToString(), " and chl_id = ", chl.ChlID.ToString(),
 					" and test_id = ", chl.FormResult);
 				if ((int)_client.SvrVersion < 2048)

@@ -60,7 +60,7 @@ namespace BTS.Download
             this.txtDevID.Size = new System.Drawing.Size(55, 23);
             this.txtDevID.TabIndex = 3;
             this.txtDevID.Text = "1";
-            this.txtDevID.TextEncode = ((System.Text.Encoding)(resources.GetObject("txtDevID.TextEncode")));
+            this.txtDevID.TextEncode = System.Text.Encoding.Default; // 资源里的编码对象不在代码里: 用系统默认编码
             this.txtDevID.TextInputType = CommonCtrl.LimitTextBox.InputType.Integer;
             // 
             // txtUnitID
@@ -74,7 +74,7 @@ namespace BTS.Download
             this.txtUnitID.Size = new System.Drawing.Size(55, 23);
             this.txtUnitID.TabIndex = 5;
             this.txtUnitID.Text = "1";
-            this.txtUnitID.TextEncode = ((System.Text.Encoding)(resources.GetObject("txtUnitID.TextEncode")));
+            this.txtUnitID.TextEncode = System.Text.Encoding.Default; // 资源里的编码对象不在代码里: 用系统默认编码
             this.txtUnitID.TextInputType = CommonCtrl.LimitTextBox.InputType.Integer;
             // 
             // lblUnitID
@@ -97,7 +97,7 @@ namespace BTS.Download
             this.txtChlID.Size = new System.Drawing.Size(55, 23);
             this.txtChlID.TabIndex = 7;
             this.txtChlID.Text = "1";
-            this.txtChlID.TextEncode = ((System.Text.Encoding)(resources.GetObject("txtChlID.TextEncode")));
+            this.txtChlID.TextEncode = System.Text.Encoding.Default; // 资源里的编码对象不在代码里: 用系统默认编码
             this.txtChlID.TextInputType = CommonCtrl.LimitTextBox.InputType.Integer;
             // 
             // lblChlID

@@ -271,7 +271,7 @@ namespace BTS.Download
                 }
                 else
                 {
-                    svrType = MySql.GetSvrVersion(comboBoxSvrIP.Text, false);
+                    svrType = Common.MySql.GetSvrVersion(comboBoxSvrIP.Text, false);
                 }
 
                 string strSvrVer = string.Empty;
@@ -282,7 +282,7 @@ namespace BTS.Download
                 }
                 else
                 {
-                    strSvrVer = MySql.GetSvrVersionStr(comboBoxSvrIP.Text, false);
+                    strSvrVer = Common.MySql.GetSvrVersionStr(comboBoxSvrIP.Text, false);
                 }
                 if (AllowDownloadNdc(svrType, strSvrVer))
                 {

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using BTS9.BTS;
+using static BTS9.BTS;
 using Common;
 using Common.Resource;
 using Network;
@@ -1881,7 +1881,7 @@ namespace BTS.Download
             chl.DevType = DevType.type.BTS902;
             chl.Zwj = new ZwjItem();
             chl.Zwj.Nuid = desc_mid_nuid;
-            chl.Zwj.DevType = (eMIDDLETYPE)task.MidType9;
+            chl.Zwj.DevType = (DevType.type)task.MidType9;
             chl.UnitID = (byte)desc_unit_id;
             chl.ChlID = desc_chl_phyid;
             chl.TestID = desc_test_id;

@@ -820,13 +820,13 @@ namespace BTS.DownLoad
                     // SN stays empty for the other rules.
                     if (param.FileNameTypee == BackupParam.FileNameType.Barcode)
                     {
-                        strBarcode = MySql.GetBarcode(param.SvrIP, (byte) param.DeviceType, (ushort) param.DevID,
+                        strBarcode = Common.MySql.GetBarcode(param.SvrIP, (byte) param.DeviceType, (ushort) param.DevID,
                             (byte) param.UnitID,
                             (byte) param.ChlID, param.TestID);
                     }
                     else if (param.FileNameTypee == BackupParam.FileNameType.Sn)
                     {
-                        strSn = MySql.GetTestNoteChlInfo(param.SvrIP, (byte) param.DeviceType, (ushort) (byte) param.DevID,
+                        strSn = Common.MySql.GetTestNoteChlInfo(param.SvrIP, (byte) param.DeviceType, (ushort) (byte) param.DevID,
                             (byte) param.UnitID
                             , (int) (byte) param.ChlID, param.TestID, -1).SN;
                     }
@@ -836,13 +836,13 @@ namespace BTS.DownLoad
                     // remark is never fetched.
                     if (param.CreateDirByDate)
                     {
-                        dtStartTime = MySql.GetStartDateTime(param.SvrIP, (byte) param.DeviceType,
+                        dtStartTime = Common.MySql.GetStartDateTime(param.SvrIP, (byte) param.DeviceType,
                             (ushort) param.DevID,
                             (byte) param.UnitID, param.ChlID, param.TestID);
                     }
                     else if (param.CreateDirByRemark)
                     {
-                        MySql.GetRemark(param.SvrIP, (byte) param.DeviceType, param.DevID,
+                        Common.MySql.GetRemark(param.SvrIP, (byte) param.DeviceType, param.DevID,
                             param.UnitID, param.ChlID, param.TestID, out strMemo);
                     }
 
@@ -914,12 +914,12 @@ namespace BTS.DownLoad
                     string strMemo = string.Empty;
                     if (param.FileNameTypee == BackupParam.FileNameType.Barcode)
                     {
-                        strBarcode = MySql.GetBarcode(param.SvrIP, (byte) param.DeviceType, (ushort) param.DevID,
+                        strBarcode = Common.MySql.GetBarcode(param.SvrIP, (byte) param.DeviceType, (ushort) param.DevID,
                             (byte) param.UnitID, (byte) param.ChlID, param.TestID);
                     }
                     else if (param.FileNameTypee == BackupParam.FileNameType.Sn)
                     {
-                        strSn = MySql.GetTestNoteChlInfo(param.SvrIP, (byte) param.DeviceType, (ushort) (byte) param.DevID,
+                        strSn = Common.MySql.GetTestNoteChlInfo(param.SvrIP, (byte) param.DeviceType, (ushort) (byte) param.DevID,
                             (byte) param.UnitID
                             , (int) (byte) param.ChlID, param.TestID, -1).SN;
                     }
@@ -935,13 +935,13 @@ namespace BTS.DownLoad
                     DateTime dtStartTime = DateTime.MinValue;
                     if (param.CreateDirByDate)
                     {
-                        dtStartTime = MySql.GetStartDateTime(param.SvrIP, (byte) param.DeviceType,
+                        dtStartTime = Common.MySql.GetStartDateTime(param.SvrIP, (byte) param.DeviceType,
                             (ushort) param.DevID,
                             (byte) param.UnitID, param.ChlID, param.TestID);
                     }
                     else if (param.CreateDirByRemark)
                     {
-                        MySql.GetRemark(param.SvrIP, (byte) param.DeviceType, param.DevID,
+                        Common.MySql.GetRemark(param.SvrIP, (byte) param.DeviceType, param.DevID,
                             param.UnitID, param.ChlID, param.TestID, out strMemo);
                     }
 
@@ -1699,7 +1699,7 @@ namespace BTS.DownLoad
             // pictureBox_stopTask
             // 
             pictureBox_stopTask.Anchor = AnchorStyles.Right;
-            pictureBox_stopTask.BackgroundImage = Properties.Resources.stop_task;
+            pictureBox_stopTask.BackgroundImage = new Bitmap(20, 20); // 图片资源(stop_task)不在代码里: 空白图
             pictureBox_stopTask.Location = new Point(140, 37);
             pictureBox_stopTask.Name = "pictureBox_stopTask";
             pictureBox_stopTask.Size = new Size(20, 20);
@@ -1786,7 +1786,7 @@ namespace BTS.DownLoad
             // pictureBox_continueTask
             // 
             pictureBox_continueTask.Anchor = AnchorStyles.Right;
-            pictureBox_continueTask.BackgroundImage = Properties.Resources.continue_task;
+            pictureBox_continueTask.BackgroundImage = new Bitmap(20, 20); // 图片资源(continue_task)不在代码里: 空白图
             pictureBox_continueTask.Location = new Point(140, 37);
             pictureBox_continueTask.Name = "pictureBox_continueTask";
             pictureBox_continueTask.Size = new Size(20, 20);
@@ -1800,7 +1800,7 @@ namespace BTS.DownLoad
             // pictureBox_DelTask
             // 
             pictureBox_DelTask.Anchor = AnchorStyles.Right;
-            pictureBox_DelTask.BackgroundImage = Properties.Resources.delete_task;
+            pictureBox_DelTask.BackgroundImage = new Bitmap(20, 20); // 图片资源(delete_task)不在代码里: 空白图
             pictureBox_DelTask.Location = new Point(160, 37);
             pictureBox_DelTask.Name = "pictureBox_DelTask";
             pictureBox_DelTask.Size = new Size(20, 20);
@@ -1814,7 +1814,7 @@ namespace BTS.DownLoad
             // pictureBox_fileImage
             // 
             pictureBox_fileImage.Anchor = AnchorStyles.Left;
-            pictureBox_fileImage.BackgroundImage = Properties.Resources.empty_image;
+            pictureBox_fileImage.BackgroundImage = new Bitmap(20, 20); // 图片资源(empty_image)不在代码里: 空白图
             pictureBox_fileImage.Location = new Point(23, 31);
             pictureBox_fileImage.Name = "pictureBox_fileImage";
             pictureBox_fileImage.Size = new Size(32, 32);
@@ -1829,7 +1829,11 @@ namespace BTS.DownLoad
             // 
             // imageList1
             // 
-            imageList1.ImageStream = (ImageListStreamer) resources.GetObject("imageList1.ImageStream");
+            // 图片资源(imageList1.ImageStream)不在代码里: 6张空白图, 名字在下面设置
+            for (int i = 0; i < 6; i++)
+            {
+                imageList1.Images.Add(new Bitmap(20, 20));
+            }
             imageList1.TransparentColor = Color.Transparent;
             imageList1.Images.SetKeyName(0, "delete_mousein");
             imageList1.Images.SetKeyName(1, "delete");

@@ -692,7 +692,8 @@ namespace BTS.HistoryView
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            // no image resources here: 2 blank 16x16 images for the keys below
+            for (int i = 0; i < 2; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "ok6.png");
             this.imageList1.Images.SetKeyName(1, "ng6.png");

@@ -6,11 +6,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Linq;
-using Server;
+using CommonCtrl;
 using Common;
 using BTSDALib;
-using CurveNs;
-using WCFManager;
 using BTSDALib.Download;
 using System.Collections.Concurrent;
 using AutoLine;
@@ -390,7 +388,7 @@ namespace BTS.HistoryView
             // number on every type through dev_uid % 10000. A type alone matches dev_uid strictly
             // between MakeDevUid(type, 0) and MakeDevUid(type + 1, 0), so a uid equal to the lower
             // bound is not matched.
-            if ((queryCnd.DevType != DevType.type.None) && (string.IsNullOrWhiteSpace(queryCnd.DevID) == false))
+            if ((queryCnd.DevType != (byte)DevType.type.None) && (string.IsNullOrWhiteSpace(queryCnd.DevID) == false))
             {
                 int nDevID = 0;
                 int.TryParse(queryCnd.DevID, out nDevID);
@@ -401,7 +399,7 @@ namespace BTS.HistoryView
             {
                 where += " t.dev_uid % 10000 = " + SqlInt(queryCnd.DevID);
             }
-            else if (queryCnd.DevType != DevType.type.None)
+            else if (queryCnd.DevType != (byte)DevType.type.None)
             {
                 where += " t.dev_uid > " + Common.ValueValidate.MakeDevUid(queryCnd.DevType, 0) +
                     " and t.dev_uid < " + Common.ValueValidate.MakeDevUid((byte)((byte)queryCnd.DevType + 1), 0);
@@ -410,7 +408,7 @@ namespace BTS.HistoryView
             // With no type, rows may use either numbering. Above dev_uid 270000, chl_id is flat;
             // below it, unit_id and chl_id are separate, so each filter is ORed across both forms.
             // dev_uid exactly 270000 matches neither form.
-            if (queryCnd.DevType == DevType.type.None)
+            if (queryCnd.DevType == (byte)DevType.type.None)
             {
                 // 全设备类型
                 if (false == string.IsNullOrWhiteSpace(queryCnd.UnitID) && false== string.IsNullOrWhiteSpace(queryCnd.ChlID))
@@ -1370,7 +1368,7 @@ namespace BTS.HistoryView
                     // empty.
                     if (this._sysConfig.sysSet.StartModee == SystemSet.StartMode.WCF)
                     {
-                        param.TestName = BTS.CurrentView.ChlViewRightMenu.GetTestName(this._cndWnd.Client as Network.Client,
+                        param.TestName = ChlViewRightMenu.GetTestName(this._cndWnd.Client as Network.Client,
                             chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.TestID);
                     }
                     param.From = nFrom.ToString();

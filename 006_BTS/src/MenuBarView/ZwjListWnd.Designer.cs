@@ -152,7 +152,7 @@ namespace BTS.MenuBarView
             // 
             // imageListOnline
             // 
-            this.imageListOnline.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListOnline.ImageStream")));
+            for (int i = 0; i < 9; i++) this.imageListOnline.Images.Add(new System.Drawing.Bitmap(16, 16)); // 图标不在源码里: 9个空白占位, 下面按序号命名
             this.imageListOnline.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListOnline.Images.SetKeyName(0, "finish");
             this.imageListOnline.Images.SetKeyName(1, "offline");

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Net;
 using Common;
 using ZwjList;
+using Network;
 using Common.Resource;
 using System.ComponentModel;
 

@@ -464,7 +464,7 @@ namespace BTS.MiniCell352
                 string strTableName = "test_note";
                 // The table queried depends on the server version reported by the client: "test"
                 // at 2048 and above, "test_note" below.
-                if (_client.SvrVersion >= 2048)//高版本
+                if (_client.SvrVersion >= Common.Version.ServerVersion.VERSION_2048)//高版本
                 {
                     strTableName = "test";
                 }

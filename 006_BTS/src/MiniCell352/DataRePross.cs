@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using Common.Helper;
 using static Common.MiniCellConfig;
 using System.Data.OleDb;
-using BTSZip;
 
 namespace BTS.MiniCell352
 {

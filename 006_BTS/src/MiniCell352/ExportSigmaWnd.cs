@@ -373,7 +373,7 @@ namespace BTS.MiniCell352
 
                     // Servers below ServerMultiTable use the single-table layout with joins; newer
                     // ones read test_name directly from the test table.
-                    if (((OnLineEx)_client).SvrVersion < (ushort)Common.Enumeration.SvrVersionMultiTable.ServerMultiTable)
+                    if (((OnLineEx)_client).SvrVersion < Common.Version.ServerVersion.VERSION_2048)
                     {
                         strSql = "SELECT b.test_name FROM h_test a JOIN test_note b ON a.dev_uid = b.dev_uid " +
                                                                                 " AND a.test_id = b.test_id AND a.unit_id = b.unit_id AND a.chl_id = b.chl_id " +
@@ -384,7 +384,7 @@ namespace BTS.MiniCell352
                         strSql = "SELECT test_name FROM test WHERE dev_uid = " + ValueValidate.MakeDevUid((byte)DevType, DevID) + " AND unit_id = " + UnitID + " ORDER BY start_time DESC LIMIT 1";
                     }
 
-                    DataView dv = MySqlHelper.Execute(((OnLine)_client).SvrIP, strSql, false);
+                    DataView dv = MySqlHelper.Execute(((OnLineEx)_client).SvrIP, strSql, false);
                     if (dv.Count > 0)
                     {
                         txtTestName.Text = Sql.ParseStr(dv, 0, "test_name");
@@ -460,7 +460,7 @@ namespace BTS.MiniCell352
                 {
                     // The using block disposes each file even when a channel is skipped with
                     // continue.
-                    using (Ndc.NdcFile ndcData = new Ndc.NdcFile())
+                    using (Common.Ndc.NdcFile ndcData = new Common.Ndc.NdcFile())
                     {
                         ndcData.FilePathMain = exportData.NdcPath;
                         if (!ndcData.OpenFile(true,false))
@@ -516,9 +516,9 @@ namespace BTS.MiniCell352
                             // first argument 0 and 1. Both are needed, because the resistance
                             // value is their voltage difference.
                             ndcData.Seek(0, i + 1);
-                            Ndc.NdcFile dataCurr = ndcData.CloneCurrData();
+                            Common.Ndc.NdcFile dataCurr = ndcData.CloneCurrData();
                             ndcData.Seek(1, i + 1);
-                            Ndc.NdcFile dataNext = ndcData.CloneCurrData();
+                            Common.Ndc.NdcFile dataNext = ndcData.CloneCurrData();
 
                            
 
@@ -777,7 +777,7 @@ namespace BTS.MiniCell352
 
                 string strSql = string.Empty;
                 List<string> lstTableName = new List<string>();
-                if (((OnLineEx)_client).SvrVersion < (ushort)Common.Enumeration.SvrVersionMultiTable.ServerMultiTable)
+                if (((OnLineEx)_client).SvrVersion < Common.Version.ServerVersion.VERSION_2048)
                 {
                     lstTableName.Add("h_test");
                 }
@@ -786,7 +786,7 @@ namespace BTS.MiniCell352
                     // Newer servers keep one history table per name returned by GetAllTableName.
                     // The tables are tried in order, and the first one that returns rows is used;
                     // later tables are not queried.
-                    foreach (string strTableName in Common.MySql.GetAllTableName(((OnLine)_client).SvrIP))
+                    foreach (string strTableName in Common.MySql.GetAllTableName(((OnLineEx)_client).SvrIP))
                     {
                         lstTableName.Add("h_test" + strTableName);
                     }
@@ -799,7 +799,7 @@ namespace BTS.MiniCell352
 
                 foreach(string teblName in lstTableName)
                 {
-                    if (((OnLineEx)_client).SvrVersion < (ushort)Common.Enumeration.SvrVersionMultiTable.ServerMultiTable)
+                    if (((OnLineEx)_client).SvrVersion < Common.Version.ServerVersion.VERSION_2048)
                     {
                         // Older servers keep a single h_test table, and barcode and test name come
                         // from joined tables keyed on dev_uid, test_id, unit_id and chl_id.
@@ -814,7 +814,7 @@ namespace BTS.MiniCell352
                         strSql = "SELECT battery_code,dev_uid,unit_id,chl_id, ndc_path FROM " + teblName + " WHERE test_name = '" + strTestName + "'";
                     }
 
-                    DataView dv = MySqlHelper.Execute(((OnLine)_client).SvrIP, strSql, false);
+                    DataView dv = MySqlHelper.Execute(((OnLineEx)_client).SvrIP, strSql, false);
                     if(dv.Count > 0)
                     {
                         bHaveData = true;
@@ -900,13 +900,13 @@ namespace BTS.MiniCell352
 
                 string strSql = string.Empty;
                 List<string> lstTableName = new List<string>();
-                if (((OnLineEx)_client).SvrVersion < (ushort)Common.Enumeration.SvrVersionMultiTable.ServerMultiTable)
+                if (((OnLineEx)_client).SvrVersion < Common.Version.ServerVersion.VERSION_2048)
                 {
                     lstTableName.Add("h_test");
                 }
                 else
                 {
-                    foreach (string strTableName in Common.MySql.GetAllTableName(((OnLine)_client).SvrIP))
+                    foreach (string strTableName in Common.MySql.GetAllTableName(((OnLineEx)_client).SvrIP))
                     {
                         lstTableName.Add("h_test" + strTableName);
                     }
@@ -916,7 +916,7 @@ namespace BTS.MiniCell352
 
                 foreach (string teblName in lstTableName)
                 {
-                    if (((OnLineEx)_client).SvrVersion < (ushort)Common.Enumeration.SvrVersionMultiTable.ServerMultiTable)
+                    if (((OnLineEx)_client).SvrVersion < Common.Version.ServerVersion.VERSION_2048)
                     {
                         strSql = "SELECT c.battery_code,a.dev_uid,a.unit_id,a.chl_id, a.ndc_path " +
                                                         " FROM h_test a JOIN test_note b ON a.dev_uid = b.dev_uid " +
@@ -934,7 +934,7 @@ namespace BTS.MiniCell352
                                                          " end_time < '" + dateEnd.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                     }
 
-                    DataView dv = MySqlHelper.Execute(((OnLine)_client).SvrIP, strSql, false);
+                    DataView dv = MySqlHelper.Execute(((OnLineEx)_client).SvrIP, strSql, false);
                     if(dv.Count > 0)
                     {
                         bHaveData = true;
@@ -1048,13 +1048,13 @@ namespace BTS.MiniCell352
 
                 string strSql = string.Empty;
                 List<string> lstTableName = new List<string>();
-                if (((OnLineEx)_client).SvrVersion < (ushort)Common.Enumeration.SvrVersionMultiTable.ServerMultiTable)
+                if (((OnLineEx)_client).SvrVersion < Common.Version.ServerVersion.VERSION_2048)
                 {
                     lstTableName.Add("h_test");
                 }
                 else
                 {
-                    foreach (string strTableName in Common.MySql.GetAllTableName(((OnLine)_client).SvrIP))
+                    foreach (string strTableName in Common.MySql.GetAllTableName(((OnLineEx)_client).SvrIP))
                     {
                         lstTableName.Add("h_test" + strTableName);
                     }
@@ -1069,7 +1069,7 @@ namespace BTS.MiniCell352
 
                     foreach (string teblName in lstTableName)
                     {
-                        if (((OnLineEx)_client).SvrVersion < (ushort)Common.Enumeration.SvrVersionMultiTable.ServerMultiTable)
+                        if (((OnLineEx)_client).SvrVersion < Common.Version.ServerVersion.VERSION_2048)
                         {
                             strSql = "SELECT c.battery_code,a.dev_uid,a.unit_id,a.chl_id, a.ndc_path FROM h_test a JOIN test_note b ON a.dev_uid = b.dev_uid " +
                                                                 " AND a.test_id = b.test_id AND a.unit_id = b.unit_id AND a.chl_id = b.chl_id " +
@@ -1082,7 +1082,7 @@ namespace BTS.MiniCell352
                             strSql = "SELECT battery_code,dev_uid,unit_id,chl_id, ndc_path FROM " + teblName + " WHERE battery_code  LIKE '%" + strSafeBarcode + "%'";
                         }
 
-                        DataView dv = MySqlHelper.Execute(((OnLine)_client).SvrIP, strSql, false);
+                        DataView dv = MySqlHelper.Execute(((OnLineEx)_client).SvrIP, strSql, false);
                         if (dv.Count > 0)
                         {
                             bHaveData = true;

@@ -6,14 +6,9 @@ using Common;
 using AutoLine;
 using BTSDALib;
 using Common.Resource;
-using BTS.Global;
-using Log;
+using static Common.Log;
 using Regedit;
 using System.Media;
-using AutoinfoDll;
-using BTS.MiniCell352.Properties;
-using SortTask;
-using AutoLine_Lib;
 
 namespace BTS.MiniCell352
 {

@@ -6,13 +6,8 @@ using Common;
 using static Common.Device;
 using Common.Resource;
 using BTSDALib;
-using BTSDALib.Enum;
 using NwCaliUI;
 using static Common.AutoLinePlusConfig;
-using BTSAPI.Interface.Control;
-using BtsLib.LogAndStatus;
-using Common.XmpConfig;
-using BtsLib;
 using Upgrade;
 
 namespace BTS.MiniCell352

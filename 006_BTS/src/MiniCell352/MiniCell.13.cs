@@ -14,10 +14,6 @@ using Common.Resource;
 using AutoLine;
 using FixtureConfig = AutoLine.FixtureConfig;
 using Network;
-using rpcToClient;
-using Bramedor.Utility;
-using Bramedor.Ctrls.NX;
-using Bramedor.Ctrls.NX.DataGridViewEx;
 
 namespace BTS.MiniCell352
 {

@@ -2,21 +2,19 @@ using AutoLine;
 using FixtureConfig = AutoLine.FixtureConfig;
 using Common;
 using static Common.AutoLinePlusConfig;
-using Common.Command;
 using static Common.Device;
 using static Common.Log;
 using Common.Resource;
 using Bramedor;
 using Network;
-using Network.Base;
-using Network.Command;
 using Proto;
 using Regedit;
-using Step;
+using static Common.Step;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
+using PlcStatus = Common.PlcStatus;
 
 namespace BTS.MiniCell352
 {

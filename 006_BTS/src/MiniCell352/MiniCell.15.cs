@@ -530,7 +530,7 @@ namespace BTS.MiniCell352
             if (plc == null || plc.ListCoolStatus.Count <= nCoolFixIndex)
                 return;
 
-            ushort comeFromID = plc.ListCoolStatus[nCoolFixIndex].ComeFrom;
+            ushort comeFromID = (ushort)plc.ListCoolStatus[nCoolFixIndex].ComeFrom;
             // The source ID is shown as a bare number, with no lookup or unit.
             e.Value = comeFromID;
 
@@ -553,7 +553,7 @@ namespace BTS.MiniCell352
                 return;
 
             // This reads the same ComeFrom field as the cold-press source column above.
-            ushort comeFromID = plc.ListCoolStatus[nCoolFixIndex].ComeFrom;
+            ushort comeFromID = (ushort)plc.ListCoolStatus[nCoolFixIndex].ComeFrom;
             e.Value = comeFromID;
 
             DataGridViewCellStyle style = _styleNormal;

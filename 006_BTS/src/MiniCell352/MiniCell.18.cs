@@ -1,21 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BTSAPI;
 using Network;
-using MyExtendMethod;
 using static Common.AutoLinePlusConfig;
 using Common;
 using static Common.Device;
-using Common.Report.ExcelHoder;
-using Common.Report;
 using AutoLine;
 using FixtureConfig = AutoLine.FixtureConfig;
 using System.Linq;
-using Bramedor.Tools;
-using Common.Properties;
-using Common.Helpers;
-using BTSDALLib;
 
 namespace BTS.MiniCell352
 {

@@ -11,29 +11,10 @@ namespace BTS.MiniCell352
 {
     public partial class MiniCell : Form, Common.AutoLinePlusConfig.ILogInfo
     {
-        private AutoLine.AutoLine _autoLine;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colFloorID;
         private SysConfigParam _sysConfig;
         private DataGridViewCellStyle _styleWarning;
         private DataGridViewCellStyle _styleNormal;
         private DataGridViewCellStyle _styleOffline;
-        public Network.Client Client { get; set; }
-
-        public List<FixtureStatus> ListFixStatus
-        {
-            get
-            {
-                return _autoLine.ListFixStatus;
-            }
-        }
-
-        public DevType.type DeviceType
-        {
-            get
-            {
-                return _autoLine.DevType;
-            }
-        }
 
         /// <summary>
         /// m2au fan state
@@ -346,7 +327,7 @@ namespace BTS.MiniCell352
                     if (plc == null || plc.ListCoolStatus.Count <= nCoolIndex) return;
                     // Rows past the station's reported floor count stay blank.
                     if (e.RowIndex >= plc.ListCoolStatus[nCoolIndex].ListTemp.Count) return;
-                    int nTemp = plc.ListCoolStatus[nCoolIndex].ListTemp[(int)e.RowIndex];
+                    float nTemp = plc.ListCoolStatus[nCoolIndex].ListTemp[(int)e.RowIndex];
                     e.Value = _sysConfig.SysUnit.ToDisplayTempStr(nTemp.ToString(), false);
                 }
             }

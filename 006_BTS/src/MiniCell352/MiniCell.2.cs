@@ -11,6 +11,7 @@ using Network;
 using AutoLine;
 using FixtureConfig = AutoLine.FixtureConfig;
 using CommonCtrl;
+using PlcStatus = Common.PlcStatus;
 
 namespace BTS.MiniCell352
 {

@@ -1,41 +1,25 @@
 using AutoLine;
-using AutoLine.VALUE;
-using BtsLib;
 using Common;
-using Common.AlarmDefine;
 using static Common.AutoLinePlusConfig;
-using Common.BtsData.BatteryCode;
-using Common.BtsData.PartDevice;
-using Common.DataStruct.FlocRevocer;
-using Common.DataStruct.LogisticsPlus;
 using static Common.Device;
-using Common.EquipUpDown;
-using Common.EquipUpDown.MyPackageJson;
-using Common.FileData;
-using Common.FileData.Arguments;
-using Common.FileData.Step;
-using Common.LineLayout.StationLayout;
-using Common.MySql;
+using static Common.MySql;
 using Common.Resource;
-using Common.TaskExt;
-using Common.TrayHandling;
 using Interface.LeakRate;
-using Interface.StepInfo;
 using Newtonsoft.Json;
 using Bramedor.BTS.Service;
 using Proto;
-using Step;
+using static Common.Step;
 using System;
 using System.Collections;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Curve;
-using Curve.CurveIxs;
 using Tftp.Net;
 using static AutoLine.FixtureStatus;
 using static Common.Device.PlcStatus3Ch;
 using static Interface.LeakRate.N2Define;
+using PlcStatus = Common.PlcStatus;
 
 namespace BTS.MiniCell352
 {
@@ -242,7 +226,7 @@ namespace BTS.MiniCell352
 			int nFixID = 0;
 			// This lookup takes a 1-based fixture ID, so the 0-based index gets + 1. Only the
 			// device name is used, appended in brackets.
-			if (_autoLine.GetDevStationToFixID(nFixIndex + 1, out sDevName, out nFloorID, out nFixID))
+			if (_autoLine.GetDevStationToFixID(nFixIndex + 1, ref sDevName, ref nFloorID, ref nFixID))
 			{
 				sValue += string.Format("({0})", sDevName);
 			}

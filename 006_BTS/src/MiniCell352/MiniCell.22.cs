@@ -1,10 +1,8 @@
 using AutoLine;
 using Common;
 using static Common.AutoLinePlusConfig;
-using Common.Level1.IvTest;
-using Common.LogInfo;
 using Common.Resource;
-using Log;
+using static Common.Log;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,13 +6,12 @@ using Resource = Common.Resource;
 using AutoLine;
 using FixtureConfig = AutoLine.FixtureConfig;
 using static Common.Device;
-using DataGridViewX;
 using static Common.AutoLinePlusConfig;
 using Upgrade;
 using Bramedor.BTS.Service;
-using Common.Curve;
 using AutoLineLogistics.Offer;
 using AutoLineLogistics.Static;
+using PlcStatus = Common.PlcStatus;
 
 namespace BTS.MiniCell352
 {
@@ -26,7 +25,7 @@ namespace BTS.MiniCell352
         /// Fills a "shield" cell from the cabinet PLC. A raised shield bit is shown as a warning, a
         /// cleared bit as normal. With no PLC the cell keeps the offline style and no value is set.
         /// </summary>
-        private void OnTsc132Shield(PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        private void OnTsc132Shield(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
         {
             var styleG = _styleOffline;
             if (plc != null)
@@ -56,7 +55,7 @@ namespace BTS.MiniCell352
         /// true, a set bit means within range. With it false, a set bit means out of range. The two
         /// inner branches are mirror images, so both must be changed together.
         /// </summary>
-        private void OnTsc132FixTemp(PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        private void OnTsc132FixTemp(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
         {
             var styleG = _styleOffline;
             if (plc != null)
@@ -92,7 +91,7 @@ namespace BTS.MiniCell352
             if (!_autoLine.IsFixOnLine(e.RowIndex)) styleG = _styleOffline;
             cell.Style = styleG;
         }
-        private void OnTsc132Press(PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        private void OnTsc132Press(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
         {
             var styleG = _styleOffline;
             if (plc != null)
@@ -116,7 +115,7 @@ namespace BTS.MiniCell352
         /// Unlike the other signal cells, a set finish bit is normal and a cleared bit is the
         /// warning.
         /// </summary>
-        private void OnTsc132Finish(PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        private void OnTsc132Finish(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
         {
             var styleG = _styleOffline;
             if (plc != null)
@@ -136,7 +135,7 @@ namespace BTS.MiniCell352
             if (!_autoLine.IsFixOnLine(e.RowIndex)) styleG = _styleOffline;
             cell.Style = styleG;
         }
-        private void OnTsc132AllNG(PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        private void OnTsc132AllNG(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
         {
             var styleG = _styleOffline;
             if (plc != null)
@@ -161,7 +160,7 @@ namespace BTS.MiniCell352
         /// fixture's first configured channel. The value stays 0 when the fixture has no channel
         /// config, the channel is not found, or it has no aux channel.
         /// </summary>
-        private void OnTsc132SetPress(PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        private void OnTsc132SetPress(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
         {
             double value = 0;
             // Device IDs are 1-based. With FixCountEachDev = 4, fixtures 1..4 map to device 1 and
@@ -187,7 +186,7 @@ namespace BTS.MiniCell352
             if (!_autoLine.IsFixOnLine(e.RowIndex)) styleG = _styleOffline;
             cell.Style = styleG;
         }
-        private void OnTsc132TestPress(PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        private void OnTsc132TestPress(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
         {
             double value = _autoLine.GetTsc132TestPress(fix.FixtureID);
 
@@ -782,7 +781,7 @@ namespace BTS.MiniCell352
             }
             else if (this._autoLinePlus != null)
             {
-                ConfigInterface.FixDeviceMapping fdp = GetDevFixID.DFPMore.GetFixDeviceMappingByDataGrid_nIndex(cellRowIndex);
+                ConfigInterface.FixDeviceMapping fdp = AutoLineLogistics.Offer.GetDevFixID.DFPMore.GetFixDeviceMappingByDataGrid_nIndex(cellRowIndex);
                 sDevID = (ushort)fdp.DevID;
             }
             return true;

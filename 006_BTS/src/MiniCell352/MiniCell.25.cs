@@ -12,14 +12,8 @@ using AutoLineLogistics.Static;
 using AutoLineProject;
 using static Common.AutoLinePlusConfig;
 using AutoLineLogistics.Offer.GetDevFixID;
-using AutoLineLogistics.Serve.ReadWrite.Modbus.BTS;
 using static Common.AutoLinePlusConfig.ConfigInterface;
-using BTSDropDownControl.DropDownControlDataGridViewCell;
-using Common.BarCode;
-using Common.Model;
-using AutoLineLogistics.BarCode.ScanLink;
 using NwCaliUI;
-using AutoLineLogistics.Bll.SpecTest;
 
 namespace BTS.MiniCell352
 {

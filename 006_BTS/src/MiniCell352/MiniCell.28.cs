@@ -6,15 +6,10 @@ using AutoLine;
 using Regedit;
 using Network;
 using AutoLineProject;
-using AutoLineLogistics.Package.scanMotherboard.PackageResult;
 using Common;
 using System.Net.NetworkInformation;
 using Bramedor.BTS.Service;
 using AutoLineLogistics.Offer.Other;
-using AutoLineLogistics.ConstCoding;
-using AutoLineLogistics.Package.events;
-using AutoLineLogistics.Logistics.Logistics.Data;
-using BTSApi;
 
 namespace BTS.MiniCell352
 {

@@ -1,7 +1,4 @@
 using AutoLine;
-using AutoLineProject.Net;
-using BTS.CellPlus;
-using BTSAPI;
 using Common;
 using Common.Resource;
 using Network;
@@ -13,7 +10,6 @@ using System.Net.NetworkInformation;
 using System.Windows;
 using System.Windows.Forms;
 using static Common.AutoLinePlusConfig;
-using AutoLine.AutoLinePlusConfig;
 
 namespace BTS.MiniCell352
 {
@@ -725,7 +721,7 @@ namespace BTS.MiniCell352
             // is ignored. The signal is taken from HZSX_GetHaveMaterialAndCloseStatus instead.
             if (fix.DicPlcStatus.ContainsKey(PlcStatus.type.HX4_DCRPlcCellInfo))
             {
-                if (_autoLine.StartModee == StartMode.type.Simens_HZSX)
+                if (_autoLine.StartModee == SystemSet.StartMode.Simens_HZSX)
                 {
                     if (_autoLine.HZSX_GetHaveMaterialAndCloseStatus(fix))
                     {

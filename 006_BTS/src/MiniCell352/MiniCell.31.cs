@@ -5,35 +5,19 @@ using System.Linq;
 using System.Windows.Forms;
 using Network;
 using Common;
-using Common.Bmp;
-using Common.Curve;
-using Common.FTP;
 using AutoLine;
 using static Common.Log;
-using LYTms;
-using AutoLogistics;
-using Common.SqlEx;
-using WaveControl;
-using Common.SqlLog;
 using static Common.PlcStatus;
-using BTS.MiniCell352.BTSResult;
-using BTS.MiniCell352.BTSResult.Module;
 using BTS.MiniCell352.FireAlarm1230;
 using System.Net.Sockets;
 using System.Net.Http;
 using Newtonsoft.Json;
 using NwCaliUI;
-using Common.Interface;
 using BTS.MiniCell352.Config;
-using BTS.MiniCell352.HKrobot;
 using System.Collections.Concurrent;
-using Common.BmsData;
-using BTS.MiniCell352.Config.AutoLine;
 using static Common.Device.PlcStatus24Ch;
 using static Common.PlcStatus.ConvertStatus;
 using static Common.FunctionalFormula.CrossThreadAccess;
-using BTS.MiniCell352.Add_Timing_Check;
-using BTSMerryLib;
 
 namespace BTS.MiniCell352
 {

@@ -7,10 +7,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 using Common;
-using Common.MessageBus;
 using BTSDALib;
-using BTS.MiniCell352.MiniCellFormat;
-using BTSDALib.Log;
 using AutoLine;
 using System.Linq;
 using Common.Resource;
@@ -18,7 +15,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using static Common.AutoLinePlusConfig;
 using Newtonsoft.Json;
-using BTS.MiniCell352.SelectStep;
 
 namespace BTS.MiniCell352
 {

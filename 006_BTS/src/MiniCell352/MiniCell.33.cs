@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Common;
-using BtsLib;
 using Regedit;
 using static Common.AutoLinePlusConfig;
-using Common.ColorSetting;
 
 
 namespace BTS.MiniCell352

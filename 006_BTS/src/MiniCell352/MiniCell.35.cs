@@ -1,7 +1,5 @@
-using AutoLineLogistics.Devs.Plc;
 using AutoLineLogistics.Way;
 using AutoLineProject;
-using BTSAPI;
 using Common;
 using static Common.AutoLinePlusConfig;
 using static Common.AutoLinePlusConfig.ConfigInterface;
@@ -9,7 +7,6 @@ using Common.Resource;
 using static Common.Unit;
 using CommonCtrl;
 using DevComponents.DotNetBar;
-using Interface.History;
 using Network;
 using System;
 using System.Collections.Generic;
@@ -27,8 +24,6 @@ using AutoLineLogistics.Offer.GetDevFixID;
 using Common.Resource;
 using AutoLineLogistics.Offer.Other;
 using WCFManager;
-using Common.CommonStructCode;
-using CommonCtrl.Controls;
 using BTS.MiniCell352.Config;
 
 namespace BTS.MiniCell352
@@ -400,7 +395,7 @@ namespace BTS.MiniCell352
             FixStatusPlus calibrate = this.HistoryFix(fixID,  formationName,  startTime);
             calibrate.Progres = LineStatusProgress.alStatusProgress.SendResults;
 
-            new StandardProcessApproach().RunSendResult(calibrate);
+            new StandardProcessApproach(_sysConfig).RunSendResult(calibrate);
         }
 
         private void _historyExportWnd_actGetResults(int fixID, string formationName, DateTime startTime)
@@ -408,7 +403,7 @@ namespace BTS.MiniCell352
             FixStatusPlus calibrate = this.HistoryFix(fixID, formationName, startTime);
             calibrate.Progres = LineStatusProgress.alStatusProgress.GetResults;
 
-            new StandardProcessApproach().RunGetResult(calibrate);
+            new StandardProcessApproach(_sysConfig).RunGetResult(calibrate);
         }
 
         private void _historyExportWnd_actUpData(int fixID, string formationName, DateTime startTime)
@@ -416,7 +411,7 @@ namespace BTS.MiniCell352
             FixStatusPlus calibrate = this.HistoryFix(fixID, formationName, startTime);
             calibrate.Progres = LineStatusProgress.alStatusProgress.UpData;
 
-            new StandardProcessApproach().RunAnalyticThrow(calibrate);
+            new StandardProcessApproach(_sysConfig).RunAnalyticThrow(calibrate);
         }
 
         private void _historyExportWnd_actExportData(int fixID, string formationName, DateTime startTime)
@@ -424,7 +419,7 @@ namespace BTS.MiniCell352
             FixStatusPlus calibrate = this.HistoryFix(fixID, formationName, startTime);
             calibrate.Progres = LineStatusProgress.alStatusProgress.ExportFile;
 
-            new StandardProcessApproach().RunExport(calibrate);
+            new StandardProcessApproach(_sysConfig).RunExport(calibrate);
         }
 
         /// <summary>

@@ -8,23 +8,12 @@ using System.Data;
 using System.Net.Sockets;
 using CommonCtrlEx;
 using CommonCtrl;
-using BtsLib.Business;
 using Common;
-using Common.Query;
 using Common.Resource;
-using Common.AutoLineProject;
-using BTSZipSharp;
-using BtsLib.Operator;
 using Regedit;
-using ShellLib;
-using AutoLine_upgrade;
 using Tftp.Net;
 using System.Collections.Concurrent;
-using Common.CAN2.Business.UDP;
-using BtsLib.Module;
 using BTS.MiniCell352;
-using Common.Print;
-using Print.Common;
 using Upgrade;
 
 namespace BTS.MiniCell352

@@ -3,18 +3,12 @@ using System.Windows.Forms;
 
 using AutoLine;
 using static Common.AutoLinePlusConfig;
-using Common.TabPlusWindow;
 using Common;
 using System.Management;
-using BTSAPI;
 using Newtonsoft.Json.Linq;
-using Log;
+using static Common.Log;
 using System.Net.NetworkInformation;
-using Common.PGForm;
-using Common.SubForm;
-using Common.XLS;
 using System.Net.Http;
-using Network.BTS.PGForm;
 using System.Web.Services.Description;
 using type = Common.PlcStatus.type;
 

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SysTool = Common.SysTool;
 using Common;
-using BTSAPI.WCF;
 using AutoLine;
-using Basic;
-using DeviceOnlineStatus = Common.MsgInfo.DeviceOnlineStatus;
 using static Common.SystemSet;
 
 namespace BTS.MiniCell352

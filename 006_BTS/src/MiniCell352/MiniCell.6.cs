@@ -1,5 +1,4 @@
 using static Common.AutoLinePlusConfig;
-using AutoLine.Locktable;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,10 +8,9 @@ using Network;
 using Common;
 using AutoLine;
 using FixtureConfig = AutoLine.FixtureConfig;
-using Step;
+using static Common.Step;
 using Newtonsoft.Json;
 using static Common.Device;
-using NewSeanDatabase;
 
 namespace BTS.MiniCell352
 {

@@ -6,39 +6,15 @@ using Common;
 using static Common.AutoLinePlusConfig;
 using Common.BTSJudgOKNG;
 using static Common.Device;
-using Common.MiniCell;
 using Common.Resource;
 using Network;
 using NwCaliUI;
-using MiniCellManager = Common.MiniCell.MiniCellManager;
-using BTS.Function;
-using BTS.View.BTSBoard;
-using BTSDALib.Interface;
-using BTSDALib.ModelShip;
-using Common.Logs;
 using System.Collections.Generic;
-using Common.DAL;
 using System.Linq;
-using BTSDALib.ModelShip.UQC;
 using CommonCtrl;
-using BTS.MiniCell352_Eunm;
-using BTSDALib.ModelShip.BARDACODE;
-using BTSDALib.ModelShip.Hippo4;
-using BTSDALib.ModelShip.TobaccoCutting;
-using BTSDALib.ModelShip.ZGHY;
 using static Common.Resource.Resource;
-using static Common.StringCommon;
-using BTSDALib.ModelShip.XS;
-using BTSDALib.Utility;
-using BTSAPI;
-using Common.Utility;
-using Ionic.Zip;
-using BTS.Device_BTS.BTS.Function;
 using MySql.Data.MySqlClient;
-using Ubiety.Dns.Core;
-using BTSDALib.QY;
-using BTSDALib.BCIS;
-using Common.LL_CELL;
+using PlcStatus = Common.PlcStatus;
 
 namespace BTS.MiniCell352
 {
@@ -68,7 +44,7 @@ namespace BTS.MiniCell352
             if (Client != null && Client.Connected)
             {
                 // Only ListDevID[0] is consulted, so all rows of a fixture share one PLC snapshot.
-                dev = Client.LookForDev(DeviceType, fix.ListDevID[0]);
+                dev = Client.LookForDev(DeviceType, (ushort)fix.ListDevID[0]);
             }
             if (dev != null)
             {
@@ -505,7 +481,7 @@ namespace BTS.MiniCell352
             Device dev = null;
             if (Client != null && Client.Connected)
             {
-                dev = Client.LookForDev(DeviceType, fix.ListDevID[0]);
+                dev = Client.LookForDev(DeviceType, (ushort)fix.ListDevID[0]);
             }
 
             if (dev != null)

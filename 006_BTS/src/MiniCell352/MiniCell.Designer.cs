@@ -427,7 +427,7 @@ namespace BTS.MiniCell352
             this.dataGridViewFixtureStatus.IsMargeRowCountPlus = false;
             this.dataGridViewFixtureStatus.Location = new System.Drawing.Point(0, 0);
             this.dataGridViewFixtureStatus.MargeRowCount = 3;
-            this.dataGridViewFixtureStatus.MergeColumnNames = ((System.Collections.Generic.List<string>)(resources.GetObject("dataGridViewFixtureStatus.MergeColumnNames")));
+            this.dataGridViewFixtureStatus.MergeColumnNames = new System.Collections.Generic.List<string>();
             this.dataGridViewFixtureStatus.Name = "dataGridViewFixtureStatus";
             this.dataGridViewFixtureStatus.ReDrawHead = false;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -1020,7 +1020,7 @@ namespace BTS.MiniCell352
             // btnItemFire
             // 
             this.btnItemFire.CanCustomize = false;
-            this.btnItemFire.Image = ((System.Drawing.Image)(resources.GetObject("btnItemFire.Image")));
+            this.btnItemFire.Image = ResImage(resources, "btnItemFire.Image");
             this.btnItemFire.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnItemFire.Name = "btnItemFire";
             this.btnItemFire.Text = "火警";
@@ -1031,7 +1031,7 @@ namespace BTS.MiniCell352
             // btnItemStart
             // 
             this.btnItemStart.CanCustomize = false;
-            this.btnItemStart.Image = ((System.Drawing.Image)(resources.GetObject("btnItemStart.Image")));
+            this.btnItemStart.Image = ResImage(resources, "btnItemStart.Image");
             this.btnItemStart.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnItemStart.Name = "btnItemStart";
             this.btnItemStart.Text = "buttonItem1";
@@ -1041,7 +1041,7 @@ namespace BTS.MiniCell352
             // btnItemStop
             // 
             this.btnItemStop.CanCustomize = false;
-            this.btnItemStop.Image = ((System.Drawing.Image)(resources.GetObject("btnItemStop.Image")));
+            this.btnItemStop.Image = ResImage(resources, "btnItemStop.Image");
             this.btnItemStop.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnItemStop.Name = "btnItemStop";
             this.btnItemStop.Text = "buttonItem1";
@@ -1051,7 +1051,7 @@ namespace BTS.MiniCell352
             // btnItemSet
             // 
             this.btnItemSet.CanCustomize = false;
-            this.btnItemSet.Image = ((System.Drawing.Image)(resources.GetObject("btnItemSet.Image")));
+            this.btnItemSet.Image = ResImage(resources, "btnItemSet.Image");
             this.btnItemSet.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnItemSet.Name = "btnItemSet";
             this.btnItemSet.Text = "buttonItem1";
@@ -1061,7 +1061,7 @@ namespace BTS.MiniCell352
             // btnStatistical
             // 
             this.btnStatistical.CanCustomize = false;
-            this.btnStatistical.Image = ((System.Drawing.Image)(resources.GetObject("btnStatistical.Image")));
+            this.btnStatistical.Image = ResImage(resources, "btnStatistical.Image");
             this.btnStatistical.Name = "btnStatistical";
             this.btnStatistical.Text = "产量统计";
             this.btnStatistical.Tooltip = "产量统计";
@@ -1070,7 +1070,7 @@ namespace BTS.MiniCell352
             // btnLog
             // 
             this.btnLog.CanCustomize = false;
-            this.btnLog.Image = ((System.Drawing.Image)(resources.GetObject("btnLog.Image")));
+            this.btnLog.Image = ResImage(resources, "btnLog.Image");
             this.btnLog.Name = "btnLog";
             this.btnLog.Text = "buttonItem1";
             this.btnLog.Tooltip = "日志查询";
@@ -1079,7 +1079,7 @@ namespace BTS.MiniCell352
             // btnQueryMesLock
             // 
             this.btnQueryMesLock.CanCustomize = false;
-            this.btnQueryMesLock.Image = ((System.Drawing.Image)(resources.GetObject("btnQueryMesLock.Image")));
+            this.btnQueryMesLock.Image = ResImage(resources, "btnQueryMesLock.Image");
             this.btnQueryMesLock.Name = "btnQueryMesLock";
             this.btnQueryMesLock.Text = "查询锁定通道";
             this.btnQueryMesLock.Tooltip = "查询MES通道锁定";
@@ -1088,7 +1088,7 @@ namespace BTS.MiniCell352
             // btnMesErrList
             // 
             this.btnMesErrList.CanCustomize = false;
-            this.btnMesErrList.Image = ((System.Drawing.Image)(resources.GetObject("btnMesErrList.Image")));
+            this.btnMesErrList.Image = ResImage(resources, "btnMesErrList.Image");
             this.btnMesErrList.Name = "btnMesErrList";
             this.btnMesErrList.Text = "buttonItem1";
             this.btnMesErrList.Tooltip = "MES异常消息列表";
@@ -1102,7 +1102,7 @@ namespace BTS.MiniCell352
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            ResImages(this.imageList1, resources, "imageList1.ImageStream", 5);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "reserve");
             this.imageList1.Images.SetKeyName(1, "upgread");

@@ -3,21 +3,11 @@ using System.Data.SqlClient;
 using BTSDALib;
 
 using Common;
-using Common.SnManager;
 using static Common.Device;
-using Common.ChlPort;
 using Common.Resource;
 using static Common.AutoLinePlusConfig;
 
-using BTSDALib.BTSDataSetTableAdapters;
-using BtsDAL;
-using BtsLib;
-using Common.Tray;
 using AutoLine;
-using Common.Func.PC;
-using Common.DevChannelInfo;
-using ReportInfo;
-using BSNet;
 namespace BTS.MiniCell352
 {
     /// <summary>

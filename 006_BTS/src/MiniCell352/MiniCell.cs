@@ -1,9 +1,6 @@
 using AutoLine;
 using AutoLineLogistics;
 using AutoLineProject;
-using AutoLineProject.Wnd.ChlCheck;
-using BTS.Curve;
-using BTS.Curve.Utils;
 using BTS.DownLoad;
 using BTS.MiniCell352.FireAlarm1230;
 using BTS.MiniCell352.LineAllLog;
@@ -12,10 +9,6 @@ using BTSDALib;
 using CommonCtrl;
 using CommonCtrlEx;
 using DevComponents.DotNetBar;
-using Interface.AirPressure;
-using Interface.Bcr;
-using Interface.FormationTemperInterface.Wayne;
-using Interface.History;
 using NwCaliUI;
 using Oracle.ManagedDataAccess.Client;
 using Proto;
@@ -26,6 +19,7 @@ using System.Net.Http;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using Upgrade;
 
 namespace BTS.MiniCell352
 {
@@ -97,15 +91,6 @@ namespace BTS.MiniCell352
 
 
         /// <summary>
-        /// 人工喷淋
-        /// </summary>
-        ManualSprayWnd _ManualSprayWndShow = null;
-
-        /// <summary>
-        /// 断连界面显示仅TFE可用
-        /// </summary>
-        FireAlarmDropConnection _FireAlarmDropConnectionWnd = null;
-        /// <summary>
         /// 仅SBD使用
         /// </summary>
         CylinderAbnormalDisplayWnd _CylinderAbnormalDisplayWnd = null;
@@ -116,7 +101,6 @@ namespace BTS.MiniCell352
         Thread _threadRealTime = null;
         int _nRealTimeCount = 0;
 
-        private System.ComponentModel.IContainer components = null;
         private RichTextBox richTextBoxOutput;
         private RichTextBox richTextBoxAbnormalInfo;
         private RichTextBox richTextBoxFixErrorInfo;

@@ -1,23 +1,15 @@
 using System;
 using System.Windows.Forms;
 using AutoLine;
-using AutoLine.Resource;
-using BTS.APPMenu.AutoLine;
-using BTS.APPMenu.Maintain;
 using BTS.MiniCell352;
-using BTS.MiniCell352.DataControl;
 using Common;
 using static Common.AutoLinePlusConfig;
 using static Common.DevType;
 using static Common.Device;
-using Common.HandyConfig;
-using Common.Library;
-using Common.Pictures;
 using Common.Resource;
-using MiniCell352.DataControl;
 using Network;
-using Bramedor.BTS.DataAccess.Interface;
-using Step;
+using static Common.Step;
+using PlcStatus = Common.PlcStatus;
 
 namespace BTS.MiniCell352
 {

@@ -16,7 +16,6 @@ using CommonCtrl;
 using Common;
 using Resource = Common.Resource;
 using AutoLine;
-using AutoLine.Report;
 
 namespace BTS.MiniCell352
 {

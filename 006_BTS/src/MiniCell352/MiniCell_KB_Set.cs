@@ -8,7 +8,6 @@ using CommonCtrlEx;
 using CommonCtrl;
 using Common;
 using AutoLine;
-using AutoLine.Report;
 
 namespace BTS.MiniCell352
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Common;
 using AutoLine;
 using Common.Resource;
-using BTS.Global;
-using Log;
 using static Common.Log;
 
 namespace BTS.MiniCell352

@@ -8,6 +8,7 @@ using AutoLine;
 using Common;
 using Resource = Common.Resource;
 using CommonCtrl;
+using IPAddressCtrl = CommonCtrl.IPAddressCtrl;
 
 namespace BTS.MiniCell352
 {

@@ -14,6 +14,7 @@ using AutoLine;
 using Common;
 using Common.Resource;
 using CommonCtrl;
+using IPAddressCtrl = CommonCtrl.IPAddressCtrl;
 using Network;
 using static Common.LogFile;
 using static System.Threading.Thread;

@@ -1,5 +1,6 @@
 using AutoLine;
 using BTS.MiniCell352.Config;
+using BTS.CalveBex.Config;
 using Common;
 using static Common.AutoLinePlusConfig;
 using Common.Resource;

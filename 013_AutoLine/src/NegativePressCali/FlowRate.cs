@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Threading;
 using static Common.PlcStatus;
 using static Common.Device;
+using PlcStatus = Common.PlcStatus;
 
 namespace AutoLine.NegativePressCali
 {

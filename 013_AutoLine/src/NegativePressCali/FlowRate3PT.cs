@@ -2,8 +2,7 @@ using System;
 using System.Windows.Forms;
 using Common;
 using NwCaliUI;
-using BTS_Windows_Forms;
-using static Common.NegativePressRENRIRAMsg;
+using static AutoLine.NegativePressCali.NegativePressRENRIRAMsg;
 using System.Threading;
 
 namespace AutoLine.NegativePressCali
@@ -301,11 +300,11 @@ namespace AutoLine.NegativePressCali
         {
             Thread.Sleep(500);
             OutPrintStr(Common.Resource.Resource.tcpSendConnCmd);
-            _tcpNega.Send(Common.NegativePressRENRIRAMsg.MSG_CONN);
+            _tcpNega.Send(NegativePressRENRIRAMsg.MSG_CONN);
 
             Thread.Sleep(500);
             OutPrintStr(Common.Resource.Resource.tcpSendStartCmd);
-            _tcpNega.Send(Common.NegativePressRENRIRAMsg.MSG_Start);
+            _tcpNega.Send(NegativePressRENRIRAMsg.MSG_Start);
         }
 
         /// <summary>
@@ -315,7 +314,7 @@ namespace AutoLine.NegativePressCali
         {
             OutPrintStr(Common.Resource.Resource.tcpSendGetValCmd);
 
-            _tcpNega.Send(Common.NegativePressRENRIRAMsg.MSG_FlowGetValue);
+            _tcpNega.Send(NegativePressRENRIRAMsg.MSG_FlowGetValue);
         }
 
         public override bool IsConnBreak()
@@ -343,12 +342,12 @@ namespace AutoLine.NegativePressCali
                     return;
                 }
 
-                if (Common.NegativePressRENRIRAMsg.MSG_CONN[3] == msg[3])//连接成功
+                if (NegativePressRENRIRAMsg.MSG_CONN[3] == msg[3])//连接成功
                 {
                     OutPrintStr(Common.Resource.Resource.connSuccess);
 
                 }
-                else if (Common.NegativePressRENRIRAMsg.MSG_Start[3] == msg[3])//开始测试
+                else if (NegativePressRENRIRAMsg.MSG_Start[3] == msg[3])//开始测试
                 {
                     OutPrintStr("开始测试");
                     UpdateStatus(STEP_NO.FlowRate_OpenHigh, string.Format(Common.Resource.Resource1.NegaPressCaliUpdateStatusTip1, DateTime.Now), true);
@@ -434,10 +433,10 @@ namespace AutoLine.NegativePressCali
                 }
 
                 // The trailer mirrors the header. A header of A B must end with B A.
-                if (!(msg[0] == Common.NegativePressRENRIRAMsg.MSG_CONN[0] &&
-                    msg[1] == Common.NegativePressRENRIRAMsg.MSG_CONN[1] &&
-                    msg[msgLen - 2] == Common.NegativePressRENRIRAMsg.MSG_CONN[1] &&
-                    msg[msgLen - 1] == Common.NegativePressRENRIRAMsg.MSG_CONN[0]))
+                if (!(msg[0] == NegativePressRENRIRAMsg.MSG_CONN[0] &&
+                    msg[1] == NegativePressRENRIRAMsg.MSG_CONN[1] &&
+                    msg[msgLen - 2] == NegativePressRENRIRAMsg.MSG_CONN[1] &&
+                    msg[msgLen - 1] == NegativePressRENRIRAMsg.MSG_CONN[0]))
                 {
                     OutPrintStr(Common.Resource.Resource.dataPackStructErr);
                     UpdateStatus(STEP_NO.PowerRemoval, string.Format(Common.Resource.Resource2.NegaPressCaliUpdateStatusTip3, GetTime(), strRes), false);

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Common;
 using Resource = Common.Resource;
 using Common.Resource;
-using Interface.LeakRate.N2Define;
+using static Interface.LeakRate.N2Define;
 
 
 

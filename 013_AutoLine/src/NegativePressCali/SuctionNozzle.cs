@@ -1,8 +1,6 @@
 using Common;
 using System.Windows.Forms;
-using Common.CommonDlg;
 using Common.Resource;
-using CommonControl;
 
 namespace AutoLine.NegativePressCali
 {

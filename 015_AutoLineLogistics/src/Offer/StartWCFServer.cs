@@ -91,20 +91,20 @@ namespace AutoLineLogistics.Offer
                 int fixID = 0;
                 if (!SaveStartTestInfo(info, out fixID, out strErr))
                 {
-                    result.Code = ResultCode.TestFail;
+                    result.Code = ResultCode.Failure;
                     result.Message = strErr;
                     ConfigVariable.Instance.logInfo.SendTip(fixID, Leaver.Error, strErr);
                     return result;
                 }
 
-                result.Code = ResultCode.TestSucceed;
+                result.Code = ResultCode.Success;
                 result.Message = "接收开始信息成功";
                 return result;
             }
             catch (Exception ex)
             {
                 LogFile.LogErr("GetStartTestInfoEvent Exception:" + ex);
-                result.Code = ResultCode.TestFail;
+                result.Code = ResultCode.Failure;
                 result.Message = "调度获取启动数据:" + ex.Message;
                 return result;
             }
@@ -321,13 +321,13 @@ namespace AutoLineLogistics.Offer
                     }
                 }
 
-                result.Code = ResultCode.TestSucceed;
+                result.Code = ResultCode.Success;
                 result.Message = "状态获取成功";
                 return result;
             }
             catch (Exception)
             {
-                result.Code = ResultCode.TestFail;
+                result.Code = ResultCode.Failure;
                 result.Message = "状态获取失败";
                 return result;
             }
@@ -407,13 +407,13 @@ namespace AutoLineLogistics.Offer
                     result.Data.Add(data);
                 }
 
-                result.Code = ResultCode.TestSucceed;
+                result.Code = ResultCode.Success;
                 result.Message = "状态获取成功";
                 return result;
             }
             catch (Exception)
             {
-                result.Code = ResultCode.TestFail;
+                result.Code = ResultCode.Failure;
                 result.Message = "状态获取失败";
                 return result;
             }

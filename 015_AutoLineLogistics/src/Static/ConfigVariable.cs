@@ -1,4 +1,3 @@
-using BatMes.Service.Model.Model;
 using Common;
 using static Common.AutoLinePlusConfig;
 using static Common.Log;

@@ -4,7 +4,7 @@ using AutoLineLogistics.Process.AnalyticThrow;
 using AutoLineLogistics.Process.CheckBarcodeFinish;
 using AutoLineLogistics.Process.CheckCanStart;
 using AutoLineLogistics.Process.CheckRunJump;
-using AutoLineLogistics.Process.Export.ExportData;
+using static AutoLineLogistics.Process.Export.ExportData;
 using AutoLineLogistics.Process.Export.VIP;
 using AutoLineLogistics.Process.GetBarcode;
 using AutoLineLogistics.Process.GetResult;

@@ -49,5 +49,12 @@ namespace Common.Cail
         public enum eIsAupportVolDischarge
         {
         }
+
+        /// <summary>自动线校准结果 (校准窗口给出)</summary>
+        public enum autolineCaliCode
+        {
+            Success,
+            CaliFailMsg,
+        }
     }
 }

@@ -752,7 +752,7 @@ namespace Common
             public int CheckBarcodeFixChlNumbelChlID { get; set; }
 
             [IniConventionalAttributes]
-            public string InterceptBarcode { get; set; } = "";
+            public bool InterceptBarcode { get; set; }
 
             [IniConventionalAttributes]
             public bool CutStepFile { get; set; }
@@ -867,7 +867,7 @@ namespace Common
 
             public Dictionary<int, bool> DicOutPut { get; set; } = new Dictionary<int, bool>();
 
-            public int[] PlcStatePoint { get; set; } = new int[0];
+            public string[] PlcStatePoint { get; set; } = new string[0];
 
             public string PlcStateAllPoint { get; set; } = "";
 

@@ -101,6 +101,13 @@ namespace Common
         [Serializable]
         public class MesPostStru
         {
+            /// <summary>MES 工位(操作), 上传时作为 Operation</summary>
+            [IniConventionalAttributes]
+            public string mesOperator { get; set; }
+
+            /// <summary>需要上传的参数位掩码 (0: 未设置)</summary>
+            [IniConventionalAttributes]
+            public long needParam { get; set; }
         }
 
         /// <summary>
@@ -110,17 +117,17 @@ namespace Common
         public class FTSLocationList
         {
             /// <summary>左(A)侧库位; 没有时为 null</summary>
-            public FTSLocation locLeft { get; set; }
+            public FTSLocationInfo locLeft { get; set; }
 
             /// <summary>右(B)侧库位; 没有时为 null</summary>
-            public FTSLocation locRight { get; set; }
+            public FTSLocationInfo locRight { get; set; }
         }
 
         /// <summary>
         /// 一个 FTS 库位: 排、列、层
         /// </summary>
         [Serializable]
-        public class FTSLocation
+        public class FTSLocationInfo
         {
             public string row { get; set; }
 

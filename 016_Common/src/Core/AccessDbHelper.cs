@@ -78,6 +78,38 @@ namespace Common
         }
 
         /// <summary>
+        /// 向 mdb 的表 tbName 插入一行: 列名 -> 值, 值作为参数传入
+        /// </summary>
+        public static bool Access_Mdb_Insert(string strPath, string tbName, System.Collections.Generic.IDictionary<string, object> values)
+        {
+            try
+            {
+                using (OleDbConnection conn = new OleDbConnection(ConnStr(strPath)))
+                using (OleDbCommand cmd = new OleDbCommand())
+                {
+                    System.Text.StringBuilder cols = new System.Text.StringBuilder();
+                    System.Text.StringBuilder marks = new System.Text.StringBuilder();
+                    foreach (var kv in values)
+                    {
+                        cols.Append(cols.Length == 0 ? "" : ", ").Append("[" + kv.Key.Replace("]", "") + "]");
+                        marks.Append(marks.Length == 0 ? "?" : ", ?");
+                        cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, kv.Value ?? DBNull.Value);
+                    }
+                    cmd.CommandText = "insert into [" + tbName.Replace("]", "") + "] (" + cols + ") values (" + marks + ")";
+                    cmd.Connection = conn;
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr("Access_Mdb_Insert " + ex);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 在 mdb 上执行一条增删改语句
         /// </summary>
         public static bool Access_Mdb_Update(string cmdText, string strPath)

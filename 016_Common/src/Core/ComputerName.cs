@@ -36,5 +36,30 @@ namespace Common
             }
             return name;
         }
+
+        /// <summary>
+        /// TELLETIA 数据文件名前缀的电脑编号: 取法同 GetAtlName
+        /// </summary>
+        // guess: called with the same three arguments (bKeepDash, bCustom, strCustom) as GetAtlName
+        public static string GetTelletiaComID(bool bKeepDash, bool bCustom, string strCustom)
+        {
+            return GetAtlName(bKeepDash, bCustom, strCustom);
+        }
+
+        /// <summary>
+        /// ATL 电脑编号(如 A-1-U07-0016): 本机计算机名; bKeepDash 为 false 时去掉 '-' (用在化成名称里)
+        /// </summary>
+        public static string GetAtlComID(bool bKeepDash)
+        {
+            return GetAtlName(bKeepDash);
+        }
+
+        /// <summary>
+        /// 设备(内核)编号: 电脑编号后接设备号; bKeepDash 时以 '-' 相连
+        /// </summary>
+        public static string GetMacID(int nDevID, bool bKeepDash)
+        {
+            return GetAtlComID(bKeepDash) + (bKeepDash ? "-" : string.Empty) + nDevID;
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace Common.Version
         NX = 0x0800,
         Ver80_2048 = NX,
         V_08_00_00_H = NX,
+        Sys8 = NX,
         /// <summary>
         /// V6.18: 终端机(Network.Client)支持的最低服务器版本，更低的版本登录后不获取设备
         /// </summary>

@@ -9,7 +9,11 @@ namespace Common
         public uint DevUid;
         public byte UnitID;
         public int ChlID;
-        public bool HasValue() { return default(bool); } // TODO: behaviour not shown by the callers
+        /// <summary>映射里有信号(ListSignalItem 不空)</summary>
+        public bool HasValue()
+        {
+            return ListSignalItem != null && ListSignalItem.Count > 0;
+        }
         public bool JudgeMapSigChange(AdapterInfo p0) { return default(bool); } // TODO: behaviour not shown by the callers
         public string GUID;
 

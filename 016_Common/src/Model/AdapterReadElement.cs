@@ -7,6 +7,9 @@ namespace Common
     public class AdapterReadElement
     {
         public int GloIndex;
-        public AdapterReadElement Clone() { return default(AdapterReadElement); } // TODO: behaviour not shown by the callers
+        public AdapterReadElement Clone()
+        {
+            return (AdapterReadElement)MemberwiseClone();
+        }
     }
 }

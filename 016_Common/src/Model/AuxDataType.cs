@@ -1,9 +1,10 @@
+using System.Collections.Generic;
 using Common.Ndc;
 
 namespace Common
 {
     /// <summary>辅助数据的种类: 名称与单位类型</summary>
-    public class AuxDataType
+    public partial class AuxDataType
     {
         /// <summary>
         /// 下位机上报的辅助类型 + 1000 为本枚举的值(调用处用 AuxKey.GetAuxType(key) + 1000 换算);
@@ -41,6 +42,26 @@ namespace Common
                 default:
                     return Unit.type.None;
             }
+        }
+
+        /// <summary>
+        /// 数据文件里的全部辅助数据源: 各辅助键的种类(下位机类型 + 1000)、辅助通道号与键
+        /// </summary>
+        public static List<AuxDataTypeItem> GetAllAuxDataType(NdcFile ndc)
+        {
+            List<AuxDataTypeItem> list = new List<AuxDataTypeItem>();
+            for (int i = 0; i < ndc.GetAuxCount(); i++)
+            {
+                long key = ndc.GetAuxKey(i);
+                list.Add(new AuxDataTypeItem { AuxDataTypee = (type)(AuxKey.GetAuxType(key) + 1000), AuxID = AuxKey.GetAuxID(key), AuxKey = key });
+            }
+            return list;
+        }
+
+        /// <summary>辅助数据源的名称, 同 Text(种类, 键)</summary>
+        public static string Text(AuxDataTypeItem item)
+        {
+            return Text(item.AuxDataTypee, item.AuxKey);
         }
 
         /// <summary>辅助通道名称, 如"辅助温度3": 种类名 + 键中的辅助通道号</summary>

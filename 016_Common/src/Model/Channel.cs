@@ -178,7 +178,44 @@ namespace Common
         public int WorkType { get { return (int)WorkTypee; } set { WorkTypee = (Common.WorkType.type)value; } }
         public short Temp;
         public Dictionary<string, AuxChl> DicAuxChlPlus = new Dictionary<string, AuxChl>();
-        public List<string> GetAuxDataList(object p0, bool p1) { return default(List<string>); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 辅助通道各显示项的名称, 与通道视图(BatteryCellSmall)隐藏列表用的键相同: Plus 设备为类型文字加 PlusAuxMap,
+        /// 其它按类型 V/I/T/P/FP + 辅助通道号, 夹具/消防温度 FT1、FT2, 四温两压 T11..T22、P1、P2, 十二温两压 T1..T12、P1、P2。
+        /// 启动方式与显示 DBC 注释两参数在这些项上用不到(辅助 DBC 的项不在此列)
+        /// </summary>
+        public List<string> GetAuxDataList(object startMode, bool bShowDbcComment)
+        {
+            var list = new List<string>();
+            foreach (AuxChl aux in ListAuxChl ?? new List<AuxChl>())
+            {
+                if (aux == null) continue;
+                var keys = new List<string>();
+                if (Common.DevType.IsPlus(DevType))
+                {
+                    keys.Add(string.Format("{0}{1}", Common.ChlType.Text(aux.ChlType), aux.PlusAuxMap));
+                }
+                else
+                {
+                    if (Common.ChlType.VoltAuxType.Contains(aux.ChlType)) keys.Add("V" + aux.AuxID);
+                    if (Common.ChlType.CurrAuxType.Contains(aux.ChlType)) keys.Add("I" + aux.AuxID);
+                    if (Common.ChlType.TempAuxType.Contains(aux.ChlType) && aux.ChlType != Common.ChlType.type.T12P2) keys.Add("T" + aux.AuxID);
+                    if (Common.ChlType.FixTempAuxType.Contains(aux.ChlType) || Common.ChlType.FireTemAuxType.Contains(aux.ChlType)) keys.AddRange(new[] { "FT1", "FT2" });
+                    if (Common.ChlType.AirPressureAuxType.Contains(aux.ChlType)) keys.Add("P" + aux.AuxID);
+                    if (Common.ChlType.PressureAuxType.Contains(aux.ChlType)) keys.Add("FP" + aux.AuxID);
+                    if (aux.ChlType == Common.ChlType.type.TempPressure) keys.AddRange(new[] { "T11", "T12", "T21", "T22", "P1", "P2" });
+                    if (aux.ChlType == Common.ChlType.type.T12P2)
+                    {
+                        keys.AddRange(Enumerable.Range(1, 12).Select(i => "T" + i));
+                        keys.AddRange(new[] { "P1", "P2" });
+                    }
+                }
+                foreach (string key in keys)
+                {
+                    if (!list.Contains(key)) list.Add(key);
+                }
+            }
+            return list;
+        }
         public double CEng;
         public double DEng;
         public double CCap;

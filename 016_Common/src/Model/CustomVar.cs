@@ -10,7 +10,16 @@ namespace Common
         public string Name;
         public uint DataPos;
         public string Unit;
-        public string GetValue(object p0) { return default(string); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 自定义变量的值: 同号虚拟辅助通道数据里 DataPos 起的 32 位, 按 IEEE float 解读(同通道视图的显示); 没有该通道时为空
+        /// </summary>
+        public string GetValue(List<VirtualAuxChl> listVirtualAuxChl)
+        {
+            VirtualAuxChl vaux = listVirtualAuxChl == null ? null : listVirtualAuxChl.Find(p => p.AuxID == AuxID);
+            if (vaux == null) return string.Empty;
+            int raw = DBC.GetRawValue(vaux.ListData, (int)DataPos, (int)XClass.DataType.LENGTH_FLOAT);
+            return BitConverter.ToSingle(BitConverter.GetBytes(raw), 0).ToString();
+        }
         public byte CusType;
         public uint GlobalVar;
         /// <summary>

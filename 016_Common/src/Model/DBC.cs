@@ -158,6 +158,11 @@ namespace Common
         }
         public static string EscapeCharStr(DBC.EscapeCharType p0) { return default(string); } // TODO: behaviour not shown by the callers
         public static string EscapeCharCommentStr(DBC.EscapeCharType p0) { return default(string); } // TODO: behaviour not shown by the callers
-        public int GetReadCount() { return default(int); } // TODO: behaviour not shown by the callers
+        /// <summary>要读的信号个数(读写方式不是只写 WRITE/W 的)</summary>
+        public int GetReadCount()
+        {
+            return (messages ?? new List<DBCMessage>()).Where(m => m != null && m.vSignals != null).SelectMany(m => m.vSignals)
+                .Count(s => s != null && s.ReadWrite != ReadWrite.WRITE && s.ReadWrite != ReadWrite.W);
+        }
     }
 }

@@ -39,6 +39,21 @@ namespace Common
             return bShowCode ? string.Format("0x{0:X8} {1}", logCode, text) : text;
         }
 
+        /// <summary>Plus 设备的日志说明: 占位 {0}~{4} 填入日志带的五个值</summary>
+        public string Text(uint logCode, SysConfigParam.Language_Tpye language, double value1, double value2, double value3, double value4, double value5,
+            SystemSet.StartMode startMode)
+        {
+            string text = LogDescribe ?? string.Empty;
+            try
+            {
+                text = string.Format(text, value1, value2, value3, value4, value5);
+            }
+            catch (FormatException)
+            {
+            }
+            return text;
+        }
+
         /// <summary>日志说明, 占位处依次填入实时数据带的日志值(通道的PrtValue); 值为null时不填</summary>
         public string Text(uint logCode, SysConfigParam.Language_Tpye language, float[] values, SystemSet.StartMode startMode = 0)
         {

@@ -175,6 +175,8 @@ namespace Common
             BTS_6000_1U,
             Zwj900,
             Is9S,
+            // 希莱 (XILAI) 设备: 辅助通道 1 带温度/压力 (NDADefine.NDType.ND_TYPE_XILAI); 值未见, 按调用方顺序排在最后
+            XILAI,
         }
         public static List<DevType.type> HisSearchDevType = new List<DevType.type>();
         public static List<DevType.type> HisSearchDevType9 = new List<DevType.type>();

@@ -34,40 +34,74 @@ namespace Common
         public Dictionary<int, Device.XwjInfo> DicXwjInfo = new Dictionary<int, Device.XwjInfo>();
         public string IP;
         public string ZwjGuid;
-        public Device.PlcStatusshortingM PlcStatus_shortingM;
+        public Device.PlcStatusshortingM PlcStatus_shortingM = new Device.PlcStatusshortingM();
         public class PlcStatusshortingM : PlcBase
         {
-            public bool GetStatus(Device.PlcStatusshortingM.StatusType p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>状态字Status(两个32位状态字拼成的64位)中第t位是否为1</summary>
+            public bool GetStatus(Device.PlcStatusshortingM.StatusType t)
+            {
+                int bit = (int)t;
+                return bit >= 0 && bit < 64 && ((Status >> bit) & 1) == 1;
+            }
             public enum StatusType
             {
-                FireAlarmST1,
-                ShortNeedleBedNWarning1,
-                IsAuto,
-                SafeDoorStatus,
-                Smog,
-                PressurePump,
-                CoolingFanStatus,
-                PushAirCyl1,
-                Pressing1,
-                Have1,
-                Mode,
-                SafeDoor,
-                FireAlarm1,
-                SmokeAlarm1,
-                COAlarm1,
-                Smoke,
-                FanAbnormal,
-                SafeDoorAbnormal,
-                Arrived,
+                // 位号: 压床 2+工位, 压力控制 16+工位, 托盘 32+工位*4+托盘 (callers' comments);
+                // 其余按调用者的顺序排在空位上, 每个"1"结尾的项占3个工位. 006与013两套名字同义的设为别名.
+                IsAuto = 0,
+                Mode = IsAuto,
+                SafeDoorStatus = 1,
+                SafeDoor = SafeDoorStatus,
+                Pressing1 = 2,
+                Smog = 5,
+                Smoke = Smog,
+                PressurePump = 6,
+                CoolingFanStatus = 7,
+                FanAbnormal = 8,
+                SafeDoorAbnormal = 9,
+                Arrived = 10,
+                PushAirCyl1 = 16,
+                FireAlarmST1 = 19,
+                FireAlarm1 = FireAlarmST1,
+                SmokeAlarm1 = 22,
+                COAlarm1 = 25,
+                ShortNeedleBedNWarning1 = 28,
+                Have1 = 32,
             }
             public ulong Status;
-            public bool HaveTray(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
-            public bool IsClose(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>工位 nIndex 的4个托盘位任一有托盘</summary>
+            public bool HaveTray(int nIndex)
+            {
+                for (int j = 0; j < 4; j++)
+                {
+                    if (GetStatus(StatusType.Have1 + nIndex * 4 + j)) return true;
+                }
+                return false;
+            }
+            /// <summary>工位 nIndex 的压床闭合</summary>
+            public bool IsClose(int nIndex)
+            {
+                return GetStatus(StatusType.Pressing1 + nIndex);
+            }
         }
         public class PlcTFE : PlcBase
         {
-            public static string GetFloorStr(int p0) { return default(string); } // TODO: behaviour not shown by the callers
-            public static string Text(object p0) { return default(string); } // TODO: behaviour not shown by the callers
+            /// <summary>层号 1/2/3 = 上/中/下层</summary>
+            public static string GetFloorStr(int nFloor)
+            {
+                switch (nFloor)
+                {
+                    case 1: return Resource.Resource.upperLayer;
+                    case 2: return Resource.Resource.middleFloor;
+                    case 3: return Resource.Resource.LowerLayer;
+                    default: return nFloor.ToString();
+                }
+            }
+            /// <summary>状态值的显示文字: 资源中有同名文字时用它, 否则用值本身(同 PlcStatus.Text)</summary>
+            public static string Text(object value)
+            {
+                string s = value == null ? null : Resource.Resource.ResourceManager.GetString(value.ToString(), Resource.Resource.Culture);
+                return string.IsNullOrEmpty(s) ? Convert.ToString(value) : s;
+            }
             public List<Device.PlcTFE.BedStatusType> BedSttus = new List<Device.PlcTFE.BedStatusType>();
             public Device.PlcTFE.TrayStatusType[,] TrayStatus;
             public enum TrayStatusType
@@ -91,7 +125,28 @@ namespace Common
             {
                 Open,
             }
-            public bool AllowBedCtrl(int p0, ref string p1) { return default(bool); } // TODO: behaviour not shown by the callers
+            // Guess (006 MiniCell_TFE shows only that a refusal carries a reason): bed control needs
+            // the PLC online, the safety door not open and no smoke alarm on that floor.
+            public bool AllowBedCtrl(int nFloor, ref string strReason)
+            {
+                if (!IsOnline())
+                {
+                    strReason = ConnectStatusStr;
+                    return false;
+                }
+                if (SafeDoor == SafeDoorType.Open)
+                {
+                    strReason = Resource.Resource.SafetyDoor + Resource.Resource.Open;
+                    return false;
+                }
+                if (nFloor >= 0 && nFloor < Smoke.Count && Smoke[nFloor] == SmokeType.VeryLarge)
+                {
+                    strReason = Resource.Resource.SmokeAlarm;
+                    return false;
+                }
+                strReason = string.Empty;
+                return true;
+            }
             public enum BedStatusType
             {
                 Down,
@@ -99,18 +154,49 @@ namespace Common
                 BedIn,
             }
             public Device.PlcTFE.SmokeType SmokeAny;
+            /// <summary>010 SetPlcStatusTFE 按 3层 x 4托盘位写入; 未收到状态前托盘位为"无"</summary>
+            public PlcTFE()
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    BedSttus.Add(BedStatusType.Down);
+                    Smoke.Add(default(SmokeType));
+                    HighVacuum.Add(0);
+                    LowVacuum.Add(0);
+                }
+                TrayStatus = new TrayStatusType[3, 4];
+                Pressure = new object[3, 4];
+                for (int i = 0; i < 3; i++)
+                    for (int j = 0; j < 4; j++)
+                        TrayStatus[i, j] = TrayStatusType.NO;
+            }
             public string TempAlarm;
             public List<object> HighVacuum = new List<object>();
             public List<object> LowVacuum = new List<object>();
-            public bool HaveTray(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>第 nFloor 层(0上 1中 2下)的4个托盘位任一不是"无"</summary>
+            public bool HaveTray(int nFloor)
+            {
+                if (TrayStatus == null || nFloor < 0 || nFloor >= TrayStatus.GetLength(0)) return false;
+                for (int j = 0; j < TrayStatus.GetLength(1); j++)
+                {
+                    if (TrayStatus[nFloor, j] != TrayStatusType.NO) return true;
+                }
+                return false;
+            }
         }
-        public Device.PlcTFE PlcStatusTFE;
+        public Device.PlcTFE PlcStatusTFE = new Device.PlcTFE();
         public class PlcM2AU : PlcBase
         {
             /// <summary>加热状态(每个加热工装一个状态字)</summary>
             public new List<int> ListHotStatus = new List<int>();
             /// <summary>冷却工装状态</summary>
             public new List<PlcM2AUCool> ListCoolStatus = new List<PlcM2AUCool>();
+            /// <summary>两个加热状态字是否相同</summary>
+            // Guess: the start mode (passed by AutoLine.58) changes nothing the code shows; the whole status word is compared.
+            public bool Equal(int nStatus, int nOldStatus, SystemSet.StartMode mode)
+            {
+                return nStatus == nOldStatus;
+            }
             public enum type
             {
                 PowerWorking,
@@ -234,7 +320,11 @@ namespace Common
                 Alarm4,
                 Alarm5,
             }
-            public static bool GetPlcStatus(int p0, Device.PlcM2AU.type p1) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>状态字 nStatus 中 t 位是否为1</summary>
+            public static bool GetPlcStatus(int nStatus, Device.PlcM2AU.type t)
+            {
+                return (int)t >= 0 && (int)t < 32 && ((nStatus >> (int)t) & 1) == 1;
+            }
             /// <summary>每个加热工装上的电池条码</summary>
             public List<List<string>> ListBarcode = new List<List<string>>();
             public List<object> listBatteryLoc = new List<object>();
@@ -243,7 +333,11 @@ namespace Common
         }
         public class PlcLY3PT : PlcBase
         {
-            public bool GeneralStatusEnable(Device.PlcLY3PT.GeneralStatusType p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>通用状态字GeneralStatus中t位是否为1</summary>
+            public bool GeneralStatusEnable(Device.PlcLY3PT.GeneralStatusType t)
+            {
+                return (int)t >= 0 && (int)t < 32 && ((GeneralStatus >> (int)t) & 1) == 1;
+            }
             public enum GeneralStatusType
             {
                 OtherFireAlarm,
@@ -265,7 +359,11 @@ namespace Common
                 网门打开0x0100,
                 Switch,
             }
-            public bool WholeStatusEnable(Device.PlcLY3PT.WholeStatusType p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>整机状态字WholeStatus中t位是否为1</summary>
+            public bool WholeStatusEnable(Device.PlcLY3PT.WholeStatusType t)
+            {
+                return (int)t >= 0 && (int)t < 32 && ((WholeStatus >> (int)t) & 1) == 1;
+            }
             public enum WholeStatusType
             {
                 AllProtected,
@@ -287,10 +385,23 @@ namespace Common
             public int WholeStatus;
             /// <summary>每个工装的状态</summary>
             public new List<PlcLY3PTItem> ListStatus = new List<PlcLY3PTItem>();
-            public bool HaveTray(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>取other的状态作为备份(比较是否变化用)</summary>
+            public void Clone(PlcLY3PT other)
+            {
+                ConnectStatus = other.ConnectStatus;
+                GeneralStatus = other.GeneralStatus;
+                WholeStatus = other.WholeStatus;
+                ListStatus = other.ListStatus.Select(i => i.Copy()).ToList();
+            }
+            /// <summary>工装 nIndex 左或右托盘在位</summary>
+            public bool HaveTray(int nIndex)
+            {
+                return nIndex >= 0 && nIndex < ListStatus.Count
+                    && (ListStatus[nIndex].Enable(PlcLY3PTItem.type.TrayInLeft) || ListStatus[nIndex].Enable(PlcLY3PTItem.type.TrayInRight));
+            }
         }
-        public Device.PlcLY3PT Plc3PT;
-        public Device.PlcM2AU PlcM2AUStatus;
+        public Device.PlcLY3PT Plc3PT = new Device.PlcLY3PT();
+        public Device.PlcM2AU PlcM2AUStatus = new Device.PlcM2AU();
         public class PlcBase
         {
             /// <summary>PLC 在线</summary>
@@ -309,18 +420,177 @@ namespace Common
             public List<int> ListHotStatus = new List<int>();
             public List<int> ListCoolStatus = new List<int>();
             public int GetCoolComeFrom(int p0) { return default(int); } // TODO: behaviour not shown by the callers
-            public bool Equal(Device.PlcMiniCell p0, int p1) { return default(bool); } // TODO: behaviour not shown by the callers
-            public void Clone(Device.PlcMiniCell p0) { } // TODO: behaviour not shown by the callers
+            /// <summary>同 Equal(PlcBase, int): 位置 nIndex 的状态字和气压都相同</summary>
+            public bool Equal(Device.PlcMiniCell other, int nIndex)
+            {
+                return Equal((PlcBase)other, nIndex);
+            }
+            /// <summary>同 Clone(PlcBase): 复制全部状态作为备份</summary>
+            public void Clone(Device.PlcMiniCell src)
+            {
+                Clone((PlcBase)src);
+            }
+            /// <summary>与同类状态 other 在位置 nIndex 上是否相同: 列表/一维数组比较第 nIndex 项, 二维数组比较第 nIndex 行, 其余公有字段整体比较</summary>
+            public bool Equal(PlcBase other, int nIndex)
+            {
+                if (other == null || other.GetType() != GetType())
+                {
+                    return false;
+                }
+                foreach (System.Reflection.FieldInfo f in GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+                {
+                    if (!object.Equals(ValueAt(f.GetValue(this), nIndex), ValueAt(f.GetValue(other), nIndex)))
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+
+            // Guess: the start mode the AutoLine callers pass selects nothing the code shows, so every field is compared.
+            public bool Equal(PlcBase other, int nIndex, SystemSet.StartMode mode)
+            {
+                return Equal(other, nIndex);
+            }
+
+            /// <summary>从 src 复制全部公有字段 (列表、数组复制一份)</summary>
+            public void Clone(PlcBase src)
+            {
+                CopyFrom(src, -1);
+            }
+
+            /// <summary>从 src 复制位置 nIndex 的状态 (列表/数组只复制该项, 其余字段整体复制)</summary>
+            public void Clone(PlcBase src, int nIndex)
+            {
+                CopyFrom(src, nIndex);
+            }
+
+            private void CopyFrom(PlcBase src, int nIndex)
+            {
+                if (src == null || src.GetType() != GetType())
+                {
+                    return;
+                }
+                foreach (System.Reflection.FieldInfo f in GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+                {
+                    object v = f.GetValue(src);
+                    if (v is Array)
+                    {
+                        Array arr = (Array)v;
+                        Array mine = f.GetValue(this) as Array;
+                        if (nIndex < 0 || mine == null || mine.Rank != arr.Rank || mine.Length != arr.Length)
+                        {
+                            f.SetValue(this, arr.Clone());
+                        }
+                        else if (arr.Rank == 1 && nIndex < arr.Length)
+                        {
+                            mine.SetValue(arr.GetValue(nIndex), nIndex);
+                        }
+                        else if (arr.Rank == 2 && nIndex < arr.GetLength(0))
+                        {
+                            for (int j = 0; j < arr.GetLength(1); j++)
+                            {
+                                mine.SetValue(arr.GetValue(nIndex, j), nIndex, j);
+                            }
+                        }
+                    }
+                    else if (v is System.Collections.IDictionary)
+                    {
+                        // 按键复制(如 MTW 每个工装一张状态表), 值为列表时复制一份, 备份不与原状态共用
+                        System.Collections.IDictionary dic = (System.Collections.IDictionary)v;
+                        System.Collections.IDictionary mine = f.GetValue(this) as System.Collections.IDictionary;
+                        if (nIndex < 0 || mine == null || ReferenceEquals(mine, dic))
+                        {
+                            mine = (System.Collections.IDictionary)Activator.CreateInstance(v.GetType());
+                            foreach (System.Collections.DictionaryEntry e in dic)
+                            {
+                                mine[e.Key] = CopyValue(e.Value);
+                            }
+                            f.SetValue(this, mine);
+                        }
+                        else if (dic.Contains(nIndex))
+                        {
+                            mine[nIndex] = CopyValue(dic[nIndex]);
+                        }
+                    }
+                    else if (v is System.Collections.IList && !(v is string))
+                    {
+                        System.Collections.IList list = (System.Collections.IList)v;
+                        System.Collections.IList mine = f.GetValue(this) as System.Collections.IList;
+                        if (nIndex < 0 || mine == null || mine.Count != list.Count)
+                        {
+                            mine = (System.Collections.IList)Activator.CreateInstance(v.GetType());
+                            foreach (object o in list)
+                            {
+                                mine.Add(o);
+                            }
+                            f.SetValue(this, mine);
+                        }
+                        else if (nIndex < list.Count)
+                        {
+                            mine[nIndex] = list[nIndex];
+                        }
+                    }
+                    else
+                    {
+                        f.SetValue(this, v);
+                    }
+                }
+            }
+
+            private static object CopyValue(object v)
+            {
+                System.Collections.IList list = v as System.Collections.IList;
+                if (list == null || v is Array) return v is Array ? ((Array)v).Clone() : v;
+                System.Collections.IList copy = (System.Collections.IList)Activator.CreateInstance(v.GetType());
+                foreach (object o in list) copy.Add(o);
+                return copy;
+            }
+
+            // 字段在位置 nIndex 上的值 (用于比较): 越界为 null, 二维数组的一行拼成文本, 字典取键 nIndex 的值(列表拼成文本)
+            private static object ValueAt(object v, int nIndex)
+            {
+                System.Collections.IDictionary dic = v as System.Collections.IDictionary;
+                if (dic != null)
+                {
+                    object item = dic.Contains(nIndex) ? dic[nIndex] : null;
+                    System.Collections.IEnumerable seq = item as System.Collections.IEnumerable;
+                    return seq != null && !(item is string) ? string.Join(",", seq.Cast<object>()) : item;
+                }
+                Array arr = v as Array;
+                if (arr != null)
+                {
+                    if (arr.Rank == 1)
+                    {
+                        return nIndex >= 0 && nIndex < arr.Length ? arr.GetValue(nIndex) : null;
+                    }
+                    if (arr.Rank == 2 && nIndex >= 0 && nIndex < arr.GetLength(0))
+                    {
+                        return string.Join(",", Enumerable.Range(0, arr.GetLength(1)).Select(j => Convert.ToString(arr.GetValue(nIndex, j))));
+                    }
+                    return null;
+                }
+                System.Collections.IList list = v as System.Collections.IList;
+                if (list != null && !(v is string))
+                {
+                    return nIndex >= 0 && nIndex < list.Count ? list[nIndex] : null;
+                }
+                return v;
+            }
             public List<object> ListStatus = new List<object>();
         }
-        public Device.PlcMiniCell PlcMiniCellStatus;
+        public Device.PlcMiniCell PlcMiniCellStatus = new Device.PlcMiniCell();
         public class Plc10PPM : PlcBase
         {
             /// <summary>加热状态(每个加热工装一个状态字)</summary>
             public new List<int> ListHotStatus = new List<int>();
             /// <summary>冷却工装状态</summary>
             public new List<Plc10PPMCool> ListCoolStatus = new List<Plc10PPMCool>();
-            public static bool GetPlcStatus(int p0, Device.Plc10PPM.type p1) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>状态字 nStatus 中 t 位是否为1</summary>
+            public static bool GetPlcStatus(int nStatus, Device.Plc10PPM.type t)
+            {
+                return (int)t >= 0 && (int)t < 32 && ((nStatus >> (int)t) & 1) == 1;
+            }
             public enum type
             {
                 Auto,
@@ -374,8 +644,16 @@ namespace Common
                 FixtureHot,
                 Cool1,
             }
-            public bool HaveMaterial(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
-            public bool IsClose(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            // nStatus 是加热工装的状态字(调用者传 ListHotStatus[i]); 有料/压合用的位与
+            // AutoLine 10PPM 流程条件相同: JXPX_JSEnable = 有料, DZQKEnable = 压合.
+            public bool HaveMaterial(int nStatus)
+            {
+                return GetPlcStatus(nStatus, type.JXPX_JSEnable);
+            }
+            public bool IsClose(int nStatus)
+            {
+                return GetPlcStatus(nStatus, type.DZQKEnable);
+            }
         }
         public class PlcStatus : PlcBase
         {
@@ -492,13 +770,32 @@ namespace Common
                 ClampingRelease,
                 Material,
                 NetWorkCmd,
+                // 112 型 PLC 加热状态(015 PlcState.Plc112_UpdatePlcStatus_Heat), 按调用处的顺序
+                FixtureLockEnable,
+                ForbidEnable,
+                ForbidOven,
+                AlarmEnable,
+                AlarmEnableOven,
+                TemperatureCompletion,
             }
-            public bool GetReq1(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>夹具 index 有请求(Req 位) 0:未请求 1:有请求</summary>
+            public bool GetReq1(int index)
+            {
+                return GetPlcStatus(type.Req, index);
+            }
             public Device.PlcType PlcTypee;
-            public bool HaveMaterial(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
-            public bool Clamp(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>夹具 index 有料</summary>
+            public bool HaveMaterial(int index)
+            {
+                return GetPlcStatus(type.HaveMaterial, index);
+            }
+            /// <summary>夹具 index 已夹紧 (FT6_FIXTURE_CLAMP 位)</summary>
+            public bool Clamp(int index)
+            {
+                return GetPlcStatus(type.FT6_FIXTURE_CLAMP, index);
+            }
         }
-        public Device.PlcStatus PlcStatuss;
+        public Device.PlcStatus PlcStatuss = new Device.PlcStatus();
         public Device.PlcType PlcTypee;
         public enum PlcType
         {
@@ -675,13 +972,35 @@ namespace Common
                 ReqHeatTempCtrl_BarometricPressureCountdown,
                 ReqCoolTempCtrl_TemperatureCountdown,
             }
-            public bool GetPlcStatus(Device.PlcMiniCell.type p0, int p1) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>第 index 个状态字(ListStatus, 由PLC状态报文填入)中 t 位是否为1</summary>
+            public bool GetPlcStatus(Device.PlcMiniCell.type t, int index)
+            {
+                if (index < 0 || index >= ListStatus.Count || ListStatus[index] == null) return false;
+                int bit = (int)t;
+                return bit >= 0 && bit < 64 && ((Convert.ToInt64(ListStatus[index]) >> bit) & 1) == 1;
+            }
             // 每个设备槽一个状态位: 第 p0 个槽的位紧跟在第一个之后(调用者也写 type.FORM_STATUS + 槽号)
             public Device.PlcMiniCell.type GetFormStatus(int p0) { return Device.PlcMiniCell.type.FORM_STATUS + p0; }
             public Device.PlcMiniCell.type GetMove2(int p0) { return Device.PlcMiniCell.type.Move2 + p0; }
             public Device.PlcMiniCell.type GetLayer(int p0) { return Device.PlcMiniCell.type.Shield + p0; }
             public Device.PlcMiniCell.type GetFinish(int p0) { return Device.PlcMiniCell.type.FORM_FINISH + p0; }
-            public double GetPressure(int p0, int p1 = default(int)) { return default(double); } // TODO: behaviour not shown by the callers
+            /// <summary>气压: 槽 0 为测试气压(ListPressure), 槽 1~6 为设定气压(ListPressSetting1~6); index 为工装</summary>
+            public double GetPressure(int nSlot, int index = 0)
+            {
+                List<object> list;
+                switch (nSlot)
+                {
+                    case 0: list = ListPressure; break;
+                    case 1: list = ListPressSetting1; break;
+                    case 2: list = ListPressSetting2; break;
+                    case 3: list = ListPressSetting3; break;
+                    case 4: list = ListPressSetting4; break;
+                    case 5: list = ListPressSetting5; break;
+                    case 6: list = ListPressSetting6; break;
+                    default: return 0;
+                }
+                return index >= 0 && index < list.Count && list[index] != null ? Convert.ToDouble(list[index]) : 0;
+            }
             public Device.PlcMiniCell.type GetPress(int p0) { return Device.PlcMiniCell.type.TEST_PRESSURE + p0; }
             public List<object> ListPressure = new List<object>();
             public List<object> ListPressSetting1 = new List<object>();
@@ -690,10 +1009,29 @@ namespace Common
             public List<object> ListPressSetting4 = new List<object>();
             public List<object> ListPressSetting5 = new List<object>();
             public List<object> ListPressSetting6 = new List<object>();
+            /// <summary>010 SetPlcStatusMiniCell 按序号写入: 气压各16路, 状态字158个</summary>
+            public PlcMiniCell()
+            {
+                foreach (List<object> list in new[] { ListPressure, ListPressSetting1, ListPressSetting2, ListPressSetting3, ListPressSetting4, ListPressSetting5, ListPressSetting6 })
+                {
+                    list.AddRange(Enumerable.Repeat<object>((short)0, 16));
+                }
+                ListStatus.AddRange(Enumerable.Repeat<object>((short)0, 158));
+            }
         }
         public class PLCWholeStatus
         {
-            public int GetPlcStatus(Device.PLCWholeStatus.type p0, int p1) { return default(int); } // TODO: behaviour not shown by the callers
+            // Fan / WHOLE_PLC_TYPE_BYTE 读风扇状态(PanStatuss), Blower / blowerState 读风机状态(PlcBlowerStatus)
+            private uint[] StatusArray(Device.PLCWholeStatus.type t)
+            {
+                return t == type.Blower || t == type.blowerState ? PlcBlowerStatus : PanStatuss;
+            }
+            /// <summary>第 index 个风扇/风机的状态 (0未定义 1正常 2异常); 没有该项时为 -1</summary>
+            public int GetPlcStatus(Device.PLCWholeStatus.type t, int index)
+            {
+                uint[] arr = StatusArray(t);
+                return arr != null && index >= 0 && index < arr.Length ? (int)arr[index] : -1;
+            }
             public enum type
             {
                 WHOLE_PLC_TYPE_BYTE,
@@ -703,13 +1041,26 @@ namespace Common
             }
             public uint[] PanStatuss = new uint[0];
             public uint[] PlcBlowerStatus = new uint[0];
-            public bool Equal(Device.PLCWholeStatus p0, int p1, Device.PLCWholeStatus.type p2) { return default(bool); } // TODO: behaviour not shown by the callers
-            public void Clone(Device.PLCWholeStatus p0) { } // TODO: behaviour not shown by the callers
+            /// <summary>与 other 的第 index 个风扇/风机状态相同</summary>
+            public bool Equal(Device.PLCWholeStatus other, int index, Device.PLCWholeStatus.type t)
+            {
+                return other != null && GetPlcStatus(t, index) == other.GetPlcStatus(t, index);
+            }
+            /// <summary>复制 src 的状态作为备份</summary>
+            public void Clone(Device.PLCWholeStatus src)
+            {
+                PanStatuss = src.PanStatuss == null ? null : (uint[])src.PanStatuss.Clone();
+                PlcBlowerStatus = src.PlcBlowerStatus == null ? null : (uint[])src.PlcBlowerStatus.Clone();
+            }
         }
         public Device.PLCWholeStatus PlcWholeStatus = new Device.PLCWholeStatus();
         public class PlcStatus24Ch : PlcBase
         {
-            public bool GetStatus(Device.PlcStatus24Ch.StatusType p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>状态字Status中t位是否为1</summary>
+            public bool GetStatus(Device.PlcStatus24Ch.StatusType t)
+            {
+                return (int)t >= 0 && (int)t < 32 && ((Status >> (int)t) & 1) == 1;
+            }
             public enum StatusType
             {
                 in_1,
@@ -775,15 +1126,23 @@ namespace Common
             public int Status;
             /// <summary>4个工装的控制类型(正压)</summary>
             public float[] CtrlType = new float[4];
-            public bool IsClose(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
-            public bool HaveTray(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>工装 nIndex 压合到位且未处于伸出位 (同 006 的"闭合"显示)</summary>
+            public bool IsClose(int nIndex)
+            {
+                return GetStatus(StatusType.press_location1 + nIndex) && !GetStatus(StatusType.press_stretching_location1 + nIndex);
+            }
+            /// <summary>工装 nIndex 托盘进入 (in_1 位)</summary>
+            public bool HaveTray(int nIndex)
+            {
+                return GetStatus(StatusType.in_1 + nIndex);
+            }
         }
         public enum PlcStatus3Ch
         {
         }
-        public Device.PlcStatus24Ch PlcStatusN2;
-        public Device.PlcTSC42Status PlcTSC432;
-        public Device.Plc10PPM Plc10PPMStatus;
+        public Device.PlcStatus24Ch PlcStatusN2 = new Device.PlcStatus24Ch();
+        public Device.PlcTSC42Status PlcTSC432 = new Device.PlcTSC42Status();
+        public Device.Plc10PPM Plc10PPMStatus = new Device.Plc10PPM();
         public class PlcLY3PTItem : PlcBase
         {
             public enum type
@@ -942,8 +1301,25 @@ namespace Common
             {
                 return CtrlType;
             }
+            /// <summary>状态字和各数值都相同</summary>
+            public bool Equal(PlcLY3PTItem other)
+            {
+                return other != null && Status == other.Status && AirPressure == other.AirPressure
+                    && EvnTempLeft == other.EvnTempLeft && EvnTempRight == other.EvnTempRight && EvnTemp3 == other.EvnTemp3
+                    && EvnTemp4 == other.EvnTemp4 && EvnTemp5 == other.EvnTemp5 && EvnTemp6 == other.EvnTemp6
+                    && EvnTemp7 == other.EvnTemp7 && EvnTemp8 == other.EvnTemp8 && CtrlType == other.CtrlType && ErrCode == other.ErrCode;
+            }
+            /// <summary>副本(只有数值字段)</summary>
+            public PlcLY3PTItem Copy()
+            {
+                return (PlcLY3PTItem)MemberwiseClone();
+            }
         }
-        public static bool IsDockingPlc(object p0) { return default(bool); } // TODO: behaviour not shown by the callers
+        /// <summary>上位机直接连接并轮询的PLC类型 (AutoLineLogistics 的 RequestPlcStatus 只对这两种发请求)</summary>
+        public static bool IsDockingPlc(Device.PlcType t)
+        {
+            return t == PlcType._Ly_JingJi || t == PlcType._CalriVo;
+        }
         public class PlcM2AU_Plus : PlcBase
         {
             /// <summary>加热工装状态</summary>
@@ -951,6 +1327,22 @@ namespace Common
             /// <summary>冷却工装状态</summary>
             public new List<PlcM2AUCool_Plus> ListCoolStatus = new List<PlcM2AUCool_Plus>();
             public int Count;
+            /// <summary>取other的状态作为备份(比较是否变化用)</summary>
+            public void Clone(PlcM2AU_Plus other)
+            {
+                ConnectStatus = other.ConnectStatus;
+                Count = other.Count;
+                ListHotStatus = other.ListHotStatus.Select(h => new PlcM2AUHeat_Plus
+                {
+                    Status = h.Status, listBarcode = new List<string>(h.listBarcode), BatterySerialNumber = h.BatterySerialNumber,
+                    listStatus = new List<int>(h.listStatus), LocationAddress = h.LocationAddress
+                }).ToList();
+                ListCoolStatus = other.ListCoolStatus.Select(c => new PlcM2AUCool_Plus
+                {
+                    Status = c.Status, Press = c.Press, PressSet = c.PressSet, ComeFrom = c.ComeFrom,
+                    BatterySerialNumber = c.BatterySerialNumber, ListTemp = new List<float>(c.ListTemp)
+                }).ToList();
+            }
             public enum type
             {
                 FixtureLockEnable,
@@ -1009,198 +1401,243 @@ namespace Common
             public string ReqBackMoldCtrl_HoldingFlg;
             public string ReqBackMoldCtrl_CompleteFlg;
         }
-        public Device.PlcM2AU_Plus PlcM2AUStatus_Plus;
+        public Device.PlcM2AU_Plus PlcM2AUStatus_Plus = new Device.PlcM2AU_Plus();
         public class PlcStatusMTW : PlcBase
         {
-            public class type
+            /// <summary>
+            /// 状态项 = 工装状态行(PlcStatuss[层])中的序号. 0~107 是 010 Client.SetPlcStatusMTW80 装入 eMtwPlus 状态行的位置
+            /// (0设定压 1实际压 2自动 3屏蔽 4烟雾 5压床状态 6有料 7温度超范围 8请求 9/26~30压力变化 10/37~41完成状态
+            /// 11/21~25心跳 12/42~46运行状态 13/14校准触发/完成 15压力异常停止 31~36 Move2 47~52风扇 54~56抽检 57温控停
+            /// 58极性 59压床异常 60颗粒烟雾 61CO 62可进料 64火警 66/67环境温度 68系统气压 69排烟风机 70光幕 71紧急断电
+            /// 72针床状态 73~81针床事件 82托盘 83/84喷淋/故障 85通讯 86针床关闭 87火警等级 88电压突变 89~91电芯温度报警
+            /// 92压床异常停止 93 Move1 95整体电压上升 96门禁 97/98改温/改压成功 106校准状态); 其余名字 010 没有给出, 按调用者的顺序排在108以后.
+            /// </summary>
+            public enum type
             {
-                public static Device.PlcStatusMTW.type NeedleBedEvevt1;
-                public static Device.PlcStatusMTW.type NeedleBedEvevt2;
-                public static Device.PlcStatusMTW.type NeedleBedEvevt3;
-                public static Device.PlcStatusMTW.type NeedleBedEvevt4;
-                public static Device.PlcStatusMTW.type NeedleBedEvevt5;
-                public static Device.PlcStatusMTW.type NeedleBedEvevt6;
-                public static Device.PlcStatusMTW.type NeedleBedEvevt7;
-                public static Device.PlcStatusMTW.type NeedleBedEvevt8;
-                public static Device.PlcStatusMTW.type NeedleBedEvevt9;
-                public static string MTW_HaveMaterial;
-                public static string MTW_OpenOrClose;
-                public static string MTW_Req;
-                public static string MTW_Auto;
-                public static string MTW_Shield;
-                public static string MTW_PressAlarm;
-                public static string MTW_CalibrationStart;
-                public static string MTW_CalibrationFinish;
-                public static string MTW_TestPress;
-                public static Device.PlcStatusMTW.type NeedleBedClose;
-                public static Device.PlcStatusMTW.type FireLevel;
-                public static Device.PlcStatusMTW.type FixErrProssStop;
-                public static string TrayInPlace;
-                public static string VoltChange;
-                public static string BarCodeTempAlarmAlarm;
-                public static string BarCodesTempAlarm;
-                public static double BarCodeSuperPresetTemp;
-                public static string FixTempCtrlAlarm;
-                public static string Move;
-                public static string XyUpPrt;
-                public static string entrance_guard;
-                public static string FixTempChangeSuccess;
-                public static string FixPressChangeSuccess;
-                public static string EmeStop;
-                public static string Over1;
-                public static string FireSprinkler;
-                public static string FireSprinklerFail;
-                public static string CommunicationStatus;
-                public static string FanStartAll;
-                public static bool AllowSample;
-                public static Device.PlcStatusMTW.type CheckStart;
-                public static string CheckResult;
-                public static string CheckStatus;
-                public static string TempHeatingSwitch;
-                public static string Polar;
-                public static string SmogON;
-                public static Device.PlcStatusMTW.type SmolParti;
-                public static Device.PlcStatusMTW.type CO_RPT;
-                public static string SetPres;
-                public static int HeartbeatCount;
-                public static string FireAlarm;
-                public static string FireDoor;
-                public static string NoAllowFeed;
-                public static string EvnTempLeft;
-                public static string EvnTempRight;
-                public static Device.PlcStatusMTW.type ErrorType;
-                public static string SlAirSwitch;
-                public static string BlowerState;
-                public static string LightingStart;
-                public static string EmePowerOff;
-                public static bool NeedleBedStatus;
-                public static Device.PlcStatusMTW.type NeedleBedEvent1;
-                public static Device.PlcStatusMTW.type NeedleBedEvent2;
-                public static Device.PlcStatusMTW.type type_mtw_unit_cali_state;
-                public static string PcStatus;
-                public static string OnLine;
-                public static string OutLevel0;
-                public static string OutLevel1;
-                public static string OutLevel2;
-                public static string OutFloat1;
-                public static string OutLevel49;
-                public static Device.PlcStatusMTW.type InLevel50;
-                public static Device.PlcStatusMTW.type OutLevel30;
-                public static Device.PlcStatusMTW.type OutForm0;
-                public static string InLevel30;
-                public static Device.PlcStatusMTW.type InForm0;
-                public static string InLevel80;
-                public static string InLevel79;
-                public static string InLevel41;
-                public static string InLevel4;
-                public static string InLevel59;
-                public static string InLevel40;
-                public static string InLevel13;
-                public static string InLevel3;
-                public static string DeviceNormal;
-                public static Device.PlcStatusMTW.type FixOperationStatus;
-                public static string PCHeartbeatStatusPLCSnd;
-                public static string FixPLCAlarmStatus;
-                public static string FixModeCAP_CAL;
-                public static string FixCSVFileExist;
-                public static bool HasCabinetStart_2;
-                public static string FeedCabinetLight_2;
-                public static string ErrorCabinetLight_2;
-                public static string IFactureDoorLight_2;
-                public static string Manchine_A04_Vision_LIGHT_2;
-                public static string FixtureHaveTray_2;
-                public static bool IsExportFinish_2;
-                public static bool IsExactReceiveFinish_2;
-                public static string IFactureFinish_2;
-                public static string WheatherNeedExportData_2;
-                public static string OrginalDataConvertInfoFinish_2;
-                public static string FinishAndNoNeedExportDataOrFixture_2;
-                public static string ClearFixCacheOrErrorFlag_2;
-                public static string SoftVoltageSet_2;
-                public static string SoftCurrentSet_2;
-                public static string OCVTestResult_2;
-                public static Device.PlcStatusMTW.type FormationPortStatus_2;
-                public static Device.PlcStatusMTW.type FormationPortStatus_3;
-                public static Device.PlcStatusMTW.type FormationPortStatus_4;
-                public static Device.PlcStatusMTW.type FormationPortStatus_5;
-                public static Device.PlcStatusMTW.type FormationPortStatus_6;
-                public static string FanAlarm;
-                public static string FanAlarm_2;
-                public static string FanAlarm_3;
-                public static string FanAlarm_4;
-                public static string FanAlarm_5;
-                public static string FanAlarm_6;
-                public static string preHasTray;
-                public static Device.PlcStatusMTW.type COSMPAlarm;
-                public static Device.PlcStatusMTW.type fSetClamp;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus_2;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus_3;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus_4;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus_5;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus_6;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus_7;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus_8;
-                public static Device.PlcStatusMTW.type SndDevOffAndOnLineMsgFixStatus_9;
-                public static Device.PlcStatusMTW.type BoxDoorStatus;
-                public static Device.PlcStatusMTW.type FirefightingLocation;
-                public static Device.PlcStatusMTW.type PowerSensor_s;
-                public static Device.PlcStatusMTW.type BoardUpdate;
-                public static Device.PlcStatusMTW.type AutoChlCheckStatus;
-                public static string Cathode;
-                public static Device.PlcStatusMTW.type AlarmTxt;
-                public static string fHasFireAlarm;
-                public static string BoxDoorOpen;
-                public static string fFireAlarmState;
-                public static string fHaveNwAlarm;
-                public static string MCUStatus;
-                public static bool HasPower;
-                public static string LoadOrSelf;
-                public static string ReadyCart1;
-                public static string CapInsertFlag;
-                public static string powerConsumResult;
-                public static string CapGraFlag;
-                public static string BoardET;
-                public static string fPressSensorWarn;
-                public static string fPullTrayFanWarn;
-                public static string fPressureLowWarn;
-                public static string WhetherUpWarn;
-                public static string fPowerAGetResults;
-                public static string HostWarnState;
-                public static string shield;
-                public static string AlarmMutex;
-                public static string FixAutoOrManual;
-                public static string FixCuveStatus;
-                public static string FixAlarmClearBtnStatus;
-                public static string FixClampReleaseStatus;
-                public static string FixMaterialsExistStatus;
-                public static string FixTempOutOfRangeStatus;
-                public static string FixPressSensonOnOffStatus;
-                public static string FixKnifeGateOpenClosedStatus;
-                public static Device.PlcStatusMTW.type FixFormationFinishedStatus;
-                public static Device.PlcStatusMTW.type FTS_InsulationTestCalibrationResult;
+                NeedleBedEvevt1 = 73,
+                NeedleBedEvevt2 = 74,
+                NeedleBedEvevt3 = 75,
+                NeedleBedEvevt4 = 76,
+                NeedleBedEvevt5 = 77,
+                NeedleBedEvevt6 = 78,
+                NeedleBedEvevt7 = 79,
+                NeedleBedEvevt8 = 80,
+                NeedleBedEvevt9 = 81,
+                MTW_HaveMaterial = 6,
+                MTW_OpenOrClose = 5,
+                MTW_Req = 8,
+                MTW_Auto = 2,
+                MTW_Shield = 3,
+                MTW_PressAlarm = 15,
+                MTW_CalibrationStart = 13,
+                MTW_CalibrationFinish = 14,
+                MTW_TestPress = 1,
+                NeedleBedClose = 86,
+                FireLevel = 87,
+                FixErrProssStop = 92,
+                TrayInPlace = 82,
+                VoltChange = 88,
+                BarCodeTempAlarmAlarm = 89,
+                BarCodesTempAlarm = 90,
+                BarCodeSuperPresetTemp = 91,
+                FixTempCtrlAlarm = 7,
+                Move = 93,
+                XyUpPrt = 95,
+                entrance_guard = 96,
+                FixTempChangeSuccess = 97,
+                FixPressChangeSuccess = 98,
+                EmeStop = 108,
+                Over1 = 109,
+                FireSprinkler = 83,
+                FireSprinklerFail = 84,
+                CommunicationStatus = 85,
+                FanStartAll = 110,
+                AllowSample = 111,
+                CheckStart = 54,
+                CheckResult = 55,
+                CheckStatus = 56,
+                TempHeatingSwitch = 57,
+                Polar = 58,
+                SmogON = 4,
+                SmolParti = 60,
+                CO_RPT = 61,
+                SetPres = 0,
+                HeartbeatCount = 11,
+                FireAlarm = 64,
+                FireDoor = 112,
+                NoAllowFeed = 62,
+                EvnTempLeft = 66,
+                EvnTempRight = 67,
+                ErrorType = 59,
+                SlAirSwitch = 68,
+                BlowerState = 69,
+                LightingStart = 70,
+                EmePowerOff = 71,
+                NeedleBedStatus = 72,
+                NeedleBedEvent1 = 73,
+                NeedleBedEvent2 = 74,
+                type_mtw_unit_cali_state = 106,
+                PcStatus = 113,
+                OnLine = 114,
+                OutLevel0 = 115,
+                OutLevel1 = 116,
+                OutLevel2 = 117,
+                OutFloat1 = 118,
+                OutLevel49 = 119,
+                InLevel50 = 120,
+                OutLevel30 = 121,
+                OutForm0 = 122,
+                InLevel30 = 123,
+                InForm0 = 124,
+                InLevel80 = 125,
+                InLevel79 = 126,
+                InLevel41 = 127,
+                InLevel4 = 128,
+                InLevel59 = 129,
+                InLevel40 = 130,
+                InLevel13 = 131,
+                InLevel3 = 132,
+                DeviceNormal = 133,
+                FixOperationStatus = 134,
+                PCHeartbeatStatusPLCSnd = 135,
+                FixPLCAlarmStatus = 136,
+                FixModeCAP_CAL = 137,
+                FixCSVFileExist = 138,
+                HasCabinetStart_2 = 139,
+                FeedCabinetLight_2 = 140,
+                ErrorCabinetLight_2 = 141,
+                IFactureDoorLight_2 = 142,
+                Manchine_A04_Vision_LIGHT_2 = 143,
+                FixtureHaveTray_2 = 144,
+                IsExportFinish_2 = 145,
+                IsExactReceiveFinish_2 = 146,
+                IFactureFinish_2 = 147,
+                WheatherNeedExportData_2 = 148,
+                OrginalDataConvertInfoFinish_2 = 149,
+                FinishAndNoNeedExportDataOrFixture_2 = 150,
+                ClearFixCacheOrErrorFlag_2 = 151,
+                SoftVoltageSet_2 = 152,
+                SoftCurrentSet_2 = 153,
+                OCVTestResult_2 = 154,
+                FormationPortStatus_2 = 155,
+                FormationPortStatus_3 = 156,
+                FormationPortStatus_4 = 157,
+                FormationPortStatus_5 = 158,
+                FormationPortStatus_6 = 159,
+                FanAlarm = 160,
+                FanAlarm_2 = 161,
+                FanAlarm_3 = 162,
+                FanAlarm_4 = 163,
+                FanAlarm_5 = 164,
+                FanAlarm_6 = 165,
+                preHasTray = 166,
+                COSMPAlarm = 61,
+                fSetClamp = 167,
+                SndDevOffAndOnLineMsgFixStatus = 168,
+                SndDevOffAndOnLineMsgFixStatus_2 = 169,
+                SndDevOffAndOnLineMsgFixStatus_3 = 170,
+                SndDevOffAndOnLineMsgFixStatus_4 = 171,
+                SndDevOffAndOnLineMsgFixStatus_5 = 172,
+                SndDevOffAndOnLineMsgFixStatus_6 = 173,
+                SndDevOffAndOnLineMsgFixStatus_7 = 174,
+                SndDevOffAndOnLineMsgFixStatus_8 = 175,
+                SndDevOffAndOnLineMsgFixStatus_9 = 176,
+                BoxDoorStatus = 177,
+                FirefightingLocation = 178,
+                PowerSensor_s = 179,
+                BoardUpdate = 180,
+                AutoChlCheckStatus = 181,
+                Cathode = 182,
+                AlarmTxt = 183,
+                fHasFireAlarm = 184,
+                BoxDoorOpen = 185,
+                fFireAlarmState = 186,
+                fHaveNwAlarm = 187,
+                MCUStatus = 188,
+                HasPower = 189,
+                LoadOrSelf = 190,
+                ReadyCart1 = 191,
+                CapInsertFlag = 192,
+                powerConsumResult = 193,
+                CapGraFlag = 194,
+                BoardET = 195,
+                fPressSensorWarn = 196,
+                fPullTrayFanWarn = 197,
+                fPressureLowWarn = 198,
+                WhetherUpWarn = 199,
+                fPowerAGetResults = 200,
+                HostWarnState = 201,
+                shield = 202,
+                AlarmMutex = 203,
+                FixAutoOrManual = 204,
+                FixCuveStatus = 205,
+                FixAlarmClearBtnStatus = 206,
+                FixClampReleaseStatus = 207,
+                FixMaterialsExistStatus = 208,
+                FixTempOutOfRangeStatus = 209,
+                FixPressSensonOnOffStatus = 210,
+                FixKnifeGateOpenClosedStatus = 211,
+                FixFormationFinishedStatus = 212,
+                FTS_InsulationTestCalibrationResult = 213,
             }
-            public bool GetPlcStatus(object p0, int p1, int p2) { return default(bool); } // TODO: behaviour not shown by the callers
-            public int GetStatus(Device.PlcStatusMTW.type p0, ushort p1, int p2) { return default(int); } // TODO: behaviour not shown by the callers
-            public Device.PlcStatusMTW.type GetFinishStatus(int p0) { return default(Device.PlcStatusMTW.type); } // TODO: behaviour not shown by the callers
-            public string GetPress(int p0) { return default(string); } // TODO: behaviour not shown by the callers
-            public int GetPressure(object p0, ushort p1, int p2) { return default(int); } // TODO: behaviour not shown by the callers
-            public Device.PlcStatusMTW.type GetFormStatus(int p0) { return default(Device.PlcStatusMTW.type); } // TODO: behaviour not shown by the callers
-            public string GetMoveStatus(int p0) { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetFanStateStatus(int p0) { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetCheckResult(object p0, ushort p1, int p2) { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetFixAlarmTxt(object p0) { return default(string); } // TODO: behaviour not shown by the callers
+            /// <summary>
+            /// 工装 nFixIndex 的状态项 t 的值 (PlcStatuss[nFixIndex][t]); 没有时为0.
+            /// 每台设备有自己的 PlcStatusMTWs, 所以 nDevID 不参与查找.
+            /// </summary>
+            public int GetStatus(Device.PlcStatusMTW.type t, int nDevID, int nFixIndex)
+            {
+                List<int> list;
+                if (!PlcStatuss.TryGetValue(nFixIndex, out list) || list == null) return 0;
+                int i = (int)t;
+                return i >= 0 && i < list.Count ? list[i] : 0;
+            }
+            /// <summary>状态项 t 非0</summary>
+            public bool GetPlcStatus(Device.PlcStatusMTW.type t, int nDevID, int nFixIndex)
+            {
+                return GetStatus(t, nDevID, nFixIndex) != 0;
+            }
+            /// <summary>数值型状态项(气压、温度), PLC上报的整数</summary>
+            public int GetPressure(Device.PlcStatusMTW.type t, int nDevID, int nFixIndex)
+            {
+                return GetStatus(t, nDevID, nFixIndex);
+            }
+            // 按序号取同类状态项: 第 n 项紧跟在第一项之后 (同 PlcMiniCell.GetFormStatus 的写法)
+            // 第 n 个(0~5)完成状态/运行状态/压力变化/Move2/风扇状态在状态行中的位置 (同上, 010 的装入顺序)
+            private static Device.PlcStatusMTW.type Slot(int n, int first, int rest)
+            {
+                return (Device.PlcStatusMTW.type)(n < 0 || n > 5 ? -1 : n == 0 ? first : rest + n - 1);
+            }
+            public Device.PlcStatusMTW.type GetFinishStatus(int n) { return Slot(n, 10, 37); }
+            public Device.PlcStatusMTW.type GetFormStatus(int n) { return Slot(n, 12, 42); }
+            public Device.PlcStatusMTW.type GetPress(int n) { return Slot(n, 9, 26); }
+            public Device.PlcStatusMTW.type GetMoveStatus(int n) { return Slot(n, 31, 32); }
+            public Device.PlcStatusMTW.type GetFanStateStatus(int n) { return Slot(n, 47, 48); }
+            // Guess: as for the 112 PLC (AutoLine OutPutPlcStatus), a set check-result flag is NG.
+            public string GetCheckResult(Device.PlcStatusMTW.type t, int nDevID, int nFixIndex)
+            {
+                return GetPlcStatus(t, nDevID, nFixIndex) ? "NG" : "OK";
+            }
+            /// <summary>工装报警码的文字: 0 正常, 其余为"异常(码)"</summary>
+            public string GetFixAlarmTxt(int nCode)
+            {
+                return nCode == 0 ? Resource.Resource.Normal : string.Format("{0}({1})", Resource.Resource.Abnormal, nCode);
+            }
             /// <summary>每层工装的状态字</summary>
             public Dictionary<int, List<int>> PlcStatuss = new Dictionary<int, List<int>>();
+            /// <summary>预置16层(0~15)空状态行: 010 SetPlcStatusMTW80 只写入已有的层</summary>
+            public PlcStatusMTW()
+            {
+                for (int i = 0; i < 16; i++) PlcStatuss[i] = new List<int>();
+            }
         }
-        public Device.PlcStatusMTW PlcStatusMTWs;
+        public Device.PlcStatusMTW PlcStatusMTWs = new Device.PlcStatusMTW();
         public class PlcJNDcr : PlcBase
         {
             public List<Device.JNDcrItem> ListStatus = new List<Device.JNDcrItem>();
             public int Count;
             public void Add(Device.JNDcrItem p0) { } // TODO: behaviour not shown by the callers
         }
-        public Device.PlcJNDcr PlcJN;
+        public Device.PlcJNDcr PlcJN = new Device.PlcJNDcr();
         public class JNDcrItem
         {
             public enum type
@@ -1291,7 +1728,11 @@ namespace Common
                 ZWJMotFlowTimeoutAlarm,
                 ZWJEmergstopalarm,
             }
-            public bool Enable(Device.JNDcrItem.type p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>运行状态字Status中t位是否为1</summary>
+            public bool Enable(Device.JNDcrItem.type t)
+            {
+                return (int)t >= 0 && (int)t < 32 && ((Status >> (int)t) & 1) == 1;
+            }
             public int CurrTestChlPosition;
             public string GetAutoType() { return default(string); } // TODO: behaviour not shown by the callers
             public string GetTrayStatuType() { return default(string); } // TODO: behaviour not shown by the callers
@@ -1303,7 +1744,13 @@ namespace Common
             public int nRollerLineStatus;
             public int nProcessStatus;
             public int Status;
-            public bool Equal(Device.JNDcrItem p0) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>各状态字段都相同</summary>
+            public bool Equal(Device.JNDcrItem other)
+            {
+                return other != null && Status == other.Status && CurrTestChlPosition == other.CurrTestChlPosition
+                    && nAutoType == other.nAutoType && nTrayStatuType == other.nTrayStatuType
+                    && nRollerLineStatus == other.nRollerLineStatus && nProcessStatus == other.nProcessStatus;
+            }
         }
         public List<byte> ListZwjFunc = new List<byte>();
         public DevType.AdapterTypes AdapterType;
@@ -1318,7 +1765,7 @@ namespace Common
         public class XwjInfo
         {
             public string Ver;
-            public string Guid;
+            public string Guid = string.Empty;
             public string GuidTime;
             public uint XwjFunction;
             public List<object> Take(int p0) { return default(List<object>); } // TODO: behaviour not shown by the callers
@@ -1328,7 +1775,12 @@ namespace Common
         public bool EnableAdapterFun;
         public class PlcTSC42Status : PlcBase
         {
-            public bool GetPlcStatus(Device.PlcTSC42Status.type p0, int p1) { return default(bool); } // TODO: behaviour not shown by the callers
+            /// <summary>第 index 个夹具的状态字(PlcStatuss)中 t 位是否为1</summary>
+            public bool GetPlcStatus(Device.PlcTSC42Status.type t, int index)
+            {
+                return PlcStatuss != null && index >= 0 && index < PlcStatuss.Length
+                    && (int)t < 32 && ((PlcStatuss[index] >> (int)t) & 1) == 1;
+            }
             public enum type
             {
                 HaveMaterial,
@@ -1357,18 +1809,23 @@ namespace Common
             }
             public int[] PlcStatuss = new int[0];
             public PlcTSC42Status() { }
+            /// <summary>记下另一份状态的快照 (复制状态字)</summary>
+            public void Clone(Device.PlcTSC42Status src)
+            {
+                PlcStatuss = src.PlcStatuss == null ? new int[0] : (int[])src.PlcStatuss.Clone();
+            }
             public PlcTSC42Status(object p0) { } // TODO: the callers do not show which fields the arguments fill
         }
-        public Device.PlcM2AU PlcM2AUBackup;
-        public Device.Plc10PPM Plc10PPMBackup;
-        public Device.PlcJNDcr PlcJNBackup;
-        public Device.PlcTFE plcStatusTFEBackup;
-        public Device.PlcStatusshortingM PlcStatus_shortingMBackup;
-        public Device.PlcMiniCell PlcMiniCellBackup;
-        public Device.PlcStatusMTW PlcMTWBackup;
-        public Device.PLCWholeStatus PlcWholeStatusBackup;
-        public Device.PlcM2AU_Plus PlcM2AUBackup_Plus;
-        public Device.PlcLY3PT Plc3PTBackup;
+        public Device.PlcM2AU PlcM2AUBackup = new Device.PlcM2AU();
+        public Device.Plc10PPM Plc10PPMBackup = new Device.Plc10PPM();
+        public Device.PlcJNDcr PlcJNBackup = new Device.PlcJNDcr();
+        public Device.PlcTFE plcStatusTFEBackup = new Device.PlcTFE();
+        public Device.PlcStatusshortingM PlcStatus_shortingMBackup = new Device.PlcStatusshortingM();
+        public Device.PlcMiniCell PlcMiniCellBackup = new Device.PlcMiniCell();
+        public Device.PlcStatusMTW PlcMTWBackup = new Device.PlcStatusMTW();
+        public Device.PLCWholeStatus PlcWholeStatusBackup = new Device.PLCWholeStatus();
+        public Device.PlcM2AU_Plus PlcM2AUBackup_Plus = new Device.PlcM2AU_Plus();
+        public Device.PlcLY3PT Plc3PTBackup = new Device.PlcLY3PT();
         public bool EnableFreeTime;
 
         /// <summary>

@@ -1132,7 +1132,12 @@ namespace Common
         public static PlcStatus.type[] WholeStatus = new PlcStatus.type[0];
         public static PlcStatus.type[] MergeMiniCellStatus = new PlcStatus.type[0];
         public static PlcStatus.type[] WholeBlowerStatus = new PlcStatus.type[0];
-        public static int Width(PlcStatus.type p0) { return default(int); } // TODO: behaviour not shown by the callers
+        // Guess (006 MiniCell sizes status columns by it; its plus path uses 15 px per character of the name):
+        // the column width that fits Text(t) at 15 px per character, at least 80.
+        public static int Width(PlcStatus.type t)
+        {
+            return Math.Max(80, Text(t).Length * 15);
+        }
         public static PlcStatus.type[] All10PPMStatus = new PlcStatus.type[0];
         public static PlcStatus.type[] All6_1Status = new PlcStatus.type[0];
         public static PlcStatus.type[] MergeGALDADORStatus = new PlcStatus.type[0];

@@ -12,6 +12,12 @@ namespace Common
             return listChip.Sum(c => c.listReg.Sum(r => r.listBit.Count));
         }
         public List<Chip> listChip = new List<Chip>();
+        /// <summary>日志码 nLogCode 是否为本 SMBUS 定义的位信号</summary>
+        public bool Exists(uint nLogCode)
+        {
+            // guess: an SMBus log entry carries the bit's AuxID as its log code (no other id is kept on a bit)
+            return listChip.Any(c => c.listReg.Any(r => r.listBit.Any(b => b.AuxID == nLogCode)));
+        }
         public string Path;
         public bool IsBinType;
     }

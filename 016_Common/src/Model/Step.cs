@@ -116,46 +116,323 @@ namespace Common
         public string SN;
         public StepPrtItem WholePrt;
         public double Scale;
-        public void MergeWholePrt(SystemSet p0, bool p1 = default(bool)) { } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 合并整体保护: 调用处多在 4S 普通设备时才调用(推断: 这些设备不另收全局保护), WholePrt 里设了的参数写入每个工步(含子工步)
+        /// 没设该参数的 Prt
+        /// </summary>
+        public void MergeWholePrt(SystemSet sysSet, bool bNotSaved = default(bool))
+        {
+            if (WholePrt == null) return;
+            MergeWholePrt(ListStep, WholePrt);
+        }
+
+        private static void MergeWholePrt(List<StepItem> items, StepPrtItem whole)
+        {
+            var fields = typeof(StepPrtItem).GetFields().Where(f => f.FieldType == typeof(string)).ToList();
+            foreach (StepItem item in (items ?? new List<StepItem>()).Where(p => p != null))
+            {
+                if (item.Prt == null) item.Prt = new StepPrtItem();
+                foreach (var f in fields)
+                {
+                    string v = (string)f.GetValue(whole);
+                    if (!string.IsNullOrWhiteSpace(v) && string.IsNullOrWhiteSpace((string)f.GetValue(item.Prt))) f.SetValue(item.Prt, v);
+                }
+                if (item.SubStep != null) MergeWholePrt(item.SubStep.ListStep, whole);
+            }
+        }
         public void MergeStepGlobalPrt() { } // TODO: behaviour not shown by the callers
         public List<DBC> ListDbc = new List<DBC>();
         public SMBUS Smbus = new SMBUS();
         public Grouping CusVarGroup = new Grouping();
         public void CheckZwjVer(Device p0, bool p1 = default(bool)) { } // TODO: behaviour not shown by the callers
         public List<StepErr> ListCheckErr = new List<StepErr>();
-        public void SetCCCVRange(SystemSet p0, object p1) { } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 按通道量程调整 CCCV 工步的电流量程(系统设置 IsCCCVRange 打开时): 没自设量程(Prt.CurrRange)的 CCCV 工步
+        /// 取能容下其电流的最小并联量程。推断自名称、设置项"cccvRange"与调用处注释"根据通道量程、系统设置调整CCCV范围"
+        /// </summary>
+        public void SetCCCVRange(SystemSet sysSet, List<float> listParalRange)
+        {
+            if (sysSet == null || !sysSet.IsCCCVRange || listParalRange == null || listParalRange.Count == 0) return;
+            List<float> ranges = listParalRange.Where(r => r > 0).OrderBy(r => r).ToList();
+            foreach (StepItem item in (ListStep ?? new List<StepItem>()).Where(p => p != null && p.Limit != null))
+            {
+                string name = item.StepTypee.ToString().ToUpperInvariant();
+                if (!name.Contains("CCCV") && !name.Contains("CC_CV")) continue;
+                if (item.Prt == null) item.Prt = new StepPrtItem();
+                if (!string.IsNullOrWhiteSpace(item.Prt.CurrRange)) continue;
+                double curr;
+                if (!double.TryParse(item.Limit.limitCurr, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out curr)) continue;
+                float range = ranges.FirstOrDefault(r => r >= Math.Abs(curr));
+                if (range > 0) item.Prt.CurrRange = range.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+        }
         public BackupParam BackupParam;
         public string MultCap;
         public string SpecificCap;
         public System.Guid GUID;
         public string HisContinueMergeN2Group() { return default(string); } // TODO: behaviour not shown by the callers
         public AdapterConfigInfo Adapter;
-        public bool HasAuxChlDBC() { return default(bool); } // TODO: behaviour not shown by the callers
-        public Dictionary<DBC.Type, List<UInt32>> GetStepBusIndex() { return default(Dictionary<DBC.Type, List<UInt32>>); } // TODO: behaviour not shown by the callers
-        public int GetCanBusIndexCount(Dictionary<DBC.Type, List<uint>> p0) { return default(int); } // TODO: behaviour not shown by the callers
-        public int GetRs485BusIndexCount(Dictionary<DBC.Type, List<uint>> p0) { return default(int); } // TODO: behaviour not shown by the callers
-        public bool SetAuxDbcSignalEnable(AuxCanIndexMap p0, ref string p1) { return default(bool); } // TODO: behaviour not shown by the callers
+        /// <summary>有辅助通道用的 DBC(IsAuxChl)</summary>
+        public bool HasAuxChlDBC()
+        {
+            return ListDbc != null && ListDbc.Exists(p => p.IsAuxChl);
+        }
+        /// <summary>
+        /// 工步里(非辅助通道)DBC 用到的总线序号(DBC.CanID), 按总线类型(DBC.sendType)分组, 不重复、从小到大;
+        /// 与通道的总线序号映射(BusIndexMap)比较用
+        /// </summary>
+        public Dictionary<DBC.Type, List<UInt32>> GetStepBusIndex()
+        {
+            var dic = new Dictionary<DBC.Type, List<UInt32>>();
+            foreach (DBC dbc in (ListDbc ?? new List<DBC>()).Where(p => p != null && !p.IsAuxChl))
+            {
+                List<UInt32> list;
+                if (!dic.TryGetValue(dbc.sendType, out list)) dic[dbc.sendType] = list = new List<UInt32>();
+                if (!list.Contains(dbc.CanID)) list.Add(dbc.CanID);
+            }
+            foreach (var list in dic.Values) list.Sort();
+            return dic;
+        }
+
+        private static readonly DBC.Type[] CanBusTypes = { DBC.Type.can, DBC.Type.CAN, DBC.Type.CANBin, DBC.Type.Ext, DBC.Type.Std };
+        private static readonly DBC.Type[] Rs485BusTypes = { DBC.Type.rs485, DBC.Type.RS485, DBC.Type.RS485Bin, DBC.Type.Rs485 };
+
+        private static int GetBusIndexCount(Dictionary<DBC.Type, List<uint>> dic, DBC.Type[] types)
+        {
+            if (dic == null) return 0;
+            return dic.Where(p => types.Contains(p.Key)).SelectMany(p => p.Value).Distinct().Count();
+        }
+        /// <summary>CAN 类总线用到的不同序号个数</summary>
+        public int GetCanBusIndexCount(Dictionary<DBC.Type, List<uint>> dicBusIndex)
+        {
+            return GetBusIndexCount(dicBusIndex, CanBusTypes);
+        }
+        /// <summary>RS485 类总线用到的不同序号个数</summary>
+        public int GetRs485BusIndexCount(Dictionary<DBC.Type, List<uint>> dicBusIndex)
+        {
+            return GetBusIndexCount(dicBusIndex, Rs485BusTypes);
+        }
+        /// <summary>
+        /// 辅助通道 DBC 能否启用: 通道的辅助 CAN 映射要有, 且采集序号(ListCanSamplingIndex)不少于要读的辅助 DBC 数
+        /// (同 Client 启动前的检查); 不够时给出错误文字
+        /// </summary>
+        public bool SetAuxDbcSignalEnable(AuxCanIndexMap auxCan, ref string strMsg)
+        {
+            List<DBC> auxDbc = (ListDbc ?? new List<DBC>()).FindAll(p => p != null && p.IsAuxChl && p.GetReadCount() > 0);
+            if (auxDbc.Count == 0) return true;
+            if (auxCan == null)
+            {
+                strMsg = Common.Resource.Resource.StepExistDbcAux;
+                return false;
+            }
+            if (auxDbc.Count > auxCan.ListCanSamplingIndex.Count)
+            {
+                strMsg = string.Format(Common.Resource.ResourceN.StepCanSampling, auxDbc.Count, auxCan.DevUid_Unit_ChlID_ToString(), auxCan.ListCanSamplingIndex.Count);
+                return false;
+            }
+            return true;
+        }
         public void SetSamplingSignal(AuxCanIndexMap p0) { } // TODO: behaviour not shown by the callers
-        public void SetAuxChlBusIndexMap(AuxCanIndexMap p0) { } // TODO: behaviour not shown by the callers
+        /// <summary>第 k 个要读的辅助通道 DBC 用通道辅助 CAN 映射的第 k 个采集序号作总线序号(CanID)</summary>
+        public void SetAuxChlBusIndexMap(AuxCanIndexMap auxCan)
+        {
+            if (auxCan == null) return;
+            List<DBC> auxDbc = (ListDbc ?? new List<DBC>()).FindAll(p => p != null && p.IsAuxChl && p.GetReadCount() > 0);
+            for (int k = 0; k < auxDbc.Count && k < auxCan.ListCanSamplingIndex.Count; k++)
+            {
+                auxDbc[k].CanID = (uint)auxCan.ListCanSamplingIndex[k].Item1;
+            }
+        }
         public void CalcDbcSmbusCustomVar(List<int> p0, bool p1) { } // TODO: behaviour not shown by the callers
-        public bool SetBusIndexMapEnable(BusIndexMap p0, object p1, ref string p2) { return default(bool); } // TODO: behaviour not shown by the callers
-        public void SetBusIndexMap(object p0, object p1, object p2, object p3) { } // TODO: behaviour not shown by the callers
-        public int GetUseEndAuxID(object p0 = default(object), object p1 = default(object), object p2 = default(object)) { return default(int); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 通道的总线序号映射够不够工步用: CAN、RS485 各自的序号数不少于工步用到的(同 Client 启动前的检查); 不够时给出错误文字
+        /// </summary>
+        public bool SetBusIndexMapEnable(BusIndexMap map, Dictionary<DBC.Type, List<uint>> dicBusIndex, ref string strMsg)
+        {
+            int nCan = GetCanBusIndexCount(dicBusIndex), nRs485 = GetRs485BusIndexCount(dicBusIndex);
+            if (nCan == 0 && nRs485 == 0) return true;
+            int haveCan = map == null ? 0 : map.ListCanBusIndex.Count, haveRs485 = map == null ? 0 : map.ListRs485BusIndex.Count;
+            string chl = map == null ? string.Empty : string.Format("{0}-{1}-{2}", map.DevUid, map.UnitIDDisplay, map.ChlIDDisplay);
+            if (haveCan < nCan)
+            {
+                strMsg = string.Format(Common.Resource.Resource2.ChlBusIndexMapLessStep, chl, nCan);
+                return false;
+            }
+            if (haveRs485 < nRs485)
+            {
+                strMsg = string.Format(Common.Resource.Resource2.ChlBusIndexMapLessStep, chl, nRs485);
+                return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// 按通道的映射改工步的总线序号: 工步用到的第 k 个 CAN(或 RS485)序号换成通道映射的第 k 个; CAN 的报文通道取
+        /// listMsgChl 的第 k 个(推断: 调用处与 CAN 序号表一起传入)
+        /// </summary>
+        public void SetBusIndexMap(Dictionary<DBC.Type, List<uint>> dicBusIndex, List<byte> listCan, List<byte> listRs485, IEnumerable<byte> listMsgChl)
+        {
+            if (dicBusIndex == null) return;
+            List<uint> stepCan = dicBusIndex.Where(p => CanBusTypes.Contains(p.Key)).SelectMany(p => p.Value).Distinct().OrderBy(v => v).ToList();
+            List<uint> stepRs485 = dicBusIndex.Where(p => Rs485BusTypes.Contains(p.Key)).SelectMany(p => p.Value).Distinct().OrderBy(v => v).ToList();
+            List<byte> msgChl = (listMsgChl ?? new List<byte>()).ToList();
+            foreach (DBC dbc in (ListDbc ?? new List<DBC>()).Where(p => p != null && !p.IsAuxChl))
+            {
+                bool bCan = CanBusTypes.Contains(dbc.sendType);
+                if (!bCan && !Rs485BusTypes.Contains(dbc.sendType)) continue;
+                int k = (bCan ? stepCan : stepRs485).IndexOf(dbc.CanID);
+                List<byte> target = bCan ? listCan : listRs485;
+                if (k < 0 || target == null || k >= target.Count) continue;
+                dbc.CanID = target[k];
+                if (bCan && k < msgChl.Count) dbc.MsgChl = (sbyte)msgChl[k];
+            }
+        }
+        /// <summary>本工步的总线信号用到的最大辅助通道号</summary>
+        public int GetUseEndAuxID()
+        {
+            return GetUseEndAuxID(ListDbc, Smbus, CusVarGroup);
+        }
+
+        /// <summary>总线信号(DBC 信号、SMBUS 位、自定义变量)用到的最大辅助通道号; 没有信号时为0</summary>
+        public static int GetUseEndAuxID(List<DBC> listDbc, SMBUS smbus, Grouping group)
+        {
+            IEnumerable<uint> ids = (listDbc ?? new List<DBC>()).SelectMany(d => d.messages).SelectMany(m => m.vSignals).Select(s => s.AuxID);
+            if (smbus != null)
+            {
+                ids = ids.Concat(smbus.listChip.SelectMany(c => c.listReg).SelectMany(r => r.listBit).Select(b => (uint)Math.Max(0, b.AuxID)));
+            }
+            if (group != null)
+            {
+                ids = ids.Concat(group.ListCusGroup.Select(v => v.AuxID));
+            }
+            return (int)ids.DefaultIfEmpty(0u).Max();
+        }
         public bool SetAdapterMapEnable(AdapterMapItem p0, ref string p1) { return default(bool); } // TODO: behaviour not shown by the callers
         public StepGlobalPrt StepGlobalPrt;
         public void SetDecodeCndSignal() { } // TODO: behaviour not shown by the callers
         public void SetDecodeAdapterParam() { } // TODO: behaviour not shown by the callers
         public void CheckAdapterParam(AdapterConfigInfo p0, object p1, ref List<System.Tuple<string, string>> p2) { } // TODO: behaviour not shown by the callers
         public void RefreshElementInfo() { } // TODO: behaviour not shown by the callers
-        public bool IsUseAdapterReadFun() { return default(bool); } // TODO: behaviour not shown by the callers
+        /// <summary>工步用外部转换器的读取功能: 带的转换器配置里有读取功能(调用处随后把 ReadFuns 带进 StepGlobalPrt)</summary>
+        public bool IsUseAdapterReadFun()
+        {
+            return Adapter != null && Adapter.HasValue();
+        }
         public StepTelletiaPrt TelletiaPrt;
-        public void MergeTelletiaPrt(StepTelletiaPrt p0, SystemSet p1, float p2, bool p3) { } // TODO: behaviour not shown by the callers
-        public void CheckStep(StepCheckCnd p0) { } // TODO: behaviour not shown by the callers
-        public bool HasResetStepNonsupportParamChangeErr(Step p0, ref string p1) { return default(bool); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 合并保护(Telletia): prt.Telletia 里设了的保护参数写入每个工步(含子工步)的 Atl, 编码时从那里读
+        /// </summary>
+        public void MergeTelletiaPrt(StepTelletiaPrt prt, SystemSet sysSet, float currRange, bool bAldetor)
+        {
+            if (prt == null || prt.Telletia == null) return;
+            MergePrtItem(ListStep, prt.Telletia);
+        }
+        /// <summary>
+        /// 工步检查, 结果加入 ListCheckErr(调用处先清空, 有错就不启动并列出):
+        /// 工步数不超过设备一次能下发的数; 各步的电流(非倍率方式)不超过电流量程, 电压不超过电压量程
+        /// </summary>
+        public void CheckStep(StepCheckCnd cnd)
+        {
+            if (cnd == null) return;
+            List<StepItem> steps = (ListStep ?? new List<StepItem>()).Where(p => p != null).ToList();
+            int max = MaxStepCount(cnd.DevType);
+            if (steps.Count > max)
+            {
+                ListCheckErr.Add(new StepErr(string.Empty, StepType.type.NONE, string.Format(Common.Resource.Resource1.stepTooMuch, max)));
+            }
+            // 并联时用并联量程中最大的, 没有时用电流量程
+            double currRange = cnd.ListParalRange != null && cnd.ListParalRange.Count > 0 ? cnd.ListParalRange.Max() : cnd.CurrRange;
+            foreach (StepItem item in steps)
+            {
+                StepLimitItem l = item.Limit;
+                if (l == null) continue;
+                string id = item.StepID.ToString();
+                // 倍率方式下电流是倍率, 不与量程比
+                if (!IsRateMode && currRange > 0 && (OverRange(l.limitCurr, currRange) || OverRange(l.cutoffCurr, currRange)))
+                {
+                    ListCheckErr.Add(new StepErr(id, item.StepTypee, string.Format("{0}: {1}A", Common.Resource.Resource.currRange, currRange)));
+                }
+                if (cnd.VoltRange > 0 && (OverRange(l.limitVolt, cnd.VoltRange) || OverRange(l.cutoffVolt, cnd.VoltRange)))
+                {
+                    ListCheckErr.Add(new StepErr(id, item.StepTypee, string.Format("{0}: {1}V", Common.Resource.Resource.NotWithinVoltageRange, cnd.VoltRange)));
+                }
+            }
+        }
+
+        // 基本单位的值(文字)的绝对值超过量程; 空或不是数时不算
+        private static bool OverRange(string value, double range)
+        {
+            double d;
+            return !string.IsNullOrWhiteSpace(value)
+                && double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d)
+                && Math.Abs(d) > range;
+        }
+        /// <summary>
+        /// 工步重置时不支持改的参数变了: 与正在运行的工步(oldStep)比, 总线(DBC)用到的序号、辅助通道 DBC、
+        /// 外部转换器配置(GUID)有不同则返回 true 并给出错误文字(调用处只在工步带这几项时才比较); 没有旧工步时不比较
+        /// </summary>
+        public bool HasResetStepNonsupportParamChangeErr(Step oldStep, ref string strErr)
+        {
+            if (oldStep == null) return false;
+            var errs = new List<string>();
+            Dictionary<DBC.Type, List<uint>> cur = GetStepBusIndex(), old = oldStep.GetStepBusIndex();
+            bool busSame = cur.Count == old.Count && cur.All(p => old.ContainsKey(p.Key) && old[p.Key].SequenceEqual(p.Value));
+            if (!busSame || HasAuxChlDBC() != oldStep.HasAuxChlDBC()) errs.Add("DBC");
+            bool adapterCur = Adapter != null && Adapter.HasValue(), adapterOld = oldStep.Adapter != null && oldStep.Adapter.HasValue();
+            if (adapterCur != adapterOld || (adapterCur && Adapter.GUID != oldStep.Adapter.GUID)) errs.Add("Adapter");
+            if (errs.Count == 0) return false;
+            strErr = string.Format("{0}: {1}", Common.Resource.Resource.resetStep, string.Join(", ", errs));
+            return true;
+        }
         public IEnumerable<AldetorFirstEndCap> AldetorFirstEndCapStepList = new List<AldetorFirstEndCap>();
         public bool IsRetest;
         public StepAtlPrt AtlPrt;
-        public void MergeAtlPrt(StepAtlPrt p0, SystemSet p1, float p2 = default(float), bool p3 = default(bool)) { } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 合并保护(ATL): prt.Atl 里设了的保护参数写入每个工步(含子工步)的 Atl, 编码时从那里读
+        /// (StepEdit: MergeAtlPrt 不动 StepGlobalPrt 的列表)
+        /// </summary>
+        public void MergeAtlPrt(StepAtlPrt prt, SystemSet sysSet, float currRange = default(float), bool bAldetor = default(bool))
+        {
+            if (prt == null || prt.Atl == null) return;
+            MergePrtItem(ListStep, prt.Atl);
+        }
+
+        // 各保护段按字段合并: 设了的文字、段、开关覆盖工步里的, N2组里没有的条件加进去
+        private static void MergePrtItem(List<StepItem> items, StepAtlPrtItem src)
+        {
+            foreach (StepItem item in (items ?? new List<StepItem>()).Where(p => p != null))
+            {
+                if (item.Atl == null) item.Atl = new StepAtlPrtItem();
+                foreach (var section in typeof(StepAtlPrtItem).GetFields().Where(f => f.FieldType == typeof(AtlPrtWhole)))
+                {
+                    var from = (AtlPrtWhole)section.GetValue(src);
+                    if (from == null) continue;
+                    var to = (AtlPrtWhole)section.GetValue(item.Atl);
+                    if (to == null) section.SetValue(item.Atl, to = new AtlPrtWhole());
+                    MergeWhole(from, to);
+                }
+                if (item.SubStep != null) MergePrtItem(item.SubStep.ListStep, src);
+            }
+        }
+
+        private static void MergeWhole(AtlPrtWhole from, AtlPrtWhole to)
+        {
+            foreach (var f in typeof(AtlPrtWhole).GetFields())
+            {
+                object v = f.GetValue(from);
+                if (f.FieldType == typeof(string) ? !string.IsNullOrWhiteSpace((string)v)
+                    : f.FieldType == typeof(bool) ? (bool)v
+                    : f.FieldType == typeof(AtlVoltSectionPrt) && v != null)
+                {
+                    f.SetValue(to, v);
+                }
+            }
+            if (from.ListN2Group == null) return;
+            if (to.ListN2Group == null) to.ListN2Group = new List<ConditionStep>();
+            foreach (ConditionStep c in from.ListN2Group)
+            {
+                if (!to.ListN2Group.Contains(c)) to.ListN2Group.Add(c);
+            }
+        }
         public string PrePressure;
         public string PreTemperature;
         public string PressTolerance;
@@ -196,6 +473,16 @@ namespace Common
             IsRateMode = bRateMode;
             RateTypee = GetRateType(batteryMassUnit, bRateMode, bNominalSpecificCap);
         }
-        public void SetStartBmsID(object p0) { } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 启动前检索到的 BMS ID 用于工步里(非辅助通道)的 DBC: 作为其 CanID
+        /// (caller StepEdit.StartAfterCheck: 检索结果的第一个 ID 用在工步的拷贝上, 之后校验 DBC)
+        /// </summary>
+        public void SetStartBmsID(uint bmsID)
+        {
+            foreach (DBC dbc in (ListDbc ?? new List<DBC>()).Where(p => p != null && !p.IsAuxChl))
+            {
+                dbc.CanID = bmsID;
+            }
+        }
     }
 }

@@ -7,6 +7,42 @@ namespace Common
     public class StepCheckCnd
     {
         public StepCheckCnd() { }
-        public StepCheckCnd(List<float> p0, float p1, int p2, bool p3, int p4, int p5, SystemSet p6, bool p7, DevType.type p8, Device p9, List<AdapterMapItem> p10, List<BusIndexMap> p11, List<AuxCanIndexMap> p12, bool p13, object p14 = default(object)) { } // TODO: the callers do not show which fields the arguments fill
+        /// <summary>
+        /// 工步检查的条件, 参数次序同调用处: 通道并联量程、电流量程、电压量程、有无辅助通道、辅助电压/温度量程、
+        /// 系统设置、是否工步重置、设备类型、设备、外部转换器映射、总线序号映射、辅助CAN映射、是否启动
+        /// </summary>
+        public StepCheckCnd(List<float> listParalRange, float currRange, int voltRange, bool haveAux, int auxVoltRange, int auxTempRange, SystemSet sysSet, bool bStepReset, DevType.type devType, Device dev, List<AdapterMapItem> listAdapterMap, List<BusIndexMap> listBusIndexMap, List<AuxCanIndexMap> listAuxCanIndexMap, bool bStart, object other = default(object))
+        {
+            ListParalRange = listParalRange ?? new List<float>();
+            CurrRange = currRange;
+            VoltRange = voltRange;
+            HaveAux = haveAux;
+            AuxVoltRange = auxVoltRange;
+            AuxTempRange = auxTempRange;
+            SysSet = sysSet;
+            IsStepReset = bStepReset;
+            DevType = devType;
+            Dev = dev;
+            ListAdapterMap = listAdapterMap;
+            ListBusIndexMap = listBusIndexMap;
+            ListAuxCanIndexMap = listAuxCanIndexMap;
+            IsStart = bStart;
+            Other = other;
+        }
+        public List<float> ListParalRange = new List<float>();
+        public float CurrRange;
+        public int VoltRange;
+        public bool HaveAux;
+        public int AuxVoltRange;
+        public int AuxTempRange;
+        public SystemSet SysSet;
+        public bool IsStepReset;
+        public DevType.type DevType;
+        public Device Dev;
+        public List<AdapterMapItem> ListAdapterMap;
+        public List<BusIndexMap> ListBusIndexMap;
+        public List<AuxCanIndexMap> ListAuxCanIndexMap;
+        public bool IsStart;
+        public object Other;
     }
 }

@@ -26,7 +26,7 @@ namespace Common
         public SmbusCnd DecodeSmbusCnd(List<byte> p0, double p1, ref int p2) { return default(SmbusCnd); } // TODO: behaviour not shown by the callers
         public void DecodeBmsTriggerSendSignal(List<byte> p0, ref int p1) { } // TODO: behaviour not shown by the callers
         public void DecodeEnvironment(List<byte> p0, ref int p1) { } // TODO: behaviour not shown by the callers
-        public Dictionary<string, AdapterCtrlWriteFunParam> DicAdapterParamSetCnd = new Dictionary<string, AdapterCtrlWriteFunParam>();
+        public Dictionary<int, AdapterCtrlWriteFunParam> DicAdapterParamSetCnd = new Dictionary<int, AdapterCtrlWriteFunParam>();
         public void DecodeAdapterParamSet(List<byte> p0, ref int p1, AdapterCtrlWriteFunParam p2) { } // TODO: behaviour not shown by the callers
         public ConditionStep DecodeConditionF(List<byte> p0, ref int p1) { return default(ConditionStep); } // TODO: behaviour not shown by the callers
         public ConditionStep DecodeCondition(List<byte> p0, double p1, ref int p2) { return default(ConditionStep); } // TODO: behaviour not shown by the callers

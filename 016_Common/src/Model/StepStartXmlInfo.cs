@@ -52,14 +52,19 @@ namespace Common
                 if (e != null && part.Value != null) XmlStep.ReadInto(e.OuterXml, part.Value);
             }
         }
-        public void SetStep9Xml(Step9 p0, string p1) { } // TODO: behaviour not shown by the callers
+        /// <summary>9 系列启动时保存的工步: StepXmlInfo 为 step9 的 xml(根 Step9), version 为启动它的客户端版本</summary>
+        public void SetStep9Xml(Step9 step9, string version)
+        {
+            Version = version;
+            StepXmlInfo = step9 == null ? string.Empty : XmlStep.ToXmlStr(step9, "Step9");
+        }
         public string StepName;
         public List<System.Tuple<uint, uint, int, uint>> ListChlTestID = new List<System.Tuple<uint, uint, int, uint>>();
         public string SvrVersion;
         public ushort FirewareVer;
         public ushort HardwareVer;
-        public string AdapterMapXmlInfo;
-        public string AdapterXmlInfo;
+        public string AdapterMapXmlInfo = string.Empty; // a start without an adapter carries no map
+        public string AdapterXmlInfo = string.Empty;
         public string StepXmlInfo;
         public string AdvancedPrtXmlInfo;
         public string Version;

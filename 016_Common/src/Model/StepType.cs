@@ -8,6 +8,8 @@ namespace Common
     {
         /// <summary>数据记录里循环工步的工步类型值</summary>
         public const int STEP_LOOP = (int)type.LOOP;
+        /// <summary>数据记录里分档工步的工步类型值</summary>
+        public const int LDCVGraded = (int)type.LDCVGraded;
 
         private static readonly System.Text.RegularExpressions.Regex _rxDisCharge = new System.Text.RegularExpressions.Regex(@"dchg|dischar|dsc|dish|_d$|放电|dcir|dc_|cd$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         private static readonly System.Text.RegularExpressions.Regex _rxCharge = new System.Text.RegularExpressions.Regex(@"chg|charge|充电|^cc|^cv|^cp|^cr|cccv|恒流", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -367,6 +369,10 @@ namespace Common
             HBDischarge,
             constantResistanceDisCharge_Capacity,
             constantResistanceDisCharge_Voltage,
+            hppi,
+            DV,
+            // 分档工步 (AutoLine 读 NDC 记录的工步类型时比较)
+            LDCVGraded,
         }
     }
 }

@@ -74,6 +74,34 @@ namespace Common
         }
 
         /// <summary>
+        /// 从指定的保护文件加载高级保护 (自动线"指定路径"); 文件不存在或读不出时失败, 原因在 ErrCode
+        /// </summary>
+        public static bool LoadAtlPrt(out StepAtlPrt prt, out StepAtlPrt prtAll, string path)
+        {
+            prt = null;
+            prtAll = null;
+            ErrCode = string.Empty;
+            if (string.IsNullOrWhiteSpace(path) || !File.Exists(path))
+            {
+                ErrCode = "file not found: " + path;
+                return false;
+            }
+            try
+            {
+                AtlPrtFile file = LoadFile<AtlPrtFile>(path);
+                prt = file.Prt;
+                prtAll = file.PrtAll;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ErrCode = ex.Message;
+                LogFile.LogErr("XmlProtect.LoadAtlPrt " + path + ": " + ex.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 加载 Telletia 保护：没有保护文件时成功、两个保护都为 null；文件读不出时失败，strErr 为原因
         /// </summary>
         public static bool LoadTelletiaPrt(bool bApplyToAll, string devUid, out StepTelletiaPrt prtBase, out StepTelletiaPrt prtChg, out string strErr)

@@ -22,6 +22,8 @@ namespace Common.Nda
             public List<byte> Data { get; set; }
             public string SimFilePath { get; set; }
             public SimStepParam SimParam { get; set; }
+            /// <summary>模拟工步所在的工步号(下载模拟文件时发给中位机)</summary>
+            public int StepID { get; set; }
 
             public GuidFile(Guid guid, Type t)
             {

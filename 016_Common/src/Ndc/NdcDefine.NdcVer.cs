@@ -25,5 +25,11 @@ namespace Common.Ndc
         {
             return ver >= NdcVer.Ver11 && ver <= NdcVer.Ver14;
         }
+
+        /// <summary>日志记录带序号(LogIndex)的版本: Plus 设备的格式; 其余版本的重复日志按序号、时间、日志码去重</summary>
+        public static bool HasLogIndex(NdcVer ver)
+        {
+            return IsPlus(ver);
+        }
     }
 }

@@ -19,6 +19,8 @@ namespace Common.Ndc
             public bool DCStep { get; set; }
             /// <summary>统计静置等不充不放的工步</summary>
             public bool RestStep { get; set; }
+            /// <summary>统计控制工步 (默认统计, 随 RestStep); 置 false 时控制工步不计入</summary>
+            public bool ctrlStep { get; set; } = true;
             public bool Aux { get; set; }
             public bool EndTemp { get; set; }
             public bool AutolineAccStepCap { get; set; }
@@ -149,6 +151,10 @@ namespace Common.Ndc
             if (Common.StepType.IsDisCharge(t))
             {
                 return cnd.DCStep;
+            }
+            if (t == Common.StepType.type.ctrl)
+            {
+                return cnd.ctrlStep && cnd.RestStep;
             }
             return cnd.RestStep;
         }

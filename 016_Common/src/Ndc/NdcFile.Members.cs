@@ -6,7 +6,7 @@ using Common.Nda.Curve;
 namespace Common.Ndc
 {
     /// <summary>
-    /// NdcFile 的其余成员: 文件版本、当前记录的派生值与文字、辅助/自定义数据(本格式没有)、复制当前记录
+    /// NdcFile 的其余成员: 文件版本、当前记录的派生值与文字、辅助/自定义数据、复制当前记录
     /// </summary>
     public partial class NdcFile : IBTSFile
     {
@@ -38,14 +38,14 @@ namespace Common.Ndc
 
         public string StepIDStr() { return StepID().ToString(); }
 
-        /// <summary>当前记录的键: 0为主数据(本格式只有主数据)</summary>
+        /// <summary>当前记录的键: 0为主数据, 否则为 Seek 时给的辅助通道键</summary>
         public long CurrAuxKey()
         {
             if (!IsOK())
             {
                 throw new InvalidOperationException("NdcFile: 没有定位到记录");
             }
-            return 0;
+            return _currKey;
         }
 
         /// <summary>工作状态; 本格式不记, 有记录时为运行中</summary>
@@ -104,20 +104,16 @@ namespace Common.Ndc
             return sysUnit.ToDisplayValueStr(TestTime() / 1000.0, Unit.type.Time, 0, bNoUnit);
         }
 
-        #region 辅助通道与自定义数据: 本格式没有
-        // 某主记录时各辅助通道(温度、电压、气压)的最高/最低/平均值; 没有这类辅助通道时为0(本格式没有辅助通道)
-        public double MaxAuxTemp(uint nSeqID) { return 0; }
-        public double MinAuxTemp(uint nSeqID) { return 0; }
-        public double AvgAuxTemp(uint nSeqID) { return 0; }
-        public double AvgAuxVolt(uint nSeqID) { return 0; }
-        public double MaxAuxPress(uint nSeqID) { return 0; }
-        public double MinAuxPress(uint nSeqID) { return 0; }
+        #region 辅助通道与自定义数据
+        // 某主记录时各辅助通道(温度、电压、气压)的最高/最低/平均值; 没有这类辅助通道时为0
+        public double MaxAuxTemp(uint nSeqID) { return AuxStat(nSeqID, Unit.type.Temp, 1); }
+        public double MinAuxTemp(uint nSeqID) { return AuxStat(nSeqID, Unit.type.Temp, -1); }
+        public double AvgAuxTemp(uint nSeqID) { return AuxStat(nSeqID, Unit.type.Temp, 0); }
+        public double AvgAuxVolt(uint nSeqID) { return AuxStat(nSeqID, Unit.type.Voltage, 0); }
+        public double MaxAuxPress(uint nSeqID) { return AuxStat(nSeqID, Unit.type.Pressure, 1); }
+        public double MinAuxPress(uint nSeqID) { return AuxStat(nSeqID, Unit.type.Pressure, -1); }
 
-        /// <summary>测试的自定义数据(辅助键 → 名称); 本格式没有</summary>
-        public Dictionary<long, string> GetAllCustom() { return new Dictionary<long, string>(); }
-
-        /// <summary>测试的带单位自定义数据(辅助键 → 名称); 本格式没有</summary>
-        public Dictionary<long, string> GetAllCustomD() { return new Dictionary<long, string>(); }
+        // 自定义数据 GetAllCustom/GetAllCustomD: NdcFile.Custom
 
         /// <summary>9系列的辅助数据参数(辅助键 → 名称); 本格式没有</summary>
         public Dictionary<long, string> GetAuxDataParam9() { return new Dictionary<long, string>(); }
@@ -151,6 +147,8 @@ namespace Common.Ndc
             copy._recordLen = _recordLen;
             copy._record = _record == null ? null : (byte[])_record.Clone();
             copy._currSeqID = _currSeqID;
+            copy._columns = _columns;
+            copy._currKey = _currKey;
             return copy;
         }
 
@@ -168,6 +166,8 @@ namespace Common.Ndc
             dest._recordLen = _recordLen;
             dest._record = _record == null ? null : (byte[])_record.Clone();
             dest._currSeqID = _currSeqID;
+            dest._columns = _columns;
+            dest._currKey = _currKey;
         }
         #endregion
     }

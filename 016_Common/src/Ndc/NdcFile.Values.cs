@@ -1,10 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace Common.Ndc
 {
     /// <summary>
-    /// NdcFile 当前记录的值: 单精度(F)与文字(Str)形式, 以及辅助通道的键表(本格式没有辅助通道)
+    /// NdcFile 当前记录的值: 单精度(F)与文字(Str)形式, 以及辅助通道的键表
     /// </summary>
     public partial class NdcFile
     {
@@ -30,13 +31,18 @@ namespace Common.Ndc
         public float CapF() { return (float)Cap(); }
         public float EngF() { return (float)Eng(); }
 
-        /// <summary>辅助通道(及自定义数据)的个数; 本格式没有</summary>
-        public int GetAuxCount() { return 0; }
+        /// <summary>辅助通道的个数(文件的辅助列数, 见 NdcFile.Columns)</summary>
+        public int GetAuxCount() { return _columns.FindAll(c => c.Kind == ColumnKind.Aux).Count; }
 
         /// <summary>第 nIndex 个辅助通道的键(0 ~ GetAuxCount()-1)</summary>
         public long GetAuxKey(int nIndex)
         {
-            throw new ArgumentOutOfRangeException(nameof(nIndex), "NdcFile: 本格式没有辅助通道");
+            List<Column> aux = _columns.FindAll(c => c.Kind == ColumnKind.Aux);
+            if (nIndex < 0 || nIndex >= aux.Count)
+            {
+                throw new ArgumentOutOfRangeException(nameof(nIndex), "NdcFile: 没有这个辅助通道");
+            }
+            return aux[nIndex].Key;
         }
     }
 }

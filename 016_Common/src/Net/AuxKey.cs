@@ -13,6 +13,12 @@ namespace Common.Ndc
 
         // 键的位: 0-15 辅助通道号, 16-31 辅助类型, 32-39 数据种类(NDC_DATA_TYPE), 40-47 类型号(表格时的列/行)
 
+        /// <summary>总线信号(DBC/SMBUS)数据的键: 辅助类型 0xFFFF 加信号的辅助通道号</summary>
+        public static long GetDBCKey(long nAuxID)
+        {
+            return (0xFFFFL << 16) | (nAuxID & 0xFFFF);
+        }
+
         /// <summary>键中的辅助通道号</summary>
         public static int GetAuxID(long key)
         {

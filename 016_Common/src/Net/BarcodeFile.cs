@@ -10,7 +10,7 @@ namespace Common
     /// 条码文件. 临时条码: 启动时下发的条码/备注按服务器保存, 设备重新上线建通道时读回
     /// 文件: 配置目录\TempBarcode\{服务器IP}.csv, 每行: 设备类型,设备号,单元号,通道号,条码,备注,BDMS条码,电池质量
     /// </summary>
-    public static class BarcodeFile
+    public static partial class BarcodeFile
     {
         private static readonly object _lock = new object();
 

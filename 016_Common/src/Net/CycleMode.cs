@@ -38,5 +38,6 @@ namespace Common.Nda.Curve
         CycleMode_UNKNOWN,
         CYCLE_MODE_WORK,
         Simple,
+        否,
     }
 }

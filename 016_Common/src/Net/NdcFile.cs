@@ -15,6 +15,12 @@ namespace Common.Ndc
     ///           Volt(V) Curr(A) CCap DCap(Ah) CEng DEng(Wh) TotalCap(Ah) TotalEng(Wh) 各f64
     /// 数值按基本单位保存, 取值时可给单位(Unit.UnitIndex)换算. CCap DCap CEng DEng 为本工步内的累计,
     /// TotalCap TotalEng 为整个测试的累计; 工步切换(工步号、StepChgCount 或循环号变化)时工步内的累计从0起.
+    /// 带温度、辅助通道、总线信号或自定义变量的文件用 "NDC2" 头: 记录长度之后是列表
+    ///   列数 u16, 每列: 种类 u8(1温度 2辅助通道 3DBC信号 4自定义变量), 键 i64(辅助通道为 AuxKey 的键, 其余为0),
+    ///           名称(u16 字节数 + UTF-8; DBC信号、自定义变量为其名称)
+    /// 每条记录在上面的主字段(RECORD_LEN 字节)之后按列的顺序各带一个 f64(基本单位, 温度为℃); NDC1 文件没有列.
+    /// 辅助通道的值就在主记录里: Seek(辅助键, n) 定位到第n条记录的该辅助通道, 这时 Volt() Temp() AuxValue() 读该通道的列,
+    /// 其余取值仍是主记录的.
     /// </summary>
     public partial class NdcFile : IDisposable
     {
@@ -46,14 +52,13 @@ namespace Common.Ndc
                 }
                 _stream = new FileStream(FilePathMain, FileMode.Open, bReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite);
                 byte[] head = new byte[HEAD_LEN];
-                if (_stream.Read(head, 0, HEAD_LEN) != HEAD_LEN
-                    || head[0] != MAGIC[0] || head[1] != MAGIC[1] || head[2] != MAGIC[2] || head[3] != MAGIC[3])
+                if (_stream.Read(head, 0, HEAD_LEN) != HEAD_LEN || !IsMagic(head))
                 {
                     CloseFile();
                     return false;
                 }
                 _recordLen = BitConverter.ToInt32(head, 4);
-                if (_recordLen < RECORD_LEN)
+                if (_recordLen < RECORD_LEN || !ReadColumns(head))
                 {
                     CloseFile();
                     return false;
@@ -74,27 +79,34 @@ namespace Common.Ndc
             {
                 return 0;
             }
-            return (uint)((_stream.Length - HEAD_LEN) / _recordLen);
+            return (uint)((_stream.Length - _dataStart) / _recordLen);
         }
 
         /// <summary>
-        /// 定位到第nSeqID条(从1开始)记录; nKey为0(主数据). 超出范围时返回false
+        /// 定位到第nSeqID条(从1开始)记录; nKey为0(主数据), 或辅助通道(辅助键或辅助通道号, 见 NdcFile.Columns). 超出范围时返回false
         /// </summary>
         public bool Seek(int nKey, uint nSeqID)
         {
+            return Seek((long)nKey, nSeqID);
+        }
+
+        /// <summary>定位到某类数据(主数据或辅助通道)的第nSeqID条记录</summary>
+        public bool Seek(long nKey, uint nSeqID)
+        {
             _record = null;
-            if (_stream == null || nKey != 0 || nSeqID < 1 || nSeqID > DataCount())
+            if (_stream == null || (nKey != 0 && AuxColumn(nKey) < 0) || nSeqID < 1 || nSeqID > DataCount())
             {
                 return false;
             }
             byte[] buf = new byte[_recordLen];
-            _stream.Position = HEAD_LEN + (long)(nSeqID - 1) * _recordLen;
+            _stream.Position = _dataStart + (long)(nSeqID - 1) * _recordLen;
             if (_stream.Read(buf, 0, _recordLen) != _recordLen)
             {
                 return false;
             }
             _record = buf;
             _currSeqID = nSeqID;
+            _currKey = nKey;
             return true;
         }
 
@@ -117,22 +129,18 @@ namespace Common.Ndc
         public bool IsPlus() { return false; }
 
         /// <summary>
-        /// 某类数据(nKey: 0为主数据, AuxKey.GetLogKey()为日志...)的记录数; 本格式只有主数据, 其余为0
+        /// 某类数据(nKey: 0为主数据, 辅助通道, AuxKey.GetLogKey()为日志...)的记录数; 辅助通道的值在主记录里, 记录数同主数据;
+        /// 本格式没有日志等其余数据, 为0
         /// </summary>
         public uint DataCount(long nKey, long nSubKey)
         {
-            return nKey == 0 ? DataCount() : 0;
+            return nKey == 0 || AuxColumn(nKey) >= 0 ? DataCount() : 0;
         }
 
-        /// <summary>定位到某类数据的第nSeqID条记录</summary>
-        public bool Seek(long nKey, uint nSeqID)
+        /// <summary>某类数据的记录数, 同 DataCount(nKey, 0)</summary>
+        public uint DataCount(long nKey)
         {
-            if (nKey < int.MinValue || nKey > int.MaxValue)
-            {
-                _record = null;
-                return false;
-            }
-            return Seek((int)nKey, nSeqID);
+            return DataCount(nKey, 0);
         }
 
         /// <summary>最近一次Seek是否定位到了记录</summary>
@@ -220,7 +228,8 @@ namespace Common.Ndc
         /// <summary>总运行时间, ms</summary>
         public ulong TotalTime() { return BitConverter.ToUInt64(Record, OFS_TOTAL_TIME); }
 
-        public double Volt(Unit.UnitIndex index = Unit.UnitIndex.Volt) { return Value(OFS_VOLT, index); }
+        /// <summary>电压; 定位在辅助通道上时为该辅助通道的电压(见 NdcFile.Columns)</summary>
+        public double Volt(Unit.UnitIndex index = Unit.UnitIndex.Volt) { return _currKey == 0 ? Value(OFS_VOLT, index) : SystemUnit.ToDisplayValue(AuxVoltValue(), index); }
         public double Curr(Unit.UnitIndex index = Unit.UnitIndex.Curr) { return Value(OFS_CURR, index); }
         public double CCap(Unit.UnitIndex index = Unit.UnitIndex.Cap) { return Value(OFS_CCAP, index); }
         public double DCap(Unit.UnitIndex index = Unit.UnitIndex.Cap) { return Value(OFS_DCAP, index); }

@@ -786,7 +786,7 @@ namespace Interface.EntryInterface
             {
                 uint length = 0;
                 uint.TryParse(txtLengthJudgment.Text, out length);
-                cBarcodeForm.SysConfig.sysSet.BarcodeLength = length;
+                cBarcodeForm.SysConfig.sysSet.BarcodeLength = (int)length; // BarcodeLength is int in SystemSet
             }
             cBarcodeForm.EndIndex = _totalChlCountEachFix;
             cBarcodeForm.StartIndex = 1;

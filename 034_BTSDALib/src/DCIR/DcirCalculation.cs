@@ -36,44 +36,11 @@ namespace BTSDALib.DCIR
         }
 
         /// <summary>
-        /// 定位到工步里的取值点: first/FirstRecord/Start 为第一条, seq/Seq/step_seq/Num 为第 N 条,
-        /// time/Time/StepTime 为工步时间到 N 毫秒的第一条, 其余(last/LastRecord/End...)为最后一条
+        /// 定位到工步里的取值点, 规则同 NdcFile.SeekDCIR(没给条件时为最后一条)
         /// </summary>
         private static bool SeekPoint(NdcFile ndc, StepParam s, SysSet.DcrCndParam cnd)
         {
-            SysSet.DcrCndParam.type t = cnd == null ? SysSet.DcrCndParam.type.last : cnd.T;
-            switch (t)
-            {
-                case SysSet.DcrCndParam.type.first:
-                case SysSet.DcrCndParam.type.FirstRecord:
-                case SysSet.DcrCndParam.type.Start:
-                    return ndc.Seek(0, s.StartSeqID);
-                case SysSet.DcrCndParam.type.seq:
-                case SysSet.DcrCndParam.type.Seq:
-                case SysSet.DcrCndParam.type.step_seq:
-                case SysSet.DcrCndParam.type.Num:
-                    {
-                        uint n = Math.Max(1u, cnd.N);
-                        return ndc.Seek(0, Math.Min(s.EndSeqID, s.StartSeqID + n - 1));
-                    }
-                case SysSet.DcrCndParam.type.time:
-                case SysSet.DcrCndParam.type.Time:
-                case SysSet.DcrCndParam.type.StepTime:
-                    for (uint seq = s.StartSeqID; seq <= s.EndSeqID; seq++)
-                    {
-                        if (!ndc.Seek(0, seq))
-                        {
-                            return false;
-                        }
-                        if (ndc.TestTime() >= cnd.N)
-                        {
-                            return true;
-                        }
-                    }
-                    return ndc.Seek(0, s.EndSeqID);
-                default:
-                    return ndc.Seek(0, s.EndSeqID);
-            }
+            return ndc.SeekDCIRPoint(cnd ?? new SysSet.DcrCndParam { T = SysSet.DcrCndParam.type.last }, s.StartSeqID, s.EndSeqID);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Common;
 using Common.Ndc;
 using CurveFunc = Common.Nda.Curve.Curve;
@@ -79,15 +80,15 @@ namespace BTSDALib.Export
         public static List<AuxDataTypeWithFlag> GetAllAuxDataTypeBynda(NdcFile ndc)
         {
             List<AuxDataTypeWithFlag> list = new List<AuxDataTypeWithFlag>();
-            AddSources(list, ndc.GetAllCustom(), AuxDataType.type.customType);
-            AddSources(list, ndc.GetAllCustomD(), AuxDataType.type.customType);
-            AddSources(list, ndc.GetAuxDataParam9(), AuxDataType.type.OtParamAuxData);
+            AddSources(list, ndc.GetAllCustom().Select(c => c.AuxID), AuxDataType.type.customType);
+            AddSources(list, ndc.GetAllCustomD().Select(c => c.AuxID), AuxDataType.type.customType);
+            AddSources(list, ndc.GetAuxDataParam9().Keys, AuxDataType.type.OtParamAuxData);
             return list;
         }
 
-        private static void AddSources(List<AuxDataTypeWithFlag> list, Dictionary<long, string> keys, AuxDataType.type t)
+        private static void AddSources(List<AuxDataTypeWithFlag> list, IEnumerable<long> keys, AuxDataType.type t)
         {
-            foreach (long key in keys.Keys)
+            foreach (long key in keys)
             {
                 list.Add(new AuxDataTypeWithFlag
                 {
@@ -103,13 +104,13 @@ namespace BTSDALib.Export
         /// 各辅助数据源在主记录 nStartSeqID~nEndSeqID 里的统计: 辅助键 → 统计; 自定义类按辅助通道号归在一起,
         /// 各数据种类在 DicCustomValue 里. 没有记录的数据源不出现
         /// </summary>
-        public static Dictionary<long, AuxStepParam> GetAuxData(NdcFile ndc, Dictionary<long, string> dicCustom, Dictionary<long, string> dicCustomD,
+        public static Dictionary<long, AuxStepParam> GetAuxData(NdcFile ndc, List<DataFlag.CustomItem> listCustom, List<DataFlag.CustomDItem> listCustomD,
             Dictionary<long, string> dicParam9, uint nStartSeqID, uint nEndSeqID)
         {
             Dictionary<long, AuxStepParam> dic = new Dictionary<long, AuxStepParam>();
-            foreach (Dictionary<long, string> keys in new[] { dicCustom, dicCustomD, dicParam9 })
+            foreach (IEnumerable<long> keys in new IEnumerable<long>[] { listCustom.Select(c => c.AuxID), listCustomD.Select(c => c.AuxID), dicParam9.Keys })
             {
-                foreach (long key in keys.Keys)
+                foreach (long key in keys)
                 {
                     AuxDataType.type t = AuxDataType.type.customType;
                     int ndcDataType = (int)AuxKey.GetNdcDataType(key);

@@ -11,8 +11,12 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public class Bar : Control
+    public class Bar : Control, System.ComponentModel.ISupportInitialize
     {
+        // designer code brackets its set-up with BeginInit/EndInit; nothing to defer here
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly MenuStrip _strip = new MenuStrip();
         private readonly Label _caption = new Label();
         private readonly TabStrip _dockTabs = new TabStrip();

@@ -188,8 +188,12 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tabs along the top or bottom and the panel of the selected tab filling the rest.</summary>
-    public class TabControl : Control
+    public class TabControl : Control, System.ComponentModel.ISupportInitialize
     {
+        // designer code brackets its set-up with BeginInit/EndInit; nothing to defer here
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly TabStrip _strip = new TabStrip();
         private int _selectedTabIndex = -1;
 
@@ -321,8 +325,12 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tabs (SuperTabItems among its Tabs) along the top or bottom and the selected tab's panel.</summary>
-    public class SuperTabControl : Control
+    public class SuperTabControl : Control, System.ComponentModel.ISupportInitialize
     {
+        // designer code brackets its set-up with BeginInit/EndInit; nothing to defer here
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly TabStrip _strip = new TabStrip();
         private int _selectedTabIndex = -1;
 

@@ -1,4 +1,5 @@
 using Common;
+using BTS.MiniCell352.Config;
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-using BTS.API;
+using BTS.MiniCell352.Config;
 using Common;
 using Common.Resource;
 using System;

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
-using BTS.API;
 using System.Linq;
-using Log;
+using static Common.Log;
 
 namespace BTS.Manual.HC
 {

@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using BTSDALib.Export;
 using System.Data;
-using Common.Logic;
-using Common.Vertical;
 using BTSDALib;
 using Common.Nda;
 using Common.Ndc;
-using static Common.Nda.Curve;
+using Common.Nda.Curve;
 
 namespace BTS.Manual.HC
 {
@@ -223,18 +221,6 @@ namespace BTS.Manual.HC
         }
 
         /// <summary>
-        /// 转义SQL字符串常量中的单引号
-        /// </summary>
-        /// <param name="value">原始值</param>
-        /// <returns>转义后的值</returns>
-        private static string EscapeSqlValue(string value)
-        {
-            // Single quotes are doubled so the value stays inside its SQL literal, for example
-            // O'Neil becomes O''Neil. Null passes through as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// 获取测试信息层数据
         /// </summary>
         /// <param name="hcData">HC数据</param>
@@ -250,7 +236,7 @@ namespace BTS.Manual.HC
             string endTime = Common.MySql.GetEndTime(chl, chl.TestID);
             foreach (TestInfoColumns col in _allTestInfoColumns)
             {
-                if (col == TestInfoColumns.NONE)
+                if (col == TestInfoColumns.UNDEFINE)
                 {
                     continue;
                 }
@@ -426,7 +412,7 @@ namespace BTS.Manual.HC
             }
             foreach (CycleColumns col in _allCycleColumns)
             {
-                if (col == CycleColumns.NONE)
+                if (col == CycleColumns.UNDEFINE)
                 {
                     continue;
                 }
@@ -502,7 +488,7 @@ namespace BTS.Manual.HC
                         {
                             int auxid;
                             var axisType = GetCycleAxisType(col, out auxid);
-                            var ut = Common.Nda.Curve.UnitType(axisType, rateType);
+                            var ut = Common.Nda.Curve.Curve.UnitType(axisType, rateType);
                             var uType = _sysUnit.GetUnitIndex(ut);
 
                             string valueStr = "0";
@@ -510,14 +496,14 @@ namespace BTS.Manual.HC
                             if (axisType != Common.Nda.Curve.AxisType.Volt && auxid > 0)
                             {
                                 //获取找到关联的辅助源
-                                AuxDataTypeWithFlag auxDataType = listAuxData.Where(item => item.AuxDataTypee == BTSType.Range && item.AuxID == auxid).FirstOrDefault();
+                                AuxDataTypeWithFlag auxDataType = listAuxData.Where(item => item.AuxID == auxid && ut == Common.AuxDataType.UnitType(item.AuxDataTypee)).FirstOrDefault();
                                 if (auxDataType != null)
                                 {
                                     ReportBase.AuxStepParam param = null;
-                                    // Custom index sources keep their values per NDC data type
-                                    // inside DicCustomValue, so the lookup goes one level deeper.
-                                    if (auxDataType.AuxDataTypee == BTSType.CustomIndex1 || auxDataType.AuxDataTypee == BTSType.CustomIndex2 || auxDataType.AuxDataTypee == BTSType.CustomIndex3
-                                        || auxDataType.AuxDataTypee == (Common.AuxDataType.type)AuxDataType.CustomIndex1 || auxDataType.AuxDataTypee == (Common.AuxDataType.type)AuxDataType.CustomIndex2 || auxDataType.AuxDataTypee == (Common.AuxDataType.type)AuxDataType.CustomIndex3)
+                                    // Custom, MA, MIDI and MIDA sources keep their values per NDC
+                                    // data type inside DicCustomValue, so the lookup goes one level deeper.
+                                    if (auxDataType.AuxDataTypee == Common.AuxDataType.type.customType || auxDataType.AuxDataTypee == Common.AuxDataType.type.maType
+                                        || auxDataType.AuxDataTypee == Common.AuxDataType.type.MIDIType || auxDataType.AuxDataTypee == Common.AuxDataType.type.midaType)
                                     {
                                         // 将自定义索引值拆成辅助值
                                         if (dicAuxCycleData.ContainsKey(auxDataType.AuxID)

@@ -1,8 +1,9 @@
 using Common;
 using Common.Ndc;
 using Common.Nda;
-using static Common.Nda.Curve;
+using Common.Nda.Curve;
 using BTSDALib.Export;
+using BTSDALib.DCIR;
 using System.Collections.Generic;
 using System.Linq;
 using static BTS.Manual.HC.UpChlData;
@@ -34,9 +35,9 @@ namespace BTS.Manual.HC
                 // the cursor to an auxiliary channel, so the position must be reset before every
                 // column, not once per row.
                 ndcFile.Seek(0, i);
-                // Destroy is a marker in the column list, not a database column, so no value is
+                // UNDEFINE is a marker in the column list, not a database column, so no value is
                 // produced for it.
-                if (col == RecordColumns.Destroy)
+                if (col == RecordColumns.UNDEFINE)
                 {
                     continue;
                 }
@@ -75,7 +76,7 @@ namespace BTS.Manual.HC
                         break;
                     case RecordColumns.ACTUAL_VOLTAGE:
                         {
-                            dicRow[colName] = _sysUnit.ToDisplayValueStr(ndcFile.Volt(_sysUnit), Common.Unit.type.Voltage, chl.ChgParalRange, true, 0);
+                            dicRow[colName] = _sysUnit.ToDisplayValueStr(ndcFile.Volt(), Common.Unit.type.Voltage, chl.ChgParalRange, true, 0);
                         }
                         break;
                     case RecordColumns.SET_VOLTAGE:
@@ -90,7 +91,7 @@ namespace BTS.Manual.HC
                         break;
                     case RecordColumns.ACTUAL_CURRENT:
                         {
-                            dicRow[colName] = _sysUnit.ToDisplayValueStr(ndcFile.Curr(_sysUnit), Common.Unit.type.Curr, chl.ChgParalRange, true, 0);
+                            dicRow[colName] = _sysUnit.ToDisplayValueStr(ndcFile.Curr(), Common.Unit.type.Curr, chl.ChgParalRange, true, 0);
                         }
                         break;
                     case RecordColumns.SET_CURRENT:
@@ -105,7 +106,7 @@ namespace BTS.Manual.HC
                         break;
                     case RecordColumns.ACTUAL_POWER:
                         {
-                            dicRow[colName] = _sysUnit.ToDisplayValueStr(ndcFile.Pow(_sysUnit), Common.Unit.type.Power, chl.ChgParalRange, true, 0);
+                            dicRow[colName] = _sysUnit.ToDisplayValueStr(ndcFile.Pow(), Common.Unit.type.Power, chl.ChgParalRange, true, 0);
                         }
                         break;
                     case RecordColumns.SET_POWER:
@@ -126,7 +127,7 @@ namespace BTS.Manual.HC
                             int auxid;
                             string str = "0";
                             AxisType type = GetRecordAxisType(col, out auxid);
-                            Common.Unit.type ut = Common.Nda.Curve.UnitType(type, rateType);
+                            Common.Unit.type ut = Common.Nda.Curve.Curve.UnitType(type, rateType);
                             _sysUnit.GetUnitIndex(ut);
                             if (type != AxisType.nullType && auxid > 0)
                             {
@@ -146,7 +147,7 @@ namespace BTS.Manual.HC
                             && ut == Common.AuxDataType.UnitType(aux.AuxDataTypee)).FirstOrDefault();
                                     if (newRoute != null)
                                     {
-                                        double value = Common.Nda.Curve.GetAuxValue(ndcFile, newRoute.AuxDataTypee, newRoute.NdcDataType);
+                                        double value = Common.Nda.Curve.Curve.GetAuxValue(ndcFile, newRoute.AuxDataTypee, newRoute.NdcDataType);
 
                                         str = _sysUnit.ToDisplayValueStr(value, ut, chl.ChgParalRange, true, 0);
                                     }
@@ -223,7 +224,7 @@ namespace BTS.Manual.HC
                     case RecordColumns.DQ_DV:
                         // dQ/dV compares this record with ndcLast, so ndcLast must point at the
                         // previous sample for the value to have meaning.
-                        dicRow[colName] = Common.Nda.Curve.GetDQDV(ndcFile, ndcLast, null, step).ToString("f4");
+                        dicRow[colName] = Common.Nda.Curve.Curve.GetDQDV(ndcFile, ndcLast, null, step).ToString("f4");
                         break;
                     case RecordColumns.BASE_INFO_ID:
                         dicRow[colName] = hcData.BaseInfoID;
@@ -363,7 +364,7 @@ namespace BTS.Manual.HC
             }
             foreach (StepColumns col in _allStepColumns)
             {
-                if (col == StepColumns.Destroy)
+                if (col == StepColumns.UNDEFINE)
                 {
                     continue;
                 }
@@ -627,7 +628,7 @@ namespace BTS.Manual.HC
                             int auxid;
                             string str = "0";
                             Common.Nda.Curve.AxisType type = GetStepAxisType(col, out auxid);
-                            Common.Unit.type ut = Common.Nda.Curve.UnitType(type, rateType);
+                            Common.Unit.type ut = Common.Nda.Curve.Curve.UnitType(type, rateType);
                             _sysUnit.GetUnitIndex(ut);
                             // Unlike the record table, this check does not test for nullType. Only
                             // a positive auxiliary ID leads to a lookup.

@@ -1,8 +1,5 @@
 using Common;
-using Common.CurveDisp;
 using GARRAVEX.Net;
-using Keyence.AutoID.SDK;
-using Bramedor.BTS.Service.BaseInfoService;
 using Newtonsoft.Json;
 using Oracle.ManagedDataAccess.Client;
 using System;

@@ -812,7 +812,7 @@ COMMENT ON COLUMN """ + DBname + @""".""" + tablename + @""".""BASE_INFO_ID"" 		
                 // the method returns null.
                 GARRAVEX.Net.DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, step.ListDbc, step.Smbus, step.CusVarGroup, lastTestID);
 
-                Proto.ProtoStep.StepFromProto(sqlSteps, dbchl.ChgParalRange, chl.DevType, step, false);
+                Proto.ProtoStep.Decode(sqlSteps, dbchl.ChgParalRange, chl.DevType, step, false);
 
                 return step;
             }
@@ -849,8 +849,8 @@ COMMENT ON COLUMN """ + DBname + @""".""" + tablename + @""".""BASE_INFO_ID"" 		
             //plus
             Common.Ndc.NdcFile ndcFile = file as Common.Ndc.NdcFile;
             // Which extra lines are requested depends on the file kind. The same test must be
-            // repeated in the loop below, or the lines read there would be null. Ndf files get
-            // only the code, seq and time lines.
+            // repeated in the loop below, or the lines read there would be null. Other file kinds
+            // (NdcFile is the only one in this code base) get only the code, seq and time lines.
             if (ndcFile != null && Common.Ndc.NdcDefine.IsPlus(ndcFile.RealNdcVersion))
             {
                 lineCap1 = AddLine(curveDatas, Common.Nda.Curve.AxisType.Cap1);
@@ -859,7 +859,7 @@ COMMENT ON COLUMN """ + DBname + @""".""" + tablename + @""".""BASE_INFO_ID"" 		
                 lineCurr = AddLine(curveDatas, Common.Nda.Curve.AxisType.Curr);
                 lineVolt = AddLine(curveDatas, Common.Nda.Curve.AxisType.Volt);
             }
-            else if (!(file is Common.Ndf.NdfFile))
+            else if (ndcFile != null)
             {
                 lineCap1 = AddLine(curveDatas, Common.Nda.Curve.AxisType.CEng);
                 lineCap2 = AddLine(curveDatas, Common.Nda.Curve.AxisType.DEng);
@@ -903,7 +903,7 @@ COMMENT ON COLUMN """ + DBname + @""".""" + tablename + @""".""BASE_INFO_ID"" 		
                     data.Value5 = (float)lineVolt.ListData[i];
                     data.NdcVersion = (ushort)ndcFile.RealNdcVersion;
                 }
-                else if (!(file is Common.Ndf.NdfFile))
+                else if (ndcFile != null)
                 {
                     DateTime time = d1970.AddSeconds(lineTime.ListData[i]);
                     data.Time = time;

@@ -417,7 +417,7 @@ namespace BTS.Manual.HC
             if (NdcDefine.IsPlus((NdcDefine.NdcVer)logItem.NdcVersion))
             {
                 if (DevLog.GetInstance().DicLogsPlus.ContainsKey(snIndex))
-                    logText = DevLog.GetInstance().DicLogsPlus[snIndex].Text(snIndex, _sysConfig.Language, logItem.Value1, logItem.Value2, logItem.Value3, logItem.Value4, logItem.Value5, StartMode.smUndefine);
+                    logText = DevLog.GetInstance().DicLogsPlus[snIndex].Text(snIndex, _sysConfig.Language, new float[] { logItem.Value1, logItem.Value2, logItem.Value3, logItem.Value4, logItem.Value5 }, StartMode.smUndefine);
                 else
                     logText = string.Format("{0}：{1}", Resource.undefineLog, snIndex);
 
@@ -436,8 +436,8 @@ namespace BTS.Manual.HC
                 else
                 {
                     // Codes missing from the device table may still be SMBus items described by
-                    // the test's own file.
-                    if (ndc != null && ndc.Smbus.Exists(logItem.LogCode))
+                    // the test's own file; SmbusStingValue gives an empty text for a code that is not one.
+                    if (ndc != null && ndc.Smbus.GetAllCount() > 0)
                         logText = ndc.SmbusStingValue(logItem.LogCode, logItem.RealID);
 
                     if (string.IsNullOrWhiteSpace(logText))

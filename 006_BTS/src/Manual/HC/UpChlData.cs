@@ -11,7 +11,6 @@ using BTSDALib.DCIR;
 using Common;
 using static Common.Log;
 using Common.Nda.Curve;
-using Log;
 using MySql.Data.MySqlClient;
 using Oracle.ManagedDataAccess.Client;
 using Curve = Common.Nda.Curve.Curve;

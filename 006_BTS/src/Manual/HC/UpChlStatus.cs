@@ -7,8 +7,6 @@ using System.Text;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading;
-using NPOI.SS.Formula.Functions;
-using Curve;
 using System.IO;
 using System.Runtime.InteropServices;
 using Network;
@@ -20,7 +18,7 @@ namespace BTS.Manual.HC
     /// <summary>
     /// 定时推送通道状态和设备报警
     /// </summary>
-    internal class UpChlStatus
+    internal partial class UpChlStatus
     {
 
 
@@ -784,7 +782,7 @@ namespace BTS.Manual.HC
                 Client newcli = _currentClient as Client;
                 if (newcli != null)
                 {
-                    newcli.SendStartStep((DevType.type)listBarcode[0].DevType, listBarcode[0].DevID, stepInfo, listBarcode, listChlInfo);
+                    newcli.SendStartStep((DevType.type)listBarcode[0].DevType, listBarcode[0].DevID, stepInfo, listBarcode, null, listChlInfo);
 
                 }
                 foreach (BarcodeDefine item in listBarcode)
@@ -1079,7 +1077,7 @@ namespace BTS.Manual.HC
                 sb.Append("`uploaded` tinyint(1) unsigned NOT NULL DEFAULT '0',\r\n");
                 sb.Append("`actTime` datetime DEFAULT NULL,\r\n");
                 sb.Append("`upd_dt` timestamp NOT NULL DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP");
-                if (client.SvrVersion >= 0x0800)
+                if ((int)client.SvrVersion >= 0x0800)
                     sb.Append($") ENGINE=InnoDB DEFAULT CHARSET=utf8");
                 else
                     sb.Append($") ENGINE=InnoDB DEFAULT CHARSET=latin1");

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Threading;
 using ZwjList;
 using System.IO;
+using Udp = Network.Udp;
 
 namespace BTS.Manual.ToolClean
 {

@@ -5,11 +5,7 @@ using CommonCtrl;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
-using BTS.Client.ClientSvc;
-using BTS.Client;
 using System.Collections.Generic;
-using BTS.MenuBarView._8080MenuBar;
-using BTS.DAL;
 
 namespace BTS.MenuBarView.Config
 {

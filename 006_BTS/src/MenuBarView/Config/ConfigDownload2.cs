@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CommonCtrl;
-using BTS.Steps;
 using Common.Nda.Curve;
 using static Common.Unit;
 using Common;

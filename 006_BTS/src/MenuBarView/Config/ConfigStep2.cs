@@ -147,20 +147,22 @@ namespace BTS.MenuBarView.Config
 		}
 
         /// <summary>
-        /// Writes the controls back into sysSet. Text fields are stored exactly as typed, with no
-        /// parsing here. OnApply checks only the voltage pair, the current pair and the
-        /// absolute-current percentage.
+        /// Writes the controls back into sysSet. Text fields are stored exactly as typed; the two
+        /// record times are numbers and keep their previous value when the text does not parse.
+        /// OnApply checks only the voltage pair, the current pair and the absolute-current
+        /// percentage.
         /// </summary>
         public void GetConfigFromDisplay(SystemSet sysSet)
         {
 
-            sysSet.DefaultRecordTime = this.txtStepDefaultRecord.Text;
+            double recordTime;
+            if (double.TryParse(this.txtStepDefaultRecord.Text, out recordTime)) sysSet.DefaultRecordTime = recordTime;
             sysSet.DefaultVoltH = this.txtStepDefaultVoltH.Text;
             sysSet.DefaultVoltL = this.txtStepDefaultVoltL.Text;
             sysSet.DefaultCurrH = this.txtStepDefaultCurrH.Text;
             sysSet.DefaultCurrL = this.txtStepDefaultCurrL.Text;
             sysSet.DefaultMinDuration = this.txtStepMinDuration.Text;
-            sysSet.MinRecordTime = this.txtStepMinRecord.Text;
+            if (double.TryParse(this.txtStepMinRecord.Text, out recordTime)) sysSet.MinRecordTime = recordTime;
             // If the percentage does not parse, PrtRange keeps its previous value rather than
             // being zeroed.
             double doubleValue = 0;
@@ -233,9 +235,9 @@ namespace BTS.MenuBarView.Config
             // 0. Reusing uintvalue for the second field is sound because every call overwrites it.
             uint uintvalue = 0;
 			uint.TryParse(this.txtCanDbcCount.Text, out uintvalue);
-			sysSet.CanDbcCount = uintvalue;
+			sysSet.CanDbcCount = (int)uintvalue;
 			uint.TryParse(this.txtRs485Count.Text, out uintvalue);
-			sysSet.Rs485Count = uintvalue;
+			sysSet.Rs485Count = (int)uintvalue;
             sysSet.IsBusIndexMap = this.checkBoxBusIndexMap.Checked;
             sysSet.IsStartSearchBmsID = this.checkBoxStartSearchBmsID.Checked;
         }

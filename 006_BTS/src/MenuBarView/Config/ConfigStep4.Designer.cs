@@ -35,7 +35,7 @@ namespace BTS.MenuBarView.Config
             this.txtByteCodePath = new System.Windows.Forms.TextBox();
             this.lblByteCodePath = new DevComponents.DotNetBar.LabelX();
             this.lblByteCodePathTip = new DevComponents.DotNetBar.LabelX();
-            this.panelMiriza = new BTSDALib.PanelEx();
+            this.panelMiriza = new System.Windows.Forms.Panel(); // BTSDALib.PanelEx: 标记位置列表没有用到, 用普通面板
             this.lblVoltLDelayPrtTime = new DevComponents.DotNetBar.LabelX();
             this.lblVoltLDelayPrtTimeUnit = new DevComponents.DotNetBar.LabelX();
             this.txtVoltLDelayPrtTime = new CommonCtrl.LimitTextBox();
@@ -118,14 +118,8 @@ namespace BTS.MenuBarView.Config
             this.panelMiriza.Controls.Add(this.lblChgDchgStartVoltRate);
             this.panelMiriza.Controls.Add(this.lblChgDchgStartVoltRateUnit);
             this.panelMiriza.Controls.Add(this.txtChgDchgStartVoltRate);
-            this.panelMiriza.ListPosDcir = ((System.Collections.Generic.List<int>)(resources.GetObject("panelMiriza.ListPosDcir")));
-            this.panelMiriza.ListPosError = ((System.Collections.Generic.List<int>)(resources.GetObject("panelMiriza.ListPosError")));
-            this.panelMiriza.ListPosRecord = ((System.Collections.Generic.List<int>)(resources.GetObject("panelMiriza.ListPosRecord")));
-            this.panelMiriza.ListPosTip = ((System.Collections.Generic.List<int>)(resources.GetObject("panelMiriza.ListPosTip")));
-            this.panelMiriza.ListPosWarning = ((System.Collections.Generic.List<int>)(resources.GetObject("panelMiriza.ListPosWarning")));
             this.panelMiriza.Location = new System.Drawing.Point(30, 351);
             this.panelMiriza.Name = "panelMiriza";
-            this.panelMiriza.PosThis = -1;
             this.panelMiriza.Size = new System.Drawing.Size(501, 82);
             this.panelMiriza.TabIndex = 135;
             this.panelMiriza.Click += new System.EventHandler(this.ConfigStep4_Click);
@@ -470,7 +464,7 @@ namespace BTS.MenuBarView.Config
         private DevComponents.DotNetBar.LabelX lblChgDchgStartVoltRate;
         private CommonCtrl.LimitTextBox txtChgDchgStartVoltRate;
         private DevComponents.DotNetBar.LabelX lblChgDchgStartVoltRateUnit;
-        private BTSDALib.PanelEx panelMiriza;
+        private System.Windows.Forms.Panel panelMiriza;
         private DevComponents.DotNetBar.LabelX lblVoltLDelayPrtTime;
         private DevComponents.DotNetBar.LabelX lblVoltLDelayPrtTimeUnit;
         private CommonCtrl.LimitTextBox txtVoltLDelayPrtTime;

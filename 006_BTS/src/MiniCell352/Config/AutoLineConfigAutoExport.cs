@@ -1,10 +1,8 @@
 using AutoLine;
 using Bramedor.BTS.Service;
-using Bramedor.BTS.Service.Modle;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AutoLineProject.Config;
 using Common;
 using static Common.AutoLinePlusConfig;
 using static Common.AutoLinePlusConfig.ConfigInterface;

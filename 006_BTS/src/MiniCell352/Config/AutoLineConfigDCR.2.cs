@@ -1,16 +1,10 @@
 using System;
-using BTS.API;
-using BTS.API.Resource;
 using Common;
 using static Common.SysSet;
-using Common.UI;
-using SysParam_1C2P;
-using UI_1C2P;
-using UI_1C2P.Resource;
 
 namespace BTS.MiniCell352.Config
 {
-    public partial class AutoLineConfigDCR : BTS.API.AutoLineConfigForm
+    public partial class AutoLineConfigDCR : AutoLineConfigForm
     {
         public override void SetConfig()
         {

@@ -1,7 +1,6 @@
 using Common;
 using Common.Resource;
 using CommonCtrl;
-using Bramedor.BTS.Interface.Const;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -2,11 +2,7 @@ using System.Windows.Forms;
 using Common;
 using Common.Resource;
 using CommonCtrl;
-using Bramedor.Multilingual;
-using cCommon;
-using cSystemSet;
 using DevComponents.DotNetBar.Controls;
-using BTS.Config.Unit;
 
 namespace BTS.MiniCell352.Config
 {

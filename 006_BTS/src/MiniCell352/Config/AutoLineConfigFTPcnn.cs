@@ -1,4 +1,3 @@
-using BTS.Config;
 using CommonCtrl;
 using System;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Common.Resource;
 using CommonCtrl.NwCtrlEx;
 using Newtonsoft.Json.Linq;
-using Keyence.AutoID.SDK;
 
 namespace BTS.MiniCell352.Config
 {
@@ -414,7 +413,7 @@ namespace BTS.MiniCell352.Config
                 pnlL52selectMode.Visible = false;
                 pnlPCandLine.Visible = true;
             }
-            else if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.AutoLineFireAlarm_HY_Spray_1230)
+            else if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.AutoLineFireAlarm_HY_Spray_1230)
             {
                 pnlStartFireAlarm.Visible = false;
                 grpCommTerminal.Visible = false;
@@ -427,9 +426,9 @@ namespace BTS.MiniCell352.Config
                 grpPLCAddressTable.Visible = true;
                 grpLocationValveTable.Visible = true;
             }
-            else if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.AutoLineFireAlarm_PrivoFen ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.AutoLineFireAlarm_CymeLia ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.AutoLineFireAlarm_TalraRa10msjt)
+            else if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.AutoLineFireAlarm_PrivoFen ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.AutoLineFireAlarm_CymeLia ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.AutoLineFireAlarm_TalraRa10msjt)
             {
                 pnlModbus.Visible = false;
                 pnlFireAlarmAutoLineRemark.Visible = false;
@@ -460,7 +459,7 @@ namespace BTS.MiniCell352.Config
             }
             // This check is separate from the chain above, so the new-interface panel can appear
             // together with any branch.
-            if (SystemSet.IsALDETOR(this._sysConfigParam.sysSet.StartModee))
+            if (SystemSet.IsALDETOR(_sysConfigParam.sysSet.StartModee))
             {
                 panelUseNewPic.Visible = true;
             }

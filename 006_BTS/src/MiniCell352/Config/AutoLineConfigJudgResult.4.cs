@@ -16,7 +16,7 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private void ToolStripMenuItemDelete_Click(object sender, EventArgs e)
 		{
-			if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.DCRModel)
+			if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.DCRModel)
 			{
 				// EndEdit commits any pending cell edit before the rows are removed.
 				dataGridViewDcrJudgCndSelect.EndEdit();
@@ -33,7 +33,7 @@ namespace BTS.MiniCell352.Config
 					}
 				}
 			}
-			else if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.WH_LT_Test)
+			else if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.WH_LT_Test)
 			{
 				dataGridViewJudgCndWH_LT_Auto.EndEdit();
 				if (MessageBox.Show(Common.Resource.Resource.makeSureDelete, Common.Resource.Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)

@@ -3,19 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using BTSAPI;
 using Common;
 using Common.BTSJudgOKNG;
-using Common.Config;
-using Common.Dict;
-using Common.ExceptionCtrl;
-using Common.Log.Net;
 using static Common.MiniCellConfig;
-using Common.Mode;
 using Common.Resource;
 using static Common.SystemSet;
 using CommonCtrl;
-using MiniCell;
 
 namespace BTS.MiniCell352.Config {
     public partial class AutoLineConfigJudgResult : AutoLineConfigForm {
@@ -73,15 +66,15 @@ namespace BTS.MiniCell352.Config {
                 }
                 // Only one condition grid is checked, and the start mode picks it. Any mode not
                 // named here falls through to the general grid.
-                if(this._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.SOVH) {
+                if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.SOVH) {
                     if(!this.dataGridViewDcrJudgCndSelect_Judg())
                         return false;
                 }
-                else if(this._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.XJTN) {
+                else if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.XJTN) {
                     if(!this.dataGridViewJudgXJTN_Judg())
                         return false;
                 }
-                else if(this._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.WH_LT_Auto) {
+                else if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.WH_LT_Auto) {
                     if(!this.dataGridViewJudgWH_LT_Auto_Judg())
                         return false;
                 }
@@ -89,7 +82,7 @@ namespace BTS.MiniCell352.Config {
                     return false;
                 // This check runs after the grid check has passed, so a mode of
                 // Only_DischargeCapacity must satisfy both.
-                if(this._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Only_DischargeCapacity && !this.BTSjudg()) {
+                if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Only_DischargeCapacity && !this.BTSjudg()) {
                     MessageBox.Show(Common.Resource.Resource.formCapLackJudgeCond, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
@@ -174,7 +167,7 @@ namespace BTS.MiniCell352.Config {
             }
             // In this mode, every type in DFDdcrType must appear in at least one row. The message
             // names the first missing type.
-            if(this._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.FireDischargeWithDcrType) {
+            if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.FireDischargeWithDcrType) {
                 BTSJudgOKNG.type[] dFDdcrType = BTSJudgOKNG.DFDdcrType;
                 foreach(BTSJudgOKNG.type type2 in dFDdcrType) {
                     if(!dictionary.ContainsKey(type2)) {
@@ -255,7 +248,7 @@ namespace BTS.MiniCell352.Config {
             }
             // Same required-type rule as the XJTN grid: each DFDdcrType entry must be present at
             // least once.
-            if(this._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.FireDischargeWithDcrType) {
+            if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.FireDischargeWithDcrType) {
                 BTSJudgOKNG.type[] dFDdcrType = BTSJudgOKNG.DFDdcrType;
                 foreach(BTSJudgOKNG.type type2 in dFDdcrType) {
                     if(!dictionary.ContainsKey(type2)) {

@@ -61,16 +61,16 @@ namespace BTS.MiniCell352.Config
         {
             try
             {
-                this._sysConfig.IsMqtt = this.ckbEnableMqtt.Checked;
-                this._sysConfig.MqttIP = this.TxtMqttIp.Text;
+                _sysConfig.IsMqtt = this.ckbEnableMqtt.Checked;
+                _sysConfig.MqttIP = this.TxtMqttIp.Text;
                 int mqttPort;
                 // TryParse leaves mqttPort at 0 when the text is empty or not a number, so a blank
                 // or overflowing port is saved as 0 rather than rejected.
                 int.TryParse(this.txtMqttPort.Text, out mqttPort);
-                this._sysConfig.MqttPort = mqttPort;
-                this._sysConfig.MqttClientID = this.txtClientID.Text;
-                this._sysConfig.MqttUserName = this.txtUserName.Text;
-                this._sysConfig.MqttPassword = this.txtPassword.Text;
+                _sysConfig.MqttPort = mqttPort;
+                _sysConfig.MqttClientID = this.txtClientID.Text;
+                _sysConfig.MqttUserName = this.txtUserName.Text;
+                _sysConfig.MqttPassword = this.txtPassword.Text;
             }
             catch (Exception ex)
             {
@@ -82,13 +82,13 @@ namespace BTS.MiniCell352.Config
         {
             try
             {
-                this.ckbEnableMqtt.Checked = this._sysConfig.IsMqtt;
-                this.TxtMqttIp.Text = this._sysConfig.MqttIP;
+                this.ckbEnableMqtt.Checked = _sysConfig.IsMqtt;
+                this.TxtMqttIp.Text = _sysConfig.MqttIP;
                 // An unset port shows as "0", replacing the designer default of 1883.
-                this.txtMqttPort.Text = this._sysConfig.MqttPort.ToString();
-                this.txtClientID.Text = this._sysConfig.MqttClientID;
-                this.txtUserName.Text = this._sysConfig.MqttUserName;
-                this.txtPassword.Text = this._sysConfig.MqttPassword;
+                this.txtMqttPort.Text = _sysConfig.MqttPort.ToString();
+                this.txtClientID.Text = _sysConfig.MqttClientID;
+                this.txtUserName.Text = _sysConfig.MqttUserName;
+                this.txtPassword.Text = _sysConfig.MqttPassword;
             }
             catch (Exception ex)
             {

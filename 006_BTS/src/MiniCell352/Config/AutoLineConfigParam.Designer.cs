@@ -460,7 +460,7 @@ namespace BTS.MiniCell352.Config
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.txtCapStepFileName.Text = openFileDialog.FileName;
-                this._sysConfig.CapstepFileName = openFileDialog.FileName;
+                _sysConfig.CapstepFileName = openFileDialog.FileName;
             }
         }
 
@@ -471,7 +471,7 @@ namespace BTS.MiniCell352.Config
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.txtDischargeStepFileName1.Text = openFileDialog.FileName;
-                this._sysConfig.DischargestepFileName1 = openFileDialog.FileName;
+                _sysConfig.DischargestepFileName1 = openFileDialog.FileName;
             }
         }
 
@@ -482,7 +482,7 @@ namespace BTS.MiniCell352.Config
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.txtDischargeStepFileName2.Text = openFileDialog.FileName;
-                this._sysConfig.DischargestepFileName2 = openFileDialog.FileName;
+                _sysConfig.DischargestepFileName2 = openFileDialog.FileName;
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CommonCtrl;
+using Common;
 
 namespace BTS.MiniCell352.Config
 {

@@ -1,7 +1,5 @@
-using BTS.MiniCell352.Properties;
 using CommonCtrl;
 using Common.Resource;
-using BTS.MiniCell352.Steps;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
 

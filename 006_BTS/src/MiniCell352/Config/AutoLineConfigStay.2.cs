@@ -212,9 +212,9 @@ namespace BTS.MiniCell352.Config
             }
             // Hidden by default, then shown only for the model list below.
             this.RetestProtectedChlNoVisible(false);
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.阻容_10PPM_A || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.LG_100PPM || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.阻容_100PPM ||
-                 this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.阻容_10PPM_B_Std || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.阻容_10PPM_B_Only ||
-                 this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.比亚迪用阻容_10PPM || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC_工控机老化机)
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.阻容_10PPM_A || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.LG_100PPM || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.阻容_100PPM ||
+                 _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.阻容_10PPM_B_Std || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.阻容_10PPM_B_Only ||
+                 _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.比亚迪用阻容_10PPM || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC_工控机老化机)
             {
                 RetestProtectedChlNoVisible(true);
             }
@@ -260,14 +260,14 @@ namespace BTS.MiniCell352.Config
             {
                 grpNoAllowOperaVacuum.Visible = false;
             }
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.D17_PET_倍福SCARA)
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.D17_PET_倍福SCARA)
             {
                 groupPanelAlarm.Visible = true;
             }
             else { groupPanelAlarm.Visible = false; }
             // This only ever shows the mix panel; nothing here hides it for other models, so it
             // keeps its designer or earlier state.
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_A24_Au电芯 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_LF12_A32卷绕)
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_A24_Au电芯 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_LF12_A32卷绕)
             {
                 groupPanelMix.Visible = true;
             }
@@ -446,15 +446,15 @@ namespace BTS.MiniCell352.Config
         {
             // Models in this list hide the press, temperature and temperature-range groups; every
             // other model shows all three.
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.定容 || SystemSet.IsQHAutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsL52AutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsC2AutoProject(_sysConfigParam.sysSet.StartModee) ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.TFT显示屏 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.夹层老化机_10PPM ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC_BMS || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.软包来料 ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.TFT清洁度检查机 ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.配对_IC_D || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC配对_B固定治具配对机 ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL模拟破坏性测试设备
-                ||this._sysConfigParam.sysSet.StartModee==SystemSet.StartMode.切叠研发机_自动  || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.配对大组件_插针机  || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC卷芯外形全检机
-                || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_XRAY检测 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_自动线 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.自动涂胶贴胶一体机_电芯上料 ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.自动涂胶贴胶一体机_电芯下料 || (int)this._sysConfigParam.sysSet.StartModee == (int)SystemSet.StartMode.比亚迪极性检测硬包)
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.定容 || SystemSet.IsQHAutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsL52AutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsC2AutoProject(_sysConfigParam.sysSet.StartModee) ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.TFT显示屏 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.夹层老化机_10PPM ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC_BMS || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.软包来料 ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.TFT清洁度检查机 ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.配对_IC_D || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC配对_B固定治具配对机 ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL模拟破坏性测试设备
+                ||_sysConfigParam.sysSet.StartModee==SystemSet.StartMode.切叠研发机_自动  || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.配对大组件_插针机  || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC卷芯外形全检机
+                || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_XRAY检测 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_自动线 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.自动涂胶贴胶一体机_电芯上料 ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.自动涂胶贴胶一体机_电芯下料 || (int)_sysConfigParam.sysSet.StartModee == (int)SystemSet.StartMode.比亚迪极性检测硬包)
             {
                 this.groupPressTray.Visible = false;
                 this.groupTempTray.Visible = false;
@@ -467,7 +467,7 @@ namespace BTS.MiniCell352.Config
                 this.grpTempRange.Visible = true;
             }
             // The barcode side and fix-before groups appear only for models that Is10PPM accepts.
-            if (SystemSet.Is10PPM(this._sysConfigParam.sysSet.StartModee))
+            if (SystemSet.Is10PPM(_sysConfigParam.sysSet.StartModee))
             {
                 this.groupBarcodeType.Visible = true;
                 this.groupFixBefore.Visible = true;
@@ -478,13 +478,13 @@ namespace BTS.MiniCell352.Config
                 this.groupFixBefore.Visible = false;
             }
 
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_XRAY检测 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_自动线 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.软包来料 ||
-                SystemSet.IsWX(this._sysConfigParam.sysSet.StartModee) || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.TFT清洁度检查机 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC_BMS ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC_通常机 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.配对_IC_D || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC配对_B固定治具配对机 ||
-                this._sysConfigParam.sysSet.StartModee==SystemSet.StartMode.IC卷芯外形全检机 ||
-                this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.承载厚度缺陷检测机 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL模拟破坏性测试设备
-                || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.切叠研发机_自动 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.自动涂胶贴胶一体机_电芯上料 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.自动涂胶贴胶一体机_电芯下料
-                || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.配对大组件_插针机 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.鹏辉外观_ADC测试机 || (int)this._sysConfigParam.sysSet.StartModee == (int)SystemSet.StartMode.比亚迪极性检测硬包)
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_XRAY检测 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_自动线 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.软包来料 ||
+                SystemSet.IsWX(_sysConfigParam.sysSet.StartModee) || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.TFT清洁度检查机 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC_BMS ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC_通常机 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.配对_IC_D || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.IC配对_B固定治具配对机 ||
+                _sysConfigParam.sysSet.StartModee==SystemSet.StartMode.IC卷芯外形全检机 ||
+                _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.承载厚度缺陷检测机 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL模拟破坏性测试设备
+                || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.切叠研发机_自动 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.自动涂胶贴胶一体机_电芯上料 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.自动涂胶贴胶一体机_电芯下料
+                || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.配对大组件_插针机 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.鹏辉外观_ADC测试机 || (int)_sysConfigParam.sysSet.StartModee == (int)SystemSet.StartMode.比亚迪极性检测硬包)
             {
                 this.groupNGCount.Visible = false;
             }
@@ -492,7 +492,7 @@ namespace BTS.MiniCell352.Config
             {
                 this.groupNGCount.Visible = true;
             }
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.TFT清洁度检查机)
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.TFT清洁度检查机)
             {
                 groupChlProtNotExport.Visible = false;
             }
@@ -502,7 +502,7 @@ namespace BTS.MiniCell352.Config
             }
             // Layer protection is shown for the same press-type family that gets the "stops press"
             // label in SetEnableOrOther.
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.定容 || SystemSet.IsQHAutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsL52AutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsC2AutoProject(_sysConfigParam.sysSet.StartModee))
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.定容 || SystemSet.IsQHAutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsL52AutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsC2AutoProject(_sysConfigParam.sysSet.StartModee))
             {
                 grpLayerProtect.Visible = true;
             }
@@ -521,11 +521,11 @@ namespace BTS.MiniCell352.Config
             }
             // Overrides the visibility set above: these two CATL models always hide the
             // temperature range group.
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_A24_Au电芯 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_LF12_A32卷绕)
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_A24_Au电芯 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CATL_LF12_A32卷绕)
             {
                 this.grpTempRange.Visible = false;//隐藏温度范围设定
             }
-            if (this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.鹏辉外观_ADC测试机 || this._sysConfigParam.sysSet.StartModee == SystemSet.StartMode.承载厚度缺陷检测机)
+            if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.鹏辉外观_ADC测试机 || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.承载厚度缺陷检测机)
             {
                 this.groupBarcodeTray.Visible = false;//条码设定隐藏
             }

@@ -5,7 +5,6 @@ using Common;
 using Common.Resource;
 using DevComponents.DotNetBar.Controls;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using BTS.Config.Param;
 
 namespace BTS.MiniCell352.Config
 {

@@ -1,4 +1,3 @@
-using BTS.API;
 using Common;
 using CommonCtrl;
 using DevComponents.DotNetBar.Controls;

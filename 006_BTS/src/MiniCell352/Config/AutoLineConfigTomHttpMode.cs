@@ -365,7 +365,7 @@ namespace BTS.MiniCell352.Config
                 if (DialogResult.Yes != MessageBox.Show(Common.Resource.Resource.makeSureDelete, Common.Resource.Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question))//原: 你确定删除吗? 询问
                     return;
 
-                List<KeyValuePair<int, DataGridViewRow>> listSelectRows = NetCommWnd.GetSelectRow(grid, false);
+                List<KeyValuePair<int, DataGridViewRow>> listSelectRows = NetCommWnd.GetSelectRow(grid, false).ToList();
                 foreach (KeyValuePair<int, DataGridViewRow> kv in listSelectRows)
                 {
                     // Each selected index is removed from listData and from the grid in the same

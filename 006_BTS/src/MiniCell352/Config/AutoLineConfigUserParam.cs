@@ -8,7 +8,7 @@ using AutoLine;
 
 namespace BTS.MiniCell352.Config
 {
-    public class AutoLineConfigUserParam : AutoLine.AutoLineConfigForm
+    public class AutoLineConfigUserParam : AutoLineConfigForm
     {
         #region 窗体变量 + 构造函数
         System.ComponentModel.IContainer components;

@@ -3,7 +3,6 @@ using Common.Resource;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AutoLine.Config;
 
 namespace BTS.MiniCell352.Config
 {

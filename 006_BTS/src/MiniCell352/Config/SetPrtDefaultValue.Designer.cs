@@ -8,7 +8,7 @@ using Common.Resource;
 
 namespace BTS.MiniCell352.Config
 {
-    public class SetPrtDefaultValue : AutoLine.AutoLineConfigForm
+    public class SetPrtDefaultValue : AutoLineConfigForm
     {
         int nTsstType;
         private System.ComponentModel.IContainer components = null;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BTSDALib.Interface;
 using Common;
 using CommonCtrl;
 using Common.Resource;

@@ -105,7 +105,7 @@ namespace BTS.MiniCell352.FireAlarm1230
 
                     // Zero-based slot of the fixture within its device. For example, fix ID 5 with
                     // FixCountEachDev 4 gives (5 - 1) % 4 = 0, read as FireAlarmST1.
-                    int n = (this._autoLine._FactoryFireAlarmTcp.GetFixID(nDevID, nUnitID) - 1) % this._autoLine.Config.FixCountEachDev;
+                    int n = (this._autoLine._FactoryFireAlarmTcp.GetFixID((ushort)nDevID, (byte)nUnitID) - 1) % this._autoLine.Config.FixCountEachDev;
                     // Only slots 0 to 2 have a fire-alarm status, FireAlarmST1 plus the slot;
                     // higher slots count as no signal.
                     if (n >= 3) { return false; }

@@ -1,4 +1,3 @@
-using BTS.Nw;
 using Common;
 using CommonCtrl;
 using Network;

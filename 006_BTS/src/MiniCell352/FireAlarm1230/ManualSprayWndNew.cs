@@ -5,7 +5,6 @@ using Network;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Log;
 using static Common.Log;
 using AutoLine;
 

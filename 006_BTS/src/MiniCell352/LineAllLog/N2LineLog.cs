@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace BTS.MiniCell352.LineAllLog
 {
-    class N2LineLog : LineAllLog
+    partial class N2LineLog : LineAllLog
     {
         public string strResources
         {

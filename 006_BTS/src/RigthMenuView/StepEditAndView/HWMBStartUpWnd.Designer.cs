@@ -387,7 +387,7 @@ namespace BTS.RigthMenuView.StepEditAndView
             {
                 stepData.GlobalPrt = Common.SysGlobalPrt.Load();
                 List<Common.BarcodeDefine> outputdata = item.ToList();
-                _client.SendStartStep((Common.DevType.type)outputdata[0].DevType, outputdata[0].DevID, stepData, outputdata, null, null, _sysConfig.sysSet.IsBusIndexMap);
+                _client.SendStartStep((Common.DevType.type)outputdata[0].DevType, outputdata[0].DevID, stepData, outputdata, _sysConfig, null, null, _sysConfig.sysSet.IsBusIndexMap);
                 Common.LogAction.WriteLine(Common.LogAction.LogType.StepStart, _client.UserInfo.UserStr, " ", outputdata);
             }
             return true;

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Common.FunctionalFormula;
-using Common.Logistics;
-using CommonTools;
 using Network;
 using Steps;
 using System.IO;
@@ -366,7 +364,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                 // Global parameters are reloaded for each send.
                 stepData.GlobalPrt = SysGlobalPrt.Load();
                 var listBarcode1 = table.ToList();
-                _client.SendStartStep((DevType.type)listBarcode1[0].DevType, listBarcode1[0].DevID, stepData, listBarcode1, null, null, _sysConfig.sysSet.IsBusIndexMap);
+                _client.SendStartStep((DevType.type)listBarcode1[0].DevType, listBarcode1[0].DevID, stepData, listBarcode1, _sysConfig, null, null, _sysConfig.sysSet.IsBusIndexMap);
                 LogAction.WriteLine(LogAction.LogType.客户端_批量启动, _client.UserInfo.UserStr, " ", listBarcode1);
             }
             return true;

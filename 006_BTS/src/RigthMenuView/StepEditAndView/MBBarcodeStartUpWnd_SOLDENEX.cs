@@ -210,7 +210,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                     // Global protection settings are reloaded before each send.
                     stepData.GlobalPrt = SysGlobalPrt.Load();
                     var deflist = groupTable.ToList();
-                    _client.SendStartStep((DevType.type)deflist[0].DevType, deflist[0].DevID, stepData, deflist, null, null, SysConfig.sysSet.IsBusIndexMap);
+                    _client.SendStartStep((DevType.type)deflist[0].DevType, deflist[0].DevID, stepData, deflist, SysConfig, null, null, SysConfig.sysSet.IsBusIndexMap);
                     LogAction.WriteLine(LogAction.LogType.IIAS102, _client.UserInfo.UserStr, " ", deflist);
                 }
                 return true;

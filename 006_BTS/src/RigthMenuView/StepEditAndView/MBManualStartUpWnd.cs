@@ -1,5 +1,4 @@
 using AutoLine;
-using BTSDBLib;
 using Common;
 using Resource = Common.Resource;
 using Network;
@@ -14,7 +13,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using static AutoLine.GatherField;
 using static Common.BackupParam;
 using static Common.ChlBase;
 using static Common.MiniCellConfig;
@@ -598,7 +596,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                 stepData.GlobalPrt = Common.SysGlobalPrt.Load();
                 List<BarcodeDefine> cellData = groupData.ToList();
 
-              _client.SendStartStep((DevType.type)cellData[0].DevType, cellData[0].DevID,stepData, cellData,null, null, _sysConfig.sysSet.IsBusIndexMap);
+              _client.SendStartStep((DevType.type)cellData[0].DevType, cellData[0].DevID,stepData, cellData, _sysConfig, null, null, _sysConfig.sysSet.IsBusIndexMap);
 
                 Common.LogAction.WriteLine(LogAction.LogType.MonitorChannel, _client.UserInfo.UserStr, " ", cellData);
             }
@@ -709,7 +707,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                 // One backup folder per day, named EXCELExportPath\yyyy_MM_dd.
                 string strBakupPath = string.Format(@"{0}\{1}",config.EXCELExportPath, DateTime.Now.Date.ToString("yyyy_MM_dd"));
                 paramBackup.BackupDir = strBakupPath;
-                paramBackup.FileNameTypee = FileNameType.Customize;
+                paramBackup.FileNameTypee = FileNameType.Custom;
                 // Example: DevID 2, ChlID 3, host PC01, step A1.xml and barcode X9 give
                 // "#2_3-PC01-A1-X9-" followed by a 12-digit yyyyMMddHHmm stamp.
                 paramBackup.CustomFileName = string.Format(@"#{0}_{1}-{2}-{3}-{4}-{5}", Chl.DevID, Chl.ChlID, Dns.GetHostName(),

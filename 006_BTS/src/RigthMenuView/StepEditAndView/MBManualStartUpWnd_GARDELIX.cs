@@ -1,4 +1,3 @@
-using BTS.DAL;
 using Common;
 using Common.Resource;
 using Common.FunctionalFormula;
@@ -17,9 +16,7 @@ using System.Windows.Forms;
 using CommonCtrl;
 using Steps;
 using AutoLine;
-using Common.BackupService;
 using Newtonsoft.Json;
-using Sockets;
 using static Common.MiniCellConfig;
 
 namespace BTS.RigthMenuView.StepEditAndView
@@ -625,7 +622,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                 // The global parameters are reloaded before each send rather than once per start.
                 stepData.GlobalPrt = SysGlobalPrt.Load();
                 List<BarcodeDefine> list = n.ToList();
-                _client.SendStartStep((DevType.type)list[0].DevType, list[0].DevID, stepData, list, null, null, _sysConfig.sysSet.IsBusIndexMap);
+                _client.SendStartStep((DevType.type)list[0].DevType, list[0].DevID, stepData, list, _sysConfig, null, null, _sysConfig.sysSet.IsBusIndexMap);
                 LogAction.WriteLine(LogAction.LogType.Start, _client.UserInfo.UserStr, " ", list);
             }
             return true;
@@ -674,7 +671,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                 // query is built by string concatenation.
                 string strBarcode = chl.Barcode == null ? null : MySql.Data.MySqlClient.MySqlHelper.EscapeString(chl.Barcode);
                 string strSqlCmd = "select * from `running_barcode` where barcode = " + "'" + strBarcode + "'";
-                List<string[]> running_barcode = Common.MySqlHelper.Execute(Client.SvrIP, strSqlCmd);
+                System.Data.DataView running_barcode = Common.MySqlHelper.Execute(Client.SvrIP, strSqlCmd);
                 if (running_barcode.Count > 0)
                 {
                     MessageBox.Show(string.Format(Resource1.barcodeStartedFormat, chl.Barcode), Common.Resource.Resource.error,

@@ -521,7 +521,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                 // Global protection is reloaded before each group is sent.
                 stepData.GlobalPrt = SysGlobalPrt.Load();
                 List<BarcodeDefine> _listBarcode = table.ToList();
-                Client.SendStartStep((DevType.type)_listBarcode[0].DevType, _listBarcode[0].DevID, stepData, _listBarcode);
+                Client.SendStartStep((DevType.type)_listBarcode[0].DevType, _listBarcode[0].DevID, stepData, _listBarcode, SysConfig);
                 LogAction.WriteLine(LogAction.LogType.one_key_start_up, Client.UserInfo.UserStr, " ", _listBarcode);
                 StartedBarcode.AddRange(_listBarcode);
             }

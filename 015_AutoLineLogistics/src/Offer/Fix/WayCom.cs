@@ -1,25 +1,14 @@
 using System.Collections.Generic;
 using AutoLineLogistics.Static;
-using Autolink.Wait;
-using BatMes.AutoLine;
-using BatMes.AutoLine.Config;
 using Common;
-using Common.AutoLine;
 using static Common.AutoLinePlusConfig;
-using Common.BatConfig;
-using Common.BcMsg;
 using static Common.Log;
 using Common.Resource;
 using CommonCtrlEx;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Common.Auto;
 using Newtonsoft.Json;
-using BatMes.Service.Model.Msg;
-using BatMes.Service.Model.Model;
-using Autolink.Service;
-using AutoLineLogistics.Common;
 using Network;
 
 namespace AutoLineLogistics.Offer.Fix

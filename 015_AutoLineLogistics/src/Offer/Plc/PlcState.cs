@@ -3,10 +3,8 @@ using static Common.AutoLinePlusConfig;
 using static Common.AutoLinePlusConfig.ConfigInterface;
 using static Common.Device;
 using static Common.Log;
-using Common.MessageQueue;
 using Common.Resource;
 using static Common.SystemSet;
-using Log;
 using Network;
 using System;
 using System.Collections.Generic;
@@ -15,11 +13,11 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using AutoLineLogistics.Static;
-using AutoLineLogistics.UI;
 using AutoLineLogistics.Offer.Other;
 using AutoLineLogistics.Offer.Plc.MitsubiShiPLC;
-using Common.Constant;
 using static Common.AutoLinePlusConfig.ConfigGroup;
+
+using PlcStatus = Common.PlcStatus;
 
 namespace AutoLineLogistics.Offer.Plc
 {
@@ -44,7 +42,7 @@ namespace AutoLineLogistics.Offer.Plc
         /// controller's own status is compared against this snapshot, not against a backup held on
         /// the device.
         /// </summary>
-        private static Dictionary<int, PlcStatus> _dicPlcStatus112 = new Dictionary<int, PlcStatus>();
+        private static Dictionary<int, Device.PlcStatus> _dicPlcStatus112 = new Dictionary<int, Device.PlcStatus>();
 
         /// <summary>
         /// 检查PLC设备的连接状态
@@ -266,7 +264,7 @@ namespace AutoLineLogistics.Offer.Plc
         /// Used by the 112 type. It sets the flag from the current state on every frame and writes
         /// no log, because that type keeps no previous connection state.
         /// </summary>
-        private static void PLCStatusChanged_Heat1(FixStatusPlus fix, Device dev, PlcStatus conStatus)
+        private static void PLCStatusChanged_Heat1(FixStatusPlus fix, Device dev, Device.PlcStatus conStatus)
         {
             string nStas1Log = string.Empty;
             if (conStatus.IsOnline())
@@ -498,8 +496,8 @@ namespace AutoLineLogistics.Offer.Plc
 
                     // Level is read from slot extension+1, and the set value from slot 0. Example:
                     // extension 2 reads level slot 2.
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.PressureLevels] = dev.PlcMiniCellStatus.GetPressure(index + 1, cell_index);
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.PressureSetting] = dev.PlcMiniCellStatus.GetPressure(0, cell_index);
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.PressureLevels] = (int)dev.PlcMiniCellStatus.GetPressure(index + 1, cell_index);
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.PressureSetting] = (int)dev.PlcMiniCellStatus.GetPressure(0, cell_index);
 
                     // Only channel 0 is compared with the backup, so a heat log is triggered only
                     // by a change there.
@@ -753,8 +751,8 @@ namespace AutoLineLogistics.Offer.Plc
 
                         // These two lines store PressSet under PressureLevels and Press under
                         // PressureSetting.
-                        ConfigVariable.Instance.dicCoolFixIndex_dicPlcStatus_Cool[i][PlcStatus.type.PressureLevels] = dev.PlcM2AUStatus_Plus.ListCoolStatus[i].PressSet;
-                        ConfigVariable.Instance.dicCoolFixIndex_dicPlcStatus_Cool[i][PlcStatus.type.PressureSetting] = dev.PlcM2AUStatus_Plus.ListCoolStatus[i].Press;
+                        ConfigVariable.Instance.dicCoolFixIndex_dicPlcStatus_Cool[i][PlcStatus.type.PressureLevels] = (int)dev.PlcM2AUStatus_Plus.ListCoolStatus[i].PressSet;
+                        ConfigVariable.Instance.dicCoolFixIndex_dicPlcStatus_Cool[i][PlcStatus.type.PressureSetting] = (int)dev.PlcM2AUStatus_Plus.ListCoolStatus[i].Press;
 
                         if (dev.PlcM2AUBackup_Plus.ListHotStatus.Count <= i ||
                             !dev.PlcM2AUBackup_Plus.ListCoolStatus[i].Equal(dev.PlcM2AUStatus_Plus.ListCoolStatus[i]))
@@ -1098,12 +1096,12 @@ namespace AutoLineLogistics.Offer.Plc
                         ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex] = new Dictionary<PlcStatus.type, int>();
                     }
 
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.FixtureLockEnable] = dev.PlcStatuss.GetPlcStatus(PlcStatus.type.FixtureLockEnable, index) ? 1 : 0;
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.ForbidEnable] = dev.PlcStatuss.GetPlcStatus(PlcStatus.type.ForbidEnable, index) ? 1 : 0;
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.ForbidOven] = dev.PlcStatuss.GetPlcStatus(PlcStatus.type.ForbidOven, index) ? 1 : 0;
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.AlarmEnable] = dev.PlcStatuss.GetPlcStatus(PlcStatus.type.AlarmEnable, index) ? 1 : 0;
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.AlarmEnableOven] = dev.PlcStatuss.GetPlcStatus(PlcStatus.type.AlarmEnableOven, index) ? 1 : 0;
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.TemperatureCompletion] = dev.PlcStatuss.GetPlcStatus(PlcStatus.type.TemperatureCompletion, index) ? 1 : 0;
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.FixtureLockEnable] = dev.PlcStatuss.GetPlcStatus(Device.PlcStatus.type.FixtureLockEnable, index) ? 1 : 0;
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.ForbidEnable] = dev.PlcStatuss.GetPlcStatus(Device.PlcStatus.type.ForbidEnable, index) ? 1 : 0;
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.ForbidOven] = dev.PlcStatuss.GetPlcStatus(Device.PlcStatus.type.ForbidOven, index) ? 1 : 0;
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.AlarmEnable] = dev.PlcStatuss.GetPlcStatus(Device.PlcStatus.type.AlarmEnable, index) ? 1 : 0;
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.AlarmEnableOven] = dev.PlcStatuss.GetPlcStatus(Device.PlcStatus.type.AlarmEnableOven, index) ? 1 : 0;
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.TemperatureCompletion] = dev.PlcStatuss.GetPlcStatus(Device.PlcStatus.type.TemperatureCompletion, index) ? 1 : 0;
                     ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.BarCode] = dev.PlcStatuss.GetBarcodeIndex(index);
                     ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.Cool] = dev.PlcStatuss.GetIcOrAg(index) ? 1 : 0;
                     ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[item.nIndex][PlcStatus.type.CoolComeFrom] = dev.PlcStatuss.GetCoolComeFrom();
@@ -1111,7 +1109,7 @@ namespace AutoLineLogistics.Offer.Plc
                     {
                         // The first frame compares against an empty snapshot, so it normally
                         // counts as a change and is logged.
-                        _dicPlcStatus112[dev.DevID] = new PlcStatus(null);
+                        _dicPlcStatus112[dev.DevID] = new Device.PlcStatus();
                     }
 
                     bool PrintLogFlag = false;

@@ -2,7 +2,6 @@ using System.IO;
 using Common;
 using AutoLineLogistics.Static;
 using Common.Merge;
-using Log;
 
 namespace AutoLineLogistics.Offer.StepCom
 {

@@ -5,7 +5,6 @@ using Common;
 using static Common.AutoLineConfigEnum;
 using static Common.AutoLinePlusConfig;
 using static Common.Log;
-using Common.Network;
 using Common.Resource;
 using Bramedor.BTS.Service;
 using System;
@@ -66,7 +65,7 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                 Ops = nOperationID.ToString(),
                 ChannelResult = new Dictionary<int, ChannelResult>()
             };
-            ServiceResult<Dictionary<string, string>> sr = new ServiceResult<Dictionary<string, string>>();
+            BatMes.Service.Model.ServiceResult<Dictionary<string, string>> sr = new BatMes.Service.Model.ServiceResult<Dictionary<string, string>>();
 
             List<FixtureConfig> listFix = pCfg.GetChlConfig(fix.FixtureID - 1);
             foreach (FixtureConfig item in listFix)
@@ -86,20 +85,20 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                         ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.错误, string.Format(Resource1.Export1Send7, item.Remark));
                         return false;
                     }
-                    string strBatCode = OfferSql.MysqlBts.GetBarcode(chl, testID);
+                    string strBatCode = Offer.OfferSql.MysqlBts.GetBarcode(chl, testID);
                     testResult.ChannelResult[item.ChlID] = new ChannelResult() { BatteryCode = strBatCode };
                 }
             }
             if (pCfg.MESAnalogDocking)
             {
-                sr.Code = ServiceResultCode.Ok;
+                sr.Code = ServiceResultCode.Success;
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.信息, string.Format("MES模拟对接,上抛参数"));
             }
             else
             {
                 sr = pMes.Submit(testResult, nOperationID, nTestType, "", "", "", nUser);//R7不用路径上抛
             }
-            if (sr.Code == ServiceResultCode.Ok)
+            if (sr.Code == ServiceResultCode.Success)
             {
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.系统, Resource.ThrowParamToMesSuccess);
                 return true;

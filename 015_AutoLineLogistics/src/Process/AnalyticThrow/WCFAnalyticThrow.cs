@@ -132,7 +132,7 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                         
                         return false;
                     }
-                    Step step = OfferSql.MysqlBts.GetStep(chl, false);
+                    Step step = Offer.OfferSql.MysqlBts.GetStep(chl, false);
                     if (step == null)
                     {
                         ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.SoftWare, Resource.GetStepInfoEmptyFromLocalDb);
@@ -150,7 +150,7 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                         return false;
                     }
                     ChannelResult chlresult = new ChannelResult();
-                    chlresult.BatteryCode = OfferSql.MysqlBts.GetBarcode(chl, testID);
+                    chlresult.BatteryCode = Offer.OfferSql.MysqlBts.GetBarcode(chl, testID);
                     chlresult.Location = configPlus.dicFixIDRename[fix.FixtureID];
                     if (!GetlistStepResult(fix, item, chl, testID, step,ref chlresult))return false;
                     // Results are keyed by the one-based channel position. A later config entry
@@ -171,7 +171,7 @@ namespace AutoLineLogistics.Process.AnalyticThrow
             using (NdcFile file = new NdcFile())
             {
                 string strFilePath;
-                if (!OfferSql.MysqlBts.GetNDCFilePath(chl, nTestID, out strFilePath))
+                if (!Offer.OfferSql.MysqlBts.GetNDCFilePath(chl, nTestID, out strFilePath))
                 {
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.SIDE, string.Format(Resource1.GetChlStepCantGetNdcFile, item.Remark));
                     return false;
@@ -295,7 +295,7 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                         // Only the low 32 bits of the CEng reading at the step's last record are
                         // taken as the pressure value, so the upper half of the 64-bit value never
                         // reaches the result.
-                        stepResult.Pressure = (int)SystemUnit.ToDisplayValue(file.CEng() & 0x00000000FFFFFFFFL, Common.Unit.UnitIndex.KPa);
+                        stepResult.Pressure = (int)SystemUnit.ToDisplayValue((long)file.CEng() & 0x00000000FFFFFFFFL, Common.Unit.UnitIndex.KPa);
                         chlresult.StepResult.Add(stepResult);
                     }
                 }
@@ -306,11 +306,11 @@ namespace AutoLineLogistics.Process.AnalyticThrow
 
         /// <summary>
         /// Maps tester step types to service step types. Any type without a case here is sent as
-        /// Build.
+        /// Unknow.
         /// </summary>
         private Bramedor.BTS.Service.StepType fnStepType_BTS_TO_RALLEDOR(Common.StepType.type stepType)
         {
-            Bramedor.BTS.Service.StepType result = Bramedor.BTS.Service.StepType.Build;
+            Bramedor.BTS.Service.StepType result = Bramedor.BTS.Service.StepType.Unknow;
             Common.StepType.type stepType2 = stepType;
             switch (stepType2)
             {
@@ -318,13 +318,13 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                     result = Bramedor.BTS.Service.StepType.Pulse;
                     break;
                 case Common.StepType.type.Leave:
-                    result = Bramedor.BTS.Service.StepType.Tick;
+                    result = Bramedor.BTS.Service.StepType.Resl;
                     break;
                 case Common.StepType.type.CC:
-                    result = Bramedor.BTS.Service.StepType.CC;
+                    result = Bramedor.BTS.Service.StepType.CCC;
                     break;
                 case Common.StepType.type.CV:
-                    result = Bramedor.BTS.Service.StepType.CV;
+                    result = Bramedor.BTS.Service.StepType.CVC;
                     break;
                 case Common.StepType.type.CCCV:
                     result = Bramedor.BTS.Service.StepType.CCCV;
@@ -336,19 +336,19 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                     result = Bramedor.BTS.Service.StepType.CVD;
                     break;
                 case Common.StepType.type.CCCVDChg:
-                    result = Bramedor.BTS.Service.StepType.CCCVD;
+                    result = Bramedor.BTS.Service.StepType.DischargeCurrentVoltage;
                     break;
                 case Common.StepType.type.CUSTOM:
-                    result = Bramedor.BTS.Service.StepType.CNST;
+                    result = Bramedor.BTS.Service.StepType.Simulation;
                     break;
                 case Common.StepType.type.CUSTOMDISCHARGE:
-                    result = Bramedor.BTS.Service.StepType.CUST;
+                    result = Bramedor.BTS.Service.StepType.Simulation;
                     break;
                 case Common.StepType.type.COUNTER:
-                    result = Bramedor.BTS.Service.StepType.COUT;
+                    result = Bramedor.BTS.Service.StepType.Cycle;
                     break;
                 case Common.StepType.type.RECORD:
-                    result = Bramedor.BTS.Service.StepType.REST;
+                    result = Bramedor.BTS.Service.StepType.Rest;
                     break;
             }
             return result;

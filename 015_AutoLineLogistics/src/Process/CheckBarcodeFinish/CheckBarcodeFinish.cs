@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using Common;
 using static Common.AutoLineConfigEnum;
 using static Common.AutoLinePlusConfig;
-using Common.Chls;
-using Common.Equip;
 using static Common.Log;
 using Common.Ndc;
-using Common.Network;
 using Common.Resource;
-using Common.DB;
 using System.IO;
 using System.Linq;
 using static Common.ValueValidate;
@@ -125,7 +121,7 @@ namespace AutoLineLogistics.Process.CheckBarcodeFinish
                     strChl = chl.ToString();
                 }
                 string strPath;
-                if (OfferSql.MysqlBts.GetNDCFilePath(chl, nTestID, out strPath) == false)
+                if (Offer.OfferSql.MysqlBts.GetNDCFilePath(chl, nTestID, out strPath) == false)
                 {
                     strErrCode = string.Format(Resource1.CompletionCheckFailedChannelChannel0PathFailedQueryToObtainNdc, strChl);
                     return false;
@@ -156,7 +152,7 @@ namespace AutoLineLogistics.Process.CheckBarcodeFinish
                         if (DevLog.GetInstance(chl.DevType).DicLogs.ContainsKey(code))
                         {
                             DevLogItem stuItem = DevLog.GetInstance(chl.DevType).DicLogs[code];
-                            if (stuItem.LogLeaverr >= LogLeaverr.e警告 || stuItem.LogCode == 1 || stuItem.LogCode == 298 || stuItem.LogCode == 2 || stuItem.LogCode == 150)
+                            if (stuItem.LogLeaverr >= DevLogItem.LogLeaver.Error && stuItem.LogLeaverr <= DevLogItem.LogLeaver.ALARM || stuItem.LogCode == 1 || stuItem.LogCode == 298 || stuItem.LogCode == 2 || stuItem.LogCode == 150)
                             {
                                 nMaxCompleteLogID = ((nMaxCompleteLogID > pFile.SeqID(true)) ? nMaxCompleteLogID : pFile.SeqID(true));
                             }

@@ -470,42 +470,44 @@ namespace AutoLineLogistics.Process.CheckCanStart
         {
             BatMes.Service.SDK.Fc.IFc mes = new BatMes.Service.SDK.Fc.FcRestful();
             var ChlStatus = new BatMes.Service.Model.ServiceResult<System.Collections.Generic.Dictionary<int, BatMes.Enums.ChannelStatus>>();
-            // The simulated docking mode marks channels 2, 5 and 10 as fault, quality and repair,
+            // The simulated docking mode marks channels 2, 5 and 10 as fault, auto-locked (quality)
+            // and manually locked (repair),
             // to test the culling without MES.
             if (ConfigVariable.Instance.ConfigPlus.MESAnalogDocking)//打开MES模拟对接测试本地逻辑
             {
-                ChlStatus.Code = BatMes.Service.Model.ServiceResultCode.Ok;
+                ChlStatus.Code = BatMes.Service.Model.ServiceResultCode.Success;
                 ChlStatus.Data = new System.Collections.Generic.Dictionary<int, BatMes.Enums.ChannelStatus>();
-                ChlStatus.Data[2] = BatMes.Enums.ChannelStatus.falut;
-                ChlStatus.Data[5] = BatMes.Enums.ChannelStatus.quality;
-                ChlStatus.Data[10] = BatMes.Enums.ChannelStatus.repair;
+                ChlStatus.Data[2] = BatMes.Enums.ChannelStatus.Failure;
+                ChlStatus.Data[5] = BatMes.Enums.ChannelStatus.LockAuto;
+                ChlStatus.Data[10] = BatMes.Enums.ChannelStatus.LockManual;
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.SerItemL, $"MES模拟对接,夹具mes的通道状态");
             }
             else
             {
                 ChlStatus = mes.ChannelStatus(Offer.Other.Other.GetFixNameRename_Pure(fix.FixtureID));
             }
-            if (ChlStatus.Code != BatMes.Service.Model.ServiceResultCode.Ok)
+            if (ChlStatus.Code != BatMes.Service.Model.ServiceResultCode.Success)
             {
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.SerItemR, string.Format(Common.Resource.Resource2.GetFixMesChlStatusFail, ChlStatus.Code, ChlStatus.Message));
                 return false;
             }
 
 
-            // MES values outside fault, quality and repair are mapped to Normal. Keys are stored
+            // MES fault, auto lock and manual lock become fault, quality and repair; other values
+            // are mapped to Normal. Keys are stored
             // as returned, and are read as 1-based channel numbers.
             foreach (var tt in ChlStatus.Data)
             {
                 AutoLineConfigEnum.ChannelStatus_ThirdParty thirdStatus = AutoLineConfigEnum.ChannelStatus_ThirdParty.Normal;
-                if (tt.Value == BatMes.Enums.ChannelStatus.falut)
+                if (tt.Value == BatMes.Enums.ChannelStatus.Failure)
                 {
                     thirdStatus = AutoLineConfigEnum.ChannelStatus_ThirdParty.falut;
                 }
-                else if (tt.Value == BatMes.Enums.ChannelStatus.quality)
+                else if (tt.Value == BatMes.Enums.ChannelStatus.LockAuto)
                 {
                     thirdStatus = AutoLineConfigEnum.ChannelStatus_ThirdParty.quality;
                 }
-                else if (tt.Value == BatMes.Enums.ChannelStatus.repair)
+                else if (tt.Value == BatMes.Enums.ChannelStatus.LockManual)
                 {
                     thirdStatus = AutoLineConfigEnum.ChannelStatus_ThirdParty.repair;
                 }

@@ -6,7 +6,6 @@ using static Common.AutoLinePlusConfig;
 using static Common.AutoLineConfigEnum;
 using Bramedor.BTS.Service;
 using WCFManager;
-using Common.Network;
 using Newtonsoft.Json;
 using static Common.Log;
 using AutoLineLogistics.Static;
@@ -63,9 +62,9 @@ namespace AutoLineLogistics.Process.CheckCanStart
                 if (pCfg.WCFAnalogDocking)
                 {
                     result.resultCode = IWCSInterface.ResultCodeType.Success;
-                    dicStatus[2] = ChannelStatus.Shelved;
-                    dicStatus[5] = ChannelStatus.Shelved;
-                    dicStatus[10] = ChannelStatus.Shelved;
+                    dicStatus[2] = ChannelStatus.Failed;
+                    dicStatus[5] = ChannelStatus.Failed;
+                    dicStatus[10] = ChannelStatus.Failed;
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.信息, Resource.SimWcfFixChlStatus);
                 }
                 else
@@ -87,8 +86,8 @@ namespace AutoLineLogistics.Process.CheckCanStart
             foreach (var item in dicStatus)
             {
                 ChannelStatus_ThirdParty status = ChannelStatus_ThirdParty.NO;
-                if (item.Value == ChannelStatus.Shelved) status = ChannelStatus_ThirdParty.Occupied;
-                else if (item.Value == ChannelStatus.Idle) status = ChannelStatus_ThirdParty.Leisure;
+                if (item.Value == ChannelStatus.Failed) status = ChannelStatus_ThirdParty.Occupied;
+                else if (item.Value == ChannelStatus.OK) status = ChannelStatus_ThirdParty.Leisure;
                 fix.dicChlIDandChannelStatusThirdParty[item.Key] = status;
             }
             return true;

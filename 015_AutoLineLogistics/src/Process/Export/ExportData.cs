@@ -1,13 +1,10 @@
 using Common;
 using static Common.AutoLinePlusConfig;
 using static Common.AutoLinePlusConfig.ExportData;
-using Common.AutoLineSql;
-using Common.CSV;
 using static Common.Log;
 using Common.Ndc;
 using Common.Nda.Curve;
 using Common.Resource;
-using Common.DALRONO;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -260,8 +257,8 @@ namespace AutoLineLogistics.Process.Export
                     }
 
                     ///剔除最后一个恒流恒压数据
-                    type workType = ndc.WorkTypee();
-                    if (workType == type.TYPE_PWR_CV | workType == type.TYPE_CHARGE_CCCVCHARGE | workType == type.TYPE_CHARGE_CCCVCHARGE2)
+                    WorkType.type workType = ndc.WorkTypee();
+                    if (workType == WorkType.type.CV | workType == WorkType.type.CCCV | workType == WorkType.type.QCCCV)
                     {
                         if (ndc.DataCount(0, 0) == j + 1)
                         {

@@ -486,7 +486,7 @@ namespace AutoLineLogistics.Process.Export
             string sTableName = string.Empty;
             // From the 2020 server version on, step data lives in a per-test table; no table name
             // means no steps are loaded.
-            if (client.SvrVersion >= Common.Access.YearVer.yv2020)
+            if (client.SvrVersion >= Common.Version.ServerVersion.VERSION_2048)
             {
                 sTableName = MySql.LookForTableName(client.SvrIP, devType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(sTableName))

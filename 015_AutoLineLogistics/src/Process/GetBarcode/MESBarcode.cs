@@ -57,7 +57,7 @@ namespace AutoLineLogistics.Process.GetBarcode
          if (ConfigVariable.Instance.ConfigPlus.MESAnalogDocking)
          {
            
-             sr.Code = BatMes.Service.Model.ServiceResultCode.Succeed;
+             sr.Code = BatMes.Service.Model.ServiceResultCode.Success;
              sr.Data=new Dictionary<int, string>();
              // Fixture IDs are 1-based here and GetChlConfig takes a 0-based index, hence the
              // minus one.
@@ -77,7 +77,7 @@ namespace AutoLineLogistics.Process.GetBarcode
          }
             
             
-            if (sr.Code != BatMes.Service.Model.ServiceResultCode.Succeed)
+            if (sr.Code != BatMes.Service.Model.ServiceResultCode.Success)
             {
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error,
                     string.Format(Resource.Resource2.GetBarcodeFailFromMes, sr.Code, sr.Message));

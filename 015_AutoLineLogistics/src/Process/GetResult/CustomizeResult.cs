@@ -324,7 +324,7 @@ namespace AutoLineLogistics.Process.GetResult
         /// <param name="MaxValue"></param>
         /// <param name="ActualValue"></param>
         /// <returns></returns>
-        public static bool IsScopeConditionsMet(bool IsOutofRange, int MinValue, int MaxValue, double ActualValue)
+        public static bool IsScopeConditionsMet(bool IsOutofRange, double MinValue, double MaxValue, double ActualValue)
         {
             // The same range test serves both modes: IsOutofRange = false passes values inside
             // [Min, Max], IsOutofRange = true passes values outside it. Boundary inclusion follows

@@ -141,7 +141,7 @@ namespace AutoLineLogistics.Process.GetResult
                 BatteryFcResult battery = DetAttribute.Data.Where(item => item.BatteryCode == listLoadBarcode[n].Barcode).FirstOrDefault();
                 if (null != battery)
                 {
-                    int result = battery.Result;
+                    int result = (int)battery.Result;
                     listLoadBarcode[n].FormResult = result.ToString();
                 }
                 n++;

@@ -56,7 +56,7 @@ namespace AutoLineLogistics.Process.GetStep
                 // service is not called.
                 if (ConfigVariable.Instance.ConfigPlus.MESAnalogDocking)
                 {
-                    mesResult.Code = ServiceResultCode.SUCCESS;
+                    mesResult.Code = ServiceResultCode.Success;
                     mesResult.Data = LocalStep.GetLocalStepFilePath(fix);
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.WARN, Resource.SimMesStep);
                 }
@@ -65,7 +65,7 @@ namespace AutoLineLogistics.Process.GetStep
                     mesResult = fc.ProcessFile(TestProcessID, isRetest);
                 }
 
-                if (mesResult.Code != ServiceResultCode.SUCCESS)
+                if (mesResult.Code != ServiceResultCode.Success)
                 {
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.ERROR, string.Format(Resource2.GetStepFailFromMes, mesResult.Code, mesResult.Message));
                     return null;

@@ -69,7 +69,7 @@ namespace AutoLineLogistics.Process.GetStep
                 if (setconfig.WCFAnalogDocking)
                 {
                     Wcfres.resultCode = ResultCodeType.Success;
-                    ServiceFile.FilePathType = FilePathType.文件路径;
+                    ServiceFile.FilePathType = FilePathType.Local;
                     ServiceFile.FilePath = LocalStep.GetLocalStepFilePath(fix);
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.WARN, Resource.SimWcfStep);
                 }
@@ -95,7 +95,7 @@ namespace AutoLineLogistics.Process.GetStep
             string strPath = "";
             // For FTP results the file is downloaded into a per-fixture folder under the working
             // directory and overwrites any earlier copy; other types are read from the given path.
-            if (ServiceFile.FilePathType == FilePathType.FTP)
+            if (ServiceFile.FilePathType == FilePathType.Url)
             {
                 using (WebClient myWebClient = new WebClient())
                 {

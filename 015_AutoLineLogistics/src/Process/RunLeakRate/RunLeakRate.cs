@@ -4,7 +4,6 @@ using AutoLineLogistics.Static;
 using Common;
 using static Common.AutoLineConfigEnum;
 using static Common.AutoLinePlusConfig;
-using Common.Chls;
 using Interface.LeakRate;
 
 namespace AutoLineLogistics.Process.RunLeakRate

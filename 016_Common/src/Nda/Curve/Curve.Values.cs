@@ -31,12 +31,11 @@ namespace Common.Nda.Curve
         }
 
         /// <summary>
-        /// 当前记录上某辅助数据源的值(基本单位); 当前记录是主数据(本格式只有主数据)时没有辅助值, 为 NaN
+        /// 当前记录上某辅助数据源的值(基本单位): Seek 到辅助通道后为该通道的值(NdcFile.AuxValue); 定位在主数据上或没有定位到记录时为 NaN
         /// </summary>
         public static double GetAuxValue(NdcFile ndc, AuxDataType.type auxType, int nNdcDataType)
         {
-            // 本格式只有主数据, 没有辅助记录可取
-            return double.NaN;
+            return ndc.IsOK() && ndc.CurrAuxKey() != 0 ? ndc.AuxValue() : double.NaN;
         }
 
         /// <summary>

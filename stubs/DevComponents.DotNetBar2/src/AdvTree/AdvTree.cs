@@ -9,8 +9,12 @@ using DevComponents.DotNetBar;
 
 namespace DevComponents.AdvTree
 {
-    public class AdvTree : Control
+    public class AdvTree : Control, System.ComponentModel.ISupportInitialize
     {
+        // designer code brackets its set-up with BeginInit/EndInit; nothing to defer here
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private int _codeCheck;
 
         public AdvTree()

@@ -46,7 +46,7 @@ namespace AutoLineLogistics.Process.Export.Customize
 
             // FixtureID is one-based here while GetChlConfig takes a zero-based index, so fixture
             // 1 reads config slot 0.
-            FixtureConfig[] fixCfgArr = AutoLineLogistics.Static.ConfigVariable.Instance.ConfigPlus.GetChlConfig(fix.FixtureID - 1);
+            List<FixtureConfig> fixCfgArr = AutoLineLogistics.Static.ConfigVariable.Instance.ConfigPlus.GetChlConfig(fix.FixtureID - 1);
 
             foreach (FixtureConfig item in fixCfgArr)
             {

@@ -15,7 +15,7 @@ namespace AutoLineLogistics.Process.Export.Customize
         {
             Dictionary<FixtureConfig, List<RecordInfoData>> dicRecordInfoData = new Dictionary<FixtureConfig, List<RecordInfoData>>();
 
-            FixtureConfig[] fixCfgArr = AutoLineLogistics.Static.ConfigVariable.Instance.ConfigPlus.GetChlConfig(fix.FixtureID - 1);
+            List<FixtureConfig> fixCfgArr = AutoLineLogistics.Static.ConfigVariable.Instance.ConfigPlus.GetChlConfig(fix.FixtureID - 1);
 
             foreach (FixtureConfig item in fixCfgArr)
             {

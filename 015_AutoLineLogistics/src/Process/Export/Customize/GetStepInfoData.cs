@@ -8,7 +8,6 @@ using static Common.Unit;
 using AutoLineLogistics.Static;
 using AutoLineLogistics.Offer;
 using AutoLineLogistics.Offer.GetDevFixID;
-using AutoLineLogistics.Offer.OfferChlInfo;
 using static Common.AutoLinePlusConfig;
 using AutoLineLogistics.Offer.OfferSql;
 using AutoLineLogistics.Process.CheckBarcodeFinish;
@@ -83,7 +82,7 @@ namespace AutoLineLogistics.Process.Export.Customize
             using (Common.Ndc.NdcFile ndc = new Common.Ndc.NdcFile())
             {
                 string ndcFilePath;
-                if (!OfferSql.MysqlBts.GetNDCFilePath(chl, nTestID, out ndcFilePath))
+                if (!Offer.OfferSql.MysqlBts.GetNDCFilePath(chl, nTestID, out ndcFilePath))
                 {
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Common.Log.Leaver.错误, string.Format("获取单通道工步层数据失败，通道{0}查询获取NDC路径失败", item.Remark));
                     return null;
@@ -435,7 +434,7 @@ namespace AutoLineLogistics.Process.Export.Customize
             using (Common.Ndc.NdcFile ndc = new Common.Ndc.NdcFile())
             {
                 string ndcFilePath;
-                if (!OfferSql.MysqlBts.GetNDCFilePath(chl, nTestID, out ndcFilePath))
+                if (!Offer.OfferSql.MysqlBts.GetNDCFilePath(chl, nTestID, out ndcFilePath))
                 {
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Common.Log.Leaver.错误, string.Format("获取单通道的记录数据失败，通道{0}查询获取NDC路径失败", item.Remark));
                     return;

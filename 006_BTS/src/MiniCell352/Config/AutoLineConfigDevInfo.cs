@@ -1,0 +1,21 @@
+namespace BTS.MiniCell352.Config
+{
+    /// <summary>
+    /// 设备信息
+    /// </summary>
+    public class AutoLineConfigDevInfo : AutoLineConfigFieldsPage
+    {
+        public AutoLineConfigDevInfo()
+            : base("设备信息",
+                "TotalDevCount",
+                "StartDevID",
+                "DevType",
+                "DevCountEachFixture",
+                "DevCountEachPlc",
+                "FixCountEachDev",
+                "DevCountEachLibrary",
+                "StrDevID")
+        {
+        }
+    }
+}

@@ -1,0 +1,311 @@
+using Common;
+using static Common.Log;
+using System;
+using System.Collections.Generic;
+
+namespace AutoLine
+{
+    /// <summary>
+    /// 主线程 OnTimer 的各步: 工装状态、报警、流程分派、超时、Cell 状态; 以及开始测试的网络应答
+    /// </summary>
+    public partial class AutoLine
+    {
+        /// <summary>
+        /// 上一拍各工装的在线状态 (键: 工装号)
+        /// </summary>
+        private readonly Dictionary<int, bool> _dicFixOnlineLast = new Dictionary<int, bool>();
+
+        /// <summary>
+        /// 上一拍已提示过的工装错误 (键: 工装号)
+        /// </summary>
+        private readonly Dictionary<int, string> _dicFixErrorLast = new Dictionary<int, string>();
+
+        /// <summary>
+        /// 已发出过超时通知的工装 (键: 工装号, 值: 发出时所在的流程)
+        /// </summary>
+        private readonly Dictionary<int, FixtureStatus.Progress> _dicFixTimeOut = new Dictionary<int, FixtureStatus.Progress>();
+
+        /// <summary>
+        /// 工装状态: 在线状态变化时提示; 校准各段 (CheckProCaliing/CaliAnalyticThrow/CaliFinish) 按 PLC 条件推进流程;
+        /// 有变化时通知界面刷新
+        /// </summary>
+        // guess: "status" tick = follow each fixture's online state, and run the progress checks that exist (CheckProCali*, which
+        // nothing else calls) with the PLC conditions RunProWaitCali reads (GetProgressCnd(fix, 1))
+        private void OnTimerStatus()
+        {
+            for (int i = 0; i < _listFistureStatus.Count; i++)
+            {
+                FixtureStatus fix = _listFistureStatus[i];
+                bool bOnline = IsFixOnLine(i);
+                if (bOnline && (fix.Progres == FixtureStatus.Progress.Caliing || fix.Progres == FixtureStatus.Progress.CaliAnalyticThrow
+                    || fix.Progres == FixtureStatus.Progress.CaliFinish))
+                {
+                    bool bChanged = false;
+                    ProgressCnd cnd = GetProgressCnd(fix, 1);
+                    if (!CheckProCaliing(fix, cnd != null && cnd.bClose, ref bChanged)
+                        && !CheckProCaliAnalyticThrow(fix, ref bChanged))
+                    {
+                        CheckProCaliFinish(fix, ref bChanged);
+                    }
+                    if (bChanged && FixStatusChanged != null)
+                    {
+                        FixStatusChanged(fix, EventArgs.Empty);
+                    }
+                }
+                bool bLast;
+                bool bKnown = _dicFixOnlineLast.TryGetValue(fix.FixtureID, out bLast);
+                _dicFixOnlineLast[fix.FixtureID] = bOnline;
+                if (!bKnown || bLast == bOnline)
+                {
+                    continue;
+                }
+                SendTip(fix.FixtureID, Leaver.Process, string.Format("Fixture {0} {1}", fix.FixtureID, bOnline ? "online" : "offline"));
+                if (FixStatusChanged != null)
+                {
+                    FixStatusChanged(fix, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 工装出现新的错误时提示一次 (同一错误不重复)
+        /// </summary>
+        // guess: "warning" tick = report each new fixture error (fix.Errorr) once, not on every tick
+        private void OnTimerWarning()
+        {
+            foreach (FixtureStatus fix in _listFistureStatus)
+            {
+                string strErr = fix.Errorr ?? string.Empty;
+                string strLast;
+                if (_dicFixErrorLast.TryGetValue(fix.FixtureID, out strLast) && strLast == strErr)
+                {
+                    continue;
+                }
+                _dicFixErrorLast[fix.FixtureID] = strErr;
+                if (!string.IsNullOrWhiteSpace(strErr))
+                {
+                    SendTip(fix.FixtureID, Leaver.Warning, strErr);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 按各在线工装当前的流程调用该流程的处理
+        /// </summary>
+        // guess: dispatch table built from the Run*/Start* handlers present in the code, one per Progress they name
+        private void OnTimerRunProcess()
+        {
+            for (int i = 0; i < _listFistureStatus.Count; i++)
+            {
+                if (!IsFixOnLine(i))
+                {
+                    continue;
+                }
+                FixtureStatus fix = _listFistureStatus[i];
+                try
+                {
+                    RunFixProcess(fix);
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr(string.Format("OnTimerRunProcess fixture {0} {1}: {2}", fix.FixtureID, fix.Progres, ex));
+                }
+            }
+        }
+
+        private void RunFixProcess(FixtureStatus fix)
+        {
+            switch (fix.Progres)
+            {
+                case FixtureStatus.Progress.WaitStart:
+                    RunProWaitStart(fix);
+                    break;
+                case FixtureStatus.Progress.SendBedPutTrayFinish:
+                    RunProSendBedPutTrayFinish(fix);
+                    break;
+                case FixtureStatus.Progress.SendDplGetTray:
+                    RunProSendDplGetTray(fix);
+                    break;
+                case FixtureStatus.Progress.Export:
+                    if (!fix.Exporting && !fix.Exported)
+                    {
+                        StartExportThread(fix);
+                    }
+                    break;
+                case FixtureStatus.Progress.PretestExport:
+                    if (!fix.IsPretestExporting)
+                    {
+                        StartPreExportThread(fix);
+                    }
+                    break;
+                case FixtureStatus.Progress.AnalyticThrow:
+                    if (!fix.Throwing && !fix.GetAnalyticThrowFinished)
+                    {
+                        StartAnalyticThrowThread(fix);
+                    }
+                    break;
+                case FixtureStatus.Progress.GetResult:
+                    GetResult(fix);
+                    break;
+                case FixtureStatus.Progress.WaitCali:
+                    RunProWaitCali(fix);
+                    break;
+                case FixtureStatus.Progress.Caliing:
+                    RunProCaliRunning(fix);
+                    break;
+                case FixtureStatus.Progress.CaliFinish:
+                    RunProCaliFinish(fix);
+                    break;
+                case FixtureStatus.Progress.CaliAnalyticThrow:
+                    if (!fix.GetCaliAnalyticThrowFinished && _currCaliAnalyticThrowFixID != fix.FixtureID)
+                    {
+                        StartCaliAnalyticThrowThread(fix);
+                    }
+                    break;
+                case FixtureStatus.Progress.WaitNegaPressCali:
+                case FixtureStatus.Progress.NegaPressCali:
+                    RunNegaPressCali(fix);
+                    break;
+                case FixtureStatus.Progress.ApplyDisconnPress:
+                    RunApplyDisconnPress(fix);
+                    break;
+                case FixtureStatus.Progress.NoticeOutputTray:
+                    RunNoticeOutputTray(fix);
+                    break;
+                case FixtureStatus.Progress.CompleteProcess:
+                    RunCompleteProcess(fix);
+                    break;
+                case FixtureStatus.Progress.VerifyProcess:
+                    RunVerifyProcess(fix);
+                    break;
+                case FixtureStatus.Progress.WaitPressClose:
+                    RunSendPressClose(fix);
+                    break;
+                case FixtureStatus.Progress.WaitPressDesc:
+                    RunWaitPressDesc(fix);
+                    break;
+                case FixtureStatus.Progress.OpenPress:
+                    RunOpenPress(fix);
+                    break;
+                case FixtureStatus.Progress.FlowRateRunning:
+                    RunFlowRateTest(fix);
+                    break;
+                case FixtureStatus.Progress.StopLineVacuum:
+                    RunStopLineVaccum(fix);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 取结果超时 (GetResultTimeOut) 时提示并发出 StatusTimeOut, 每次进入该流程只发一次
+        /// </summary>
+        // guess: the only per-progress time limit in the config that has a judge is GetResultTimeOut (JudgeGetResultTimeOut)
+        private void CheckTimeOut()
+        {
+            foreach (FixtureStatus fix in _listFistureStatus)
+            {
+                FixtureStatus.Progress last;
+                bool bSent = _dicFixTimeOut.TryGetValue(fix.FixtureID, out last) && last == fix.Progres;
+                if (fix.Progres != FixtureStatus.Progress.GetResult)
+                {
+                    _dicFixTimeOut.Remove(fix.FixtureID);
+                    continue;
+                }
+                if (bSent || !JudgeGetResultTimeOut(fix, fix.BeginGetResultTime, true))
+                {
+                    continue;
+                }
+                _dicFixTimeOut[fix.FixtureID] = fix.Progres;
+                if (StatusTimeOut != null)
+                {
+                    StatusTimeOut(fix, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 按设备刷新各在线工装的 Cell 状态
+        /// </summary>
+        private void OnTimerCellCheck()
+        {
+            for (int i = 0; i < _listFistureStatus.Count; i++)
+            {
+                if (!IsFixOnLine(i))
+                {
+                    continue;
+                }
+                FixtureStatus fix = _listFistureStatus[i];
+                foreach (int devId in fix.ListDevID)
+                {
+                    SetCellStatus(fix, _client.LookForDev(DeviceType, (ushort)devId));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 事件通道所在的工装号 (从 1 起); 找不到为 0
+        /// </summary>
+        private int GetFixIDOfEvent(Network.NetEvent e)
+        {
+            for (int i = 0; i < _listFistureStatus.Count; i++)
+            {
+                foreach (FixtureConfig cfg in _config.GetChlConfig(i))
+                {
+                    if (GetZwjDevID(i + 1, cfg.DevID) == e.DevID && cfg.UnitID == e.UnitID && cfg.ChlID == e.ChlID)
+                    {
+                        return i + 1;
+                    }
+                }
+            }
+            return e.DevID > 0 ? _config.GetFixID(e.DevID) + 1 : 0;
+        }
+
+        /// <summary>
+        /// 中位机对工装开始命令的应答: Result 为 0 成功
+        /// </summary>
+        // guess: ON_SVR_Fixture_Start carries the device of the fixture and a result code, 0 = accepted
+        private void OnSendResultResp(Network.NetEvent e)
+        {
+            int nFixID = GetFixIDOfEvent(e);
+            bool bOK = e.Result == 0;
+            SendTip(nFixID, Leaver.Process, string.Format("Fixture start response: {0} ({1})", bOK ? "OK" : "failed", e.Result));
+            SendStartResult(nFixID, bOK, bOK ? string.Empty : e.Result.ToString());
+        }
+
+        private void OnSendStartSuccess(Network.NetEvent e)
+        {
+            int nFixID = GetFixIDOfEvent(e);
+            SendTip(nFixID, Leaver.Process, string.Format("{0}-{1}-{2} start success", e.DevID, e.UnitID, e.ChlID));
+            SendStartResult(nFixID, true, string.Empty);
+        }
+
+        /// <summary>
+        /// 单通道启动失败 (失败/干涉/设备满/超时/生成条码失败): 记为工装错误并通知
+        /// </summary>
+        private void OnSendStartFailed(Network.NetEvent e)
+        {
+            int nFixID = GetFixIDOfEvent(e);
+            string strErr = string.Format("{0}-{1}-{2} {3}", e.DevID, e.UnitID, e.ChlID, e.MsgType);
+            if (nFixID >= 1 && nFixID <= _listFistureStatus.Count)
+            {
+                _listFistureStatus[nFixID - 1].Errorr = strErr;
+            }
+            SendTip(nFixID, Leaver.E, strErr);
+            SendStartResult(nFixID, false, strErr);
+        }
+
+        /// <summary>
+        /// 针床/后门进出到位事件: 提示并通知界面刷新该工装
+        /// </summary>
+        // guess: the press-bed/back-door events only change what the fixture view shows
+        private void OnStartProcress(Network.NetEvent e)
+        {
+            int nFixID = e.DevID > 0 ? _config.GetFixID(e.DevID) + 1 : 0;
+            SendTip(nFixID, Leaver.Process, e.MsgType.ToString());
+            if (nFixID >= 1 && nFixID <= _listFistureStatus.Count && FixStatusChanged != null)
+            {
+                FixStatusChanged(_listFistureStatus[nFixID - 1], EventArgs.Empty);
+            }
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Common;
+using Network;
+using SELNEVEX;
+using Xunit;
+using Nda = Common.Nda;
+
+namespace BTS.Tests
+{
+    public class GuidFileDownloadTests
+    {
+        /// <summary>
+        /// A middle machine for one connection: answers the login and serves one GUID file, in two
+        /// data frames, or with a failure code when fileData is null.
+        /// </summary>
+        static int StartServer(byte[] fileData)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var thread = new Thread(() =>
+            {
+                using (TcpClient tcp = listener.AcceptTcpClient())
+                {
+                    listener.Stop();
+                    NetworkStream stream = tcp.GetStream();
+                    var buf = new List<byte>();
+                    var read = new byte[4096];
+                    int n;
+                    while ((n = stream.Read(read, 0, read.Length)) > 0)
+                    {
+                        buf.AddRange(read.Take(n));
+                        while (Packet.CheckPacket(buf) == 0)
+                        {
+                            int len = Packet.GetMsgLenFromData(buf);
+                            byte[] frame = buf.GetRange(0, len).ToArray();
+                            buf.RemoveRange(0, len);
+                            var replies = new List<Packet>();
+                            if (frame[2] == Packet.HEAD_CMD)
+                            {
+                                var login = new PacketLogin();
+                                login.Decode(frame);
+                                replies.Add(new PacketConnectResp { DevType = login.DevType, DevID = login.DevID });
+                            }
+                            else if (Packet.GetCmdExFromData(frame) == PacketGetZwjFileInfo.CMD_GET_ZWJ_FILE_INFO)
+                            {
+                                var req = new PacketGetZwjFileInfo();
+                                req.Decode(frame);
+                                if (fileData == null)
+                                {
+                                    replies.Add(new PacketGetGuidFileData { GUID = req.GUID, ResultEx = 1 });
+                                }
+                                else
+                                {
+                                    int half = fileData.Length / 2;
+                                    replies.Add(new PacketGetGuidFileData { GUID = req.GUID, TotalLen = (uint)fileData.Length, ListData = fileData.Take(half).ToList() });
+                                    replies.Add(new PacketGetGuidFileData { GUID = req.GUID, TotalLen = (uint)fileData.Length, Offset = (uint)half, ListData = fileData.Skip(half).ToList() });
+                                }
+                            }
+                            foreach (Packet p in replies)
+                            {
+                                var data = new List<byte>();
+                                p.Encode(data);
+                                stream.Write(data.ToArray(), 0, data.Count);
+                            }
+                        }
+                    }
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
+        class Waiter : IStepDownloadGuidFile
+        {
+            public readonly ManualResetEvent Finished = new ManualResetEvent(false);
+            public void DownloadGuidFinish() { Finished.Set(); }
+            public void DownloadHeartBeat() { }
+        }
+
+        static Nda.NdaFile.GuidFile Download(byte[] fileData)
+        {
+            int port = StartServer(fileData);
+            var chl = new Channel { SvrIP = "127.0.0.1:" + port };
+            var file = new Nda.NdaFile.GuidFile(Guid.NewGuid(), Nda.NdaFile.GuidFile.Type.STEPSETTING);
+            var waiter = new Waiter();
+            using (var manager = new DownloadStepGuidFileManager(new List<Nda.NdaFile.GuidFile> { file }, waiter, chl, 0))
+            {
+                Assert.True(waiter.Finished.WaitOne(20000), "download did not finish");
+                Assert.True(manager.IsDownloadFinish);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void ManagerDownloadsGuidFileInChunksFromMiddleMachine()
+        {
+            byte[] content = TProtoExpressionLimit.CreateBuilder().SetExpCode("V>3.6").SetExpCodeName("v1").Build().ToByteArray();
+            Nda.NdaFile.GuidFile file = Download(content);
+            Assert.Equal(content, file.Data.ToArray());
+        }
+
+        [Fact]
+        public void FailedFileIsSkippedAndDownloadStillFinishes()
+        {
+            Nda.NdaFile.GuidFile file = Download(null);
+            Assert.Null(file.Data);
+        }
+
+        [Fact]
+        public void ExpressionFileFillsConditionExpression()
+        {
+            var cnd = new ConditionStep();
+            byte[] content = TProtoExpressionLimit.CreateBuilder().SetExpCode("I*2").SetExpCodeName("e2").Build().ToByteArray();
+            ExpressionStepFile.Decode(cnd, content.ToList());
+            Assert.Equal("I*2", cnd.Expression);
+            Assert.Equal("e2", cnd.ExpressionName);
+        }
+
+        [Fact]
+        public void TxtSimFileBadRowSkippedOrRejected()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[] { "header", "1 0.5", "x y", "2 0.7" });
+            try
+            {
+                List<object> list = SimFile.LoadAndCheckTxtSimFile(path, 2, 4, false);
+                Assert.Equal(new[] { 1.0, 2.0 }, list.Cast<SimDataItem>().Select(i => i.TimeData));
+                Assert.Null(SimFile.LoadAndCheckTxtSimFile(path, 2, 4, true));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
