@@ -93,7 +93,8 @@ namespace BTS.Tests
             using (var manager = new DownloadStepGuidFileManager(new List<Nda.NdaFile.GuidFile> { file }, waiter, chl, 0))
             {
                 Assert.True(waiter.Finished.WaitOne(20000), "download did not finish");
-                Assert.True(manager.IsDownloadFinish);
+                // the manager tells its parent first and sets its own flag just after
+                Assert.True(SpinWait.SpinUntil(() => manager.IsDownloadFinish, 5000));
             }
             return file;
         }
