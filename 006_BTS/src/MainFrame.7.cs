@@ -1098,11 +1098,11 @@ namespace BTS
                     _updateWin.ShowDialog();
                 }));
 
-                // When the check returns false the dialog is closed from here. This assumes the
-                // queued delegate has already assigned _updateWin by then.
+                // When the check returns false the dialog is closed from here, if the queued
+                // delegate has already opened it.
                 if (!await CheckVersion(UpdateDisplayType.ManualUpdate))
                 {
-                    _updateWin.Close();
+                    _updateWin?.Close();
                 }
             }
             catch (Exception ex)

@@ -126,8 +126,7 @@ namespace BTS
         {
             return Task.Run(() =>
             {
-                SoftwareVersionUpdate.Models.UpdateRequestInfo info = new SoftwareVersionUpdate.Models.UpdateRequestInfo();
-                info.ServerHost = string.Format("{0}:{1}", UpdateConfig.Instance.ServerIp, UpdateConfig.Instance.Port);
+                SoftwareVersionUpdate.Models.UpdateRequestInfo info = UpdateInfoForm.ClientRequest(_sysConfig);
                 bool bOk = SoftwareVersionUpdate.UpdateProcess.GetNewClientVersionInfo(info, out var versionModel, out bool bIsNewest, out string strMsg);
                 LogFile.LogHit(string.Format("检查更新({0}): {1} {2}", displayType, bOk && !bIsNewest ? "有新版本" : "无新版本", strMsg));
                 if (!bOk || bIsNewest)

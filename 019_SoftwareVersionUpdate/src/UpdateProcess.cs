@@ -155,7 +155,6 @@ namespace SoftwareVersionUpdate
         string _lat = string.Empty;
         private void GetRealAddr()
         {
-#if BTS_SERVICE
             try
             {
                 if (!string.IsNullOrWhiteSpace(_realLoacation))
@@ -184,9 +183,6 @@ namespace SoftwareVersionUpdate
             {
                 Common.LogFile.LogErr(ex.ToString());
             }
-#else
-            // 取本机公网地址与所在地要用版本服务客户端(Common.BTSService)，未编入：不取
-#endif
         }
 
         #region 获取软件版本信息
@@ -1471,7 +1467,6 @@ namespace SoftwareVersionUpdate
         /// <param name="newVer"></param>
         private ResultModel<bool> UploadRecord(AppVersionType type, string oldVer, string newVer)
         {
-#if BTS_SERVICE
             try
             {
                 string url = this._updateReqInfo.RecordUrl;
@@ -1506,16 +1501,6 @@ namespace SoftwareVersionUpdate
                 };
                 return result;
             }
-#else
-            // 升级记录要用记录加密(Common.EncryptAndDecrypt)与版本服务客户端(Common.BTSService)，未编入：不上传
-            Common.LogFile.LogHit(string.Format("升级记录未上传:{0} {1}->{2}", type, oldVer, newVer));
-            return new ResultModel<bool>()
-            {
-                Code = 999,
-                Msg = "未编入升级记录上传",
-                Success = false
-            };
-#endif
         }
 
         #region 文件下载封装

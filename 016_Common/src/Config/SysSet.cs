@@ -275,6 +275,12 @@ namespace Common
             /// </summary>
             public static UpdateConfig Instance { get; set; } = new UpdateConfig();
 
+            /// <summary>
+            /// 文件格式版本: UpdateProcess.GetUpdateConfig 只加载 Ver=2 的文件, 其他的按默认重写
+            /// </summary>
+            [IniConventionalAttributes]
+            public int Ver { get; set; } = 2;
+
             [IniConventionalAttributes]
             public string ServerIp { get; set; } = "127.0.0.1";
 

@@ -36,6 +36,12 @@ namespace Common
 
         public DateTime? ReleaseTime { get; set; }
 
+        /// <summary>更新说明</summary>
+        public string UpdateInfo { get; set; } = string.Empty;
+
+        /// <summary>更新说明(英文)</summary>
+        public string UpdateInfoEn { get; set; } = string.Empty;
+
         public static bool IsClientType(AppVersionType type)
         {
             switch (type)

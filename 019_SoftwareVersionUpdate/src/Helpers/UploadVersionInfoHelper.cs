@@ -1,6 +1,6 @@
 using Common;
 using Common.BTSService;
-using Common.Nda.NdaDefine;
+using static Common.Nda.NdaDefine;
 using Network;
 using Newtonsoft.Json;
 using System;
@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Timers;
-using static Common.Version;
+using Common.Version;
 
 namespace SoftwareVersionUpdate.Helpers
 {

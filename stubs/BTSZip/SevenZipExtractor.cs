@@ -1,3 +1,5 @@
+// Stand-in for BTSZip, the 7z library (a renamed SevenZipSharp) that 006, 007 and 019 call: not served by NuGet.
+// It hands the work to the 7za.exe beside the program, the same call FileHelper.UseCmdUnZip7z makes.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
