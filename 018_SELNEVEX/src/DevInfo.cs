@@ -11,8 +11,8 @@ namespace SELNEVEX {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class DevInfo : pb::GeneratedMessage<DevInfo, DevInfo.Builder>, global::SELNEVEX.ProtoInterface {
     private static readonly DevInfo defaultInstance = new DevInfo().MakeReadOnly();
-    private static readonly string[] _devInfoFieldNames = new string[] { "AuxChlMap", "ExtAdapter", "ExtDevConfigInfo", "ExternalDev", "GuidNo", "Parallel", "SoftVersion", "Thermostat", "XwjInfo", "ZwjFunc" };
-    private static readonly uint[] _devInfoFieldTags = new uint[] { 42, 74, 82, 66, 10, 50, 18, 58, 34, 24 };
+    private static readonly string[] _devInfoFieldNames = new string[] { "AuxChlMap", "ChlMode", "ExtAdapter", "ExtDevConfigInfo", "ExternalDev", "GUIModuleInfo", "GuidNo", "Parallel", "SMBusXwjInfo", "SoftVersion", "Thermostat", "XwjInfo", "ZwjFunc" };
+    private static readonly uint[] _devInfoFieldTags = new uint[] { 42, 106, 74, 82, 66, 98, 10, 50, 90, 18, 58, 34, 24 };
     public static DevInfo DefaultInstance {
       get { return defaultInstance; }
     }
@@ -149,6 +149,42 @@ namespace SELNEVEX {
       get { return extDevConfigInfo_ ?? global::SELNEVEX.TProtoExtDevConfigInfo.DefaultInstance; }
     }
 
+    public const int SMBusXwjInfoFieldNumber = 11;
+    private pbc::PopsicleList<global::SELNEVEX.TSMBusXwjInfo> sMBusXwjInfo_ = new pbc::PopsicleList<global::SELNEVEX.TSMBusXwjInfo>();
+    public scg::IList<global::SELNEVEX.TSMBusXwjInfo> SMBusXwjInfoList {
+      get { return sMBusXwjInfo_; }
+    }
+    public int SMBusXwjInfoCount {
+      get { return sMBusXwjInfo_.Count; }
+    }
+    public global::SELNEVEX.TSMBusXwjInfo GetSMBusXwjInfo(int index) {
+      return sMBusXwjInfo_[index];
+    }
+
+    public const int GUIModuleInfoFieldNumber = 12;
+    private pbc::PopsicleList<global::SELNEVEX.TGUIModuleInfo> gUIModuleInfo_ = new pbc::PopsicleList<global::SELNEVEX.TGUIModuleInfo>();
+    public scg::IList<global::SELNEVEX.TGUIModuleInfo> GUIModuleInfoList {
+      get { return gUIModuleInfo_; }
+    }
+    public int GUIModuleInfoCount {
+      get { return gUIModuleInfo_.Count; }
+    }
+    public global::SELNEVEX.TGUIModuleInfo GetGUIModuleInfo(int index) {
+      return gUIModuleInfo_[index];
+    }
+
+    public const int ChlModeFieldNumber = 13;
+    private pbc::PopsicleList<global::SELNEVEX.TChlModeInfo> chlMode_ = new pbc::PopsicleList<global::SELNEVEX.TChlModeInfo>();
+    public scg::IList<global::SELNEVEX.TChlModeInfo> ChlModeList {
+      get { return chlMode_; }
+    }
+    public int ChlModeCount {
+      get { return chlMode_.Count; }
+    }
+    public global::SELNEVEX.TChlModeInfo GetChlMode(int index) {
+      return chlMode_[index];
+    }
+
     public override bool IsInitialized {
       get {
         return true;
@@ -159,34 +195,43 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _devInfoFieldNames;
       if (hasGuidNo) {
-        output.WriteBytes(1, field_names[4], GuidNo);
+        output.WriteBytes(1, field_names[6], GuidNo);
       }
       if (hasSoftVersion) {
-        output.WriteBytes(2, field_names[6], SoftVersion);
+        output.WriteBytes(2, field_names[9], SoftVersion);
       }
       if (zwjFunc_.Count > 0) {
-        output.WriteUInt32Array(3, field_names[9], zwjFunc_);
+        output.WriteUInt32Array(3, field_names[12], zwjFunc_);
       }
       if (xwjInfo_.Count > 0) {
-        output.WriteMessageArray(4, field_names[8], xwjInfo_);
+        output.WriteMessageArray(4, field_names[11], xwjInfo_);
       }
       if (auxChlMap_.Count > 0) {
         output.WriteMessageArray(5, field_names[0], auxChlMap_);
       }
       if (parallel_.Count > 0) {
-        output.WriteMessageArray(6, field_names[5], parallel_);
+        output.WriteMessageArray(6, field_names[7], parallel_);
       }
       if (thermostat_.Count > 0) {
-        output.WriteMessageArray(7, field_names[7], thermostat_);
+        output.WriteMessageArray(7, field_names[10], thermostat_);
       }
       if (externalDev_.Count > 0) {
-        output.WriteMessageArray(8, field_names[3], externalDev_);
+        output.WriteMessageArray(8, field_names[4], externalDev_);
       }
       if (extAdapter_.Count > 0) {
-        output.WriteMessageArray(9, field_names[1], extAdapter_);
+        output.WriteMessageArray(9, field_names[2], extAdapter_);
       }
       if (hasExtDevConfigInfo) {
-        output.WriteMessage(10, field_names[2], ExtDevConfigInfo);
+        output.WriteMessage(10, field_names[3], ExtDevConfigInfo);
+      }
+      if (sMBusXwjInfo_.Count > 0) {
+        output.WriteMessageArray(11, field_names[8], sMBusXwjInfo_);
+      }
+      if (gUIModuleInfo_.Count > 0) {
+        output.WriteMessageArray(12, field_names[5], gUIModuleInfo_);
+      }
+      if (chlMode_.Count > 0) {
+        output.WriteMessageArray(13, field_names[1], chlMode_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -240,6 +285,15 @@ namespace SELNEVEX {
       if (hasExtDevConfigInfo) {
         size += pb::CodedOutputStream.ComputeMessageSize(10, ExtDevConfigInfo);
       }
+      foreach (global::SELNEVEX.TSMBusXwjInfo element in SMBusXwjInfoList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(11, element);
+      }
+      foreach (global::SELNEVEX.TGUIModuleInfo element in GUIModuleInfoList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(12, element);
+      }
+      foreach (global::SELNEVEX.TChlModeInfo element in ChlModeList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(13, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -282,6 +336,9 @@ namespace SELNEVEX {
       thermostat_.MakeReadOnly();
       externalDev_.MakeReadOnly();
       extAdapter_.MakeReadOnly();
+      sMBusXwjInfo_.MakeReadOnly();
+      gUIModuleInfo_.MakeReadOnly();
+      chlMode_.MakeReadOnly();
       return this;
     }
 
@@ -404,6 +461,15 @@ namespace SELNEVEX {
         if (other.HasExtDevConfigInfo) {
           MergeExtDevConfigInfo(other.ExtDevConfigInfo);
         }
+        if (other.sMBusXwjInfo_.Count != 0) {
+          result.sMBusXwjInfo_.Add(other.sMBusXwjInfo_);
+        }
+        if (other.gUIModuleInfo_.Count != 0) {
+          result.gUIModuleInfo_.Add(other.gUIModuleInfo_);
+        }
+        if (other.chlMode_.Count != 0) {
+          result.chlMode_.Add(other.chlMode_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -445,6 +511,18 @@ namespace SELNEVEX {
                 unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
               }
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 90: {
+              input.ReadMessageArray(tag, field_name, result.sMBusXwjInfo_, global::SELNEVEX.TSMBusXwjInfo.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 98: {
+              input.ReadMessageArray(tag, field_name, result.gUIModuleInfo_, global::SELNEVEX.TGUIModuleInfo.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 106: {
+              input.ReadMessageArray(tag, field_name, result.chlMode_, global::SELNEVEX.TChlModeInfo.DefaultInstance, extensionRegistry);
               break;
             }
             case 10: {
@@ -880,6 +958,138 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasExtDevConfigInfo = false;
         result.extDevConfigInfo_ = null;
+        return this;
+      }
+
+      public pbc::IPopsicleList<global::SELNEVEX.TSMBusXwjInfo> SMBusXwjInfoList {
+        get { return PrepareBuilder().sMBusXwjInfo_; }
+      }
+      public int SMBusXwjInfoCount {
+        get { return result.SMBusXwjInfoCount; }
+      }
+      public global::SELNEVEX.TSMBusXwjInfo GetSMBusXwjInfo(int index) {
+        return result.GetSMBusXwjInfo(index);
+      }
+      public Builder SetSMBusXwjInfo(int index, global::SELNEVEX.TSMBusXwjInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.sMBusXwjInfo_[index] = value;
+        return this;
+      }
+      public Builder SetSMBusXwjInfo(int index, global::SELNEVEX.TSMBusXwjInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.sMBusXwjInfo_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddSMBusXwjInfo(global::SELNEVEX.TSMBusXwjInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.sMBusXwjInfo_.Add(value);
+        return this;
+      }
+      public Builder AddSMBusXwjInfo(global::SELNEVEX.TSMBusXwjInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.sMBusXwjInfo_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeSMBusXwjInfo(scg::IEnumerable<global::SELNEVEX.TSMBusXwjInfo> values) {
+        PrepareBuilder();
+        result.sMBusXwjInfo_.Add(values);
+        return this;
+      }
+      public Builder ClearSMBusXwjInfo() {
+        PrepareBuilder();
+        result.sMBusXwjInfo_.Clear();
+        return this;
+      }
+
+      public pbc::IPopsicleList<global::SELNEVEX.TGUIModuleInfo> GUIModuleInfoList {
+        get { return PrepareBuilder().gUIModuleInfo_; }
+      }
+      public int GUIModuleInfoCount {
+        get { return result.GUIModuleInfoCount; }
+      }
+      public global::SELNEVEX.TGUIModuleInfo GetGUIModuleInfo(int index) {
+        return result.GetGUIModuleInfo(index);
+      }
+      public Builder SetGUIModuleInfo(int index, global::SELNEVEX.TGUIModuleInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.gUIModuleInfo_[index] = value;
+        return this;
+      }
+      public Builder SetGUIModuleInfo(int index, global::SELNEVEX.TGUIModuleInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.gUIModuleInfo_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddGUIModuleInfo(global::SELNEVEX.TGUIModuleInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.gUIModuleInfo_.Add(value);
+        return this;
+      }
+      public Builder AddGUIModuleInfo(global::SELNEVEX.TGUIModuleInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.gUIModuleInfo_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeGUIModuleInfo(scg::IEnumerable<global::SELNEVEX.TGUIModuleInfo> values) {
+        PrepareBuilder();
+        result.gUIModuleInfo_.Add(values);
+        return this;
+      }
+      public Builder ClearGUIModuleInfo() {
+        PrepareBuilder();
+        result.gUIModuleInfo_.Clear();
+        return this;
+      }
+
+      public pbc::IPopsicleList<global::SELNEVEX.TChlModeInfo> ChlModeList {
+        get { return PrepareBuilder().chlMode_; }
+      }
+      public int ChlModeCount {
+        get { return result.ChlModeCount; }
+      }
+      public global::SELNEVEX.TChlModeInfo GetChlMode(int index) {
+        return result.GetChlMode(index);
+      }
+      public Builder SetChlMode(int index, global::SELNEVEX.TChlModeInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.chlMode_[index] = value;
+        return this;
+      }
+      public Builder SetChlMode(int index, global::SELNEVEX.TChlModeInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.chlMode_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddChlMode(global::SELNEVEX.TChlModeInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.chlMode_.Add(value);
+        return this;
+      }
+      public Builder AddChlMode(global::SELNEVEX.TChlModeInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.chlMode_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeChlMode(scg::IEnumerable<global::SELNEVEX.TChlModeInfo> values) {
+        PrepareBuilder();
+        result.chlMode_.Add(values);
+        return this;
+      }
+      public Builder ClearChlMode() {
+        PrepareBuilder();
+        result.chlMode_.Clear();
         return this;
       }
 

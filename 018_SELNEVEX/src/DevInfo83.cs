@@ -11,8 +11,8 @@ namespace SELNEVEX {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class DevInfo83 : pb::GeneratedMessage<DevInfo83, DevInfo83.Builder>, global::SELNEVEX.ProtoInterface {
     private static readonly DevInfo83 defaultInstance = new DevInfo83().MakeReadOnly();
-    private static readonly string[] _devInfo83FieldNames = new string[] { "ChlMap", "ExtAdapter", "GuidNo", "ParalInfo", "SoftVersion", "TempBox", "XwjInfo", "ZwjFunc" };
-    private static readonly uint[] _devInfo83FieldTags = new uint[] { 42, 66, 10, 58, 18, 50, 34, 24 };
+    private static readonly string[] _devInfo83FieldNames = new string[] { "ChlMap", "ChlMode", "ExtAdapter", "GuidNo", "ParalInfo", "SoftVersion", "TempBox", "XwjInfo", "ZwjFunc" };
+    private static readonly uint[] _devInfo83FieldTags = new uint[] { 42, 74, 66, 10, 58, 18, 50, 34, 24 };
     public static DevInfo83 DefaultInstance {
       get { return defaultInstance; }
     }
@@ -125,6 +125,18 @@ namespace SELNEVEX {
       get { return extAdapter_; }
     }
 
+    public const int ChlModeFieldNumber = 9;
+    private pbc::PopsicleList<global::SELNEVEX.TChlModeInfo> chlMode_ = new pbc::PopsicleList<global::SELNEVEX.TChlModeInfo>();
+    public scg::IList<global::SELNEVEX.TChlModeInfo> ChlModeList {
+      get { return chlMode_; }
+    }
+    public int ChlModeCount {
+      get { return chlMode_.Count; }
+    }
+    public global::SELNEVEX.TChlModeInfo GetChlMode(int index) {
+      return chlMode_[index];
+    }
+
     public override bool IsInitialized {
       get {
         return true;
@@ -135,28 +147,31 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _devInfo83FieldNames;
       if (hasGuidNo) {
-        output.WriteBytes(1, field_names[2], GuidNo);
+        output.WriteBytes(1, field_names[3], GuidNo);
       }
       if (hasSoftVersion) {
-        output.WriteBytes(2, field_names[4], SoftVersion);
+        output.WriteBytes(2, field_names[5], SoftVersion);
       }
       if (zwjFunc_.Count > 0) {
-        output.WriteUInt32Array(3, field_names[7], zwjFunc_);
+        output.WriteUInt32Array(3, field_names[8], zwjFunc_);
       }
       if (xwjInfo_.Count > 0) {
-        output.WriteMessageArray(4, field_names[6], xwjInfo_);
+        output.WriteMessageArray(4, field_names[7], xwjInfo_);
       }
       if (chlMap_.Count > 0) {
         output.WriteMessageArray(5, field_names[0], chlMap_);
       }
       if (tempBox_.Count > 0) {
-        output.WriteMessageArray(6, field_names[5], tempBox_);
+        output.WriteMessageArray(6, field_names[6], tempBox_);
       }
       if (paralInfo_.Count > 0) {
-        output.WriteMessageArray(7, field_names[3], paralInfo_);
+        output.WriteMessageArray(7, field_names[4], paralInfo_);
       }
       if (hasExtAdapter) {
-        output.WriteBytes(8, field_names[1], ExtAdapter);
+        output.WriteBytes(8, field_names[2], ExtAdapter);
+      }
+      if (chlMode_.Count > 0) {
+        output.WriteMessageArray(9, field_names[1], chlMode_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -204,6 +219,9 @@ namespace SELNEVEX {
       if (hasExtAdapter) {
         size += pb::CodedOutputStream.ComputeBytesSize(8, ExtAdapter);
       }
+      foreach (global::SELNEVEX.TChlModeInfo element in ChlModeList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(9, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -244,6 +262,7 @@ namespace SELNEVEX {
       chlMap_.MakeReadOnly();
       tempBox_.MakeReadOnly();
       paralInfo_.MakeReadOnly();
+      chlMode_.MakeReadOnly();
       return this;
     }
 
@@ -360,6 +379,9 @@ namespace SELNEVEX {
         if (other.HasExtAdapter) {
           ExtAdapter = other.ExtAdapter;
         }
+        if (other.chlMode_.Count != 0) {
+          result.chlMode_.Add(other.chlMode_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -401,6 +423,10 @@ namespace SELNEVEX {
                 unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
               }
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 74: {
+              input.ReadMessageArray(tag, field_name, result.chlMode_, global::SELNEVEX.TChlModeInfo.DefaultInstance, extensionRegistry);
               break;
             }
             case 10: {
@@ -716,6 +742,50 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasExtAdapter = false;
         result.extAdapter_ = pb::ByteString.Empty;
+        return this;
+      }
+
+      public pbc::IPopsicleList<global::SELNEVEX.TChlModeInfo> ChlModeList {
+        get { return PrepareBuilder().chlMode_; }
+      }
+      public int ChlModeCount {
+        get { return result.ChlModeCount; }
+      }
+      public global::SELNEVEX.TChlModeInfo GetChlMode(int index) {
+        return result.GetChlMode(index);
+      }
+      public Builder SetChlMode(int index, global::SELNEVEX.TChlModeInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.chlMode_[index] = value;
+        return this;
+      }
+      public Builder SetChlMode(int index, global::SELNEVEX.TChlModeInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.chlMode_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddChlMode(global::SELNEVEX.TChlModeInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.chlMode_.Add(value);
+        return this;
+      }
+      public Builder AddChlMode(global::SELNEVEX.TChlModeInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.chlMode_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeChlMode(scg::IEnumerable<global::SELNEVEX.TChlModeInfo> values) {
+        PrepareBuilder();
+        result.chlMode_.Add(values);
+        return this;
+      }
+      public Builder ClearChlMode() {
+        PrepareBuilder();
+        result.chlMode_.Clear();
         return this;
       }
 

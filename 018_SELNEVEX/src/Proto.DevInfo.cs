@@ -43,43 +43,47 @@ namespace SELNEVEX.Proto {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "Cg1EZXZJbmZvLnByb3RvEgdCVFNQTFVTGg5EYXRhVHlwZS5wcm90bxoTVGhl", 
-            "cm1vc3RhdE1hcC5wcm90byJYCghUQXV4RGF0YRIuCghEYXRhVHlwZRgBIAEo", 
-            "DjISLkJUU1BMVVMuVERhdGFUeXBlUghEYXRhVHlwZRIcCglUeXBlQ291bnQY", 
-            "AiABKA1SCVR5cGVDb3VudCK6AwoNVFByb3RvWHdqSW5mbxIUCgVYd2pObxgB", 
-            "IAEoDVIFWHdqTm8SHgoKWHdqQ2hhbm5lbBgCIAEoDVIKWHdqQ2hhbm5lbBIw", 
-            "CgdYd2pUeXBlGAMgASgOMhYuQlRTUExVUy5UUHJvdG9YV0pUeXBlUgdYd2pU", 
-            "eXBlEi0KCERhdGFUeXBlGAQgAygLMhEuQlRTUExVUy5UQXV4RGF0YVIIRGF0", 
-            "YVR5cGUSIAoLQ2hnQ3VyUmFuZ2UYBSADKAJSC0NoZ0N1clJhbmdlEiIKDERj", 
-            "aGdDdXJSYW5nZRgGIAMoAlIMRGNoZ0N1clJhbmdlEhoKCFZvbFJhbmdlGAcg", 
-            "ASgCUghWb2xSYW5nZRIWCgZHdWlkTm8YCCABKAxSBkd1aWRObxIaCghHdWlk", 
-            "VGltZRgJIAEoDFIIR3VpZFRpbWUSHAoJRmFjdG9yeVNOGAogASgMUglGYWN0", 
-            "b3J5U04SIAoLRmFjdG9yeVRpbWUYCyABKAxSC0ZhY3RvcnlUaW1lEiAKC1Nv", 
-            "ZnRWZXJzaW9uGAwgASgMUgtTb2Z0VmVyc2lvbhIaCghMYW5ndWFnZRgNIAEo", 
-            "DVIITGFuZ3VhZ2UiiwEKB1RBdXhDaGwSGgoIQXV4Q2hsSUQYASABKA1SCEF1", 
-            "eENobElEEi4KCERhdGFUeXBlGAIgASgOMhIuQlRTUExVUy5URGF0YVR5cGVS", 
-            "CERhdGFUeXBlEhYKBlR5cGVJRBgDIAEoDVIGVHlwZUlEEhwKCVR5cGVJbmRl", 
-            "eBgEIAEoDVIJVHlwZUluZGV4IlQKClRBdXhDaGxNYXASHAoJTWFpbkNobElE", 
-            "GAEgASgNUglNYWluQ2hsSUQSKAoGQXV4Q2hsGAIgAygLMhAuQlRTUExVUy5U", 
-            "QXV4Q2hsUgZBdXhDaGwiRgoMVFBhcmFsbGVsTWFwEhYKBk1haW5DaBgBIAEo", 
-            "DVIGTWFpbkNoEh4KClBhcmFsbGVsQ2gYAiADKA1SClBhcmFsbGVsQ2gijgEK", 
-            "EFRQcm90b0V4dEFkYXB0ZXISIAoLQWRhcHRlclR5cGUYASABKA1SC0FkYXB0", 
-            "ZXJUeXBlEiIKDEFkYXB0ZXJad2pJUBgCIAEoDFIMQWRhcHRlclp3aklQEjQK", 
-            "FUFkYXB0ZXJDb25maWdGaWxlR1VJRBgDIAEoDFIVQWRhcHRlckNvbmZpZ0Zp", 
-            "bGVHVUlEIlwKFlRQcm90b0V4dERldkNvbmZpZ0luZm8SQgoNRXh0RGV2TWFw", 
-            "SW5mbxgBIAMoCzIcLkJUU1BMVVMuVEV4dGVybmFsRGV2TWFwSW5mb1INRXh0", 
-            "RGV2TWFwSW5mbyLxAwoHRGV2SW5mbxIWCgZHdWlkTm8YASABKAxSBkd1aWRO", 
-            "bxIgCgtTb2Z0VmVyc2lvbhgCIAEoDFILU29mdFZlcnNpb24SGAoHWndqRnVu", 
-            "YxgDIAMoDVIHWndqRnVuYxIwCgdYd2pJbmZvGAQgAygLMhYuQlRTUExVUy5U", 
-            "UHJvdG9Yd2pJbmZvUgdYd2pJbmZvEjEKCUF1eENobE1hcBgFIAMoCzITLkJU", 
-            "U1BMVVMuVEF1eENobE1hcFIJQXV4Q2hsTWFwEjEKCFBhcmFsbGVsGAYgAygL", 
-            "MhUuQlRTUExVUy5UUGFyYWxsZWxNYXBSCFBhcmFsbGVsEjcKClRoZXJtb3N0", 
-            "YXQYByADKAsyFy5CVFNQTFVTLlRUaGVybW9zdGF0TWFwUgpUaGVybW9zdGF0", 
-            "EjkKC0V4dGVybmFsRGV2GAggAygLMhcuQlRTUExVUy5UVGhlcm1vc3RhdE1h", 
-            "cFILRXh0ZXJuYWxEZXYSOQoKRXh0QWRhcHRlchgJIAMoCzIZLkJUU1BMVVMu", 
-            "VFByb3RvRXh0QWRhcHRlclIKRXh0QWRhcHRlchJLChBFeHREZXZDb25maWdJ", 
-            "bmZvGAogASgLMh8uQlRTUExVUy5UUHJvdG9FeHREZXZDb25maWdJbmZvUhBF", 
-            "eHREZXZDb25maWdJbmZvKioKDVRQcm90b1hXSlR5cGUSCwoHa05vcm1hbBAA", 
-            "EgwKCGtDYWlsQmdyEAFiBnByb3RvMw=="));
+            "cm1vc3RhdE1hcC5wcm90bxoTRGV2TW9kdWxlSW5mby5wcm90byJYCghUQXV4", 
+            "RGF0YRIuCghEYXRhVHlwZRgBIAEoDjISLkJUU1BMVVMuVERhdGFUeXBlUghE", 
+            "YXRhVHlwZRIcCglUeXBlQ291bnQYAiABKA1SCVR5cGVDb3VudCK6AwoNVFBy", 
+            "b3RvWHdqSW5mbxIUCgVYd2pObxgBIAEoDVIFWHdqTm8SHgoKWHdqQ2hhbm5l", 
+            "bBgCIAEoDVIKWHdqQ2hhbm5lbBIwCgdYd2pUeXBlGAMgASgOMhYuQlRTUExV", 
+            "Uy5UUHJvdG9YV0pUeXBlUgdYd2pUeXBlEi0KCERhdGFUeXBlGAQgAygLMhEu", 
+            "QlRTUExVUy5UQXV4RGF0YVIIRGF0YVR5cGUSIAoLQ2hnQ3VyUmFuZ2UYBSAD", 
+            "KAJSC0NoZ0N1clJhbmdlEiIKDERjaGdDdXJSYW5nZRgGIAMoAlIMRGNoZ0N1", 
+            "clJhbmdlEhoKCFZvbFJhbmdlGAcgASgCUghWb2xSYW5nZRIWCgZHdWlkTm8Y", 
+            "CCABKAxSBkd1aWRObxIaCghHdWlkVGltZRgJIAEoDFIIR3VpZFRpbWUSHAoJ", 
+            "RmFjdG9yeVNOGAogASgMUglGYWN0b3J5U04SIAoLRmFjdG9yeVRpbWUYCyAB", 
+            "KAxSC0ZhY3RvcnlUaW1lEiAKC1NvZnRWZXJzaW9uGAwgASgMUgtTb2Z0VmVy", 
+            "c2lvbhIaCghMYW5ndWFnZRgNIAEoDVIITGFuZ3VhZ2UiiwEKB1RBdXhDaGwS", 
+            "GgoIQXV4Q2hsSUQYASABKA1SCEF1eENobElEEi4KCERhdGFUeXBlGAIgASgO", 
+            "MhIuQlRTUExVUy5URGF0YVR5cGVSCERhdGFUeXBlEhYKBlR5cGVJRBgDIAEo", 
+            "DVIGVHlwZUlEEhwKCVR5cGVJbmRleBgEIAEoDVIJVHlwZUluZGV4IlQKClRB", 
+            "dXhDaGxNYXASHAoJTWFpbkNobElEGAEgASgNUglNYWluQ2hsSUQSKAoGQXV4", 
+            "Q2hsGAIgAygLMhAuQlRTUExVUy5UQXV4Q2hsUgZBdXhDaGwiRgoMVFBhcmFs", 
+            "bGVsTWFwEhYKBk1haW5DaBgBIAEoDVIGTWFpbkNoEh4KClBhcmFsbGVsQ2gY", 
+            "AiADKA1SClBhcmFsbGVsQ2gijgEKEFRQcm90b0V4dEFkYXB0ZXISIAoLQWRh", 
+            "cHRlclR5cGUYASABKA1SC0FkYXB0ZXJUeXBlEiIKDEFkYXB0ZXJad2pJUBgC", 
+            "IAEoDFIMQWRhcHRlclp3aklQEjQKFUFkYXB0ZXJDb25maWdGaWxlR1VJRBgD", 
+            "IAEoDFIVQWRhcHRlckNvbmZpZ0ZpbGVHVUlEIlwKFlRQcm90b0V4dERldkNv", 
+            "bmZpZ0luZm8SQgoNRXh0RGV2TWFwSW5mbxgBIAMoCzIcLkJUU1BMVVMuVEV4", 
+            "dGVybmFsRGV2TWFwSW5mb1INRXh0RGV2TWFwSW5mbyKdBQoHRGV2SW5mbxIW", 
+            "CgZHdWlkTm8YASABKAxSBkd1aWRObxIgCgtTb2Z0VmVyc2lvbhgCIAEoDFIL", 
+            "U29mdFZlcnNpb24SGAoHWndqRnVuYxgDIAMoDVIHWndqRnVuYxIwCgdYd2pJ", 
+            "bmZvGAQgAygLMhYuQlRTUExVUy5UUHJvdG9Yd2pJbmZvUgdYd2pJbmZvEjEK", 
+            "CUF1eENobE1hcBgFIAMoCzITLkJUU1BMVVMuVEF1eENobE1hcFIJQXV4Q2hs", 
+            "TWFwEjEKCFBhcmFsbGVsGAYgAygLMhUuQlRTUExVUy5UUGFyYWxsZWxNYXBS", 
+            "CFBhcmFsbGVsEjcKClRoZXJtb3N0YXQYByADKAsyFy5CVFNQTFVTLlRUaGVy", 
+            "bW9zdGF0TWFwUgpUaGVybW9zdGF0EjkKC0V4dGVybmFsRGV2GAggAygLMhcu", 
+            "QlRTUExVUy5UVGhlcm1vc3RhdE1hcFILRXh0ZXJuYWxEZXYSOQoKRXh0QWRh", 
+            "cHRlchgJIAMoCzIZLkJUU1BMVVMuVFByb3RvRXh0QWRhcHRlclIKRXh0QWRh", 
+            "cHRlchJLChBFeHREZXZDb25maWdJbmZvGAogASgLMh8uQlRTUExVUy5UUHJv", 
+            "dG9FeHREZXZDb25maWdJbmZvUhBFeHREZXZDb25maWdJbmZvEjoKDFNNQnVz", 
+            "WHdqSW5mbxgLIAMoCzIWLkJUU1BMVVMuVFNNQnVzWHdqSW5mb1IMU01CdXNY", 
+            "d2pJbmZvEj0KDUdVSU1vZHVsZUluZm8YDCADKAsyFy5CVFNQTFVTLlRHVUlN", 
+            "b2R1bGVJbmZvUg1HVUlNb2R1bGVJbmZvEi8KB0NobE1vZGUYDSADKAsyFS5C", 
+            "VFNQTFVTLlRDaGxNb2RlSW5mb1IHQ2hsTW9kZSoqCg1UUHJvdG9YV0pUeXBl", 
+            "EgsKB2tOb3JtYWwQABIMCghrQ2FpbEJnchABYgZwcm90bzM="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_SELNEVEX_TAuxData__Descriptor = Descriptor.MessageTypes[0];
@@ -113,17 +117,19 @@ namespace SELNEVEX.Proto {
         internal__static_SELNEVEX_DevInfo__Descriptor = Descriptor.MessageTypes[7];
         internal__static_SELNEVEX_DevInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.DevInfo, global::SELNEVEX.DevInfo.Builder>(internal__static_SELNEVEX_DevInfo__Descriptor,
-                new string[] { "GuidNo", "SoftVersion", "ZwjFunc", "XwjInfo", "AuxChlMap", "Parallel", "Thermostat", "ExternalDev", "ExtAdapter", "ExtDevConfigInfo",  });
+                new string[] { "GuidNo", "SoftVersion", "ZwjFunc", "XwjInfo", "AuxChlMap", "Parallel", "Thermostat", "ExternalDev", "ExtAdapter", "ExtDevConfigInfo", "SMBusXwjInfo", "GUIModuleInfo", "ChlMode",  });
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
         RegisterAllExtensions(registry);
         global::SELNEVEX.DataType.RegisterAllExtensions(registry);
         global::SELNEVEX.ThermostatMap.RegisterAllExtensions(registry);
+        global::SELNEVEX.Proto.DevModuleInfo.RegisterAllExtensions(registry);
         return registry;
       };
       pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
           new pbd::FileDescriptor[] {
           global::SELNEVEX.DataType.Descriptor, 
           global::SELNEVEX.ThermostatMap.Descriptor, 
+          global::SELNEVEX.Proto.DevModuleInfo.Descriptor, 
           }, assigner);
     }
     #endregion

@@ -36,43 +36,44 @@ namespace SELNEVEX.Proto {
     static DevInfo83() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "Cg9EZXZJbmZvODMucHJvdG8SB0JUU1BMVVMi3QYKD1RQcm90b1h3akluZm84", 
-            "MxIUCgVYd2pObxgBIAEoDVIFWHdqTm8SHgoKWHdqQ2hhbm5lbBgCIAEoDVIK", 
-            "WHdqQ2hhbm5lbBIYCgdDaGxUeXBlGAMgASgNUgdDaGxUeXBlEhoKCENoZ1Jh", 
-            "bmdlGAQgASgCUghDaGdSYW5nZRIcCglEQ2hnUmFuZ2UYBSABKAJSCURDaGdS", 
-            "YW5nZRIcCglDdXJyUmFuZ2UYBiADKAJSCUN1cnJSYW5nZRIaCghWb2xSYW5n", 
-            "ZRgHIAEoAlIIVm9sUmFuZ2USHAoJVGVtcFJhbmdlGAggASgCUglUZW1wUmFu", 
-            "Z2USJAoNSW5uZXJSZXNSYW5nZRgJIAEoAlINSW5uZXJSZXNSYW5nZRIeCgpT", 
-            "YW1wbGVSYXRlGAogASgNUgpTYW1wbGVSYXRlEhYKBkd1aWRObxgLIAEoDFIG", 
-            "R3VpZE5vEhoKCEd1aWRUaW1lGAwgASgMUghHdWlkVGltZRIcCglGYWN0b3J5", 
-            "U04YDSABKAxSCUZhY3RvcnlTThIgCgtGYWN0b3J5VGltZRgOIAEoDFILRmFj", 
-            "dG9yeVRpbWUSIAoLU29mdFZlcnNpb24YDyABKAxSC1NvZnRWZXJzaW9uEhoK", 
-            "CEZ1bmN0aW9uGBAgASgNUghGdW5jdGlvbhImCg5FZmZlY3RpdmVVc2VPZhgR", 
-            "IAEoDFIORWZmZWN0aXZlVXNlT2YSKAoPZHdLYkNoYW5nZUNvdW50GBIgASgN", 
-            "Ug9kd0tiQ2hhbmdlQ291bnQSJAoNRmlyc3RDYWxpVGltZRgTIAEoDFINRmly", 
-            "c3RDYWxpVGltZRImCg5MYXRlc3RDYWxpVGltZRgUIAEoDFIOTGF0ZXN0Q2Fs", 
-            "aVRpbWUSOAoXZHdMYXRlc3RDYWxpU29mdFdhcmVWZXIYFSABKA1SF2R3TGF0", 
-            "ZXN0Q2FsaVNvZnRXYXJlVmVyEjYKFmR3TGF0ZXN0Q2FsaVRvb2xpbmdWZXIY", 
-            "FiABKA1SFmR3TGF0ZXN0Q2FsaVRvb2xpbmdWZXISLgoSYnRMYXRlc3RDYWxp", 
-            "V29ya2VyGBcgASgMUhJidExhdGVzdENhbGlXb3JrZXISFAoFZHdDbnAYGCAB", 
-            "KA1SBWR3Q25wEhgKB0NucFRpbWUYGSABKAxSB0NucFRpbWUijAEKDlRQcm90", 
-            "b0NobE1hcDgzEhYKBlVuaXRJRBgBIAEoDVIGVW5pdElEEhQKBUNobElEGAIg", 
-            "ASgNUgVDaGxJRBIYCgdDaGxUeXBlGAMgASgNUgdDaGxUeXBlEhwKCVJlYWxD", 
-            "aGxJRBgEIAEoDVIJUmVhbENobElEEhQKBUF1eElEGAUgASgNUgVBdXhJRCKf", 
-            "AQoPVFByb3RvVGVtcEJveDgzEiYKDlRoZXJtb3N0YXRUeXBlGAEgASgNUg5U", 
-            "aGVybW9zdGF0VHlwZRIcCglUZW1wQm94SUQYAiABKA1SCVRlbXBCb3hJRBIY", 
-            "CgdGbG9vcklEGAMgASgNUgdGbG9vcklEEhYKBlVuaXRJRBgEIAEoDVIGVW5p", 
-            "dElEEhQKBUNobElEGAUgASgNUgVDaGxJRCJdCg1UUHJvdG9QYXJhbDgzEh4K", 
-            "Ckluc2VydFRpbWUYASABKA1SCkluc2VydFRpbWUSFgoGVW5pdElEGAIgASgN", 
-            "UgZVbml0SUQSFAoFQ2hsSUQYAyABKA1SBUNobElEIs4CCglEZXZJbmZvODMS", 
-            "FgoGR3VpZE5vGAEgASgMUgZHdWlkTm8SIAoLU29mdFZlcnNpb24YAiABKAxS", 
-            "C1NvZnRWZXJzaW9uEhgKB1p3akZ1bmMYAyADKA1SB1p3akZ1bmMSMgoHWHdq", 
-            "SW5mbxgEIAMoCzIYLkJUU1BMVVMuVFByb3RvWHdqSW5mbzgzUgdYd2pJbmZv", 
-            "Ei8KBkNobE1hcBgFIAMoCzIXLkJUU1BMVVMuVFByb3RvQ2hsTWFwODNSBkNo", 
-            "bE1hcBIyCgdUZW1wQm94GAYgAygLMhguQlRTUExVUy5UUHJvdG9UZW1wQm94", 
-            "ODNSB1RlbXBCb3gSNAoJUGFyYWxJbmZvGAcgAygLMhYuQlRTUExVUy5UUHJv", 
-            "dG9QYXJhbDgzUglQYXJhbEluZm8SHgoKRXh0QWRhcHRlchgIIAEoDFIKRXh0", 
-            "QWRhcHRlcmIGcHJvdG8z"));
+            "Cg9EZXZJbmZvODMucHJvdG8SB0JUU1BMVVMaE0Rldk1vZHVsZUluZm8ucHJv", 
+            "dG8i3QYKD1RQcm90b1h3akluZm84MxIUCgVYd2pObxgBIAEoDVIFWHdqTm8S", 
+            "HgoKWHdqQ2hhbm5lbBgCIAEoDVIKWHdqQ2hhbm5lbBIYCgdDaGxUeXBlGAMg", 
+            "ASgNUgdDaGxUeXBlEhoKCENoZ1JhbmdlGAQgASgCUghDaGdSYW5nZRIcCglE", 
+            "Q2hnUmFuZ2UYBSABKAJSCURDaGdSYW5nZRIcCglDdXJyUmFuZ2UYBiADKAJS", 
+            "CUN1cnJSYW5nZRIaCghWb2xSYW5nZRgHIAEoAlIIVm9sUmFuZ2USHAoJVGVt", 
+            "cFJhbmdlGAggASgCUglUZW1wUmFuZ2USJAoNSW5uZXJSZXNSYW5nZRgJIAEo", 
+            "AlINSW5uZXJSZXNSYW5nZRIeCgpTYW1wbGVSYXRlGAogASgNUgpTYW1wbGVS", 
+            "YXRlEhYKBkd1aWRObxgLIAEoDFIGR3VpZE5vEhoKCEd1aWRUaW1lGAwgASgM", 
+            "UghHdWlkVGltZRIcCglGYWN0b3J5U04YDSABKAxSCUZhY3RvcnlTThIgCgtG", 
+            "YWN0b3J5VGltZRgOIAEoDFILRmFjdG9yeVRpbWUSIAoLU29mdFZlcnNpb24Y", 
+            "DyABKAxSC1NvZnRWZXJzaW9uEhoKCEZ1bmN0aW9uGBAgASgNUghGdW5jdGlv", 
+            "bhImCg5FZmZlY3RpdmVVc2VPZhgRIAEoDFIORWZmZWN0aXZlVXNlT2YSKAoP", 
+            "ZHdLYkNoYW5nZUNvdW50GBIgASgNUg9kd0tiQ2hhbmdlQ291bnQSJAoNRmly", 
+            "c3RDYWxpVGltZRgTIAEoDFINRmlyc3RDYWxpVGltZRImCg5MYXRlc3RDYWxp", 
+            "VGltZRgUIAEoDFIOTGF0ZXN0Q2FsaVRpbWUSOAoXZHdMYXRlc3RDYWxpU29m", 
+            "dFdhcmVWZXIYFSABKA1SF2R3TGF0ZXN0Q2FsaVNvZnRXYXJlVmVyEjYKFmR3", 
+            "TGF0ZXN0Q2FsaVRvb2xpbmdWZXIYFiABKA1SFmR3TGF0ZXN0Q2FsaVRvb2xp", 
+            "bmdWZXISLgoSYnRMYXRlc3RDYWxpV29ya2VyGBcgASgMUhJidExhdGVzdENh", 
+            "bGlXb3JrZXISFAoFZHdDbnAYGCABKA1SBWR3Q25wEhgKB0NucFRpbWUYGSAB", 
+            "KAxSB0NucFRpbWUijAEKDlRQcm90b0NobE1hcDgzEhYKBlVuaXRJRBgBIAEo", 
+            "DVIGVW5pdElEEhQKBUNobElEGAIgASgNUgVDaGxJRBIYCgdDaGxUeXBlGAMg", 
+            "ASgNUgdDaGxUeXBlEhwKCVJlYWxDaGxJRBgEIAEoDVIJUmVhbENobElEEhQK", 
+            "BUF1eElEGAUgASgNUgVBdXhJRCKfAQoPVFByb3RvVGVtcEJveDgzEiYKDlRo", 
+            "ZXJtb3N0YXRUeXBlGAEgASgNUg5UaGVybW9zdGF0VHlwZRIcCglUZW1wQm94", 
+            "SUQYAiABKA1SCVRlbXBCb3hJRBIYCgdGbG9vcklEGAMgASgNUgdGbG9vcklE", 
+            "EhYKBlVuaXRJRBgEIAEoDVIGVW5pdElEEhQKBUNobElEGAUgASgNUgVDaGxJ", 
+            "RCJdCg1UUHJvdG9QYXJhbDgzEh4KCkluc2VydFRpbWUYASABKA1SCkluc2Vy", 
+            "dFRpbWUSFgoGVW5pdElEGAIgASgNUgZVbml0SUQSFAoFQ2hsSUQYAyABKA1S", 
+            "BUNobElEIv8CCglEZXZJbmZvODMSFgoGR3VpZE5vGAEgASgMUgZHdWlkTm8S", 
+            "IAoLU29mdFZlcnNpb24YAiABKAxSC1NvZnRWZXJzaW9uEhgKB1p3akZ1bmMY", 
+            "AyADKA1SB1p3akZ1bmMSMgoHWHdqSW5mbxgEIAMoCzIYLkJUU1BMVVMuVFBy", 
+            "b3RvWHdqSW5mbzgzUgdYd2pJbmZvEi8KBkNobE1hcBgFIAMoCzIXLkJUU1BM", 
+            "VVMuVFByb3RvQ2hsTWFwODNSBkNobE1hcBIyCgdUZW1wQm94GAYgAygLMhgu", 
+            "QlRTUExVUy5UUHJvdG9UZW1wQm94ODNSB1RlbXBCb3gSNAoJUGFyYWxJbmZv", 
+            "GAcgAygLMhYuQlRTUExVUy5UUHJvdG9QYXJhbDgzUglQYXJhbEluZm8SHgoK", 
+            "RXh0QWRhcHRlchgIIAEoDFIKRXh0QWRhcHRlchIvCgdDaGxNb2RlGAkgAygL", 
+            "MhUuQlRTUExVUy5UQ2hsTW9kZUluZm9SB0NobE1vZGViBnByb3RvMw=="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_SELNEVEX_TProtoXwjInfo83__Descriptor = Descriptor.MessageTypes[0];
@@ -94,13 +95,15 @@ namespace SELNEVEX.Proto {
         internal__static_SELNEVEX_DevInfo83__Descriptor = Descriptor.MessageTypes[4];
         internal__static_SELNEVEX_DevInfo83__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.DevInfo83, global::SELNEVEX.DevInfo83.Builder>(internal__static_SELNEVEX_DevInfo83__Descriptor,
-                new string[] { "GuidNo", "SoftVersion", "ZwjFunc", "XwjInfo", "ChlMap", "TempBox", "ParalInfo", "ExtAdapter",  });
+                new string[] { "GuidNo", "SoftVersion", "ZwjFunc", "XwjInfo", "ChlMap", "TempBox", "ParalInfo", "ExtAdapter", "ChlMode",  });
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
         RegisterAllExtensions(registry);
+        global::SELNEVEX.Proto.DevModuleInfo.RegisterAllExtensions(registry);
         return registry;
       };
       pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
           new pbd::FileDescriptor[] {
+          global::SELNEVEX.Proto.DevModuleInfo.Descriptor, 
           }, assigner);
     }
     #endregion

@@ -51,6 +51,11 @@ namespace Common.Version
         VERSION_2048 = NX,
         VERSION_36864 = S9,
         /// <summary>
+        /// 版本信息上传: BTS_2_0 为服务器版本未收到时的默认(最早), BTS_3_0 起数据库用 utf8(同 _2_0_0_12)
+        /// </summary>
+        BTS_2_0 = Old,
+        BTS_3_0 = NX,
+        /// <summary>
         /// HistoryResultFix: 起按带后缀的表查询(同 VERSION_2048)
         /// </summary>
         SVR_3_18_0 = NX,

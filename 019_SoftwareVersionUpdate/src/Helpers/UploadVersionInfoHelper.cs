@@ -393,7 +393,7 @@ namespace SoftwareVersionUpdate.Helpers
                 btsServerVersion.Ver = _serverInfo.SvrBuildVerison;
                 // The server GUID is looked up by _serverInfo.SvrIP, which is never assigned here
                 // and so remains at its default.
-                btsServerVersion.Remarks = MySql.GetSvrGUID(_serverInfo.SvrIP, false);
+                btsServerVersion.Remarks = global::Common.MySql.GetSvrGUID(_serverInfo.SvrIP, false);
                 versionInfo.BtsSvrVer = btsServerVersion;
 
                 versionInfo.ListZwjVer = new List<Common.BTSService.ZwjVersion>();
