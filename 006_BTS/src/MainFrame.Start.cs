@@ -88,6 +88,13 @@ namespace BTS
         {
             _isConfigExist = File.Exists(ConfigPath);
             _sysConfig = SysConfigParam.LoadConfigByIni(_sysConfig, ConfigPath);
+            // 注册信息不允许的启动方式不用(与设置窗口 ConfigWnd.Init 的判断相同)
+            SystemSet.StartMode mode = _sysConfig.sysSet.StartModee;
+            if (mode != SystemSet.StartMode.NOT_SET_START_MODE && !_btsRegedit.StartMode.Contains((int)mode) && !TestSimuIni.IsBTSClientDebug())
+            {
+                LogFile.LogHit(string.Format("启动方式{0}未注册, 不使用", mode));
+                _sysConfig.sysSet.StartModee = SystemSet.StartMode.NOT_SET_START_MODE;
+            }
             Common.BTS.RefreshLanguage(_sysConfig.Language, null, true);
             panelViewSmall.SysConfig = _sysConfig;
             panelViewMiddle.SysConfig = _sysConfig;

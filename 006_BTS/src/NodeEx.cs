@@ -46,8 +46,8 @@ namespace BTS
             svr = service,
             // 全部通道节点
             all = 9,
-            // 自动线客户端(检测台)节点
-            client = 10
+            // 自动线客户端(检测台)节点: 服务器节点(备注按服务器IP保存, 子节点为设备和库位)
+            client = service
         }
 
         /// <summary>

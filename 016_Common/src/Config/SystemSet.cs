@@ -2747,7 +2747,7 @@ namespace Common
             StartMode.ANIndependence, StartMode.TestMaster_Balance7_200YA, StartMode.M2Standard, StartMode.M2Logistics, StartMode.FreeRunMode, StartMode.BYDDCIR,
             StartMode.NORMAL, StartMode.NG扫描枪ZDSK, StartMode.E5XCPRS, StartMode.云平台Z, StartMode.QuavilorBCPF, StartMode.QuavilorBCP,
             StartMode.MBPackBat, StartMode.LorviNo_Clam, StartMode.LorviNo_Package, StartMode.QuabeDor_PackBat, StartMode.LorviNo_Package_Merry, StartMode.QuabeDor_Addr,
-            StartMode.LorviNo_Package_Merry_BarcodePre, StartMode.LorviNo_Package_Merry_Barcode, StartMode.QuabeDor_PackBat_NET, StartMode.autoline, StartMode.autonolineQueue, StartMode.AutoStartLogin,
+            StartMode.LorviNo_Package_Merry_BarcodePre, StartMode.LorviNo_Package_Merry_Barcode, StartMode.QuabeDor_PackBat_NET, StartMode.AutoStartLogin,
             StartMode.AutoLine_Solar_Fix_MB, StartMode.AutoLine_Solar_Fix, StartMode.MB_Start_HW_DS, StartMode.MB_ScanBarcodeStart_HW_DS, StartMode.万润使用MB启动保证前一步简单工步, StartMode.MB_MulChlScasnBarcAPI_GARDELIX,
             StartMode.MB扫码启动, StartMode.新能泽登测内阻扫码启动, StartMode.赛格Boots扫码启动, StartMode.光大汇成扫码启动, StartMode.OutBarcode, StartMode.Mode_chroma17,
             StartMode.PartProcess, StartMode.AWLT_Form, StartMode.AWLT_Cap, StartMode.FATP, StartMode.EVE_AU, StartMode.MR_PACK,
