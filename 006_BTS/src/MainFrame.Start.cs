@@ -183,6 +183,7 @@ namespace BTS
                 }
                 RefreshView();
                 RefreshStatusBar();
+                StartApi();
 
                 _threadPipeListen = new Thread(PipeListen);
                 _threadPipeListen.IsBackground = true;
@@ -203,6 +204,25 @@ namespace BTS
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("MainFrame_Load {0}", ex));
+            }
+        }
+
+        /// <summary>
+        /// 外部接口(XML API): 命名管道 BramedorBtsAPI、TCP(端口在配置目录的 BramedorBtsTCP.ini)、WCF(地址在 BramedorBtsWCF.ini);
+        /// C_LabApi 启动方式另有 TCP-API 服务(端口为系统设置的 PortTCP)
+        /// </summary>
+        private void StartApi()
+        {
+            _apiPipe = new BTS.PipeAPI.PipeApiManager();
+            _apiPipe.Start(_dicClient, _sysConfig);
+            _apiTCP = new BTS.PipeAPI.TCPApiManager();
+            _apiTCP.Start(_dicClient, _sysConfig);
+            _apiWCF = new BTS.PipeAPI.WCFApiManager();
+            _apiWCF.Start(_dicClient, _sysConfig);
+            if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.C_LabApi)
+            {
+                _apiServer = new BTS.PipeAPI.ServerManager();
+                _apiServer.Start(_dicClient, _sysConfig, ProductVersion);
             }
         }
 
@@ -268,6 +288,9 @@ namespace BTS
                 }
                 _dicClient9.Clear();
                 _checkTimer?.Dispose();
+                _apiPipe?.Stop();
+                _apiTCP?.Stop();
+                _apiServer?.Dispose();
                 LogFile.LogHit("客户端关闭");
             }
             catch (Exception ex)
