@@ -20,11 +20,14 @@ namespace BTS.Tests
             send.Encode(buf);
 
             var client = new Client("127.0.0.1:1", null, ClientVersion.V513, true);
+            // the client's message thread hands posted events to OnLineMsg
+            NetEvent ev = null;
+            var got = new System.Threading.ManualResetEvent(false);
+            client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.OnUploadStatusChange) { ev = e; got.Set(); } };
             typeof(Client).GetMethod("OnRespAlnormalDevStatus", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(client, new object[] { buf });
 
-            var posted = (List<NetEvent>)typeof(OnLineEx).GetField("_listMsgToParent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
-            NetEvent ev = posted.Find(x => x.MsgType == NetEvent.type.OnUploadStatusChange);
+            Assert.True(got.WaitOne(5000));
             var status = Assert.IsType<TAbnormalDevStatus>(ev.Msg1);
             Assert.Equal(1u, status.Status);
             Assert.Equal(3u, status.DevType);
