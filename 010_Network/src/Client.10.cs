@@ -314,14 +314,12 @@ namespace Network
                     case 0x80F0:
                         this.OnRespSetStepGlobal(listRecBuf);
                         break;
-#if CALIBRATION
                     case 0x80E7:
                         this.OnRespCailMsg(listRecBuf);
                         break;
                     case 0x8220:
                         this.OnRespCaliPlus(listRecBuf);
                         break;
-#endif
                     case 0x80E9:
                         this.OnRespSendDBC(listRecBuf);
                         break;

@@ -529,7 +529,7 @@ namespace Network
                 tempClass = CaliCmdPacketFactory.CreateXwjPacketInfo(Common.NewCali.CaliEnum.CaliXwjPacketTypes.NW_XWJPACKET_TYPE_PRESSURECALI_INFO_SET, boxID - 1, 0) as CaliXWJPresureOrTempSet;
                 if (tempClass != null)
                 {
-                    (tempClass as CaliXWJPresureOrTempSet).CmdType = cmdType;
+                    (tempClass as CaliXWJPresureOrTempSet).CmdType = (Common.Cail.CailEnum.GetOrSetPresureOrTemp)cmdType;
                     SendCaliXwjPacket(devType, sDevID, boxID, (tempClass), caliCmdReply);
                 }
             }
@@ -549,7 +549,7 @@ namespace Network
                 // throws and is logged, and nothing is sent.
                 if (tempClass != null)
                 {
-                    (tempClass as CaliXWJPresureOrTempSet).CmdType = cmdType;
+                    (tempClass as CaliXWJPresureOrTempSet).CmdType = (Common.Cail.CailEnum.GetOrSetPresureOrTemp)cmdType;
                     (tempClass as CaliXWJPresureOrTempSet).tempOffset1 = arraryChnl[0];
                     (tempClass as CaliXWJPresureOrTempSet).tempOffset2 = arraryChnl[1];
                     (tempClass as CaliXWJPresureOrTempSet).tempOffset3 = arraryChnl[2];

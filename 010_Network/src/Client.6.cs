@@ -514,7 +514,7 @@ namespace Network
             // parent can drop the information it holds for them.
             SendMsgToParent_Fastest(NetEvent.type.CaliInfoRemove, cmdSendCali.Cmd.DevType, cmdSendCali.Cmd.DevID, 0, cmdSendCali.cailMessage);
         }
-        private string GetstrPacket(List<byte> listBuf, int nzwjPackType, int nxwjPackType, byte sendAndRec)
+        private string GetstrPacket(List<byte> listBuf, int nzwjPackType, int nxwjPackType, byte sendAndRec = 0)
         {
             // This produces an uppercase hex string with no separators, then appends "#*#", the
             // time as HHmmssfff, both packet types padded to three digits, and the direction flag.

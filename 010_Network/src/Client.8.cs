@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 
 namespace Network
 {
-#if CALIBRATION   // XWJ calibration replies: calibration is out of this build (Network.csproj)
     partial class Client
     {
         void OnGetBaseInfoResp(CaliPacketZWJMsgTransmitResp respZwj, CaliResult respMain)
@@ -119,7 +118,6 @@ namespace Network
                 cailMsg.box = box;
         }
     }
-#endif
     partial class Client
     {
         void SendLogin()

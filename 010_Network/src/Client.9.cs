@@ -652,9 +652,7 @@ namespace Network
                         {
                             // Calibration bookkeeping for the dropped head is cleared before it
                             // leaves the queue.
-#if CALIBRATION
                             CaliRemoveInfo(listCmd[0]);
-#endif
                             listCmd.RemoveAt(0);
                         }
                         if (listCmd.Count > 0)
@@ -680,9 +678,7 @@ namespace Network
                     {
                         _dicSendCmdList.Clear();
                     }
-#if CALIBRATION
                     ResendCaliCmd(bDisconnect);
-#endif
                 }
                 catch (Exception exClear)
                 {

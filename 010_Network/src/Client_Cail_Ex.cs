@@ -10,8 +10,9 @@ using Common;
 using static Common.DevType;
 using Common.Cail;
 using NetworkBase;
-using Common.Cail.CailEnum;
+using static Common.Cail.CailEnum;
 using static Common.Unit;
+using type = Common.DevType.type;   // Common.Unit 也有 type
 using SELNEVEX;
 
 namespace Network
@@ -773,7 +774,7 @@ namespace Network
                         int chlID = (vDevOp.Key * 8) + i + 0;
 
                         //获取通道
-                        CailChannel channel = GetCailChannel((type)respMain.DevType, respMain.DevID, chlID);
+                        CaliChannel channel = GetCailChannel((type)respMain.DevType, respMain.DevID, chlID);
                         // Channels are updated in order. If an exception occurs, the channels
                         // already processed keep their new state and the rest are left unchanged.
                         channel.IsOccupy = occStatus;

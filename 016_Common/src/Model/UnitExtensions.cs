@@ -14,5 +14,11 @@ namespace Common
         {
             return SystemUnit.ToDisplayValue(value, index);
         }
+
+        /// <summary>某单位下的值 → 基本单位的值</summary>
+        public static double ToBaseValue(this float value, Unit.UnitIndex index)
+        {
+            return SystemUnit.ToBaseValue(value, index);
+        }
     }
 }

@@ -19,5 +19,8 @@ namespace Common.NewCali
 
         /// <summary>设备内通道号, 从1开始</summary>
         public int ChlID;
+
+        /// <summary>通道被校准占用</summary>
+        public bool IsOccupy;
     }
 }
