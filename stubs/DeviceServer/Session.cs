@@ -261,6 +261,10 @@ namespace DeviceServer
                         locked.AddRangeLockedChls(LockedChls(dev));
                     Reply(req, locked.Build());
                     break;
+                case Cmd.CMD_CALI:
+                    uint caliResult;
+                    Reply(req, Calibration.OnPlus(dev, TPacketCali.ParseFrom(data), out caliResult), caliResult);
+                    break;
                 default:
                     // remark, step DBC, SIM file, global protection, select device ...: accepted as they are
                     Reply(req, null);

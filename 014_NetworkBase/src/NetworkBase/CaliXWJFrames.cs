@@ -851,13 +851,13 @@ namespace NetworkBase
     }
 
     /// <summary>
-    /// 读取下位机采样值应答(电压、电流为显示单位的整数)
+    /// 读取下位机采样值应答(电压 V、电流 A)
     /// </summary>
     public partial class CaliXWJGetSampleInfoResp : CaliXWJCommonSetValueResp
     {
         public byte SampleType;
-        public Int32 VolValue;
-        public Int32 CurValue;
+        public Single VolValue;   //V
+        public Single CurValue;   //A
 
         public CaliXWJGetSampleInfoResp()
         {
@@ -929,8 +929,8 @@ namespace NetworkBase
     public partial class CaliXWJGetVoltCurrResp : CaliXWJCommonSetValueResp
     {
         public byte SampleType;
-        public Int32 VolValue;
-        public Int32 CurrValue;
+        public Single VolValue;   //V
+        public Single CurrValue;   //A
 
         public CaliXWJGetVoltCurrResp()
         {
