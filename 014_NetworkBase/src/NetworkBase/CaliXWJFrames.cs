@@ -1140,7 +1140,7 @@ namespace NetworkBase
         public bool DCCopyCC;
         public bool DVCopyCV;
         public bool SupportReverseCalibration;
-        public byte ReverseCalibrationStatus;
+        public bool ReverseCalibrationStatus;
         public bool SupportEECheck;
         public bool SupportNegVoltCali;
         public bool SupportZeroPointCali;

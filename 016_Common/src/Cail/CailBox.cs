@@ -67,7 +67,7 @@ namespace Common.Cail
         public bool DCCopyCC;
         public bool ReducedXwjDateContent;
         public bool SupportReverseCalibration;
-        public byte ReverseCalibrationStatus;
+        public bool ReverseCalibrationStatus;
         public byte EEStatus;
         public bool SupportEECheck;
         public bool SupportZeroPointCali;

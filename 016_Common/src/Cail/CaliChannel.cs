@@ -34,6 +34,9 @@ namespace Common.Cail
         /// <summary>设备内通道序号, 从0开始</summary>
         public int RealChlIndex;
 
+        /// <summary>板内通道号, 从1开始 (KB 表的通道号)</summary>
+        public int ChlID { get { return ChlIndex + 1; } }
+
         /// <summary>所在下位机序号, 从0开始</summary>
         public int xwjIndex { get { return RealChlIndex / 8; } }
 

@@ -96,7 +96,7 @@ namespace Common.NewCali
         public bool IsSupportNegVoltCali;
         public bool IsSupportNewZeroPointCali;
         public bool IsSupportReverseCaliVolt;
-        public byte ReverseStatus;
+        public bool ReverseStatus;
         public bool IsSupportSpecPower;
         public bool IsSupportZeroPointCali;
     }
