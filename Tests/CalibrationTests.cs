@@ -99,6 +99,21 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void Box_config_set_is_read_back()
+        {
+            CailBox box = _client.GetCailBox(Plus, 1, 0);
+            box.boxType = CailEnum.BoxType.NomalBox;
+            // set: sample rate 100K (2), CV/CD support, 8 logic channels from 0, 8 designed
+            Call(m => _client.SendCaliXWJSetDevConfig(Plus, 1, 1, 1, box, m, 2, 1, 8, 0, 8), "config set");
+            box.SampleRate = CailEnum.eSampRType.Rate1K;
+            box.btLogicChlNum = 0;
+            Call(m => _client.SendCaliXWJSetDevConfig(Plus, 1, 1, 0, box, m), "config read");
+            Assert.Equal(CailEnum.eSampRType.Rate100K, box.SampleRate);
+            Assert.Equal(1, box.ByteDVSupport);
+            Assert.Equal(8, box.btLogicChlNum);
+        }
+
+        [Fact]
         public void Failed_result_reply_gives_no_CaliOk_and_keeps_the_code()
         {
             // sampling a channel that has not entered calibration: the board answers "failed"

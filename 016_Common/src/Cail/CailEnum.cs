@@ -137,21 +137,24 @@ namespace Common.Cail
             Main = Master,
             Mian = Master,
             RunBox,
+            /// <summary>990校准箱: 发送配置用 NomalBox, 读回的配置按 eCS_XWJ_CALI_CABINET_7 存, 是同一种箱</summary>
             NomalBox,
+            eCS_XWJ_CALI_CABINET_7 = NomalBox,
+            /// <summary>表校准箱: 发送用 MeterBox, 读回的表配置按 eCS_XWJ_CALI_MULTIMETER_7_122 存</summary>
             MeterBox,
+            eCS_XWJ_CALI_MULTIMETER_7_122 = MeterBox,
             Meter = MeterBox,
             eMultimeter = MeterBox,
+            /// <summary>校准工具盒: 发送用 CailTool(工具通道数), 读回的工具通道数按 eCS_XWJ_CALI_MULTIMETER_7 存</summary>
             CailTool,
+            eCS_XWJ_CALI_MULTIMETER_7 = CailTool,
             eCaliTool = CailTool,
             ControlBox,
             Aux,
             AuxDev,
             eDev,
             imp_6465,
-            eCS_XWJ_CALI_CABINET_7,
             eCS_XWJ_CALI_CABINET_7_122,
-            eCS_XWJ_CALI_MULTIMETER_7,
-            eCS_XWJ_CALI_MULTIMETER_7_122,
             ACSMU_AUX_V, BXJC_Ax, CA, CAIL, CASA, CURR, Cail_Profesional, DOB, Energe, OKIGBT, OTHER, RIGHT, Reserve, VOLT, Watt, ZDLB,
         }
 
