@@ -1149,7 +1149,8 @@ namespace BTS
         /// </summary>
         private void btnBuildTest_Click(object sender, EventArgs e)
         {
-            string strPath = Application.StartupPath + "\\BuildTest.exe";
+            // Path.Combine: under Mono a backslash path starts the editor with the wrong base folder
+            string strPath = Path.Combine(Application.StartupPath, "BuildTest.exe");
             try
             {
                 if (!File.Exists(strPath))

@@ -480,6 +480,11 @@ namespace Steps
             this.MenuItemChineseTraditional.Name = "MenuItemChineseTraditional";
             this.MenuItemEnglish.Name = "MenuItemEnglish";
             this.MenuItemKorean.Name = "MenuItemKorean";
+            this.MenuItemChineseSimplified.Text = "中文(简体)";
+            this.MenuItemChineseTraditional.Text = "中文(繁體)";
+            this.MenuItemEnglish.Text = "English";
+            this.MenuItemKorean.Text = "한국어";
+            this.btnJapanese.Text = "日語";
             this.line1.Name = "line1";
             this.btnTestName.Name = "btnTestName";
             this.checkBoxUpload.Name = "checkBoxUpload";

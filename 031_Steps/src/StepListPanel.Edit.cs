@@ -52,7 +52,7 @@ namespace Steps
         private List<float> _listStepRange = new List<float>();
         private List<StepItem> _listCopyStep = new List<StepItem>();
         private ContextMenuStrip _menu;
-        private ToolStripMenuItem _menuInsert, _menuDelete, _menuCopy, _menuPaste, _menuClear;
+        private ToolStripMenuItem _menuInsert, _menuDelete, _menuCopy, _menuPaste, _menuClear, _menuType;
 
         /// <summary>
         /// 单元格改过
@@ -77,6 +77,7 @@ namespace Steps
             _menuCopy.Text = Resource.copy;
             _menuPaste.Text = Resource.paste;
             _menuClear.Text = Resource.clearAll;
+            _menuType.Text = Resource.stepType;
             if (_grid.Columns.Count > 0)
             {
                 InitListHead();
@@ -195,14 +196,41 @@ namespace Steps
             _menuCopy = new ToolStripMenuItem(Resource.copy, null, (s, e) => RaiseMenu(MenuItemClickEventArgs.type.copy));
             _menuPaste = new ToolStripMenuItem(Resource.paste, null, (s, e) => RaiseMenu(MenuItemClickEventArgs.type.pause));
             _menuClear = new ToolStripMenuItem(Resource.clearAll, null, (s, e) => RaiseMenu(MenuItemClickEventArgs.type.clear));
-            _menu.Items.AddRange(new ToolStripItem[] { _menuInsert, _menuDelete, _menuCopy, _menuPaste, _menuClear });
+            _menuType = new ToolStripMenuItem(Resource.stepType);
+            _menu.Items.AddRange(new ToolStripItem[] { _menuType, _menuInsert, _menuDelete, _menuCopy, _menuPaste, _menuClear });
             _menu.Opening += (s, e) =>
             {
                 bool edit = EnableEdit && !IsJumpWnd;
                 foreach (ToolStripItem item in _menu.Items) item.Enabled = edit;
                 _menuPaste.Enabled = edit && _listCopyStep.Count > 0;
+                // 工步类型: 系统设置里的工步类型, 选中的行改成所点的类型
+                _menuType.DropDownItems.Clear();
+                List<StepType.type> types = _sysConfig != null && _sysConfig.sysSet.ListStepType.Count > 0 ? _sysConfig.sysSet.ListStepType : StepType.DefaultStepType;
+                foreach (StepType.type t in types)
+                {
+                    StepType.type type = t;
+                    _menuType.DropDownItems.Add(StepType.Text(type), null, (o, a) => SetSelectedStepType(type));
+                }
+                _menuType.Enabled = edit && SelectedIndexes().Count > 0;
             };
             _grid.ContextMenuStrip = _menu;
+        }
+
+        private void SetSelectedStepType(StepType.type t)
+        {
+            dataGridView1LoseFouse();
+            List<int> select = SelectedIndexes();
+            foreach (int i in select)
+            {
+                _stepList[i].StepTypee = t;
+            }
+            InitListHead();
+            AddSelectedRow(select);
+            IsStepChanged = true;
+            if (ValueChanged != null)
+            {
+                ValueChanged(this, EventArgs.Empty);
+            }
         }
 
         private void RaiseMenu(MenuItemClickEventArgs.type t)

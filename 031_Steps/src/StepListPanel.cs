@@ -159,6 +159,8 @@ namespace Steps
             }
             foreach (StepItem item in _stepList)
             {
+                // 工步号是工步在列表里的位置(从 1 起)
+                item.StepID = _stepList.IndexOf(item) + 1;
                 StepLimitItem limit = item.Limit ?? new StepLimitItem();
                 string type = StepType.Text(item.StepTypee);
                 if (item.SubStep != null && item.SubStep.ListStep.Count > 0)

@@ -1,4 +1,4 @@
-using BuildTest.Steps;
+using Steps;
 using Common;
 using Common.Resource;
 using System;
