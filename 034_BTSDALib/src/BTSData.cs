@@ -280,6 +280,7 @@ namespace BTSDALib
                 {
                     return false;
                 }
+                WriteStatistics(ndc, book, ExportType);
                 using (FileStream fs = new FileStream(strDest, FileMode.Create, FileAccess.Write))
                 {
                     book.Write(fs);
