@@ -245,7 +245,5 @@ namespace Common
         public List<string> ListBoxIP = new List<string>();
         public List<int> ListCan = new List<int>();
         public List<int> ListRs485 = new List<int>();
-        public List<object> ToList() { return default(List<object>); } // TODO: behaviour not shown by the callers
-        public int Count() { return default(int); } // TODO: behaviour not shown by the callers
     }
 }

@@ -1635,7 +1635,6 @@ namespace Common
         {
             public List<Device.JNDcrItem> ListStatus = new List<Device.JNDcrItem>();
             public int Count;
-            public void Add(Device.JNDcrItem p0) { } // TODO: behaviour not shown by the callers
         }
         public Device.PlcJNDcr PlcJN = new Device.PlcJNDcr();
         public class JNDcrItem
@@ -1768,8 +1767,6 @@ namespace Common
             public string Guid = string.Empty;
             public string GuidTime;
             public uint XwjFunction;
-            public List<object> Take(int p0) { return default(List<object>); } // TODO: behaviour not shown by the callers
-            public string Substring(int p0, int p1) { return default(string); } // TODO: behaviour not shown by the callers
         }
         public List<byte> AdapterGuid = new List<byte>();
         public bool EnableAdapterFun;

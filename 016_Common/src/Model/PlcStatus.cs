@@ -1080,11 +1080,6 @@ namespace Common
             MicroPositivePressure,
             前级正压阀,
         }
-        public bool GetStepFinish(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
-        public bool GetAllNg(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
-        public bool GetFixtureShield(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
-        public bool GetFixtureTemp(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
-        public bool GetPressureChange(int p0) { return default(bool); } // TODO: behaviour not shown by the callers
         public static PlcStatus.type[] MergeAutoLineStatus = new PlcStatus.type[0];
         public static PlcStatus.type[] MergeN2Status = new PlcStatus.type[0];
         public static PlcStatus.type[] MergeL52FromStatus = new PlcStatus.type[0];
@@ -1152,7 +1147,5 @@ namespace Common
             eBuffer,
             ePause,
         }
-        public void Clone(object p0) { } // TODO: behaviour not shown by the callers
-        public bool IsOnline() { return default(bool); } // TODO: behaviour not shown by the callers
     }
 }
