@@ -14,7 +14,14 @@ namespace Common
         {
             return ListSignalItem != null && ListSignalItem.Count > 0;
         }
-        public bool JudgeMapSigChange(AdapterInfo p0) { return default(bool); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 映射里的信号在转换器配置 adapterInfo 里已没有: 按 GloIndex 对应(同 Client_OnLine 上线时整理映射的做法)
+        /// </summary>
+        public bool JudgeMapSigChange(AdapterInfo adapterInfo)
+        {
+            List<AdapterReadElement> listAll = adapterInfo == null ? new List<AdapterReadElement>() : adapterInfo.ListReadElement;
+            return ListSignalItem.Exists(sig => !listAll.Exists(p => p.GloIndex == sig.GloIndex));
+        }
         public string GUID;
 
         /// <summary>

@@ -6,9 +6,10 @@ namespace Common
 {
     public class AdapterRtDf
     {
-        public List<int> GetAllLevelIndex(int p0) { return default(List<int>); } // TODO: behaviour not shown by the callers
-        public List<int> GetAllSignalGloIndex(int p0) { return default(List<int>); } // TODO: behaviour not shown by the callers
-        public List<int> GetAllPlcIndex() { return default(List<int>); } // TODO: behaviour not shown by the callers
+        // The model holds no PLC, level or signal table for a real-time frame; blocks: the PLC infos of the adapter map sent to the device (sent empty).
+        public List<int> GetAllLevelIndex(int nPlcIndex) { return new List<int>(); }
+        public List<int> GetAllSignalGloIndex(int nPlcIndex) { return new List<int>(); }
+        public List<int> GetAllPlcIndex() { return new List<int>(); }
         public AdapterRtDf() { }
         public AdapterRtDf(uint p0, AdapterMapItem p1) { } // TODO: the callers do not show which fields the arguments fill
     }

@@ -9,11 +9,13 @@ namespace Common
         public enum TxRxModes
         {
         }
-        public static int ConvertValueTypes(BmsEnum.DataTypes p0, byte p1, bool p2) { return default(int); } // TODO: behaviour not shown by the callers
+        // The code names no value-type numbering and nothing reads DBCSignal.ValueType, so no job is blocked by the 0 returned here.
+        public static int ConvertValueTypes(BmsEnum.DataTypes dataType, byte format, bool bSigned) { return 0; }
         public enum DataTypes
         {
         }
-        public static int ConvertEndianTypes(byte p0, byte p1, byte p2) { return default(int); } // TODO: behaviour not shown by the callers
+        // The code names no endian-type numbering and nothing reads DBCSignal.EndianType, so no job is blocked by the 0 returned here.
+        public static int ConvertEndianTypes(byte order, byte format, byte dataop) { return 0; }
         public enum FunctionTypes
         {
             FormulaNew,

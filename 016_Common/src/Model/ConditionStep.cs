@@ -132,7 +132,11 @@ namespace Common
         }
         public string Expression;
         public double Value;
-        public void DecodeCondition(object p0, int p1, int p2, ref int p3) { } // TODO: behaviour not shown by the callers
+        /// <summary>条件文件(.cnd)的一条记录: 只取类型、跳过整条(布局见 StepItem.CndRecordLen)</summary>
+        public void DecodeCondition(List<byte> listBuf, int nCurrScale, int nReserve, ref int index)
+        {
+            ConditionType = StepItem.DecodeCndRecord(listBuf, ref index);
+        }
         public System.Guid GUID;
         public AdapterCtrlWriteFunParam AdapterParamSetCnd;
         public enum LimitConditionType

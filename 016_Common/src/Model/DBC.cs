@@ -152,12 +152,55 @@ namespace Common
             Cycle,
         }
         public string Remark;
-        public static List<DBC.EscapeCharType> DefaultEscapeChar = new List<DBC.EscapeCharType>();
-        public enum EscapeCharType
+        /// <summary>转义字符列表(EscapeCharacterWnd 逐行显示: 转义写法、ASCII 值、说明)</summary>
+        public static List<DBC.EscapeCharType> DefaultEscapeChar = ((DBC.EscapeCharType[])Enum.GetValues(typeof(DBC.EscapeCharType))).ToList();
+        /// <summary>转义字符, 值为其 ASCII 码(窗口以 (byte) 取值显示)</summary>
+        public enum EscapeCharType : byte
         {
+            NUL = 0x00,
+            BEL = 0x07,
+            BS = 0x08,
+            HT = 0x09,
+            LF = 0x0A,
+            VT = 0x0B,
+            FF = 0x0C,
+            CR = 0x0D,
+            Backslash = 0x5C,
         }
-        public static string EscapeCharStr(DBC.EscapeCharType p0) { return default(string); } // TODO: behaviour not shown by the callers
-        public static string EscapeCharCommentStr(DBC.EscapeCharType p0) { return default(string); } // TODO: behaviour not shown by the callers
+        /// <summary>转义写法, 如 LF 为 \n</summary>
+        public static string EscapeCharStr(DBC.EscapeCharType escapeChar)
+        {
+            switch (escapeChar)
+            {
+                case EscapeCharType.NUL: return "\\0";
+                case EscapeCharType.BEL: return "\\a";
+                case EscapeCharType.BS: return "\\b";
+                case EscapeCharType.HT: return "\\t";
+                case EscapeCharType.LF: return "\\n";
+                case EscapeCharType.VT: return "\\v";
+                case EscapeCharType.FF: return "\\f";
+                case EscapeCharType.CR: return "\\r";
+                case EscapeCharType.Backslash: return "\\\\";
+            }
+            return string.Empty;
+        }
+        /// <summary>转义字符的说明</summary>
+        public static string EscapeCharCommentStr(DBC.EscapeCharType escapeChar)
+        {
+            switch (escapeChar)
+            {
+                case EscapeCharType.NUL: return "空字符(NUL)";
+                case EscapeCharType.BEL: return "响铃(BEL)";
+                case EscapeCharType.BS: return "退格(BS)";
+                case EscapeCharType.HT: return "水平制表(HT)";
+                case EscapeCharType.LF: return "换行(LF)";
+                case EscapeCharType.VT: return "垂直制表(VT)";
+                case EscapeCharType.FF: return "换页(FF)";
+                case EscapeCharType.CR: return "回车(CR)";
+                case EscapeCharType.Backslash: return "反斜杠";
+            }
+            return string.Empty;
+        }
         /// <summary>要读的信号个数(读写方式不是只写 WRITE/W 的)</summary>
         public int GetReadCount()
         {

@@ -419,7 +419,8 @@ namespace Common
             public bool IsBatterySerialNumber;
             public List<int> ListHotStatus = new List<int>();
             public List<int> ListCoolStatus = new List<int>();
-            public int GetCoolComeFrom(int p0) { return default(int); } // TODO: behaviour not shown by the callers
+            // The MiniCell status words (ListStatus, 158 from the PLC) hold no come-from slot the code names; blocks: the cold-press source shown and sent by 006 MiniCell, 013 and 015 (always 0).
+            public int GetCoolComeFrom(int index) { return 0; }
             /// <summary>同 Equal(PlcBase, int): 位置 nIndex 的状态字和气压都相同</summary>
             public bool Equal(Device.PlcMiniCell other, int nIndex)
             {
@@ -1733,11 +1734,12 @@ namespace Common
                 return (int)t >= 0 && (int)t < 32 && ((Status >> (int)t) & 1) == 1;
             }
             public int CurrTestChlPosition;
-            public string GetAutoType() { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetTrayStatuType() { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetRollerLineStatus() { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetProcessStatus_Charge() { return default(string); } // TODO: behaviour not shown by the callers
-            public string GetProcessStatus_Discharge() { return default(string); } // TODO: behaviour not shown by the callers
+            // The code names none of the texts of these PLC codes (0 is shown as a warning), so each shows its code.
+            public string GetAutoType() { return nAutoType.ToString(); }
+            public string GetTrayStatuType() { return nTrayStatuType.ToString(); }
+            public string GetRollerLineStatus() { return nRollerLineStatus.ToString(); }
+            public string GetProcessStatus_Charge() { return nProcessStatus.ToString(); }
+            public string GetProcessStatus_Discharge() { return nProcessStatus.ToString(); }
             public int nAutoType;
             public int nTrayStatuType;
             public int nRollerLineStatus;
@@ -1754,7 +1756,8 @@ namespace Common
         public List<byte> ListZwjFunc = new List<byte>();
         public DevType.AdapterTypes AdapterType;
         public string AdapterZwjIp;
-        public void SetPlcStatus200Ah(object p0, object p1, object p2, object p3, object p4, object p5, object p6, object p7) { } // TODO: behaviour not shown by the callers
+        // No code reads a 200Ah needle-bed status, so the code shows nowhere to keep it; blocks: showing the BTS78 needle-bed feedback.
+        public void SetPlcStatus200Ah(byte bonStatus, ushort pressure1, ushort pressure2, ushort pressure3, ushort pressure4, ushort pressure5, ushort pressure6, byte param) { }
         public SysGlobalPrt GlobPrt;
         public bool EnableHisContinueCustom;
         public ushort Version;

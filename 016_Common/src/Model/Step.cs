@@ -106,8 +106,43 @@ namespace Common
         public string Creator;
         public string StepFileName;
         public StepStartXmlInfo XmlInfo;
-        public int GetLgCCDCCycleCount() { return default(int); } // TODO: behaviour not shown by the callers
-        public int GetLgDCCCCycleCount() { return default(int); } // TODO: behaviour not shown by the callers
+        /// <summary>LG 通道 ini 的 chgFirstCycleNum: 先充后放的循环的次数之和(GetLgCycleCount)</summary>
+        public int GetLgCCDCCycleCount()
+        {
+            return GetLgCycleCount(true);
+        }
+        /// <summary>LG 通道 ini 的 dischgFirstCycleNum: 先放后充的循环的次数之和</summary>
+        public int GetLgDCCCCycleCount()
+        {
+            return GetLgCycleCount(false);
+        }
+
+        // 每个循环工步(从 Limit.startStepID 所指工步到循环工步本身, 工步号即在列表里的位置, 从1起)里第一个充放电工步是充电(bChargeFirst)
+        // 或放电时, 加上它的循环次数 Limit.cycleCount
+        private int GetLgCycleCount(bool bChargeFirst)
+        {
+            int nCount = 0;
+            for (int i = 0; i < ListStep.Count; i++)
+            {
+                StepItem cycle = ListStep[i];
+                if (cycle == null || cycle.Limit == null || Common.StepType.Text(cycle.StepTypee) != "循环")
+                {
+                    continue;
+                }
+                int nStart, nLoop;
+                if (!int.TryParse(cycle.Limit.startStepID, out nStart) || !int.TryParse(cycle.Limit.cycleCount, out nLoop))
+                {
+                    continue;
+                }
+                StepItem first = ListStep.Skip(Math.Max(0, nStart - 1)).Take(Math.Max(0, i - nStart + 1))
+                    .FirstOrDefault(p => p != null && (Common.StepType.IsCharge(p.StepTypee) || Common.StepType.IsDisCharge(p.StepTypee)));
+                if (first != null && Common.StepType.IsCharge(first.StepTypee) == bChargeFirst)
+                {
+                    nCount += nLoop;
+                }
+            }
+            return nCount;
+        }
         public string LgTestName;
         public string LgTestNameDir;
         public string TestName;
@@ -140,11 +175,13 @@ namespace Common
                 if (item.SubStep != null) MergeWholePrt(item.SubStep.ListStep, whole);
             }
         }
-        public void MergeStepGlobalPrt() { } // TODO: behaviour not shown by the callers
+        // The step-type global protection list this merges (StepEdit: "需要全局全控的工步类型的保护列表") is in no code; blocks: that list reaching the steps on start.
+        public void MergeStepGlobalPrt() { }
         public List<DBC> ListDbc = new List<DBC>();
         public SMBUS Smbus = new SMBUS();
         public Grouping CusVarGroup = new Grouping();
-        public void CheckZwjVer(Device p0, bool p1 = default(bool)) { } // TODO: behaviour not shown by the callers
+        // The callers name the checks (record interval, step remark by firmware version) but the code gives no version limits; blocks: refusing a step the device firmware can't run.
+        public void CheckZwjVer(Device dev, bool bGlobalPrtApplyToAll = false) { }
         public List<StepErr> ListCheckErr = new List<StepErr>();
         /// <summary>
         /// 按通道量程调整 CCCV 工步的电流量程(系统设置 IsCCCVRange 打开时): 没自设量程(Prt.CurrRange)的 CCCV 工步
@@ -170,7 +207,8 @@ namespace Common
         public string MultCap;
         public string SpecificCap;
         public System.Guid GUID;
-        public string HisContinueMergeN2Group() { return default(string); } // TODO: behaviour not shown by the callers
+        // No encoder in the code reads the N2 group, so where it is merged to before a history continue is not shown; blocks: the N2 safety group on a history continue.
+        public string HisContinueMergeN2Group() { return string.Empty; }
         public AdapterConfigInfo Adapter;
         /// <summary>有辅助通道用的 DBC(IsAuxChl)</summary>
         public bool HasAuxChlDBC()
@@ -232,7 +270,8 @@ namespace Common
             }
             return true;
         }
-        public void SetSamplingSignal(AuxCanIndexMap p0) { } // TODO: behaviour not shown by the callers
+        // The code shows no signal field the sampling indexes (ListCanSamplingIndex Item2) set; blocks: choosing which aux-channel DBC signals are sampled.
+        public void SetSamplingSignal(AuxCanIndexMap auxCan) { }
         /// <summary>第 k 个要读的辅助通道 DBC 用通道辅助 CAN 映射的第 k 个采集序号作总线序号(CanID)</summary>
         public void SetAuxChlBusIndexMap(AuxCanIndexMap auxCan)
         {
@@ -243,7 +282,8 @@ namespace Common
                 auxDbc[k].CanID = (uint)auxCan.ListCanSamplingIndex[k].Item1;
             }
         }
-        public void CalcDbcSmbusCustomVar(List<int> p0, bool p1) { } // TODO: behaviour not shown by the callers
+        // The callers pass an empty list and false and the code shows neither's meaning nor the custom-variable rebuild; blocks: custom variables following remapped bus indexes.
+        public void CalcDbcSmbusCustomVar(List<int> listIndex, bool bAll) { }
         /// <summary>
         /// 通道的总线序号映射够不够工步用: CAN、RS485 各自的序号数不少于工步用到的(同 Client 启动前的检查); 不够时给出错误文字
         /// </summary>
@@ -306,12 +346,28 @@ namespace Common
             }
             return (int)ids.DefaultIfEmpty(0u).Max();
         }
-        public bool SetAdapterMapEnable(AdapterMapItem p0, ref string p1) { return default(bool); } // TODO: behaviour not shown by the callers
+        /// <summary>
+        /// 通道的外部设备转换器映射够不够工步用(同 SetAuxDbcSignalEnable、SetBusIndexMapEnable): 工步用转换器的读取功能时,
+        /// 通道映射里要有信号; 不够时给出错误文字
+        /// </summary>
+        public bool SetAdapterMapEnable(AdapterMapItem mapItem, ref string strMsg)
+        {
+            if (!IsUseAdapterReadFun() || (mapItem != null && mapItem.HasValue()))
+            {
+                return true;
+            }
+            strMsg = string.Format("{0}: {1}", mapItem == null ? string.Empty : mapItem.ToString(true), Common.Resource.Resource.AdapterParam);
+            return false;
+        }
         public StepGlobalPrt StepGlobalPrt;
-        public void SetDecodeCndSignal() { } // TODO: behaviour not shown by the callers
-        public void SetDecodeAdapterParam() { } // TODO: behaviour not shown by the callers
-        public void CheckAdapterParam(AdapterConfigInfo p0, object p1, ref List<System.Tuple<string, string>> p2) { } // TODO: behaviour not shown by the callers
-        public void RefreshElementInfo() { } // TODO: behaviour not shown by the callers
+        // Runs after the legacy Decode, whose record layout the code doesn't show; blocks: bus signals in legacy step conditions.
+        public void SetDecodeCndSignal() { }
+        // The code shows no link from a decoded adapter param-set condition to the adapter config; blocks: adapter param-set conditions of steps read back from the database.
+        public void SetDecodeAdapterParam() { }
+        // The adapter model holds no parameters, tags or addresses to compare; blocks: PipeAPI refusing a start whose adapter config no longer fits the steps.
+        public void CheckAdapterParam(AdapterConfigInfo adapterConfig, bool bHideCtrlStepID, ref List<System.Tuple<string, string>> listErr) { }
+        // The adapter model holds no element info to refresh; blocks: steps taking the element names of a newly imported adapter config.
+        public void RefreshElementInfo() { }
         /// <summary>工步用外部转换器的读取功能: 带的转换器配置里有读取功能(调用处随后把 ReadFuns 带进 StepGlobalPrt)</summary>
         public bool IsUseAdapterReadFun()
         {
@@ -444,7 +500,8 @@ namespace Common
             Bramedor,
         }
         public int StandardCap;
-        public void Decode(List<SqlStep> p0, float p1, DevType.type p2, bool p3) { } // TODO: behaviour not shown by the callers
+        // The legacy (non-Plus) step_data layout is written by the device and read or written by no code here; blocks: viewing and exporting the steps of legacy devices from the database.
+        public void Decode(List<SqlStep> listSqlStep, float fCurrRange, DevType.type devType, bool bHideCtrl) { }
         public string ClientVersion;
         /// <summary>
         /// 工步值的类型: 不用倍率时为数值(CAP); 用倍率时按容量倍率(SX), 或按电芯质量比容量时按质量单位

@@ -7,7 +7,8 @@ namespace Common
     public partial class Step9
     {
         public string BatteryMass;
-        public ChlRtParam9 GetChlRtCustom() { return default(ChlRtParam9); } // TODO: behaviour not shown by the callers
+        // The njob step (NjobFile) holds no real-time parameter table the code can read; blocks: the 9-series total time, capacity, energy and aux values (they read as 0).
+        public ChlRtParam9 GetChlRtCustom() { return new ChlRtParam9(); }
         public string BatteryStyle;
         public string SN;
         public string TestName;
