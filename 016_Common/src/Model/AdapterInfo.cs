@@ -8,7 +8,7 @@ namespace Common
     {
         public int GUID;
         public List<AdapterReadElement> ListReadElement = new List<AdapterReadElement>();
-        // The merge of the channel's start-up adapter settings named at the callers has no settings in the model to merge; blocks nothing (callers ignore the text).
+        // The merge of the channel's start-up adapter settings named at the callers has no settings in the model to merge; blocks: nothing (callers ignore the text).
         public string GetElement() { return string.Empty; }
         /// <summary>PLC 通讯参数(与 AdapterDeployItem.ListPlcComm 同形, 随 xml 存取)</summary>
         public List<AdapterPlcComm> ListPlcComm = new List<AdapterPlcComm>();
