@@ -26,6 +26,21 @@ namespace BTS.Tests
             return port;
         }
 
+        /// <summary>
+        /// Points the client's API (TCP port, WCF addresses in the config folder) at free ports, so that a
+        /// client started by a test binds nothing another program holds; returns the TCP port.
+        /// </summary>
+        internal static int UseFreeApiPorts()
+        {
+            string dir = Common.BTS.ConfigDir();
+            Directory.CreateDirectory(dir);
+            int apiPort = FreePort();
+            IniFile.Write(Path.Combine(dir, "BramedorBtsTCP.ini"), "BramedorBtsTCP", "Port", apiPort.ToString());
+            IniFile.Write(Path.Combine(dir, "BramedorBtsWCF.ini"), "BTS", "BaseAddress", "http://localhost:" + FreePort() + "/BTSService");
+            IniFile.Write(Path.Combine(dir, "BramedorBtsWCF.ini"), "BTS", "ServiceAddress", "net.tcp://localhost:" + FreePort() + "/BTSService");
+            return apiPort;
+        }
+
         [Fact]
         public void A_getdevinfo_request_over_tcp_is_answered_with_the_servers_devices()
         {
@@ -37,10 +52,7 @@ namespace BTS.Tests
             settings.Devices.Add(new DeviceSetting { DevType = (byte)DevType.type.SELNEVEXMini, DevID = 1, Channels = 4 });
             var server = new Server(settings);
             server.Start();
-            int apiPort = FreePort();
-            IniFile.Write(Path.Combine(dir, "BramedorBtsTCP.ini"), "BramedorBtsTCP", "Port", apiPort.ToString());
-            IniFile.Write(Path.Combine(dir, "BramedorBtsWCF.ini"), "BTS", "BaseAddress", "http://localhost:" + FreePort() + "/BTSService");
-            IniFile.Write(Path.Combine(dir, "BramedorBtsWCF.ini"), "BTS", "ServiceAddress", "net.tcp://localhost:" + FreePort() + "/BTSService");
+            int apiPort = UseFreeApiPorts();
             var cfg = new SysConfigParam();
             cfg.AllSvrList.Add("127.0.0.1:" + server.Port);
             cfg.Init();

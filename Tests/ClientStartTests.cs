@@ -46,14 +46,15 @@ namespace BTS.Tests
                 cfg.sysSet.ListViewType.Add(SysConfigParam.View_Type.middle);
             SysConfigParam.SaveSysConfig(cfg, _configPath);
             LogFile.GetInstance().InitLog(_logDir, "BTSClient", true);
+            ApiStartTests.UseFreeApiPorts();
         }
 
         public void Dispose()
         {
             if (_frame != null)
             {
-                foreach (Network.Client client in _frame.DicClient.Values)
-                    client.Dispose();
+                typeof(MainFrame).GetMethod("MainFrame_FormClosed", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(_frame, new object[] { _frame, new FormClosedEventArgs(CloseReason.None) });
                 _frame.Dispose();
             }
             _server.Stop();
