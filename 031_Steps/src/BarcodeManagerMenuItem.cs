@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Common;
 using Resource = Common.Resource.Resource;
+using ValueType = Common.ValueType;
 
 namespace Steps
 {

@@ -54,7 +54,7 @@ namespace Common
 
         #region 校验
 
-        public static bool IsIP(string str)
+        public static bool IsIP(this string str)
         {
             IPAddress ip;
             return !string.IsNullOrWhiteSpace(str) && str.Split('.').Length == 4 && IPAddress.TryParse(str.Trim(), out ip);
