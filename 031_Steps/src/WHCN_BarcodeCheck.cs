@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using System.Threading;
 using Common;
 using Common.Helper;
+using Cail = Common.Cail;
 using static Steps.WHCN_BarcodeCheck;
 
 namespace Steps
