@@ -382,32 +382,25 @@ namespace Steps
         }
 
         /// <summary>
-        /// DBC 检查: 两个同类总线的 DBC 不能用同一个接口号; bAll 时还要求有报文的 DBC 至少有一个信号
+        /// DBC/SMBUS 检查(DbcSmbusCheck): 信号数不超设备和服务器的上限, CAN/RS485 参数合格; bCheckDbcCount 为 false 时
+        /// 不查 DBC 信号数(启动时要搜索 BMS ID 的, 搜到后再全查)
         /// </summary>
-        private bool DbcSmbusValidating(bool bAll)
+        private bool DbcSmbusValidating(bool bCheckDbcCount)
         {
-            List<string> errs = new List<string>();
-            foreach (IGrouping<string, DBC> g in _listDbc.GroupBy(p => p.sendType + ":" + p.CanID).Where(g => g.Count() > 1))
+            string strMsg = string.Empty;
+            if (DbcSmbusCheck.DbcSmbusValidating(_smbus, _listDbc, CusVarGroup, _startDev, _client, ref strMsg, bCheckDbcCount))
             {
-                errs.Add(string.Format("{0} {1}", Resource.Interface, g.First().CanID));
+                return true;
             }
-            if (bAll)
+            if (!string.IsNullOrWhiteSpace(strMsg))
             {
-                foreach (DBC dbc in _listDbc.Where(p => p.messages.Count > 0 && p.GetAllCount() == 0))
-                {
-                    errs.Add(string.Format("{0} {1}: {2}", Resource.Interface, dbc.CanID, Resource.signal));
-                }
+                MessageBox.Show(strMsg, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            if (errs.Count > 0)
+            if (barLeft.Items.Contains(dockContainerItemDBC))
             {
-                MessageBox.Show(string.Join("\n", errs), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                if (barLeft.Items.Contains(dockContainerItemDBC))
-                {
-                    barLeft.SelectedDockContainerItem = dockContainerItemDBC;
-                }
-                return false;
+                barLeft.SelectedDockContainerItem = dockContainerItemDBC;
             }
-            return true;
+            return false;
         }
         #endregion
 
