@@ -1,6 +1,7 @@
 using Common;
 using Common.Resource;
-using CommonCtrl.LimitTextBox;
+using static CommonCtrl.LimitTextBox;
+using static Common.SystemSet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

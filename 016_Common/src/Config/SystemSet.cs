@@ -57,6 +57,8 @@ namespace Common
             LorviNo_Package_Merry_BarcodePre = 49,
             LorviNo_Package_Merry_Barcode = 50,
             QuabeDor_PackBat_NET = 51,
+            /// <summary>QuabeDor 二次容量(备注里带测试名称、工位号和容量判定参数)</summary>
+            SecondCapacity = 2094,
             autoline = 52,
             autonolineQueue = 53,
             AutoStartLogin = 55,
