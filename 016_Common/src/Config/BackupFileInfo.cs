@@ -19,5 +19,8 @@ namespace Common
         public bool ExportAux { get; set; }
 
         public bool ExportMainAuxMerge { get; set; }
+
+        /// <summary>这个目录的自定义报表设置</summary>
+        public CustomReportParam CustomReport { get; set; } = new CustomReportParam();
     }
 }
