@@ -7,7 +7,7 @@ namespace Common
     /// <summary>
     /// 外部设备(适配器)协议相关的枚举
     /// </summary>
-    public static class AdapterEnum
+    public static partial class AdapterEnum
     {
         /// <summary>
         /// 协议类型: 自定义报文或规约
