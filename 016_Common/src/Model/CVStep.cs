@@ -7,10 +7,10 @@ namespace Common
     public class CVStep
     {
         public string CycleCount;
-        public CVStepItem StartVolt;
-        public CVStepItem EndVolt;
-        public CVStepItem E1;
-        public CVStepItem E2;
+        public CVStepItem StartVolt = new CVStepItem();
+        public CVStepItem EndVolt = new CVStepItem();
+        public CVStepItem E1 = new CVStepItem();
+        public CVStepItem E2 = new CVStepItem();
         public string Speed;
         public string CurrRange;
         public string Record;

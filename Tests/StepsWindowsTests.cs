@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using Steps;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>The 031 step-editor side windows and the checks StepEdit's start goes through.</summary>
+    public class StepsWindowsTests
+    {
+        /// <summary>Runs action on the UI thread, closing every message box it opens; returns the boxes' texts.</summary>
+        private static List<string> CloseMessageBoxes(Action action)
+        {
+            List<string> texts = new List<string>();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            texts.Add(string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(f) as string)));
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void StartRefusesAStepThatSendsDbcAndSmbusTogether()
+        {
+            Step step = new Step();
+            step.ListStep.Add(new StepItem(StepType.type.恒流));
+            DBC dbc = new DBC { sendType = DBC.Type.Ext, CanID = 1 };
+            DBCMessage msg = new DBCMessage { Name = "M1" };
+            msg.vSignals.Add(new DBCSignal { strName = "S1" });
+            dbc.messages.Add(msg);
+            step.ListDbc.Add(dbc);
+            Register reg = new Register();
+            reg.listBit.Add(new BitRegister());
+            Chip chip = new Chip();
+            chip.listReg.Add(reg);
+            step.Smbus = new SMBUS();
+            step.Smbus.listChip.Add(chip);
+
+            using (StepEdit wnd = new StepEdit(new SysConfigParam(), DevType.type.LX8202_16V100A, 1))
+            {
+                wnd.SetStep(step, false);
+                wnd.Show();
+                MethodInfo onStart = typeof(StepEdit).GetMethod("OnAllpyStart", BindingFlags.NonPublic | BindingFlags.Instance);
+                object ok = null;
+                List<string> shown = CloseMessageBoxes(() => ok = onStart.Invoke(wnd, new object[] { new List<Channel>() }));
+                // The DBC/SMBUS check refuses the start and says why.
+                Assert.False((bool)ok);
+                Assert.Contains(shown, p => p.Contains(Common.Resource.Resource.CannotSendDBCAndSMBUS));
+            }
+        }
+    }
+}
