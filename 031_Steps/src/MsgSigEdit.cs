@@ -6,7 +6,7 @@ namespace Steps
     /// <summary>
     /// DBC 报文/信号编辑窗口; 各配置页的表格右键菜单也借它判断菜单是否打开
     /// </summary>
-    public class MsgSigEdit : Form
+    public partial class MsgSigEdit : Form
     {
         /// <summary>
         /// 右键菜单 Opening 时调用: 返回 true 表示取消打开.
