@@ -10,12 +10,12 @@ namespace Steps
     public static class CanDbcEdit
     {
         /// <summary>
-        /// CAN 接口号 strCanID 须是从1起的整数; 填了波特率时须是正整数. 不合格时 strMsg 说明原因
+        /// CAN 接口号 strCanID 须是非负整数; 填了波特率时须是正整数. 不合格时 strMsg 说明原因
         /// </summary>
         public static bool CheckCAN(DBC dbc, string strCanID, ref string strMsg)
         {
             uint canID;
-            if (!uint.TryParse((strCanID ?? string.Empty).Trim(), out canID) || canID == 0)
+            if (!uint.TryParse((strCanID ?? string.Empty).Trim(), out canID))
             {
                 strMsg = string.Format("{0} CAN{1}", Resource.Interface, strCanID);
                 LogFile.LogHit(strMsg);

@@ -11,12 +11,12 @@ namespace Steps
     public static class Rs485Edit
     {
         /// <summary>
-        /// RS485 总线号 strBusIndex 须是从1起的整数; 填了波特率时须是正整数. 不合格时 strMsg 说明原因
+        /// RS485 总线号 strBusIndex 须是非负整数; 填了波特率时须是正整数. 不合格时 strMsg 说明原因
         /// </summary>
         public static bool CheckRs485BusIndex(DBC dbc, string strBusIndex, ref string strMsg)
         {
             uint busIndex;
-            if (!uint.TryParse((strBusIndex ?? string.Empty).Trim(), out busIndex) || busIndex == 0)
+            if (!uint.TryParse((strBusIndex ?? string.Empty).Trim(), out busIndex))
             {
                 strMsg = string.Format("{0}: {1}", Resource.RS485BusNumber, strBusIndex);
                 LogFile.LogHit(strMsg);
