@@ -248,6 +248,8 @@ namespace AutoLine
             WriteStepPressureBeforeTest,
             WriteStepPressureBeforeTest1,
             progNull,
+            InExportingThrow,//手动导出(历史导出窗口): 导出数据中
+            InAnalyticThrow,//手动导出(历史导出窗口): 解析数据中
         }
 
         /// <summary>

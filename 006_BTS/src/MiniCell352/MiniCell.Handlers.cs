@@ -323,17 +323,19 @@ namespace BTS.MiniCell352
         }
 
         /// <summary>
-        /// 手动导出: 在后台线程导出选中夹具的测试数据
+        /// 手动导出: 手动导出窗口(ExportHistoryWnd)列出选中夹具的化成名, 按化成名导出并解析测试数据
         /// </summary>
         private void ToolStripManualExport_Click(object sender, EventArgs e)
         {
+            ExportHistory.ExportHistoryWnd wnd = new ExportHistory.ExportHistoryWnd();
+            wnd._autoLine = _autoLine;
+            wnd.Client = Client;
             foreach (FixtureStatus fix in LookForSelectedFixs())
             {
                 OutPut(fix.FixtureID, ToolStripManualExport.Text, Log.Leaver.Client);
-                Thread th = new Thread(_autoLine.ExportDataThread);
-                th.IsBackground = true;
-                th.Start(fix);
+                wnd._listFormationName.Add(fix.FormationName);
             }
+            wnd.ShowDialog();
         }
 
         /// <summary>

@@ -433,7 +433,7 @@ namespace Steps
                 {
                     // Each main channel takes the aux channel with its own number; for example
                     // main channel 5 maps to aux channel 5.
-                    chlMap.BtPhyChlID_Aux = chlMap.BtPhyChlID_Main;
+                    chlMap.BtPhyChlID_Aux = (byte)chlMap.BtPhyChlID_Main;
                     chlMap.BtAuxChlIndex_Main = 1;
                 }
             }

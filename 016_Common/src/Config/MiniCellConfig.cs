@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Common
 {
@@ -444,6 +445,95 @@ namespace Common
             {
                 return t != UploadParamType.None && t != UploadParamType.EventTime;
             }
+
+            /// <summary>
+            /// 可选的全部参数类型
+            /// </summary>
+            public static readonly UploadParamType[] AllUploadParamType = Enum.GetValues(typeof(UploadParamType)).Cast<UploadParamType>()
+                .Where(t => t != UploadParamType.None).ToArray();
+
+            /// <summary>
+            /// 乾泰手动出数(QtUploadData)上传的参数类型
+            /// </summary>
+            public static readonly UploadParamType[] UploadParamTypeQT_Manual = AllUploadParamType;
+
+            /// <summary>
+            /// 电阻电池(内阻测试)上传的参数类型: 内阻和截止电压
+            /// </summary>
+            public static readonly UploadParamType[] UploadParamTypeDZDS_Manual = { UploadParamType.DCIR, UploadParamType.StepEndVolt };
+
+            /// <summary>
+            /// 参数的物理量(没有单位的为 None)
+            /// </summary>
+            private static Unit.type UnitKind(UploadParamType t)
+            {
+                switch (t)
+                {
+                    case UploadParamType.DCIR: return Unit.type.Resistance;
+                    case UploadParamType.ChargeCap: case UploadParamType.DischargeCap: return Unit.type.Capacity;
+                    case UploadParamType.ChargeEnergy: case UploadParamType.DischargeEnergy: return Unit.type.Energy;
+                    case UploadParamType.StepCutOffCurrent: return Unit.type.Current;
+                    case UploadParamType.StepMaxSingleVoltage: case UploadParamType.StepMaxSingleVoltRange: case UploadParamType.StepEndVolt: return Unit.type.Voltage;
+                    case UploadParamType.ChargeTime: return Unit.type.Time;
+                }
+                return Unit.type.None;
+            }
+
+            /// <summary>
+            /// 这种参数要选单位
+            /// </summary>
+            public static bool HaveUnit(UploadParamType t)
+            {
+                return UnitKind(t) != Unit.type.None;
+            }
+
+            /// <summary>
+            /// 参数可选的单位(与 Unit.GetIndex(单位符号) 得到的相同)
+            /// </summary>
+            public static List<Unit.UnitIndex> GetUnitIndex(UploadParamType t)
+            {
+                Unit.type kind = UnitKind(t);
+                if (kind == Unit.type.None)
+                {
+                    return new List<Unit.UnitIndex>();
+                }
+                int radios = kind == Unit.type.Time ? 3 : 2;
+                return Enumerable.Range(0, radios).Select(r => Unit.GetIndex(Unit.GetUnit(Unit.FromRadio(kind, r))))
+                    .Where(u => u != Unit.UnitIndex.None).Distinct().ToList();
+            }
+
+            /// <summary>
+            /// 参数可选单位的符号
+            /// </summary>
+            public static List<string> GetUnitIndexStr(UploadParamType t)
+            {
+                return GetUnitIndex(t).Select(Unit.GetUnit).ToList();
+            }
+
+            /// <summary>
+            /// 显示文本
+            /// </summary>
+            public static string Text(UploadParamType t)
+            {
+                return t.ToString();
+            }
+
+            /// <summary>
+            /// Text 的反向, 不认识的为 None
+            /// </summary>
+            public static UploadParamType TextToType(string str)
+            {
+                return EnumText.Parse<UploadParamType>(str, Text, UploadParamType.None);
+            }
+        }
+
+        /// <summary>
+        /// 上传参数设置窗口按启动模式选参数类型: 电阻电池(内阻测试)和其他(乾泰人工工站, 另设 DCR 条件)
+        /// </summary>
+        public static class setModee
+        {
+            public const SystemSet.StartMode 电阻电池 = SystemSet.StartMode.DZDS_DCIR;
+            public const SystemSet.StartMode 其他 = SystemSet.StartMode.QT_人工工站;
         }
 
         /// <summary>

@@ -71,5 +71,9 @@ namespace Common.Version
         /// 本机服务器起可在客户端查看服务器配置(菜单"服务器配置"); 取 8 系列(NX)起
         /// </summary>
         WithMySvrCfg = NX,
+        /// <summary>
+        /// 起测试信息在 test 表(更早的在 test_note); 取 8 系列(NX)起, 同 h_test 分表
+        /// </summary>
+        WeiHu = NX,
     }
 }

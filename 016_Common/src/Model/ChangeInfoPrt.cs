@@ -6,8 +6,8 @@ namespace Common
 {
     public class ChangeInfoPrt
     {
-        public int stepType;
-        public int prtType;
+        public StepChangeInfo.StepChangeType stepType;
+        public StepChangeInfo.PrtChangeType prtType;
         public double OriginalValue;
         public double ModifyValue;
     }

@@ -35,7 +35,14 @@ namespace Common
                 double o, n;
                 double.TryParse(oldValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out o);
                 double.TryParse(p.Item4, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out n);
-                listChange.Add(new ChangeInfoPrt { stepType = p.Item1, prtType = p.Item2, OriginalValue = o, ModifyValue = n });
+                string[] names = p.Item3.Split('.');
+                listChange.Add(new ChangeInfoPrt
+                {
+                    stepType = (StepChangeInfo.StepChangeType)Enum.Parse(typeof(StepChangeInfo.StepChangeType), names[0]),
+                    prtType = (StepChangeInfo.PrtChangeType)Enum.Parse(typeof(StepChangeInfo.PrtChangeType), names[1]),
+                    OriginalValue = o,
+                    ModifyValue = n
+                });
                 listKafka.Add(new KafkaHelper.ToTOMData { paramKey = p.Item3, balance = p.Item4 });
             }
         }

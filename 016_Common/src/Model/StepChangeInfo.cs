@@ -12,5 +12,73 @@ namespace Common
         public string devID = string.Empty;
         public List<ChangeInfoPrt> listChangeInfoPrtForm = new List<ChangeInfoPrt>();
         public List<ChangeInfoPrt> listChangeInfoPrtCap = new List<ChangeInfoPrt>();
+
+        /// <summary>
+        /// 改了参数的保护段(StepAtlPrtItem 的段名); Null: 不属于某个工步段
+        /// </summary>
+        public enum StepChangeType
+        {
+            Null,
+            Whole,
+            Safe,
+            CCChg,
+            CVChg,
+            Rest,
+            CCDChg,
+            CCCVChg,
+        }
+
+        /// <summary>
+        /// 改了的保护参数(AtlPrtWhole 的参数名)
+        /// </summary>
+        public enum PrtChangeType
+        {
+            recordWhenStop,
+            recordWhenPrt,
+            recordWhenPause,
+            recordWhenFinish,
+            RecordIntervalWhenStop,
+            RecordIntervalWhenPrt,
+            RecordIntervalWhenPause,
+            RecordIntervalWhenFinish,
+            WholeStopAndPrt,
+            prtDeviationVoltH,
+            PrtDeviationVoltL,
+            prtVoltL,
+            prtCurrL,
+            PrtDeviationCurrL,
+            prtDeviationCurrH,
+            prtCurrH,
+            prtVoltH,
+            auxPrtTempH,
+            chg_time,
+            prtAtlVoltH,
+            prtAtlVoltL,
+            prtVoltDrop,
+            prtCurrRise,
+            prtVoltUpperFree,
+            firstRestVoltL,
+            auxPrtVoltUpperFree,
+            auxPrtTempUpperFree,
+            pressureLeakageRate,
+            prtPressureH,
+            prtPressureL,
+            prtPressureHSigned,
+            cutoffVoltBeginStep,
+            prtVoltAbs,
+        }
+
+        public static string Text(StepChangeType t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// 保护类型的显示文本(各启动模式同名)
+        /// </summary>
+        public static string Text(PrtChangeType t, SystemSet.StartMode mode)
+        {
+            return t.ToString();
+        }
     }
 }

@@ -97,7 +97,7 @@ namespace BTS.MiniCell352.ExportHistory
 
                         // From server version WeiHu on, tests are stored in table test; older
                         // servers use test_note.
-                        if (_client.SvrVersion >= Common.SvrVersion.WeiHu)
+                        if (_client.SvrVersion >= Common.Version.ServerVersion.WeiHu)
                         {
                             table = "test";
                         }

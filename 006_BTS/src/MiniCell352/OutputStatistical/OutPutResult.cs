@@ -17,5 +17,9 @@ namespace BTS.MiniCell352.OutputStatistical
         /// </summary>
         public string TableName { get; set; }
         public int ChlCount { get; set; }
+        /// <summary>
+        /// 其中结果为 OK 的记录数(良率统计)
+        /// </summary>
+        public int OKChlCount { get; set; }
     }
 }

@@ -8,6 +8,10 @@ namespace BTS.MiniCell352.OutputStatistical
         public string FormationName { get; set; }
         public int FixID { get; set; }
         public int Result { get; set; }
+        /// <summary>
+        /// 结果等于设定的 OK 值(良率统计)
+        /// </summary>
+        public bool IsOK { get; set; }
         public int DevID { get; set; }
         /// <summary>
         /// 单元号(列 unit_id)
