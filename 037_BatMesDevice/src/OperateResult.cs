@@ -7,6 +7,8 @@ namespace BatMes.Device
     {
         Sucess = 0,
         ERROR = 1,
+        /// <summary>与 PLC 通讯失败 (连不上、收发出错、无应答)</summary>
+        ERROR_PLC_COMMU = 2,
     }
 
     /// <summary>
