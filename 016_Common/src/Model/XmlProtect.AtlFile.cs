@@ -32,6 +32,14 @@ namespace Common
         }
 
         /// <summary>
+        /// 只写一组高级保护(本设备/共用), 没有复测保护
+        /// </summary>
+        public bool SaveFile(string path, StepAtlPrt prt, StepAtlPrt prtAll)
+        {
+            return SaveFile(path, prt, prtAll, null, null);
+        }
+
+        /// <summary>
         /// 读保护文件的四项保护(文件中没有的项为 null); 失败时原因在 ErrCode
         /// </summary>
         public bool LoadFile(string path, ref StepAtlPrt prt, ref StepAtlPrt prtAll, ref StepAtlPrt retestPrt, ref StepAtlPrt retestPrtAll)

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BTS.CurrentView.QuavilorReport;
-using BTS.Comman;
 using Network;
-using BTS.Api;
 using System.IO;
 
 namespace BTS.CurrentView.QuavilorReport
@@ -295,7 +293,7 @@ namespace BTS.CurrentView.QuavilorReport
             {
                 if (!UserLogin.CheckPwd(this._client, this._sysConfig,
                     UserLogin.type.CheckPwd,
-                    UserManager.type.PrtSet))
+                    Common.UserManager.type.PrtSet))
                 {
                     return false;
                 }
