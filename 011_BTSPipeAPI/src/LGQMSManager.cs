@@ -19,6 +19,8 @@ using System.Windows.Forms;
 
 namespace BTS.PipeAPI
 {
+    // the namespace MySql of MySql.Data would hide the class Common.MySql that this file calls as MySql.X
+    using MySql = Common.MySql;
     public class LGQMSManager
     {
         /// <summary>
@@ -355,7 +357,7 @@ namespace BTS.PipeAPI
                     uint maxProDevStatus = 0;
                     foreach (Device dev in listDev)
                     {
-                        string strDevUid_ID = dev.DevUid;
+                        string strDevUid_ID = dev.DevUid.ToString();
                         if (!dev.IsOnline)
                         {
                             continue;
@@ -1411,7 +1413,7 @@ namespace BTS.PipeAPI
                 string devName = IniFile.ReadDocuments("BTS.ini", "DefaultDir", "DevName_LGAPI", "", 1024);
                 foreach (Device dev in listDev)
                 {
-                    string strDevUid_ID = dev.DevUid;
+                    string strDevUid_ID = dev.DevUid.ToString();
                     if (!dev.IsOnline)
                     {
                         continue;
@@ -2275,7 +2277,7 @@ namespace BTS.PipeAPI
                     List<Device> listDev = _client.LookForAllDev(DevType.type.device);
                     foreach (Device dev in listDev)
                     {
-                        string strDevUid_ID = dev.DevUid;
+                        string strDevUid_ID = dev.DevUid.ToString();
                         if (!dev.IsOnline)
                         {
                             continue;
@@ -2628,7 +2630,7 @@ namespace BTS.PipeAPI
                                         int nINSPSEQ = 0;
                                         int.TryParse(strINSPNO_1, out nINSPSEQ);
 
-                                        MySql.GetOutRemark(_chl.SvrIP, (byte)_chl.DevType, _chl.DevID, _chl.UnitID, _chl.ChlID, _chl.TestID, ref strErrCode);
+                                        MySql.GetOutRemark(_chl.SvrIP, (byte)_chl.DevType, _chl.DevID, _chl.UnitID, _chl.ChlID, _chl.TestID, out strErrCode);
                                         SendMessage_EISR(_chl, strDevName, nINSPSEQ, "E", strErrCode);
                                     }
                                 }
@@ -2890,7 +2892,7 @@ namespace BTS.PipeAPI
 
             // Servers at version 2048 or above keep tests in per-test tables. The name found here
             // is appended to h_test, and no table found means failure.
-            if (MySql.GetSvrVersion(chl.SvrIP) >= 2048)
+            if ((int)MySql.GetSvrVersion(chl.SvrIP) >= 2048)
             {
                 _strTableName = MySql.LookForTableName(chl.SvrIP, chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(_strTableName))

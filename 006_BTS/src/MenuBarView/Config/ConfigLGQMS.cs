@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using CommonCtrlEx;
-using DevComponents.DotNetBar.Metro.ColorTables;
 using System.Net;
 using System.Linq;
 using Common;
