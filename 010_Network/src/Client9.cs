@@ -13,7 +13,7 @@ namespace Network
     /// 以及把消息改成 9 系列界面(MainFrame.Client_OnLineMsg)认的类型。
     /// 9 系列里一台设备即一个中位机模块，其 Nuid 取设备 Uid(ValueValidate.MakeDevUid)。
     /// </summary>
-    public class Client9 : Client
+    public partial class Client9 : Client
     {
         /// <summary>
         /// 9系列服务器标记：加在服务器 IP 后面(键、列表、树节点文字)，Filter9sSvrIP 去掉它

@@ -226,7 +226,9 @@ namespace Network
             msg3,
             msg4,
             nt_testIdStart,
-            updateChlInfo
+            updateChlInfo,
+            /// <summary>9系列温箱信息(控制器、温箱、温区)已更新 (PRO.TEMPBOXAREA_NOTIFY)</summary>
+            TempBoxAreaNotify
         }
 
         /// <summary>消息类型</summary>

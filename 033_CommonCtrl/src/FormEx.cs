@@ -16,6 +16,8 @@ namespace CommonCtrl
         protected PictureBox pictureBoxTitle;
         protected Label lblTitle;
         protected PictureBox PictureBox_Set;
+        /// <summary>the title bar (panelTitle) under the name some windows use</summary>
+        protected Panel PanleTitle { get { return panelTitle; } }
         private readonly Button _btnMin = new Button();
         private readonly Button _btnMax = new Button();
         private readonly Button _btnClose = new Button();

@@ -14,6 +14,9 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
 
         public string InitialDirectory { get; set; } = string.Empty;
 
+        /// <summary>the folder or file shown first (a folder picker starts there)</summary>
+        public string DefaultFileName { get; set; } = string.Empty;
+
         /// <summary>The chosen folder or file after ShowDialog returned Ok</summary>
         public string FileName { get; private set; } = string.Empty;
 
@@ -40,7 +43,7 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
                 using (FolderBrowserDialog dlg = new FolderBrowserDialog())
                 {
                     dlg.Description = Title;
-                    dlg.SelectedPath = InitialDirectory;
+                    dlg.SelectedPath = string.IsNullOrEmpty(DefaultFileName) ? InitialDirectory : DefaultFileName;
                     if (dlg.ShowDialog(owner) != DialogResult.OK)
                     {
                         return CommonFileDialogResult.Cancel;
@@ -53,6 +56,7 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
             {
                 dlg.Title = Title;
                 dlg.InitialDirectory = InitialDirectory;
+                dlg.FileName = DefaultFileName;
                 if (dlg.ShowDialog(owner) != DialogResult.OK)
                 {
                     return CommonFileDialogResult.Cancel;

@@ -21,6 +21,48 @@ namespace BTS9
             }
         }
 
+        /// <summary>读配置文件(XML), 读不出时返回null</summary>
+        public static TempBoxConfig LoadFile(string path)
+        {
+            try
+            {
+                return GetTempBoxConfigFromXmlStr(File.ReadAllText(path, System.Text.Encoding.UTF8));
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+                return null;
+            }
+        }
+
+        /// <summary>存配置文件(XML); softwareVersion 记为 ClientVer; fileVersion 为文件格式版本(现只有 1: XML)</summary>
+        public static bool SaveFile(TempBoxConfig config, string path, string softwareVersion, int fileVersion)
+        {
+            try
+            {
+                config.ClientVer = softwareVersion;
+                File.WriteAllText(path, GetTempBoxConfigXmlStr(config), System.Text.Encoding.UTF8);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+                return false;
+            }
+        }
+
+        /// <summary>改配置文件里记的配置名称</summary>
+        public static bool SetConfigName(string path, string name)
+        {
+            TempBoxConfig config = LoadFile(path);
+            if (config == null)
+            {
+                return false;
+            }
+            config.ConfigName = name;
+            return SaveFile(config, path, config.ClientVer, 1);
+        }
+
         /// <summary>由XML文本还原配置, 文本不对时返回null</summary>
         public static TempBoxConfig GetTempBoxConfigFromXmlStr(string strXml)
         {
@@ -28,7 +70,9 @@ namespace BTS9
             {
                 using (StringReader reader = new StringReader(strXml))
                 {
-                    return _serializer.Deserialize(reader) as TempBoxConfig;
+                    TempBoxConfig config = _serializer.Deserialize(reader) as TempBoxConfig;
+                    config?.LinkVars();
+                    return config;
                 }
             }
             catch (Exception ex)

@@ -1,8 +1,5 @@
-using BTS.API;
 using BTS9;
 using Common;
-using Common.MyToolTip;
-using Common.MyToolTip.Form;
 using Common.Resource;
 using System;
 using System.Collections.Generic;
