@@ -70,8 +70,10 @@ namespace CommonCtrl.IPAddressCtrl
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
+            // the base constructor sets BackColor before the fields exist
             foreach (var f in _fields)
-                f.BackColor = BackColor;
+                if (f != null)
+                    f.BackColor = BackColor;
         }
 
         protected override void OnResize(EventArgs e)

@@ -26,6 +26,8 @@ namespace DevComponents.DotNetBar
 
         public Bar()
         {
+            // the designer code gives bars a transparent background
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Items = new SubItemsCollection(OnItemsChanged);
             _strip.Dock = DockStyle.Fill;
             _strip.AutoSize = false;
