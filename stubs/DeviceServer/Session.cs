@@ -1,7 +1,8 @@
 // Stand-in for the middle-machine (中位机) device server: one client connection. It cuts frames out
 // of the TCP stream with the client's own frame classes (Network.Packet, SELNEVEX.PacketPlus) and
 // answers login, version push, heartbeat, device list/info, the start sequence, stop, continue,
-// jump, (reserve) pause and channel lock from the server's state.
+// jump, (reserve) pause and channel lock from the server's state; it packs its log folder for the
+// client's log download and serves the packed file by GUID.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +34,7 @@ namespace DeviceServer
         readonly object _sendLock = new object();
         readonly Dictionary<string, List<byte>> _dicSub = new Dictionary<string, List<byte>>();
         readonly Dictionary<string, PendingStart> _starts = new Dictionary<string, PendingStart>();
+        readonly Dictionary<Guid, byte[]> _files = new Dictionary<Guid, byte[]>();
 
         public bool LoggedIn { get; private set; }
 
@@ -143,6 +145,16 @@ namespace DeviceServer
                     Console.WriteLine("unhandled command 0x{0:X2}", cmd);
                 return;
             }
+            if (cmd == PacketSvrLog.CMD_ZIP_SVR_LOG)
+            {
+                OnZipLog(frame);
+                return;
+            }
+            if (cmd == PacketGetZwjFileInfo.CMD_GET_ZWJ_FILE_INFO)
+            {
+                OnGetFile(frame);
+                return;
+            }
             if ((cmd & 0xFF00) != 0x0200)
             {
                 Console.WriteLine("unhandled command 0x{0:X4}", cmd);
@@ -162,6 +174,58 @@ namespace DeviceServer
             {
                 OnPlus(req, whole);
             }
+        }
+
+        /// <summary>packs the log folder's files of the date range into a zip kept under a new GUID</summary>
+        void OnZipLog(byte[] frame)
+        {
+            var req = new PacketSvrLog();
+            if (req.Decode(frame) < 0)
+                return;
+            string dir = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _server.Settings.LogDir);
+            var ms = new System.IO.MemoryStream();
+            using (var zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+            {
+                if (System.IO.Directory.Exists(dir))
+                {
+                    foreach (string file in System.IO.Directory.GetFiles(dir))
+                    {
+                        int date = int.Parse(System.IO.File.GetLastWriteTime(file).ToString("yyyyMMdd"));
+                        if (req.EnableTime && (date < req.StartDate || date > req.EndDate))
+                            continue;
+                        System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(zip, file, System.IO.Path.GetFileName(file));
+                    }
+                }
+            }
+            byte[] data = ms.ToArray();
+            Guid guid = Guid.NewGuid();
+            lock (_files)
+                _files[guid] = data;
+            var resp = new PacketSvrLog { CmdEx = PacketSvrLog.RESP_ZIP_SVR_LOG, GUID = guid.ToByteArray(), TotalLen = (uint)data.Length, Crc = PacketSvrLog.Crc32(data) };
+            Send(resp);
+        }
+
+        /// <summary>sends a kept file in blocks, or a failure when the GUID is unknown</summary>
+        void OnGetFile(byte[] frame)
+        {
+            var req = new PacketGetZwjFileInfo();
+            if (req.Decode(frame) < 0)
+                return;
+            byte[] data;
+            lock (_files)
+                _files.TryGetValue(new Guid(req.GUID), out data);
+            if (data == null)
+            {
+                Send(new PacketGetGuidFileData { GUID = req.GUID, ResultEx = 1 });
+                return;
+            }
+            int offset = 0;
+            do
+            {
+                int n = Math.Min(PacketGetGuidFileData.MaxBlockLen, data.Length - offset);
+                Send(new PacketGetGuidFileData { GUID = req.GUID, TotalLen = (uint)data.Length, Offset = (uint)offset, ListData = data.Skip(offset).Take(n).ToList() });
+                offset += n;
+            } while (offset < data.Length);
         }
 
         void OnLogin(byte[] frame)

@@ -23,6 +23,8 @@ namespace DeviceServer
         public string DbUser = "BtsClient";
         public string DbPwd = "BtsClient63";
         public int RtInterval = 1000;
+        /// <summary>the server's log folder that "download log" packs (files by their last-write date)</summary>
+        public string LogDir = "Log";
         public List<DeviceSetting> Devices = new List<DeviceSetting>();
 
         /// <summary>
@@ -62,6 +64,7 @@ namespace DeviceServer
                 if (svr.TryGetValue("SvrVer", out v)) s.SvrVer = v;
                 if (svr.TryGetValue("DbUser", out v)) s.DbUser = v;
                 if (svr.TryGetValue("DbPwd", out v)) s.DbPwd = v;
+                if (svr.TryGetValue("LogDir", out v)) s.LogDir = v;
             }
             for (int i = 1; sections.ContainsKey("Device" + i); i++)
             {
