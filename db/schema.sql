@@ -2,7 +2,7 @@
 -- (Common.MySql / MySqlHelper with the account that the server's version push 0x81 hands over).
 -- Tables and columns are the ones the client's SQL names (024_Common MySql*.cs, 006, 010, 011, 013, 015);
 -- tables the client creates itself (Step_Start_Xml*, bus_index_map, external_adapter_*, ChlBoxMacBind,
--- h_log_mid*, remark_quabedor, running_barcode, ...) are left to the client; so are the factory-line
+-- h_log_mid* but h_log_mid83, remark_quabedor, running_barcode, ...) are left to the client; so are the factory-line
 -- databases of 013 (SQL Server / Dpl), the BTS9 database (MySqlHelper9) and the per-test tables with a suffix.
 -- Load: mysql -u root < db/schema.sql
 
@@ -44,6 +44,90 @@ CREATE TABLE IF NOT EXISTS test_table (
   chl_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
   table_name VARCHAR(64) DEFAULT '',
   PRIMARY KEY (dev_uid, unit_id, chl_id, test_id)
+);
+
+-- a test's records (8.3 layout, as MySqlToNdc11 reads them and NdcToMysqlWnd writes them): h_test.main_first_table names
+-- the main-channel table, "aux_" + that name its aux channels' table (main_second_table: the records past 500000);
+-- h_log_mid83 + the test's table_name its log records. data83 is the plain name; a test's rows may be in another
+-- table of the same layout
+CREATE TABLE IF NOT EXISTS data83 (
+  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  chl_id SMALLINT UNSIGNED NOT NULL DEFAULT 0,
+  test_id INT UNSIGNED NOT NULL DEFAULT 0,
+  seq_id INT UNSIGNED NOT NULL DEFAULT 0,
+  cycle INT NOT NULL DEFAULT 0,
+  step_id SMALLINT UNSIGNED NOT NULL DEFAULT 0,
+  step_type TINYINT NOT NULL DEFAULT 0,
+  step_changecount TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  work_type TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  test_time BIGINT NOT NULL DEFAULT 0,
+  test_vol FLOAT NOT NULL DEFAULT 0,
+  test_cur FLOAT NOT NULL DEFAULT 0,
+  test_ir INT NOT NULL DEFAULT 0,
+  test_tmp INT NOT NULL DEFAULT 0,
+  test_capchg FLOAT NOT NULL DEFAULT 0,
+  test_engchg FLOAT NOT NULL DEFAULT 0,
+  test_capdchg FLOAT NOT NULL DEFAULT 0,
+  test_engdchg FLOAT NOT NULL DEFAULT 0,
+  cur_step_range FLOAT NOT NULL DEFAULT 0,
+  test_atime DATETIME NULL,
+  dataupdate DATETIME NULL,
+  step_index INT NOT NULL DEFAULT 0,
+  run_index INT NOT NULL DEFAULT 0,
+  time_interval INT NOT NULL DEFAULT 0,
+  total_time BIGINT NOT NULL DEFAULT 0,
+  atime_ms SMALLINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (unit_id, chl_id, test_id, seq_id)
+);
+CREATE TABLE IF NOT EXISTS aux_data83 (
+  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  chl_id SMALLINT UNSIGNED NOT NULL DEFAULT 0,
+  auxchl_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  data_flag TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  test_id INT UNSIGNED NOT NULL DEFAULT 0,
+  seq_id INT UNSIGNED NOT NULL DEFAULT 0,
+  cycle INT NOT NULL DEFAULT 0,
+  step_id SMALLINT UNSIGNED NOT NULL DEFAULT 0,
+  step_type TINYINT NOT NULL DEFAULT 0,
+  step_changecount TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  work_type TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  test_time BIGINT NOT NULL DEFAULT 0,
+  test_vol FLOAT NOT NULL DEFAULT 0,
+  test_cur FLOAT NOT NULL DEFAULT 0,
+  test_ir INT NOT NULL DEFAULT 0,
+  test_tmp INT NOT NULL DEFAULT 0,
+  test_capchg BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  test_engchg BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  test_capdchg BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  test_engdchg BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  cur_step_range FLOAT NOT NULL DEFAULT 0,
+  test_atime DATETIME NULL,
+  dataupdate DATETIME NULL,
+  PRIMARY KEY (unit_id, chl_id, auxchl_id, test_id, seq_id)
+);
+CREATE TABLE IF NOT EXISTS h_log_mid83 (
+  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
+  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  chl_id SMALLINT UNSIGNED NOT NULL DEFAULT 0,
+  log_seq_id INT UNSIGNED NOT NULL DEFAULT 0,
+  test_id INT UNSIGNED NOT NULL DEFAULT 0,
+  seq_id INT UNSIGNED NOT NULL DEFAULT 0,
+  cycle INT UNSIGNED NOT NULL DEFAULT 0,
+  step_id SMALLINT UNSIGNED DEFAULT 0,
+  step_type TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  work_type TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  test_time BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  test_vol FLOAT NOT NULL DEFAULT 0,
+  test_cur FLOAT NOT NULL DEFAULT 0,
+  test_ir INT NOT NULL DEFAULT 0,
+  test_tmp INT NOT NULL DEFAULT 0,
+  test_capchg BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  test_engchg BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  test_capdchg BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  test_engdchg BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  test_atime DATETIME NULL,
+  dataupdate DATETIME NULL,
+  PRIMARY KEY (dev_uid, unit_id, chl_id, test_id, log_seq_id)
 );
 
 CREATE TABLE IF NOT EXISTS test_note (

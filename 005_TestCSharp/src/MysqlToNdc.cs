@@ -1196,6 +1196,7 @@ namespace TestCSharp
                 chl.DevID = (UInt16)test.DevID;
                 chl.UnitID = (Byte)test.UnitID;
                 chl.ChlID = test.ChlID;
+                chl.DevUid = ValueValidate.MakeDevUid((byte)test.DevTypee, test.DevID);
                 test.ListAuxChl = Common.MySql.GetAuxChls(_svrIP, chl, test.TestID);
                 // A failed create is logged but the export still runs against this file object.
                 if(ndcFileDest.CreateFile(test.ListAuxChl ) == false)

@@ -1047,6 +1047,8 @@ namespace TestCSharp
 					return null;
 				Channel chl = new Channel();
 				chl.DevUid = Convert.ToUInt32(ss[2]);
+				chl.DevType = (DevType.type)ValueValidate.GetDevTypeFromDevUid(chl.DevUid);
+				chl.DevID = ValueValidate.GetDevIDFromDevUid(chl.DevUid);
 				chl.UnitID = Convert.ToByte(ss[3]);
 				chl.ChlID = Convert.ToInt32(ss[4]);
 				chl.TestID = Convert.ToUInt32(ss[5]);
@@ -1650,13 +1652,13 @@ namespace TestCSharp
 			// ref and replaced by the converted value. The byte it returns goes into the matching
 			// factor_ column, since the 8.2 tables store these values as an unsigned int plus a
 			// factor.
-			long capchg = ndc.CCap();
+			long capchg = (long)ndc.CCap();
 			byte factor_capchg = CapChange.ChangeCapEng(ref capchg);
-			long capdchg = ndc.DCap();
+			long capdchg = (long)ndc.DCap();
 			byte factor_capdchg = CapChange.ChangeCapEng(ref capdchg);
-			long engchg = ndc.CEng();
+			long engchg = (long)ndc.CEng();
 			byte factor_engchg = CapChange.ChangeCapEng(ref engchg);
-			long engdchg = ndc.DEng();
+			long engdchg = (long)ndc.DEng();
 			byte factor_engdchg = CapChange.ChangeCapEng(ref engdchg);
 			// Raw Volt() and Curr() fill the integer test_vol and test_cur columns of the 8.2
 			// layout. The 8.3 and 8.5 paths write VoltF() and CurrF() into float columns instead.

@@ -76,5 +76,11 @@ namespace Common.Version
         /// 本机服务器起可在客户端查看服务器配置(菜单"服务器配置"); 取 8 系列(NX)起
         /// </summary>
         WithMySvrCfg = NX,
+        /// <summary>
+        /// 数据导出工具(005 MysqlToNdc)支持的两代服务器: V15 为 8.0 之前的 NDC 服务器(0x0760, 历史测试在一张 h_test 里),
+        /// V20 起同 NX(历史测试按日期分表)
+        /// </summary>
+        V15 = 0x0760,
+        V20 = NX,
     }
 }

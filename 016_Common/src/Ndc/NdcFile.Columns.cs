@@ -23,6 +23,8 @@ namespace Common.Ndc
             Dbc = 3,
             /// <summary>自定义变量的值, 列名为变量名</summary>
             CustomVar = 4,
+            /// <summary>主记录的区间字段(工作状态、区间序号、记录间隔ms、电流量程A), 列名为字段名(见 NdcFile.Writer)</summary>
+            Field = 5,
         }
 
         /// <summary>一个附加列</summary>
@@ -44,14 +46,14 @@ namespace Common.Ndc
         public IList<Column> Columns { get { return _columns.AsReadOnly(); } }
 
         /// <summary>
-        /// 读 NDC2 的列表(紧接8字节文件头): 列数 u16, 每列 种类 u8、键 i64、名称(u16 字节数 + UTF-8).
+        /// 读 NDC2(及日志文件 NDCL)的列表(紧接8字节文件头): 列数 u16, 每列 种类 u8、键 i64、名称(u16 字节数 + UTF-8).
         /// 记录长度容不下各列时返回false
         /// </summary>
         private bool ReadColumns(byte[] head)
         {
             _columns = new List<Column>();
             _dataStart = HEAD_LEN;
-            if (head[3] != MAGIC2[3])
+            if (head[3] != MAGIC2[3] && !IsLogMagic(head))
             {
                 return true;
             }
@@ -61,6 +63,10 @@ namespace Common.Ndc
             {
                 Column c = new Column { Kind = (ColumnKind)r.ReadByte(), Key = r.ReadInt64() };
                 c.Name = Encoding.UTF8.GetString(r.ReadBytes(r.ReadUInt16()));
+                if (LogUndefineTypeWhenLoadMain && !Enum.IsDefined(typeof(ColumnKind), c.Kind))
+                {
+                    LogFile.LogHit(string.Format("NdcFile: {0} 的第{1}列种类 {2} 未定义, 不读", FilePathMain, i + 1, (byte)c.Kind));
+                }
                 _columns.Add(c);
             }
             _dataStart = _stream.Position;

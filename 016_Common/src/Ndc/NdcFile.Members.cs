@@ -16,11 +16,11 @@ namespace Common.Ndc
             return OpenFile(bReadOnly);
         }
 
-        /// <summary>文件的格式版本: 打开的文件为本格式(NDC1), 否则 Invalid</summary>
-        public NdcDefine.NdcVer NdcVersion { get { return _stream != null ? NdcDefine.NdcVer.NDC1 : NdcDefine.NdcVer.Invalid; } }
+        /// <summary>文件的格式版本: 打开的文件为本格式(NDC1), 否则为写文件时设的版本(导出工具按设备类型选), 未设为 Invalid</summary>
+        public NdcDefine.NdcVer NdcVersion { get { return _stream != null ? NdcDefine.NdcVer.NDC1 : _writeVersion; } set { _writeVersion = value; } }
 
         /// <summary>文件实际的格式版本(同 NdcVersion)</summary>
-        public NdcDefine.NdcVer RealNdcVersion { get { return NdcVersion; } }
+        public NdcDefine.NdcVer RealNdcVersion { get { return NdcVersion; } set { NdcVersion = value; } }
 
         /// <summary>写文件时的时区(小时); 本格式记的是Unix时间, 按当前时区读出, 故为当前时区</summary>
         public double TimeZonee { get { return ValueValidate.GetCurrTimeZone(); } }
@@ -51,11 +51,11 @@ namespace Common.Ndc
         /// <summary>工作状态; 本格式不记, 有记录时为运行中</summary>
         public WorkType.type WorkTypee()
         {
-            return IsOK() ? WorkType.type.WorkTypeNormal : WorkType.type.Idle;
+            return IsOK() ? Common.WorkType.type.WorkTypeNormal : Common.WorkType.type.Idle;
         }
 
-        /// <summary>当前工步的电流量程(A); 本格式不记量程, 为0(按数值自动取小数位)</summary>
-        public float CurStepRangeF() { return 0f; }
+        /// <summary>当前工步的电流量程(A): 区间字段 CurrRange(见 NdcFile.Writer); 文件不记量程时为0(按数值自动取小数位)</summary>
+        public float CurStepRangeF() { return (float)FieldValue(FIELD_CURR_RANGE); }
 
         public int ATimeYear() { return ATime().Year; }
         public int ATimeMonth() { return ATime().Month; }

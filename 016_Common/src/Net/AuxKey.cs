@@ -19,6 +19,12 @@ namespace Common.Ndc
             return (0xFFFFL << 16) | (nAuxID & 0xFFFF);
         }
 
+        /// <summary>由辅助通道号、辅助类型、类型号与数据种类组成键(位的排列见上)</summary>
+        public static long GetKey(int nAuxID, int nAuxType, int nTypeID, NdcDefine.NDC_DATA_TYPE dataType)
+        {
+            return ((long)(nTypeID & 0xFF) << 40) | (((long)dataType & 0xFF) << 32) | ((long)(nAuxType & 0xFFFF) << 16) | (long)(nAuxID & 0xFFFF);
+        }
+
         /// <summary>键中的辅助通道号</summary>
         public static int GetAuxID(long key)
         {

@@ -16,7 +16,7 @@ namespace Common.Ndc
     /// 数值按基本单位保存, 取值时可给单位(Unit.UnitIndex)换算. CCap DCap CEng DEng 为本工步内的累计,
     /// TotalCap TotalEng 为整个测试的累计; 工步切换(工步号、StepChgCount 或循环号变化)时工步内的累计从0起.
     /// 带温度、辅助通道、总线信号或自定义变量的文件用 "NDC2" 头: 记录长度之后是列表
-    ///   列数 u16, 每列: 种类 u8(1温度 2辅助通道 3DBC信号 4自定义变量), 键 i64(辅助通道为 AuxKey 的键, 其余为0),
+    ///   列数 u16, 每列: 种类 u8(1温度 2辅助通道 3DBC信号 4自定义变量 5区间字段: 工作状态、区间序号、记录间隔、电流量程, 见 NdcFile.Writer), 键 i64(辅助通道为 AuxKey 的键, 其余为0),
     ///           名称(u16 字节数 + UTF-8; DBC信号、自定义变量为其名称)
     /// 每条记录在上面的主字段(RECORD_LEN 字节)之后按列的顺序各带一个 f64(基本单位, 温度为℃); NDC1 文件没有列.
     /// 辅助通道的值就在主记录里: Seek(辅助键, n) 定位到第n条记录的该辅助通道, 这时 Volt() Temp() AuxValue() 读该通道的列,
@@ -43,31 +43,47 @@ namespace Common.Ndc
         /// </summary>
         public bool OpenFile(bool bReadOnly = true)
         {
+            return Open(bReadOnly, false, false);
+        }
+
+        /// <summary>
+        /// 打开 FilePathMain: bLog 时为日志文件(头 NDCL, 见 NdcFile.Log), 否则为主数据文件(NDC1/NDC2);
+        /// bForce 时文件头不对也按 NDC1 的记录长度打开. 失败时 ErrCode 为原因
+        /// </summary>
+        private bool Open(bool bReadOnly, bool bLog, bool bForce)
+        {
             CloseFile();
             try
             {
                 if (!File.Exists(FilePathMain))
                 {
+                    ErrCode = NdcErr.FileNotFound;
                     return false;
                 }
                 _stream = new FileStream(FilePathMain, FileMode.Open, bReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite);
                 byte[] head = new byte[HEAD_LEN];
-                if (_stream.Read(head, 0, HEAD_LEN) != HEAD_LEN || !IsMagic(head))
+                bool bHead = _stream.Read(head, 0, HEAD_LEN) == HEAD_LEN && (bLog ? IsLogMagic(head) : IsMagic(head));
+                if (!bHead && bForce && _stream.Length >= HEAD_LEN)
                 {
-                    CloseFile();
-                    return false;
+                    MAGIC.CopyTo(head, 0);
+                    BitConverter.GetBytes(RECORD_LEN).CopyTo(head, 4);
+                    bHead = true;
                 }
                 _recordLen = BitConverter.ToInt32(head, 4);
-                if (_recordLen < RECORD_LEN || !ReadColumns(head))
+                if (!bHead || _recordLen < RECORD_LEN || !ReadColumns(head))
                 {
                     CloseFile();
+                    ErrCode = NdcErr.BadHead;
                     return false;
                 }
+                _isLog = bLog;
+                ErrCode = NdcErr.OK;
                 return true;
             }
             catch (IOException)
             {
                 CloseFile();
+                ErrCode = NdcErr.IOError;
                 return false;
             }
         }
@@ -94,6 +110,11 @@ namespace Common.Ndc
         public bool Seek(long nKey, uint nSeqID)
         {
             _record = null;
+            if (_isLog && nKey == AuxKey.GetLogKey())
+            {
+                // 日志文件的记录即主记录的布局
+                nKey = 0;
+            }
             if (_stream == null || (nKey != 0 && AuxColumn(nKey) < 0) || nSeqID < 1 || nSeqID > DataCount())
             {
                 return false;
@@ -113,7 +134,7 @@ namespace Common.Ndc
         /// <summary>主数据文件的完整路径</summary>
         public string FullFilePathMain { get { return Path.GetFullPath(FilePathMain); } }
 
-        /// <summary>日志文件的完整路径(主文件名加 .log); 本格式不写日志文件, 删除测试时一并删掉</summary>
+        /// <summary>日志文件的完整路径(主文件名加 .log, 见 NdcFile.Log); 删除测试时一并删掉</summary>
         public string FullFilePathLog { get { return FullFilePathMain + ".log"; } }
 
         /// <summary>辅助通道索引文件的完整路径(主文件名加 .aux); 本格式不写辅助通道文件</summary>
@@ -130,11 +151,11 @@ namespace Common.Ndc
 
         /// <summary>
         /// 某类数据(nKey: 0为主数据, 辅助通道, AuxKey.GetLogKey()为日志...)的记录数; 辅助通道的值在主记录里, 记录数同主数据;
-        /// 本格式没有日志等其余数据, 为0
+        /// 日志在单独的日志文件里(OpenLogFile 打开时为其记录数), 其余为0
         /// </summary>
         public uint DataCount(long nKey, long nSubKey)
         {
-            return nKey == 0 || AuxColumn(nKey) >= 0 ? DataCount() : 0;
+            return nKey == 0 || AuxColumn(nKey) >= 0 || (_isLog && nKey == AuxKey.GetLogKey()) ? DataCount() : 0;
         }
 
         /// <summary>某类数据的记录数, 同 DataCount(nKey, 0)</summary>
@@ -146,15 +167,27 @@ namespace Common.Ndc
         /// <summary>最近一次Seek是否定位到了记录</summary>
         public bool IsOK() { return _record != null; }
 
-        /// <summary>当前日志记录的日志码; 本格式没有日志记录</summary>
+        /// <summary>当前日志记录(OpenLogFile 打开的日志文件)的日志码; 主数据文件没有日志记录</summary>
         public uint LogCode()
         {
-            throw new InvalidOperationException("NdcFile: 没有日志记录");
+            if (!_isLog)
+            {
+                throw new InvalidOperationException("NdcFile: 没有日志记录");
+            }
+            return (uint)FieldValue(FIELD_LOG_CODE);
         }
 
+        /// <summary>关闭文件; 用 CreateFile 建的文件这时写出(见 NdcFile.Writer)</summary>
         public void CloseFile()
         {
             _record = null;
+            _isLog = false;
+            if (_writing)
+            {
+                _writing = false;
+                WriteCollected();
+                WriteCollectedLog();
+            }
             if (_stream != null)
             {
                 _stream.Dispose();
