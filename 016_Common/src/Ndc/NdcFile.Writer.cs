@@ -54,8 +54,8 @@ namespace Common.Ndc
         }
 
         /// <summary>
-        /// 新建数据文件(FilePathMain): 每个辅助通道一列(键为辅助通道号、类型、类型号), 温度类的记录带 DF_TEMPATURE(i16, ℃),
-        /// 其余带 DF_VOLT(f32, 基本单位). 文件建不了时返回false
+        /// 新建数据文件(FilePathMain): 每个辅助通道一列(键为辅助通道号、类型、类型号); 辅助通道的记录为 DF_VOLT(f32, V)、
+        /// DF_TEMPATURE(i16, ℃), 6字节(每块660条, 不超过块的1024位数据标志). 文件建不了时返回false
         /// </summary>
         public bool CreateFile(List<AuxChl> listAuxChl)
         {
@@ -68,9 +68,8 @@ namespace Common.Ndc
                 int code = AuxTypeCode(aux.ChlType);
                 long key = AuxKey.GetKey(aux.AuxID, code, (int)aux.TypeID, NdcDefine.NDC_DATA_TYPE.NDC_DATA_TYPE_Aux);
                 _columns.Add(new Column { Kind = ColumnKind.Aux, Key = key, Name = aux.ChlType.ToString() });
-                bool bTemp = code == AuxDataType.type.Temp - AuxDataType.type.Voltage;
-                DicAuxCustomDataType[aux.AuxID] = new Dictionary<NdcDefine.DfDataValueType, int> { { bTemp ? NdcDefine.DfDataValueType.DF_TEMPATURE : NdcDefine.DfDataValueType.DF_VOLT, 0 } };
-                DicDataSize[aux.AuxID] = bTemp ? 2 : 4;
+                DicAuxCustomDataType[aux.AuxID] = new Dictionary<NdcDefine.DfDataValueType, int> { { NdcDefine.DfDataValueType.DF_VOLT, 0 }, { NdcDefine.DfDataValueType.DF_TEMPATURE, 4 } };
+                DicDataSize[aux.AuxID] = 6;
             }
             _wRecords = new SortedDictionary<uint, WriteRecord>();
             _wRuns = new SortedDictionary<uint, NdcDefine.DFDATARunInfo>();
@@ -162,7 +161,7 @@ namespace Common.Ndc
             return index;
         }
 
-        /// <summary>辅助通道块(按 DicDataSize、DicAuxCustomDataType 的布局): 各条的电压(V)或温度(℃)</summary>
+        /// <summary>辅助通道块(按 DicDataSize、DicAuxCustomDataType 的布局): 各条的温度(℃, 温度类的辅助通道)或电压(V)</summary>
         public void SaveAuxNdcCustom(int nAuxID, long filePos, int nBlockCount, NdcDefine.NdcData800[] buf)
         {
             int col = WriteAuxColumn(nAuxID);
@@ -170,10 +169,10 @@ namespace Common.Ndc
             Dictionary<NdcDefine.DfDataValueType, int> pos = DicAuxCustomDataType[nAuxID];
             ForEachValid(filePos, nBlockCount, NdcDefine.BLOCK_DATA_SIZE / size, b => buf[b].btData == null ? null : buf[b].btDataMap, (seq, b, n) =>
             {
+                // 列的物理量为温度时取温度, 否则取电压
                 int ofs = n * size;
-                int p;
-                Rec(seq).Aux[col] = pos.TryGetValue(NdcDefine.DfDataValueType.DF_TEMPATURE, out p)
-                    ? BitConverter.ToInt16(buf[b].btData, ofs + p)
+                Rec(seq).Aux[col] = AuxUnit(_columns[col].Key) == Unit.type.Temp
+                    ? BitConverter.ToInt16(buf[b].btData, ofs + pos[NdcDefine.DfDataValueType.DF_TEMPATURE])
                     : BitConverter.ToSingle(buf[b].btData, ofs + pos[NdcDefine.DfDataValueType.DF_VOLT]);
             });
         }
