@@ -54,8 +54,8 @@ namespace Common.Ndc
             return IsOK() ? Common.WorkType.type.WorkTypeNormal : Common.WorkType.type.Idle;
         }
 
-        /// <summary>当前工步的电流量程(A): 区间字段 CurrRange(见 NdcFile.Writer); 文件不记量程时为0(按数值自动取小数位)</summary>
-        public float CurStepRangeF() { return (float)FieldValue(FIELD_CURR_RANGE); }
+        /// <summary>当前工步的电流量程(A): 区间字段 CurrRange(见 NdcFile.Writer); 文件不记量程或没有定位到记录时为0(按数值自动取小数位)</summary>
+        public float CurStepRangeF() { return IsOK() ? (float)FieldValue(FIELD_CURR_RANGE) : 0f; }
 
         public int ATimeYear() { return ATime().Year; }
         public int ATimeMonth() { return ATime().Month; }
