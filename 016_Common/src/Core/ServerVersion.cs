@@ -80,5 +80,11 @@ namespace Common.Version
         /// 起测试信息在 test 表(更早的在 test_note); 取 8 系列(NX)起, 同 h_test 分表
         /// </summary>
         WeiHu = NX,
+        /// <summary>
+        /// 数据导出工具(005 MysqlToNdc)支持的两代服务器: V15 为 8.0 之前的 NDC 服务器(0x0760, 历史测试在一张 h_test 里),
+        /// V20 起同 NX(历史测试按日期分表)
+        /// </summary>
+        V15 = 0x0760,
+        V20 = NX,
     }
 }
