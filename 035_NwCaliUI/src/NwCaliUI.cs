@@ -30,6 +30,22 @@ namespace NwCaliUI
         /// </summary>
         public List<Tuple<int, int, int>> ListDevToRealAndFix { get; } = new List<Tuple<int, int, int>>();
 
+        /// <summary>
+        /// 是否允许关闭窗体资源: 校准程序 BTSCali 的窗口关闭即退出; 客户端里的窗口关闭只隐藏, 再次打开时用同一个窗口
+        /// </summary>
+        public bool AllowDispose { get; set; }
+
+        /// <summary>
+        /// 校准程序 BTSCali 的窗口: 界面语言取 BTS.Language (程序启动时从 SysConfigParam.iconf 读出),
+        /// 并接收 BTSCali 再次启动时的置顶通知
+        /// </summary>
+        public NwCaliUI()
+            : this(string.Format("BTSCali {0}(R3)", Application.ProductVersion), BTS.Language)
+        {
+            Load += delegate { StartPipeListen(); };
+            FormClosed += delegate { StopPipeListen(); };
+        }
+
         public NwCaliUI(string title, SysConfigParam.Language_Tpye language)
         {
             Text = title;
@@ -48,6 +64,7 @@ namespace NwCaliUI
             Controls.Add(_list);
             Controls.Add(_label);
             Shown += delegate { RefreshView(); };
+            Load += delegate { StartCheckCaliVersion(); };
         }
 
         /// <summary>
@@ -64,11 +81,11 @@ namespace NwCaliUI
         }
 
         /// <summary>
-        /// 关闭只隐藏, 再次打开时用同一个窗口
+        /// 不允许关闭窗体资源时(客户端), 关闭只隐藏, 再次打开时用同一个窗口
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (!AllowDispose && e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 Hide();
