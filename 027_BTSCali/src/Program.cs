@@ -46,7 +46,7 @@ namespace BTSCali
         public static Process RuningInstance_BTS()
         {
             var current = Process.GetCurrentProcess();// 当前进程自身
-            Process[] processes = ProcessByName.GetProcessesByName("BTS"); //获取指定的进程名 (Mono 下 BTS.exe 的进程名是 mono)   
+            Process[] processes = ProcessByName.GetProcessesByName("BTS"); //获取指定的进程名 (Mono 下 BTS.exe 的进程名是 mono-sgen)   
             foreach (Process process in processes) //判断此进程是否是正在运行的进程   
             {
                 // Any process named BTS blocks startup.
