@@ -42,6 +42,8 @@ namespace NwCaliUI
         public NwCaliUI()
             : this(string.Format("BTSCali {0}(R3)", Application.ProductVersion), BTS.Language)
         {
+            // 升级服务器设置(校准版本检查用); 客户端在自己启动时读
+            SoftwareVersionUpdate.UpdateProcess.GetUpdateConfig();
             Load += delegate { StartPipeListen(); };
             FormClosed += delegate { StopPipeListen(); };
         }
