@@ -32,6 +32,7 @@ CREATE TABLE IF NOT EXISTS test (
   ndc_path VARCHAR(512) DEFAULT '',
   rng_cur DOUBLE DEFAULT 0,
   rng_cur_d DOUBLE DEFAULT 0,
+  rec_num INT UNSIGNED DEFAULT 0,
   PRIMARY KEY (dev_uid, unit_id, chl_id, test_id)
 );
 CREATE TABLE IF NOT EXISTS h_test LIKE test;

@@ -50,6 +50,7 @@ namespace BTS.MenuBarView
             {
                 string file = Path.Combine(Common.BTS.ConfigDir(), SysGlobalPrt.GlobalPrtFile);
                 IniAttribute.SaveIniConfig<SysGlobalPrt>(_prt, file, SysGlobalPrt.GlobalPrtApp);
+                ComSaveIni.SaveIni(file);
                 if (CurrClient != null)
                 {
                     CurrClient.SendGlobalPrt(_prt, null, true);

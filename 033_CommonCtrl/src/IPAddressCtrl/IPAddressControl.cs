@@ -19,8 +19,6 @@ namespace CommonCtrl.IPAddressCtrl
 
         public IPAddressControl()
         {
-            BackColor = SystemColors.Window;
-            BorderStyle = BorderStyle.Fixed3D;
             for (int i = 0; i < 4; i++)
             {
                 int index = i;
@@ -35,6 +33,8 @@ namespace CommonCtrl.IPAddressCtrl
                     Controls.Add(_dots[i]);
                 }
             }
+            BackColor = SystemColors.Window;
+            BorderStyle = BorderStyle.Fixed3D;
             LayoutFields();
         }
 
