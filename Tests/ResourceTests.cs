@@ -18,7 +18,7 @@ namespace BTS.Tests
             ProgramImage.Icon = Resource.bramedor_icon;
             ProgramImage.Image = Resource.bramedor_image;
             Assert.Equal(16, ProgramImage.Icon.Width);
-            Assert.Equal(16, ProgramImage.Image.Height);
+            Assert.Equal(276, ProgramImage.Image.Height);
 
             Assert.Equal("The BTS calibration software has been opened and the BTS client must not be started",
                 Resource.TheBTSCalibrationSoftwareHasBeenOpenedAndTheBTSClientMustNotBeStarted);

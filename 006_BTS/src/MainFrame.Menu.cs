@@ -532,7 +532,7 @@ namespace BTS
         {
             if (_panStatusWnd == null || _panStatusWnd.IsDisposed)
             {
-                _panStatusWnd = new BTS.Manual.PAN.PanStatusWnd();
+                _panStatusWnd = new BTS.Manual.PAN.PanStatusWnd(() => new List<Network.Client>(_dicClient.Values));
             }
             _panStatusWnd.Show();
             if (_panStatusWnd.WindowState == FormWindowState.Minimized)

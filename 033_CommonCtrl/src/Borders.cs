@@ -119,7 +119,14 @@ namespace CommonCtrl
         }
     }
 
+    /// <summary>
+    /// A date picker. Format Custom with no CustomFormat shows the short date, as the Windows control does.
+    /// </summary>
     public class NwDateTimePicker : DateTimePicker
     {
+        public NwDateTimePicker()
+        {
+            CustomFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+        }
     }
 }

@@ -2585,11 +2585,12 @@ namespace Common
         [IniConventionalAttributes]
         public string CurrAbsDefault { get; set; } = "";
 
+        /// <summary>下料通知时间(h); 系统设置要求上料通知晚于下料通知, 默认值满足这一点</summary>
         [IniConventionalAttributes]
-        public double PauseXiaLiaoTime { get; set; }
+        public double PauseXiaLiaoTime { get; set; } = 1;
 
         [IniConventionalAttributes]
-        public double PauseShangLiaoTime { get; set; }
+        public double PauseShangLiaoTime { get; set; } = 2;
 
         [IniConventionalAttributes]
         public string SmtpSvr { get; set; } = "";

@@ -179,7 +179,15 @@ namespace DevComponents.DotNetBar
         private Image _image;
         private eItemAlignment _itemAlignment;
 
-        public eButtonStyle ButtonStyle { get; set; }
+        private eButtonStyle _buttonStyle;
+
+        /// <summary>Default: on a tool or status bar (not a menu bar, not a drop-down) a button with an image shows the image only.</summary>
+        public eButtonStyle ButtonStyle
+        {
+            get { return _buttonStyle; }
+            set { _buttonStyle = value; UpdateStripItem(); }
+        }
+
         public Image HoverImage { get; set; }
         public int ImageIndex { get; set; } = -1;
 
@@ -242,6 +250,9 @@ namespace DevComponents.DotNetBar
             {
                 menu.Checked = _checked;
                 menu.Image = _image;
+                bool barButton = menu.Owner is MenuStrip && menu.Owner.Parent is Bar bar && !bar.MenuBar;
+                menu.DisplayStyle = barButton && _buttonStyle == eButtonStyle.Default && _image != null
+                    ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
                 menu.Alignment = _itemAlignment == eItemAlignment.Far ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             }
         }

@@ -92,6 +92,19 @@ namespace DevComponents.DotNetBar
 
     public class PanelEx : Panel
     {
+        /// <summary>The panel takes focus (Focus() on a page panel), and a scrolling parent then shows it.</summary>
+        public PanelEx()
+        {
+            SetStyle(ControlStyles.Selectable, true);
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (Parent is ScrollableControl parent && parent.AutoScroll)
+                parent.ScrollControlIntoView(this);
+        }
+
         public ItemStyle Style { get; } = new ItemStyle();
         public Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
