@@ -291,6 +291,11 @@ namespace BTS
                 _apiPipe?.Stop();
                 _apiTCP?.Stop();
                 _apiServer?.Dispose();
+                // 弹出窗口在本线程释放; 留给终结器时, 它在窗口系统关闭后释放其中的控件, 进程崩溃
+                foreach (PopupControlHostAboveLeft host in new[] { _regionHostZoom, _regionHostDisplayLarge, _regionHostDisplaySmall, _regionHostTip, _regionHostAlarm })
+                {
+                    host?.Dispose();
+                }
                 LogFile.LogHit("客户端关闭");
             }
             catch (Exception ex)
