@@ -61,6 +61,7 @@ CREATE TABLE IF NOT EXISTS test_note (
   creator VARCHAR(255) DEFAULT '',
   info TEXT,
   finish_status INT DEFAULT 0,
+  update_time DATETIME NULL,
   PRIMARY KEY (pair_id)
 );
 

@@ -514,6 +514,7 @@ namespace BTS
             _hisResultWnd.TopLevel = false;
             _hisResultWnd.Dock = DockStyle.Fill;
             _hisResultWnd.DownloadWnd = _downLoadWnd;
+            _hisResultWnd.SysConfig = _sysConfig;
             panelHistory.Controls.Add(_hisResultWnd);
             _hisResultWnd.Show();
 

@@ -1,0 +1,147 @@
+// The client's settings and history jobs as a user reaches them: system settings (设置 > 系统设置) changed on
+// several pages, applied and saved the way ConfigWnd and MainFrame save them, and shown again by a new
+// ConfigWnd from the saved file; the History tab's query (HistoryResult) against MariaDB with a finished test.
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using Xunit;
+using MySqlParameter = MySql.Data.MySqlClient.MySqlParameter;
+
+namespace BTS.Tests
+{
+    public class ClientSettingsTests : IDisposable
+    {
+        const string Ip = "127.0.0.1";
+        const DevType.type Dev = DevType.type.SELNEVEXMini;
+        const ushort DevID = 93;
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "ClientSettingsTests_" + Guid.NewGuid().ToString("N"));
+        readonly uint _uid = ValueValidate.MakeDevUid((byte)Dev, DevID);
+
+        public ClientSettingsTests()
+        {
+            Directory.CreateDirectory(_dir);
+            MySqlHelper.DbName = "bts63";
+            // the account that the device server's version push hands over (db/schema.sql)
+            MySqlHelper.SetUserInfo(Ip, "BtsClient", "BtsClient63");
+        }
+
+        public void Dispose()
+        {
+            foreach (string table in new[] { "h_test", "test_note", "barcode_history" })
+                Sql("delete from " + table + " where dev_uid = @uid", new MySqlParameter("@uid", _uid));
+            Directory.Delete(_dir, true);
+        }
+
+        static void Sql(string strSql, params MySqlParameter[] param)
+        {
+            MySqlHelper.GetDataSet(Ip, strSql, true, param);
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        static void WaitFor(Func<bool> done, string what)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 20000, "timed out waiting for " + what);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        static ConfigWnd ShowConfigWnd(Network.Client client, SysConfigParam cfg)
+        {
+            var wnd = new ConfigWnd(client, cfg);
+            wnd.Show();
+            WaitFor(() => ((Control)Field(wnd, "panelEx0")).Visible, "the settings pages");
+            return wnd;
+        }
+
+        [Fact]
+        public void SystemSettingsChangedOnSeveralPagesAreSavedAndShownAgain()
+        {
+            string path = Path.Combine(_dir, "SysConfigParam.iconf");
+            var cfg = new SysConfigParam();
+            cfg.Init();
+            var client = new Network.Client(Ip, null, Common.Version.ClientVersion.V513, false);
+            using (ConfigWnd wnd = ShowConfigWnd(client, cfg))
+            {
+                object barcode = Field(wnd, "_barcodeWnd");
+                ((Control)Field(barcode, "txtBarcodeLength")).Text = "12";
+                ((Control)Field(barcode, "txtBarcodeCountEachUnit")).Text = "3";
+                ((CheckBox)Field(Field(wnd, "_displayWnd"), "checkBoxShowInTaskBarWhenMin")).Checked = true;
+
+                // Save: the pages' checks (a fresh configuration passes them), then the pages into the settings,
+                // then MainFrame.SaveConfig's write
+                Assert.True((bool)Call(wnd, "OnApplay"));
+                Call(wnd, "GetConfigFromDisplay", cfg.sysSet);
+            }
+            SysConfigParam.SaveSysConfig(cfg, path);
+            string text = File.ReadAllText(path);
+            Assert.Contains("BarcodeLength=12", text);
+            Assert.Contains("ShowInTaskBarWhenMin=True", text);
+
+            // the next start reads the file; the settings window shows the saved values
+            SysConfigParam loaded = SysConfigParam.LoadConfigByIni(null, path);
+            using (ConfigWnd wnd = ShowConfigWnd(client, loaded))
+            {
+                object barcode = Field(wnd, "_barcodeWnd");
+                Assert.Equal("12", ((Control)Field(barcode, "txtBarcodeLength")).Text);
+                Assert.Equal("3", ((Control)Field(barcode, "txtBarcodeCountEachUnit")).Text);
+                Assert.True(((CheckBox)Field(Field(wnd, "_displayWnd"), "checkBoxShowInTaskBarWhenMin")).Checked);
+            }
+            client.Dispose();
+        }
+
+        [Fact]
+        public void HistoryQueryListsAFinishedTest()
+        {
+            // a finished test as the device server records it: h_test, its note and its barcode
+            var uid = new MySqlParameter("@uid", _uid);
+            Sql("insert into h_test (test_id, dev_uid, unit_id, chl_id, start_time, end_time, rec_num) values (7, @uid, 1, 2, @start, @end, 360)",
+                uid, new MySqlParameter("@start", new DateTime(2026, 1, 2, 3, 4, 5)), new MySqlParameter("@end", new DateTime(2026, 1, 2, 4, 4, 5)));
+            Sql("insert into test_note (test_id, dev_uid, unit_id, chl_id, batch_no, creator, info, update_time) values (7, @uid, 1, 2, 'ClientSettingsTests', 'tester', 'remark', @end)",
+                new MySqlParameter("@uid", _uid), new MySqlParameter("@end", new DateTime(2026, 1, 2, 4, 4, 5)));
+            Sql("insert into barcode_history (test_id, dev_uid, unit_id, chl_id, battery_code) values (7, @uid, 1, 2, 'BC0001')", new MySqlParameter("@uid", _uid));
+
+            var client = new Network.Client(Ip, null, Common.Version.ClientVersion.V513, false);
+            var cfg = new SysConfigParam();
+            cfg.Init();
+            using (var cnd = new HistoryCondition())
+            using (var result = new HistoryResult())
+            {
+                result.SysConfig = cfg;
+                result.CndWnd = cnd;
+                cnd.Refresh(client, Dev);
+                ((Control)Field(cnd, "txtDevID")).Text = DevID.ToString();
+                cnd.Show();
+                result.Show();
+                result.Query();
+
+                var grid = (DataGridView)Field(result, "dataGridViewX1");
+                WaitFor(() => !(bool)Field(result, "_isSelecting"), "the query");
+                Assert.Equal(1, grid.RowCount);
+                DataTable table = (DataTable)Field(result, "_dataSource");
+                DataRowView row = table.DefaultView[0];
+                Assert.Equal("ClientSettingsTests", row["test_name"].ToString());
+                Assert.Equal("BC0001", row["barocde"].ToString());
+                Assert.Equal(360L, Convert.ToInt64(row["max_seq_id"]));
+                Assert.Equal(2, Convert.ToInt32(row["chl_id"]));
+            }
+            client.Dispose();
+        }
+    }
+}
