@@ -215,7 +215,7 @@ namespace BTS
             try
             {
                 Process current = Process.GetCurrentProcess();
-                foreach (Process process in Process.GetProcessesByName("BTSCali"))
+                foreach (Process process in ProcessByName.GetProcessesByName("BTSCali"))
                 {
                     if (process.Id != current.Id)
                     {
