@@ -1,7 +1,8 @@
 // The client's start path under Xvfb: the splash, MainFrame's construction and Load with a
 // configuration (SysConfigParam.iconf in the config folder) that names the stand-in device server
-// (stubs/DeviceServer) on loopback. The device tree then holds the server, its devices and their
-// channels, and the channel view shows a started channel's changing live value.
+// (stubs/DeviceServer) on loopback, or with none (a fresh install: the default server node, the port
+// from Network.ini). The device tree then holds the server, its devices and their channels, the
+// channel view shows a started channel's changing live value, and the channel menu stops a channel.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -22,6 +23,8 @@ namespace BTS.Tests
         readonly Server _server;
         readonly string _configPath = Path.Combine(Common.BTS.ConfigDir(), "SysConfigParam.iconf");
         readonly string _savedConfig;
+        readonly string _netIniPath = Path.Combine(Common.BTS.ConfigDir(), "Network.ini");
+        readonly string _savedNetIni;
         readonly string _logDir = Path.Combine(Path.GetTempPath(), "ClientStartTests" + Guid.NewGuid().ToString("N"));
         readonly string _oldLogFolder = LogFile.GetInstance().Folder;
         readonly string _oldLogName = LogFile.GetInstance().LogFileName;
@@ -29,13 +32,21 @@ namespace BTS.Tests
 
         public ClientStartTests()
         {
-            var settings = new Settings { Port = 0, RtInterval = 200 };
+            var settings = new Settings { Port = 0, RtInterval = 200, DataDir = Path.Combine(_logDir, "Data") };
             settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 1, Channels = 8 });
             _server = new Server(settings);
             _server.Start();
             _savedConfig = File.Exists(_configPath) ? File.ReadAllText(_configPath) : null;
+            _savedNetIni = File.Exists(_netIniPath) ? File.ReadAllText(_netIniPath) : null;
+            // a fresh install: no client configuration; the port of the device server in Network.ini
+            File.Delete(_configPath);
+            File.WriteAllText(_netIniPath, "[Server]\r\nPort=" + _server.Port + "\r\n");
+            LogFile.GetInstance().InitLog(_logDir, "BTSClient", true);
+        }
 
-            // the client's own configuration names the stand-in server
+        /// <summary>a configuration that names the stand-in server and the middle grid view</summary>
+        void SaveConfigNamingServer()
+        {
             var cfg = new SysConfigParam();
             cfg.AllSvrList.Add("127.0.0.1:" + _server.Port);
             cfg.ViewType = SysConfigParam.View_Type.middle;
@@ -45,13 +56,15 @@ namespace BTS.Tests
             if (!cfg.sysSet.ListViewType.Contains(SysConfigParam.View_Type.middle))
                 cfg.sysSet.ListViewType.Add(SysConfigParam.View_Type.middle);
             SysConfigParam.SaveSysConfig(cfg, _configPath);
-            LogFile.GetInstance().InitLog(_logDir, "BTSClient", true);
         }
 
         public void Dispose()
         {
             if (_frame != null)
             {
+                // closed as on exit (no question asked): the pipe listener and the connections end
+                typeof(MainFrame).GetField("_closeNoTip", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_frame, true);
+                _frame.Close();
                 foreach (Network.Client client in _frame.DicClient.Values)
                     client.Dispose();
                 _frame.Dispose();
@@ -62,6 +75,10 @@ namespace BTS.Tests
                 File.WriteAllText(_configPath, _savedConfig);
             else
                 File.Delete(_configPath);
+            if (_savedNetIni != null)
+                File.WriteAllText(_netIniPath, _savedNetIni);
+            else
+                File.Delete(_netIniPath);
         }
 
         static T Field<T>(object o, string name) where T : class
@@ -83,6 +100,7 @@ namespace BTS.Tests
         [Fact]
         public void Start_shows_the_servers_devices_channels_and_live_values()
         {
+            SaveConfigNamingServer();
             Steps.StartInterface.StartInterface.Show();
             _frame = new MainFrame(false, false);
             _frame.Show();
@@ -109,16 +127,7 @@ namespace BTS.Tests
             // a started channel's voltage changes, and the cell showing it paints
             Network.Client client = _frame.DicClient["127.0.0.1"];
             Channel chl = view.Cells.Select(c => c.ChlItem).Single(c => c.ChlID == 3);
-            chl.Barcode = chl.StartRemark = chl.StartLongRemark = chl.BdmsBarcode = string.Empty;
-            chl.BatteryMass = "0";
-            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
-            item.Limit.limitCurr = "2000";
-            item.Limit.limitTime = "600000";
-            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "ClientStartTests", StepFileName = "ClientStartTests",
-                Remark = string.Empty, Creator = string.Empty, BatteryMass = "0" };
-            step.ListStep.Add(item);
-            step.XmlInfo = new StepStartXmlInfo("ClientStartTests", "<Step />", string.Empty);
-            client.SendStartStep(new List<Channel> { chl }, step, _frame.SysConfig);
+            StartCharge(client, chl);
             WaitFor(() => chl.WorkTypee == WorkType.type.START, "channel 3 running");
             double volt = chl.Volt;
             WaitFor(() => chl.Volt > volt, "channel 3's voltage changing");
@@ -132,6 +141,86 @@ namespace BTS.Tests
                 .SelectMany(f => File.ReadAllLines(f, System.Text.Encoding.Unicode))
                 .Where(l => l.Contains(errTag)).ToArray();
             Assert.True(errors.Length == 0, string.Join("\n", errors));
+        }
+
+        /// <summary>starts a charge step on the channel as the start window does</summary>
+        void StartCharge(Network.Client client, Channel chl)
+        {
+            chl.Barcode = chl.StartRemark = chl.StartLongRemark = chl.BdmsBarcode = string.Empty;
+            chl.BatteryMass = "0";
+            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+            item.Limit.limitCurr = "2000";
+            item.Limit.limitTime = "600000";
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "ClientStartTests", StepFileName = "ClientStartTests",
+                Remark = string.Empty, Creator = string.Empty, BatteryMass = "0" };
+            step.ListStep.Add(item);
+            step.XmlInfo = new StepStartXmlInfo("ClientStartTests", "<Step />", string.Empty);
+            client.SendStartStep(new List<Channel> { chl }, step, _frame.SysConfig);
+        }
+
+        /// <summary>
+        /// a fresh start as a new user meets it (no configuration): the tree holds the designer's server
+        /// node, its device comes online and is selected; the default view shows its channel cells
+        /// </summary>
+        ChlView.PanelChlView StartFresh()
+        {
+            _frame = new MainFrame(false, false);
+            _frame.Show();
+            var tree = Field<DevComponents.AdvTree.AdvTree>(_frame, "advTree1");
+            NodeEx svr = tree.Nodes.Cast<DevComponents.AdvTree.Node>().OfType<NodeEx>().Single();
+            Assert.Equal("127.0.0.1", svr.SvrIP);
+            Assert.Equal(_server.Port.ToString(), svr.Port);
+            NodeEx dev = null;
+            WaitFor(() => (dev = svr.Nodes.Cast<DevComponents.AdvTree.Node>().OfType<NodeEx>()
+                .FirstOrDefault(n => n.NodeType == NodeEx.type.device && n.DevID == 1)) != null
+                && dev.IsOnline && dev.ListChl.Count == 8, "device 1 with its 8 channels");
+            tree.SelectedNode = dev;
+            ChlView.PanelChlView view = null;
+            WaitFor(() => (view = Field<ChlView.PanelChlView>(_frame, "_currView")) != null && view.Cells.Count == 8, "the default view's 8 channel cells");
+            return view;
+        }
+
+        [Fact]
+        public void Fresh_start_leads_from_the_default_server_node_to_titled_channel_cells()
+        {
+            ChlView.PanelChlView view = StartFresh();
+            Assert.True(view.Visible);
+            // each cell is titled with its own unit and channel
+            Assert.Equal(Enumerable.Range(1, 8).Select(i => "0-" + i),
+                view.Cells.Select(c => c.ChlItem.UnitIDDisplay + "-" + c.ChlItem.ChlIDDisplay));
+        }
+
+        [Fact]
+        public void After_login_stop_through_the_channel_menu_reaches_the_server()
+        {
+            ChlView.PanelChlView view = StartFresh();
+            Network.Client client = _frame.DicClient["127.0.0.1"];
+            // the login window's OK with the first account of db/schema.sql: the stand-in checks it in its DB
+            using (var login = new UserLogin(client, "admin", UserLogin.type.Login, _frame.SysConfig))
+            {
+                foreach (var f in new[] { "txtUseName", "txtPwd" })
+                    ((Control)typeof(UserLogin).GetField(f, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login)).Text = "admin";
+                typeof(UserLogin).GetMethod("OnOK", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+                WaitFor(() => client.IsUserLogin, "login as admin");
+            }
+            ChlView.BatteryCellBase cell = view.Cells.Single(c => c.ChlItem.ChlID == 3);
+            StartCharge(client, cell.ChlItem);
+            WaitFor(() => cell.ChlItem.WorkTypee == WorkType.type.START, "channel 3 running");
+
+            // right click on channel 3: selected and under the mouse; the menu that opens covers the grid
+            foreach (ChlView.BatteryCellBase c in view.Cells)
+                c.ChlItem.IsSelect = c == cell;
+            view.SetMouseInCell(cell, true);
+            var menu = Field<ContextMenuStrip>(_frame, "_contextMenuStripChlView");
+            menu.Show(view, new Point(5, 5));
+            typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { EventArgs.Empty });
+            SysConfigParam.ToolStripRightMenuItem stop = menu.Items.OfType<SysConfigParam.ToolStripRightMenuItem>()
+                .Single(i => i.T == SysConfigParam.RightMenuType.StopSingle);
+            Assert.True(stop.Enabled, stop.ToolTipText);
+            // the click on the item, as the menu raises it for a mouse click (Mono's PerformClick raises only Click)
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(stop) });
+            WaitFor(() => _server.Dev((byte)Plus, 1).Chl(3).Status == WorkType.type.Stop, "the server's channel 3 stopped");
         }
     }
 }

@@ -32,9 +32,13 @@ CREATE TABLE IF NOT EXISTS test (
   ndc_path VARCHAR(512) DEFAULT '',
   rng_cur DOUBLE DEFAULT 0,
   rng_cur_d DOUBLE DEFAULT 0,
+  rec_num INT UNSIGNED DEFAULT 0,
   PRIMARY KEY (dev_uid, unit_id, chl_id, test_id)
 );
 CREATE TABLE IF NOT EXISTS h_test LIKE test;
+-- the record count the History tab reads (a database made before it had no such column)
+ALTER TABLE test ADD COLUMN IF NOT EXISTS rec_num INT UNSIGNED DEFAULT 0;
+ALTER TABLE h_test ADD COLUMN IF NOT EXISTS rec_num INT UNSIGNED DEFAULT 0;
 
 -- where a test's history tables are (table_name = suffix of h_test, cap_step, h_bts612_chlmap, ...)
 CREATE TABLE IF NOT EXISTS test_table (
@@ -257,7 +261,7 @@ CREATE TABLE IF NOT EXISTS userinfo (
 CREATE TABLE IF NOT EXISTS usergroup (
   groupname VARCHAR(64) NOT NULL,
   isadmin INT DEFAULT 0,
-  popedomcode VARCHAR(64) DEFAULT '',
+  popedomcode VARCHAR(128) DEFAULT '',
   popedomcodeex VARCHAR(255) DEFAULT '',
   remark VARCHAR(255) DEFAULT '',
   PRIMARY KEY (groupname)
@@ -272,7 +276,7 @@ CREATE TABLE IF NOT EXISTS user_info (
 CREATE TABLE IF NOT EXISTS user_group (
   group_name VARCHAR(64) NOT NULL,
   isadmin INT DEFAULT 0,
-  popedomcode VARCHAR(64) DEFAULT '',
+  popedomcode VARCHAR(128) DEFAULT '',
   remark VARCHAR(255) DEFAULT '',
   PRIMARY KEY (group_name)
 );
@@ -282,8 +286,20 @@ CREATE TABLE IF NOT EXISTS chl_group (
   dev_id INT NOT NULL DEFAULT 0,
   unit_id INT NOT NULL DEFAULT 0,
   chl_id INT NOT NULL DEFAULT 0,
-  popedomcode VARCHAR(64) DEFAULT ''
+  popedomcode VARCHAR(128) DEFAULT ''
 );
+-- permission codes are 64 bytes written as 128 hex characters (UserLogin reads them so)
+ALTER TABLE usergroup MODIFY popedomcode VARCHAR(128) DEFAULT '';
+ALTER TABLE user_group MODIFY popedomcode VARCHAR(128) DEFAULT '';
+ALTER TABLE chl_group MODIFY popedomcode VARCHAR(128) DEFAULT '';
+
+-- the first account of a fresh device server: user admin, password admin, in the group admin
+-- (administrator, every permission); user management adds the others
+INSERT IGNORE INTO usergroup (groupname, isadmin, popedomcode, popedomcodeex, remark)
+  VALUES ('admin', 1, REPEAT('FF', 64), REPEAT('FF', 64), 'administrators');
+INSERT IGNORE INTO userinfo (user_name, pass_word, email, groupname, remark) VALUES ('admin', 'admin', '', 'admin', '');
+INSERT IGNORE INTO user_group (group_name, isadmin, popedomcode, remark) VALUES ('admin', 1, REPEAT('FF', 64), 'administrators');
+INSERT IGNORE INTO user_info (user_name, password, group_name, remark) VALUES ('admin', 'admin', 'admin', '');
 
 CREATE TABLE IF NOT EXISTS quavilormesbindinfo (
   test_id INT UNSIGNED NOT NULL DEFAULT 0,

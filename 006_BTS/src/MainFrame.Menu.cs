@@ -607,12 +607,15 @@ namespace BTS
             try
             {
                 SysConfigParam.ToolStripRightMenuItem menuItem = e.ClickedItem as SysConfigParam.ToolStripRightMenuItem;
-                // 有子菜单的项由子项执行
-                if (menuItem == null || menuItem.DropDownItems.Count > 0)
+                if (menuItem == null)
                 {
                     return;
                 }
-                _contextMenuStripChlView.Close();
+                // 有子菜单的项让菜单开着(好选子项), 其余先关菜单再执行
+                if (!SysConfigParam.AllSubRightMenuType.ContainsKey(menuItem.T))
+                {
+                    _contextMenuStripChlView.Close();
+                }
                 OnRigthMenu(menuItem.T, LookForCurrNodeMouseInChl(), LookForCurrNodeSelectedChl(), LookForCurrNodeAllChl(), menuItem);
             }
             catch (Exception ex)

@@ -82,12 +82,17 @@ namespace BTS
         }
 
         /// <summary>
-        /// 读客户端配置(没有配置文件时用默认值, 服务器列表为空)
+        /// 读客户端配置(没有配置文件时用默认值, 服务器列表为本机)
         /// </summary>
         private void LoadConfig()
         {
             _isConfigExist = File.Exists(ConfigPath);
             _sysConfig = SysConfigParam.LoadConfigByIni(_sysConfig, ConfigPath);
+            if (!_isConfigExist && _sysConfig.AllSvrList.Count == 0)
+            {
+                // 新装: 服务器列表从设计器树里的本机服务器节点开始
+                _sysConfig.AllSvrList.Add(node1.Text);
+            }
             Common.BTS.RefreshLanguage(_sysConfig.Language, null, true);
             panelViewSmall.SysConfig = _sysConfig;
             panelViewMiddle.SysConfig = _sysConfig;
@@ -168,7 +173,7 @@ namespace BTS
                 RefreshChlColor();
                 RefreshBeepBtn();
 
-                // 服务器来自客户端配置(AllSvrList, "IP:端口"), 没有配置则树为空, 由"添加服务器"添加
+                // 服务器来自客户端配置(AllSvrList, "IP:端口"; 新装时为本机), 再由"添加服务器"添加
                 advTree1.Nodes.Clear();
                 foreach (string svr in _sysConfig.AllSvrList)
                 {

@@ -455,7 +455,7 @@ namespace Network
                         BTSCS.PacketGetPopedomResp.DecodeBuf(cmdGPop.ListRespBuf.ToArray(), 
                             ref senGroup, ref senUser);
                         SendMsgToParent(NetEvent.type.GetPopedom, 0, 0, 0, senGroup, senUser, 
-                            cmdGPop.ParentWnd, resp.Result);
+                            cmdGPop.ParentWnd, (byte)resp.Result);
                     }
                 }
             }

@@ -156,6 +156,7 @@ namespace DeviceServer
     {
         public byte DevType;
         public ushort DevID;
+        public string Remark = string.Empty;
         public List<SimChannel> Channels = new List<SimChannel>();
 
         public SimDevice(DeviceSetting setting)

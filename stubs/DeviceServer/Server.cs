@@ -24,9 +24,14 @@ namespace DeviceServer
         static uint s_lastTestID = (uint)(DateTime.Now - new DateTime(2020, 1, 1)).TotalSeconds;
         static readonly object s_testIDLock = new object();
 
+        public readonly Db Db;
+        public readonly Recorder Recorder;
+
         public Server(Settings settings)
         {
             Settings = settings;
+            Db = new Db(settings);
+            Recorder = new Recorder(settings, Db);
             Devices = settings.Devices.Select(d => new SimDevice(d)).ToList();
         }
 
@@ -97,6 +102,7 @@ namespace DeviceServer
                     foreach (var chl in dev.Channels)
                     {
                         chl.Tick(seconds);
+                        Recorder.Tick(dev, chl);
                         rt.RtDataList.Add(chl.ToRt());
                     }
                     var packet = new PacketPlus(BTSCS.PacketPlus.CMD_RT, rt.Build());

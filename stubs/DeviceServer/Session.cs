@@ -1,7 +1,7 @@
 // Stand-in for the middle-machine (中位机) device server: one client connection. It cuts frames out
 // of the TCP stream with the client's own frame classes (Network.Packet, SELNEVEX.PacketPlus) and
 // answers login, version push, heartbeat, device list/info, the start sequence, stop, continue,
-// jump, (reserve) pause and channel lock from the server's state.
+// jump, (reserve) pause and channel lock from the server's state (the older commands: Session.Legacy.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +17,7 @@ using PacketPlusResp = SELNEVEX.PacketPlusResp;
 
 namespace DeviceServer
 {
-    public class Session
+    public partial class Session
     {
         /// <summary>a start sequence (0x203..0x206) in progress, by its Guid</summary>
         class PendingStart
@@ -135,6 +135,8 @@ namespace DeviceServer
         void Handle(byte[] frame)
         {
             ushort cmd = Packet.GetCmdExFromData(frame);
+            if (HandleLegacy(cmd, frame))
+                return;
             if (frame[2] == Packet.HEAD_CMD)
             {
                 if (cmd == PacketLogin.CMD_LOGIN)
@@ -373,7 +375,10 @@ namespace DeviceServer
             }
             _starts.Remove(key);
             foreach (var t in StartChls(dev, start))
+            {
                 t.Item1.Start(t.Item2.StepInfoList.ToList(), t.Item2.StartStepID, start.TestID);
+                _server.Recorder.Begin(dev, t.Item1, new Guid(msg.Guid.ToByteArray()), "test " + start.TestID, new Guid(t.Item2.StepGuid.ToByteArray()).ToString());
+            }
             Console.WriteLine("device {0}-{1}: test {2} started", req.DevType, req.DevID, start.TestID);
             Reply(req, TRespStartConfirm.CreateBuilder().SetTestId(start.TestID).Build());
         }

@@ -23,6 +23,8 @@ namespace DeviceServer
         public string DbUser = "BtsClient";
         public string DbPwd = "BtsClient63";
         public int RtInterval = 1000;
+        /// <summary>folder of the tests' data files (default Data beside the program)</summary>
+        public string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
         public List<DeviceSetting> Devices = new List<DeviceSetting>();
 
         /// <summary>
@@ -62,6 +64,7 @@ namespace DeviceServer
                 if (svr.TryGetValue("SvrVer", out v)) s.SvrVer = v;
                 if (svr.TryGetValue("DbUser", out v)) s.DbUser = v;
                 if (svr.TryGetValue("DbPwd", out v)) s.DbPwd = v;
+                if (svr.TryGetValue("DataDir", out v) && v.Length > 0) s.DataDir = v;
             }
             for (int i = 1; sections.ContainsKey("Device" + i); i++)
             {

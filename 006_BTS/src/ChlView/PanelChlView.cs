@@ -441,6 +441,11 @@ namespace BTS.ChlView
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
+            // 右键菜单盖住格子时鼠标也"离开": 菜单项执行时还要找鼠标所在的通道
+            if (ContextMenuStrip != null && ContextMenuStrip.Visible)
+            {
+                return;
+            }
             SetMouseInCell(null, true);
         }
 

@@ -16,8 +16,22 @@ namespace Common
         public int AuxMapUnitID;
         public int AuxMapChlID;
         public int AuxIndex;
-        public int UnitIDDisplay;
-        public uint ChlIDDisplay;
+        private int? _unitIDDisplay;
+        private uint? _chlIDDisplay;
+
+        /// <summary>界面上显示的单元号: 没有另设(SetDisplayUnitChl)时即 UnitID</summary>
+        public int UnitIDDisplay
+        {
+            get { return _unitIDDisplay ?? UnitID; }
+            set { _unitIDDisplay = value; }
+        }
+
+        /// <summary>界面上显示的通道号: 没有另设时即 ChlID</summary>
+        public uint ChlIDDisplay
+        {
+            get { return _chlIDDisplay ?? (uint)ChlID; }
+            set { _chlIDDisplay = value; }
+        }
         public ChlType.type ChlType;
         public bool IsXwjOnline;
     }

@@ -1,0 +1,134 @@
+// Stand-in for the middle-machine (中位机) device server: its MySQL database bts63 (db/schema.sql) on
+// 127.0.0.1 with the account of its settings: the users and groups it logs clients in with, and the
+// rows of each test it records (test while it runs, copied to h_test when it ends).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MySql.Data.MySqlClient;
+
+namespace DeviceServer
+{
+    public class Db
+    {
+        public class User
+        {
+            public string Name = string.Empty, Pwd = string.Empty, Group = string.Empty, Remark = string.Empty, Email = string.Empty;
+        }
+
+        public class Group
+        {
+            public string Name = string.Empty, Remark = string.Empty;
+            public bool IsAdmin;
+            /// <summary>64 bytes of permission code (popedomcodeex, else popedomcode, as hex)</summary>
+            public byte[] Popedom = new byte[64];
+        }
+
+        readonly string _conn;
+
+        public Db(Settings settings)
+        {
+            var b = new MySqlConnectionStringBuilder
+            {
+                Server = "127.0.0.1",
+                Database = "bts63",
+                UserID = settings.DbUser,
+                Password = settings.DbPwd,
+                CharacterSet = "utf8",
+                SslMode = MySqlSslMode.None,
+            };
+            _conn = b.ConnectionString;
+        }
+
+        DataTable Query(string sql, params MySqlParameter[] param)
+        {
+            using (var conn = new MySqlConnection(_conn))
+            using (var cmd = new MySqlCommand(sql, conn))
+            {
+                cmd.Parameters.AddRange(param);
+                var table = new DataTable();
+                conn.Open();
+                using (var reader = cmd.ExecuteReader())
+                    table.Load(reader);
+                return table;
+            }
+        }
+
+        int Execute(string sql, params MySqlParameter[] param)
+        {
+            using (var conn = new MySqlConnection(_conn))
+            using (var cmd = new MySqlCommand(sql, conn))
+            {
+                cmd.Parameters.AddRange(param);
+                conn.Open();
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        static string Str(DataRow row, string col)
+        {
+            return row.Table.Columns.Contains(col) && row[col] != DBNull.Value ? row[col].ToString() : string.Empty;
+        }
+
+        public List<User> Users(string name = null)
+        {
+            var list = new List<User>();
+            string sql = "select * from userinfo" + (name == null ? string.Empty : " where user_name = @name");
+            foreach (DataRow r in Query(sql, new MySqlParameter("@name", name ?? string.Empty)).Rows)
+                list.Add(new User { Name = Str(r, "user_name"), Pwd = Str(r, "pass_word"), Group = Str(r, "groupname"), Remark = Str(r, "remark"), Email = Str(r, "email") });
+            return list;
+        }
+
+        public List<Group> Groups(string name = null)
+        {
+            var list = new List<Group>();
+            string sql = "select * from usergroup" + (name == null ? string.Empty : " where groupname = @name");
+            foreach (DataRow r in Query(sql, new MySqlParameter("@name", name ?? string.Empty)).Rows)
+            {
+                var g = new Group { Name = Str(r, "groupname"), Remark = Str(r, "remark"), IsAdmin = Str(r, "isadmin") == "1" };
+                string hex = Str(r, "popedomcodeex");
+                if (hex.Length < 128)
+                    hex = Str(r, "popedomcode");
+                for (int i = 0; i < 64 && 2 * i + 2 <= hex.Length; i++)
+                    g.Popedom[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+                list.Add(g);
+            }
+            return list;
+        }
+
+        public bool SetPwd(string user, string pwd)
+        {
+            return Execute("update userinfo set pass_word = @pwd where user_name = @name",
+                new MySqlParameter("@pwd", pwd), new MySqlParameter("@name", user)) > 0;
+        }
+
+        static MySqlParameter[] Key(uint devUid, int unitID, int chlID, uint testID)
+        {
+            return new[]
+            {
+                new MySqlParameter("@uid", devUid), new MySqlParameter("@unit", unitID),
+                new MySqlParameter("@chl", chlID), new MySqlParameter("@test", testID),
+            };
+        }
+
+        /// <summary>a started test: its row in test with the path of its data file</summary>
+        public void TestStarted(uint devUid, int unitID, int chlID, uint testID, string testName, string stepName, uint stepID, string testGuid, string ndcPath)
+        {
+            var p = new List<MySqlParameter>(Key(devUid, unitID, chlID, testID))
+            {
+                new MySqlParameter("@name", testName), new MySqlParameter("@step", stepName), new MySqlParameter("@stepid", stepID),
+                new MySqlParameter("@guid", testGuid), new MySqlParameter("@path", ndcPath),
+            };
+            Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, start_time, ndc_path, rec_num)"
+                + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @name, now(), @path, 0)", p.ToArray());
+        }
+
+        /// <summary>an ended test: end time and record count, and its row copied to h_test (the History tab reads it there)</summary>
+        public void TestEnded(uint devUid, int unitID, int chlID, uint testID, uint records)
+        {
+            var p = new List<MySqlParameter>(Key(devUid, unitID, chlID, testID)) { new MySqlParameter("@rec", records) };
+            const string where = " where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id = @test";
+            Execute("update test set end_time = now(), rec_num = @rec" + where, p.ToArray());
+            Execute("replace into h_test select * from test" + where, Key(devUid, unitID, chlID, testID));
+        }
+    }
+}
