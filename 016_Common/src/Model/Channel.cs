@@ -114,7 +114,8 @@ namespace Common
         public List<AuxChl> ListAuxChl = new List<AuxChl>();
         public bool HaveReservePausePreTime;
         public bool IsOnline;
-        public bool IsAuxOnline;
+        /// <summary>辅助通道都在线(板在线); 没有辅助通道时为真</summary>
+        public bool IsAuxOnline { get { return ListAuxChl.TrueForAll(a => a.IsXwjOnline); } }
         public ChlRtParam9 ChlRtParam9 = new ChlRtParam9();
         public StepType.type StepType;
         public double Curr;
