@@ -1,9 +1,10 @@
 // Stand-in for the middle-machine (中位机) device server: its MySQL database bts63 (db/schema.sql) on
 // 127.0.0.1 with the account of its settings: the users and groups it logs clients in with, and the
-// rows of each test it records (test while it runs, copied to h_test when it ends).
+// rows of each test it records (test while it runs, copied to its day's h_test<yyyyMMdd> when it ends).
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using MySql.Data.MySqlClient;
 
 namespace DeviceServer
@@ -118,17 +119,29 @@ namespace DeviceServer
                 new MySqlParameter("@name", testName), new MySqlParameter("@step", stepName), new MySqlParameter("@stepid", stepID),
                 new MySqlParameter("@guid", testGuid), new MySqlParameter("@path", ndcPath),
             };
-            Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, start_time, ndc_path, rec_num)"
-                + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @name, now(), @path, 0)", p.ToArray());
+            // the history table of a test is that of its start day (h_test + yyyyMMdd), named in table_name
+            p.Add(new MySqlParameter("@table", DateTime.Now.ToString("yyyyMMdd")));
+            Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, start_time, ndc_path, rec_num, table_name)"
+                + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @name, now(), @path, 0, @table)", p.ToArray());
         }
 
-        /// <summary>an ended test: end time and record count, and its row copied to h_test (the History tab reads it there)</summary>
+        /// <summary>
+        /// an ended test: end time and record count, and its row copied to its day's history table
+        /// h_test&lt;yyyyMMdd&gt; with the test_table entry (the History tab reads them there)
+        /// </summary>
         public void TestEnded(uint devUid, int unitID, int chlID, uint testID, uint records)
         {
             var p = new List<MySqlParameter>(Key(devUid, unitID, chlID, testID)) { new MySqlParameter("@rec", records) };
             const string where = " where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id = @test";
             Execute("update test set end_time = now(), rec_num = @rec" + where, p.ToArray());
-            Execute("replace into h_test select * from test" + where, Key(devUid, unitID, chlID, testID));
+            DataTable row = Query("select table_name from test" + where, Key(devUid, unitID, chlID, testID));
+            string suffix = row.Rows.Count > 0 ? Str(row.Rows[0], "table_name") : string.Empty;
+            if (suffix.Length != 8 || !suffix.All(char.IsDigit))
+                return;
+            Execute("create table if not exists h_test" + suffix + " like h_test");
+            Execute("replace into h_test" + suffix + " select * from test" + where, Key(devUid, unitID, chlID, testID));
+            Execute("replace into test_table (test_id, dev_uid, unit_id, chl_id, table_name) values (@test, @uid, @unit, @chl, @table)",
+                new List<MySqlParameter>(Key(devUid, unitID, chlID, testID)) { new MySqlParameter("@table", suffix) }.ToArray());
         }
     }
 }
