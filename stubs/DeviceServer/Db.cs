@@ -70,6 +70,15 @@ namespace DeviceServer
             return row.Table.Columns.Contains(col) && row[col] != DBNull.Value ? row[col].ToString() : string.Empty;
         }
 
+        /// <summary>the server's version in db_ver (hex text, as the client reads it), added when the last row differs</summary>
+        public void SetVersion(ushort version, string build)
+        {
+            string hex = version.ToString("X4");
+            DataTable last = Query("select version from db_ver order by pair_id desc limit 1");
+            if (last.Rows.Count == 0 || Str(last.Rows[0], "version") != hex)
+                Execute("insert into db_ver (version, build_version) values (@ver, @build)", new MySqlParameter("@ver", hex), new MySqlParameter("@build", build));
+        }
+
         public List<User> Users(string name = null)
         {
             var list = new List<User>();
@@ -121,8 +130,8 @@ namespace DeviceServer
             };
             // the history table of a test is that of its start day (h_test + yyyyMMdd), named in table_name
             p.Add(new MySqlParameter("@table", DateTime.Now.ToString("yyyyMMdd")));
-            Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, start_time, ndc_path, rec_num, table_name)"
-                + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @name, now(), @path, 0, @table)", p.ToArray());
+            Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, info, start_time, ndc_path, rec_num, table_name)"
+                + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @name, '', now(), @path, 0, @table)", p.ToArray());
         }
 
         /// <summary>

@@ -40,6 +40,8 @@ namespace DeviceServer
 
         public void Start()
         {
+            try { Db.SetVersion(Settings.Version, Settings.SvrVer); }
+            catch (Exception ex) { Console.WriteLine("database: {0}", ex.Message); }
             _listener = new TcpListener(IPAddress.Loopback, Settings.Port);
             _listener.Start();
             _lastTick = DateTime.Now;
