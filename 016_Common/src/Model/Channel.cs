@@ -164,9 +164,9 @@ namespace Common
         public List<float> ListStepRange = new List<float>();
         public bool MailRemind;
         public Channel ParallMainChl;
-        public string Barcode;
-        public string StartRemark;
-        public string BdmsBarcode;
+        public string Barcode = string.Empty;
+        public string StartRemark = string.Empty;
+        public string BdmsBarcode = string.Empty;
         public float ChgParalRange;
         public List<float> ListParalRange = new List<float>();
         public bool IsCaling;
@@ -232,7 +232,7 @@ namespace Common
         public bool IsLighted;
         public Dictionary<int, AuxChl> DicAuxChl = new Dictionary<int, AuxChl>();
         public double CapRetentionRate;
-        public string StartLongRemark;
+        public string StartLongRemark = string.Empty;
         public int ReservePauseType;
         public bool Is10000Accuracy;
         public string BatteryMass;
