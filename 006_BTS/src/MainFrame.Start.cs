@@ -82,7 +82,7 @@ namespace BTS
         }
 
         /// <summary>
-        /// 读客户端配置(没有配置文件时用默认值, 服务器列表为空)
+        /// 读客户端配置(没有配置文件时用默认值, 服务器列表为本机)
         /// </summary>
         private void LoadConfig()
         {
@@ -94,6 +94,11 @@ namespace BTS
             {
                 LogFile.LogHit(string.Format("启动方式{0}未注册, 不使用", mode));
                 _sysConfig.sysSet.StartModee = SystemSet.StartMode.NOT_SET_START_MODE;
+            }
+            if (!_isConfigExist && _sysConfig.AllSvrList.Count == 0)
+            {
+                // 新装: 服务器列表从设计器树里的本机服务器节点开始
+                _sysConfig.AllSvrList.Add(node1.Text);
             }
             Common.BTS.RefreshLanguage(_sysConfig.Language, null, true);
             panelViewSmall.SysConfig = _sysConfig;
@@ -175,7 +180,7 @@ namespace BTS
                 RefreshChlColor();
                 RefreshBeepBtn();
 
-                // 服务器来自客户端配置(AllSvrList, "IP:端口"), 没有配置则树为空, 由"添加服务器"添加
+                // 服务器来自客户端配置(AllSvrList, "IP:端口"; 新装时为本机), 再由"添加服务器"添加
                 advTree1.Nodes.Clear();
                 foreach (string svr in _sysConfig.AllSvrList)
                 {

@@ -25,6 +25,8 @@ namespace DeviceServer
         public int RtInterval = 1000;
         /// <summary>the server's log folder that "download log" packs (files by their last-write date)</summary>
         public string LogDir = "Log";
+        /// <summary>folder of the tests' data files (default Data beside the program)</summary>
+        public string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
         public List<DeviceSetting> Devices = new List<DeviceSetting>();
 
         /// <summary>
@@ -65,6 +67,7 @@ namespace DeviceServer
                 if (svr.TryGetValue("DbUser", out v)) s.DbUser = v;
                 if (svr.TryGetValue("DbPwd", out v)) s.DbPwd = v;
                 if (svr.TryGetValue("LogDir", out v)) s.LogDir = v;
+                if (svr.TryGetValue("DataDir", out v) && v.Length > 0) s.DataDir = v;
             }
             for (int i = 1; sections.ContainsKey("Device" + i); i++)
             {

@@ -114,7 +114,8 @@ namespace Common
         public List<AuxChl> ListAuxChl = new List<AuxChl>();
         public bool HaveReservePausePreTime;
         public bool IsOnline;
-        public bool IsAuxOnline;
+        /// <summary>辅助通道都在线(板在线); 没有辅助通道时为真</summary>
+        public bool IsAuxOnline { get { return ListAuxChl.TrueForAll(a => a.IsXwjOnline); } }
         public ChlRtParam9 ChlRtParam9 = new ChlRtParam9();
         public StepType.type StepType;
         public double Curr;
@@ -163,9 +164,9 @@ namespace Common
         public List<float> ListStepRange = new List<float>();
         public bool MailRemind;
         public Channel ParallMainChl;
-        public string Barcode;
-        public string StartRemark;
-        public string BdmsBarcode;
+        public string Barcode = string.Empty;
+        public string StartRemark = string.Empty;
+        public string BdmsBarcode = string.Empty;
         public float ChgParalRange;
         public List<float> ListParalRange = new List<float>();
         public bool IsCaling;
@@ -231,7 +232,7 @@ namespace Common
         public bool IsLighted;
         public Dictionary<int, AuxChl> DicAuxChl = new Dictionary<int, AuxChl>();
         public double CapRetentionRate;
-        public string StartLongRemark;
+        public string StartLongRemark = string.Empty;
         public int ReservePauseType;
         public bool Is10000Accuracy;
         public string BatteryMass;
