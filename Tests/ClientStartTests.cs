@@ -40,6 +40,7 @@ namespace BTS.Tests
             _savedNetIni = File.Exists(_netIniPath) ? File.ReadAllText(_netIniPath) : null;
             // a fresh install: no client configuration; the port of the device server in Network.ini
             File.Delete(_configPath);
+            File.Delete(Path.Combine(Common.BTS.ConfigDir(), "Backup", "SysConfigParam.iconf"));
             File.WriteAllText(_netIniPath, "[Server]\r\nPort=" + _server.Port + "\r\n");
             LogFile.GetInstance().InitLog(_logDir, "BTSClient", true);
             ApiStartTests.UseFreeApiPorts();
