@@ -12,5 +12,11 @@ namespace Common.BramedorCalculation
         {
             return value >= min && value <= max;
         }
+
+        /// <summary>两个浮点值相等(差小于 1e-9)</summary>
+        public static bool DoubleEquals(this double a, double b)
+        {
+            return System.Math.Abs(a - b) < 1e-9;
+        }
     }
 }

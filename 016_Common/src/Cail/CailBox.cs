@@ -12,7 +12,7 @@ namespace Common.Cail
         {
         }
 
-        public CailBox(DevType.type devType, ushort sDevID, int nXwjIndex, Device dev)
+        public CailBox(DevType.type devType, ushort sDevID, int nXwjIndex, Common.Device dev)
         {
             DevType = devType;
             DevID = sDevID;
@@ -26,7 +26,7 @@ namespace Common.Cail
         public int XwjIndex;
         /// <summary>下位机号, 从1开始</summary>
         public int xwjID { get { return XwjIndex + 1; } }
-        public Device Dev;
+        public Common.Device Dev;
 
         public CailEnum.BoxType boxType;
         /// <summary>子盒工作状态(查询工作状态回应)</summary>
@@ -41,8 +41,8 @@ namespace Common.Cail
         public byte[] MaxSampleRate = new byte[0];
         public byte[] SupportStepType = new byte[0];
         public byte[] BoardGUID = new byte[0];
-        public int VoltRangeNum;
-        public int CurrRangeNum;
+        public byte VoltRangeNum;
+        public byte CurrRangeNum;
 
         /// <summary>版本文本: 连接回应写入, 基本信息回应在前面加"M/A+版本号_"</summary>
         public string strVerStr = string.Empty;
@@ -144,5 +144,49 @@ namespace Common.Cail
         public Dictionary<Tuple<int, int, int>, Calculate.ZeroPointValue> ZeroPointTable = new Dictionary<Tuple<int, int, int>, Calculate.ZeroPointValue>();
         /// <summary>分段数: key = (0 电流 / 1 电压, 通道号, 量程序号)</summary>
         public Dictionary<Tuple<int, int, int>, int> SegTable = new Dictionary<Tuple<int, int, int>, int>();
+
+        /// <summary>同 Dev</summary>
+        public Common.Device dev { get { return Dev; } }
+        /// <summary>同 boxType</summary>
+        public CailEnum.BoxType _boxType { get { return boxType; } set { boxType = value; } }
+
+        /// <summary>电压/电流的校准段数</summary>
+        public int VoltPeriodNumber = 1;
+        public int CurrPeriodNumber = 1;
+
+        // 外设(万用表、温度校验仪、工装)
+        /// <summary>万用表的IP</summary>
+        public string conMultIP = string.Empty;
+        /// <summary>温度校验仪的IP</summary>
+        public string conTempIP = string.Empty;
+        /// <summary>Modbus TCP 工装(IGBT)</summary>
+        public Modbus.Device.ModbusIpMaster ModbusMaster;
+        /// <summary>工装当前接到的通道号</summary>
+        public int toolTempChlID;
+        /// <summary>工装当前切到的校准类型</summary>
+        public byte SwitchTool_caliType;
+
+        // 序列号检查(CaliOnline)
+        public string SerialNumber = string.Empty;
+        public bool NormalFlag = true;
+        public string AbnormalString = string.Empty;
+
+        /// <summary>校准任务号: key = IP_设备[_通道]</summary>
+        public Dictionary<string, long> dicCaliTaskID = new Dictionary<string, long>();
+
+        /// <summary>下位机语言(FuncSet 第0字节的第0位: 1 中文)</summary>
+        public string DeviceLanguageIsChinese()
+        {
+            return (FuncSet.Length > 0 && (FuncSet[0] & 0x01) != 0) ? "中文" : "English";
+        }
+
+        public void SetDeviceLanguage(bool isChinese)
+        {
+            if (FuncSet.Length == 0)
+            {
+                FuncSet = new byte[4];
+            }
+            FuncSet[0] = (byte)(isChinese ? (FuncSet[0] | 0x01) : (FuncSet[0] & ~0x01));
+        }
     }
 }

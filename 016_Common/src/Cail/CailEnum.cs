@@ -133,6 +133,8 @@ namespace Common.Cail
         /// <summary>校准板类型</summary>
         public enum BoxType
         {
+            工装_精简型 = 100,
+            直接连接设备 = 101,
             Master = 0,
             Main = Master,
             Mian = Master,
@@ -226,6 +228,7 @@ namespace Common.Cail
         {
             OnlyGetPresureInfo = 1,     //只获取传感器信息
             WantSetInfoAndGet = 2,      //设置所有并且获取
+            温度 = 3,                   //辅助温度补偿值
         }
 
         /// <summary>量程零点类型</summary>
@@ -330,6 +333,190 @@ namespace Common.Cail
         }
 
         /// <summary>自动线校准结果 (校准窗口给出)</summary>
+        /// <summary>精度测试的类型: 首次测试超差放行 / 重复测试清零(ALDETOR)</summary>
+        public enum AutoCaliType
+        {
+            idle,
+            eACTFirstCaliErrPass,
+            eACTRepeatClear_ALDETOR,
+        }
+
+        /// <summary>万用表测的量: 电压 / 电流 (同值两名)</summary>
+        public enum MultType
+        {
+            DV = 0,
+            MULT_VOLT = 0,
+            I = 1,
+            current = 1,
+        }
+
+        /// <summary>万用表直流电压量程</summary>
+        public enum MeterVolRange
+        {
+            MVR_100MV,
+            MVR_1V,
+            MVR_10V,
+            MVR_100V,
+            MVR_1000V,
+        }
+
+        /// <summary>万用表直流电流量程</summary>
+        public enum MeterCurrRange
+        {
+            MCR_100UA,
+            MCR_1MA,
+            MCR_10MA,
+            MCR_100MA,
+            MCR_1A,
+            MCR_3A,
+            MCR_10A,
+        }
+
+        /// <summary>万用表积分时间(NPLC)</summary>
+        public enum MeterPrecision
+        {
+            NPLC_0_02,
+            NPLC_0_2,
+            NPLC_1,
+            NPLC_10,
+            NPLC_100,
+        }
+
+        /// <summary>校准数据导出: 工装参数 / 设备系数</summary>
+        public enum eExportType
+        {
+            ToolParam,
+            DevCoefficient,
+        }
+
+        static readonly double[] _volRangeValues = { 0.1, 1, 10, 100, 1000 };
+        static readonly double[] _currRangeValues = { 0.0001, 0.001, 0.01, 0.1, 1, 3, 10 };
+        static readonly double[] _nplcValues = { 0.02, 0.2, 1, 10, 100 };
+
+        /// <summary>量程的满度值(V)</summary>
+        public static double GetRangeValue(MeterVolRange r) { return _volRangeValues[(int)r]; }
+        /// <summary>量程的满度值(A)</summary>
+        public static double GetRangeValue(MeterCurrRange r) { return _currRangeValues[(int)r]; }
+        /// <summary>命令里的量程/积分时间文本</summary>
+        public static double GetValue(MeterVolRange r) { return _volRangeValues[(int)r]; }
+        public static double GetValue(MeterCurrRange r) { return _currRangeValues[(int)r]; }
+        public static double GetValue(MeterPrecision p) { return _nplcValues[(int)p]; }
+
+        /// <summary>校准命令的答复</summary>
+        public enum Reply
+        {
+            答复格式无误 = 0,
+            超时无答复 = 1,
+            答复失败 = 2,
+            未连接 = 3,
+        }
+
+        /// <summary>辅助通道校准方式</summary>
+        public enum AuxAutoCali
+        {
+            NoAdjust,
+            AxuEquip,
+            MainChl,
+            AllAuto,
+            AutoCali_Charge,
+            AutoCali_Fix,
+            CDV,
+        }
+
+        /// <summary>精度点来源: 系统 / 自定义</summary>
+        public enum SelectType
+        {
+            System,
+            Custom,
+        }
+
+        /// <summary>校准时间(CailBox.CaliTime)各字节</summary>
+        public enum CailTime
+        {
+            年份 = 0,
+            月份 = 1,
+            日 = 2,
+            小时 = 3,
+            分 = 4,
+            秒 = 5,
+        }
+
+        /// <summary>校准点的错误码</summary>
+        public enum CaliErrorCode
+        {
+            Flag_0 = 0,
+            Flag_1, Flag_2, Flag_3, Flag_4, Flag_5, Flag_6, Flag_7, Flag_8, Flag_9,
+        }
+
+        /// <summary>工装单通道校准时的两个通道号</summary>
+        public const int ChlID_1 = 1;
+        public const int ChlID_2 = 2;
+
+        /// <summary>校准类型的命令值(= 校准类型 byCaliType)</summary>
+        public enum CmdType : byte
+        {
+            LAKE_CMD_CVVALUE = 17,
+            LAKE_CMD_CCVALUE = 18,
+            LAKE_CMD_DVVALUE = 19,
+            LAKE_CMD_DCVALUE = 20,
+            LAKE_CMD_NCVVALUE = 21,
+            LAKE_CMD_NDVVALUE = 22,
+            LAKE_CMD_AUXDVALUE = 23,
+        }
+
+        /// <summary>采样值换算用的 AD/DA 通道</summary>
+        public enum DA_ADType
+        {
+            AD1,
+            AD2,
+            DA1,
+            DA2,
+        }
+
+        /// <summary>校准点的位置: 段的低点/高点等</summary>
+        public enum PointLoc
+        {
+            Low,
+            High,
+            nLow,
+            nHigh,
+            _0点,
+            _1点,
+            设备,
+        }
+
+        /// <summary>工装的功能模式</summary>
+        public enum ToolFunModel : byte
+        {
+            Normal = 0,
+            Cali = 1,
+            Precision = 2,
+        }
+
+        /// <summary>标定量类型: 电压 / 电流 / 温度</summary>
+        public enum CaliStype
+        {
+            Volt,
+            Curr,
+            Temp,
+        }
+
+        /// <summary>校准类型对应的标定量类型</summary>
+        public static CaliStype GetCaliStype(byte byCaliType)
+        {
+            if (byCaliType == CaliType.CaliTemp)
+            {
+                return CaliStype.Temp;
+            }
+            return CaliType.GetMultType(byCaliType) == MultType.current ? CaliStype.Curr : CaliStype.Volt;
+        }
+
+        /// <summary>采样/输出类型的文本</summary>
+        public static string Text(StepADType type)
+        {
+            return type.ToString();
+        }
+
         public enum autolineCaliCode
         {
             Success,

@@ -42,5 +42,13 @@ namespace Common.Cail
 
         /// <summary>通道被校准占用</summary>
         public bool IsOccupy;
+
+        /// <summary>通道已进入校准</summary>
+        public bool IsStartCali;
+
+        public override string ToString()
+        {
+            return string.Format("{0}-{1}-{2}", Box != null && Box.Dev != null ? Box.Dev.IP : string.Empty, DevID, RealChlIndex + 1);
+        }
     }
 }

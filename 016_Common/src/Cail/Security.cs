@@ -24,5 +24,37 @@ namespace Common.Cail
                 return sb.ToString();
             }
         }
+
+        public enum EncryptType
+        {
+            SHA1,
+            SHA256,
+            HmacSHA256,
+        }
+
+        /// <summary>摘要的十六进制(小写); Hmac 用 key</summary>
+        public static string Sha(string text, string key, EncryptType type)
+        {
+            byte[] data = Encoding.UTF8.GetBytes(text ?? string.Empty);
+            byte[] hash;
+            switch (type)
+            {
+                case EncryptType.SHA1:
+                    using (SHA1 sha = SHA1.Create()) hash = sha.ComputeHash(data);
+                    break;
+                case EncryptType.SHA256:
+                    using (SHA256 sha = SHA256.Create()) hash = sha.ComputeHash(data);
+                    break;
+                default:
+                    using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(key ?? string.Empty))) hash = hmac.ComputeHash(data);
+                    break;
+            }
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in hash)
+            {
+                sb.Append(b.ToString("x2"));
+            }
+            return sb.ToString();
+        }
     }
 }

@@ -5,14 +5,12 @@ using System.Text;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using WcfNwCaliProj;
 using Common;
-using Common.Cali;
 using Common.Cail;
 using Common.Resource;
 using static Common.Unit;
 using Common.Cail.Calculate;
-using Common.Comm;
+using Common.Cali;
 
 namespace DorveMex.BLL
 {

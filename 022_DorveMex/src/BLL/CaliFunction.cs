@@ -640,7 +640,7 @@ namespace DorveMex.BLL
         /// <param name="Voltage">电压</param>
         /// <param name="PwrSrcType">电压量程类型</param>
         /// <returns></returns>
-        public bool SetToolCaliModel(Common.Cail.CailBox box, int chlID, byte calmode, byte nRangeIndex, double Voltage, byte PwrSrcType)
+        public bool SetToolCaliModel(Common.Cail.CailBox box, int chlID, byte calmode, byte nRangeIndex, double Voltage = 0, byte PwrSrcType = 0)
         {
             if (_caliCommunicateThread.SetToolMode(box, chlID, calmode, nRangeIndex, Voltage, PwrSrcType) != Common.Cail.CailEnum.Reply.答复格式无误)
             {

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using Common;
 using Common.Cail.Calculate;
 using Common.Cail;
-using Common.Cail.CailEnum;
+using static Common.Cail.CailEnum;
 using static Common.Log;
 using Common.Resource;
-using CommonMySql.Method;
+using Oter = DorveMex.Methods.CaliMethodsEx.Oter;
 
 namespace DorveMex.BLL
 {

@@ -1,20 +1,15 @@
 using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.Cail.NwCaliEnum;
-using Common.Cail.UserProtocol;
+using static Common.Cail.NwCaliEnum;
 using static Common.Log;
 using Common.Resource;
-using Common.Resource.Server;
-using Common.Result;
-using Common.Result.Cail;
-using Common.Result.Cail.Error;
-using Common.Result.Cail.OneCalibration;
 using Modbus.Device;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using Oter = DorveMex.Methods.CaliMethodsEx.Oter;
 
 namespace DorveMex.BLL
 {

@@ -5,13 +5,11 @@ using System.Linq;
 using System.Data;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.Cail.Device;
 using Common.BramedorCalculation;
 using Common;
 using static Common.Log;
-using Network.ClientSide;
-using Common.Hardware;
 using Common.Resource;
+using Common.Cail.Device;
 
 namespace DorveMex.BLL
 {
@@ -309,7 +307,7 @@ namespace DorveMex.BLL
             double SetValue = cgd.SetValue;
             double ActualReleaseValue = cgd.ActualReleaseValue;
             int nSegIndex = cgd.segIndex;
-            int loc = cgd.loc;
+            int loc = (int)cgd.loc;
             //某些情况下需要输出Loc
 
             int intToolResut = -1;

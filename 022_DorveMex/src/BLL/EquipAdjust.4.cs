@@ -3,10 +3,11 @@ using Common.Cail;
 using Common.Cail.Calculate;
 using static Common.Log;
 using Common.Resource;
-using DorveMex.MeasureEquip;
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using Oter = DorveMex.Methods.CaliMethodsEx.Oter;
+using DorveMex.MeasureEquip;
 
 namespace DorveMex.BLL
 {

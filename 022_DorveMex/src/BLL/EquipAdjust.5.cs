@@ -4,15 +4,9 @@ using System.Linq;
 using System.Threading;
 using Common.Cail;
 using Common.Resource;
-using Common.Cail.CaliPrintDoc;
-using Log;
-using Common.UI;
-using Common.Cail.CaliChlFun;
-using Common.Cail.Communication;
-using DorveMex.Control;
 using System.Windows.Forms;
 using Common.Cail.Calculate;
-using Common.Cail.Func;
+using Oter = DorveMex.Methods.CaliMethodsEx.Oter;
 
 namespace DorveMex.BLL
 {

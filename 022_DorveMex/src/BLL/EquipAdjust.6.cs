@@ -1,10 +1,8 @@
 using Common;
 using Common.Cail;
-using Common.Cail.ToolUp;
 using Common.Cail.Calculate;
 using static Common.Log;
 using Common.Resource;
-using Log;
 using Network;
 using RestSharp.Serialization.Json;
 using System;

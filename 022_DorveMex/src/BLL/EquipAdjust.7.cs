@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Common;
 using Common.Cail;
 using static Common.Log;
+using Oter = DorveMex.Methods.CaliMethodsEx.Oter;
 using DorveMex.BLL.Export;
 
 namespace DorveMex.BLL

@@ -9,8 +9,8 @@ using Common.Cail.Calculate;
 using Common.Cail;
 using Common.BramedorCalculation;
 using Common.Resource;
-using Aspose.Cells;
 using DorveMex.BLL;
+using Oter = DorveMex.Methods.CaliMethodsEx.Oter;
 
 namespace DorveMex.BLL
 {

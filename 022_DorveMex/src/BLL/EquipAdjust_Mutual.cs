@@ -2,10 +2,10 @@ using Common;
 using Common.Cail;
 using static Common.Log;
 using Common.Resource;
-using DataBase.BLL_lqd;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Oter = DorveMex.Methods.CaliMethodsEx.Oter;
 
 namespace DorveMex.BLL
 {

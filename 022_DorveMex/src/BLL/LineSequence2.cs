@@ -1,7 +1,7 @@
-using DorveMex.BLL.ChlOper;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DorveMex.BLL.ChlOper;
 
 namespace DorveMex.BLL
 {

@@ -1,4 +1,5 @@
 using Common.Cail;
+using Calculate = Common.Cail.Calculate;
 using System;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Json;

@@ -7,8 +7,6 @@ using System.Runtime.InteropServices;
 
 using static Common.Log;
 using Common;
-using Common.Thread;
-using Common.CommFunc;
 using Common.Cail;
 using Common.Cail.Calculate;
 

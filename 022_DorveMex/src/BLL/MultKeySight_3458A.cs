@@ -1,4 +1,5 @@
 using Common.Cail;
+using Calculate = Common.Cail.Calculate;
 using Ivi.Visa.Interop;
 using System;
 using System.Threading;

@@ -1,13 +1,12 @@
 using Common;
 using Common.Cail;
-using Common.Cail.NwCaliEnum;
+using static Common.Cail.NwCaliEnum;
 using Common.Cail.Calculate;
 using static Common.Unit;
 using static Common.Log;
 using Common.Resource;
 using System;
 using System.Collections.Generic;
-using CaliOp;
 using System.Threading;
 
 namespace DorveMex.BLL

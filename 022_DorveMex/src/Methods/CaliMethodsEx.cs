@@ -1,15 +1,11 @@
 using Common;
 using Common.Cail;
-using Common.Cali;
 using Common.FunctionalFormula;
 using Common.Resource;
-using Log;
 using Modbus.Device;
 using Network;
 using Newtonsoft.Json;
 using DorveMex.BLL;
-using DorveMex.UserInterface;
-using DorveMex.UserInterface.Tool;
 using DorveMex.UserInterface.上位机校准平台.UI;
 using System;
 using System.Collections.Generic;
@@ -18,10 +14,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
+using Common.Cali;
 
 namespace DorveMex.Methods
 {
-    public class CaliMethodsEx
+    public partial class CaliMethodsEx
     {
         /// <summary>
         /// 客户端选择

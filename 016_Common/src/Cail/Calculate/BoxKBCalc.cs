@@ -98,5 +98,29 @@ namespace Common.Cail.Calculate
                 box.SegTable[Tuple.Create(1, nChlNo, nRangeIndex)] = nSeg;
             }
         }
+
+        /// <summary>标准 K(=1)</summary>
+        public static int GetStandardKValue(CailBox box)
+        {
+            return KBValue.KScale;
+        }
+
+        /// <summary>回应里的电压(客户端已换算为 V) → 显示值</summary>
+        public static float VoltageLongToFloat(CailBox box, double value, double rangeVal, CailEnum.DA_ADType type)
+        {
+            return (float)value;
+        }
+
+        /// <summary>回应里的电流(客户端已换算为 A) → 显示值</summary>
+        public static float CurrentLongToFloat(CailBox box, double value, double rangeVal, CailEnum.DA_ADType type)
+        {
+            return (float)value;
+        }
+
+        /// <summary>回应里的温度(℃)</summary>
+        public static double TempValueLongToDouble(CailBox box, double value, double rangeVal)
+        {
+            return value;
+        }
     }
 }
