@@ -112,6 +112,10 @@ namespace DeviceServer
         static readonly Dictionary<Tuple<uint, int>, ChlCali> s_chls = new Dictionary<Tuple<uint, int>, ChlCali>();
         /// <summary>board config (CaliXWJSetDevConfig) by device UID and board</summary>
         static readonly Dictionary<Tuple<uint, int>, CaliXWJSetDevConfig> s_configs = new Dictionary<Tuple<uint, int>, CaliXWJSetDevConfig>();
+        /// <summary>the channel the instruments (DMM) are connected to: the last one given a calibration step. Callers hold Server.Lock.</summary>
+        public static ChlCali Probed;
+        /// <summary>the temperature (℃) at the boards' aux temperature inputs: what the temperature calibrator outputs. Callers hold Server.Lock.</summary>
+        public static double AuxTemperature = 25;
         static readonly Dictionary<uint, Dictionary<int, byte>> s_occupy = new Dictionary<uint, Dictionary<int, byte>>();
 
         /// <summary>the channel's calibration state; null if the device has no such channel. Callers hold Server.Lock.</summary>
@@ -247,6 +251,7 @@ namespace DeviceServer
                     chl.Step = (XwjType)req.XwjCmdID;
                     chl.Range = step.CurRangeType;
                     chl.SetValue = step.SetValue;
+                    Probed = chl;
                     return Resp<CaliXWJSetStepCVResp>(req, Cmd_ResultCode.EN_EXECOK);
                 case XwjType.XWJ_PART_TYPE_SetChannelShut:
                     if (chl != null)
@@ -258,6 +263,20 @@ namespace DeviceServer
                         chl.Sample(out sample.VolValue, out sample.CurValue);
                     sample.SampleType = ((CaliXWJGetSampleInfo)req).SampleType;
                     return sample;
+                case XwjType.XWJ_PART_TYPE_CheckOperaResult:
+                    // the last operation (a K/B write) is done at once
+                    return Resp<CaliXWJCheckOperaResultResp>(req, Cmd_ResultCode.EN_EXECOK);
+                case XwjType.XWJ_PART_TYPE_Get_AuxChannelValue:
+                    // the aux channel's temperature probe is wired to the temperature calibrator: it reads what the calibrator outputs (0.01 ℃)
+                    var auc = Resp<CaliXWJGetAucChannelValueResp>(req, Cmd_ResultCode.EN_EXECOK);
+                    auc.TempValue = (int)Math.Round(AuxTemperature * 100);
+                    if (chl != null)
+                    {
+                        float v, i;
+                        chl.Sample(out v, out i);
+                        auc.VolValue = (int)Math.Round(v);
+                    }
+                    return auc;
                 case XwjType.XWJ_PART_TYPE_Get_VoltCurr:
                     var vc = Resp<CaliXWJGetVoltCurrResp>(req, notReady() ? Cmd_ResultCode.EN_EXECFAIL : Cmd_ResultCode.EN_EXECOK);
                     if (!notReady())

@@ -23,6 +23,9 @@ namespace DeviceServer
         public string DbUser = "BtsClient";
         public string DbPwd = "BtsClient63";
         public int RtInterval = 1000;
+        /// <summary>instrument stand-ins ([Instruments]): DMM (SCPI) and JY-951 temperature calibrator ports, 0 = not started</summary>
+        public int DmmPort;
+        public int TempCalibratorPort;
         public List<DeviceSetting> Devices = new List<DeviceSetting>();
 
         /// <summary>
@@ -53,6 +56,11 @@ namespace DeviceServer
                 }
             }
             Dictionary<string, string> svr;
+            if (sections.TryGetValue("Instruments", out svr))
+            {
+                s.DmmPort = Int(svr, "DmmPort", s.DmmPort);
+                s.TempCalibratorPort = Int(svr, "TempCalibratorPort", s.TempCalibratorPort);
+            }
             if (sections.TryGetValue("Server", out svr))
             {
                 s.Port = Int(svr, "Port", s.Port);

@@ -32,12 +32,13 @@ namespace Common.Cail
         public const byte AUX_DC = 35;
         public const byte VOLT_DC_WIRE_SEQUENCE1 = 50;
         public const byte VOLT_DC_WIRE_SEQUENCE2 = 51;
-        public const byte Current_DC = 52;
-        public const byte Current_AC = 53;
-        public const byte AMPLITUDE = 54;
-        public const byte Amplitude_Non_Dur_Smp = 55;
-        public const byte IGBT_OFFSET = 56;
-        public const byte IGBT_OFFSET_Non_Dur_Smp = 57;
+        // 标准表箱(Cail_Profesional)的类型名: 幅值/偏置即 CV/DV, 交/直流电流即 CC/DC (同值, 写 KB 按 CaliTypeAllNum 分派)
+        public const byte Current_DC = DC;
+        public const byte Current_AC = CC;
+        public const byte AMPLITUDE = CV;
+        public const byte Amplitude_Non_Dur_Smp = NCV;
+        public const byte IGBT_OFFSET = DV;
+        public const byte IGBT_OFFSET_Non_Dur_Smp = NDV;
         public const byte epAuxDV = 60;
         public const byte epWattCV = 61;
         public const byte epWattCC = 62;
@@ -69,8 +70,6 @@ namespace Common.Cail
                 case CV_CURR:
                 case CURR:
                 case AUX_DC:
-                case Current_DC:
-                case Current_AC:
                 case epWattCC:
                 case epWattDC:
                     return CailEnum.MultType.current;

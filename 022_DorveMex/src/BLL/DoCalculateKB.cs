@@ -64,13 +64,14 @@ namespace DorveMex.BLL
                 return false;
             }
             kb.After_Copy_Before();
-            double k0 = (double)kb.lAD_K / KBValue.KScale, b0 = kb.lAD_B;
+            // 下位机里现有的 KB(写入或读回后的保存值; 还没有时为 K=1, B=0): 判定时可多次计算, 不累积
+            double k0 = kb.lAD_K_Save != 0 ? (double)kb.lAD_K_Save / KBValue.KScale : 1, b0 = kb.lAD_K_Save != 0 ? kb.lAD_B_Save : 0;
             // 采样: 原始 = (显示 - B0) / K0; 新 K*原始 + B = 表值
             double rawLow = (dShowLow - b0) / k0, rawHigh = (dShowHigh - b0) / k0;
             double kAD = (dMeterHigh - dMeterLow) / (rawHigh - rawLow);
             double bAD = dMeterLow - kAD * rawLow;
             // 输出: 下发码 = K0*设定 + B0, 表值 = G*码 + O; 新 K = 1/G, B = -O/G
-            double kd0 = (double)kb.lDA_K / KBValue.KScale, bd0 = kb.lDA_B;
+            double kd0 = kb.lDA_K_Save != 0 ? (double)kb.lDA_K_Save / KBValue.KScale : 1, bd0 = kb.lDA_K_Save != 0 ? kb.lDA_B_Save : 0;
             double codeLow = kd0 * dSetLow + bd0, codeHigh = kd0 * dSetHigh + bd0;
             double g = (dMeterHigh - dMeterLow) / (codeHigh - codeLow);
             double o = dMeterLow - g * codeLow;

@@ -117,10 +117,10 @@ namespace Common.Cail.Calculate
             return (float)value;
         }
 
-        /// <summary>回应里的温度(℃)</summary>
+        /// <summary>回应里的温度(0.01℃) → ℃</summary>
         public static double TempValueLongToDouble(CailBox box, double value, double rangeVal)
         {
-            return value;
+            return value / 100;
         }
     }
 }

@@ -1,0 +1,124 @@
+// The calibration engine (022_DorveMex) against the stand-in device server, its DMM and its JY-951 temperature
+// calibrator on loopback, through the engine's own classes as the calibration window creates them.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Common;
+using Common.Cail;
+using Common.Version;
+using DeviceServer;
+using DorveMex.BLL;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    public class CaliEngineTests : IDisposable
+    {
+        const DevType.type Plus = DevType.type.SELNEVEXMini;
+        readonly Server _server;
+        readonly Dmm _dmm;
+        readonly Client _client;
+        readonly List<Client> _listClient;
+        readonly CaliSystemConfig _config = new CaliSystemConfig();
+        readonly TipLog _log = new TipLog();
+        readonly CaliFunction _caliFunction;
+
+        class TipLog : ITipLog
+        {
+            public readonly List<string> Lines = new List<string>();
+            public void SendTip(Log.Leaver p0, string p1) { lock (Lines) Lines.Add(p0 + ": " + p1); }
+            public override string ToString() { lock (Lines) return string.Join("\n", Lines); }
+        }
+
+        public CaliEngineTests()
+        {
+            var settings = new Settings { Port = 0, RtInterval = 200 };
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 1, Channels = 8 });
+            _server = new Server(settings);
+            _server.Start();
+            _dmm = new Dmm(_server);
+            _dmm.Start(0);
+            _client = new Client("127.0.0.1:" + _server.Port, null, ClientVersion.V513, true);
+            _listClient = new List<Client> { _client };
+            var watch = Stopwatch.StartNew();
+            while (_client.LookForChls(Plus, 1).Count != 8)
+            {
+                Assert.True(watch.ElapsedMilliseconds < 20000, "channels");
+                Thread.Sleep(20);
+            }
+            _config.CalTypeDefault = false;
+            _config.CaliTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
+            _config.PrecisDefault = false;
+            _config.PrecTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
+            _config.VoltOutputWaitTime = 50;
+            _config.ChlSwitchWaitTime = 10;
+            _config.nCranialCount = 0;
+            _config.voltagePrecisRange = 0.001;
+            _caliFunction = new CaliFunction(_listClient, 1);
+        }
+
+        public void Dispose()
+        {
+            _client.Dispose();
+            _dmm.Stop();
+            _server.Stop();
+        }
+
+        /// <summary>the device's first board as the calibration window sets it up: a standard-meter box, one 5 V range, one segment</summary>
+        CailBox Board()
+        {
+            CailBox box = _client.GetCailBox(Plus, 1, 0);
+            box.boxType = CailEnum.BoxType.Cail_Profesional;
+            box.CVRangeHigh[0] = 5.0;
+            box.VoltPeriodNumber = 1;
+            return box;
+        }
+
+        CailBox Meter()
+        {
+            return new CailBox { conMultIP = "127.0.0.1::" + _dmm.Port + "::SOCKET" };
+        }
+
+        /// <summary>channel outputs 3.5 V: (sample - meter, meter - 3.5 V)</summary>
+        Tuple<double, double> Errors(CailBox box, int chlID)
+        {
+            Assert.True(_caliFunction.ChlStartCali(box, chlID), "enter calibration\n" + _log);
+            Assert.True(_caliFunction.SetCVInstruction(box, chlID, 0, 35000), "3.5 V");
+            CailMessage msg;
+            Assert.True(_caliFunction.GetChlSample(box, chlID, out msg), "sample");
+            double meter = _dmm.Read();
+            Assert.True(_caliFunction.ChlShut(box, chlID));
+            Assert.True(_caliFunction.ChlEndCali(box, chlID));
+            return Tuple.Create(msg.VolValue - meter, meter - 3.5);
+        }
+
+        [Fact]
+        public void Adjust_of_two_channels_writes_KB_that_bring_them_within_accuracy()
+        {
+            CailBox box = Board();
+            var chls = new List<CaliChannel> { _client.GetCailChannel(box, 0), _client.GetCailChannel(box, 1) };
+            foreach (CaliChannel c in chls)
+            {
+                var before = Errors(box, c.ChlID);
+                Assert.True(Math.Abs(before.Item1) > 0.001 || Math.Abs(before.Item2) > 0.001, "the stand-in channel starts with an error of its own");
+            }
+
+            var adjust = new EquipAdjust(_listClient, _config, 1, _caliFunction, new MultKeySight_34461A_New(_config, _caliFunction, _log), _log);
+            adjust.StartEquipAdjust(chls, new Dictionary<string, CailBox>(), Meter());
+
+            string points = string.Join("\n", adjust.listCaliGridDate.Select(d => d.caliChl + " " + d.loc + " set " + d.SetValue + " show " + d.ShowValue + " meter " + d.MeterValue));
+            Assert.True(chls.Select(c => c.ToString()).SequenceEqual(adjust.listCaliGridDate.Select(d => d.caliChl.ToString()).Distinct()), "both channels adjusted\n" + _log);
+            Assert.False(adjust.listCaliGridDate.Any(d => d.bError), points + "\n" + _log);
+            foreach (CaliChannel c in chls)
+            {
+                var after = Errors(box, c.ChlID);
+                Assert.True(Math.Abs(after.Item1) < _config.voltagePrecisRange, "sampling within accuracy: " + after.Item1 + "\n" + _log);
+                Assert.True(Math.Abs(after.Item2) < _config.voltagePrecisRange, "output within accuracy: " + after.Item2);
+            }
+        }
+    }
+}
