@@ -120,5 +120,33 @@ namespace BTS.Tests
                 Assert.True(Math.Abs(after.Item2) < _config.voltagePrecisRange, "output within accuracy: " + after.Item2);
             }
         }
+    
+        [Fact]
+        public void Accuracy_check_flags_the_channel_whose_KB_is_wrong()
+        {
+            CailBox box = Board();
+            var chls = new List<CaliChannel> { _client.GetCailChannel(box, 0), _client.GetCailChannel(box, 1) };
+            new EquipAdjust(_listClient, _config, 1, _caliFunction, new MultKeySight_34461A_New(_config, _caliFunction, _log), _log)
+                .StartEquipAdjust(chls, new Dictionary<string, CailBox>(), Meter());
+
+            // channel 2's sampling K/B is spoilt: K 1.002 (7 mV at 3.5 V)
+            var kb = new Common.Cail.Calculate.KBValue { lAD_K = 1002000, lAD_B = 0, lDA_K = Common.Cail.Calculate.KBValue.KScale };
+            string err;
+            Assert.True(_caliFunction.ChlStartCali(box, 2));
+            Assert.True(_caliFunction.SetCurrRangeChlCaliData(box, 2, 0, 0, kb, (byte)CailEnum.StepADType.ChgVolAD, (byte)CailEnum.StepADType.ChgVolSet, false, out err, false), err);
+            Assert.True(_caliFunction.ChlEndCali(box, 2));
+
+            // the accuracy check as the calibration window runs it on an energy-storage board
+            box.boxType = CailEnum.BoxType.Energe;
+            _config.autoCaliMode = NwCaliEnum.AutoCaliMode.Normal;
+            var accu = new CaliAccu(_listClient, _config, 1, _caliFunction, new MultKeySight_34461A_New(_config, _caliFunction, _log), _log);
+            accu.StartPrecisCali(chls, new Dictionary<string, CailBox>(), Meter());
+
+            var points = accu.listCaliGridDate;
+            string text = string.Join("\n", points.Select(d => d.caliChl + " set " + d.SetValue + " show " + d.ShowValue + " meter " + d.MeterValue + " " + d.strErr)) + "\n" + _log;
+            Assert.True(points.Count(d => d.caliChl.ChlID == 1) == CaliPeriod.DefaultPrecProportions.Length, text);
+            Assert.True(points.Where(d => d.caliChl.ChlID == 1).All(d => !d.bError), text);
+            Assert.True(points.Where(d => d.caliChl.ChlID == 2 && d.SetValue > 1).All(d => d.bError), text);
+        }
     }
 }

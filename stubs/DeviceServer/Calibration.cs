@@ -171,7 +171,7 @@ namespace DeviceServer
                     {
                         byte old;
                         masks.TryGetValue(kv.Key, out old);
-                        masks[kv.Key] = (byte)(occ.Occupy != 0 ? old | kv.Value : old & ~kv.Value);
+                        masks[kv.Key] = (byte)(occ.Occupy == 1 ? old | kv.Value : old & ~kv.Value);   // 1 occupy, 2 (or 0) release
                     }
                     return new CaliPacketZWJOccupyResp { CmdIDEx2 = (byte)ZwjType.OCCUPY_DEV_CHL_PROTO };
                 case ZwjType.校准占用检查:
@@ -194,6 +194,25 @@ namespace DeviceServer
         }
 
         /// <summary>the lower board's answer to one calibration packet</summary>
+        /// <summary>forgets every channel's calibration state, board config and occupation</summary>
+        public static void Reset()
+        {
+            s_chls.Clear();
+            s_configs.Clear();
+            s_occupy.Clear();
+            Probed = null;
+            AuxTemperature = 25;
+        }
+
+        /// <summary>the channel (board, index on the board) is occupied by calibration (校准占用操作)</summary>
+        static bool Occupied(SimDevice dev, int board, int chlAddr)
+        {
+            Dictionary<int, byte> masks;
+            byte mask;
+            return s_occupy.TryGetValue(Common.ValueValidate.MakeDevUid(dev.DevType, dev.DevID), out masks)
+                && masks.TryGetValue(board, out mask) && (mask & (1 << chlAddr)) != 0;
+        }
+
         static CaliXWJPacket AnswerXwj(SimDevice dev, byte[] buf)
         {
             if (!CaliXWJPacket.CheckCRC(buf))
@@ -207,8 +226,10 @@ namespace DeviceServer
             ChlCali chl = Chl(dev, board * 8 + req.ChannelAddr + 1);
             if (boardChls.Count == 0)
                 return Resp<CaliXWJUnSupResp>(req, Cmd_ResultCode.EN_PARAMERR);
-            // sampling, output and K/B need the channel in calibration (进入校准)
-            Func<bool> notReady = () => chl == null || !chl.InCali;
+            // K/B need the channel in calibration (进入校准); sampling and output also run on a channel the
+            // calibration occupies (校准占用) outside calibration, with its written K/B applied (accuracy check)
+            Func<bool> notInCali = () => chl == null || !chl.InCali;
+            Func<bool> notReady = () => notInCali() && !Occupied(dev, board, req.ChannelAddr);
             switch ((XwjType)req.XwjCmdID)
             {
                 case XwjType.校准链接:
@@ -284,7 +305,7 @@ namespace DeviceServer
                     vc.SampleType = ((CaliXWJGetVoltCurr)req).SampleType;
                     return vc;
                 case XwjType.XWJ_PART_TYPE_Set_CaliData:
-                    if (notReady())
+                    if (notInCali())
                         return Resp<CaliXWJSetCaliDataResp>(req, Cmd_ResultCode.EN_EXECFAIL);
                     var set = (CaliXWJSetCaliData)req;
                     byte range = set.VolRangeType != 0 ? set.VolRangeType : set.CurRangeType;

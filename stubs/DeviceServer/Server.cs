@@ -28,6 +28,8 @@ namespace DeviceServer
         {
             Settings = settings;
             Devices = settings.Devices.Select(d => new SimDevice(d)).ToList();
+            // a new server's boards start uncalibrated and unoccupied
+            Calibration.Reset();
         }
 
         /// <summary>the port listened on (the settings' port, or the one chosen when it is 0)</summary>
