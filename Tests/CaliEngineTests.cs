@@ -148,5 +148,79 @@ namespace BTS.Tests
             Assert.True(points.Where(d => d.caliChl.ChlID == 1).All(d => !d.bError), text);
             Assert.True(points.Where(d => d.caliChl.ChlID == 2 && d.SetValue > 1).All(d => d.bError), text);
         }
+    
+        [Fact]
+        public void KB_upload_with_no_server_leaves_its_offline_file()
+        {
+            // the time of the last successful upload, which names the offline file (as the uploader records it)
+            string stamp = new DateTime(2026, 1, 2, 3, 4, 5).ToString();
+            CaliKBValue_Upload.WriteIni_GetCaliTaskID("KBValueTime", stamp);
+            string dir = Path.Combine(Common.BTS.ConfigDir(), "CaliUpFailedKBValue");
+            string file = Path.Combine(dir, "CaliKBData20260102030405.ini");
+
+            var upload = new CaliKBValue_Upload(_log);
+            var kb = new Common.Cail.Calculate.KBValue { ZwjIP = "127.0.0.1", Devid = 1, Chlid = 2, byCaliType = CaliType.CV, lAD_K = 1001000, lAD_B = -12 };
+            kb.dicCaliTaskID["127.0.0.1_1"] = 77;
+            upload.AddUploadKBValue(kb);
+            var thread = new Thread(upload.RunThreadUploadKBValue) { IsBackground = true };
+            thread.Start();
+            try
+            {
+                var watch = Stopwatch.StartNew();
+                while (!File.Exists(file))
+                {
+                    Assert.True(watch.ElapsedMilliseconds < 30000, "offline file " + file + "\n" + _log);
+                    Thread.Sleep(100);
+                }
+                Thread.Sleep(200);
+                List<string> queued = Serializer.DeserializeBinary<List<string>>(file, System.Text.Encoding.UTF8, "test");
+                Assert.Contains(queued, q => q.Contains("\"task_id\":77") && q.Contains("\"AD_K_value\":1001000"));
+            }
+            finally
+            {
+                thread.Abort();
+            }
+        }
+    
+        [Fact]
+        public void Temperature_calibration_reads_the_calibrators_value()
+        {
+            var calibrator = new TempCalibrator(_server);
+            calibrator.Start(0);
+            try
+            {
+                CailBox box = Board();
+                box.boxType = CailEnum.BoxType.Reserve;
+                box.TempRangeHigh[0] = 100;
+                box.TempRangeLow[0] = -20;
+                _config.autoCaliMode = NwCaliEnum.AutoCaliMode.Normal;
+                _config.PrecTypeSel = new CaliTypeSelect { bCV = false, bDV = false, bCC = false, bDC = false, bAuxTemp = true };
+                _config.precisionSelectType = CailEnum.SelectType.Custom;
+                foreach (double t in new[] { 30.0, 45.5 })
+                    _config.listPrecisionPointCustom.Add(new PrecisionPoint { CaliStepType = CaliType.eStepType.CaliTemper, IsSelect = true, nRangeID = 1, dValue = t });
+                _config.TempCalibratorPort = calibrator.Port;
+                _config.RetestWaitTimeInter = 100;
+
+                var accu = new CaliAccu(_listClient, _config, 1, _caliFunction, new MultKeySight_34461A_New(_config, _caliFunction, _log), _log);
+                accu.IsTempcali = true;
+                accu.Tempbox = new CailBox { conTempIP = "127.0.0.1" };
+                accu.StartPrecisCali(new List<CaliChannel> { _client.GetCailChannel(box, 0) }, new Dictionary<string, CailBox>(), Meter());
+
+                var points = accu.listCaliGridDate;
+                string text = string.Join("\n", points.Select(d => d.caliChl + " set " + d.SetValue + " show " + d.ShowValue + " " + d.strErr)) + "\n" + _log;
+                Assert.True(new[] { 30.0, 45.5 }.SequenceEqual(points.Select(d => d.SetValue)), text);
+                Assert.True(points.All(d => Math.Abs(d.ShowValue - d.SetValue) < 0.01 && !d.bError), text);
+                Assert.Equal((int)TempmeterEnumProbe(), calibrator.Probe);
+            }
+            finally
+            {
+                calibrator.Stop();
+            }
+        }
+
+        static byte TempmeterEnumProbe()
+        {
+            return DorveMex.TempmeterEnum.GetCmd(DorveMex.TempmeterEnum.TempComponentTypes.ThermalResistor_Pt100);
+        }
     }
 }

@@ -91,22 +91,17 @@ namespace Common.Cail
             return listPrec.Count > 0;
         }
 
-        /// <summary>精度点表: 自定义时为配置的表, 否则系统默认的点(每种主通道类型, 量程1)</summary>
+        /// <summary>系统默认的温度精度点(℃)</summary>
+        public static readonly double[] DefaultTempPoints = { 0, 25, 50 };
+
+        /// <summary>温度精度点: 自定义时为配置表里选中的温度点, 否则系统默认的温度点</summary>
         public static List<PrecisionPoint> GetListCaliPointValue(CaliSystemConfig config)
         {
             if (config.precisionSelectType == CailEnum.SelectType.Custom)
             {
-                return config.listPrecisionPointCustom;
+                return config.listPrecisionPointCustom.Where(f => f.CaliStepType == CaliType.eStepType.CaliTemper && f.IsSelect).ToList();
             }
-            List<PrecisionPoint> list = new List<PrecisionPoint>();
-            foreach (CaliType.eStepType t in new[] { CaliType.eStepType.CaliCV, CaliType.eStepType.CaliDV, CaliType.eStepType.CaliCC, CaliType.eStepType.CaliDC })
-            {
-                foreach (double d in DefaultPrecProportions)
-                {
-                    list.Add(new PrecisionPoint { CaliStepType = t, IsSelect = true, nRangeID = 1, dProportion = d });
-                }
-            }
-            return list;
+            return DefaultTempPoints.Select(d => new PrecisionPoint { CaliStepType = CaliType.eStepType.CaliTemper, IsSelect = true, nRangeID = 1, dValue = d }).ToList();
         }
     }
 }
