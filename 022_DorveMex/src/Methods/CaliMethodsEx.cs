@@ -6,6 +6,7 @@ using Modbus.Device;
 using Network;
 using Newtonsoft.Json;
 using DorveMex.BLL;
+using DorveMex.UserInterface;
 using DorveMex.UserInterface.上位机校准平台.UI;
 using System;
 using System.Collections.Generic;
