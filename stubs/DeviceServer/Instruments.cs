@@ -6,6 +6,11 @@
 //  - TempCalibrator: a JY-951 temperature calibrator taking the code's 10-byte frames
 //    (board, 0x03, output type, probe, value*100 as int32 in the byte order the driver encodes it: little-endian, zero padding); the output temperature
 //    reaches the boards' aux temperature inputs (Calibration.AuxTemperature).
+//  - IgbtTool: the IGBT calibration fixture, a Modbus-TCP slave (read input/holding registers, write single
+//    register): input 30000 = software version, holding 40004 = split current (A); writes (40000 = channel
+//    switched to, 0 = end) are kept.
+//  - Dlb1000D: the DLB-1000D ammeter over TCP: 10-byte commands AA AB 05 cmd value 00 00 00 sum 55; a read (0xA2)
+//    is answered with AA AB len A2 sign 8-ASCII-digit value unit(3 = A) sum 55, the probed channel's real current.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -146,6 +151,125 @@ namespace DeviceServer
                     Probe = frame[3];
                     Calibration.AuxTemperature = value / 100.0;
                 }
+            }
+        }
+    }
+
+    /// <summary>the IGBT fixture: a register bank served over Modbus TCP (unit id ignored)</summary>
+    public class IgbtTool : InstrumentServer
+    {
+        /// <summary>registers by address (input and holding share the bank)</summary>
+        public readonly Dictionary<int, ushort> Registers = new Dictionary<int, ushort> { { 30000, 0x0102 }, { 30001, 0 }, { 40004, 100 } };
+
+        public IgbtTool(Server server) : base(server)
+        {
+        }
+
+        protected override void Serve(NetworkStream stream)
+        {
+            byte[] head = new byte[7];
+            while (ReadAll(stream, head))
+            {
+                byte[] pdu = new byte[((head[4] << 8) | head[5]) - 1];
+                if (!ReadAll(stream, pdu))
+                    return;
+                int addr = (pdu[1] << 8) | pdu[2], count = (pdu[3] << 8) | pdu[4];
+                var reply = new List<byte> { pdu[0] };
+                lock (Registers)
+                {
+                    if (pdu[0] == 3 || pdu[0] == 4)
+                    {
+                        reply.Add((byte)(count * 2));
+                        for (int i = 0; i < count; i++)
+                        {
+                            ushort v;
+                            Registers.TryGetValue(addr + i, out v);
+                            reply.Add((byte)(v >> 8));
+                            reply.Add((byte)v);
+                        }
+                    }
+                    else if (pdu[0] == 6)
+                    {
+                        Registers[addr] = (ushort)count;
+                        reply.AddRange(new[] { pdu[1], pdu[2], pdu[3], pdu[4] });
+                    }
+                    else
+                    {
+                        reply = new List<byte> { (byte)(pdu[0] | 0x80), 1 };
+                    }
+                }
+                var frame = new List<byte> { head[0], head[1], 0, 0, (byte)((reply.Count + 1) >> 8), (byte)(reply.Count + 1), head[6] };
+                frame.AddRange(reply);
+                stream.Write(frame.ToArray(), 0, frame.Count);
+            }
+        }
+
+        static bool ReadAll(NetworkStream stream, byte[] buf)
+        {
+            int got = 0;
+            while (got < buf.Length)
+            {
+                int n = stream.Read(buf, got, buf.Length - got);
+                if (n <= 0)
+                    return false;
+                got += n;
+            }
+            return true;
+        }
+    }
+
+    /// <summary>the DLB-1000D ammeter</summary>
+    public class Dlb1000D : InstrumentServer
+    {
+        public Dlb1000D(Server server) : base(server)
+        {
+        }
+
+        /// <summary>the probed channel's real current (A)</summary>
+        public double Read()
+        {
+            lock (Server.Lock)
+            {
+                ChlCali chl = Calibration.Probed;
+                if (chl == null)
+                    return 0;
+                double v, i;
+                chl.Actual(out v, out i);
+                return i * ChlCali.CurrLsb;
+            }
+        }
+
+        protected override void Serve(NetworkStream stream)
+        {
+            byte[] cmd = new byte[10];
+            while (true)
+            {
+                int got = 0;
+                while (got < cmd.Length)
+                {
+                    int n = stream.Read(cmd, got, cmd.Length - got);
+                    if (n <= 0)
+                        return;
+                    got += n;
+                }
+                byte[] reply;
+                if (cmd[3] == 0xA2)
+                {
+                    double a = Read();
+                    var r = new List<byte> { 0xAA, 0xAB, 13, 0xA2, (byte)(a < 0 ? '-' : '+') };
+                    r.AddRange(Encoding.ASCII.GetBytes(Math.Abs(a).ToString("000.0000", CultureInfo.InvariantCulture).Substring(0, 8)));
+                    r.Add(3);
+                    byte sum = 0;
+                    for (int i = 2; i < r.Count; i++) sum += r[i];
+                    r.Add(sum);
+                    r.Add(0x55);
+                    reply = r.ToArray();
+                }
+                else
+                {
+                    reply = cmd;   // settings (DC/AC, range, rate) are acknowledged with the same frame
+                }
+                stream.Write(reply, 0, reply.Length);
             }
         }
     }

@@ -15,14 +15,20 @@ namespace DeviceServer
             server.Start();
             Console.WriteLine("DeviceServer listening on 127.0.0.1:{0}, {1} device(s)", server.Port, server.Devices.Count);
             var instruments = new List<InstrumentServer>();
-            if (settings.DmmPort > 0)
-                instruments.Add(new Dmm(server));
-            if (settings.TempCalibratorPort > 0)
-                instruments.Add(new TempCalibrator(server));
-            foreach (InstrumentServer inst in instruments)
+            var ports = new Dictionary<InstrumentServer, int>
             {
-                inst.Start(inst is Dmm ? settings.DmmPort : settings.TempCalibratorPort);
-                Console.WriteLine("{0} listening on 127.0.0.1:{1}", inst.GetType().Name, inst.Port);
+                { new Dmm(server), settings.DmmPort },
+                { new TempCalibrator(server), settings.TempCalibratorPort },
+                { new IgbtTool(server), settings.IgbtToolPort },
+                { new Dlb1000D(server), settings.DlbPort },
+            };
+            foreach (var kv in ports)
+            {
+                if (kv.Value <= 0)
+                    continue;
+                kv.Key.Start(kv.Value);
+                instruments.Add(kv.Key);
+                Console.WriteLine("{0} listening on 127.0.0.1:{1}", kv.Key.GetType().Name, kv.Key.Port);
             }
             var quit = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };

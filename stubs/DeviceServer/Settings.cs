@@ -26,6 +26,9 @@ namespace DeviceServer
         /// <summary>instrument stand-ins ([Instruments]): DMM (SCPI) and JY-951 temperature calibrator ports, 0 = not started</summary>
         public int DmmPort;
         public int TempCalibratorPort;
+        /// <summary>IGBT fixture (Modbus TCP; the engine connects to 502) and DLB-1000D ammeter ports, 0 = not started</summary>
+        public int IgbtToolPort;
+        public int DlbPort;
         public List<DeviceSetting> Devices = new List<DeviceSetting>();
 
         /// <summary>
@@ -60,6 +63,8 @@ namespace DeviceServer
             {
                 s.DmmPort = Int(svr, "DmmPort", s.DmmPort);
                 s.TempCalibratorPort = Int(svr, "TempCalibratorPort", s.TempCalibratorPort);
+                s.IgbtToolPort = Int(svr, "IgbtToolPort", s.IgbtToolPort);
+                s.DlbPort = Int(svr, "DlbPort", s.DlbPort);
             }
             if (sections.TryGetValue("Server", out svr))
             {
