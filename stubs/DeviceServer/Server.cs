@@ -33,6 +33,8 @@ namespace DeviceServer
             Db = new Db(settings);
             Recorder = new Recorder(settings, Db);
             Devices = settings.Devices.Select(d => new SimDevice(d)).ToList();
+            // a new server's boards start uncalibrated and unoccupied
+            Calibration.Reset();
         }
 
         /// <summary>the port listened on (the settings' port, or the one chosen when it is 0)</summary>

@@ -27,6 +27,12 @@ namespace DeviceServer
         public string LogDir = "Log";
         /// <summary>folder of the tests' data files (default Data beside the program)</summary>
         public string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+        /// <summary>instrument stand-ins ([Instruments]): DMM (SCPI) and JY-951 temperature calibrator ports, 0 = not started</summary>
+        public int DmmPort;
+        public int TempCalibratorPort;
+        /// <summary>IGBT fixture (Modbus TCP; the engine connects to 502) and DLB-1000D ammeter ports, 0 = not started</summary>
+        public int IgbtToolPort;
+        public int DlbPort;
         public List<DeviceSetting> Devices = new List<DeviceSetting>();
 
         /// <summary>
@@ -57,6 +63,13 @@ namespace DeviceServer
                 }
             }
             Dictionary<string, string> svr;
+            if (sections.TryGetValue("Instruments", out svr))
+            {
+                s.DmmPort = Int(svr, "DmmPort", s.DmmPort);
+                s.TempCalibratorPort = Int(svr, "TempCalibratorPort", s.TempCalibratorPort);
+                s.IgbtToolPort = Int(svr, "IgbtToolPort", s.IgbtToolPort);
+                s.DlbPort = Int(svr, "DlbPort", s.DlbPort);
+            }
             if (sections.TryGetValue("Server", out svr))
             {
                 s.Port = Int(svr, "Port", s.Port);
