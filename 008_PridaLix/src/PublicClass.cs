@@ -1,4 +1,3 @@
-using BuildRelatedClass;
 using System;
 
 namespace PridaLix

@@ -31,7 +31,7 @@ namespace PridaLix
                 StepInfoT st = stepInfoTs.m_vcStep[i];
                 StepInfoExcute ste = new StepInfoExcute();
                 ste.dwStepID = st.dwStepID;
-                ste.btStepType = st.btStepType;
+                ste.btStepType = (byte)st.btStepType;
 
                 // 步次控制参数
                 if (st.boCtlParamValType)
@@ -465,7 +465,7 @@ namespace PridaLix
                             strFunctionExpress = strFunctionName + "=" + strFunctionExpress;
                             ConstomChgCodeS.m_vcExcuteCodes.Clear();
                             byte iDef = 0;
-                            if (newConstomVar.m_btValueType == (byte)TagValueType.eValue_float)
+                            if (newConstomVar.m_btValueType == TagValueType.eValue_float)
                             {
                                 iDef = 7;
                             }
@@ -577,7 +577,7 @@ namespace PridaLix
                                     string strFunctionName = new string(mainForm.m_AddConstomVarS.m_vcConstomVar[j].m_vcchName);
                                     string strFunctionExpress = new string(mainForm.m_AddConstomVarS.m_vcConstomVar[j].m_vcchExpStr);
                                     byte iDef = 0;
-                                    if (mainForm.m_AddConstomVarS.m_vcConstomVar[j].m_btValueType == (byte)TagValueType.eValue_float)
+                                    if (mainForm.m_AddConstomVarS.m_vcConstomVar[j].m_btValueType == TagValueType.eValue_float)
                                     {
                                         iDef = 7;
                                     }
@@ -824,7 +824,7 @@ namespace PridaLix
                                         strFunctionExpress = strFunctionName + "=" + strFunctionExpress;
                                         ConstomCodeS.m_vcExcuteCodes.Clear();
                                         byte iDef = 0;
-                                        if (newConstomVar.m_btValueType == (byte)TagValueType.eValue_float)
+                                        if (newConstomVar.m_btValueType == TagValueType.eValue_float)
                                         {
                                             iDef = 7;
                                         }

@@ -46,7 +46,7 @@ namespace PridaLix {
             // at fDefaultValue adds no entry. The comparison is exact. Each value is narrowed to
             // float before the lookup, so the constant ID found is that of the float value.
             uint dwValueID = 0;
-            List<string> chMCblk = mainForm.m_vcParamNameS;
+            List<ParamName> chMCblk = mainForm.m_vcParamNameS;
             if (stepInfoT.dPrtVoltUpperValue != fDefaultValue) {
                 dwValueID = mainForm.m_FConstVarS.gGetIDByValue((float)stepInfoT.dPrtVoltUpperValue);
                 IDRefValueID refValueIDTmp = new IDRefValueID();

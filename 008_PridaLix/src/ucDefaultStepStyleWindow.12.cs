@@ -421,7 +421,7 @@ namespace PridaLix
             nItmCount = MsgSubPackTS2.m_vcMsgSubPackT.Count();
             binStream.Write(((UInt32)nItmCount));
 
-            Byte btTrafMode = StDBCPros.m_StDBCPros.m_btTrafMode;
+            Byte btTrafMode = (Byte)StDBCPros.m_StDBCPros.m_btTrafMode;
 
             if (nItmCount > 0)
             {

@@ -9,7 +9,6 @@ namespace PridaLix
 {
     public partial class ucDefaultStepStyleWindow : UserControl
     {
-        private mainWindow mainForm;
 
         /// <summary>
         /// Remaps fields only in the first 16 pulse profiles; profiles past 16 are left as they

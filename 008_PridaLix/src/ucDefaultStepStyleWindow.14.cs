@@ -17,13 +17,8 @@ namespace PridaLix
         /// write the same field as 26 &lt;&lt; 12.
         /// </summary>
         private const int NEW_COL_OPTION = 12;
-        private uint dwRegx;
-        private uint dwRegy;
-        private mainWindow mainForm;
-        public int[] iRegAddr;
 
         //记录变量ID哪个寄存器用的结构体
-        VarIDRefRegS varIDRefRegs;
         //写变量初始化的执行代码到缓冲区
         private uint WriteCustomVarInitToInsts(uint dwStackPointer, ref BinaryWriter binStreamA1)
         {

@@ -13,7 +13,6 @@ namespace PridaLix
         //Reg8～Reg15（16个Reg）操作数都是通用的;
         //Reg16～Reg25（10个Reg）作为查找ID对应的寄存器;
         //Reg26用作X的地址, Reg27用作Y地址,上层用来控制加载地址;
-        const int NEW_COL_OPTION = 12;
         /// <summary>
         /// Mirrors the address last loaded into register 26. Stores through X reset it to 0.
         /// </summary>
@@ -30,7 +29,6 @@ namespace PridaLix
         /// </summary>
         public int[] iRegAddr = new int[28];
 
-        private VarIDRefRegS varIDRefRegs;
 
         public bool LoadIDToReg(ExcuteCodeS mExcuteCodeS, int nLoopIndex, uint dwID, bool bDouble, ref int nDstReg, ref List<uint> mvcExcution)//选取寄存器索引
         {

@@ -4,15 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using OfflineAccess;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
-using OfflineAccess.Misc_Func;
-using OfflineAccess.Chl_Info;
-using OfflineAccess.Upper_Config;
-using OfflineAccess.Run_Step_Info;
-using OfflineAccess.Back_Info;
-using OfflineAccess.Calibration_Info;
 using System.Resources;
 
 namespace PridaLix

@@ -14,19 +14,10 @@ namespace PridaLix
 
     public partial class ucDefaultStepStyleWindow : UserControl
     {
-        mainWindow mainForm;
-        private int m_currRow;
-        List<ITEM_VALUE_SINGLE> m_dataAdv;
 
         // step cond
-        private ComboBox cbxStopCond;
-        private List<EnumUnitType> listStopCond;
         // cond val
-        private ComboBox cbxStopOpr;
-        private List<EnumCndStep_Operator> listStopOpr;
         // action style
-        private ComboBox cbxJumpTo;
-        private List<TagCondActType> listJumpTo;
 
         /// <summary>
         /// Fills the stop-condition list for the edited row in two passes. First it works out which

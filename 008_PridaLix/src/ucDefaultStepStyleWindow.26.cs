@@ -794,11 +794,11 @@ namespace PridaLix
             float f = (float)m_testInfo.fSpecCap * 1.0f / 3600;
             if (tunitVal.CapUnit > 0)
             {
-                if ((ulong)EnumUnitType.eUnit_AH == tunitVal.CapUnit)
+                if ((int)EnumUnitType.eUnit_AH == tunitVal.CapUnit)
                 {
                     f = f / 1000f;
                 }
-                else if ((ulong)EnumUnitType.eUnit_WH == tunitVal.CapUnit)
+                else if ((int)EnumUnitType.eUnit_WH == tunitVal.CapUnit)
                 {
                     f *= 3600;
                 }

@@ -903,7 +903,7 @@ namespace PridaLix
                 return false;         
             }
 
-            int nCol = (int)mainForm.EPopedomType.EDT_CH_E_EditTestInfo;
+            int nCol = (int)mainWindow.EPopedomType.EDT_CH_E_EditTestInfo;
             // C# masks a UInt64 shift count to its low 6 bits, so without the limit of 63,
             // position 64 would test bit 0.
             if (nCol <= 63 && ((uPopedomCode & ((UInt64)1 << nCol)) > 0))
@@ -923,7 +923,7 @@ namespace PridaLix
                 return false;
             }
 
-            int nCol = (int)mainForm.EPopedomType.EDT_CH_E_DeleteStep;
+            int nCol = (int)mainWindow.EPopedomType.EDT_CH_E_DeleteStep;
             // The limit of 63 keeps the masked shift from testing the wrong bit.
             if (nCol <= 63 && ((uPopedomCode & ((UInt64)1 << nCol)) > 0))
             {

@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Bramedor;
 using System.Timers;
 using System.Resources;
 using OfficeOpenXml;
 using OfficeOpenXml.Drawing.Chart;
 using OfficeOpenXml.Table;
 using OfficeOpenXml.Style;
-using ControlLibrary;
 using PridaLix;
 
 namespace PridaLix

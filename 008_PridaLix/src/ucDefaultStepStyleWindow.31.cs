@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Drawing.Text;
 using System.Linq;
-using SunisoftCAN;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace PridaLix

@@ -1,7 +1,4 @@
-using BramedorGlobals;
 using System.Windows.Forms;
-using BramedorSystemSettings;
-using BuildTestDLLWrapper;
 using System.Drawing.Imaging;
 
 namespace PridaLix

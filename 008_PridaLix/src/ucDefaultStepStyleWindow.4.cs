@@ -2,9 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using NBT;
-using NBTDefines;
-using NBTDataUtilityLib;
 using System.IO;
 using System.Linq;
 

@@ -445,7 +445,7 @@ namespace PridaLix
                 strDBCPath = new string(stepInfos.m_StDBCFilePros.chDBCFilePath);
                 mainForm.m_StDBCPros.m_StDBCPros = stepInfos.m_StDBCFilePros.m_StDBCPros;
                 mainForm.m_StDBCPros.chDBCFilePath = stepInfos.m_StDBCFilePros.chDBCFilePath;
-                mainForm.m_btDBCTransMode = (byte)mainForm.m_StDBCPros.m_StDBCPros.m_btTrafMode;
+                mainForm.m_btDBCTransMode = mainForm.m_StDBCPros.m_StDBCPros.m_btTrafMode;
                 //DBC按协议转换方式
             }
             #endregion

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using ComTypeLib;
 using System.Runtime.CompilerServices;
 
 namespace PridaLix

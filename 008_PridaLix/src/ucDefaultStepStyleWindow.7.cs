@@ -89,8 +89,8 @@ namespace PridaLix
             int num = 0;
             uint paramNameID = 0;
             bool flag = true;
-            BusSubPackTS mBusSubPackInfoS = this.mainForm.m_BusSubPackTS;
-            AddConstomVarS mAddConstomVarS = this.mainForm.m_AddConstomVarS;
+            MsgSubPackTS mBusSubPackInfoS = this.mainForm.m_BusSubPackTS;
+            ConstomVarS mAddConstomVarS = this.mainForm.m_AddConstomVarS;
             List<ParamName> vcParamNameS = this.mainForm.m_vcParamNameS;
             NGParameterStS mNGParameterStS = this.mainForm.m_NGParameters;
             SetSMBStS mSetSMBStS = this.mainForm.m_SetSMBsts;

@@ -38,7 +38,6 @@ namespace PridaLix
         private const int NEW_COL_GOTO = 9;
         private const int NEW_COL_SET_VALUE = 10;
         private const int NEW_COL_INIT_STEP = 11;
-        private const int NEW_COL_OPTION = 12;
 
         /// <summary>
         /// The step buffer is 8388608 bytes (8 MiB) and is allocated for every instance of this
@@ -132,7 +131,6 @@ namespace PridaLix
         private Color m_defRowBackColor;
         private Color m_defDlgBackColor;
 
-        private int m_nRowCnt = 0;
         private int m_nColCnt = 0;
         private bool m_bStepFileListMode = true;
         private EnumStepType m_currStepType;
@@ -220,7 +218,6 @@ namespace PridaLix
 
         public int m_nSimRealLen;
         public ulong uPopedomCode;
-        public float fChgMaxVolt;
         public float fStepChgMaxVolt;
 
         public double fDefaultValue = -99999d;
@@ -252,7 +249,6 @@ namespace PridaLix
         /// <summary>
         /// The register address table has a fixed size of 28 entries.
         /// </summary>
-        public int[] iRegAddr = new int[28];
         /// <summary>
         /// This buffer is sized to the maximum step buffer length of 8 MiB per instance.
         /// </summary>
@@ -283,179 +279,6 @@ namespace PridaLix
         #endregion
 
         #region 界面控件
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Label stxtRootPath;
-        private System.Windows.Forms.Label stxtProjectName;
-        private System.Windows.Forms.TextBox txtRootPathInput;
-        private System.Windows.Forms.Button btnEditRootPath;
-        private System.Windows.Forms.Button btnEditProjectName;
-        private System.Windows.Forms.Button btnCreateStepFile;
-        private System.Windows.Forms.Button btnDelStepFile;
-        private System.Windows.Forms.Button btnCopyStepFile;
-        private System.Windows.Forms.Button btnSaveAsStepFile;
-        private System.Windows.Forms.ListView listStepFileList;
-        private System.Windows.Forms.ColumnHeader stepFileName;
-        private System.Windows.Forms.ListView listDftStyleStepCfg;
-        private System.Windows.Forms.ColumnHeader emptyField;
-        private System.Windows.Forms.ColumnHeader stepIndex;
-        private System.Windows.Forms.ColumnHeader stepName;
-        private System.Windows.Forms.ColumnHeader stepParam;
-        private System.Windows.Forms.ColumnHeader stepParamValue;
-        private System.Windows.Forms.ColumnHeader stopCondition;
-        private System.Windows.Forms.ColumnHeader stopCondOperation;
-        private System.Windows.Forms.ColumnHeader stopOperationValue;
-        private System.Windows.Forms.Label stxtBatteryModel;
-        private System.Windows.Forms.Label stxtBatteryBatch;
-        private System.Windows.Forms.Label stxtTestName;
-        private System.Windows.Forms.Label stxtNominalCapacity;
-        private System.Windows.Forms.Label stxtActiveMaterial;
-        private System.Windows.Forms.Label stxtStartStepIdx;
-        private System.Windows.Forms.TextBox itxtStartStepIdx;
-        private System.Windows.Forms.TextBox itxtBatteryModel;
-        private System.Windows.Forms.TextBox itxtBatteryBatch;
-        private System.Windows.Forms.TextBox itxtTestName;
-        private System.Windows.Forms.TextBox itxtActiveMaterial;
-        private System.Windows.Forms.Label stxtNominalCapacityUnit;
-        private System.Windows.Forms.Label stxtActiveMaterialUnit;
-        private System.Windows.Forms.ToolTip ttpWarning;
-        private System.Windows.Forms.ToolTip ttpBtnInfo;
-        private System.Windows.Forms.ImageList imgListHight;
-        private System.Windows.Forms.Label stxtDefStyleHistoryStepFiles;
-        private System.Windows.Forms.ComboBox comboxDefStyleHistoryStepFiles;
-        private System.Windows.Forms.GroupBox gpbDefStyleHeadSplitLine;
-        private System.Windows.Forms.GroupBox gpbDefStyleTailSplitLine;
-        private System.Windows.Forms.ComboBox itxtProjectNameInput;
-        private System.Windows.Forms.ContextMenuStrip menuOnList;
-        private System.Windows.Forms.ToolStripMenuItem menuItemCleanSteps;
-        private System.Windows.Forms.ToolStripMenuItem menuItemCheckSteps;
-        private System.Windows.Forms.ColumnHeader toNextStep;
-        private System.Windows.Forms.GroupBox gBoxProjectInfo;
-        private System.Windows.Forms.ListView listDftStyleChlInfo;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
-        private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.ColumnHeader columnHeader3;
-        private System.Windows.Forms.ColumnHeader columnHeader4;
-        private System.Windows.Forms.ColumnHeader columnHeader5;
-        private System.Windows.Forms.ToolStripMenuItem menuItemCut;
-        private System.Windows.Forms.ToolStripMenuItem menuItemCopy;
-        private System.Windows.Forms.ToolStripMenuItem menuItemPaste;
-        private System.Windows.Forms.ToolStripMenuItem menuItemInsertStep;
-        private System.Windows.Forms.ToolStripMenuItem menuItemDelRow;
-        private System.Windows.Forms.ColumnHeader stepSetVarValue;
-        private System.Windows.Forms.ListView listView_DBCFileList;
-        private System.Windows.Forms.ColumnHeader columnHeader6;
-        private System.Windows.Forms.GroupBox gpbMainChlCondCfg;
-        private System.Windows.Forms.TextBox itxtBoxPrtTempLower;
-        private System.Windows.Forms.TextBox itxtBoxPrtEngUpper;
-        private System.Windows.Forms.TextBox itxtBoxPrtTempUpper;
-        private System.Windows.Forms.Label stxtPrtTemptureLower;
-        private System.Windows.Forms.Label stxtPrtTemptureUper;
-        private System.Windows.Forms.Label stxtPrtEngUper;
-        private System.Windows.Forms.TextBox itxtBoxPrtCapUpper;
-        private System.Windows.Forms.TextBox itxtBoxPrtCurrLower;
-        private System.Windows.Forms.TextBox itxtBoxPrtCurrUpper;
-        private System.Windows.Forms.TextBox itxtBoxPrtVoltUpper;
-        private System.Windows.Forms.TextBox itxtBoxPrtVoltLower;
-        private System.Windows.Forms.Label stxtPrtCapUper;
-        private System.Windows.Forms.Label stxtPrtCurrLower;
-        private System.Windows.Forms.Label stxtPrtCurrUper;
-        private System.Windows.Forms.Label stxtPrtVoltLower;
-        private System.Windows.Forms.Label stxtPrtVoltUper;
-        private System.Windows.Forms.TextBox itxtBoxPrtCurrDiff;
-        private System.Windows.Forms.TextBox itxtBoxPrtVoltDiff;
-        private System.Windows.Forms.Label stxtPrtCurrDiff;
-        private System.Windows.Forms.Label stxtPrtVoltDiff;
-        private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.Label stxtUnitVoltLow;
-        private System.Windows.Forms.Label stxtUnitVolt;
-        private System.Windows.Forms.Label stxtUnitCap;
-        private System.Windows.Forms.Label label35;
-        private System.Windows.Forms.Label stxtUnitCurrLow;
-        private System.Windows.Forms.Label stxtUnitCurrUpper;
-        private System.Windows.Forms.Label label32;
-        private System.Windows.Forms.Label stxtUnitEng;
-        private System.Windows.Forms.Label label40;
-        private System.Windows.Forms.Label stxtUnitVoltSingleUpper;
-        private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.Label stxtUnitVoltSingleLow;
-        private System.Windows.Forms.Label label25;
-        private System.Windows.Forms.TextBox itxtBoxPrtVoltInspect;
-        private System.Windows.Forms.Label stxtBoxPrtVoltInspect;
-        private System.Windows.Forms.TextBox itxtBoxPrtOpenVoltLower;
-        private System.Windows.Forms.Label stxtBoxPrtOpenVoltLower;
-        private System.Windows.Forms.TextBox itxtBoxPrtOpenVoltUpper;
-        private System.Windows.Forms.TextBox itxtBoxPrtSingleVoltLower;
-        private System.Windows.Forms.Label stxtBoxPrtOpenVoltUpper;
-        private System.Windows.Forms.Label stxtBoxPrtSingleVoltLower;
-        private System.Windows.Forms.TextBox itxtBoxPrtSingleVoltUpper;
-        private System.Windows.Forms.Label stxtBoxPrtSingleVoltUpper;
-        private System.Windows.Forms.Button btnParamToStepType;
-        private System.Windows.Forms.TextBox itxtNominalCapacity;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.TextBox itxtBoxRcrTime;
-        private System.Windows.Forms.Label stxtRecordTime;
-        private System.Windows.Forms.TextBox itxtBoxRcrVolt;
-        private System.Windows.Forms.Label stxtRecordVolt;
-        private System.Windows.Forms.Label stxtUnitCurrRecord;
-        private System.Windows.Forms.TextBox itxtBoxRcrCurr;
-        private System.Windows.Forms.Label stxtRecordCurr;
-        private System.Windows.Forms.Label stxtUnitVoltRecord;
-        private System.Windows.Forms.CheckBox cBoxRateStatic;
-        private System.Windows.Forms.CheckBox CBoxRateDynamic;
-        private System.Windows.Forms.GroupBox gpbRecordPrm;
-        private System.Windows.Forms.TabControl tabControlMain;
-        private System.Windows.Forms.TabPage tabMainPage;
-        private System.Windows.Forms.TabPage tabConstomVarPage;
-        private System.Windows.Forms.TabPage tabDBCFilePage;
-        private System.Windows.Forms.TabPage tabRTDataPage;
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.Button btnPrtParamToAll;
-        private System.Windows.Forms.TextBox textBoxBarcode;
-        private System.Windows.Forms.Label stxtBarcode;
-        private System.Windows.Forms.TabPage tabRecordDataPage;
-        private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.TabPage tabRecordDetailPage;
-        private System.Windows.Forms.Panel panel6;
-        private System.Windows.Forms.Label stxtFileName;
-        private System.Windows.Forms.TextBox itxtFileName;
-        private System.Windows.Forms.TabControl tabControlFile;
-        private System.Windows.Forms.TabPage tabPageFile;
-        private System.Windows.Forms.TabPage tabPageDBC;
-        private System.Windows.Forms.ColumnHeader InitParam;
-        private System.Windows.Forms.GroupBox gpbParam;
-        private System.Windows.Forms.Button btnSaveFile;
-        private System.Windows.Forms.Button btnBindStepFile;
-        private System.Windows.Forms.ColumnHeader columnHeader7;
-        private System.Windows.Forms.ColumnHeader columnHeader8;
-        private System.Windows.Forms.TabPage tabPageProtect;
-        private System.Windows.Forms.Panel panel7;
-        private System.Windows.Forms.TabPage tabNGParameter;
-        private System.Windows.Forms.Panel panel8;
-        private System.Windows.Forms.CheckBox cBoxUpload;
-        private System.Windows.Forms.TextBox itxtNDAPath;
-        private System.Windows.Forms.Label stxtNDAPath;
-        private System.Windows.Forms.ColumnHeader stepOption;
-        private System.Windows.Forms.Button btnOpenNDAPath;
-        private System.Windows.Forms.ColumnHeader stopDelayTime;
-        private System.Windows.Forms.Label labelMaxChgVolt;
-        private System.Windows.Forms.TextBox itxtMaxChgVolt;
-        private System.Windows.Forms.Label labelMaxChgVoltUnit;
-        private System.Windows.Forms.Button btnProfessPrt;
-        private System.Windows.Forms.GroupBox gpbTemp;
-        private System.Windows.Forms.TextBox itxtBoxTempKeep;
-        private System.Windows.Forms.Label stxtTempKeep;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.TextBox itxtBoxTempWave;
-        private System.Windows.Forms.Label stxtTempWave;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.TextBox itxtBoxWorkTemp;
-        private System.Windows.Forms.Label stxtWorkTemp;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Button btnExpCSV;
-        private System.Windows.Forms.ComboBox cmbMove;
         #endregion
 
         #region 自定义结构
@@ -476,9 +299,6 @@ namespace PridaLix
         #endregion
 
         #region 录制数据
-        private uint dwRegx;    //定义要使用的标签变量参数寄存器ID
-        private uint dwRegy;
-        private uint dwRegStatus;
 
         #endregion
 

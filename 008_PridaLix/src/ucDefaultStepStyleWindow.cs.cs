@@ -116,21 +116,21 @@ namespace PridaLix
                 byte [] bufferExt=new byte[m_nExeStepLen];
                 BinaryWriter binStreamB = new BinaryWriter(new MemoryStream(bufferExt));
                 nPos = binStreamB.BaseStream.Position;
-                if (tmpStepInfoExt.btStepType == EnumStepType.stPulse)
+                if ((EnumStepType)tmpStepInfoExt.btStepType == EnumStepType.stPulse)
                 {
                     IDRefValueID IDRefValueIDObj1 = new IDRefValueID();
                     IDRefValueIDObj1.dwValID = WriteStepPulse(ref tmpStepInfoExt, ref tmpStepInfoT, ref binStreamA3, ref strError);
                     IDRefValueIDObj1.dwValueID = (uint) 0;
                     tmpStepInfoExt.m_hIDRefValueIDs.m_vcIDRefValueID.Add(IDRefValueIDObj1);
                 }
-                if (tmpStepInfoExt.btStepType == EnumStepType.stMeasureRes)
+                if ((EnumStepType)tmpStepInfoExt.btStepType == EnumStepType.stMeasureRes)
                 {
                     IDRefValueID IDRefValueIDObj5 = new IDRefValueID();
                     IDRefValueIDObj5.dwValID = WriteStepMeasureRes(ref tmpStepInfoT, ref binStreamA3, ref strError);
                     IDRefValueIDObj5.dwValueID = (uint) 0;
                     tmpStepInfoExt.m_hIDRefValueIDs.m_vcIDRefValueID.Add(IDRefValueIDObj5);
                 }
-                if (tmpStepInfoExt.btStepType == EnumStepType.stSim)
+                if ((EnumStepType)tmpStepInfoExt.btStepType == EnumStepType.stSim)
                 {
                     IDRefValueID IDRefValueIDObj7 = new IDRefValueID();
                     IDRefValueIDObj7.dwValID = WriteStepSIMFile(ref tmpStepInfoT, ref binStreamA3, ref strError);
@@ -139,7 +139,7 @@ namespace PridaLix
                 }
                 // Stop and pause steps get no init code, profile, record detail or stop
                 // conditions. Their block holds only the references their list already contains.
-                if (tmpStepInfoExt.btStepType != EnumStepType.stStop && tmpStepInfoExt.btStepType != EnumStepType.stPause)
+                if ((EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stStop && (EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stPause)
                 {
                     // Reset per step so steps without init code store 0.
                     nStepCode = 0;
@@ -164,7 +164,7 @@ namespace PridaLix
                 }
 
 
-                if (tmpStepInfoExt.btStepType != EnumStepType.stStop && tmpStepInfoExt.btStepType != EnumStepType.stPause)
+                if ((EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stStop && (EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stPause)
                 {
                     // A profile is written only when both of its flags are set.
                     if (tmpStepInfoT.mProfPrtParam.bAtl_CCVolBiasSetting == true)
@@ -189,7 +189,7 @@ namespace PridaLix
                     }
                 }
 
-                if (tmpStepInfoExt.btStepType != EnumStepType.stStop && tmpStepInfoExt.btStepType != EnumStepType.stPause)
+                if ((EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stStop && (EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stPause)
                 {
                     if (tmpStepInfoT.setRecordDetailSetStS.m_vcRecordDetailSetStS.Count()>0)
                     {
@@ -200,7 +200,7 @@ namespace PridaLix
                     }
                 }
 
-                if (tmpStepInfoExt.btStepType != EnumStepType.stStop && tmpStepInfoExt.btStepType != EnumStepType.stPause)
+                if ((EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stStop && (EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stPause)
                 {
                     // 终止条件列表生成：
                     for (int j = 0; j < tmpStepInfoExt.m_hStopCondParamsDemo.m_vcStopCondParamDemo.Length; j++)

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
-using Misc;
 using System.Linq;
 
 namespace PridaLix
@@ -591,7 +590,7 @@ namespace PridaLix
             pVar.m_btUpdateTime = EnumVarUpdateTime.eVarUpdateTime_Auto;
             pVar.m_btVarSrc = EnumConstomType.eConstomType_ConstomerTransVir;
             pVar.m_btDefineStatus = EnumVarDefineType.eVarDefineStatus_HasDefine;
-            String strUnit = Misc.Misc.EnumUnitTypeToUnitStr(EnumUnitType.eUnit_None);
+            String strUnit = Misc.EnumUnitTypeToUnitStr(EnumUnitType.eUnit_None);
             pVar.m_vcchUnit = strUnit.ToArray();
 
             if (btDstValueType == TagValueType.eValue_float)

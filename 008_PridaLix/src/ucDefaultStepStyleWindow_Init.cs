@@ -7,7 +7,6 @@ using System.Drawing;
 
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
-using BramedorHelperLib.MutiLanguage;
 
 
 namespace PridaLix

@@ -4,12 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
-using BTSCore.Model;
-using Client.Lib;
-using Client.Model;
-using PridaLix.LayoutOperation;
-using PridaLix.Model.BramedorDBC;
-using PridaLix.Util.ClassWorker;
 
 namespace PridaLix
 {

@@ -237,7 +237,6 @@ namespace PridaLix
             if (strPathName.EndsWith(".xls") || strPathName.EndsWith(".xlsx"))
             {
                 FileInfo existingFile = new FileInfo(strPathName);
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 using (ExcelPackage package = new ExcelPackage(existingFile))
                 {
                     foreach (ExcelWorksheet sheet in package.Workbook.Worksheets)
@@ -863,7 +862,6 @@ namespace PridaLix
         public List<string> ExcelSheetName(string filePath, Boolean hasTitle = false)
         {
             FileInfo existingFile = new FileInfo(filePath);
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             using (ExcelPackage package = new ExcelPackage(existingFile))
             {
                 ExcelWorkbook workBook = package.Workbook;

@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using BramedorExcelMgr;
 using System.Drawing.Drawing2D;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System.Linq;
 using System.Drawing.Text;
-using PridaLix.SubForms;
 
 namespace PridaLix
 {
@@ -485,64 +483,64 @@ namespace PridaLix
             cBxPullRes.Items.Add("Open");
             
             // 设置界面标签的多语言文本
-            stxtBusType.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsBusType);
-            stxtInterval.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsInterval);
-            stxtPort.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsPort);
-            stxtNominalRate.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsNominalRate);
-            stxtFlexibleRate.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsFlexibleRate);
-            labelPortVolt.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsPortVolt);
-            labelPullRes.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsPullRes);
-            stxtCRCFlag.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsCRCFlag);
-            stxtDBCFilePath.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCFilePath);
+            stxtBusType.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsBusType);
+            stxtInterval.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsInterval);
+            stxtPort.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsPort);
+            stxtNominalRate.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsNominalRate);
+            stxtFlexibleRate.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsFlexibleRate);
+            labelPortVolt.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsPortVolt);
+            labelPullRes.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsPullRes);
+            stxtCRCFlag.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCProsCRCFlag);
+            stxtDBCFilePath.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCFilePath);
 
             // 设置右键菜单的多语言文本
-            menuItemCopy.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_Copy);
-            menuItemPaste.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_Paste);
-            menuItemDel.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_DeleteData);
-            menuItemInsert.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Insert);
-            menuItemSel.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_Sel);
-            menuItemUnSel.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_UnSel);
-            menuItemSelAll.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_SelAll);
-            menuItemUnSelAll.Text = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_UnSelAll);
+            menuItemCopy.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_Copy);
+            menuItemPaste.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_Paste);
+            menuItemDel.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_DeleteData);
+            menuItemInsert.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_Insert);
+            menuItemSel.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_Sel);
+            menuItemUnSel.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_UnSel);
+            menuItemSelAll.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_SelAll);
+            menuItemUnSelAll.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_Menu_UnSelAll);
             // 设置DataGridView列头文本和对齐方式
             // 分别为每个可见列设置多语言列名，并设置表头居中对齐
-            this.dataGridView.Columns[NEW_COL_ADDRESS].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_CmdAddress);
+            this.dataGridView.Columns[NEW_COL_ADDRESS].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_CmdAddress);
             this.dataGridView.Columns[NEW_COL_ADDRESS].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_CMDID].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_CmdID);
+            this.dataGridView.Columns[NEW_COL_CMDID].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_CmdID);
             this.dataGridView.Columns[NEW_COL_CMDID].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_MSG_NAME].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Message);
+            this.dataGridView.Columns[NEW_COL_MSG_NAME].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_Message);
             this.dataGridView.Columns[NEW_COL_MSG_NAME].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_SIG_NAME].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCName);
+            this.dataGridView.Columns[NEW_COL_SIG_NAME].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCName);
             this.dataGridView.Columns[NEW_COL_SIG_NAME].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_MSG_BYTE].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_ByteSize);
+            this.dataGridView.Columns[NEW_COL_MSG_BYTE].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_ByteSize);
             this.dataGridView.Columns[NEW_COL_MSG_BYTE].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_MULTI_SWITCH].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_MultiPlex);
+            this.dataGridView.Columns[NEW_COL_MULTI_SWITCH].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_MultiPlex);
             this.dataGridView.Columns[NEW_COL_MULTI_SWITCH].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_SWITCH_VAL].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_MultiPlexValue);
+            this.dataGridView.Columns[NEW_COL_SWITCH_VAL].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_MultiPlexValue);
             this.dataGridView.Columns[NEW_COL_SWITCH_VAL].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_UPDATE_RATE].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_FreshRate);
+            this.dataGridView.Columns[NEW_COL_UPDATE_RATE].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_FreshRate);
             this.dataGridView.Columns[NEW_COL_UPDATE_RATE].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_ENDIAN].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_EnDian);
+            this.dataGridView.Columns[NEW_COL_ENDIAN].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_EnDian);
             this.dataGridView.Columns[NEW_COL_ENDIAN].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_DATA_TYPE].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_DBCDataType);
+            this.dataGridView.Columns[NEW_COL_DATA_TYPE].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_DBCDataType);
             this.dataGridView.Columns[NEW_COL_DATA_TYPE].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_START_BIT].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_StartBit);
+            this.dataGridView.Columns[NEW_COL_START_BIT].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_StartBit);
             this.dataGridView.Columns[NEW_COL_START_BIT].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_VALID_BIT].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_ValidBit);
+            this.dataGridView.Columns[NEW_COL_VALID_BIT].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_ValidBit);
             this.dataGridView.Columns[NEW_COL_VALID_BIT].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_UNIT].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Unit);
+            this.dataGridView.Columns[NEW_COL_UNIT].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_Unit);
             this.dataGridView.Columns[NEW_COL_UNIT].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_FACTOR].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Factor);
+            this.dataGridView.Columns[NEW_COL_FACTOR].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_Factor);
             this.dataGridView.Columns[NEW_COL_FACTOR].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_OFFSET].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Offset);
+            this.dataGridView.Columns[NEW_COL_OFFSET].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_Offset);
             this.dataGridView.Columns[NEW_COL_OFFSET].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_WRITE].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Write);
+            this.dataGridView.Columns[NEW_COL_WRITE].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_Write);
             this.dataGridView.Columns[NEW_COL_WRITE].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_WRITE_MSG].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_WriteMsg);
+            this.dataGridView.Columns[NEW_COL_WRITE_MSG].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_WriteMsg);
             this.dataGridView.Columns[NEW_COL_WRITE_MSG].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_WATCH].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_Watch);
+            this.dataGridView.Columns[NEW_COL_WATCH].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_Watch);
             this.dataGridView.Columns[NEW_COL_WATCH].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dataGridView.Columns[NEW_COL_SHOW_TYPE].HeaderText = this.multLangMng.GetLangStr(EnumLangID.BuildTest_ShowType);
+            this.dataGridView.Columns[NEW_COL_SHOW_TYPE].HeaderText = multLangMng.GetLangStr(EnumLangID.BuildTest_ShowType);
             this.dataGridView.Columns[NEW_COL_SHOW_TYPE].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             // 设置所有行和所有单元格的文本居中对齐

@@ -1,4 +1,3 @@
-using BramedorSystemSettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

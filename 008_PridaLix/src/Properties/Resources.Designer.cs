@@ -34,7 +34,7 @@ namespace PridaLix.Properties
             {
                 if ((resourceMan == null))
                 {
-                    ResourceManager temp = new ResourceManager("PridaLix.Properties.Resources", typeof(Resources).Assembly);
+                    ResourceManager temp = new BitmapResourceManager("PridaLix.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

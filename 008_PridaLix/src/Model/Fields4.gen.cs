@@ -1,0 +1,6 @@
+using System;
+using System.Collections.Generic;
+
+namespace PridaLix
+{
+}
