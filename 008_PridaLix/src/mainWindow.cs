@@ -12,19 +12,19 @@ namespace PridaLix
     public partial class mainWindow : Form
     {
         [DllImport("user32.dll", EntryPoint = "GetScrollPos")]
-        public static extern Int32 GetScrollPos(System.IntPtr hwnd, Int32 nBar);
+        public static extern Int32 GetScrollPosNative(System.IntPtr hwnd, Int32 nBar);
 
 
         [DllImport("user32.dll", EntryPoint = "SetCursorPos")]
-        public static extern bool SetCursorPos(int X, int Y);
+        public static extern bool SetCursorPosNative(int X, int Y);
 
         [DllImport("user32.dll", EntryPoint = "GetCursorPos")]
-        public static extern bool GetCursorPos(ref Point lpPoint);
+        public static extern bool GetCursorPosNative(ref Point lpPoint);
 
 
         private IntPtr mainHandle = IntPtr.Zero;//本应用句柄
         [DllImport("user32.dll", EntryPoint = "RegisterWindowMessage", CharSet = CharSet.Unicode)]
-        private static extern uint RegisterWindowMessage(string lpProcName);
+        private static extern uint RegisterWindowMessageNative(string lpProcName);
 
         /// <summary>
         /// Both IDs come from RegisterWindowMessage, which returns the same value to every process
@@ -34,12 +34,12 @@ namespace PridaLix
         public uint WM_COMMUNICATION = RegisterWindowMessage("Communication");//点击罗盘后自定义消息
         public uint WM_BTSCBTCMT = RegisterWindowMessage("BTSBulidCmt");//幅值系统密码的自定义消息
         [DllImport("User32.dll", EntryPoint = "FindWindow")]//查找指定名称的窗口
-        public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+        public static extern IntPtr FindWindowNative(string lpClassName, string lpWindowName);
         [DllImport("User32.dll", EntryPoint = "PostMessage")]
-        public static extern int PostMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+        public static extern int PostMessageNative(IntPtr hWnd, int Msg, int wParam, int lParam);
 
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        public static extern int SendMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
+        public static extern int SendMessageNative(IntPtr hwnd, int wMsg, int wParam, int lParam);
 
         [Flags]
         public enum FileMapAccess : uint
@@ -51,14 +51,14 @@ namespace PridaLix
             fileMapExecute = 0x0020,
         }
 
-        [DllImport("Kernel32.dll", SetLastError = false)]
-        public static extern IntPtr OpenFileMapping(uint dwDesiredAccess, int bInheritHandle, string lpName);
+        [DllImport("Kernel32.dll", EntryPoint = "OpenFileMapping", SetLastError = false)]
+        public static extern IntPtr OpenFileMappingNative(uint dwDesiredAccess, int bInheritHandle, string lpName);
 
         [DllImport("kernel32.dll", EntryPoint = "MapViewOfFile", SetLastError = true)]
-        public static extern IntPtr MapViewOfFile(IntPtr hFileMappingObject, FileMapAccess dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, uint dwNumberOfBytesToMap);
+        public static extern IntPtr MapViewOfFileNative(IntPtr hFileMappingObject, FileMapAccess dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, uint dwNumberOfBytesToMap);
 
-        [DllImport("Kernel32.dll")]
-        public static extern int CloseHandle(IntPtr hObject);
+        [DllImport("Kernel32.dll", EntryPoint = "CloseHandle")]
+        public static extern int CloseHandleNative(IntPtr hObject);
 
         public ucDefaultStepStyleWindow dftStyleWindow;//默认的风格
 

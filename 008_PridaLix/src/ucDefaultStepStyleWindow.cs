@@ -265,17 +265,17 @@ namespace PridaLix
         /// <summary>
         /// These two imports read and write keys in the ini file whose path is built at load.
         /// </summary>
-        [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+        [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
+        private static extern long WritePrivateProfileStringNative(string section, string key, string val, string filePath);
 
-        [DllImport("kernel32")]
-        private static extern long GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern long GetPrivateProfileStringNative(string section, string key, string def, StringBuilder retVal, int size, string filePath);
 
-        [DllImport("user32.dll")]
-        private static extern int SendMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        private static extern int SendMessageNative(IntPtr hwnd, int wMsg, int wParam, int lParam);
 
         [DllImport("user32.dll", EntryPoint = "SetFocus")]
-        public static extern IntPtr SetFocus(IntPtr hWnd);
+        public static extern IntPtr SetFocusNative(IntPtr hWnd);
         #endregion
 
         #region 界面控件

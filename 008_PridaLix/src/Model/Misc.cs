@@ -364,12 +364,15 @@ namespace PridaLix
         /// <summary>"fVoltage" for eID_Certain_fVoltage</summary>
         public static string CertainVarNameToEStr(TagID_Certain eID)
         {
-            string str = eID.ToString();
-            return str.Substring("eID_Certain_".Length);
+            if (!Enum.IsDefined(typeof(TagID_Certain), eID))
+                return AuxVarNameToStr((uint)eID);
+            return eID.ToString().Substring("eID_Certain_".Length);
         }
 
         public static string CertainVarCommentToEStr(TagID_Certain eID)
         {
+            if (!Enum.IsDefined(typeof(TagID_Certain), eID))
+                return AuxVarNameToStr((uint)eID);
             string str = CertainVarNameToEStr(eID);
             return Regex.Replace(str.Substring(1), "(?<=[a-z0-9])(?=[A-Z])", " ");
         }
