@@ -376,7 +376,7 @@ namespace PridaLix
 
             // An empty or missing root clears both paths and saves that state, leaving the file
             // list empty.
-            if (strPath == "" || Directory.Exists(strPath) == false)
+            if (strPath == "\\" || Directory.Exists(strPath) == false)
             {
                 m_strRootPath = "";
                 txtRootPathInput.Text = "";

@@ -138,14 +138,15 @@ namespace PridaLix
         eVarUpdateTime_Call = 1,
     }
 
+    /// <summary>file versions (FileProsAndIndex.dwVersion); the build writes 14, 9.2.0, which has the NG section</summary>
     public enum EnumVerSWJ : int
     {
-        eVerSWJ_8_0_4 = 0,
-        eVerSWJ_9_0_1 = 1,
-        eVerSWJ_9_1_3_3 = 2,
-        eVerSWJ_9_1_4_1 = 3,
-        eVerSWJ_9_1_5_2 = 4,
-        eVerSWJ_9_2_0 = 5,
+        eVerSWJ_9_0_1 = 0,
+        eVerSWJ_9_1_3_3 = 1,
+        eVerSWJ_9_1_4_1 = 2,
+        eVerSWJ_8_0_4 = 10,
+        eVerSWJ_9_1_5_2 = 12,
+        eVerSWJ_9_2_0 = 14,
     }
 
     public enum DBCValueType : byte

@@ -181,7 +181,8 @@ namespace PridaLix
     }
 
     public enum EnumFormMode { EFMWorkAdd, EFMWorkEdit, EFMWorkEdit2Continue, EFMWorkStepJump, EFMDetailed, EFMOnlyRecord }
-    public enum EnumBlockT { BlockVarRuleTable, Block1553Table, BlockNGParameterTable }
+    /// <summary>section numbers of the step image (the index slot is the number less one)</summary>
+    public enum EnumBlockT { BlockVarRuleTable = 5, Block1553Table = 8, BlockNGParameterTable = 9 }
     public enum ENUMPARAMUNIT { PARAM_CURUNIT_A, PARAM_CURUNIT_MA, PARAM_POWERUNIT_KWORL }
     /// <summary>function IDs that get their own instructions</summary>
     public enum PostFlagEnum : uint { eFunIF = 0x0A000001, eFunMAX = 0x0A000002, eFunMIN = 0x0A000003, eFunPtr = 0x0A000006 }

@@ -12,9 +12,9 @@ namespace PridaLix
 
     public partial class CDefPrmPrt
     {
-        public CDefPrmPrt.SPrmPrt m_sRestPrmPrt;
-        public CDefPrmPrt.SPrmPrt m_sCCPrmPrt;
-        public CDefPrmPrt.SPrmPrt m_sDCPrmPrt;
+        public CDefPrmPrt.SPrmPrt m_sRestPrmPrt = new CDefPrmPrt.SPrmPrt();
+        public CDefPrmPrt.SPrmPrt m_sCCPrmPrt = new CDefPrmPrt.SPrmPrt();
+        public CDefPrmPrt.SPrmPrt m_sDCPrmPrt = new CDefPrmPrt.SPrmPrt();
     }
 
     public partial class CYCLE_LAYER_DATA
@@ -517,7 +517,7 @@ namespace PridaLix
         public uint dwInitStepID;
         public bool boEndingStep;
         public uint dwEndingStepID;
-        public StopCondParamS m_vcStopParamS;
+        public StopCondParamS m_vcStopParamS = new StopCondParamS();
         public uint dwCndLoopLayer;
         public double dPrtTemptureUpperValue;
         public double dPrtTemptureLowerValue;
@@ -537,9 +537,9 @@ namespace PridaLix
         public double dPrtCapUpperValue;
         public double dPrtEngUpperValue;
         public double dPrtVoltInspectValue;
-        public st_PulsePrm stPulsePrm;
+        public st_PulsePrm stPulsePrm = new st_PulsePrm(16);
         public ProfessialProtectParam mProfPrtParam = new ProfessialProtectParam();
-        public st_DCRPrm stDCRPrm;
+        public st_DCRPrm stDCRPrm = new st_DCRPrm(0);
         public SIMFile stSIMFile = new SIMFile();
         public RecordDetailSetStS setRecordDetailSetStS = new RecordDetailSetStS();
         public int wStepLineID;
@@ -606,15 +606,6 @@ namespace PridaLix
         public NGParameterStS m_NgParameters = new NGParameterStS();
         public SetSMBStS m_SetSMBsts = new SetSMBStS();
         public MsgSubPackTS m_MsgPackTS = new MsgSubPackTS();
-    }
-
-    public partial class StepLineTips
-    {
-        public uint dwStepStartPos;
-        public uint dwStepSize;
-        public uint dwReserved;
-        public byte btStepID;
-        public byte btStepType;
     }
 
     public partial class StopCondParam

@@ -366,15 +366,30 @@ namespace PridaLix
         {
             if (!Enum.IsDefined(typeof(TagID_Certain), eID))
                 return AuxVarNameToStr((uint)eID);
-            return eID.ToString().Substring("eID_Certain_".Length);
+            string str = eID.ToString().Substring("eID_Certain_".Length);
+            string strName = StripTypePrefix(str);
+            // fRunTimer/sRunTimer and fFlowTimer/sFlowTimer: the float copy keeps its prefix
+            if (str.StartsWith("f") && Enum.IsDefined(typeof(TagID_Certain), "eID_Certain_s" + strName))
+                return str;
+            return strName;
+        }
+
+        /// <summary>the name without its type letters: "fVoltage" gives "Voltage", "anCycleStack2" "CycleStack2"</summary>
+        private static string StripTypePrefix(string str)
+        {
+            if ((str.StartsWith("an") || str.StartsWith("as")) && str.Length > 2 && char.IsUpper(str[2]))
+                return str.Substring(2);
+            if (str.Length > 1 && char.IsUpper(str[1]) && "fns".IndexOf(str[0]) >= 0)
+                return str.Substring(1);
+            return str;
         }
 
         public static string CertainVarCommentToEStr(TagID_Certain eID)
         {
             if (!Enum.IsDefined(typeof(TagID_Certain), eID))
                 return AuxVarNameToStr((uint)eID);
-            string str = CertainVarNameToEStr(eID);
-            return Regex.Replace(str.Substring(1), "(?<=[a-z0-9])(?=[A-Z])", " ");
+            string str = StripTypePrefix(eID.ToString().Substring("eID_Certain_".Length));
+            return Regex.Replace(str, "(?<=[a-z0-9])(?=[A-Z])", " ");
         }
 
         public static TagValueType CertainVarGetValueType(TagID_Certain eID)

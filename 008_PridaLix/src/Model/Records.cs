@@ -20,8 +20,38 @@ namespace PridaLix
             szDesc = new byte[256];
         }
 
-        public int Encode(BinaryWriter w, ref string strError) { return NbtCodec.Encode(this, w); }
-        public int Decode(BinaryReader r, ref string strError) { return NbtCodec.Decode(this, r); }
+        /// <summary>
+        /// a 4-byte head (a type word, then the length of the whole block, which WriteTestInfo
+        /// patches in after encoding) and the fields
+        /// </summary>
+        public int Encode(BinaryWriter w, ref string strError)
+        {
+            long nStart = w.BaseStream.Position;
+            w.Write((ushort)0x0090);
+            w.Write((ushort)0);
+            NbtCodec.Encode(this, w);
+            int nLen = (int)(w.BaseStream.Position - nStart);
+            long nEnd = w.BaseStream.Position;
+            w.Seek((int)nStart + 2, SeekOrigin.Begin);
+            w.Write((ushort)nLen);
+            w.Seek((int)nEnd, SeekOrigin.Begin);
+            return nLen;
+        }
+
+        public int Decode(BinaryReader r, ref string strError)
+        {
+            long nStart = r.BaseStream.Position;
+            r.ReadUInt16();
+            ushort wLen = r.ReadUInt16();
+            NbtCodec.Decode(this, r);
+            int nLen = (int)(r.BaseStream.Position - nStart);
+            if (nLen != wLen)
+            {
+                strError = "TestInfo length " + wLen + " read as " + nLen;
+                return 0;
+            }
+            return nLen;
+        }
 
         /// <summary>the spec capacity and the material quality may not be negative</summary>
         public bool IsValid(ref string strError)
@@ -41,10 +71,52 @@ namespace PridaLix
         public int Decode(BinaryReader r, ref string strError) { return NbtCodec.Decode(this, r); }
     }
 
-    public partial class StepLineTips
+    /// <summary>
+    /// one 32-byte entry of the step table: step number, type, 2 pad bytes, the start and size
+    /// of the step's block, its code entry, its assignment entry, two reserved words and the CRC
+    /// of the block (the build patches the start in place, 4 bytes into the entry)
+    /// </summary>
+    public class StepLineTips
     {
-        public int Encode(BinaryWriter w, ref string strError) { return NbtCodec.Encode(this, w); }
-        public int Decode(BinaryReader r, ref string strError) { return NbtCodec.Decode(this, r); }
+        public byte btStepID;
+        public byte btStepType;
+        public uint dwStepStartPos;
+        public uint dwStepSize;
+        public uint dwStepCode;
+        public uint dwAssignValue;
+        public uint dwReserved;
+        public uint dwReserved2;
+        public uint dwCRC;
+
+        public int Encode(BinaryWriter w, ref string strError)
+        {
+            w.Write(btStepID);
+            w.Write(btStepType);
+            w.Write((ushort)0);
+            w.Write(dwStepStartPos);
+            w.Write(dwStepSize);
+            w.Write(dwStepCode);
+            w.Write(dwAssignValue);
+            w.Write(dwReserved);
+            w.Write(dwReserved2);
+            w.Write(dwCRC);
+            return 32;
+        }
+
+        public int Decode(BinaryReader r, ref string strError)
+        {
+            btStepID = r.ReadByte();
+            btStepType = r.ReadByte();
+            r.ReadUInt16();
+            dwStepStartPos = r.ReadUInt32();
+            dwStepSize = r.ReadUInt32();
+            dwStepCode = r.ReadUInt32();
+            dwAssignValue = r.ReadUInt32();
+            dwReserved = r.ReadUInt32();
+            dwReserved2 = r.ReadUInt32();
+            dwCRC = r.ReadUInt32();
+            return 32;
+        }
     }
 
     public partial class DBCFilePros

@@ -57,7 +57,6 @@ namespace PridaLix
     public partial class st_PulsePrmExCode { }
     public partial class st_DCRPrm_ExCode { }
     public partial class StopCondParam { }
-    public partial class StepLineTips { }
     public partial class NGParam { }
     public partial class StopCondParamDemo { }
     public partial class st_PulsePrm { }
