@@ -225,21 +225,23 @@ namespace PridaLix
         public const int TT_PULSE = 1;
     }
 
+    /// <summary>which cells of a grid row are in use: bit n is grid column n (a rest row is 0x1E6: number, name, stop condition, operator, value, delay)</summary>
+    [System.Flags]
     public enum bts_single_new : int
     {
-        pos_stepNo = 0,
-        pos_stepName = 1,
-        pos_modePara = 2,
-        pos_modeParaValue = 3,
-        pos_endCond = 4,
-        pos_endCondOp = 5,
-        pos_endCondValue = 6,
-        pos_endTime = 7,
-        pos_jumpStepNo = 8,
-        pos_setSMB = 9,
-        pos_initStep = 10,
-        pos_endingStep = 11,
-        pos_endCondIDVal = 12,
+        pos_stepNo = 1 << 1,
+        pos_stepName = 1 << 2,
+        pos_modePara = 1 << 3,
+        pos_modeParaValue = 1 << 4,
+        pos_endCond = 1 << 5,
+        pos_endCondOp = 1 << 6,
+        pos_endCondValue = 1 << 7,
+        pos_endTime = 1 << 8,
+        pos_jumpStepNo = 1 << 9,
+        pos_setSMB = 1 << 10,
+        pos_initStep = 1 << 11,
+        pos_endingStep = 1 << 12,
+        pos_endCondIDVal = 1 << 13,
     }
 
 }
