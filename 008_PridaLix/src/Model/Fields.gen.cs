@@ -739,7 +739,7 @@ namespace PridaLix
         public float fDCRCurr2;
     }
 
-    public partial class st_ErrorRcr
+    public partial struct st_ErrorRcr
     {
         public int strErrType;
         public string strError;

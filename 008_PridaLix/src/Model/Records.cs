@@ -268,10 +268,19 @@ namespace PridaLix
         /// <summary>bit n set: stop condition slot n is in use</summary>
         public uint dwStopCondPrmBits;
 
+        /// <summary>a protection or recording limit that is not set (ucDefaultStepStyleWindow.fDefaultValue)</summary>
+        public const double NOT_SET = -99999d;
+
+        /// <summary>a new step has no protection and no recording limit</summary>
         public StepInfoT()
         {
             btCycleStackID = new byte[4];
             vcSimFileName = new byte[256];
+            foreach (System.Reflection.FieldInfo f in typeof(StepInfoT).GetFields())
+            {
+                if (f.FieldType == typeof(double) && (f.Name.StartsWith("dPrt") || f.Name.StartsWith("dRcr")))
+                    f.SetValue(this, NOT_SET);
+            }
         }
 
         public bool IsEnableCtrlPrmBit(int nBit) { return nBit >= 0 && nBit < 32 && (dwCtrlPrmBits & (1u << nBit)) != 0; }

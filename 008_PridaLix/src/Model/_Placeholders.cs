@@ -5,7 +5,7 @@ namespace PridaLix
     public partial class TestInfo { }
     public partial class ExcuteCodeS { }
     public partial class ITEM_VALUE_SINGLE { }
-    public partial class st_ErrorRcr { }
+    public partial struct st_ErrorRcr { }
     public partial class MsgSubPackTAddS { }
     public partial class MsgSubPack { }
     public partial class DBCFilePros { }

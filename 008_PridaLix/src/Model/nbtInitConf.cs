@@ -8,7 +8,7 @@ namespace PridaLix
     /// <summary>
     /// 初始化配置: the editor's own settings (device type, channel ranges, parameter units,
     /// language) in Config\nbtInitConf.ini beside the exe. A missing file gives the defaults: a
-    /// BTS9 device (129), no range limit, base units, Chinese.
+    /// BTS9 device (129), a 5 V / 10 A channel range, base units, Chinese.
     /// </summary>
     public class nbtInitConf
     {
@@ -78,8 +78,8 @@ namespace PridaLix
                 }
             }
             TypeCnt.m_devType = GetInt("DevType", "Type", 129);
-            valChlRange.VolValue = GetInt("ChlRange", "Volt", 0);
-            valChlRange.CurValue = GetInt("ChlRange", "Curr", 0);
+            valChlRange.VolValue = GetInt("ChlRange", "Volt", 5);
+            valChlRange.CurValue = GetInt("ChlRange", "Curr", 10);
             valParamUnit.VolUnit = GetInt("ParamUnit", "Volt", 0);
             valParamUnit.CurUnit = GetInt("ParamUnit", "Curr", 0);
             valParamUnit.CapUnit = GetInt("ParamUnit", "Cap", 0);
