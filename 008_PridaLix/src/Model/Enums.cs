@@ -187,11 +187,12 @@ namespace PridaLix
         eBarcode_Tray = 1,
     }
 
+    /// <summary>stop conditions the build treats on their own; the numbers are EnumUnitType's (1 voltage, 3 time)</summary>
     public enum ProtectCond : int
     {
-        CHK_TIME = 0,
         CHK_VOLT = 1,
-        CHK_CMD_TIME = 2,
+        CHK_TIME = 3,
+        CHK_CMD_TIME = 0x40,
     }
 
     public enum EnumReadOrWrite : byte

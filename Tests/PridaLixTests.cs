@@ -1,0 +1,190 @@
+// The njob step editor PridaLix under Xvfb: the step control in a form as mainWindow_Load sets it
+// up, cells edited the way a click and a pick do it (the grid's click handler, then the floating
+// editor's Leave), the editor's check, its .njob save path and its open path.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PridaLix;
+using Xunit;
+
+namespace BTS.Tests
+{
+    public class PridaLixTests : IDisposable
+    {
+        const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        static readonly string[] Editors = { "cbxStepName", "cbxStepParam", "txtStepParam", "cbxStopCond", "txtStopCond",
+            "cbxStopOpr", "txtStopOpr", "txtEndTime", "cbxJumpTo", "cbxUpdateVar" };
+
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "PridaLixTests" + Guid.NewGuid().ToString("N"));
+        readonly List<string> _messages = new List<string>();
+        readonly Timer _closer = new Timer();
+        mainWindow _main;
+        Form _host;
+
+        public PridaLixTests()
+        {
+            Directory.CreateDirectory(_dir);
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "log"));
+            // message boxes and the check dialog are read and closed, as a user would
+            _closer.Interval = 200;
+            _closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != _host).ToList())
+                {
+                    foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.Name == "msgbox_text"))
+                        _messages.Add((string)fi.GetValue(f));
+                    foreach (ListView lv in f.Controls.OfType<ListView>())
+                        foreach (ListViewItem it in lv.Items)
+                            _messages.Add(it.SubItems[3].Text);
+                    f.Close();
+                }
+            };
+            _closer.Start();
+        }
+
+        public void Dispose()
+        {
+            _closer.Dispose();
+            if (_host != null)
+                _host.Dispose();
+            if (_main != null)
+                _main.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>
+        /// mainWindow_Load without its first step, which reads the command line (here the test
+        /// host's own); the rest runs as in the program
+        /// </summary>
+        ucDefaultStepStyleWindow OpenEditor()
+        {
+            _main = new mainWindow();
+            _main.m_initConf.loadInitCfg(Path.Combine(_dir, "nbtInitConf.ini"));
+            _main.fChlRangeMaxVolt = _main.m_initConf.valChlRange.VolValue;
+            _main.fChlRangeMaxCurr = _main.m_initConf.valChlRange.CurValue;
+            multLangMng.multLangMngInit();
+            _main.resetMode();
+            _main.InitSysCertainVar();
+            _main.CreateAuxChlVar();
+            _main.CreatDefaultCycNo();
+            _main.CreatDefaultCapStep();
+            _main.m_dwGlbalIDNoMem = 0x4000;
+            _main.dftStyleWindow = new ucDefaultStepStyleWindow(_main);
+            _host = new Form() { Width = 1600, Height = 900 };
+            _host.Controls.Add(_main.dftStyleWindow);
+            _host.Show();
+            typeof(mainWindow).GetField("mainHandle", All).SetValue(_main, _main.Handle);
+            _main.InitBTSCCommunication();
+            Application.DoEvents();
+            return _main.dftStyleWindow;
+        }
+
+        static ListView Grid(ucDefaultStepStyleWindow uc)
+        {
+            return (ListView)typeof(ucDefaultStepStyleWindow).GetField("listDftStyleStepCfg", All).GetValue(uc);
+        }
+
+        /// <summary>a click on a cell of the step grid</summary>
+        static void ClickCell(ucDefaultStepStyleWindow uc, int row, int col)
+        {
+            ListView lv = Grid(uc);
+            int x = 0;
+            for (int c = 0; c < col; c++)
+                x += lv.Columns[c].Width;
+            int y = row < lv.Items.Count ? lv.Items[row].Bounds.Top + lv.Items[row].Bounds.Height / 2 : 25;
+            typeof(ucDefaultStepStyleWindow).GetField("m_PointMouse", All).SetValue(uc, new System.Drawing.Point(x + lv.Columns[col].Width / 2, y));
+            typeof(ucDefaultStepStyleWindow).GetMethod("listDftStyleStepCfg_Click", All).Invoke(uc, new object[] { lv, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>picks the item starting with the text (or types it) in the editor the click opened, then leaves it</summary>
+        static void Enter(ucDefaultStepStyleWindow uc, string value)
+        {
+            foreach (string name in Editors)
+            {
+                Control c = (Control)typeof(ucDefaultStepStyleWindow).GetField(name, All).GetValue(uc);
+                if (!c.Visible)
+                    continue;
+                ComboBox cbx = c as ComboBox;
+                if (cbx != null)
+                    cbx.SelectedIndex = cbx.Items.Cast<object>().ToList().FindIndex(o => o.ToString().StartsWith(value));
+                else
+                    c.Text = value;
+                typeof(ucDefaultStepStyleWindow).GetMethod("stepInfoCtrl_Leave", All).Invoke(uc, new object[] { c, EventArgs.Empty });
+                Application.DoEvents();
+                return;
+            }
+            Assert.True(false, "no editor open for " + value);
+        }
+
+        static string[] Rows(ucDefaultStepStyleWindow uc)
+        {
+            return Grid(uc).Items.Cast<ListViewItem>().Where(it => it.SubItems.Count > 2 && it.SubItems[2].Text != "")
+                .Select(it => string.Join("|", it.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+        }
+
+        /// <summary>a constant-current charge of 2 A that stops at 4.2 V, a rest of 30 s, then the end</summary>
+        static void BuildSteps(ucDefaultStepStyleWindow uc, string current = "2")
+        {
+            ClickCell(uc, 0, 2);
+            Enter(uc, "CC_Chg");
+            ClickCell(uc, 0, 3);
+            Enter(uc, "Current");
+            ClickCell(uc, 0, 4);
+            Enter(uc, current);
+            ClickCell(uc, 0, 5);
+            Enter(uc, "Voltage");
+            ClickCell(uc, 0, 7);
+            Enter(uc, "4.2");
+            int rowEnd = Array.FindIndex(Grid(uc).Items.Cast<ListViewItem>().ToArray(), it => it.SubItems.Count > 2 && it.SubItems[2].Text == "End");
+            ClickCell(uc, rowEnd, 2);
+            Enter(uc, "Rest");
+            ClickCell(uc, rowEnd, 5);
+            Enter(uc, "Time");
+            ClickCell(uc, rowEnd, 7);
+            Enter(uc, "30");
+        }
+
+        [Fact]
+        public void SavedNjobReadsBackIntoTheSameSteps()
+        {
+            var uc = OpenEditor();
+            BuildSteps(uc);
+            string[] built = Rows(uc);
+            Assert.Contains(built, r => r.StartsWith("|1|CC_Chg|Current(A)|2|Voltage(V)|>=|4.2|"));
+            Assert.Contains(built, r => r.StartsWith("|2|Rest|"));
+            Assert.Contains(built, r => r.Contains("|End|"));
+            Assert.True(uc.stepsParamsCheck(false, false, false, false), string.Join("; ", _messages));
+
+            string file = Path.Combine(_dir, "cc.njob");
+            Assert.True(uc.saveStepFile(file, false), string.Join("; ", _messages));
+            // a fresh editor opens the file
+            _host.Dispose();
+            _main.Dispose();
+            var uc2 = OpenEditor();
+            Assert.True(uc2.loadStepFile(file));
+            Assert.Equal(built, Rows(uc2));
+            var steps = (List<StepInfoT>)typeof(ucDefaultStepStyleWindow).GetField("m_stepTCfg", All).GetValue(uc2);
+            StepInfoT cc = steps.First(s => s.btStepType == EnumStepType.stChgCurr);
+            Assert.Equal(2.0, cc.dCtlParamValue);
+            StopCondParam stop = cc.m_vcStopParamS.m_vcStopCondParam[0];
+            Assert.Equal((uint)EnumUnitType.eUnit_Volt, stop.endCond);
+            Assert.Equal(EnumCndStep_Operator.CMP_LARGE_EQUEL, stop.endCondOp);
+            Assert.Equal(4.2, stop.endCondValue, 6);
+        }
+
+        [Fact]
+        public void CheckRejectsACurrentOverTheChannelRange()
+        {
+            var uc = OpenEditor();
+            // 20 A on a channel of 10 A (the range of a fresh install)
+            BuildSteps(uc, "20");
+            _messages.Clear();
+            Assert.False(uc.stepsParamsCheck(false, false, false, false));
+            Assert.Contains(multLangMng.GetLangStr(EnumLangID.BuidTest_CurrOverRang), _messages);
+        }
+    }
+}
