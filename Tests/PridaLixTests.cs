@@ -186,5 +186,75 @@ namespace BTS.Tests
             Assert.False(uc.stepsParamsCheck(false, false, false, false));
             Assert.Contains(multLangMng.GetLangStr(EnumLangID.BuidTest_CurrOverRang), _messages);
         }
+
+        /// <summary>the words of one section of a saved .njob (the code part follows a 136-byte head and the test info)</summary>
+        static uint[] SectionWords(string file, int nSection)
+        {
+            using (BinaryReader r = new BinaryReader(File.OpenRead(file)))
+            {
+                r.ReadBytes(136);
+                string err = "";
+                Assert.NotEqual(0, new TestInfo().Decode(r, ref err));
+                byte[] code = r.ReadBytes((int)(r.BaseStream.Length - r.BaseStream.Position));
+                BinaryReader c = new BinaryReader(new MemoryStream(code));
+                var head = new FileProsAndIndex();
+                head.Decode(c, ref err);
+                for (int i = 0; i <= nSection; i++)
+                    head.sectionIndex[i].Decode(c, ref err);
+                SectionIndex sec = head.sectionIndex[nSection];
+                return Enumerable.Range(0, (int)sec.dwSectionSize / 4).Select(i => BitConverter.ToUInt32(code, (int)sec.dwSectionStartPos + i * 4)).ToArray();
+            }
+        }
+
+        /// <summary>an add of two registers: operation 0 (signed), 8 (unsigned) or 32 (float) in bits 26..31, bit 10 set</summary>
+        static bool IsAdd(uint w)
+        {
+            uint op = w >> 26;
+            return (op == 0 || op == 8 || op == 32) && (w & 0x400) != 0 && ((w >> 24) & 3) == 2;
+        }
+
+        [Fact]
+        public void InitVariableOfAStepIsCompiledIntoTheSavedInstructions()
+        {
+            var uc = OpenEditor();
+            BuildSteps(uc);
+            string plain = Path.Combine(_dir, "plain.njob");
+            Assert.True(uc.saveStepFile(plain, false), string.Join("; ", _messages));
+            // the CC step updates CycNo = CycNo+1 when it starts
+            ClickCell(uc, 0, 11);
+            Enter(uc, "CycNo");
+            string withInit = Path.Combine(_dir, "init.njob");
+            Assert.True(uc.saveStepFile(withInit, false), string.Join("; ", _messages));
+
+            // the compiler turns the expression into an add into an intermediate and an assignment
+            ConstomVarS vars = _main.m_AddConstomVarS;
+            PtrVarS ptrs = _main.m_PtrVarS;
+            InterMediateVarS inter = _main.m_InterMediateVarS;
+            FConstVarS f = _main.m_FConstVarS;
+            IntConstVarS n = _main.m_IntConstVarS;
+            U32ConstVarS u = _main.m_U32ConstVarS;
+            MsgSubPackTS bus = _main.m_BusSubPackTS;
+            ExcuteCodeS codes = new ExcuteCodeS();
+            string expr = "CycNo=CycNo+1";
+            string err = "";
+            Assert.True(new ReversePolish().ExplainPoloshUseID(0, ref expr, ref vars, ref ptrs, ref inter, ref f, ref n, ref u, ref codes, ref bus, ref err), err);
+            uint cycNo = vars.gGetVarID("CycNo");
+            Assert.NotEqual(0u, cycNo);
+            Assert.Equal(2, codes.m_vcExcuteCodes.Count);
+            AssignDemo add = codes.m_vcExcuteCodes[0].m_hAssignDemo;
+            Assert.Equal(EnumExcuteCodeType.eExcu_BinaryAssign, codes.m_vcExcuteCodes[0].btExcuteCodeType);
+            Assert.Equal((uint)EnumOperatorID.eOPID_Add, add.dwOptID);
+            Assert.Equal(cycNo, add.dwSrcVar1ID);
+            Assert.Equal(n.gGetIDByValue(1), add.dwSrcVar2ID);
+            Assert.Equal(EnumExcuteCodeType.eExcu_Assign, codes.m_vcExcuteCodes[1].btExcuteCodeType);
+            Assert.Equal(cycNo, codes.m_vcExcuteCodes[1].m_hAssignDemo.dwDstVarID);
+            Assert.Equal(add.dwDstVarID, codes.m_vcExcuteCodes[1].m_hAssignDemo.dwSrcVar1ID);
+
+            // and the file holds it: the instruction section gains the add
+            uint[] before = SectionWords(plain, 2);
+            uint[] after = SectionWords(withInit, 2);
+            Assert.True(after.Length > before.Length);
+            Assert.Equal(before.Count(IsAdd) + 1, after.Count(IsAdd));
+        }
     }
 }

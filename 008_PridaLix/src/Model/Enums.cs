@@ -88,7 +88,10 @@ namespace PridaLix
         public const byte eConstomType_ConstomerTransVir = 4;
     }
 
-    /// <summary>operator IDs of the build (0x07000001..0x0700000F)</summary>
+    /// <summary>
+    /// operator IDs of the build (0x07000001..0x0700000F); the compares 0x07000006..0x0700000B
+    /// as GetOptCodeByID names them: 06 greater, 07 less or equal, 08 greater or equal, 09 less
+    /// </summary>
     public enum EnumOperatorID : uint
     {
         eOPID_Add = 0x07000001,
@@ -96,12 +99,12 @@ namespace PridaLix
         eOPID_Ride = 0x07000003,
         eOPID_Divi = 0x07000004,
         eOPID_Eq = 0x07000005,
-        eOPID_EqEq = 0x07000006,
-        eOPID_Neq = 0x07000007,
-        eOPID_Gre = 0x07000008,
-        eOPID_Gre_Eq = 0x07000009,
-        eOPID_Less = 0x0700000A,
-        eOPID_Less_Eq = 0x0700000B,
+        eOPID_Gre = 0x07000006,
+        eOPID_Less_Eq = 0x07000007,
+        eOPID_Gre_Eq = 0x07000008,
+        eOPID_Less = 0x07000009,
+        eOPID_EqEq = 0x0700000A,
+        eOPID_Neq = 0x0700000B,
         eOPID_AndBw = 0x0700000C,
         eOPID_OrBw = 0x0700000D,
         eOPID_XORBw = 0x0700000E,

@@ -5,18 +5,18 @@ namespace PridaLix
     /// <summary>value type of a variable; a var ID carries it in bits 20..23 (ID &amp; 0x00F00000) &gt;&gt; 20</summary>
     public enum TagValueType : byte
     {
-        // even codes below 7 are signed, odd ones unsigned (GetOptCodeByID picks the operation
-        // by that); 5 is the seconds/nanoseconds pair of the step times and their constants
+        // GetOptCodeByID computes codes 0, 2, 4, 6 as signed, 1 and 3 as unsigned and 7, 8 as
+        // floating point; 5 is the seconds/nanoseconds pair of the step times and their constants
         eValue_I = 0,
-        eValue_u8 = 1,
+        eValue_u16 = 1,
         eValue_s16 = 2,
-        eValue_u16 = 3,
+        eValue_u32 = 3,
         eValue_s32 = 4,
         eValue_u32u32 = 5,
         eValue_u64 = 6,
         eValue_float = 7,
         eValue_double = 8,
-        eValue_u32 = 9,
+        eValue_u8 = 9,
         eValue_U = 10,
         eValue_D = 11,
         eValue_f32 = 12,
@@ -25,14 +25,14 @@ namespace PridaLix
         eValue_sz64 = 15,
         // the same 4-bit codes under the names of the function-call parameter table
         eTagI1 = eValue_I,
-        eTagB1 = eValue_u8,
-        eTagI2 = eValue_s16,
         eTagU2 = eValue_u16,
+        eTagI2 = eValue_s16,
+        eTagU4 = eValue_u32,
         eTagI4 = eValue_s32,
         eTagI8 = eValue_u64,
         eTagFloat = eValue_float,
         eTagDouble = eValue_double,
-        eTagU4 = eValue_u32,
+        eTagB1 = eValue_u8,
     }
 
     /// <summary>
