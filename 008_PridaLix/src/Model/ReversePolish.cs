@@ -288,17 +288,15 @@ namespace PridaLix
                 {
                     case TokKind.Number:
                         {
+                            // a constant the pools have not collected yet is collected here; its ID
+                            // is known once the build numbers the pools (0 before that, as in a
+                            // check of the expression alone)
                             double d = double.Parse(t.Text, CultureInfo.InvariantCulture);
                             uint dwID = 0;
                             if (iDef != 7 && !t.Text.Contains("."))
-                                dwID = intConstVarS.gGetIDByValue((int)d);
+                                dwID = intConstVarS.AddIntConstVarID((int)d);
                             if (dwID == 0)
-                                dwID = fConstVarS.gGetIDByValue((float)d);
-                            if (dwID == 0)
-                            {
-                                strError = "Constant " + t.Text + " is not in the constant table";
-                                return false;
-                            }
+                                dwID = fConstVarS.AddFConstVarID((float)d);
                             stack.Push(dwID);
                         }
                         break;
