@@ -263,4 +263,91 @@ namespace PridaLix
         public const int STEP_STRUCT_TYTE90 = 0x5A5A0090;
         public const int MAX_LINE_COUNTS_ADV_INIT = 22;
     }
+    /// <summary>the 64 intermediate variables of the expression compiler</summary>
+    public enum EnumeInterMediateVarType
+    {
+        eInterMediateVar00,
+        eInterMediateVar01,
+        eInterMediateVar02,
+        eInterMediateVar03,
+        eInterMediateVar04,
+        eInterMediateVar05,
+        eInterMediateVar06,
+        eInterMediateVar07,
+        eInterMediateVar08,
+        eInterMediateVar09,
+        eInterMediateVar10,
+        eInterMediateVar11,
+        eInterMediateVar12,
+        eInterMediateVar13,
+        eInterMediateVar14,
+        eInterMediateVar15,
+        eInterMediateVar16,
+        eInterMediateVar17,
+        eInterMediateVar18,
+        eInterMediateVar19,
+        eInterMediateVar20,
+        eInterMediateVar21,
+        eInterMediateVar22,
+        eInterMediateVar23,
+        eInterMediateVar24,
+        eInterMediateVar25,
+        eInterMediateVar26,
+        eInterMediateVar27,
+        eInterMediateVar28,
+        eInterMediateVar29,
+        eInterMediateVar30,
+        eInterMediateVar31,
+        eInterMediateVar32,
+        eInterMediateVar33,
+        eInterMediateVar34,
+        eInterMediateVar35,
+        eInterMediateVar36,
+        eInterMediateVar37,
+        eInterMediateVar38,
+        eInterMediateVar39,
+        eInterMediateVar40,
+        eInterMediateVar41,
+        eInterMediateVar42,
+        eInterMediateVar43,
+        eInterMediateVar44,
+        eInterMediateVar45,
+        eInterMediateVar46,
+        eInterMediateVar47,
+        eInterMediateVar48,
+        eInterMediateVar49,
+        eInterMediateVar50,
+        eInterMediateVar51,
+        eInterMediateVar52,
+        eInterMediateVar53,
+        eInterMediateVar54,
+        eInterMediateVar55,
+        eInterMediateVar56,
+        eInterMediateVar57,
+        eInterMediateVar58,
+        eInterMediateVar59,
+        eInterMediateVar60,
+        eInterMediateVar61,
+        eInterMediateVar62,
+        eInterMediateVar63,
+    }
+    /// <summary>channel states of the client's live data</summary>
+    public enum EnumChlState : byte { eChlState_Idle, eChlState_Run, eChlState_Pause, eChlState_Stop, eChlState_Finish, eChlState_Protect, eChlState_Offline }
+    /// <summary>intermediate variables: float values without memory (class 0x03, type 7)</summary>
+    public enum EnumeInterMediateBaseID : uint { eeeGlobalIDNoMemInBase = 0x03700000 }
+    public partial class TimeSt { }
+    public partial class RangeInfo { }
+    public partial class MsgPack { }
+    public partial class WorkStatus { }
+    public partial class Wavy { }
+    public partial class TestInfoExpand { }
+    public partial class StopCondParamDemoS { }
+    public partial class RecordDetailSetStS { }
+    public partial class IDRefValueIDS { }
+    public partial class FunParam { }
+    public partial class ExcuteCodeSDemoS { }
+    public partial class DBCPros { }
+    public partial class AssignDemo { }
+    public partial class PulseProfile { }
+    public partial class RecordDetailSetSt { }
 }

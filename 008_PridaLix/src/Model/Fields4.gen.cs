@@ -1,6 +1,0 @@
-using System;
-using System.Collections.Generic;
-
-namespace PridaLix
-{
-}
