@@ -79,32 +79,33 @@ namespace PridaLix
 
     /// <summary>
     /// IDs of the built-in (certain) variables: 0x01 in bits 24..31, the value type in bits
-    /// 20..23, the index below. The indexes follow InitSysCertainVar from 4 on, so the IDs the code
-    /// names itself fall on their variables (0x01700023 current, 0x01700024 voltage, 0x01700025
-    /// power, 0x01700026 DCIR, 0x0170002F capacity, 0x01700032 energy, 0x01400035 cycle count,
-    /// 0x01400037.. the cycle stack); the aux-channel IDs run from 0x01700048 in threes, and the
-    /// SOC, rate and fading values sit at the IDs gGetStepStopArgSysID names (0x0170034F..).
+    /// 20..23 and the variable's word address below, in the order of InitSysCertainVar (a time
+    /// pair takes two words). So the IDs the code names itself fall on their variables: 0x01400006
+    /// step ID, 0x01500010/12/14 step, test and clock time, 0x01700023 current, 0x01700024 voltage,
+    /// 0x01700025 power, 0x01700026 DCIR, 0x0170002F capacity, 0x01700032 energy, 0x01400035 cycle
+    /// count, 0x01400037.. the cycle stack. The aux-channel IDs follow from 0x01700048 in threes;
+    /// SOC, rate and fading sit at the IDs gGetStepStopArgSysID names (0x0170034F..).
     /// </summary>
     public enum TagID_Certain : uint
     {
-        eID_Certain_nAlias = 0x01400004,
-        eID_Certain_nUnitID = 0x01400005,
-        eID_Certain_nChlID = 0x01400006,
-        eID_Certain_nType = 0x01400007,
-        eID_Certain_nSlaveCnt = 0x01400008,
-        eID_Certain_nStepCnt = 0x01400009,
-        eID_Certain_nStepID = 0x0140000A,
-        eID_Certain_nStepType = 0x0140000B,
-        eID_Certain_nWorkStatus = 0x0140000C,
-        eID_Certain_nTestID = 0x0140000D,
-        eID_Certain_nDataSerial = 0x0140000E,
-        eID_Certain_nProtectCode = 0x0140000F,
-        eID_Certain_nWarningCode = 0x01400010,
-        eID_Certain_nPulseCnt = 0x01400011,
-        eID_Certain_sBreakPoint = 0x01500012,
-        eID_Certain_sRunTimer = 0x01500013,
-        eID_Certain_sFlowTimer = 0x01500014,
-        eID_Certain_sRtcTimer = 0x01500015,
+        eID_Certain_nAlias = 0x01400000,
+        eID_Certain_nUnitID = 0x01400001,
+        eID_Certain_nChlID = 0x01400002,
+        eID_Certain_nType = 0x01400003,
+        eID_Certain_nSlaveCnt = 0x01400004,
+        eID_Certain_nStepCnt = 0x01400005,
+        eID_Certain_nStepID = 0x01400006,
+        eID_Certain_nStepType = 0x01400007,
+        eID_Certain_nWorkStatus = 0x01400008,
+        eID_Certain_nTestID = 0x01400009,
+        eID_Certain_nDataSerial = 0x0140000A,
+        eID_Certain_nProtectCode = 0x0140000B,
+        eID_Certain_nWarningCode = 0x0140000C,
+        eID_Certain_nPulseCnt = 0x0140000D,
+        eID_Certain_sBreakPoint = 0x0150000E,
+        eID_Certain_sRunTimer = 0x01500010,
+        eID_Certain_sFlowTimer = 0x01500012,
+        eID_Certain_sRtcTimer = 0x01500014,
         eID_Certain_fVoltRange1 = 0x01700016,
         eID_Certain_fVoltRange2 = 0x01700017,
         eID_Certain_fVoltRange3 = 0x01700018,
@@ -119,9 +120,9 @@ namespace PridaLix
         eID_Certain_fCondRes = 0x01700021,
         eID_Certain_fCondTemp = 0x01700022,
         eID_Certain_fCurrent = 0x01700023,
-        eID_Certain_fDCIR = 0x01700026,
-        eID_Certain_fPower = 0x01700025,
         eID_Certain_fVoltage = 0x01700024,
+        eID_Certain_fPower = 0x01700025,
+        eID_Certain_fDCIR = 0x01700026,
         eID_Certain_fACIR = 0x01700027,
         eID_Certain_fTemperature = 0x01700028,
         eID_Certain_fVoltTotal = 0x01700029,
@@ -143,20 +144,20 @@ namespace PridaLix
         eID_Certain_anCycleStack3 = 0x01400039,
         eID_Certain_anCycleStack4 = 0x0140003A,
         eID_Certain_asPlatTime = 0x0150003B,
-        eID_Certain_asPlatTime2 = 0x0150003C,
-        eID_Certain_asPlatTime3 = 0x0150003D,
-        eID_Certain_asPlatTime4 = 0x0150003E,
-        eID_Certain_fPlatCapacity = 0x0170003F,
-        eID_Certain_fPlatCapacity2 = 0x01700040,
-        eID_Certain_fPlatCapacity3 = 0x01700041,
-        eID_Certain_fPlatCapacity4 = 0x01700042,
-        eID_Certain_fARate = 0x01700351,
-        eID_Certain_fASoc = 0x0170034F,
-        eID_Certain_fFading = 0x01700353,
-        eID_Certain_fFlowTimer = 0x0170034C,
-        eID_Certain_fRRate = 0x01700352,
-        eID_Certain_fRSoc = 0x01700350,
+        eID_Certain_asPlatTime2 = 0x0150003D,
+        eID_Certain_asPlatTime3 = 0x0150003F,
+        eID_Certain_asPlatTime4 = 0x01500041,
+        eID_Certain_fPlatCapacity = 0x01700043,
+        eID_Certain_fPlatCapacity2 = 0x01700044,
+        eID_Certain_fPlatCapacity3 = 0x01700045,
+        eID_Certain_fPlatCapacity4 = 0x01700046,
         eID_Certain_fRunTimer = 0x0170034B,
+        eID_Certain_fFlowTimer = 0x0170034C,
+        eID_Certain_fASoc = 0x0170034F,
+        eID_Certain_fRSoc = 0x01700350,
+        eID_Certain_fARate = 0x01700351,
+        eID_Certain_fRRate = 0x01700352,
+        eID_Certain_fFading = 0x01700353,
     }
 
     /// <summary>kind of an extended value reference (ID &amp; 0xFFF00000); the build writes 0x20 in bits 24..31 and the kind in bits 20..23</summary>
