@@ -37,8 +37,17 @@ namespace PridaLix
             return IntPtr.Zero;
         }
 
+        /// <summary>the code writes Windows paths ("dir\\file.ini"); here they take the local separator</summary>
+        private static string LocalPath(string strFile)
+        {
+            return strFile.Replace('\\', Path.DirectorySeparatorChar);
+        }
+
         public static string GetIniValue(string strSection, string strKey, string strDefault, string strFile)
         {
+            if (string.IsNullOrEmpty(strFile))
+                return strDefault;
+            strFile = LocalPath(strFile);
             if (!File.Exists(strFile))
                 return strDefault;
             string strCur = "";
@@ -58,8 +67,12 @@ namespace PridaLix
             return strDefault;
         }
 
+        /// <summary>as WritePrivateProfileString: a null key removes the section, a null value the key</summary>
         public static void SetIniValue(string strSection, string strKey, string strValue, string strFile)
         {
+            if (string.IsNullOrEmpty(strFile))
+                return;
+            strFile = LocalPath(strFile);
             List<string> lines = File.Exists(strFile) ? new List<string>(File.ReadAllLines(strFile, Encoding.Default)) : new List<string>();
             int nStart = -1;
             int nEnd = lines.Count;
@@ -75,10 +88,18 @@ namespace PridaLix
                 if (bHeader && string.Compare(strLine.Substring(1, strLine.Length - 2), strSection, true) == 0)
                     nStart = i;
             }
-            if (nStart < 0)
+            if (strKey == null)
             {
-                lines.Add("[" + strSection + "]");
-                lines.Add(strKey + "=" + strValue);
+                if (nStart >= 0)
+                    lines.RemoveRange(nStart, nEnd - nStart);
+            }
+            else if (nStart < 0)
+            {
+                if (strValue != null)
+                {
+                    lines.Add("[" + strSection + "]");
+                    lines.Add(strKey + "=" + strValue);
+                }
             }
             else
             {
@@ -89,7 +110,12 @@ namespace PridaLix
                     if (nPos > 0 && string.Compare(lines[i].Substring(0, nPos).Trim(), strKey, true) == 0)
                         nKey = i;
                 }
-                if (nKey >= 0)
+                if (strValue == null)
+                {
+                    if (nKey >= 0)
+                        lines.RemoveAt(nKey);
+                }
+                else if (nKey >= 0)
                     lines[nKey] = strKey + "=" + strValue;
                 else
                     lines.Insert(nEnd, strKey + "=" + strValue);
@@ -169,7 +195,7 @@ namespace PridaLix
         {
             if (Win32Shim.IsWindows)
                 return WritePrivateProfileStringNative(section, key, val, filePath);
-            Win32Shim.SetIniValue(section, key, val ?? "", filePath);
+            Win32Shim.SetIniValue(section, key, val, filePath);
             return 1;
         }
 

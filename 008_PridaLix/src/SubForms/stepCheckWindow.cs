@@ -5,9 +5,8 @@ using System.Windows.Forms;
 namespace PridaLix
 {
     /// <summary>
-    /// 工步检查: lists the problems the step check found (row, column, message). From a start
-    /// request the OK button reads "start" and sets m_bStart; it is offered only when the checks
-    /// passed.
+    /// 工步检查: lists the problems the step check found (row, column, message). OK means go on
+    /// (m_bStart: save, export or start); the caller goes on only when the checks passed too.
     /// </summary>
     public partial class stepCheckWindow : Form
     {
@@ -29,8 +28,9 @@ namespace PridaLix
             Button btnOk = DlgUtil.AddOkCancel(this, 322, false);
             bool bPass = bStepOK && bCheckOK;
             btnOk.Visible = bShowButton || bPass;
-            btnOk.Enabled = bPass || !bFromStart;
-            btnOk.Click += (s, e) => { m_bStart = bFromStart && bPass; };
+            if (bFromStart)
+                btnOk.Text = multLangMng.GetLangStr(EnumLangID.BTSC_ConfmStart);
+            btnOk.Click += (s, e) => { m_bStart = true; };
         }
     }
 }
