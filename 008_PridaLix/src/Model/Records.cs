@@ -340,6 +340,19 @@ namespace PridaLix
         }
     }
 
+    public partial class ProfessialProtectParam
+    {
+        /// <summary>each bias/speed table holds three values (lower, upper, bias), as WriteVoltageWavyProfParam reads them</summary>
+        public ProfessialProtectParam()
+        {
+            foreach (System.Reflection.FieldInfo f in typeof(ProfessialProtectParam).GetFields())
+            {
+                if (f.FieldType == typeof(double[]))
+                    f.SetValue(this, new double[3]);
+            }
+        }
+    }
+
     public partial class ITEM_VALUE_SINGLE
     {
         public ITEM_VALUE_SINGLE() { }

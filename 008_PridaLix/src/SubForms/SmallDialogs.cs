@@ -233,28 +233,61 @@ namespace PridaLix
         }
     }
 
-    /// <summary>专业保护参数: the on/off switches of the professional protections of a step</summary>
+    /// <summary>
+    /// 专业保护参数: the professional protections of a step, one row per setting: the switches as
+    /// check boxes, the values and counts as numbers, a bias table as "a, b, c"
+    /// </summary>
     public partial class winFormProtectParam : Form
     {
         public winFormProtectParam(StepInfoT stepCfg, ref ProfessialProtectParam prtParam, bool bReadOnly)
         {
             ProfessialProtectParam prt = prtParam;
-            DlgUtil.InitDialog(this, multLangMng.GetLangStr(EnumLangID.BuildTest_ProtectMainChlStopCond), 520, 460);
-            FlowLayoutPanel panel = new FlowLayoutPanel() { Location = new Point(10, 10), Size = new Size(500, 400), AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
-            Controls.Add(panel);
-            List<KeyValuePair<System.Reflection.FieldInfo, CheckBox>> checks = new List<KeyValuePair<System.Reflection.FieldInfo, CheckBox>>();
+            DlgUtil.InitDialog(this, multLangMng.GetLangStr(EnumLangID.BuildTest_ProtectMainChlStopCond), 560, 480);
+            DataGridView grid = new DataGridView() { Location = new Point(10, 10), Size = new Size(540, 420), AllowUserToAddRows = false, RowHeadersVisible = false, ReadOnly = bReadOnly };
+            grid.Columns.Add("Name", "Name");
+            grid.Columns.Add("Value", "Value");
+            grid.Columns[0].ReadOnly = true;
+            grid.Columns[0].Width = 300;
+            grid.Columns[1].Width = 200;
+            List<System.Reflection.FieldInfo> fields = new List<System.Reflection.FieldInfo>();
             foreach (System.Reflection.FieldInfo f in typeof(ProfessialProtectParam).GetFields())
             {
-                if (f.FieldType != typeof(bool)) continue;
-                CheckBox chk = new CheckBox() { Text = f.Name, Checked = (bool)f.GetValue(prt), AutoSize = true, Enabled = !bReadOnly };
-                panel.Controls.Add(chk);
-                checks.Add(new KeyValuePair<System.Reflection.FieldInfo, CheckBox>(f, chk));
+                object v = f.GetValue(prt);
+                string str;
+                if (f.FieldType == typeof(double[]))
+                    str = v == null ? "" : string.Join(", ", ((double[])v).Select(d => DlgUtil.F(d)));
+                else if (f.FieldType == typeof(double))
+                    str = DlgUtil.F((double)v);
+                else
+                    str = Convert.ToString(v, CultureInfo.InvariantCulture);
+                grid.Rows.Add(f.Name, str);
+                fields.Add(f);
             }
-            DlgUtil.AddOkCancel(this, 425, bReadOnly).Click += (s, e) =>
+            Controls.Add(grid);
+            Button btnOk = DlgUtil.AddOkCancel(this, 445, bReadOnly);
+            btnOk.Click += (s, e) =>
             {
                 if (bReadOnly) return;
-                foreach (KeyValuePair<System.Reflection.FieldInfo, CheckBox> kv in checks)
-                    kv.Key.SetValue(prt, kv.Value.Checked);
+                for (int i = 0; i < fields.Count; i++)
+                {
+                    System.Reflection.FieldInfo f = fields[i];
+                    string str = Convert.ToString(grid.Rows[i].Cells[1].Value).Trim();
+                    try
+                    {
+                        if (f.FieldType == typeof(double[]))
+                            f.SetValue(prt, str == "" ? new double[0] : str.Split(',').Select(x => double.Parse(x.Trim(), CultureInfo.InvariantCulture)).ToArray());
+                        else if (f.FieldType == typeof(bool))
+                            f.SetValue(prt, str == "1" || string.Compare(str, "true", true) == 0);
+                        else
+                            f.SetValue(prt, Convert.ChangeType(str, f.FieldType, CultureInfo.InvariantCulture));
+                    }
+                    catch (FormatException)
+                    {
+                        MessageBox.Show(multLangMng.GetLangStr(EnumLangID.BuildTest_CalcuteVarError) + " : " + f.Name);
+                        DialogResult = DialogResult.None;
+                        return;
+                    }
+                }
             };
         }
     }
