@@ -111,6 +111,7 @@ namespace BTS.Tests
         {
             // a device server without a version row (a stand-in started earlier may have left one): the client reads h_test
             Sql("delete from db_ver");
+            ((System.Collections.IDictionary)typeof(global::Common.MySql).GetField("_dicSvrVersion", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Remove(Ip);
             // a finished test as the device server records it: h_test, its note and its barcode
             var uid = new MySqlParameter("@uid", _uid);
             Sql("insert into h_test (test_id, dev_uid, unit_id, chl_id, start_time, end_time, rec_num) values (7, @uid, 1, 2, @start, @end, 360)",
