@@ -514,6 +514,7 @@ namespace BTS
             _hisResultWnd.TopLevel = false;
             _hisResultWnd.Dock = DockStyle.Fill;
             _hisResultWnd.DownloadWnd = _downLoadWnd;
+            _hisResultWnd.SysConfig = _sysConfig;
             panelHistory.Controls.Add(_hisResultWnd);
             _hisResultWnd.Show();
 
@@ -532,7 +533,7 @@ namespace BTS
         {
             if (_panStatusWnd == null || _panStatusWnd.IsDisposed)
             {
-                _panStatusWnd = new BTS.Manual.PAN.PanStatusWnd();
+                _panStatusWnd = new BTS.Manual.PAN.PanStatusWnd(() => new List<Network.Client>(_dicClient.Values));
             }
             _panStatusWnd.Show();
             if (_panStatusWnd.WindowState == FormWindowState.Minimized)

@@ -88,6 +88,13 @@ namespace BTS
         {
             _isConfigExist = File.Exists(ConfigPath);
             _sysConfig = SysConfigParam.LoadConfigByIni(_sysConfig, ConfigPath);
+            // 注册信息不允许的启动方式不用(与设置窗口 ConfigWnd.Init 的判断相同)
+            SystemSet.StartMode mode = _sysConfig.sysSet.StartModee;
+            if (mode != SystemSet.StartMode.NOT_SET_START_MODE && !_btsRegedit.StartMode.Contains((int)mode) && !TestSimuIni.IsBTSClientDebug())
+            {
+                LogFile.LogHit(string.Format("启动方式{0}未注册, 不使用", mode));
+                _sysConfig.sysSet.StartModee = SystemSet.StartMode.NOT_SET_START_MODE;
+            }
             Common.BTS.RefreshLanguage(_sysConfig.Language, null, true);
             panelViewSmall.SysConfig = _sysConfig;
             panelViewMiddle.SysConfig = _sysConfig;
@@ -176,6 +183,7 @@ namespace BTS
                 }
                 RefreshView();
                 RefreshStatusBar();
+                StartApi();
 
                 _threadPipeListen = new Thread(PipeListen);
                 _threadPipeListen.IsBackground = true;
@@ -196,6 +204,25 @@ namespace BTS
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("MainFrame_Load {0}", ex));
+            }
+        }
+
+        /// <summary>
+        /// 外部接口(XML API): 命名管道 BramedorBtsAPI、TCP(端口在配置目录的 BramedorBtsTCP.ini)、WCF(地址在 BramedorBtsWCF.ini);
+        /// C_LabApi 启动方式另有 TCP-API 服务(端口为系统设置的 PortTCP)
+        /// </summary>
+        private void StartApi()
+        {
+            _apiPipe = new BTS.PipeAPI.PipeApiManager();
+            _apiPipe.Start(_dicClient, _sysConfig);
+            _apiTCP = new BTS.PipeAPI.TCPApiManager();
+            _apiTCP.Start(_dicClient, _sysConfig);
+            _apiWCF = new BTS.PipeAPI.WCFApiManager();
+            _apiWCF.Start(_dicClient, _sysConfig);
+            if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.C_LabApi)
+            {
+                _apiServer = new BTS.PipeAPI.ServerManager();
+                _apiServer.Start(_dicClient, _sysConfig, ProductVersion);
             }
         }
 
@@ -261,6 +288,14 @@ namespace BTS
                 }
                 _dicClient9.Clear();
                 _checkTimer?.Dispose();
+                _apiPipe?.Stop();
+                _apiTCP?.Stop();
+                _apiServer?.Dispose();
+                // 弹出窗口在本线程释放; 留给终结器时, 它在窗口系统关闭后释放其中的控件, 进程崩溃
+                foreach (PopupControlHostAboveLeft host in new[] { _regionHostZoom, _regionHostDisplayLarge, _regionHostDisplaySmall, _regionHostTip, _regionHostAlarm })
+                {
+                    host?.Dispose();
+                }
                 LogFile.LogHit("客户端关闭");
             }
             catch (Exception ex)

@@ -26,6 +26,8 @@ namespace DeviceServer
         /// <summary>instrument stand-ins ([Instruments]): DMM (SCPI) and JY-951 temperature calibrator ports, 0 = not started</summary>
         public int DmmPort;
         public int TempCalibratorPort;
+        /// <summary>the server's log folder that "download log" packs (files by their last-write date)</summary>
+        public string LogDir = "Log";
         public List<DeviceSetting> Devices = new List<DeviceSetting>();
 
         /// <summary>
@@ -70,6 +72,7 @@ namespace DeviceServer
                 if (svr.TryGetValue("SvrVer", out v)) s.SvrVer = v;
                 if (svr.TryGetValue("DbUser", out v)) s.DbUser = v;
                 if (svr.TryGetValue("DbPwd", out v)) s.DbPwd = v;
+                if (svr.TryGetValue("LogDir", out v)) s.LogDir = v;
             }
             for (int i = 1; sections.ContainsKey("Device" + i); i++)
             {

@@ -51,6 +51,11 @@ namespace Common.Version
         VERSION_2048 = NX,
         VERSION_36864 = S9,
         /// <summary>
+        /// 版本信息上传: BTS_2_0 为服务器版本未收到时的默认(最早), BTS_3_0 起数据库用 utf8(同 _2_0_0_12)
+        /// </summary>
+        BTS_2_0 = Old,
+        BTS_3_0 = NX,
+        /// <summary>
         /// HistoryResultFix: 起按带后缀的表查询(同 VERSION_2048)
         /// </summary>
         SVR_3_18_0 = NX,
@@ -71,5 +76,15 @@ namespace Common.Version
         /// 本机服务器起可在客户端查看服务器配置(菜单"服务器配置"); 取 8 系列(NX)起
         /// </summary>
         WithMySvrCfg = NX,
+        /// <summary>
+        /// 起测试信息在 test 表(更早的在 test_note); 取 8 系列(NX)起, 同 h_test 分表
+        /// </summary>
+        WeiHu = NX,
+        /// <summary>
+        /// 数据导出工具(005 MysqlToNdc)支持的两代服务器: V15 为 8.0 之前的 NDC 服务器(0x0760, 历史测试在一张 h_test 里),
+        /// V20 起同 NX(历史测试按日期分表)
+        /// </summary>
+        V15 = 0x0760,
+        V20 = NX,
     }
 }

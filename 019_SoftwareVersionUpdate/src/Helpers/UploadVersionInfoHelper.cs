@@ -1,6 +1,6 @@
 using Common;
 using Common.BTSService;
-using Common.Nda.NdaDefine;
+using static Common.Nda.NdaDefine;
 using Network;
 using Newtonsoft.Json;
 using System;
@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Timers;
-using static Common.Version;
+using Common.Version;
 
 namespace SoftwareVersionUpdate.Helpers
 {
@@ -393,7 +393,7 @@ namespace SoftwareVersionUpdate.Helpers
                 btsServerVersion.Ver = _serverInfo.SvrBuildVerison;
                 // The server GUID is looked up by _serverInfo.SvrIP, which is never assigned here
                 // and so remains at its default.
-                btsServerVersion.Remarks = MySql.GetSvrGUID(_serverInfo.SvrIP, false);
+                btsServerVersion.Remarks = global::Common.MySql.GetSvrGUID(_serverInfo.SvrIP, false);
                 versionInfo.BtsSvrVer = btsServerVersion;
 
                 versionInfo.ListZwjVer = new List<Common.BTSService.ZwjVersion>();
