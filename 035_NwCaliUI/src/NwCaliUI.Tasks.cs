@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Common.Cail;
@@ -42,16 +43,18 @@ namespace NwCaliUI
         /// </summary>
         public void CreateFixTask(AutoLineInfo info)
         {
+            DorveMexTaskPage page = new DorveMexTaskPage(info, _configCali.MultiToolMode, _listClient, _configCali, this);
             lock (_dicTask)
             {
-                _dicTask[info.FixID] = new DorveMexTaskPage(info, _configCali.MultiToolMode);
+                _dicTask[info.FixID] = page;
             }
             LogFile.LogHit(string.Format("校准任务建立: {0} {1} {2}", info.FixID, info.strDevIP, info.strToolIP));
             UpdateTaskView();
         }
 
         /// <summary>
-        /// 启动任务; 无此任务或已启动时不动
+        /// 启动任务 (任务线程: 设备调整, 精度检查, 导出); 结束时结果码为引擎所得, 然后 actAutoLineEnd.
+        /// 无此任务或已启动时不动
         /// </summary>
         public void StartFixTask(int fixId)
         {
@@ -62,14 +65,16 @@ namespace NwCaliUI
             }
             page.State = DorveMexTaskPage.TaskState.Running;
             UpdateTaskView();
-            // The calibration engine (022 DorveMex over the board library Common.Cail) is not in the code, so the task cannot calibrate:
-            // it ends with CaliFailMsg and no export, and actAutoLineEnd hands the fixture back to the line's status path (SetCaliStatus_New / progress).
-            page.AutoWnd.caliCode = CailEnum.autolineCaliCode.CaliFailMsg;
-            page.AutoWnd.autoCaliAccu.CaliAccuExportPath = string.Empty;
-            page.State = DorveMexTaskPage.TaskState.Finished;
-            LogFile.LogErr(string.Format("校准任务 {0}: 校准库不在程序中, 未校准 ({1})", fixId, page.AutoWnd.caliCode));
-            UpdateTaskView();
-            actAutoLineEnd?.Invoke(fixId);
+            Thread thread = new Thread(() =>
+            {
+                page.Run(_caliOnline, ExportDir);
+                page.State = DorveMexTaskPage.TaskState.Finished;
+                LogFile.LogHit(string.Format("校准任务 {0} 结束: {1} {2}", fixId, page.AutoWnd.caliCode, page.AutoWnd.autoCaliAccu.CaliAccuExportPath));
+                UpdateTaskView();
+                actAutoLineEnd?.Invoke(fixId);
+            });
+            thread.IsBackground = true;
+            thread.Start();
         }
 
         /// <summary>
@@ -80,6 +85,11 @@ namespace NwCaliUI
             bool bRemoved;
             lock (_dicTask)
             {
+                DorveMexTaskPage page;
+                if (_dicTask.TryGetValue(fixId, out page) && page.State == DorveMexTaskPage.TaskState.Running)
+                {
+                    page.Stop();
+                }
                 bRemoved = _dicTask.Remove(fixId);
             }
             if (bRemoved)

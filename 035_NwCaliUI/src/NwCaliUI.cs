@@ -1,19 +1,38 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Common;
+using Common.Cail;
+using DorveMex.BLL;
+using DorveMex.Methods;
+using Network;
 
 namespace NwCaliUI
 {
     /// <summary>
-    /// 负压校准窗口. 校准库(任务页、校准文件、读表)不在代码中, 没有写: 这里只是一个普通窗口,
-    /// 带主界面和自动线窗口用到的成员, 显示标题、语言和收到的设备-夹具对应
+    /// 校准窗口: 左侧设备树 (客户端配置 AllSvrList 中各服务器的中位机设备、下位机、通道, 以及万用表等外设,
+    /// 由 CaliMethodsEx.UpdateTreeViewBox 建立), 右侧校准点表与日志; 勾选通道后设备调整 (EquipAdjust)、
+    /// 精度检查 (CaliAccu), 导出. 自动线的校准任务见 NwCaliUI.Tasks.cs
     /// </summary>
-    public partial class NwCaliUI : Form
+    public partial class NwCaliUI : Form, ITipLog
     {
-        private readonly ListView _list = new ListView();
         private readonly Label _label = new Label();
+        private readonly TreeView _tvBox = new TreeView();
+        private readonly DataGridView _grid = new DataGridView();
+        private readonly TextBox _txtLog = new TextBox();
+        private readonly ToolStrip _toolStrip = new ToolStrip();
+        private readonly ToolStripTextBox _txtMultIP = new ToolStripTextBox();
+        private readonly ToolStripLabel _lblSample = new ToolStripLabel();
         private SysConfigParam.Language_Tpye _language;
+
+        private readonly List<Client> _listClient = new List<Client>();
+        private readonly CaliOnline _caliOnline;
+        private readonly CaliMethodsEx.UpdateTreeViewBox _updateTree;
+        private EquipAdjust _equipAdjust;
+        private CaliAccu _caliAccu;
+        private System.Threading.Thread _threadCali;
 
         /// <summary>
         /// 自动线的校准(由主界面在自动线启动方式下设置)
@@ -36,6 +55,14 @@ namespace NwCaliUI
         public bool AllowDispose { get; set; }
 
         /// <summary>
+        /// 校准数据导出目录
+        /// </summary>
+        public static string ExportDir
+        {
+            get { return Path.Combine(BTS.ConfigDir(), "CaliData"); }
+        }
+
+        /// <summary>
         /// 校准程序 BTSCali 的窗口: 界面语言取 BTS.Language (程序启动时从 SysConfigParam.iconf 读出),
         /// 并接收 BTSCali 再次启动时的置顶通知
         /// </summary>
@@ -52,21 +79,72 @@ namespace NwCaliUI
         {
             Text = title;
             _language = language;
-            Width = 600;
-            Height = 400;
+            _configCali.Language = language;
+            Width = 1000;
+            Height = 650;
             StartPosition = FormStartPosition.CenterScreen;
-            _label.Dock = DockStyle.Top;
-            _label.Height = 24;
-            _list.Dock = DockStyle.Fill;
-            _list.View = View.Details;
-            _list.FullRowSelect = true;
-            _list.Columns.Add("Dev", 80);
-            _list.Columns.Add("Chl", 80);
-            _list.Columns.Add("Fix", 80);
-            Controls.Add(_list);
-            Controls.Add(_label);
-            Shown += delegate { RefreshView(); };
+            InitControls();
+
+            // 服务器取客户端配置 (SysConfigParam.iconf 的 AllSvrList, "IP:端口")
+            SysConfigParam sysConfig = SysConfigParam.LoadConfigByIni(new SysConfigParam(), Path.Combine(BTS.ConfigDir(), "SysConfigParam.iconf"));
+            foreach (string svr in sysConfig.AllSvrList.Where(s => !string.IsNullOrWhiteSpace(s)))
+            {
+                _listClient.Add(new Client(svr.Trim(), null, Common.Version.ClientVersion.V513, true));
+            }
+            _caliOnline = new CaliOnline(_listClient, _configCali);
+            _caliOnline.actLogEvent += s => SendTip(Log.Leaver.Info, s);
+            _caliOnline.actMessageBox += s => ShowMessage(s);
+            _caliOnline.actdicToolAssetInfo += (tool, shunt) => SendTip(Log.Leaver.Info, string.Format("工装资产 {0}", string.Join(",", tool.Keys)));
+            _caliOnline.actdicMutiMeterAssetInfo += dic => SendTip(Log.Leaver.Info, string.Format("万用表资产 {0}", string.Join(",", dic.Keys)));
+            _caliOnline.actdicXWJWOandLang += dic => SendTip(Log.Leaver.Info, string.Format("下位机工单/语言 {0}", dic.Count));
+            _caliOnline.actdicCurrRanges += dic => SendTip(Log.Leaver.Info, string.Format("电流量程 {0}", string.Join(",", dic.Values)));
+            _caliOnline.actdicXWJLangIsTrue += dic => SendTip(Log.Leaver.Info, string.Format("下位机语言 {0}", string.Join(",", dic.Select(kv => kv.Key + ":" + kv.Value))));
+            _updateTree = new CaliMethodsEx.UpdateTreeViewBox(_listClient, _tvBox, _configCali, _caliOnline);
+
+            Shown += delegate { RefreshView(); StartOnline(); };
             Load += delegate { StartCheckCaliVersion(); };
+            FormClosed += delegate { StopAll(); };
+        }
+
+        private void InitControls()
+        {
+            _label.Dock = DockStyle.Top;
+            _label.Height = 20;
+            _tvBox.Dock = DockStyle.Fill;
+            _tvBox.CheckBoxes = true;
+            _tvBox.AfterCheck += TvBox_AfterCheck;
+            _grid.Dock = DockStyle.Fill;
+            _grid.ReadOnly = true;
+            _grid.AllowUserToAddRows = false;
+            _grid.RowHeadersVisible = false;
+            _grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            foreach (string col in new[] { "Channel", "Type", "Point", "Set", "Show", "Meter", "Result" })
+            {
+                _grid.Columns.Add(col, col);
+            }
+            _txtLog.Dock = DockStyle.Bottom;
+            _txtLog.Height = 140;
+            _txtLog.Multiline = true;
+            _txtLog.ReadOnly = true;
+            _txtLog.ScrollBars = ScrollBars.Vertical;
+
+            _toolStrip.Items.Add(new ToolStripButton("联机", null, delegate { StartOnline(); }) { Name = "btnOnline" });
+            _toolStrip.Items.Add(new ToolStripLabel("万用表 IP"));
+            _txtMultIP.Width = 160;
+            _toolStrip.Items.Add(_txtMultIP);
+            _toolStrip.Items.Add(new ToolStripButton("设备调整", null, delegate { StartCali(true); }) { Name = "btnAdjust" });
+            _toolStrip.Items.Add(new ToolStripButton("精度检查", null, delegate { StartCali(false); }) { Name = "btnAccu" });
+            _toolStrip.Items.Add(new ToolStripButton("停止", null, delegate { StopCali(); }) { Name = "btnStop" });
+            _toolStrip.Items.Add(new ToolStripButton("导出", null, delegate { ExportResult(); }) { Name = "btnExport" });
+            _toolStrip.Items.Add(_lblSample);
+
+            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 300 };
+            split.Panel1.Controls.Add(_tvBox);
+            split.Panel2.Controls.Add(_grid);
+            Controls.Add(split);
+            Controls.Add(_txtLog);
+            Controls.Add(_label);
+            Controls.Add(_toolStrip);
         }
 
         /// <summary>
@@ -79,6 +157,7 @@ namespace NwCaliUI
                 return;
             }
             _language = language;
+            _configCali.Language = language;
             RefreshView();
         }
 
@@ -96,14 +175,85 @@ namespace NwCaliUI
             base.OnFormClosing(e);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                StopAll();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void StopAll()
+        {
+            StopCali();
+            lock (_dicTask)
+            {
+                foreach (var page in _dicTask.Values.Where(p => p.State == TaskPage.DorveMexTaskPage.TaskState.Running))
+                {
+                    page.Stop();
+                }
+            }
+            _updateTree.ClearModbusTcpConnection();
+            foreach (Client client in _listClient)
+            {
+                client.Dispose();
+            }
+            _listClient.Clear();
+        }
+
         private void RefreshView()
         {
-            _label.Text = string.Format("{0} {1}", _language, IsAutoLineCali ? "AutoLine" : string.Empty);
-            _list.Items.Clear();
-            foreach (Tuple<int, int, int> item in ListDevToRealAndFix)
+            _label.Text = string.Format("{0} {1} {2}", _language, IsAutoLineCali ? "AutoLine" : string.Empty,
+                string.Join(" ", ListDevToRealAndFix.Select(t => string.Format("{0}-{1}:{2}", t.Item1, t.Item2 + 1, t.Item3))));
+            _updateTree.tvBoxUpdate();
+        }
+
+        #region 日志
+        /// <summary>
+        /// 校准引擎的提示: 写日志文件并显示在日志框
+        /// </summary>
+        public void SendTip(Log.Leaver p0, string p1)
+        {
+            string line = string.Format("{0:HH:mm:ss} {1}: {2}", DateTime.Now, p0, p1);
+            if (p0 == Log.Leaver.Error || p0 == Log.Leaver.Err || p0 == Log.Leaver.E || p0 == Log.Leaver.ERROR)
             {
-                _list.Items.Add(new ListViewItem(new string[] { item.Item1.ToString(), item.Item2.ToString(), item.Item3.ToString() }));
+                LogFile.LogErr(p1);
+            }
+            else
+            {
+                LogFile.LogHit(p1);
+            }
+            OnUi(() =>
+            {
+                if (_txtLog.TextLength > 200000)
+                {
+                    _txtLog.Clear();
+                }
+                _txtLog.AppendText(line + Environment.NewLine);
+            });
+        }
+
+        private void ShowMessage(string msg)
+        {
+            SendTip(Log.Leaver.Prompt, msg);
+            OnUi(() => MessageBox.Show(this, msg, Common.Resource.Resource.tipMsg));
+        }
+
+        private void OnUi(Action action)
+        {
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
+            try
+            {
+                BeginInvoke(action);
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
+        #endregion
     }
 }

@@ -156,12 +156,14 @@ namespace DeviceServer
     {
         public byte DevType;
         public ushort DevID;
+        public string IP;
         public List<SimChannel> Channels = new List<SimChannel>();
 
         public SimDevice(DeviceSetting setting)
         {
             DevType = setting.DevType;
             DevID = setting.DevID;
+            IP = setting.IP;
             for (int i = 1; i <= setting.Channels; i++)
                 Channels.Add(new SimChannel { ChlID = i });
         }

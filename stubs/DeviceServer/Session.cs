@@ -374,7 +374,7 @@ namespace DeviceServer
             }
             return TRespGetDeviceInfo.CreateBuilder()
                 .SetDeviceInfo(info.Build())
-                .SetIP(ByteString.CopyFromUtf8("127.0.0.1"))
+                .SetIP(ByteString.CopyFromUtf8(dev.IP))
                 .SetVersion(_server.Settings.Version)
                 .AddRangeLockedChl(LockedChls(dev))
                 .Build();

@@ -13,6 +13,8 @@ namespace DeviceServer
         public byte DevType = (byte)Common.DevType.type.SELNEVEXMini;
         public ushort DevID = 1;
         public int Channels = 8;
+        /// <summary>the device's (middle machine's) own IP in the device info; the calibration window leaves out 127.0.0.1</summary>
+        public string IP = "127.0.0.1";
     }
 
     public class Settings
@@ -82,6 +84,7 @@ namespace DeviceServer
                     DevType = DevTypeOf(sec),
                     DevID = (ushort)Int(sec, "DevID", i),
                     Channels = Int(sec, "Channels", 8),
+                    IP = sec.ContainsKey("IP") ? sec["IP"] : "127.0.0.1",
                 });
             }
             if (s.Devices.Count == 0)

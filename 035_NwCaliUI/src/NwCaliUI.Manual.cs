@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Common;
+using Common.Cail;
+using DorveMex.BLL;
+using DorveMex.UserInterface.上位机校准平台.UI;
+using NwCaliUI.TaskPage;
+
+namespace NwCaliUI
+{
+    /// <summary>
+    /// 手动校准: 联机 (设备树), 勾选通道后设备调整 / 精度检查, 校准点表, 导出
+    /// </summary>
+    public partial class NwCaliUI
+    {
+        /// <summary>
+        /// 联机: 万用表 IP 框的地址 ping 通后列入, 各服务器的在线设备上线 (Online_Dev) 并建树
+        /// </summary>
+        private void StartOnline()
+        {
+            if (_caliOnline.bOnlineState)
+            {
+                return;
+            }
+            _configCali.listMultIP.Clear();
+            _configCali.listMultIP.AddRange(_txtMultIP.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries));
+            _tvBox.Nodes.Clear();
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    _updateTree.OnFirstTimeSearchDev();
+                    SendTip(Log.Leaver.Info, string.Format("{0} {1}", Common.Resource.Resource.CheckAllDevicesOnline, string.Join(",", _configCali.listOKMultIP)));
+                }
+                catch (Exception ex)
+                {
+                    SendTip(Log.Leaver.Error, ex.Message);
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        /// <summary>
+        /// 勾选父节点时子节点随之勾选
+        /// </summary>
+        private void TvBox_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            if (e.Action == TreeViewAction.Unknown)
+            {
+                return;
+            }
+            foreach (TreeNode node in e.Node.Nodes)
+            {
+                node.Checked = e.Node.Checked;
+                TvBox_AfterCheck(sender, new TreeViewEventArgs(node, e.Action));
+            }
+        }
+
+        private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in AllNodes(node.Nodes))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 设备调整 (bAdjust) 或精度检查: 勾选的通道, 勾选的 (否则第一个联上的) 万用表
+        /// </summary>
+        private void StartCali(bool bAdjust)
+        {
+            if (_threadCali != null && _threadCali.IsAlive)
+            {
+                return;
+            }
+            List<CaliChannel> listChl = AllNodes(_tvBox.Nodes).OfType<CaliChlNode>().Where(n => n.Checked).Select(n => n.caliChl).ToList();
+            string strMultIP = AllNodes(_tvBox.Nodes).OfType<ConMultIPNode>().Where(n => n.Checked).Select(n => n.Address).FirstOrDefault()
+                ?? _configCali.listOKMultIP.FirstOrDefault();
+            if (listChl.Count == 0 || string.IsNullOrEmpty(strMultIP))
+            {
+                ShowMessage(listChl.Count == 0 ? Common.Resource.Resource.ChannelToCaliCountIs0 : Common.Resource.Resource.Multimeter + " IP ?");
+                return;
+            }
+            CailBox multiBox = new CailBox { conMultIP = strMultIP };
+            Dictionary<string, CailBox> dicToolBox = new Dictionary<string, CailBox>();
+            CaliFunction caliFunction = new CaliFunction(_listClient, 0);
+            if (bAdjust)
+            {
+                _equipAdjust = new EquipAdjust(_listClient, _configCali, 0, caliFunction, new MultKeySight_34461A_New(_configCali, caliFunction, this), this);
+                _equipAdjust.UpdateEvent += () => ShowPoints(_equipAdjust.listCaliGridDate);
+                _equipAdjust.actEquipAdjustSamp += s => OnUi(() => _lblSample.Text = s);
+                _equipAdjust.MessageboxShowEvent += ShowMessage;
+            }
+            else
+            {
+                _caliAccu = new CaliAccu(_listClient, _configCali, 0, caliFunction, new MultKeySight_34461A_New(_configCali, caliFunction, this), this);
+                _caliAccu.UpdateEvent += () => ShowPoints(_caliAccu.listCaliGridDate);
+                _caliAccu.actAutoCaliSamp += s => OnUi(() => _lblSample.Text = s);
+            }
+            EquipAdjust adjust = _equipAdjust;
+            CaliAccu accu = _caliAccu;
+            _threadCali = new Thread(() =>
+            {
+                try
+                {
+                    if (bAdjust)
+                    {
+                        adjust.StartEquipAdjust(listChl, dicToolBox, multiBox);
+                        ShowPoints(adjust.listCaliGridDate);
+                    }
+                    else
+                    {
+                        accu.StartPrecisCali(listChl, dicToolBox, multiBox);
+                        ShowPoints(accu.listCaliGridDate);
+                    }
+                    List<CaliGridDate> points = bAdjust ? adjust.listCaliGridDate : accu.listCaliGridDate;
+                    int nErr = points.Count(d => d.bError);
+                    ShowMessage(string.Format("{0}: {1} {2}, {3} {4}", bAdjust ? "设备调整" : "精度检查", points.Count,
+                        "点", nErr, nErr == 0 && points.Count > 0 ? "PASS" : "FAIL"));
+                }
+                catch (Exception ex)
+                {
+                    SendTip(Log.Leaver.Error, ex.ToString());
+                }
+            });
+            _threadCali.IsBackground = true;
+            _threadCali.Start();
+        }
+
+        private void StopCali()
+        {
+            if (_threadCali == null || !_threadCali.IsAlive)
+            {
+                return;
+            }
+            try
+            {
+                _equipAdjust?.Stop();
+                _caliAccu?.Stop();
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 校准点表: 每个点的通道、类型、位置、设定值、显示值、表值与判定
+        /// </summary>
+        private void ShowPoints(List<CaliGridDate> list)
+        {
+            List<CaliGridDate> points = list.ToList();
+            OnUi(() =>
+            {
+                _grid.Rows.Clear();
+                foreach (CaliGridDate d in points)
+                {
+                    int row = _grid.Rows.Add(d.caliChl, CaliType.Text(CaliType.GetType(d.byCaliType)), d.loc, d.SetValue.ToString("0.#####"),
+                        d.ShowValue.ToString("0.#####"), d.MeterValue.ToString("0.#####"), d.bError ? "FAIL " + d.strErr : "PASS");
+                    _grid.Rows[row].DefaultCellStyle.ForeColor = d.bError ? System.Drawing.Color.Red : System.Drawing.Color.Green;
+                }
+            });
+        }
+
+        /// <summary>
+        /// 导出设备调整点 (设备系数) 与精度检查点到导出目录
+        /// </summary>
+        private void ExportResult()
+        {
+            string strName = DateTime.Now.ToString("yyyyMMddHHmmss");
+            List<string> listPath = new List<string>();
+            string strError;
+            if (_equipAdjust != null)
+            {
+                string strPath = Path.Combine(ExportDir, "EquipAdjust_" + strName + ".csv");
+                if (_equipAdjust.ExportCaliDate(strPath, CailEnum.eExportType.DevCoefficient, out strError))
+                {
+                    listPath.Add(strPath);
+                }
+            }
+            if (_caliAccu != null && _caliAccu.listCaliGridDate.Count > 0)
+            {
+                string strPath = Path.Combine(ExportDir, "CaliAccu_" + strName + ".csv");
+                if (new ExpCaliAccu(_configCali, this).ExportCaliAccuData(_caliAccu.listCaliGridDate.ToList(), strPath, _caliAccu.startCaliAccuTime, DateTime.Now, out strError))
+                {
+                    _caliAccu.CaliAccuExportPath = strPath;
+                    listPath.Add(strPath);
+                }
+            }
+            ShowMessage(listPath.Count == 0 ? Common.Resource.Resource.ExportFailedNoDeviceAdjustmentData : string.Join(Environment.NewLine, listPath));
+        }
+    }
+}
