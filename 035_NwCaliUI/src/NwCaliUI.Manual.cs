@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Common;
 using Common.Cail;
 using DorveMex.BLL;
+using Network;
 using DorveMex.UserInterface.上位机校准平台.UI;
 using NwCaliUI.TaskPage;
 
@@ -43,6 +44,33 @@ namespace NwCaliUI
             });
             thread.IsBackground = true;
             thread.Start();
+        }
+
+        /// <summary>
+        /// 服务器报来设备信息 (IP 已知) 或设备上下线: 设备树随之增删 (CaliMethodsEx 的 OnSearchDev, 其中上线设备先 Online_Dev)
+        /// </summary>
+        private void Client_OnLineMsg(Client client, NetEvent e)
+        {
+            if (e.MsgType != NetEvent.type.DevInfo && !(e.MsgType == NetEvent.type.UpdateDevStatus && !(bool)e.Msg1))
+            {
+                return;
+            }
+            Device dev = client.LookForDev((DevType.type)e.DevType, e.DevID);
+            if (dev == null || (e.MsgType == NetEvent.type.DevInfo && string.IsNullOrWhiteSpace(dev.IP)))
+            {
+                return;
+            }
+            ThreadPool.QueueUserWorkItem(o =>
+            {
+                try
+                {
+                    _updateTree.OnSearchDev(dev);
+                }
+                catch (Exception ex)
+                {
+                    SendTip(Log.Leaver.Error, ex.Message);
+                }
+            });
         }
 
         /// <summary>
@@ -84,12 +112,13 @@ namespace NwCaliUI
             }
             List<CaliChannel> listChl = AllNodes(_tvBox.Nodes).OfType<CaliChlNode>().Where(n => n.Checked).Select(n => n.caliChl).ToList();
             string strMultIP = AllNodes(_tvBox.Nodes).OfType<ConMultIPNode>().Where(n => n.Checked).Select(n => n.Address).FirstOrDefault()
-                ?? _configCali.listOKMultIP.FirstOrDefault();
+                ?? _configCali.listOKMultIP.FirstOrDefault() ?? _configCali.listMultIP.FirstOrDefault();
             if (listChl.Count == 0 || string.IsNullOrEmpty(strMultIP))
             {
                 ShowMessage(listChl.Count == 0 ? Common.Resource.Resource.ChannelToCaliCountIs0 : Common.Resource.Resource.Multimeter + " IP ?");
                 return;
             }
+            DorveMexTaskPage.PrepareBoxes(_listClient, listChl, bAdjust);
             CailBox multiBox = new CailBox { conMultIP = strMultIP };
             Dictionary<string, CailBox> dicToolBox = new Dictionary<string, CailBox>();
             CaliFunction caliFunction = new CaliFunction(_listClient, 0);
@@ -124,8 +153,8 @@ namespace NwCaliUI
                     }
                     List<CaliGridDate> points = bAdjust ? adjust.listCaliGridDate : accu.listCaliGridDate;
                     int nErr = points.Count(d => d.bError);
-                    ShowMessage(string.Format("{0}: {1} {2}, {3} {4}", bAdjust ? "设备调整" : "精度检查", points.Count,
-                        "点", nErr, nErr == 0 && points.Count > 0 ? "PASS" : "FAIL"));
+                    ShowMessage(string.Format("{0}: {1} 点, {2} 超差, {3}", bAdjust ? "设备调整" : "精度检查", points.Count,
+                        nErr, nErr == 0 && points.Count > 0 ? "PASS" : "FAIL"));
                 }
                 catch (Exception ex)
                 {

@@ -23,7 +23,8 @@ namespace NwCaliUI
         private readonly DataGridView _grid = new DataGridView();
         private readonly TextBox _txtLog = new TextBox();
         private readonly ToolStrip _toolStrip = new ToolStrip();
-        private readonly ToolStripTextBox _txtMultIP = new ToolStripTextBox();
+        private readonly TextBox _txtMultIP = new TextBox();
+        private readonly ToolStripComboBox _cmbMode = new ToolStripComboBox();
         private readonly ToolStripLabel _lblSample = new ToolStripLabel();
         private SysConfigParam.Language_Tpye _language;
 
@@ -89,7 +90,9 @@ namespace NwCaliUI
             SysConfigParam sysConfig = SysConfigParam.LoadConfigByIni(new SysConfigParam(), Path.Combine(BTS.ConfigDir(), "SysConfigParam.iconf"));
             foreach (string svr in sysConfig.AllSvrList.Where(s => !string.IsNullOrWhiteSpace(s)))
             {
-                _listClient.Add(new Client(svr.Trim(), null, Common.Version.ClientVersion.V513, true));
+                Client client = new Client(svr.Trim(), null, Common.Version.ClientVersion.V513, false);
+                client.OnLineMsg += e => Client_OnLineMsg(client, e);
+                _listClient.Add(client);
             }
             _caliOnline = new CaliOnline(_listClient, _configCali);
             _caliOnline.actLogEvent += s => SendTip(Log.Leaver.Info, s);
@@ -100,6 +103,10 @@ namespace NwCaliUI
             _caliOnline.actdicCurrRanges += dic => SendTip(Log.Leaver.Info, string.Format("电流量程 {0}", string.Join(",", dic.Values)));
             _caliOnline.actdicXWJLangIsTrue += dic => SendTip(Log.Leaver.Info, string.Format("下位机语言 {0}", string.Join(",", dic.Select(kv => kv.Key + ":" + kv.Value))));
             _updateTree = new CaliMethodsEx.UpdateTreeViewBox(_listClient, _tvBox, _configCali, _caliOnline);
+            foreach (Client client in _listClient)
+            {
+                client.Start();
+            }
 
             Shown += delegate { RefreshView(); StartOnline(); };
             Load += delegate { StartCheckCaliVersion(); };
@@ -108,8 +115,14 @@ namespace NwCaliUI
 
         private void InitControls()
         {
-            _label.Dock = DockStyle.Top;
-            _label.Height = 20;
+            // 上方一行: 万用表地址 (联机时 ping 通的列入设备树), 语言与自动线信息
+            FlowLayoutPanel panelTop = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28, WrapContents = false };
+            panelTop.Controls.Add(new Label { Text = Common.Resource.Resource.Multimeter + " IP", AutoSize = true, Margin = new Padding(3, 7, 3, 0) });
+            _txtMultIP.Width = 220;
+            panelTop.Controls.Add(_txtMultIP);
+            _label.AutoSize = true;
+            _label.Margin = new Padding(10, 7, 3, 0);
+            panelTop.Controls.Add(_label);
             _tvBox.Dock = DockStyle.Fill;
             _tvBox.CheckBoxes = true;
             _tvBox.AfterCheck += TvBox_AfterCheck;
@@ -129,22 +142,46 @@ namespace NwCaliUI
             _txtLog.ScrollBars = ScrollBars.Vertical;
 
             _toolStrip.Items.Add(new ToolStripButton("联机", null, delegate { StartOnline(); }) { Name = "btnOnline" });
-            _toolStrip.Items.Add(new ToolStripLabel("万用表 IP"));
-            _txtMultIP.Width = 160;
-            _toolStrip.Items.Add(_txtMultIP);
+            // 校准方式与校准/精度的类型 (CaliSystemConfig.autoCaliMode, CaliTypeSel/PrecTypeSel)
+            _cmbMode.DropDownStyle = ComboBoxStyle.DropDownList;
+            _cmbMode.Items.AddRange(Enum.GetNames(typeof(NwCaliEnum.AutoCaliMode)));
+            _cmbMode.SelectedItem = _configCali.autoCaliMode.ToString();
+            _cmbMode.SelectedIndexChanged += delegate { _configCali.autoCaliMode = (NwCaliEnum.AutoCaliMode)Enum.Parse(typeof(NwCaliEnum.AutoCaliMode), (string)_cmbMode.SelectedItem); };
+            _toolStrip.Items.Add(_cmbMode);
+            foreach (string strType in new[] { "CV", "DV", "CC", "DC" })
+            {
+                ToolStripButton btnType = new ToolStripButton(strType) { CheckOnClick = true, Checked = true };
+                btnType.CheckedChanged += delegate { SetCaliTypes(); };
+                _toolStrip.Items.Add(btnType);
+            }
             _toolStrip.Items.Add(new ToolStripButton("设备调整", null, delegate { StartCali(true); }) { Name = "btnAdjust" });
             _toolStrip.Items.Add(new ToolStripButton("精度检查", null, delegate { StartCali(false); }) { Name = "btnAccu" });
             _toolStrip.Items.Add(new ToolStripButton("停止", null, delegate { StopCali(); }) { Name = "btnStop" });
             _toolStrip.Items.Add(new ToolStripButton("导出", null, delegate { ExportResult(); }) { Name = "btnExport" });
             _toolStrip.Items.Add(_lblSample);
 
-            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 300 };
+            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
+            Load += delegate { split.SplitterDistance = 320; };
             split.Panel1.Controls.Add(_tvBox);
             split.Panel2.Controls.Add(_grid);
             Controls.Add(split);
             Controls.Add(_txtLog);
-            Controls.Add(_label);
+            Controls.Add(panelTop);
             Controls.Add(_toolStrip);
+        }
+
+        /// <summary>
+        /// 类型按钮: 全选时按默认 (全部类型), 否则只校准/检查选中的类型
+        /// </summary>
+        private void SetCaliTypes()
+        {
+            Func<string, bool> on = t => _toolStrip.Items.OfType<ToolStripButton>().Any(b => b.Text == t && b.Checked);
+            CaliTypeSelect sel = new CaliTypeSelect { bCV = on("CV"), bDV = on("DV"), bCC = on("CC"), bDC = on("DC") };
+            bool bAll = sel.bCV && sel.bDV && sel.bCC && sel.bDC;
+            _configCali.CalTypeDefault = bAll;
+            _configCali.CaliTypeSel = sel;
+            _configCali.PrecisDefault = bAll;
+            _configCali.PrecTypeSel = sel;
         }
 
         /// <summary>

@@ -92,7 +92,7 @@ namespace NwCaliUI.TaskPage
                 string strName = string.Format("{0}_{1:yyyyMMddHHmmss}", Info.FixID, DateTime.Now);
                 string strError;
 
-                PrepareBoxes(listChl, true);
+                PrepareBoxes(_listClient, listChl, true);
                 AutoWnd.autoEquipAdjust.StartEquipAdjust(listChl, dicToolBox, multiBox);
                 string strAdjustPath = Path.Combine(strExportDir, "EquipAdjust_" + strName + ".csv");
                 if (AutoWnd.autoEquipAdjust.ExportCaliDate(strAdjustPath, CailEnum.eExportType.DevCoefficient, out strError))
@@ -105,7 +105,7 @@ namespace NwCaliUI.TaskPage
                         .Select(d => string.Format("{0} {1}/{2}/{3} {4}", d.caliChl, d.SetValue, d.ShowValue, d.MeterValue, d.strErr))));
                 }
 
-                PrepareBoxes(listChl, false);
+                PrepareBoxes(_listClient, listChl, false);
                 AutoWnd.autoCaliAccu.StartPrecisCali(listChl, dicToolBox, multiBox);
                 List<CaliGridDate> listAccu = AutoWnd.autoCaliAccu.listCaliGridDate.ToList();
                 string strAccuPath = Path.Combine(strExportDir, "CaliAccu_" + strName + ".csv");
@@ -134,13 +134,14 @@ namespace NwCaliUI.TaskPage
         /// </summary>
         // guess: the board type a real lower machine gives is not decoded anywhere in the board library, so the task takes the
         // standard-meter adjust and the energy-storage accuracy check, the two direct-meter paths the engine has
-        private void PrepareBoxes(List<CaliChannel> listChl, bool bAdjust)
+        public static void PrepareBoxes(List<Client> listClient, List<CaliChannel> listChl, bool bAdjust)
         {
             foreach (CaliChannel caliChl in listChl)
             {
                 CailBox box = caliChl.Box;
                 box.boxType = bAdjust ? CailEnum.BoxType.Cail_Profesional : CailEnum.BoxType.Energe;
-                Channel chl = Info.listChannel.FirstOrDefault(c => c.DevID == box.DevID && c.RealChlID == caliChl.RealChlIndex);
+                Channel chl = listClient.Select(c => c.LookForChls(box.DevType, box.DevID).FirstOrDefault(ch => ch.RealChlID == caliChl.RealChlIndex))
+                    .FirstOrDefault(ch => ch != null);
                 if (!box.CVRangeHigh.ContainsKey(0) && chl != null && chl.VoltRange > 0)
                 {
                     box.CVRangeHigh[0] = SystemUnit.ToBaseValue(chl.VoltRange, Unit.UnitIndex.V);
