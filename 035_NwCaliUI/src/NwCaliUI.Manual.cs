@@ -29,6 +29,8 @@ namespace NwCaliUI
             }
             _configCali.listMultIP.Clear();
             _configCali.listMultIP.AddRange(_txtMultIP.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries));
+            _configCali.listTempIP.Clear();
+            _configCali.listTempIP.AddRange(_txtTempIP.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries));
             _tvBox.Nodes.Clear();
             Thread thread = new Thread(() =>
             {
@@ -128,12 +130,28 @@ namespace NwCaliUI
                 _equipAdjust.UpdateEvent += () => ShowPoints(_equipAdjust.listCaliGridDate);
                 _equipAdjust.actEquipAdjustSamp += s => OnUi(() => _lblSample.Text = s);
                 _equipAdjust.MessageboxShowEvent += ShowMessage;
+                SetUploaders(_equipAdjust, null);
             }
             else
             {
                 _caliAccu = new CaliAccu(_listClient, _configCali, 0, caliFunction, new MultKeySight_34461A_New(_configCali, caliFunction, this), this);
                 _caliAccu.UpdateEvent += () => ShowPoints(_caliAccu.listCaliGridDate);
                 _caliAccu.actAutoCaliSamp += s => OnUi(() => _lblSample.Text = s);
+                SetUploaders(null, _caliAccu);
+                // 温度: 辅助通道精度检查后, 温度校验仪 (JY-951) 依次输出温度点, 与通道温度比较
+                string strTempIP = _configCali.listTempIP.FirstOrDefault();
+                if (_configCali.PrecTypeSel.bAuxTemp && !string.IsNullOrEmpty(strTempIP))
+                {
+                    int nPort;
+                    int pos = strTempIP.LastIndexOf(':');
+                    if (pos > 0 && int.TryParse(strTempIP.Substring(pos + 1), out nPort))
+                    {
+                        _configCali.TempCalibratorPort = nPort;
+                        strTempIP = strTempIP.Substring(0, pos);
+                    }
+                    _caliAccu.IsTempcali = true;
+                    _caliAccu.Tempbox = new CailBox { conTempIP = strTempIP };
+                }
             }
             EquipAdjust adjust = _equipAdjust;
             CaliAccu accu = _caliAccu;
@@ -160,6 +178,60 @@ namespace NwCaliUI
                 {
                     SendTip(Log.Leaver.Error, ex.ToString());
                 }
+            });
+            _threadCali.IsBackground = true;
+            _threadCali.Start();
+        }
+
+        /// <summary>
+        /// 自动线以外的校准 (调整、精度) 也上传实时数据和 KB 值; 精度超差点的复测由窗口接着做
+        /// </summary>
+        private void SetUploaders(EquipAdjust adjust, CaliAccu accu)
+        {
+            if (adjust != null)
+            {
+                adjust._caliRTData_Upload = _caliRTData_Upload;
+                adjust._caliKBValue_Upload = _caliKBValue_Upload;
+            }
+            if (accu != null)
+            {
+                accu._caliRTData_Upload = _caliRTData_Upload;
+                accu.actStartCaliAccuErrSegmEvent += list => accu.StartCaliAccuErrSegm(list);
+            }
+        }
+
+        /// <summary>
+        /// 线序测试 (纹波工装): 勾选的通道, 工装取设备树中勾选的工装 (IGBT 工装) 下位机
+        /// </summary>
+        private void StartLineSequence()
+        {
+            if (_threadCali != null && _threadCali.IsAlive)
+            {
+                return;
+            }
+            List<CaliChannel> listChl = AllNodes(_tvBox.Nodes).OfType<CaliChlNode>().Where(n => n.Checked).Select(n => n.caliChl).ToList();
+            if (listChl.Count == 0)
+            {
+                ShowMessage(Common.Resource.Resource.ChannelToCaliCountIs0);
+                return;
+            }
+            CailBox toolBox = AllNodes(_tvBox.Nodes).OfType<BoxNode>().Where(n => n.Checked && n.box.boxType == CailEnum.BoxType.OKIGBT).Select(n => n.box).FirstOrDefault();
+            Dictionary<string, CailBox> dicToolBox = new Dictionary<string, CailBox>();
+            if (toolBox != null)
+            {
+                listChl.ForEach(c => dicToolBox[c.ToString()] = toolBox);
+            }
+            CaliFunction caliFunction = new CaliFunction(_listClient, 0);
+            LineSequence2 line = new LineSequence2(_listClient, _configCali, caliFunction, this);
+            line.UpdateEvent += () => ShowPoints(line.listCaliGridDate);
+            line.actAutoCaliSamp += s => OnUi(() => _lblSample.Text = s);
+            _lineSequence = line;
+            _threadCali = new Thread(() =>
+            {
+                string strErr = string.Empty;
+                line.StartLine(listChl, dicToolBox, ref strErr);
+                ShowPoints(line.listCaliGridDate);
+                ShowMessage(string.Format("线序测试: {0} 点, {1}", line.listCaliGridDate.Count, string.IsNullOrEmpty(strErr) && line.listCaliGridDate.Count > 0 ? "PASS" : "FAIL " + strErr));
             });
             _threadCali.IsBackground = true;
             _threadCali.Start();
@@ -222,6 +294,14 @@ namespace NwCaliUI
                 if (new ExpCaliAccu(_configCali, this).ExportCaliAccuData(_caliAccu.listCaliGridDate.ToList(), strPath, _caliAccu.startCaliAccuTime, DateTime.Now, out strError))
                 {
                     _caliAccu.CaliAccuExportPath = strPath;
+                    listPath.Add(strPath);
+                }
+            }
+            if (_lineSequence != null && _lineSequence.listCaliGridDate.Count > 0)
+            {
+                string strPath = Path.Combine(ExportDir, "LineSequence2_" + strName + ".csv");
+                if (_lineSequence.ExportLineSequence2(strPath, out strError))
+                {
                     listPath.Add(strPath);
                 }
             }

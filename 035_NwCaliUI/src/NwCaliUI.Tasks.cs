@@ -44,6 +44,7 @@ namespace NwCaliUI
         public void CreateFixTask(AutoLineInfo info)
         {
             DorveMexTaskPage page = new DorveMexTaskPage(info, _configCali.MultiToolMode, _listClient, _configCali, this);
+            SetUploaders(page.AutoWnd.autoEquipAdjust, page.AutoWnd.autoCaliAccu);
             lock (_dicTask)
             {
                 _dicTask[info.FixID] = page;

@@ -33,6 +33,13 @@ namespace NwCaliUI
         private readonly CaliMethodsEx.UpdateTreeViewBox _updateTree;
         private EquipAdjust _equipAdjust;
         private CaliAccu _caliAccu;
+        private LineSequence2 _lineSequence;
+        private readonly TextBox _txtTempIP = new TextBox();
+        /// <summary>
+        /// 校准点实时数据与 KB 值的上传 (登录 ERP 取得 Token 后才有数据; 上传失败的存文件, 由重传线程再传)
+        /// </summary>
+        private readonly CaliRTData_Upload _caliRTData_Upload;
+        private readonly CaliKBValue_Upload _caliKBValue_Upload;
         private System.Threading.Thread _threadCali;
 
         /// <summary>
@@ -103,6 +110,15 @@ namespace NwCaliUI
             _caliOnline.actdicCurrRanges += dic => SendTip(Log.Leaver.Info, string.Format("电流量程 {0}", string.Join(",", dic.Values)));
             _caliOnline.actdicXWJLangIsTrue += dic => SendTip(Log.Leaver.Info, string.Format("下位机语言 {0}", string.Join(",", dic.Select(kv => kv.Key + ":" + kv.Value))));
             _updateTree = new CaliMethodsEx.UpdateTreeViewBox(_listClient, _tvBox, _configCali, _caliOnline);
+            _caliRTData_Upload = new CaliRTData_Upload(this);
+            _caliKBValue_Upload = new CaliKBValue_Upload(this);
+            _updateTree._caliRTData_Upload = _caliRTData_Upload;
+            _updateTree._caliKBValue_Upload = _caliKBValue_Upload;
+            foreach (System.Threading.ThreadStart run in new System.Threading.ThreadStart[] { _caliRTData_Upload.RunThreadUploadRTData,
+                _caliRTData_Upload.RunThreadUpFailedData, _caliKBValue_Upload.RunThreadUploadKBValue, _caliKBValue_Upload.RunThreadUpFailedKBData })
+            {
+                new System.Threading.Thread(run) { IsBackground = true }.Start();
+            }
             foreach (Client client in _listClient)
             {
                 client.Start();
@@ -120,6 +136,9 @@ namespace NwCaliUI
             panelTop.Controls.Add(new Label { Text = Common.Resource.Resource.Multimeter + " IP", AutoSize = true, Margin = new Padding(3, 7, 3, 0) });
             _txtMultIP.Width = 220;
             panelTop.Controls.Add(_txtMultIP);
+            panelTop.Controls.Add(new Label { Text = "JY-951 IP", AutoSize = true, Margin = new Padding(10, 7, 3, 0) });
+            _txtTempIP.Width = 160;
+            panelTop.Controls.Add(_txtTempIP);
             _label.AutoSize = true;
             _label.Margin = new Padding(10, 7, 3, 0);
             panelTop.Controls.Add(_label);
@@ -148,14 +167,15 @@ namespace NwCaliUI
             _cmbMode.SelectedItem = _configCali.autoCaliMode.ToString();
             _cmbMode.SelectedIndexChanged += delegate { _configCali.autoCaliMode = (NwCaliEnum.AutoCaliMode)Enum.Parse(typeof(NwCaliEnum.AutoCaliMode), (string)_cmbMode.SelectedItem); };
             _toolStrip.Items.Add(_cmbMode);
-            foreach (string strType in new[] { "CV", "DV", "CC", "DC" })
+            foreach (string strType in new[] { "CV", "DV", "CC", "DC", "Temp" })
             {
-                ToolStripButton btnType = new ToolStripButton(strType) { CheckOnClick = true, Checked = true };
+                ToolStripButton btnType = new ToolStripButton(strType) { CheckOnClick = true, Checked = strType != "Temp" };
                 btnType.CheckedChanged += delegate { SetCaliTypes(); };
                 _toolStrip.Items.Add(btnType);
             }
             _toolStrip.Items.Add(new ToolStripButton("设备调整", null, delegate { StartCali(true); }) { Name = "btnAdjust" });
             _toolStrip.Items.Add(new ToolStripButton("精度检查", null, delegate { StartCali(false); }) { Name = "btnAccu" });
+            _toolStrip.Items.Add(new ToolStripButton("线序测试", null, delegate { StartLineSequence(); }) { Name = "btnLine" });
             _toolStrip.Items.Add(new ToolStripButton("停止", null, delegate { StopCali(); }) { Name = "btnStop" });
             _toolStrip.Items.Add(new ToolStripButton("导出", null, delegate { ExportResult(); }) { Name = "btnExport" });
             _toolStrip.Items.Add(_lblSample);
@@ -176,7 +196,7 @@ namespace NwCaliUI
         private void SetCaliTypes()
         {
             Func<string, bool> on = t => _toolStrip.Items.OfType<ToolStripButton>().Any(b => b.Text == t && b.Checked);
-            CaliTypeSelect sel = new CaliTypeSelect { bCV = on("CV"), bDV = on("DV"), bCC = on("CC"), bDC = on("DC") };
+            CaliTypeSelect sel = new CaliTypeSelect { bCV = on("CV"), bDV = on("DV"), bCC = on("CC"), bDC = on("DC"), bAuxTemp = on("Temp") };
             bool bAll = sel.bCV && sel.bDV && sel.bCC && sel.bDC;
             _configCali.CalTypeDefault = bAll;
             _configCali.CaliTypeSel = sel;
