@@ -102,7 +102,16 @@ namespace BTS.MiniCell352
 
         public NwCaliUI.NwCaliUI nwCaliUIWnd
         {
-            set { _nwCaliUIWnd = value; }
+            set
+            {
+                _nwCaliUIWnd = value;
+                // 自动线的校准任务用同一个校准窗口, 并由它显示窗口
+                if (_autoLine != null)
+                {
+                    _autoLine.nwCaliUIWnd = value;
+                    _autoLine.ShowCaliUIWnd = _autoLine_ShowCaliUIWnd;
+                }
+            }
         }
 
         /// <summary>
