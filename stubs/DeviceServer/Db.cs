@@ -111,6 +111,29 @@ namespace DeviceServer
                 new MySqlParameter("@pwd", pwd), new MySqlParameter("@name", user)) > 0;
         }
 
+        /// <summary>user management: a new user in an existing group</summary>
+        public bool AddUser(string user, string pwd, string group)
+        {
+            if (user.Length == 0 || Groups(group).Count == 0 || Users(user).Count > 0)
+                return false;
+            return Execute("insert into userinfo (user_name, pass_word, groupname) values (@name, @pwd, @group)",
+                new MySqlParameter("@name", user), new MySqlParameter("@pwd", pwd), new MySqlParameter("@group", group)) > 0;
+        }
+
+        /// <summary>user management: a user's password and group</summary>
+        public bool ModifyUser(string user, string pwd, string group)
+        {
+            if (Groups(group).Count == 0)
+                return false;
+            return Execute("update userinfo set pass_word = @pwd, groupname = @group where user_name = @name",
+                new MySqlParameter("@pwd", pwd), new MySqlParameter("@group", group), new MySqlParameter("@name", user)) > 0;
+        }
+
+        public bool DelUser(string user)
+        {
+            return Execute("delete from userinfo where user_name = @name", new MySqlParameter("@name", user)) > 0;
+        }
+
         static MySqlParameter[] Key(uint devUid, int unitID, int chlID, uint testID)
         {
             return new[]

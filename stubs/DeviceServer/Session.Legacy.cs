@@ -1,5 +1,5 @@
 // Stand-in for the middle-machine (中位机) device server: the older commands a client sends outside the
-// plus range 0x02xx. Users and groups (0x0074 get, 0x0073 change own password) come from the server's
+// plus range 0x02xx. Users and groups (0x0074 get, 0x0073 change own password, add/modify/delete a user) come from the server's
 // database; device info (0x00E0/0x00E1) and combined devices (0x0067) from its state; a GUID file
 // (0x00F1: a started test's data file by the test's GUID) is sent in frames of PacketGetGuidFileData.MaxBlockLen bytes.
 using System;
@@ -134,7 +134,18 @@ namespace DeviceServer
             bool ok = true;
             foreach (PacketSetPopedom.UserInfo item in req.ListUserInfo)
             {
-                try { ok &= item.OperateType == PacketSetPopedom.UserInfo.type.chgOwnPwd && _server.Db.SetPwd(Text(item.User), Text(item.Pwd)); }
+                try
+                {
+                    string user = Text(item.User), pwd = Text(item.Pwd), group = Text(item.UserGroup);
+                    switch (item.OperateType)
+                    {
+                        case PacketSetPopedom.UserInfo.type.chgOwnPwd: ok &= _server.Db.SetPwd(user, pwd); break;
+                        case PacketSetPopedom.UserInfo.type.addUser: ok &= _server.Db.AddUser(user, pwd, group); break;
+                        case PacketSetPopedom.UserInfo.type.modifyUser: ok &= _server.Db.ModifyUser(user, pwd, group); break;
+                        case PacketSetPopedom.UserInfo.type.delUser: ok &= _server.Db.DelUser(user); break;
+                        default: ok = false; break;
+                    }
+                }
                 catch (Exception ex) { Console.WriteLine("database: {0}", ex.Message); ok = false; }
             }
             Send(Echo(req, new PacketSetPopedomResp(), ok ? 0u : 1u));

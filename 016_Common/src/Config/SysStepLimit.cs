@@ -58,16 +58,15 @@ namespace Common
         }
 
         /// <summary>
-        /// 默认显示的限制项: 除工步检查结果(STEP_*, ERR_*, Adapter*)外的全部
+        /// 默认显示的限制项: 除工步检查结果(STEP_*, ERR_*, Adapter*)和定制功能外的全部; 倍率/比容量模式
+        /// (StepHasRate*Continue, RateMode, RateModeYJ, Magnification, P_CR比模式, P_CP比模式) 在列表中即打开 StepEdit 的倍率模式
         /// </summary>
         public static readonly List<type> DefaultShowLimitType = new List<type>
         {
             type.初充电, type.预充电, type.普通充电, type.PassiveParameterCtrl, type.StateChange,
             type.ExternalSampleControl, type.BarcodeNewUniqueness, type.BarcodeOldTakeOut, type.MOcode, type.BROWSE_BARCODE_LIST,
             type.BROWSE_STEP_LIST, type.SCAN_BARCODE, type.eValue_OCV, type.eValue_IMP, type.eValue_MultiLay,
-            type.PackCode, type.CellCode, type.BoxCode, type.StepHasRateChargeContinue, type.StepHasRateDischargeContinue,
-            type.RateMode, type.Magnification, type.Time, type.P_CR比模式, type.P_CP比模式,
-            type.RateModeYJ,
+            type.PackCode, type.CellCode, type.BoxCode, type.Time,
         };
 
         /// <summary>

@@ -2130,15 +2130,16 @@ namespace Common
             UseAutoLineStart = 13,
             Form = 14,
             Cap = 15,
-            Default = 16,
+            // 单通道启动的保护: 工步里自带保护 (预设写 start, 启动窗口比 SingleChannelStartProtectNone, API 比 Default/Unknown): 同一值
+            Default = start,
             All = 17,
             PartOne = 18,
-            Unknown = 19,
+            Unknown = start,
             CommonAdvPrt = 20,
             SingleAdvPrt = 21,
             SingleChannelStartProtectSetValue = 22,
             SingleChannelStartProtectValue = 23,
-            SingleChannelStartProtectNone = 24,
+            SingleChannelStartProtectNone = start,
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace Common
             foreach (var p in AllParams())
                 if (!string.IsNullOrEmpty(p.Item4)) listKafka.Add(new KafkaHelper.ToTOMData { paramKey = p.Item3, balance = p.Item4 });
         }
-        public StepAtlPrtItem Atl;
+        public StepAtlPrtItem Atl = new StepAtlPrtItem();
         public List<string> ListFlow = new List<string>();
     }
 }

@@ -104,6 +104,12 @@ namespace BTSCS
             {
                 /// <summary>修改自己的密码</summary>
                 chgOwnPwd = 0,
+                /// <summary>添加用户(用户管理)</summary>
+                addUser = 1,
+                /// <summary>修改用户的密码和用户组(用户管理)</summary>
+                modifyUser = 2,
+                /// <summary>删除用户(用户管理)</summary>
+                delUser = 3,
             }
 
             public void Encode(List<byte> data)

@@ -1,0 +1,205 @@
+// The client's jobs after the start, the user's way from a fresh install (no SysConfigParam.iconf):
+// login as the first account of db/schema.sql, then (1) the channel menu's start on two selected
+// channels opens StepEdit, whose Start sends the step list to the stand-in device server (stubs/DeviceServer);
+// (2) 用户管理 adds a user through the device server, which keeps it in its DB (userinfo).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using DeviceServer;
+using Xunit;
+
+namespace BTS.Tests
+{
+    public class ClientUseTests : IDisposable
+    {
+        readonly Server _server;
+        readonly string _configPath = Path.Combine(Common.BTS.ConfigDir(), "SysConfigParam.iconf");
+        readonly string _savedConfig;
+        readonly string _netIniPath = Path.Combine(Common.BTS.ConfigDir(), "Network.ini");
+        readonly string _savedNetIni;
+        readonly string _logDir = Path.Combine(Path.GetTempPath(), "ClientUseTests" + Guid.NewGuid().ToString("N"));
+        readonly string _oldLogFolder = LogFile.GetInstance().Folder;
+        readonly string _oldLogName = LogFile.GetInstance().LogFileName;
+        MainFrame _frame;
+
+        public ClientUseTests()
+        {
+            var settings = new Settings { Port = 0, RtInterval = 200, DataDir = Path.Combine(_logDir, "Data") };
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)DevType.type.SELNEVEXMini, DevID = 1, Channels = 8 });
+            _server = new Server(settings);
+            _server.Start();
+            _savedConfig = File.Exists(_configPath) ? File.ReadAllText(_configPath) : null;
+            _savedNetIni = File.Exists(_netIniPath) ? File.ReadAllText(_netIniPath) : null;
+            File.Delete(_configPath);
+            File.WriteAllText(_netIniPath, "[Server]\r\nPort=" + _server.Port + "\r\n");
+            LogFile.GetInstance().InitLog(_logDir, "BTSClient", true);
+            ApiStartTests.UseFreeApiPorts();
+        }
+
+        public void Dispose()
+        {
+            if (_frame != null)
+            {
+                typeof(MainFrame).GetField("_closeNoTip", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_frame, true);
+                _frame.Close();
+                foreach (Network.Client client in _frame.DicClient.Values)
+                    client.Dispose();
+                _frame.Dispose();
+            }
+            _server.Stop();
+            LogFile.GetInstance().InitLog(_oldLogFolder, _oldLogName);
+            if (_savedConfig != null)
+                File.WriteAllText(_configPath, _savedConfig);
+            else
+                File.Delete(_configPath);
+            if (_savedNetIni != null)
+                File.WriteAllText(_netIniPath, _savedNetIni);
+            else
+                File.Delete(_netIniPath);
+        }
+
+        /// <summary>closes the message boxes the client shows (Mono's are forms), keeping their texts</summary>
+        static Timer CloseMessageBoxes(List<string> texts)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+                {
+                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void WaitFor(Func<bool> done, string what)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 30000, "timed out waiting for " + what);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>fresh start, device 1's channel cells shown, logged in as admin</summary>
+        ChlView.PanelChlView StartAndLogin(out Network.Client client)
+        {
+            _frame = new MainFrame(false, false);
+            _frame.Show();
+            var tree = (DevComponents.AdvTree.AdvTree)Field(_frame, "advTree1");
+            NodeEx svr = tree.Nodes.Cast<DevComponents.AdvTree.Node>().OfType<NodeEx>().Single();
+            NodeEx dev = null;
+            WaitFor(() => (dev = svr.Nodes.Cast<DevComponents.AdvTree.Node>().OfType<NodeEx>()
+                .FirstOrDefault(n => n.NodeType == NodeEx.type.device && n.DevID == 1)) != null && dev.IsOnline && dev.ListChl.Count == 8, "device 1");
+            tree.SelectedNode = dev;
+            ChlView.PanelChlView view = null;
+            WaitFor(() => (view = Field(_frame, "_currView") as ChlView.PanelChlView) != null && view.Cells.Count == 8, "8 channel cells");
+            Network.Client c = client = _frame.DicClient["127.0.0.1"];
+            using (var login = new UserLogin(c, "admin", UserLogin.type.Login, _frame.SysConfig))
+            {
+                foreach (var f in new[] { "txtUseName", "txtPwd" })
+                    ((Control)Field(login, f)).Text = "admin";
+                typeof(UserLogin).GetMethod("OnOK", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+                WaitFor(() => c.IsUserLogin, "login as admin");
+            }
+            return view;
+        }
+
+        [Fact]
+        public void Start_through_StepEdit_on_two_channels_reaches_the_server()
+        {
+            Network.Client client;
+            ChlView.PanelChlView view = StartAndLogin(out client);
+            ChlView.BatteryCellBase[] cells = view.Cells.Where(c => c.ChlItem.ChlID == 2 || c.ChlItem.ChlID == 5).ToArray();
+            foreach (ChlView.BatteryCellBase c in view.Cells)
+                c.ChlItem.IsSelect = cells.Contains(c);
+            view.SetMouseInCell(cells[0], true);
+            var menu = (ContextMenuStrip)Field(_frame, "_contextMenuStripChlView");
+            menu.Show(view, new Point(5, 5));
+            SysConfigParam.ToolStripRightMenuItem start = menu.Items.OfType<SysConfigParam.ToolStripRightMenuItem>()
+                .Single(i => i.T == SysConfigParam.RightMenuType.StartSingle);
+            Assert.True(start.Enabled, start.ToolTipText);
+
+            // in the start window (modal): a step list of a charge step, then Start
+            bool started = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Steps.StepEdit wnd = Application.OpenForms.OfType<Steps.StepEdit>().FirstOrDefault();
+                if (wnd == null || !wnd.Visible)
+                    return;
+                timer.Stop();
+                var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+                item.Limit.limitCurr = "2000";
+                item.Limit.limitTime = "600000";
+                var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "ClientUseTests", StepFileName = "ClientUseTests" };
+                step.ListStep.Add(item);
+                step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
+                wnd.SetStep(step);
+                typeof(Steps.StepEdit).GetMethod("btnStart_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { null, EventArgs.Empty });
+                started = wnd.DialogResult == DialogResult.OK;
+                if (!started)
+                    wnd.Close();
+            };
+            timer.Start();
+            var shown = new List<string>();
+            Timer closer = CloseMessageBoxes(shown);
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(start) });
+            LogFile.GetInstance().Flush();
+            closer.Stop();
+            Assert.True(started, "StepEdit's start went through its checks; shown: " + string.Join("\n", shown) + "; log: " + string.Join("\n",
+                Directory.GetFiles(_logDir, "*.log", SearchOption.AllDirectories).SelectMany(f => File.ReadAllLines(f, System.Text.Encoding.Unicode))));
+            WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START
+                && _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(5).Status == WorkType.type.START, "the server's channels 2 and 5 started");
+        }
+
+        [Fact]
+        public void User_management_adds_a_user_in_the_servers_db()
+        {
+            Network.Client client;
+            StartAndLogin(out client);
+            string name = "u" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var wnd = new UserManagerWnd { Client = client })
+            {
+                wnd.Show();
+                var shown = new List<string>();
+                Timer closer = CloseMessageBoxes(shown);
+                var groups = (ComboBox)Field(wnd, "_cbGroup");
+                WaitFor(() => groups.Items.Contains("admin"), "the server's groups listed");
+                ((TextBox)Field(wnd, "_txtUser")).Text = name;
+                ((TextBox)Field(wnd, "_txtPwd")).Text = "pw1";
+                groups.SelectedItem = "admin";
+                typeof(UserManagerWnd).GetMethod("SetUser", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { BTSCS.PacketSetPopedom.UserInfo.type.addUser });
+                var users = (ListView)Field(wnd, "_listUser");
+                try
+                {
+                    WaitFor(() => users.Items.Cast<ListViewItem>().Any(i => i.Text == name), "the new user listed again");
+                    Db.User added = _server.Db.Users(name).Single();
+                    Assert.Equal("pw1", added.Pwd);
+                    Assert.Equal("admin", added.Group);
+                }
+                finally
+                {
+                    closer.Stop();
+                    _server.Db.DelUser(name);
+                }
+            }
+        }
+    }
+}
