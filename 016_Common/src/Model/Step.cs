@@ -103,8 +103,8 @@ namespace Common
         public string Remark = string.Empty;
         public SysGlobalPrt GlobalPrt;
         public int StartStepID;
-        public string Creator;
-        public string StepFileName;
+        public string Creator = string.Empty;
+        public string StepFileName = string.Empty;
         public StepStartXmlInfo XmlInfo;
         /// <summary>LG 通道 ini 的 chgFirstCycleNum: 先充后放的循环的次数之和(GetLgCycleCount)</summary>
         public int GetLgCCDCCycleCount()
@@ -145,7 +145,7 @@ namespace Common
         }
         public string LgTestName;
         public string LgTestNameDir;
-        public string TestName;
+        public string TestName = string.Empty;
         public List<StepItem> ListStep = new List<StepItem>();
         public bool IsCycleStart;
         public string SN;
