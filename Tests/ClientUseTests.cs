@@ -1,7 +1,7 @@
 // The client's jobs after the start, the user's way from a fresh install (no SysConfigParam.iconf):
 // login as the first account of db/schema.sql, then (1) the channel menu's start on two selected
 // channels opens StepEdit, whose Start sends the step list to the stand-in device server (stubs/DeviceServer);
-// (2) 用户管理 adds a user through the device server, which keeps it in its DB (userinfo).
+// the running channel's steps read back for jump/reset; (2) 用户管理 adds a user through the device server, which keeps it in its DB (userinfo).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -167,6 +167,11 @@ namespace BTS.Tests
                 Directory.GetFiles(_logDir, "*.log", SearchOption.AllDirectories).SelectMany(f => File.ReadAllLines(f, System.Text.Encoding.Unicode))));
             WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START
                 && _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(5).Status == WorkType.type.START, "the server's channels 2 and 5 started");
+            // the running channel's steps read back as the jump/reset windows read them (saved with the start)
+            Channel chl5 = cells[1].ChlItem;
+            Step saved = null;
+            WaitFor(() => (saved = BTSDALib.StepHelper.GetStep(chl5, "127.0.0.1", false)).ListStep.Count == 2, "the started steps saved");
+            Assert.Equal(StepType.type.CCChg, saved.ListStep[0].StepTypee);
         }
 
         [Fact]

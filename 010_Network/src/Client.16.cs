@@ -265,7 +265,7 @@ namespace Network
                         step.GlobalPrt = null;
                     }
                     cmd.Step = step;
-                    cmd.XmlInfo = step.XmlInfo;
+                    cmd.XmlInfo = step.XmlInfo ?? Common.XmlStep.GetStepStartXmlInfo(step);
                     cmd.Parent = parent;
                     cmd.ListBarcode = listBarcode;
                     cmd.sysConfig = sysConfig;

@@ -1,6 +1,6 @@
 // Stand-in for the middle-machine (中位机) device server: its MySQL database bts63 (db/schema.sql) on
 // 127.0.0.1 with the account of its settings: the users and groups it logs clients in with, and the
-// rows of each test it records (test while it runs, copied to its day's h_test<yyyyMMdd> when it ends).
+// rows of each test it records (test while it runs, and its start day's h_test<yyyyMMdd> from its start, updated when it ends).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -155,6 +155,11 @@ namespace DeviceServer
             p.Add(new MySqlParameter("@table", DateTime.Now.ToString("yyyyMMdd")));
             Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, info, start_time, ndc_path, rec_num, table_name)"
                 + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @name, '', now(), @path, 0, @table)", p.ToArray());
+            // the client reads a test's start time by its id there, running or not (MySql.GetStartDateTime: the steps saved at start)
+            string suffix = DateTime.Now.ToString("yyyyMMdd");
+            Execute("create table if not exists h_test" + suffix + " like h_test");
+            Execute("replace into h_test" + suffix + " select * from test where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id = @test",
+                Key(devUid, unitID, chlID, testID));
         }
 
         /// <summary>

@@ -82,6 +82,12 @@ namespace Common
             return ToXmlStr(step.StepGlobalPrt.AdapterRtDf, "AdapterRtDf");
         }
 
+        /// <summary>启动时存入服务器 DB(Step_Start_Xml)的工步 xml: 编辑器里建的工步没有文件, 由工步本身生成(同工步文件的格式)</summary>
+        public static StepStartXmlInfo GetStepStartXmlInfo(Step step)
+        {
+            return new StepStartXmlInfo(step.StepFileName, ToXmlStr(step, "Step"), string.Empty);
+        }
+
         /// <summary>GetStepAdapterRtDfXmlStr 的逆运算, 空串得到空的映射</summary>
         public static AdapterRtDf LoadStepAdapterRtDf(string xml)
         {
