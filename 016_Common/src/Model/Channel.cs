@@ -105,7 +105,8 @@ namespace Common
         public uint DevUid;
         public uint TestID;
         public bool mesLocked;
-        public bool Locked;
+        /// <summary>通道锁定: 锁定时菜单写 LockInfo, 解锁时清空(见 ChlViewRightMenu.OnMenuLock/UnLocK, 服务器的锁定列表同样写 LockInfo)</summary>
+        public bool Locked { get { return LockInfo != null && LockInfo.Locked; } }
         public bool chlNG;
         public int ReservePauseTimeOut;
         public bool HaveReservePause;
