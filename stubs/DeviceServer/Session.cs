@@ -327,6 +327,16 @@ namespace DeviceServer
                         locked.AddRangeLockedChls(LockedChls(dev));
                     Reply(req, locked.Build());
                     break;
+                case Cmd.CMD_LIGHT:
+                    // a lit channel reports the work type shunt (the client offers 关灯 for it); off: idle again
+                    foreach (TProtoLightenOne one in TPacketLighten.ParseFrom(data).LightList)
+                        ForChls(dev, new[] { one.ChNo }, c =>
+                        {
+                            if (!c.Running)
+                                c.Status = one.State == 1 ? Common.WorkType.type.shunt : c.Status == Common.WorkType.type.shunt ? Common.WorkType.type.Idle : c.Status;
+                        });
+                    Reply(req, TRespLighten.DefaultInstance);
+                    break;
                 case Cmd.CMD_CALI:
                     uint caliResult;
                     Reply(req, Calibration.OnPlus(dev, TPacketCali.ParseFrom(data), out caliResult), caliResult);
