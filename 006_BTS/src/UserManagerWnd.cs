@@ -25,13 +25,14 @@ namespace BTS
         {
             Text = Common.Resource.Resource.UserInfoSetting;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new System.Drawing.Size(640, 420);
-            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 220 };
+            ClientSize = new System.Drawing.Size(800, 420);
+            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
             InitList(_listGroup, new string[] { Common.Resource.Resource.group, "Admin" });
             InitList(_listUser, new string[] { Common.Resource.Resource.user, Common.Resource.Resource.group, Common.Resource.Resource.remark, "Email" });
             split.Panel1.Controls.Add(_listGroup);
             split.Panel2.Controls.Add(_listUser);
             Controls.Add(split);
+            split.SplitterDistance = 260;
             FlowLayoutPanel edit = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, WrapContents = false };
             edit.Controls.Add(new Label { Text = Common.Resource.Resource.userName, AutoSize = true, Margin = new Padding(3, 8, 3, 3) });
             edit.Controls.Add(_txtUser);
