@@ -107,8 +107,10 @@ namespace DeviceServer
 
         public bool SetPwd(string user, string pwd)
         {
-            return Execute("update userinfo set pass_word = @pwd where user_name = @name",
-                new MySqlParameter("@pwd", pwd), new MySqlParameter("@name", user)) > 0;
+            // an unchanged password changes no row: the user's existence tells
+            Execute("update userinfo set pass_word = @pwd where user_name = @name",
+                new MySqlParameter("@pwd", pwd), new MySqlParameter("@name", user));
+            return Users(user).Count > 0;
         }
 
         /// <summary>user management: a new user in an existing group</summary>
@@ -125,8 +127,9 @@ namespace DeviceServer
         {
             if (Groups(group).Count == 0)
                 return false;
-            return Execute("update userinfo set pass_word = @pwd, groupname = @group where user_name = @name",
-                new MySqlParameter("@pwd", pwd), new MySqlParameter("@group", group), new MySqlParameter("@name", user)) > 0;
+            Execute("update userinfo set pass_word = @pwd, groupname = @group where user_name = @name",
+                new MySqlParameter("@pwd", pwd), new MySqlParameter("@group", group), new MySqlParameter("@name", user));
+            return Users(user).Count > 0;
         }
 
         public bool DelUser(string user)

@@ -11,5 +11,12 @@ namespace BTSCS
         {
             CmdEx = PacketCS.RESP_SET_POPEDOM;
         }
+
+        /// <summary>结果(0 成功): 主界面的 OnSetPopedom 按 byte 读事件里的结果</summary>
+        public new byte Result
+        {
+            get { return (byte)base.Result; }
+            set { base.Result = value; }
+        }
     }
 }
