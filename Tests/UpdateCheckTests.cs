@@ -64,8 +64,7 @@ namespace BTS.Tests
             File.Delete(_configPath);
             UpdateProcess.GetUpdateConfig();
             int port = FreePort();
-            string text = File.ReadAllText(_configPath)
-                .Replace("Port=" + Environment.NewLine, "Port=" + port + Environment.NewLine)
+            string text = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(_configPath), "(?m)^Port=.*$", "Port=" + port)
                 .Replace("IsEnabled=False", "IsEnabled=True");
             File.WriteAllText(_configPath, text);
             UpdateConfig cfg = UpdateProcess.GetUpdateConfig();
