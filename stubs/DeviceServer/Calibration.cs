@@ -116,6 +116,8 @@ namespace DeviceServer
         public static ChlCali Probed;
         /// <summary>the temperature (℃) at the boards' aux temperature inputs: what the temperature calibrator outputs. Callers hold Server.Lock.</summary>
         public static double AuxTemperature = 25;
+        /// <summary>board calibration head (CaliXWJSetCaliBaseInfo: time, software versions, person) by device UID and board</summary>
+        static readonly Dictionary<Tuple<uint, int>, CaliXWJSetCaliBaseInfo> s_heads = new Dictionary<Tuple<uint, int>, CaliXWJSetCaliBaseInfo>();
         static readonly Dictionary<uint, Dictionary<int, byte>> s_occupy = new Dictionary<uint, Dictionary<int, byte>>();
 
         /// <summary>the channel's calibration state; null if the device has no such channel. Callers hold Server.Lock.</summary>
@@ -199,6 +201,7 @@ namespace DeviceServer
         {
             s_chls.Clear();
             s_configs.Clear();
+            s_heads.Clear();
             s_occupy.Clear();
             Probed = null;
             AuxTemperature = 25;
@@ -328,6 +331,21 @@ namespace DeviceServer
                     read.KValue = kb.K;
                     read.BValue = kb.B;
                     return read;
+                case XwjType.XWJ_PART_TYPE_Set_CaliBaseInfo:
+                    s_heads[Tuple.Create(Common.ValueValidate.MakeDevUid(dev.DevType, dev.DevID), board)] = (CaliXWJSetCaliBaseInfo)req;
+                    return Resp<CaliXWJSetCaliBaseInfoResp>(req, Cmd_ResultCode.EN_EXECOK);
+                case XwjType.XWJ_PART_TYPE_Get_CaliBaseInfo:
+                    CaliXWJSetCaliBaseInfo head;
+                    var headResp = Resp<CaliXWJGetCaliBaseInfoResp>(req, Cmd_ResultCode.EN_EXECOK);
+                    if (s_heads.TryGetValue(Tuple.Create(Common.ValueValidate.MakeDevUid(dev.DevType, dev.DevID), board), out head))
+                    {
+                        headResp.CaliDateTime = head.CaliDateTime;
+                        headResp.CaliSoftVer = head.CaliSoftVer;
+                        headResp.CaliToolSoftVer = head.CaliToolSoftVer;
+                        headResp.CaliPersion = head.CaliPersion;
+                    }
+                    headResp.kbChangeTime = (uint)boardChls.Sum(c => c.Table.Count);
+                    return headResp;
                 case XwjType.SetDevConfig:
                     var cfgReq = (CaliXWJSetDevConfig)req;
                     var key = Tuple.Create(Common.ValueValidate.MakeDevUid(dev.DevType, dev.DevID), board);

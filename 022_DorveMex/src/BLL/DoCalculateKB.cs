@@ -46,6 +46,15 @@ namespace DorveMex.BLL
             return dValue / (CaliType.GetMultType(byCaliType) == CailEnum.MultType.current ? ChlSetValue.CurrUnit : ChlSetValue.VoltUnit);
         }
 
+        /// <summary>沿用 byCaliType 的 KB 的类型(Oter.GetNoCaliDV/DC/NDV), 没有时为 0</summary>
+        private byte PairType(byte byCaliType, CailBox toolBox)
+        {
+            if (byCaliType == CaliType.CV && DorveMex.Methods.CaliMethodsEx.Oter.GetNoCaliDV(_configCali, toolBox)) return CaliType.DV;
+            if (byCaliType == CaliType.CC && DorveMex.Methods.CaliMethodsEx.Oter.GetNoCaliDC(_configCali, toolBox)) return CaliType.DC;
+            if (byCaliType == CaliType.NCV && DorveMex.Methods.CaliMethodsEx.Oter.GetNoCaliNDV(_configCali, toolBox)) return CaliType.NDV;
+            return 0;
+        }
+
         public bool CalculateKB(CaliGridDate lowCaliDate, CaliGridDate highCaliDate, bool bUpload)
         {
             errStr = string.Empty;
@@ -97,6 +106,19 @@ namespace DorveMex.BLL
             {
                 errStr = string.Format("K out of range: AD {0:F6}, DA {1:F6}", kAD, kDA);
                 err_code = (short)CailEnum.CaliErrorCode.Flag_9;
+            }
+
+            // 不单独校准的类型(DV/DC/NDV)沿用本类型的 KB: DoWriteKb 写 CV/CC/NCV 时随之写它
+            byte byPair = PairType(byCaliType, highCaliDate.toolBox);
+            if (byPair != 0)
+            {
+                KBValue pair = GetKBValue(highCaliDate.caliChl, byPair, highCaliDate.nRangeIndex, highCaliDate.segIndex);
+                pair.After_Copy_Before();
+                pair.lAD_K = kb.lAD_K; pair.lAD_B = kb.lAD_B; pair.lDA_K = kb.lDA_K; pair.lDA_B = kb.lDA_B;
+                pair.fAD_K = kb.fAD_K; pair.fAD_B = kb.fAD_B; pair.fDA_K = kb.fDA_K; pair.fDA_B = kb.fDA_B;
+                pair.lADLowPoint = kb.lADLowPoint; pair.lADHighPoint = kb.lADHighPoint; pair.lDALowPoint = kb.lDALowPoint; pair.lDAHighPoint = kb.lDAHighPoint;
+                pair.bIsCalibrate = kb.bIsCalibrate;
+                pair.nState = kb.nState;
             }
 
             // 上传用的点信息
