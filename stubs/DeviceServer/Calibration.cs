@@ -6,7 +6,7 @@
 // its sampling (AD); the K/B written to it corrects them:
 //   output:  code = K_da * set / KScale + B_da;   actual = g_da * code + o_da
 //   sample:  raw = g_ad * actual + o_ad;          reported = K_ad * raw / KScale + B_ad
-// Values are board integers: 1 = 0.1 mV (voltage) or 0.1 mA (current); K in 1/KScale (Common.Cail.Calculate.KBValue).
+// Values are board integers: 1 = 0.1 mV (voltage) or 100 nA (current, as the engine's ChlSetValue.CurrUnit); K in 1/KScale (Common.Cail.Calculate.KBValue).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +23,7 @@ namespace DeviceServer
     public class ChlCali
     {
         public const double VoltLsb = 1e-4;     // V per board unit
-        public const double CurrLsb = 1e-4;     // A per board unit
+        public const double CurrLsb = 1e-7;     // A per board unit
         public const int KScale = Common.Cail.Calculate.KBValue.KScale;
 
         /// <summary>one written segment: K, B and the raw range it applies to</summary>
