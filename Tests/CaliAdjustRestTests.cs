@@ -1,5 +1,6 @@
 // The calibration engine's adjust (022_DorveMex EquipAdjust) on the stand-in device server and its DMM: a current
-// adjust converges with every K/B written, and the adjust export holds the adjusted points.
+// adjust converges with every K/B written, the adjust export holds the adjusted points, and a board's base info
+// gives its box type.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -121,6 +122,15 @@ namespace BTS.Tests
             var after = CurrErrors(box, chl.ChlID);
             Assert.True(Math.Abs(after.Item1) < _config.currentPrecisRange, "sampling within accuracy: " + after.Item1 + "\n" + text);
             Assert.True(Math.Abs(after.Item2) < _config.currentPrecisRange, "output within accuracy: " + after.Item2 + "\n" + text);
+        }
+
+        [Fact]
+        public void Board_base_info_gives_the_box_type()
+        {
+            CailBox box = _client.GetCailBox(Plus, 1, 0);
+            box.boxType = CailEnum.BoxType.Reserve;
+            Assert.True(_caliFunction.GetBoxBaseInfo(box), "base info");
+            Assert.Equal(CailEnum.BoxType.Main, box.boxType);
         }
 
         [Fact]

@@ -27,6 +27,7 @@ namespace Network
             // the same device get separate boxes.
             CailBox box = this.GetCailBox((DevType.type)respMain.DevType, respMain.DevID, xwjPack.BoardAddr);
             box.BoardType = xwjPack.BoardType;
+            box.boxType = CailEnum.BoardBoxType(xwjPack.BoardType) ?? box.boxType;
             box.BoardNo = xwjPack.BoardNo;
             box.LogicChannelNum = xwjPack.LogicChannelNum;
             box.btLogicChlNum = xwjPack.LogicChannelNum;

@@ -157,7 +157,26 @@ namespace Common.Cail
             eDev,
             imp_6465,
             eCS_XWJ_CALI_CABINET_7_122,
-            ACSMU_AUX_V, BXJC_Ax, CA, CAIL, CASA, CURR, Cail_Profesional, DOB, Energe, OKIGBT, OTHER, RIGHT, Reserve, VOLT, Watt, ZDLB,
+            ACSMU_AUX_V, BXJC_Ax, CA, CAIL, CASA, CURR, DOB, OKIGBT, OTHER, RIGHT, Reserve, VOLT, Watt, ZDLB,
+            /// <summary>
+            /// 主机板(下位机基本信息的板类型 XwjTypes.Main): 设备调整的标准表箱分支(Cail_Profesional)与精度检查(Energe)
+            /// 都走主机板, 同 IGBT/互采的 Main 与 Energe 两路
+            /// </summary>
+            Cail_Profesional = Master,
+            Energe = Master,
+        }
+
+        /// <summary>下位机基本信息里的板类型(NewCali.CaliEnum.XwjTypes) 对应的 boxType; 其它板类型不改 boxType, 返回 null</summary>
+        public static BoxType? BoardBoxType(byte boardType)
+        {
+            switch ((Common.NewCali.CaliEnum.XwjTypes)boardType)
+            {
+                case Common.NewCali.CaliEnum.XwjTypes.Main: return BoxType.Main;
+                case Common.NewCali.CaliEnum.XwjTypes.CALIDEV_TYPE_TOOL: return BoxType.eCaliTool;
+                case Common.NewCali.CaliEnum.XwjTypes.CALIDEV_TYPE_Multimeter: return BoxType.eMultimeter;
+                case Common.NewCali.CaliEnum.XwjTypes.XwjAuxiliaryMeasurementDevice: return BoxType.AuxDev;
+                default: return null;
+            }
         }
 
         /// <summary>下位机配置帧中的盒类型(CaliXWJSetDevConfig.Type)</summary>

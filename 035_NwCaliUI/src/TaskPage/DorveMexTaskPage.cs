@@ -92,7 +92,7 @@ namespace NwCaliUI.TaskPage
                 string strName = string.Format("{0}_{1:yyyyMMddHHmmss}", Info.FixID, DateTime.Now);
                 string strError;
 
-                PrepareBoxes(_listClient, listChl, true);
+                PrepareBoxes(_listClient, listChl);
                 AutoWnd.autoEquipAdjust.StartEquipAdjust(listChl, dicToolBox, multiBox);
                 string strAdjustPath = Path.Combine(strExportDir, "EquipAdjust_" + strName + ".csv");
                 if (AutoWnd.autoEquipAdjust.ExportCaliDate(strAdjustPath, CailEnum.eExportType.DevCoefficient, out strError))
@@ -105,7 +105,7 @@ namespace NwCaliUI.TaskPage
                         .Select(d => string.Format("{0} {1}/{2}/{3} {4}", d.caliChl, d.SetValue, d.ShowValue, d.MeterValue, d.strErr))));
                 }
 
-                PrepareBoxes(_listClient, listChl, false);
+                PrepareBoxes(_listClient, listChl);
                 AutoWnd.autoCaliAccu.StartPrecisCali(listChl, dicToolBox, multiBox);
                 List<CaliGridDate> listAccu = AutoWnd.autoCaliAccu.listCaliGridDate.ToList();
                 string strAccuPath = Path.Combine(strExportDir, "CaliAccu_" + strName + ".csv");
@@ -129,17 +129,13 @@ namespace NwCaliUI.TaskPage
         }
 
         /// <summary>
-        /// 任务通道所在的下位机按本次校准设好: 设备上报不设 CailBox.boxType (上线后仍为 Main), 而引擎对标准表的
-        /// 设备调整走 Cail_Profesional 箱, 精度检查走 Energe 箱; 电压量程未查到时取通道上报的量程
+        /// 任务通道所在的下位机: 电压量程未查到时取通道上报的量程 (板类型由上线时的基本信息给出)
         /// </summary>
-        // guess: the board type a real lower machine gives is not decoded anywhere in the board library, so the task takes the
-        // standard-meter adjust and the energy-storage accuracy check, the two direct-meter paths the engine has
-        public static void PrepareBoxes(List<Client> listClient, List<CaliChannel> listChl, bool bAdjust)
+        public static void PrepareBoxes(List<Client> listClient, List<CaliChannel> listChl)
         {
             foreach (CaliChannel caliChl in listChl)
             {
                 CailBox box = caliChl.Box;
-                box.boxType = bAdjust ? CailEnum.BoxType.Cail_Profesional : CailEnum.BoxType.Energe;
                 Channel chl = listClient.Select(c => c.LookForChls(box.DevType, box.DevID).FirstOrDefault(ch => ch.RealChlID == caliChl.RealChlIndex))
                     .FirstOrDefault(ch => ch != null);
                 if (!box.CVRangeHigh.ContainsKey(0) && chl != null && chl.VoltRange > 0)
