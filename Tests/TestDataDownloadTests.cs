@@ -89,13 +89,24 @@ namespace BTS.Tests
             {
                 Assert.True(ndc.OpenFile(true));
                 Assert.True(ndc.DataCount() > 4);
-                ulong lastTime = 0;
+                ulong lastTime = 0, chgStepTime = 0;
+                double chgCap = 0, chgOfTotal = -1;
                 var voltOfStep = new Dictionary<uint, List<double>>();
                 for (uint i = 1; i <= ndc.DataCount(); i++)
                 {
                     Assert.True(ndc.Seek(0, i));
                     Assert.True(ndc.TotalTime() > lastTime, "time increases");
                     lastTime = ndc.TotalTime();
+                    // each record under the step that ran it: of that step's type, the charge's last one at its
+                    // cut-off time with all of its capacity (the discharge's totals start from it)
+                    Assert.Equal((int)(ndc.StepIndex() == 1 ? StepType.type.CCChg : StepType.type.CCDChg), ndc.StepType());
+                    if (ndc.StepIndex() == 1)
+                    {
+                        chgStepTime = ndc.TestTime();
+                        chgCap = ndc.CCap();
+                    }
+                    else if (chgOfTotal < 0)
+                        chgOfTotal = ndc.TotalCap() - ndc.DCap();
                     if (!voltOfStep.ContainsKey(ndc.StepIndex()))
                         voltOfStep[ndc.StepIndex()] = new List<double>();
                     voltOfStep[ndc.StepIndex()].Add(ndc.Volt());
@@ -103,6 +114,8 @@ namespace BTS.Tests
                 // the charge raises the voltage, the discharge lowers it
                 List<double> chg = voltOfStep[1], dchg = voltOfStep[2];
                 Assert.True(chg[chg.Count - 1] > chg[0] && dchg[dchg.Count - 1] < dchg[0]);
+                Assert.True(chgStepTime >= 2000, "the charge's last record at its 2 s cut-off: " + chgStepTime);
+                Assert.Equal(chgOfTotal, chgCap, 6);
             }
         }
     }

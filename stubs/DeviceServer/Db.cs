@@ -120,18 +120,19 @@ namespace DeviceServer
             };
         }
 
-        /// <summary>a started test: its row in test with the path of its data file</summary>
-        public void TestStarted(uint devUid, int unitID, int chlID, uint testID, string testName, string stepName, uint stepID, string testGuid, string ndcPath)
+        /// <summary>a started test: its row in test with the start remark, the channel's barcode and the path of its data file</summary>
+        public void TestStarted(uint devUid, int unitID, int chlID, uint testID, TestInfo info, string barcode, uint stepID, string testGuid, string ndcPath)
         {
             var p = new List<MySqlParameter>(Key(devUid, unitID, chlID, testID))
             {
-                new MySqlParameter("@name", testName), new MySqlParameter("@step", stepName), new MySqlParameter("@stepid", stepID),
-                new MySqlParameter("@guid", testGuid), new MySqlParameter("@path", ndcPath),
+                new MySqlParameter("@name", info.TestName), new MySqlParameter("@step", info.StepName), new MySqlParameter("@stepid", stepID),
+                new MySqlParameter("@guid", testGuid), new MySqlParameter("@path", ndcPath), new MySqlParameter("@batch", info.BatchNo),
+                new MySqlParameter("@code", barcode), new MySqlParameter("@creator", info.Creator), new MySqlParameter("@info", info.Remark),
             };
             // the history table of a test is that of its start day (h_test + yyyyMMdd), named in table_name
             p.Add(new MySqlParameter("@table", DateTime.Now.ToString("yyyyMMdd")));
-            Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, info, start_time, ndc_path, rec_num, table_name)"
-                + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @name, '', now(), @path, 0, @table)", p.ToArray());
+            Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, battery_code, creator, info, start_time, ndc_path, rec_num, table_name)"
+                + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @batch, @code, @creator, @info, now(), @path, 0, @table)", p.ToArray());
         }
 
         /// <summary>

@@ -18,8 +18,13 @@ namespace DeviceServer
         readonly BinaryWriter _writer;
         uint _lastStep, _lastCycle, _stepChg;
         float _baseChgCap, _baseDchgCap, _baseChgEng, _baseDchgEng;
+        // the channel as the previous tick left it: the step it runs on, and its sums and times
+        uint _curStep, _curCycle;
+        int _curType;
+        float _prevChgCap, _prevDchgCap, _prevChgEng, _prevDchgEng;
+        ulong _prevStepTime, _prevTotal;
 
-        public TestRecord(string path, uint testID, Guid testGuid)
+        public TestRecord(string path, uint testID, Guid testGuid, SimChannel chl)
         {
             Path = path;
             TestID = testID;
@@ -29,28 +34,57 @@ namespace DeviceServer
             _writer.Write(Encoding.ASCII.GetBytes("NDC1"));
             _writer.Write(Common.Ndc.NdcFile.RECORD_LEN);
             _writer.Flush();
+            Keep(chl);
         }
 
-        /// <summary>one record of the channel's present values; the step sums start again at a new step or cycle</summary>
+        void Keep(SimChannel chl)
+        {
+            _curStep = chl.StepID;
+            _curCycle = chl.Cycle;
+            _curType = (int)chl.CurStepType;
+            _prevChgCap = chl.ChgCap; _prevDchgCap = chl.DchgCap; _prevChgEng = chl.ChgEng; _prevDchgEng = chl.DchgEng;
+            _prevStepTime = chl.StepTime;
+            _prevTotal = chl.TotalTime;
+        }
+
+        /// <summary>
+        /// one record of the tick's values, under the step the tick ran (a tick that finishes a step leaves the
+        /// channel on the next step with step time 0); no record when no time passed (a loop or the end step).
+        /// The step sums start again at a new step or cycle.
+        /// </summary>
         public void Append(SimChannel chl)
         {
-            if (Count > 0 && (chl.StepID != _lastStep || chl.Cycle != _lastCycle))
+            if (chl.TotalTime <= _prevTotal)
+            {
+                Keep(chl);
+                return;
+            }
+            // step time 0 after time passed: the tick finished the step the previous tick left the channel on
+            bool finished = chl.StepTime == 0;
+            ulong stepTime = finished ? _prevStepTime + (chl.TotalTime - _prevTotal) : chl.StepTime;
+            if (!finished)
+            {
+                _curStep = chl.StepID;
+                _curCycle = chl.Cycle;
+                _curType = (int)chl.CurStepType;
+            }
+            if (Count > 0 && (_curStep != _lastStep || _curCycle != _lastCycle))
             {
                 _stepChg++;
-                _baseChgCap = chl.ChgCap; _baseDchgCap = chl.DchgCap; _baseChgEng = chl.ChgEng; _baseDchgEng = chl.DchgEng;
+                _baseChgCap = _prevChgCap; _baseDchgCap = _prevDchgCap; _baseChgEng = _prevChgEng; _baseDchgEng = _prevDchgEng;
             }
-            _lastStep = chl.StepID;
-            _lastCycle = chl.Cycle;
+            _lastStep = _curStep;
+            _lastCycle = _curCycle;
             _writer.Write(++Count);
-            _writer.Write(chl.Cycle);
-            _writer.Write(chl.StepID);
+            _writer.Write(_curCycle);
+            _writer.Write(_curStep);
             _writer.Write(_stepChg);
-            _writer.Write((int)chl.CurStepType);
+            _writer.Write(_curType);
             _writer.Write((byte)0);
             for (int i = 0; i < Common.Ndc.NdcFile.MAX_SUB_STEP; i++)
                 _writer.Write(0u);
             _writer.Write(DateTimeOffset.Now.ToUnixTimeMilliseconds());
-            _writer.Write(chl.StepTime);
+            _writer.Write(stepTime);
             _writer.Write(chl.TotalTime);
             _writer.Write((double)chl.Voltage);
             _writer.Write((double)chl.Current);
@@ -61,12 +95,19 @@ namespace DeviceServer
             _writer.Write((double)(chl.ChgCap + chl.DchgCap));
             _writer.Write((double)(chl.ChgEng + chl.DchgEng));
             _writer.Flush();
+            Keep(chl);
         }
 
         public void Dispose()
         {
             _writer.Dispose();
         }
+    }
+
+    /// <summary>what the client's start remark (0x207) tells of a test, as the History tab shows it</summary>
+    public class TestInfo
+    {
+        public string TestName = string.Empty, StepName = string.Empty, BatchNo = string.Empty, Creator = string.Empty, Remark = string.Empty;
     }
 
     /// <summary>the running tests of a server: their data files (under the data folder of the settings) and DB rows</summary>
@@ -85,20 +126,20 @@ namespace DeviceServer
         }
 
         /// <summary>a test started on the channel: a new data file and its row in test</summary>
-        public void Begin(SimDevice dev, SimChannel chl, Guid testGuid, string testName, string stepName)
+        public void Begin(SimDevice dev, SimChannel chl, Guid testGuid, TestInfo info)
         {
             End(dev, chl);
             string path = System.IO.Path.Combine(_settings.DataDir, string.Format("{0}-{1}-{2}-{3}-{4}.ndc", dev.DevType, dev.DevID, 0, chl.ChlID, chl.TestID));
-            var rec = new TestRecord(path, chl.TestID, testGuid);
+            var rec = new TestRecord(path, chl.TestID, testGuid, chl);
             lock (_records)
             {
                 _records[chl] = rec;
                 _files[testGuid] = path;
             }
-            Try(() => _db.TestStarted(ValueValidate.MakeDevUid(dev.DevType, dev.DevID), 0, chl.ChlID, chl.TestID, testName, stepName, chl.StepID, testGuid.ToString(), path));
+            Try(() => _db.TestStarted(ValueValidate.MakeDevUid(dev.DevType, dev.DevID), 0, chl.ChlID, chl.TestID, info, chl.Barcode, chl.StepID, testGuid.ToString(), path));
         }
 
-        /// <summary>after each tick: a record for each running channel; a channel that stopped or finished ends its test</summary>
+        /// <summary>after each tick: a record for each channel whose time ran; a channel that stopped or finished ends its test</summary>
         public void Tick(SimDevice dev, SimChannel chl)
         {
             TestRecord rec;
@@ -106,9 +147,8 @@ namespace DeviceServer
                 _records.TryGetValue(chl, out rec);
             if (rec == null)
                 return;
-            if (chl.Running)
-                rec.Append(chl);
-            else if (chl.Status != WorkType.type.Pause)
+            rec.Append(chl);
+            if (!chl.Running && chl.Status != WorkType.type.Pause)
                 End(dev, chl);
         }
 

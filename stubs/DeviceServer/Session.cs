@@ -25,6 +25,8 @@ namespace DeviceServer
         {
             public TPacketStartInfo Info;
             public Dictionary<string, TPacketStepData> Steps = new Dictionary<string, TPacketStepData>();
+            /// <summary>the start remark (0x207): test and step name, batch number, creator, remark, per channel remarks</summary>
+            public TPacketRemarkInfo Remark = TPacketRemarkInfo.DefaultInstance;
             public uint TestID;
         }
 
@@ -284,6 +286,9 @@ namespace DeviceServer
                 case Cmd.CMD_START_CHL_INFO:
                     OnStartInfo(req, TPacketStartInfo.ParseFrom(data));
                     break;
+                case Cmd.CMD_SEND_START_REMARK_IFNO:
+                    OnRemark(req, TPacketRemarkInfo.ParseFrom(data));
+                    break;
                 case Cmd.CMD_SEND_STEP:
                     OnStepData(req, TPacketStepData.ParseFrom(data));
                     break;
@@ -396,6 +401,18 @@ namespace DeviceServer
             Reply(req, resp.Build());
         }
 
+        void OnRemark(PacketPlus req, TPacketRemarkInfo remark)
+        {
+            PendingStart start;
+            if (!_starts.TryGetValue(Key(remark.Guid), out start))
+            {
+                Reply(req, null, 1);
+                return;
+            }
+            start.Remark = remark;
+            Reply(req, TRespRemarkInfo.DefaultInstance);
+        }
+
         void OnStepData(PacketPlus req, TPacketStepData steps)
         {
             PendingStart start;
@@ -408,8 +425,8 @@ namespace DeviceServer
             Reply(req, TRespStepData.CreateBuilder().SetGuid(steps.Guid).SetStepGuid(steps.StepGuid).Build());
         }
 
-        /// <summary>channels of a start: each with the step list sent for its step GUID (or the only one sent)</summary>
-        static IEnumerable<Tuple<SimChannel, TPacketStepData>> StartChls(SimDevice dev, PendingStart start)
+        /// <summary>channels of a start: each with the step list sent for its step GUID (or the only one sent) and its barcode</summary>
+        static IEnumerable<Tuple<SimChannel, TPacketStepData, string>> StartChls(SimDevice dev, PendingStart start)
         {
             foreach (var cs in start.Info.ChAndStepList)
             {
@@ -417,7 +434,7 @@ namespace DeviceServer
                 if (!start.Steps.TryGetValue(Key(cs.StepGuid), out steps))
                     steps = start.Steps.Values.FirstOrDefault();
                 foreach (var c in cs.ChsList)
-                    yield return Tuple.Create(dev == null ? null : dev.Chl(c.ChNo), steps);
+                    yield return Tuple.Create(dev == null ? null : dev.Chl(c.ChNo), steps, c.HasBarcode ? c.Barcode.ToStringUtf8() : string.Empty);
             }
         }
 
@@ -442,10 +459,22 @@ namespace DeviceServer
                 return;
             }
             _starts.Remove(key);
+            TPacketRemarkInfo remark = start.Remark;
             foreach (var t in StartChls(dev, start))
             {
                 t.Item1.Start(t.Item2.StepInfoList.ToList(), t.Item2.StartStepID, start.TestID);
-                _server.Recorder.Begin(dev, t.Item1, new Guid(msg.Guid.ToByteArray()), "test " + start.TestID, new Guid(t.Item2.StepGuid.ToByteArray()).ToString());
+                t.Item1.Barcode = t.Item3;
+                // a channel's own remark before the test's
+                TStartSingleChlInfo own = remark.ChlInfoList.FirstOrDefault(c => c.ChlID == t.Item1.ChlID);
+                string text = own != null && !string.IsNullOrEmpty(own.Remark) ? own.Remark : remark.Remark;
+                _server.Recorder.Begin(dev, t.Item1, new Guid(msg.Guid.ToByteArray()), new TestInfo
+                {
+                    TestName = remark.HasTestName ? remark.TestName : "test " + start.TestID,
+                    StepName = remark.HasStepName ? remark.StepName : new Guid(t.Item2.StepGuid.ToByteArray()).ToString(),
+                    BatchNo = remark.HasSn ? remark.Sn : "test " + start.TestID,
+                    Creator = remark.Creator,
+                    Remark = text,
+                });
             }
             Console.WriteLine("device {0}-{1}: test {2} started", req.DevType, req.DevID, start.TestID);
             Reply(req, TRespStartConfirm.CreateBuilder().SetTestId(start.TestID).Build());
