@@ -73,7 +73,7 @@ namespace BTSDALib
                         {
                             if (ndc.Seek(0, seq))
                             {
-                                points.Add(new PointF((float)(ndc.TestTime() / 1000.0), (float)ndc.Volt()));
+                                points.Add(new PointF((float)(ndc.TotalTime() / 1000.0), (float)ndc.Volt()));
                             }
                         }
                     }

@@ -35,7 +35,7 @@ namespace DeviceServer
             Steps = steps;
             TestID = testID;
             StepIndex = Math.Max(0, steps.FindIndex(s => s.StepID == startStepID));
-            Cycle = 1;
+            Cycle = 0;                           // the device counts cycles from 0 (the client shows Cycle + 1)
             _loopCount = 0;
             ChgCap = DchgCap = ChgEng = DchgEng = 0;
             StepTime = TotalTime = 0;
