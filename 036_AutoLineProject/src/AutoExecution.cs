@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using AutoLineLogistics.Static;
@@ -35,8 +36,12 @@ namespace AutoLineProject
         /// </summary>
         public bool IsDplConnected { get; protected set; }
 
+        /// <summary>
+        /// 读产线的 Plus 配置(&lt;配置名&gt;AutoLineConfigPlus.iconf, 配置名先由窗口设好), 按它建夹具状态表
+        /// </summary>
         protected AutoExecution()
         {
+            ConfigVariable.Instance.ConfigPlus = AutoLineConfigPlus.LoadConfig(ConfigVariable.Instance.ConfigFileName);
             ResetAllFix();
         }
 
@@ -142,7 +147,9 @@ namespace AutoLineProject
         }
 
         /// <summary>
-        /// 按配置重建夹具和冷板夹具的状态表, 从 ini 恢复各夹具的流程和模式
+        /// 按配置重建夹具和冷板夹具的状态表, 从 ini 恢复各夹具的流程和模式.
+        /// 夹具为设备对应表(listFixDeviceMapping)中的夹具号 1..N, 表中第 FixID-1 项是夹具 FixID
+        /// (ListFixtureConfig 是各通道所属的夹具, 一个夹具有多项)
         /// </summary>
         public void ResetAllFix()
         {
@@ -151,11 +158,11 @@ namespace AutoLineProject
             List<CoolFixStatusPlus> listCool = new List<CoolFixStatusPlus>();
             if (config != null)
             {
-                foreach (FixtureConfig cfg in config.ListFixtureConfig)
+                foreach (int fixID in config.listFixDeviceMapping.Select(m => m.FixID).Distinct().OrderBy(id => id))
                 {
-                    FixStatusPlus fix = new FixStatusPlus { FixtureID = cfg.FixID };
-                    fix.Progres = (LineStatusProgress.alStatusProgress)ReadIniInt(string.Format("Progress{0}", cfg.FixID), ((int)LineStatusProgress.alStatusProgress.WaitStart).ToString());
-                    fix.Modee = (FixMode.Mode)ReadIniInt(string.Format("Mode{0}", cfg.FixID), "0");
+                    FixStatusPlus fix = new FixStatusPlus { FixtureID = fixID };
+                    fix.Progres = (LineStatusProgress.alStatusProgress)ReadIniInt(string.Format("Progress{0}", fixID), ((int)LineStatusProgress.alStatusProgress.WaitStart).ToString());
+                    fix.Modee = (FixMode.Mode)ReadIniInt(string.Format("Mode{0}", fixID), "0");
                     listFix.Add(fix);
                 }
                 for (int i = 1; i <= config.CoolFixCount; i++)

@@ -8,10 +8,12 @@ namespace BTS.MiniCell352.Config
         public AutoLineConfigDevInfo()
             : base("设备信息",
                 "TotalDevCount",
+                "PlcCount",
+                "FixCountEachPlc",
+                "DevCountEachPlc",
                 "StartDevID",
                 "DevType",
                 "DevCountEachFixture",
-                "DevCountEachPlc",
                 "FixCountEachDev",
                 "DevCountEachLibrary",
                 "StrDevID")

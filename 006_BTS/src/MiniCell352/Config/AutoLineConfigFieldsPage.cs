@@ -99,8 +99,9 @@ namespace BTS.MiniCell352.Config
                 {
                     row.Key.SetValue(_sysConfig, chk.Checked, null);
                 }
-                else if (TryConvert(row.Value.Text, row.Key.PropertyType, out object value))
+                else if (TryConvert(row.Value.Text, row.Key.PropertyType, out object value) && !Equals(value, row.Key.GetValue(_sysConfig, null)))
                 {
+                    // 只写改过的值(有的参数在某些布局下是推算的, 写入会抛异常)
                     row.Key.SetValue(_sysConfig, value, null);
                 }
             }
