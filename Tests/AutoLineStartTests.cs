@@ -1,0 +1,197 @@
+// Auto-line starts behind the licence gate: the test's own BTSRegedit (MainFrame's instance) is given the
+// start mode, then MainFrame's own LoadConfig and Load run as at start, against the stand-in device server.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AutoLineLogistics.Static;
+using Common;
+using DeviceServer;
+using Xunit;
+
+namespace BTS.Tests
+{
+    public class AutoLineStartTests : IDisposable
+    {
+        readonly Server _server;
+        readonly string _dir = Common.BTS.ConfigDir();
+        readonly string _configPath;
+        readonly string _savedConfig;
+        readonly string _logDir = Path.Combine(Path.GetTempPath(), "AutoLineStartTests" + Guid.NewGuid().ToString("N"));
+        readonly string _oldLogFolder = LogFile.GetInstance().Folder;
+        readonly string _oldLogName = LogFile.GetInstance().LogFileName;
+
+        public AutoLineStartTests()
+        {
+            Directory.CreateDirectory(_dir);
+            _configPath = Path.Combine(_dir, "SysConfigParam.iconf");
+            _savedConfig = File.Exists(_configPath) ? File.ReadAllText(_configPath) : null;
+            var settings = new Settings { Port = 0, RtInterval = 200 };
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)DevType.type.SELNEVEXMini, DevID = 1, Channels = 4 });
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)DevType.type.SELNEVEXMini, DevID = 2, Channels = 4 });
+            _server = new Server(settings);
+            _server.Start();
+            LogFile.GetInstance().InitLog(_logDir, "BTSClient", true);
+        }
+
+        public void Dispose()
+        {
+            _server.Stop();
+            LogFile.GetInstance().InitLog(_oldLogFolder, _oldLogName);
+            if (_savedConfig != null) File.WriteAllText(_configPath, _savedConfig); else File.Delete(_configPath);
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void WaitFor(Func<bool> done, string what)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 30000, "timed out waiting for " + what);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// The client's start in a mode the test's own registration allows
+        /// </summary>
+        MainFrame Start(SystemSet.StartMode mode)
+        {
+            var cfg = new SysConfigParam();
+            cfg.AllSvrList.Add("127.0.0.1:" + _server.Port);
+            cfg.Init();
+            cfg.sysSet.StartModee = mode;
+            SysConfigParam.SaveSysConfig(cfg, _configPath);
+            var frame = new MainFrame(false, false);
+            Assert.Equal(SystemSet.StartMode.NOT_SET_START_MODE, frame.SysConfig.sysSet.StartModee);
+            ((Regedit.BTSRegedit)Field(frame, "_btsRegedit")).StartMode.Add((int)mode);
+            typeof(MainFrame).GetMethod("LoadConfig", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frame, null);
+            Assert.Equal(mode, frame.SysConfig.sysSet.StartModee);
+            frame.Show();
+            return frame;
+        }
+
+        static void Close(MainFrame frame)
+        {
+            typeof(MainFrame).GetMethod("MainFrame_FormClosed", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(frame, new object[] { frame, new FormClosedEventArgs(CloseReason.None) });
+            frame.Dispose();
+        }
+
+        static NodeEx[] Nodes(DevComponents.AdvTree.Node parent, NodeEx.type t)
+        {
+            return parent.Nodes.Cast<DevComponents.AdvTree.Node>().OfType<NodeEx>().Where(n => n.NodeType == t).ToArray();
+        }
+
+        string Log()
+        {
+            LogFile.GetInstance().Flush();
+            return string.Join("\n", Directory.GetFiles(_logDir, "*.log", SearchOption.AllDirectories)
+                .Select(f => { using (var s = new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) using (var r = new StreamReader(s, System.Text.Encoding.Unicode)) return r.ReadToEnd(); }));
+        }
+
+        [Fact]
+        public void Formation_start_shows_the_line_panel_for_the_server_node_with_the_stand_ins_fixtures()
+        {
+            // the line: one PLC, two fixtures of one device each
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "Formation");
+            MainFrame frame = Start(SystemSet.StartMode.Formation);
+            try
+            {
+                var mini = (MiniCell352.MiniCell)Field(frame, "_miniCellWnd");
+                Assert.NotNull(mini);
+                var tree = (DevComponents.AdvTree.AdvTree)Field(frame, "advTree1");
+                NodeEx svr = tree.Nodes.Cast<DevComponents.AdvTree.Node>().OfType<NodeEx>().Single();
+                WaitFor(() => Nodes(svr, NodeEx.type.fixture).Sum(f => Nodes(f, NodeEx.type.device).Count(d => d.IsOnline)) == 2, "two fixtures with their devices");
+                Assert.Equal(new[] { "1:1", "2:2" }, Nodes(svr, NodeEx.type.fixture).OrderBy(f => f.FixtureID)
+                    .Select(f => f.FixtureID + ":" + Nodes(f, NodeEx.type.device).Single().DevID).ToArray());
+                Assert.Contains("AutoLine.AutoLine.RunThread", Log());
+
+                tree.SelectedNode = svr;
+                WaitFor(() => ((Control)Field(frame, "panelPief")).Visible, "the line panel");
+                Assert.False(((Control)Field(frame, "panelCurrent")).Visible);
+                Assert.True(mini.Visible);
+                Assert.Equal(2, mini.AutoLinee.ListFixStatus.Count);
+                Assert.True(((DataGridView)Field(mini, "dataGridViewFixtureStatus")).RowCount >= 2);
+            }
+            finally
+            {
+                Close(frame);
+                File.Delete(Path.Combine(_dir, "FormationAutoLineSysConfig.iconf"));
+            }
+        }
+
+        [Fact]
+        public void Plus_settings_give_the_scheduler_and_the_tree_the_line_fixtures()
+        {
+            string[] files = { "CGAutoLineSysConfig.iconf", "CGAutoLineConfigPlus.iconf", "CG.ini" };
+            foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            // the line: one PLC, two fixtures of one device each, devices of the stand-in's type
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "CG");
+            IniFile.Write(Path.Combine(_dir, "CG.ini"), "BTS", "Progress2", ((int)AutoLinePlusConfig.LineStatusProgress.alStatusProgress.GetBarcode).ToString());
+            MainFrame frame = Start(SystemSet.StartMode.CG);
+            MiniCell352.MiniCell mini = null;
+            try
+            {
+                mini = (MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd");
+                Assert.Empty(ConfigVariable.Instance.ListFixStatusPlus);
+
+                // the line is stopped (settings are read-only while it runs); the settings button opens the Plus settings; OK saves them
+                typeof(MiniCell352.MiniCell).GetMethod("btnItemStop_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mini, new object[] { null, EventArgs.Empty });
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var dlg = Application.OpenForms.OfType<MiniCellPlus.Config.ConfigMainWnd>().FirstOrDefault();
+                    if (dlg == null) return;
+                    timer.Stop();
+                    try { dlg.Controls.OfType<Button>().Single().PerformClick(); }
+                    finally { if (dlg.DialogResult == DialogResult.None) dlg.DialogResult = DialogResult.Cancel; }
+                };
+                timer.Start();
+                try
+                {
+                    typeof(MiniCell352.MiniCell).GetMethod("btnConfigSetting_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mini, new object[] { null, EventArgs.Empty });
+                }
+                catch (TargetInvocationException ex) when (ex.InnerException is ArgumentOutOfRangeException)
+                {
+                    // Mono's DataGridView refuses the fixture grid's new row count (the panel shows it at the next start)
+                }
+                Assert.Equal(new[] { "1-1", "2-2" }, ConfigVariable.Instance.ConfigPlus.listFixDeviceMapping.Select(m => m.FixID + "-" + m.DevID).ToArray());
+                Assert.Equal(new[] { 1, 2 }, ConfigVariable.Instance.ListFixStatusPlus.Select(f => f.FixtureID).ToArray());
+                // started again, the scheduler's loop reaches fixture 2 in its restored step
+                typeof(MiniCell352.MiniCell).GetMethod("btnStart_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mini, new object[] { null, EventArgs.Empty });
+                WaitFor(() => Log().Contains("Fixture2 【"), "the scheduler on fixture 2");
+            }
+            finally
+            {
+                mini?.AutoLinePlus.StopThread();
+                Close(frame);
+            }
+
+            // at the next start the server node holds the two fixtures with their devices
+            frame = Start(SystemSet.StartMode.CG);
+            try
+            {
+                var tree = (DevComponents.AdvTree.AdvTree)Field(frame, "advTree1");
+                NodeEx svr = tree.Nodes.Cast<DevComponents.AdvTree.Node>().OfType<NodeEx>().Single();
+                WaitFor(() => Nodes(svr, NodeEx.type.fixture).Sum(f => Nodes(f, NodeEx.type.device).Length) == 2, "two fixtures with their devices");
+                Assert.Equal(new[] { "1:1", "2:2" }, Nodes(svr, NodeEx.type.fixture).OrderBy(f => f.FixtureID)
+                    .Select(f => f.FixtureID + ":" + Nodes(f, NodeEx.type.device).Single().DevID).ToArray());
+                Assert.Equal(2, ConfigVariable.Instance.ListFixStatusPlus.Count);
+            }
+            finally
+            {
+                ((MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd"))?.AutoLinePlus.StopThread();
+                Close(frame);
+                foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            }
+        }
+    }
+}
