@@ -174,6 +174,7 @@ namespace AutoLine
     /// <summary>
     /// 夹具对应的库位 (区域, 排, 列, 层)
     /// </summary>
+    [Serializable]
     public class LocationRequestInfo
     {
         public string Zone { get; set; }
@@ -189,6 +190,7 @@ namespace AutoLine
     /// <summary>
     /// 夹具的左右托盘码与是否已启动
     /// </summary>
+    [Serializable]
     public class StartInfo
     {
         public string LeftTrayCode { get; set; } = string.Empty;
@@ -209,6 +211,7 @@ namespace AutoLine
     /// <summary>
     /// 工站信息 (JSON 保存)
     /// </summary>
+    [Serializable]
     public class StationInfo
     {
         /// <summary>设备号</summary>

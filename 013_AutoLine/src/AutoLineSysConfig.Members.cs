@@ -576,6 +576,7 @@ namespace AutoLine
     /// <summary>
     /// DCIR 拟合参数
     /// </summary>
+    [Serializable]
     public class FitParamData
     {
         /// <summary>

@@ -3,6 +3,7 @@ namespace AutoLine
     /// <summary>
     /// RabbitMQ 连接: 主机、端口、账号、队列
     /// </summary>
+    [System.Serializable]
     public class RabbitMqConfig
     {
         public string HostName { get; set; }
