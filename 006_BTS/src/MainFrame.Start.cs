@@ -428,6 +428,12 @@ namespace BTS
                 client.sysConfig = _sysConfig;
                 client.OnLineMsg += new NetMsg(OnNetMsg);
                 _dicClient[ip] = client;
+                // 自动线用它的服务器(第一个服务器)的连接
+                MiniCell352.MiniCell line = _miniCellWnd ?? _MiniCellPlusWnd;
+                if (line != null && line.Client == null)
+                {
+                    line.Client = client;
+                }
                 client.Start();
             }
             LogFile.LogHit(string.Format("添加服务器 {0}", ipPort));
