@@ -37,6 +37,7 @@ namespace BTS.Tests
             _savedConfig = File.Exists(_configPath) ? File.ReadAllText(_configPath) : null;
             _savedNetIni = File.Exists(_netIniPath) ? File.ReadAllText(_netIniPath) : null;
             File.Delete(_configPath);
+            File.Delete(Path.Combine(Common.BTS.ConfigDir(), "Backup", "SysConfigParam.iconf"));
             File.WriteAllText(_netIniPath, "[Server]\r\nPort=" + _server.Port + "\r\n");
             LogFile.GetInstance().InitLog(_logDir, "BTSClient", true);
             ApiStartTests.UseFreeApiPorts();
