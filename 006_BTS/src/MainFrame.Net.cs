@@ -177,6 +177,16 @@ namespace BTS
         /// </summary>
         private void OnPrtChanged(NetEvent e)
         {
+            // 通道保护: 在消息窗口列出(日志码表里有说明时带上说明)
+            InitAlarmWnd();
+            foreach (Channel chl in (e.Msg1 as List<Channel>) ?? new List<Channel>())
+            {
+                DevLog log = DevLog.GetInstance();
+                DevLogItem item;
+                string text = (DevType.IsPlus(chl.DevType) ? log.DicLogsPlus : log.DicLogs).TryGetValue(chl.PrtCode, out item)
+                    ? item.Text(chl.PrtCode, _sysConfig.Language, chl.PrtValue) : string.Empty;
+                _alarmWnd.AddTip(chl, chl.TestID, e.SvrIP, string.Format("{0} 0x{1:X8} {2}", chl, chl.PrtCode, text).Trim(), BTS.CurrentView.AlarmWnd.Lever.Error);
+            }
             if (_currentClient == e.Client)
             {
                 HandleScanAllChannels();

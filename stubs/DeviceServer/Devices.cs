@@ -23,16 +23,23 @@ namespace DeviceServer
         public ulong StepTime, TotalTime;
         public bool Locked;
         public string Barcode = string.Empty;
+        /// <summary>the started list's global protection (TPacketStepData.GlobalProtect), null when none</summary>
+        public TProtoStepProtect GlobalPrt;
+        /// <summary>protection code sent as the live data's LogInfo (0: none)</summary>
+        public uint PrtCode;
         int _loopCount;
+        bool _tripReported;
 
         public uint StepID { get { return StepIndex < Steps.Count ? Steps[StepIndex].StepID : 0; } }
 
         public TStepType CurStepType { get { return StepIndex < Steps.Count ? Steps[StepIndex].StepType : default(TStepType); } }
 
         /// <summary>Starts the step list at the step whose StepID is startStepID (the first one if none).</summary>
-        public void Start(List<TStepInfo> steps, uint startStepID, uint testID)
+        public void Start(List<TStepInfo> steps, uint startStepID, uint testID, TProtoStepProtect globalPrt = null)
         {
             Steps = steps;
+            GlobalPrt = globalPrt;
+            PrtCode = 0;
             TestID = testID;
             StepIndex = Math.Max(0, steps.FindIndex(s => s.StepID == startStepID));
             Cycle = 1;
@@ -107,6 +114,16 @@ namespace DeviceServer
             StepTime += ms;
             TotalTime += ms;
 
+            // voltage outside the step's or the list's protection limits: the channel stops protected
+            if (VoltTripped(step.HasStepProtect ? step.StepProtect : null) || VoltTripped(GlobalPrt))
+            {
+                PrtCode = VoltPrtCode;
+                _tripReported = false;
+                Status = WorkType.type.Protect;
+                Current = 0;
+                return;
+            }
+
             if (step.HasStepCut)
             {
                 TProtoStepCutoff cut = step.StepCut;
@@ -117,6 +134,15 @@ namespace DeviceServer
                 if (end)
                     NextStep();
             }
+        }
+
+        /// <summary>the stand-in's log code for a voltage protection (LogInfo of the live data)</summary>
+        public const uint VoltPrtCode = 0x0101;
+
+        bool VoltTripped(TProtoStepProtect prt)
+        {
+            return prt != null && ((prt.HasVolUpper && prt.VolUpper.Value > 0 && Voltage > prt.VolUpper.Value)
+                || (prt.HasVolLower && prt.VolLower.Value > 0 && Voltage < prt.VolLower.Value));
         }
 
         void NextStep()
@@ -137,6 +163,14 @@ namespace DeviceServer
         {
             var main = TProtoMainRt.CreateBuilder();
             main.ChStatus = (uint)Status;
+            main.LogInfo = PrtCode;
+            if (PrtCode != 0 && !_tripReported)
+            {
+                // the frame that brings the code still carries the step's working mode: the client
+                // reports a protection of a channel that was working in CC/CV (Client.CheckChlPrtected)
+                main.ChStatus = (uint)WorkType.type.CC;
+                _tripReported = true;
+            }
             main.StepType = CurStepType;
             main.StepNoList.Add(StepID);
             main.CycleNo = Cycle;

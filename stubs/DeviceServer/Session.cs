@@ -444,7 +444,7 @@ namespace DeviceServer
             _starts.Remove(key);
             foreach (var t in StartChls(dev, start))
             {
-                t.Item1.Start(t.Item2.StepInfoList.ToList(), t.Item2.StartStepID, start.TestID);
+                t.Item1.Start(t.Item2.StepInfoList.ToList(), t.Item2.StartStepID, start.TestID, t.Item2.HasGlobalProtect ? t.Item2.GlobalProtect : null);
                 _server.Recorder.Begin(dev, t.Item1, new Guid(msg.Guid.ToByteArray()), "test " + start.TestID, new Guid(t.Item2.StepGuid.ToByteArray()).ToString());
             }
             Console.WriteLine("device {0}-{1}: test {2} started", req.DevType, req.DevID, start.TestID);
