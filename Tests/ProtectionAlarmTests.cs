@@ -1,0 +1,80 @@
+// A channel protection through the client: a step list whose voltage protection the stand-in device server's
+// channel crosses stops that channel protected, and the client's live-data handling reports the channel with
+// its code (NetEvent PrtStateChange, which MainFrame lists in the messages window).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using Common;
+using Common.Version;
+using DeviceServer;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    public class ProtectionAlarmTests : IDisposable
+    {
+        const DevType.type Plus = DevType.type.SELNEVEXMini;
+        readonly Server _server;
+        readonly Client _client;
+        readonly List<Channel> _reported = new List<Channel>();
+
+        public ProtectionAlarmTests()
+        {
+            var settings = new Settings { Port = 0, RtInterval = 200 };
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 1, Channels = 8 });
+            _server = new Server(settings);
+            _server.Start();
+            MySqlHelper.DbName = "bts63";
+            _client = new Client("127.0.0.1:" + _server.Port, null, ClientVersion.V513, true);
+            _client.OnLineMsg += e =>
+            {
+                if (e.MsgType == NetEvent.type.PrtStateChange)
+                    lock (_reported) _reported.AddRange((List<Channel>)e.Msg1);
+            };
+        }
+
+        public void Dispose()
+        {
+            _client.Dispose();
+            _server.Stop();
+        }
+
+        static void WaitFor(Func<bool> done, string what)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 20000, "timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void Voltage_over_the_step_protection_stops_the_channel_and_is_reported_with_its_code()
+        {
+            WaitFor(() => _client.LookForChl(Plus, 1, 0, 2) != null, "channel 2");
+            Channel chl = _client.LookForChl(Plus, 1, 0, 2);
+            chl.Barcode = chl.StartRemark = chl.StartLongRemark = chl.BdmsBarcode = string.Empty;
+            chl.BatteryMass = "0";
+            // a charge that would run 10 minutes; the list's voltage protection (StepEdit's Volt h) 0.02 V above the start voltage
+            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+            item.Limit.limitCurr = "2000";
+            item.Limit.limitTime = "600000";
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "ProtectionAlarmTests", StepFileName = "ProtectionAlarmTests",
+                Remark = string.Empty, Creator = string.Empty, BatteryMass = "0" };
+            step.ListStep.Add(item);
+            step.WholePrt = new StepPrtItem { prtVoltH = "3.02" };
+            step.XmlInfo = new StepStartXmlInfo("ProtectionAlarmTests", "<Step />", string.Empty);
+
+            _client.SendStartStep(new List<Channel> { chl }, step, new SysConfigParam());
+            WaitFor(() => chl.WorkTypee == WorkType.type.Protect, "channel 2 protected");
+            WaitFor(() => { lock (_reported) return _reported.Contains(chl); }, "the protection reported");
+            Assert.Equal(SimChannel.VoltPrtCode, chl.PrtCode);
+            Assert.Equal(0, chl.Curr);
+            lock (_reported) Assert.Equal(new[] { 2 }, _reported.Select(c => c.ChlID).Distinct());
+        }
+    }
+}
