@@ -472,7 +472,7 @@ namespace DeviceServer
             TPacketRemarkInfo remark = start.Remark;
             foreach (var t in StartChls(dev, start))
             {
-                t.Item1.Start(t.Item2.StepInfoList.ToList(), t.Item2.StartStepID, start.TestID);
+                t.Item1.Start(t.Item2.StepInfoList.ToList(), t.Item2.StartStepID, start.TestID, t.Item2.HasGlobalProtect ? t.Item2.GlobalProtect : null);
                 t.Item1.Barcode = t.Item3;
                 // a channel's own remark before the test's
                 TStartSingleChlInfo own = remark.ChlInfoList.FirstOrDefault(c => c.ChlID == t.Item1.ChlID);
