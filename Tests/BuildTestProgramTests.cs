@@ -96,7 +96,7 @@ namespace BTS.Tests
                 Timer closer = new Timer { Interval = 200 };
                 closer.Tick += (s, e) =>
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != wnd && f.Visible);
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != wnd && f.Visible && f.Modal);
                     if (box != null)
                     {
                         shown = box.Text;
