@@ -188,7 +188,7 @@ namespace BTS.Tests
             ChlView.PanelChlView view = StartFresh();
             Assert.True(view.Visible);
             // each cell is titled with its own unit and channel
-            Assert.Equal(Enumerable.Range(1, 8).Select(i => "0-" + i),
+            Assert.Equal(Enumerable.Range(1, 8).Select(i => "1-" + i),
                 view.Cells.Select(c => c.ChlItem.UnitIDDisplay + "-" + c.ChlItem.ChlIDDisplay));
         }
 
