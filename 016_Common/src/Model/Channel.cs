@@ -102,7 +102,16 @@ namespace Common
                 if (handler != null) handler(this, Common.WorkType.Text(value));
             }
         }
-        public uint DevUid;
+        /// <summary>设备唯一号 = 设备类型 * 10000 + 设备号(ValueValidate.MakeDevUid); 设定时分出设备类型和设备号</summary>
+        public uint DevUid
+        {
+            get { return ValueValidate.MakeDevUid((byte)DevType, DevID); }
+            set
+            {
+                DevType = (Common.DevType.type)ValueValidate.GetDevTypeFromDevUid(value);
+                DevID = ValueValidate.GetDevIDFromDevUid(value);
+            }
+        }
         public uint TestID;
         public bool mesLocked;
         /// <summary>通道锁定: 锁定时菜单写 LockInfo, 解锁时清空(见 ChlViewRightMenu.OnMenuLock/UnLocK, 服务器的锁定列表同样写 LockInfo)</summary>
