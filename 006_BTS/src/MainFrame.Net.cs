@@ -120,6 +120,17 @@ namespace BTS
         private void OnStartTestSuccess(NetEvent e)
         {
             OnCmdResult(e, Common.Resource.Resource.failedSendStart);
+            // 启动时勾选了自动备份(工步带备份参数): 每个启动的通道加一个备份任务(测试号 0: 通道当前的测试), 由备份窗口的 BackupDemo 执行
+            Step step = e.Msg3 as Step;
+            List<Channel> listChl = e.Msg2 as List<Channel>;
+            if (IsResultOk(e.Msg1) && step != null && step.BackupParam != null && listChl != null)
+            {
+                foreach (Channel chl in listChl)
+                {
+                    BackupManager.AddTask(step.BackupParam, chl, 0, false);
+                }
+                BackupManager.SaveBackupSet("");
+            }
         }
 
         /// <summary>

@@ -69,6 +69,20 @@ namespace Steps
         /// </summary>
         public bool IsStartTest { get; set; }
 
+        /// <summary>
+        /// 嵌在宿主窗口里(TopLevel = false)时随宿主可用: Mono 打开模态窗口时把其余 Form 都禁用, 嵌入的这一页也在其中;
+        /// 能否编辑由 EnableEdit 定
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            if (!TopLevel && !Enabled)
+            {
+                Enabled = true;
+                return;
+            }
+            base.OnEnabledChanged(e);
+        }
+
         public bool EnableEdit
         {
             get { return _enableEdit; }

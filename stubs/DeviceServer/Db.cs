@@ -157,6 +157,8 @@ namespace DeviceServer
             };
             // the history table of a test is that of its start day (h_test + yyyyMMdd), named in table_name
             p.Add(new MySqlParameter("@table", DateTime.Now.ToString("yyyyMMdd")));
+            // test holds each channel's current test: the channel's earlier tests stay in their h_test<yyyyMMdd>
+            Execute("delete from test where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id <> @test", Key(devUid, unitID, chlID, testID));
             Execute("replace into test (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, test_guid, batch_no, battery_code, creator, info, start_time, ndc_path, rec_num, table_name)"
                 + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @guid, @batch, @code, @creator, @info, now(), @path, 0, @table)", p.ToArray());
             // the client reads a test's start time by its id there, running or not (MySql.GetStartDateTime: the steps saved at start)
