@@ -354,7 +354,6 @@ namespace BTS
         case NetEvent.type.SendMapSuccess:
         case NetEvent.type.SendAuxSuccess:
         case NetEvent.type.SendStepSuccess:
-         case NetEvent.type.SendStartSuccess:
         case NetEvent.type.OnGetClientInfo:
         case NetEvent.type.GetDevListC:
         case NetEvent.type.OnGetReserveTime:
@@ -391,6 +390,9 @@ namespace BTS
         case NetEvent.type.BinChangeResp:
         case NetEvent.type.OnDownStatusChanged:
         case NetEvent.type.RemoteRefresh:
+          break;
+        case NetEvent.type.SendStartSuccess:
+          AddStartBackupTask(e);
           break;
       }
     }

@@ -120,10 +120,21 @@ namespace BTS
         private void OnStartTestSuccess(NetEvent e)
         {
             OnCmdResult(e, Common.Resource.Resource.failedSendStart);
-            // 启动时勾选了自动备份(工步带备份参数): 每个启动的通道加一个备份任务(测试号 0: 通道当前的测试), 由备份窗口的 BackupDemo 执行
+            if (IsResultOk(e.Msg1))
+            {
+                AddStartBackupTask(e);
+            }
+        }
+
+        /// <summary>
+        /// 启动成功(Msg2 启动的通道, Msg3 工步): 启动时勾选了自动备份(工步带备份参数)则每个通道加一个备份任务
+        /// (测试号 0: 通道当前的测试), 由备份窗口的 BackupDemo 执行
+        /// </summary>
+        private void AddStartBackupTask(NetEvent e)
+        {
             Step step = e.Msg3 as Step;
             List<Channel> listChl = e.Msg2 as List<Channel>;
-            if (IsResultOk(e.Msg1) && step != null && step.BackupParam != null && listChl != null)
+            if (step != null && step.BackupParam != null && listChl != null)
             {
                 foreach (Channel chl in listChl)
                 {
