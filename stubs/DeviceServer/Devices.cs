@@ -55,6 +55,18 @@ namespace DeviceServer
 
         public void Resume() { if (Status == WorkType.type.Pause || Status == WorkType.type.Stop) Status = WorkType.type.START; }
 
+        /// <summary>Hands a paused/stopped test (steps, position, counters) to the channel to; this one is idle again.</summary>
+        public void MoveTo(SimChannel to)
+        {
+            to.Steps = Steps; to.StepIndex = StepIndex; to.TestID = TestID; to.Cycle = Cycle; to._loopCount = _loopCount;
+            to.ChgCap = ChgCap; to.DchgCap = DchgCap; to.ChgEng = ChgEng; to.DchgEng = DchgEng;
+            to.StepTime = StepTime; to.TotalTime = TotalTime; to.GlobalPrt = GlobalPrt; to.Barcode = Barcode; to.Status = Status;
+            Steps = new List<TStepInfo>();
+            StepIndex = 0;
+            TestID = 0;
+            Status = WorkType.type.Idle;
+        }
+
         /// <summary>Goes on at the step whose StepID is stepNo; false when there is none.</summary>
         public bool Jump(uint stepNo)
         {

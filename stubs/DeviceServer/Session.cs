@@ -342,6 +342,14 @@ namespace DeviceServer
                         });
                     Reply(req, TRespLighten.DefaultInstance);
                     break;
+                case Cmd.CMD_MOVE:
+                    OnMove(req, dev, TPacketStart.ParseFrom(data));
+                    break;
+                case Cmd.CMD_PARAL:
+                    // the grouping is echoed back (the client keeps it from the reply's operation and map)
+                    var paral = TPacketParallel.ParseFrom(data);
+                    Reply(req, TRespParallel.CreateBuilder().SetOperation(paral.Operation).SetParallel(paral.Parallel).Build());
+                    break;
                 case Cmd.CMD_CALI:
                     uint caliResult;
                     Reply(req, Calibration.OnPlus(dev, TPacketCali.ParseFrom(data), out caliResult), caliResult);
@@ -457,6 +465,22 @@ namespace DeviceServer
             if (ok)
                 start.TestID = _server.NewTestID();
             Reply(req, TRespStart.CreateBuilder().SetTestId(ok ? start.TestID : 0).Build(), ok ? 0u : 1u);
+        }
+
+        /// <summary>move (调序): the paused/stopped test of the remark's source channel goes onto the start info's channel</summary>
+        void OnMove(PacketPlus req, SimDevice dev, TPacketStart msg)
+        {
+            PendingStart start;
+            string key = Key(msg.Guid);
+            SimDevice srcDev = _starts.TryGetValue(key, out start) ? _server.Dev((byte)start.Remark.EsDevType, (ushort)start.Remark.EsDevID) : null;
+            SimChannel src = srcDev == null ? null : srcDev.Chl(start.Remark.EsChlID);
+            SimChannel to = dev == null || start.Info.ChAndStepList.Count == 0 || start.Info.ChAndStepList[0].ChsCount == 0 ? null : dev.Chl(start.Info.ChAndStepList[0].ChsList[0].ChNo);
+            _starts.Remove(key);
+            bool ok = src != null && to != null && src != to && (src.Status == Common.WorkType.type.Pause || src.Status == Common.WorkType.type.Stop)
+                && !to.Locked && !to.Running && to.Status != Common.WorkType.type.Pause;
+            if (ok)
+                src.MoveTo(to);
+            Reply(req, TRespMove.DefaultInstance, ok ? 0u : 1u);
         }
 
         void OnStartConfirm(PacketPlus req, SimDevice dev, TPacketStartConfirm msg)
