@@ -128,6 +128,95 @@ namespace BTS.Tests
             }
         }
 
+        /// <summary>
+        /// The line's settings button (line stopped) with a timer acting on the open windows
+        /// </summary>
+        static void OpenSettings(MiniCell352.MiniCell mini, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    // Mono's DataGridView refuses the fixture grid's new row count after saving (the grid's message box)
+                    if (f.GetType().Name.Contains("MessageBox")) f.Close();
+                    else act(f);
+                }
+            };
+            timer.Start();
+            try
+            {
+                typeof(MiniCell352.MiniCell).GetMethod("btnConfigSetting_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mini, new object[] { null, EventArgs.Empty });
+            }
+            finally { timer.Stop(); }
+        }
+
+        [Fact]
+        public void Formation_settings_page_is_saved_after_the_operators_password_and_shown_at_the_next_start()
+        {
+            string file = Path.Combine(_dir, "FormationAutoLineSysConfig.iconf");
+            string share = Path.Combine(_logDir, "share");
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "Formation");
+            MainFrame frame = Start(SystemSet.StartMode.Formation);
+            try
+            {
+                var mini = (MiniCell352.MiniCell)Field(frame, "_miniCellWnd");
+                WaitFor(() => mini.Client != null && mini.Client.Connected, "the line's server connection");
+                using (var login = new UserLogin(mini.Client, "admin", UserLogin.type.Login, frame.SysConfig))
+                {
+                    foreach (var f in new[] { "txtUseName", "txtPwd" })
+                        ((Control)Field(login, f)).Text = "admin";
+                    typeof(UserLogin).GetMethod("OnOK", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+                    WaitFor(() => mini.Client.IsUserLogin, "login as admin");
+                }
+                typeof(MiniCell352.MiniCell).GetMethod("btnItemStop_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mini, new object[] { null, EventArgs.Empty });
+                bool asked = false;
+                // the line page's share path is changed; OK asks for the operator's password, which is given
+                OpenSettings(mini, f =>
+                {
+                    if (f is MiniCell352.PiefConfigWnd wnd && !asked)
+                    {
+                        asked = true;
+                        ((Control)Field(Field(wnd, "_configParam"), "textSharePath")).Text = share;
+                        // clicked after this tick, so that the timer ticks again in the password prompt
+                        wnd.BeginInvoke(new Action(((Button)Field(wnd, "btnOK")).PerformClick));
+                    }
+                    else if (f is UserLogin pwd)
+                    {
+                        ((Control)Field(pwd, "txtPwd")).Text = "admin";
+                        typeof(UserLogin).GetMethod("OnOK", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pwd, null);
+                    }
+                });
+                Assert.True(asked);
+                Assert.Equal(share, mini.AutoLinee.Config.BackupSharePath);
+                Assert.Contains(share, File.ReadAllText(file, System.Text.Encoding.Default));
+            }
+            finally
+            {
+                Close(frame);
+            }
+
+            // the next start reads the saved settings and the page shows them again
+            frame = Start(SystemSet.StartMode.Formation);
+            try
+            {
+                var mini = (MiniCell352.MiniCell)Field(frame, "_miniCellWnd");
+                string shown = null;
+                OpenSettings(mini, f =>
+                {
+                    if (!(f is MiniCell352.PiefConfigWnd wnd) || shown != null) return;
+                    shown = ((Control)Field(Field(wnd, "_configParam"), "textSharePath")).Text;
+                    wnd.Close();
+                });
+                Assert.Equal(share, shown);
+            }
+            finally
+            {
+                Close(frame);
+                File.Delete(file);
+            }
+        }
+
         [Fact]
         public void Plus_settings_give_the_scheduler_and_the_tree_the_line_fixtures()
         {
