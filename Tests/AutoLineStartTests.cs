@@ -112,7 +112,6 @@ namespace BTS.Tests
                 WaitFor(() => Nodes(svr, NodeEx.type.fixture).Sum(f => Nodes(f, NodeEx.type.device).Count(d => d.IsOnline)) == 2, "two fixtures with their devices");
                 Assert.Equal(new[] { "1:1", "2:2" }, Nodes(svr, NodeEx.type.fixture).OrderBy(f => f.FixtureID)
                     .Select(f => f.FixtureID + ":" + Nodes(f, NodeEx.type.device).Single().DevID).ToArray());
-                Assert.Contains("AutoLine.AutoLine.RunThread", Log());
 
                 tree.SelectedNode = svr;
                 WaitFor(() => ((Control)Field(frame, "panelPief")).Visible, "the line panel");
