@@ -120,6 +120,11 @@ namespace BTS.Tests
             Assert.True(false, "no editor open for " + value);
         }
 
+        static TextBox NominalCapacity(ucDefaultStepStyleWindow uc)
+        {
+            return (TextBox)typeof(ucDefaultStepStyleWindow).GetField("itxtNominalCapacity", All).GetValue(uc);
+        }
+
         static string[] Rows(ucDefaultStepStyleWindow uc)
         {
             return Grid(uc).Items.Cast<ListViewItem>().Where(it => it.SubItems.Count > 2 && it.SubItems[2].Text != "")
@@ -158,6 +163,8 @@ namespace BTS.Tests
             Assert.Contains(built, r => r.StartsWith("|2|Rest|"));
             Assert.Contains(built, r => r.Contains("|End|"));
             Assert.True(uc.stepsParamsCheck(false, false, false, false), string.Join("; ", _messages));
+            // the nominal capacity (mAh) is saved with the test info and shown again as typed
+            NominalCapacity(uc).Text = "3000";
 
             string file = Path.Combine(_dir, "cc.njob");
             Assert.True(uc.saveStepFile(file, false), string.Join("; ", _messages));
@@ -167,6 +174,7 @@ namespace BTS.Tests
             var uc2 = OpenEditor();
             Assert.True(uc2.loadStepFile(file));
             Assert.Equal(built, Rows(uc2));
+            Assert.Equal("3000.0", NominalCapacity(uc2).Text);
             var steps = (List<StepInfoT>)typeof(ucDefaultStepStyleWindow).GetField("m_stepTCfg", All).GetValue(uc2);
             StepInfoT cc = steps.First(s => s.btStepType == EnumStepType.stChgCurr);
             Assert.Equal(2.0, cc.dCtlParamValue);

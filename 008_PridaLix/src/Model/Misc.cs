@@ -87,7 +87,8 @@ namespace PridaLix
 
         /// <summary>
         /// text of the grid to the stored value: a time ("h:m:s.ms", "m:s" or seconds) becomes
-        /// microseconds, mA/mAh/mWh/mW become A/Ah/Wh/W, the rest is the number itself
+        /// microseconds, capacity and energy (mAh, mWh) are stored times 3600 as the editor shows
+        /// them divided by 3600, mV becomes V, the rest is the number itself
         /// </summary>
         public static double ChangeToValue(string strValue, EnumUnitType eUnit)
         {
@@ -129,6 +130,9 @@ namespace PridaLix
                 case EnumUnitType.eUnit_Cap_mAh:
                 case EnumUnitType.eUnit_VoltC:
                     return 1000.0;
+                case EnumUnitType.eUnit_Cap:
+                case EnumUnitType.eUnit_Eng:
+                    return 1 / 3600.0;
                 default:
                     return 1.0;
             }
