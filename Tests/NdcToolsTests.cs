@@ -148,7 +148,8 @@ namespace BTS.Tests
                 Field<TextBox>(wnd, "txtExportDir").Text = _dir;
                 Call(wnd, "btnSelect_Click");
                 WaitFor(() => Field<Button>(wnd, "btnSelect").Text == "查找", "the search");
-                Assert.Single(Field<System.Collections.Generic.List<MysqlToNdc.TestParam>>(wnd, "_listAllTest"));
+                // the found test with its batch number (批号)
+                Assert.Equal("B1", Assert.Single(Field<System.Collections.Generic.List<MysqlToNdc.TestParam>>(wnd, "_listAllTest")).SN);
                 Call(wnd, "btnExport_Click");
                 WaitFor(() => Field<Button>(wnd, "btnExport").Text == "导出" && !Field<System.Threading.Thread>(wnd, "_threadExport").IsAlive, "the export");
                 string output = Field<RichTextBox>(wnd, "txtOutPut").Text;

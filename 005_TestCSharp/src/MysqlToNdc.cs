@@ -297,7 +297,7 @@ namespace TestCSharp
                         testAdd.TestID = Sql.ParseUInt32(dvTest, i, "test_id");
                         testAdd.StartTime = Sql.ParseDateTime(dvTest, i, "start_time");
                         testAdd.EndTime = Sql.ParseDateTime(dvTest, i, "end_time");
-                        testAdd.SN = Sql.ParseStr(dvTest, i, "batch_no");
+                        testAdd.SN = Sql.ParseStr(dvTest, i, "test_name");
                         testAdd.Barcode = StrChg.ChangeBarcode(dvTest[i]["barocde"] as string);
                         // Decoding depends on the server version, matching how
                         // AddSqlCndCharEncoding encodes the search text.
