@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
@@ -35,6 +37,21 @@ namespace PridaLix
                     return f.Handle;
             }
             return IntPtr.Zero;
+        }
+
+        /// <summary>
+        /// Mono's ListView draws its rows in a child of its own that it stacks over the controls
+        /// added to the list, so a cell editor shown there stays under the rows (the Windows list
+        /// draws its children over them). Off Windows the editors go into that row area, which has
+        /// the list's origin, and are drawn over the rows.
+        /// </summary>
+        public static void CellEditorsOverRows(ListView lv)
+        {
+            if (IsWindows)
+                return;
+            Control rows = (Control)typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lv);
+            foreach (Control c in new List<Control>(lv.Controls.Cast<Control>()))
+                rows.Controls.Add(c);
         }
 
         /// <summary>the code writes Windows paths ("dir\\file.ini"); here they take the local separator</summary>

@@ -593,6 +593,7 @@ namespace PridaLix
 
             listDftStyleStepCfg.Controls.Add(cbxUpdateVar);
             cbxUpdateVar.Visible = false;
+            Win32Shim.CellEditorsOverRows(listDftStyleStepCfg);
 
             // 电芯核对模式下禁止编辑
             if (m_bReadOnly || m_bResetStep)
