@@ -57,24 +57,36 @@ namespace BTS.Tests
             Assert.Equal(Enumerable.Range(1, 16), _client.LookForChls(Plus, 2).Select(c => c.ChlID).OrderBy(i => i));
         }
 
-        [Fact]
-        public void Started_step_list_changes_live_values_and_stop_ends_it()
+        /// <summary>one CC charge step (current in A, time in s) as the start window makes it</summary>
+        static Step OneStep(string curr, string time)
         {
-            WaitFor(() => _client.LookForChl(Plus, 1, 0, 3) != null, "channel 3");
-            Channel chl = _client.LookForChl(Plus, 1, 0, 3);
-            // what the start window fills in before a start
-            chl.Barcode = chl.StartRemark = chl.StartLongRemark = chl.BdmsBarcode = string.Empty;
-            chl.BatteryMass = "0";
             var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
-            item.Limit.limitCurr = "2000";
-            item.Limit.limitTime = "600000";
+            item.Limit.limitCurr = curr;
+            item.Limit.limitTime = time;
             var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "DeviceServerTests", StepFileName = "DeviceServerTests",
                 Remark = string.Empty, Creator = string.Empty, BatteryMass = "0" };
             step.ListStep.Add(item);
             step.XmlInfo = new StepStartXmlInfo("DeviceServerTests", "<Step />", string.Empty);
+            return step;
+        }
 
+        Channel Start(int ch, Step step)
+        {
+            WaitFor(() => _client.LookForChl(Plus, 1, 0, ch) != null, "channel " + ch);
+            Channel chl = _client.LookForChl(Plus, 1, 0, ch);
+            // what the start window fills in before a start
+            chl.Barcode = chl.StartRemark = chl.StartLongRemark = chl.BdmsBarcode = string.Empty;
+            chl.BatteryMass = "0";
             _client.SendStartStep(new List<Channel> { chl }, step, new SysConfigParam());
-            WaitFor(() => chl.WorkTypee == WorkType.type.START && chl.CCap > 0, "channel 3 running");
+            WaitFor(() => chl.WorkTypee == WorkType.type.START && chl.Curr > 0, "channel " + ch + " running");
+            return chl;
+        }
+
+        [Fact]
+        public void Started_step_list_changes_live_values_and_stop_ends_it()
+        {
+            Channel chl = Start(3, OneStep("2000", "600000"));
+            WaitFor(() => chl.CCap > 0, "channel 3 charging");
             double volt = chl.Volt, cap = chl.CCap;
             WaitFor(() => chl.Volt > volt && chl.CCap > cap && chl.TestTime > 0, "live values changing");
             Assert.Equal(WorkType.type.Idle, _client.LookForChl(Plus, 1, 0, 4).WorkTypee);
@@ -90,6 +102,29 @@ namespace BTS.Tests
             uint testID = _server.Dev((byte)Plus, 1).Chl(3).TestID;
             string sql = "select step_name from " + table + " where chl_id = 3 and test_id = " + testID;
             WaitFor(() => Sql.ParseStr(MySqlHelper.Execute("127.0.0.1", sql, false), 0, "step_name") == "DeviceServerTests", "the start written into the database");
+        }
+
+        [Fact]
+        public void Clear_flag_makes_a_finished_channel_idle_and_it_starts_again()
+        {
+            Channel chl = Start(5, OneStep("1", "1"));
+            WaitFor(() => chl.WorkTypee == WorkType.type.Finish, "channel 5 finished");
+            _client.SendResetChlStatus(new List<Channel> { chl });
+            WaitFor(() => chl.WorkTypee == WorkType.type.Idle, "channel 5 idle after the clear flag");
+            Start(5, OneStep("1", "600"));
+        }
+
+        [Fact]
+        public void Reset_step_runs_the_stopped_channel_on_with_the_new_current_and_time()
+        {
+            Channel chl = Start(6, OneStep("2", "600"));
+            double curr = chl.Curr;
+            _client.SendStop(new List<Channel> { chl }, true);
+            WaitFor(() => chl.WorkTypee == WorkType.type.Stop, "channel 6 stopped");
+            _client.SendResetStep(chl, OneStep("0.5", "5"), new SysConfigParam());
+            WaitFor(() => chl.WorkTypee == WorkType.type.START && chl.Curr > 0, "channel 6 running on after the reset");
+            Assert.Equal(curr / 4, chl.Curr, 6);
+            WaitFor(() => chl.WorkTypee == WorkType.type.Finish, "channel 6 finished by the new 5 s");
         }
     }
 }

@@ -27,6 +27,8 @@ namespace DeviceServer
         public TProtoStepProtect GlobalPrt;
         /// <summary>protection code sent as the live data's LogInfo (0: none)</summary>
         public uint PrtCode;
+        /// <summary>sound/light alarm state (the live data's VoiceLightState): on with a protection, off by the alarm reset</summary>
+        public int VoiceLight;
         int _loopCount;
         bool _tripReported;
 
@@ -53,7 +55,7 @@ namespace DeviceServer
 
         public void Pause() { if (Running) { Status = WorkType.type.Pause; Current = 0; } }
 
-        public void Resume() { if (Status == WorkType.type.Pause || Status == WorkType.type.Stop) Status = WorkType.type.START; }
+        public void Resume() { if (Status == WorkType.type.Pause || Status == WorkType.type.Stop || Status == WorkType.type.Protect) { Status = WorkType.type.START; PrtCode = 0; } }
 
         /// <summary>Hands a paused/stopped test (steps, position, counters) to the channel to; this one is idle again.</summary>
         public void MoveTo(SimChannel to)
@@ -130,6 +132,7 @@ namespace DeviceServer
             if (VoltTripped(step.HasStepProtect ? step.StepProtect : null) || VoltTripped(GlobalPrt))
             {
                 PrtCode = VoltPrtCode;
+                VoiceLight = 1;
                 _tripReported = false;
                 Status = WorkType.type.Protect;
                 Current = 0;
@@ -176,6 +179,7 @@ namespace DeviceServer
             var main = TProtoMainRt.CreateBuilder();
             main.ChStatus = (uint)Status;
             main.LogInfo = PrtCode;
+            main.VoiceLightState = VoiceLight;
             if (PrtCode != 0 && !_tripReported)
             {
                 // the frame that brings the code still carries the step's working mode: the client

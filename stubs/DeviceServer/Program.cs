@@ -30,10 +30,15 @@ namespace DeviceServer
                 instruments.Add(kv.Key);
                 Console.WriteLine("{0} listening on 127.0.0.1:{1}", kv.Key.GetType().Name, kv.Key.Port);
             }
+            // the middle units' network configuration (Tools > 中位机列表) on the client's fixed UDP port
+            var search = new ZwjSearch(server);
+            try { search.Start(); Console.WriteLine("middle-unit search listening on UDP {0}", ZwjSearch.Port); }
+            catch (System.Net.Sockets.SocketException ex) { Console.WriteLine("middle-unit search on UDP {0}: {1}", ZwjSearch.Port, ex.Message); }
             var quit = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };
             quit.WaitOne();
             instruments.ForEach(i => i.Stop());
+            search.Stop();
             server.Stop();
             return 0;
         }

@@ -1,7 +1,8 @@
 // Stand-in for the middle-machine (中位机) device server: one client connection. It cuts frames out
 // of the TCP stream with the client's own frame classes (Network.Packet, SELNEVEX.PacketPlus) and
 // answers login, version push, heartbeat, device list/info, the start sequence, stop, continue,
-// jump, (reserve) pause and channel lock from the server's state (the older commands: Session.Legacy.cs); it packs its
+// jump, (reserve) pause and channel lock from the server's state (the older commands: Session.Legacy.cs; reset step,
+// clear flag, alarm reset, version info and firmware upgrades: Session.Jobs.cs); it packs its
 // log folder for the client's log download and serves the packed file by GUID.
 using System;
 using System.Collections.Generic;
@@ -354,8 +355,16 @@ namespace DeviceServer
                     uint caliResult;
                     Reply(req, Calibration.OnPlus(dev, TPacketCali.ParseFrom(data), out caliResult), caliResult);
                     break;
+                case Cmd.CMD_RESET:
+                case Cmd.CMD_CLEAR:
+                case Cmd.CMD_SET_ALARM:
+                case Cmd.CMD_GET_VERSION_INFO:
+                case Cmd.CMD_PUT_FILE:
+                case Cmd.CMD_TFTP:
+                    OnDeviceJob(req, dev, data);
+                    break;
                 default:
-                    // remark, step DBC, SIM file, global protection, select device ...: accepted as they are
+                    // remark, step DBC, global protection, select device ...: accepted as they are
                     Reply(req, null);
                     break;
             }
