@@ -394,6 +394,17 @@ namespace BTS
         case NetEvent.type.SendStartSuccess:
           AddStartBackupTask(e);
           break;
+        case NetEvent.type.SetTftp:
+        case NetEvent.type.UpdateXwjProgress:
+          // the device's upgrade answers go to the open upgrade windows (they move to their UI thread themselves)
+          Form[] forms = new Form[Application.OpenForms.Count];
+          ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+          foreach (Form f in forms)
+          {
+            if (f is Upgrade.ZwjUpdateAll && e.MsgType == NetEvent.type.SetTftp) ((Upgrade.ZwjUpdateAll)f).OnSetTftp(e);
+            if (f is Upgrade.XwjUpdateAll && e.MsgType == NetEvent.type.UpdateXwjProgress) ((Upgrade.XwjUpdateAll)f).OnUpdateXwjProgress(e);
+          }
+          break;
       }
     }
     #endregion
