@@ -32,8 +32,15 @@ namespace DeviceServer
             }
             // the middle units' network configuration (Tools > 中位机列表) on the client's fixed UDP port
             var search = new ZwjSearch(server);
-            try { search.Start(); Console.WriteLine("middle-unit search listening on UDP {0}", ZwjSearch.Port); }
-            catch (System.Net.Sockets.SocketException ex) { Console.WriteLine("middle-unit search on UDP {0}: {1}", ZwjSearch.Port, ex.Message); }
+            try
+            {
+                if (settings.SearchPort > 0)
+                {
+                    search.Start(settings.SearchPort);
+                    Console.WriteLine("middle-unit search listening on UDP {0}", settings.SearchPort);
+                }
+            }
+            catch (System.Net.Sockets.SocketException ex) { Console.WriteLine("middle-unit search on UDP {0}: {1}", settings.SearchPort, ex.Message); }
             var quit = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };
             quit.WaitOne();

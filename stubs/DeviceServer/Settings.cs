@@ -35,6 +35,8 @@ namespace DeviceServer
         /// <summary>IGBT fixture (Modbus TCP; the engine connects to 502) and DLB-1000D ammeter ports, 0 = not started</summary>
         public int IgbtToolPort;
         public int DlbPort;
+        /// <summary>UDP port of the middle-unit search (the client's Tools > 中位机列表 broadcasts to 9999), 0 = not started</summary>
+        public int SearchPort = ZwjSearch.Port;
         public List<DeviceSetting> Devices = new List<DeviceSetting>();
 
         /// <summary>
@@ -77,6 +79,7 @@ namespace DeviceServer
                 s.Port = Int(svr, "Port", s.Port);
                 s.Version = (ushort)Int(svr, "Version", s.Version);
                 s.RtInterval = Int(svr, "RtInterval", s.RtInterval);
+                s.SearchPort = Int(svr, "SearchPort", s.SearchPort);
                 string v;
                 if (svr.TryGetValue("SvrVer", out v)) s.SvrVer = v;
                 if (svr.TryGetValue("DbUser", out v)) s.DbUser = v;
