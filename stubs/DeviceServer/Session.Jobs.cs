@@ -40,7 +40,10 @@ namespace DeviceServer
                     break;
                 case Cmd.CMD_SET_ALARM:
                     foreach (TProtoVWResetOne one in TPacketVoiceWarmReset.ParseFrom(data).VWSetList)
+                    {
                         ForChls(dev, new[] { one.ChNo }, c => c.VoiceLight = (int)one.State);
+                        Console.WriteLine("device {0}-{1} channel {2}: sound/light alarm {3}", req.DevType, req.DevID, one.ChNo, one.State);
+                    }
                     Reply(req, TRespVoiceWarmReset.DefaultInstance);
                     break;
                 case Cmd.CMD_GET_VERSION_INFO:
