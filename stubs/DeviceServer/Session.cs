@@ -1,8 +1,7 @@
 // Stand-in for the middle-machine (中位机) device server: one client connection. It cuts frames out
 // of the TCP stream with the client's own frame classes (Network.Packet, SELNEVEX.PacketPlus) and
 // answers login, version push, heartbeat, device list/info, the start sequence, stop, continue,
-// jump, (reserve) pause and channel lock from the server's state (the older commands: Session.Legacy.cs; reset step,
-// clear flag, alarm reset, version info and firmware upgrades: Session.Jobs.cs); it packs its
+// jump, (reserve) pause and channel lock from the server's state (the older commands: Session.Legacy.cs); it packs its
 // log folder for the client's log download and serves the packed file by GUID.
 using System;
 using System.Collections.Generic;
