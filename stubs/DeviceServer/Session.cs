@@ -354,8 +354,16 @@ namespace DeviceServer
                     uint caliResult;
                     Reply(req, Calibration.OnPlus(dev, TPacketCali.ParseFrom(data), out caliResult), caliResult);
                     break;
+                case Cmd.CMD_RESET:
+                case Cmd.CMD_CLEAR:
+                case Cmd.CMD_SET_ALARM:
+                case Cmd.CMD_GET_VERSION_INFO:
+                case Cmd.CMD_PUT_FILE:
+                case Cmd.CMD_TFTP:
+                    OnDeviceJob(req, dev, data);
+                    break;
                 default:
-                    // remark, step DBC, SIM file, global protection, select device ...: accepted as they are
+                    // remark, step DBC, global protection, select device ...: accepted as they are
                     Reply(req, null);
                     break;
             }
