@@ -147,7 +147,7 @@ namespace Upgrade
         }
 
         /// <summary>
-        /// 中位机对取文件指令的回应(NetEvent.type.SetTftp，Msg1 为结果，0 成功)：记下该设备的结果，全部回应后结束
+        /// 中位机对取文件指令的回应(NetEvent.type.SetTftp，Result 为结果，0 成功)：记下该设备的结果，全部回应后结束
         /// </summary>
         public void OnSetTftp(NetEvent e)
         {
@@ -161,7 +161,7 @@ namespace Upgrade
             {
                 return;
             }
-            uint result = e.Msg1 is uint ? (uint)e.Msg1 : 0;
+            uint result = e.Result;
             if (result == 0)
             {
                 row.UpdateStatus = UpdateXwjStatus.type.Finish;
