@@ -44,7 +44,7 @@ namespace BTS.Tests
         [InlineData(Unit.type.Capacity, 1, 2.5, 2500, "mAh")]
         [InlineData(Unit.type.Energy, 1, 1500, 1.5, "kWh")]
         [InlineData(Unit.type.Power, 1, 2000, 2, "kW")]
-        [InlineData(Unit.type.Time, 2, 5400, 1.5, "h")]
+        [InlineData(Unit.type.Time, 2, 5400000, 1.5, "h")]
         [InlineData(Unit.type.Temp, 0, 25.5, 25.5, "℃")]
         [InlineData(Unit.type.Pressure, 0, 101.3, 101.3, "kPa")]
         public void ValueConvertsToTheChosenUnitAndBack(Unit.type kind, int radio, double baseValue, double display, string symbol)
@@ -64,8 +64,8 @@ namespace BTS.Tests
         {
             var sysUnit = new SystemUnit { Time = 3 };
 
-            Assert.Equal("01:30:05", sysUnit.ToDisplayValueStr(5405, Unit.type.Time));
-            Assert.Equal(5405, SystemUnit.ToBaseValue("01:30:05", Unit.UnitIndex.hhmmss));
+            Assert.Equal("01:30:05", sysUnit.ToDisplayValueStr(5405000, Unit.type.Time));
+            Assert.Equal(5405000, SystemUnit.ToBaseValue("01:30:05", Unit.UnitIndex.hhmmss));
         }
 
         [Fact]

@@ -44,7 +44,7 @@ namespace BTS.Tests
             chg.Prt.prtVoltH = "4.25";
             chg.Prt.PowerVolUpper = "12.5";
             var rest = new StepItem(StepType.type.rest);
-            rest.Limit.limitTime = "600";
+            rest.Limit.limitTime = "600000";
             var src = new Step();
             src.ListStep.Add(chg);
             src.ListStep.Add(rest);
@@ -62,7 +62,7 @@ namespace BTS.Tests
             Assert.Equal(12.5, D(c.Prt.PowerVolUpper), 6);
             Assert.True(string.IsNullOrEmpty(c.Prt.prtVoltL));
             Assert.Equal(StepType.type.rest, r.StepTypee);
-            Assert.Equal(600, D(r.Limit.limitTime), 6);
+            Assert.Equal(600000, D(r.Limit.limitTime), 6);
             Assert.True(string.IsNullOrEmpty(r.Limit.cutoffVolt));
             Assert.Equal(55, D(dst.StepGlobalPrt.TempUpper), 6);
             Assert.Equal(2.5, D(dst.StepGlobalPrt.ScramVoltLower), 6);

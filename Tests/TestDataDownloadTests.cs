@@ -54,7 +54,7 @@ namespace BTS.Tests
         {
             var item = new StepItem(type) { StepID = id };
             item.Limit.limitCurr = "2000";
-            item.Limit.limitTime = "2";
+            item.Limit.limitTime = "2000";
             return item;
         }
 

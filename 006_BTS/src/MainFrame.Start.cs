@@ -97,8 +97,8 @@ namespace BTS
             }
             if (!_isConfigExist && _sysConfig.AllSvrList.Count == 0)
             {
-                // 新装: 服务器列表从设计器树里的本机服务器节点开始
-                _sysConfig.AllSvrList.Add(node1.Text);
+                // 新装: 服务器列表从设计器树里的本机服务器节点开始("IP:端口", 端口为 Network.ini 的)
+                _sysConfig.AllSvrList.Add(node1.Text + ":" + OnLineEx.ReadPort());
             }
             Common.BTS.RefreshLanguage(_sysConfig.Language, null, true);
             panelViewSmall.SysConfig = _sysConfig;

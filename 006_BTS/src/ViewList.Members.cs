@@ -191,11 +191,9 @@ namespace BTS
 
         private void TimerImage_Tick(object sender, EventArgs e)
         {
+            // 状态图标换帧; 电压、电流、时间等随实时数据变(同卡片视图的定时重绘)
             _runningImageIndex = (_runningImageIndex + 1) % 4;
-            if (_dicListCol.ContainsKey(ListParam.type.STATE) && _dicListCol[ListParam.type.STATE].Visible)
-            {
-                dataGridView.InvalidateColumn(_dicListCol[ListParam.type.STATE].Index);
-            }
+            dataGridView.Invalidate();
         }
 
         /// <summary>

@@ -268,6 +268,10 @@ namespace Steps
                 item.Limit = new StepLimitItem();
             }
             string text = Convert.ToString(_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ?? string.Empty;
+            if (LimitFields[field] == "limitTime")
+            {
+                text = TimeCell(text, true);
+            }
             System.Reflection.FieldInfo fi = typeof(StepLimitItem).GetField(LimitFields[field]);
             if (fi == null || (string)fi.GetValue(item.Limit) == text)
             {

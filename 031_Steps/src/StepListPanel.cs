@@ -127,6 +127,19 @@ namespace Steps
         }
 
         /// <summary>
+        /// 时间列: 工步里是基本单位(ms), 表格里是系统的时间单位(也可输入 时:分:秒)
+        /// </summary>
+        private string TimeCell(string value, bool bToBase)
+        {
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return value;
+            }
+            SystemUnit sysUnit = _sysConfig != null ? _sysConfig.SysUnit : new SystemUnit();
+            return bToBase ? sysUnit.ToBaseValueStr(value, Unit.type.Time) : sysUnit.ToDisplayValueStr(value, Unit.type.Time);
+        }
+
+        /// <summary>
         /// 打开子工步的窗口
         /// </summary>
         public void ParentWnd(ISubStep parent)
@@ -167,7 +180,7 @@ namespace Steps
                 {
                     type += " ...";
                 }
-                int row = _grid.Rows.Add(item.StepID, type, limit.limitCurr, limit.limitVolt, limit.limitTime,
+                int row = _grid.Rows.Add(item.StepID, type, limit.limitCurr, limit.limitVolt, TimeCell(limit.limitTime, false),
                                          limit.cutoffCurr, limit.cutoffVolt, limit.limitCap, limit.cycleCount, limit.jumpStepID);
                 _grid.Rows[row].Tag = item;
                 if (CurrStepID > 0 && item.StepID == CurrStepID)

@@ -52,27 +52,28 @@ namespace Common
         public Dictionary<type, ChlColorItem> DicChlColor { get; set; } = DefaultColors();
 
         /// <summary>
-        /// 类型的背景色; 没有配置的类型为白色. bList: 列表视图(不显示的类型也取其颜色)
+        /// 列表视图里类型的颜色: bBlack 为背景色(不显示的类型也取其颜色, 没有配置的类型为白色), 否则为文字色(只配背景色: 黑色)
         /// </summary>
-        public Color GetColor(type t, bool bList)
+        public Color GetColor(type t, bool bBlack)
         {
             ChlColorItem item;
-            if (DicChlColor.TryGetValue(t, out item) && (bList || item.Show))
+            if (!bBlack)
             {
-                return item.BlackColor;
+                return Color.Black;
             }
-            return Color.White;
+            return DicChlColor.TryGetValue(t, out item) ? item.BlackColor : Color.White;
         }
 
         /// <summary>
-        /// 通道按工作状态类别的背景色
+        /// 通道按工作状态类别的背景色; 不显示的类型为白色
         /// </summary>
         public Color GetBlackColor(Channel chl)
         {
             type t;
-            if (chl != null && TryGetType(chl.WorkTypee, out t))
+            ChlColorItem item;
+            if (chl != null && TryGetType(chl.WorkTypee, out t) && DicChlColor.TryGetValue(t, out item) && item.Show)
             {
-                return GetColor(t, false);
+                return item.BlackColor;
             }
             return Color.White;
         }

@@ -10,15 +10,15 @@ namespace Common
         public ushort DevID;
         public byte UnitID;
         public int ChlID;
-        public string Barcode;
+        public string Barcode = string.Empty;
         public bool Retest;
-        public string FormResult;
+        public string FormResult = string.Empty;
         public uint DevUid;
         public byte SubType;
-        public string Remark;
-        public string BdmsBarcode;
-        public string BatteryMass;
+        public string Remark = string.Empty;
+        public string BdmsBarcode = string.Empty;
+        public string BatteryMass = string.Empty;
         public int Index;
-        public string Uid;
+        public string Uid = string.Empty;
     }
 }

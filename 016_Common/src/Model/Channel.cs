@@ -235,7 +235,8 @@ namespace Common
         public float nCEng;
         public float nDEng;
         public bool IsReservePauseTimeOut;
-        public double Pow;
+        /// <summary>功率: 电压 × 电流(电流同 Curr 的原始单位)</summary>
+        public double Pow { get { return Volt * Curr; } }
         public List<CLabVirtualAuxChl> ListCLabVirtualAuxChl = new List<CLabVirtualAuxChl>();
         public bool IsMouseIn;
         public WorkStatus.type WorkStatuss;

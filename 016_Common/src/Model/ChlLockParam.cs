@@ -6,9 +6,9 @@ namespace Common
 {
     public class ChlLockParam
     {
-        public string UserName;
-        public string LockReason;
-        public string LockTime;
+        public string UserName = string.Empty;
+        public string LockReason = string.Empty;
+        public string LockTime = string.Empty;
         public byte UnitID;
         public int ChlID;
         public bool Locked;

@@ -122,7 +122,7 @@ namespace Common
 
         public static double ToBaseValue(string value, UnitIndex index)
         {
-            if (index == UnitIndex.hhmmss) return ParseTime(value);
+            if (index == UnitIndex.hhmmss || (value != null && value.Contains(":"))) return ParseTime(value);
             return ToBaseValue(ParseValue(value), index);
         }
 
@@ -144,7 +144,7 @@ namespace Common
 
         /// <summary>
         /// 基本单位的值 → 某单位下的文字。小数位: decimals &gt; 0 时用它, 否则按单位(电流、容量、能量、功率再按量程 range: 量程越小位数越多)。
-        /// bNoUnit 为 false 时带单位符号。
+        /// 文字不带单位符号: 调用方都自己加单位(GetUnitStr), bNoUnit 为 true 或 false 都一样。
         /// </summary>
         public static string ToDisplayValueStr(double value, UnitIndex index, float range = 0, bool bNoUnit = true, int decimals = 0)
         {
@@ -152,7 +152,7 @@ namespace Common
             double v = ToDisplayValue(value, index);
             int digits = decimals > 0 ? decimals : GetDecimals(index, range);
             string str = v.ToString("F" + digits, System.Globalization.CultureInfo.InvariantCulture);
-            return bNoUnit ? str : str + GetUnit(index);
+            return str;
         }
 
         private static int GetDecimals(UnitIndex index, float range)
@@ -166,7 +166,7 @@ namespace Common
                     double r = Math.Abs(range);
                     if (r > 0) digits = r >= 10 ? 3 : (r >= 1 ? 4 : 5);
                     break;
-                case type.Time: digits = 1; break;
+                case type.Time: digits = -2; break; // 基本单位 ms: 秒 1 位
                 case type.Temp: digits = 1; break;
                 case type.Resistance: digits = 3; break;
                 case type.Pressure: digits = 3; break;
@@ -176,11 +176,11 @@ namespace Common
             return Math.Max(0, Math.Min(9, digits));
         }
 
-        /// <summary>秒 → "时:分:秒"; bMs 带毫秒, bDay 超过 24 小时时写成 "天.时:分:秒"</summary>
-        public static string SetTimeDispaly(double seconds, bool bMs = false, bool bDay = false)
+        /// <summary>毫秒 → "时:分:秒"; bMs 带毫秒, bDay 超过 24 小时时写成 "天.时:分:秒"</summary>
+        public static string SetTimeDispaly(double ms, bool bMs = false, bool bDay = false)
         {
-            bool neg = seconds < 0;
-            TimeSpan ts = TimeSpan.FromMilliseconds(Math.Round(Math.Abs(seconds) * 1000));
+            bool neg = ms < 0;
+            TimeSpan ts = TimeSpan.FromMilliseconds(Math.Round(Math.Abs(ms)));
             long hours = bDay ? ts.Hours : (long)ts.TotalHours;
             string str = string.Format("{0:D2}:{1:D2}:{2:D2}", hours, ts.Minutes, ts.Seconds);
             if (bDay && ts.Days > 0) str = ts.Days + "." + str;
@@ -188,14 +188,14 @@ namespace Common
             return neg ? "-" + str : str;
         }
 
-        /// <summary>"时:分:秒[.毫秒]" 或秒数 → 秒</summary>
+        /// <summary>"时:分:秒[.毫秒]" 或秒数 → 毫秒</summary>
         private static double ParseTime(string text)
         {
             if (string.IsNullOrEmpty(text)) return 0;
             string[] parts = text.Trim().Split(':');
             double total = 0;
             foreach (string p in parts) total = total * 60 + ParseValue(p);
-            return total;
+            return total * 1000;
         }
 
         /// <summary>电流量程(A) → 中位机的量程原始值(mA), Unit.GetCurrRange 的逆运算</summary>

@@ -51,11 +51,11 @@ namespace Common
             return _dicUnit.TryGetValue(index, out u) ? u.Item1 : type.None;
         }
 
-        /// <summary>1 个该单位等于多少基本单位</summary>
+        /// <summary>1 个该单位等于多少基本单位(时间的基本单位是 ms, 通道的时间也是 ms: 表里时间按秒写, 这里乘 1000)</summary>
         public static double GetScale(UnitIndex index)
         {
             Tuple<type, double, string> u;
-            return _dicUnit.TryGetValue(index, out u) ? u.Item2 : 1.0;
+            return _dicUnit.TryGetValue(index, out u) ? (u.Item1 == type.Time ? u.Item2 * 1000 : u.Item2) : 1.0;
         }
 
         /// <summary>按单位符号(或枚举名)找单位</summary>
@@ -96,7 +96,7 @@ namespace Common
             double scale = GetScale(index);
             switch (GetUnitType(index))
             {
-                case type.Time: return scale >= 3600 ? 2 : (scale >= 60 ? 1 : 0);
+                case type.Time: return scale >= 3600000 ? 2 : (scale >= 60000 ? 1 : 0);
                 case type.Voltage: case type.Current: case type.Capacity: case type.Energy: case type.Power:
                     return scale == 1.0 ? 0 : 1;
             }
@@ -147,7 +147,7 @@ namespace Common
             return 100000;
         }
 
-        /// <summary>单位的物理量、换算到基本单位的系数、显示符号。基本单位: V, A, Ah, Wh, W, s, ℃, mΩ, kPa</summary>
+        /// <summary>单位的物理量、换算到基本单位的系数、显示符号。基本单位: V, A, Ah, Wh, W, s(GetScale 换成 ms), ℃, mΩ, kPa</summary>
         private static readonly Dictionary<UnitIndex, Tuple<type, double, string>> _dicUnit = new Dictionary<UnitIndex, Tuple<type, double, string>>
         {
             { UnitIndex.mAh, Tuple.Create(type.Capacity, 0.001, "mAh") },

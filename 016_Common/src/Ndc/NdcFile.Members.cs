@@ -92,16 +92,16 @@ namespace Common.Ndc
             return sysUnit.ToDisplayValueStr(Eng(), Unit.type.Energy, CurStepRangeF(), bNoUnit);
         }
 
-        /// <summary>工步运行时间换算到 index 单位(基本单位为秒)</summary>
+        /// <summary>工步运行时间换算到 index 单位(基本单位为毫秒)</summary>
         public double TestTime(Unit.UnitIndex index)
         {
-            return SystemUnit.ToDisplayValue(TestTime() / 1000.0, index);
+            return SystemUnit.ToDisplayValue(TestTime(), index);
         }
 
-        /// <summary>工步运行时间(秒)按系统的时间单位写成文字</summary>
+        /// <summary>工步运行时间(毫秒)按系统的时间单位写成文字</summary>
         public string TestTimeStr(SystemUnit sysUnit, bool bNoUnit)
         {
-            return sysUnit.ToDisplayValueStr(TestTime() / 1000.0, Unit.type.Time, 0, bNoUnit);
+            return sysUnit.ToDisplayValueStr(TestTime(), Unit.type.Time, 0, bNoUnit);
         }
 
         #region 辅助通道与自定义数据

@@ -109,6 +109,21 @@ namespace DevComponents.DotNetBar
         public Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; }
+
+        /// <summary>The panel draws its Text, aligned by Style.Alignment, in the middle of its height.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var format = new StringFormat { Alignment = Style.Alignment, LineAlignment = StringAlignment.Center })
+            using (var brush = new SolidBrush(ForeColor))
+                e.Graphics.DrawString(Text, Font, brush, ClientRectangle, format);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
+        }
     }
 
     /// <summary>The panel that a DockContainerItem shows in its bar.</summary>

@@ -253,7 +253,7 @@ namespace BTS.MenuBarView.Config
             {
                 sysSet.ChlColorInfo = new ChlColor();
             }
-            // Reading the page back always empties the channel colour map.
+            // Reading the page back empties the channel colour map; the display page ConfigDisplay2 writes it back.
             sysSet.ChlColorInfo.DicChlColor.Clear();
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Common;
 using CommonCtrl;
 using DevComponents.DotNetBar.Controls;
@@ -13,6 +14,8 @@ namespace BTS.MenuBarView.Config
         CheckBoxX ckbAllowChangeChlBlackColor;
         LimitTextBox txtTempe;
         LimitTextBox txtHumi;
+        // 通道状态颜色(图例上改): 显示页读回时先清空了颜色表, 这里写回
+        Dictionary<ChlColor.type, ChlColor.ChlColorItem> _dicChlColor = new Dictionary<ChlColor.type, ChlColor.ChlColorItem>();
 
         public ConfigDisplay2()
         {
@@ -28,6 +31,7 @@ namespace BTS.MenuBarView.Config
             ckbAllowChangeChlBlackColor.Checked = sysSet.AllowChangeChlBlackColor;
             txtTempe.Text = sysSet.TempeStr;
             txtHumi.Text = sysSet.HumiStr;
+            _dicChlColor = new Dictionary<ChlColor.type, ChlColor.ChlColorItem>(sysSet.ChlColorInfo.DicChlColor);
         }
 
         public void GetConfigFromDisplay(SystemSet sysSet)
@@ -36,6 +40,10 @@ namespace BTS.MenuBarView.Config
             sysSet.AllowChangeChlBlackColor = ckbAllowChangeChlBlackColor.Checked;
             sysSet.TempeStr = txtTempe.Text.Trim();
             sysSet.HumiStr = txtHumi.Text.Trim();
+            foreach (KeyValuePair<ChlColor.type, ChlColor.ChlColorItem> item in _dicChlColor)
+            {
+                sysSet.ChlColorInfo.DicChlColor[item.Key] = item.Value;
+            }
         }
     }
 }

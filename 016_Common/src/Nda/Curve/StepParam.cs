@@ -181,7 +181,7 @@ namespace Common.Nda.Curve
             }
         }
 
-        /// <summary>某数据轴的值按系统的显示单位写成文字, bUnit 时带单位; 编号类(循环号、工步号)直接写数</summary>
+        /// <summary>某数据轴的值按系统的显示单位写成文字(不带单位); 编号类(循环号、工步号)直接写数</summary>
         public string ToDisplayValueStr(AxisType t, SystemUnit sysUnit, bool bUnit)
         {
             double value = Value(t);
