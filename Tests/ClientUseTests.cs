@@ -2,6 +2,7 @@
 // login as the first account of db/schema.sql, then (1) the channel menu's start on two selected
 // channels opens StepEdit, whose Start sends the step list to the stand-in device server (stubs/DeviceServer);
 // the running channel's steps read back for jump/reset; (2) 用户管理 adds a user through the device server, which keeps it in its DB (userinfo).
+// (3) the channel menu's unlock reaches the device server, and the channel then runs a step whose time was typed as hh:mm:ss to that time.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -173,6 +174,49 @@ namespace BTS.Tests
             Step saved = null;
             WaitFor(() => (saved = BTSDALib.StepHelper.GetStep(chl5, "127.0.0.1", false)).ListStep.Count == 2, "the started steps saved");
             Assert.Equal(StepType.type.CCChg, saved.ListStep[0].StepTypee);
+        }
+
+        [Fact]
+        public void Unlocked_channel_starts_and_its_time_typed_as_hh_mm_ss_ends_the_step()
+        {
+            Network.Client client;
+            ChlView.PanelChlView view = StartAndLogin(out client);
+            Channel chl = view.Cells.Single(c => c.ChlItem.ChlID == 3).ChlItem;
+            SimChannel sim = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(3);
+            // channel 3 locked on the device and in the client, as the lock menu leaves it
+            sim.Locked = true;
+            chl.LockInfo = new ChlLockParam { Locked = true, LockReason = "ClientUseTests" };
+
+            // the channel menu's unlock, after the password prompt
+            var pwd = new Timer { Interval = 100 };
+            pwd.Tick += delegate
+            {
+                UserLogin f = Application.OpenForms.OfType<UserLogin>().FirstOrDefault(w => w.Visible);
+                if (f == null)
+                    return;
+                ((Control)Field(f, "txtPwd")).Text = "admin";
+                typeof(UserLogin).GetMethod("OnOK", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            };
+            pwd.Start();
+            ChlViewRightMenu.OnMenuUnLocK(_frame.SysConfig, client, chl, new List<Channel> { chl });
+            pwd.Stop();
+            WaitFor(() => !sim.Locked, "the server's channel 3 unlocked");
+
+            // a charge step whose time is typed into the step list as 00:00:02
+            var steps = new List<StepItem> { new StepItem(StepType.type.CCChg) { StepID = 1 }, new StepItem(StepType.type.StepEnd) { StepID = 2 } };
+            steps[0].Limit.limitCurr = "1";
+            var panel = new Steps.StepListPanel();
+            panel.SysConfig(_frame.SysConfig);
+            panel.SetStepLimit(steps, false, false);
+            var grid = (DataGridView)Field(panel, "_grid");
+            grid.Rows[0].Cells[4].Value = "00:00:02";
+            typeof(Steps.StepListPanel).GetMethod("Grid_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { grid, new DataGridViewCellEventArgs(4, 0) });
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "ClientUseTests", StepFileName = "ClientUseTests", Remark = "", Creator = "", BatteryMass = "0" };
+            step.ListStep.AddRange(panel.GetStepLimit());
+            step.XmlInfo = new StepStartXmlInfo("ClientUseTests", "<Step />", string.Empty);
+            client.SendStartStep(new List<Channel> { chl }, step, _frame.SysConfig);
+            WaitFor(() => sim.Status == WorkType.type.Finish, "channel 3 started and its step ended");
+            Assert.InRange(sim.TotalTime, 2000UL, 3000UL);
         }
 
         [Fact]

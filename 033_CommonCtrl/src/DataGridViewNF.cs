@@ -60,6 +60,25 @@ namespace CommonCtrl
             ((ISupportInitialize)this).EndInit();
         }
 
+        /// <summary>
+        /// A right click keeps the selected cells (the context menu acts on them), as the Windows DataGridView does;
+        /// Mono's would select the clicked cell alone.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+            {
+                base.OnMouseDown(e);
+                return;
+            }
+            DataGridViewCell[] selected = new DataGridViewCell[SelectedCells.Count];
+            SelectedCells.CopyTo(selected, 0);
+            base.OnMouseDown(e);
+            ClearSelection();
+            foreach (DataGridViewCell cell in selected)
+                cell.Selected = true;
+        }
+
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             if (EnableCellValueChanged)
