@@ -74,11 +74,13 @@ namespace BTS
         }
 
         /// <summary>
-        /// 选中的通道(界面显示的单元号、通道号)
+        /// 选中的通道(界面显示的单元号、通道号; 日志里写的是实际单元号、通道号)
         /// </summary>
         public void SetSelChlID(DevType.type devType, ushort sDevID, byte btUnitID, uint nChlID)
         {
-            _chlKey = string.Format("{0}-{1}-{2}-{3}-{4}", CurrSvrIP, devType, sDevID, btUnitID, nChlID);
+            Channel chl = new Channel { DevType = devType };
+            chl.SetDisplayUnitChl(btUnitID, (int)nChlID);
+            _chlKey = string.Format("{0}-{1}-{2}-{3}-{4}", CurrSvrIP, devType, sDevID, chl.UnitID, chl.ChlID);
             tabLog.TabPages[1].Text = string.Format("{0} {1}-{2}-{3}", Resource.Resource.chl, sDevID, btUnitID, nChlID);
         }
 

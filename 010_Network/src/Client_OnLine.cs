@@ -192,11 +192,11 @@ namespace Network
 						chl.SvrIP = SvrIP;
 						chl.DevType = (DevType.type)resp.DevType;
 						chl.DevID = resp.DevID;
+						// Shown as sub-module and its 1..8 channel: the map packs them back as (unit - 1) * 8 + chl = ChlID.
+						chl.SetDisplayUnitChl((int)xwj.XwjNo, i + 1);
 						chl.UnitID = 0;
 						chl.ChlID = chlUid + 1;
 						chl.RealChlID = chlUid;
-						// Shown as sub-module and its 1..8 channel: the map packs them back as (unit - 1) * 8 + chl = ChlID.
-						chl.SetDisplayUnitChl((int)xwj.XwjNo, i + 1);
 						chl.IsOnline = dev.IsOnline;
 						chl.IsXwjOnline = true;
 						if (xwj.ChgCurRangeCount > 0)

@@ -34,11 +34,21 @@ namespace Common
             return string.Format("{0}-{1}-{2}", DevUid, UnitID, ChlID);
         }
 
-        /// <summary>设定界面上显示的单元号、通道号</summary>
+        /// <summary>设定界面上显示的单元号、通道号, 及由它们得出的实际单元号、通道号(Plus 设备: 单元 0, 通道 (单元 - 1) * 8 + 通道; 需先设 DevType)</summary>
         public void SetDisplayUnitChl(int unitID, int chlID)
         {
             UnitIDDisplay = unitID;
             ChlIDDisplay = (uint)chlID;
+            if (Common.DevType.IsPlus(DevType))
+            {
+                UnitID = 0;
+                ChlID = (unitID - 1) * 8 + chlID;
+            }
+            else
+            {
+                UnitID = (byte)unitID;
+                ChlID = chlID;
+            }
         }
 
         public AuxChl LookForAuxChl(int auxID)
