@@ -1,6 +1,7 @@
 // The client's external XML API starts with the client: a request over TCP (port from
 // BramedorBtsTCP.ini in the config folder) is answered from the client's own state.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -42,7 +43,7 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void A_getdevinfo_request_over_tcp_is_answered_with_the_servers_devices()
+        public void A_getdevinfo_and_getchlstatus_over_tcp_are_answered_from_the_servers_devices_and_channels()
         {
             string dir = Common.BTS.ConfigDir();
             Directory.CreateDirectory(dir);
@@ -67,19 +68,34 @@ namespace BTS.Tests
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
                 }
-                string reply = string.Empty;
-                using (var tcp = new TcpClient("127.0.0.1", apiPort))
+                Func<string, string> api = xml =>
                 {
-                    tcp.ReceiveTimeout = 10000;
-                    byte[] req = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\" ?><bts version=\"1.0\"><cmd>getdevinfo</cmd></bts>#\r\n");
-                    tcp.GetStream().Write(req, 0, req.Length);
-                    var buf = new byte[65536];
-                    while (!reply.EndsWith("#\r\n"))
-                        reply += Encoding.UTF8.GetString(buf, 0, tcp.GetStream().Read(buf, 0, buf.Length));
+                    string reply = string.Empty;
+                    using (var tcp = new TcpClient("127.0.0.1", apiPort))
+                    {
+                        tcp.ReceiveTimeout = 10000;
+                        byte[] req = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\" ?><bts version=\"1.0\">" + xml + "</bts>#\r\n");
+                        tcp.GetStream().Write(req, 0, req.Length);
+                        var buf = new byte[65536];
+                        while (!reply.EndsWith("#\r\n"))
+                            reply += Encoding.UTF8.GetString(buf, 0, tcp.GetStream().Read(buf, 0, buf.Length));
+                    }
+                    return reply;
+                };
+                string devInfo = api("<cmd>getdevinfo</cmd>");
+                Assert.Contains("<cmd>getdevinfo_resp</cmd>", devInfo);
+                Assert.Contains("<server ip=\"127.0.0.1\"", devInfo);
+                Assert.Contains("<middle count=\"4\">", devInfo);
+
+                // a channel as getdevinfo lists it (sub-module 1, channel 2), running on the stand-in
+                server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Start(new List<SELNEVEX.TStepInfo> { SELNEVEX.TStepInfo.CreateBuilder().SetStepID(1).Build() }, 1, 7);
+                Channel chl2 = frame.DicClient["127.0.0.1"].LookForChl(DevType.type.SELNEVEXMini, 1, 0, 2);
+                while (!chl2.IsRunning && watch.ElapsedMilliseconds < 40000)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
                 }
-                Assert.Contains("<cmd>getdevinfo_resp</cmd>", reply);
-                Assert.Contains("<server ip=\"127.0.0.1\"", reply);
-                Assert.Contains("<middle count=\"4\">", reply);
+                Assert.Contains("chlid=\"2\" reservepause=\"1\">working</status>", api("<cmd>getchlstatus</cmd><list><status ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"2\">true</status></list>"));
             }
             finally
             {
