@@ -57,7 +57,7 @@ namespace BTS.Tests
             Assert.Equal(Enumerable.Range(1, 16), _client.LookForChls(Plus, 2).Select(c => c.ChlID).OrderBy(i => i));
         }
 
-        /// <summary>one CC charge step (current in A, time in s) as the start window makes it</summary>
+        /// <summary>one CC charge step (current in A, time in ms) as the start window makes it</summary>
         static Step OneStep(string curr, string time)
         {
             var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
@@ -107,21 +107,21 @@ namespace BTS.Tests
         [Fact]
         public void Clear_flag_makes_a_finished_channel_idle_and_it_starts_again()
         {
-            Channel chl = Start(5, OneStep("1", "1"));
+            Channel chl = Start(5, OneStep("1", "1000"));
             WaitFor(() => chl.WorkTypee == WorkType.type.Finish, "channel 5 finished");
             _client.SendResetChlStatus(new List<Channel> { chl });
             WaitFor(() => chl.WorkTypee == WorkType.type.Idle, "channel 5 idle after the clear flag");
-            Start(5, OneStep("1", "600"));
+            Start(5, OneStep("1", "600000"));
         }
 
         [Fact]
         public void Reset_step_runs_the_stopped_channel_on_with_the_new_current_and_time()
         {
-            Channel chl = Start(6, OneStep("2", "600"));
+            Channel chl = Start(6, OneStep("2", "600000"));
             double curr = chl.Curr;
             _client.SendStop(new List<Channel> { chl }, true);
             WaitFor(() => chl.WorkTypee == WorkType.type.Stop, "channel 6 stopped");
-            _client.SendResetStep(chl, OneStep("0.5", "5"), new SysConfigParam());
+            _client.SendResetStep(chl, OneStep("0.5", "5000"), new SysConfigParam());
             WaitFor(() => chl.WorkTypee == WorkType.type.START && chl.Curr > 0, "channel 6 running on after the reset");
             Assert.Equal(curr / 4, chl.Curr, 6);
             WaitFor(() => chl.WorkTypee == WorkType.type.Finish, "channel 6 finished by the new 5 s");

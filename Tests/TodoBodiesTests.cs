@@ -44,7 +44,7 @@ namespace BTS.Tests
             var sent = (TPacketPutFile)((List<PacketPlus>)typeof(CmdStart85).GetField("_listSimCmd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cmd))[0].Proto;
             Assert.Equal(2u, sent.SimStartInfo.TimeRealUnit);
             Assert.Equal(1u, sent.SimStartInfo.ValueRealUnit);
-            Assert.Equal(120ul, sent.SimDataList[0].TimePoint);
+            Assert.Equal(120000ul, sent.SimDataList[0].TimePoint);
             Assert.Equal(3.6f, sent.SimDataList[0].Value, 3);
 
             string path = Path.GetTempFileName();

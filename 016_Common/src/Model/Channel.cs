@@ -154,7 +154,8 @@ namespace Common
         public uint RtTestID;
         public string SvrIP;
         public ZwjItem Zwj;
-        public double Cap;
+        /// <summary>当前工步的容量: 放电工步为放电容量, 其余为充电容量(同 NdcFile.Cap)</summary>
+        public double Cap { get { return Common.StepType.IsDisCharge(StepType) ? DCap : CCap; } }
         public double Volt;
         public uint VoltRange;
         public bool bRequery;
@@ -167,7 +168,8 @@ namespace Common
         public int QuavilorMesBindInfoIsUer;
         public bool ForbidResume;
         public double TotalCap;
-        public double Eng;
+        /// <summary>当前工步的能量: 放电工步为放电能量, 其余为充电能量(同 NdcFile.Eng)</summary>
+        public double Eng { get { return Common.StepType.IsDisCharge(StepType) ? DEng : CEng; } }
         public double TotalEng;
         public ChlDcrInfo DcrInfo;
         public List<DBC> ListDbc = new List<DBC>();
