@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common;
@@ -145,6 +146,33 @@ namespace BTS.Tests
                 Assert.Equal(2, Convert.ToInt32(row["chl_id"]));
             }
             client.Dispose();
+        }
+
+        [Fact]
+        public void DownloadLogWindowDownloadsTheServersLogsOfItsDateRange()
+        {
+            string log = Path.Combine(_dir, "Log", "svr.log");
+            Directory.CreateDirectory(Path.GetDirectoryName(log));
+            File.WriteAllText(log, "server log");
+            File.SetLastWriteTime(log, DateTime.Today.AddDays(-1));
+            var server = new DeviceServer.Server(new DeviceServer.Settings { Port = 0, LogDir = Path.GetDirectoryName(log) });
+            server.Start();
+            string save = Path.Combine(_dir, "BTS_LOG.7z");
+            // an error's message box is closed, so that a failed download ends in the wait's time-out
+            var closer = new Timer { Interval = 500, Enabled = true };
+            closer.Tick += (s, e) => Array.ForEach(Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray(), f => f.Close());
+            using (closer)
+            // as DownloadLog.exe opens it for the client's Tools > 下载日志 (-CloseWhenFinish): the window closes at the end
+            using (var wnd = new MenuBarView.DownloadLogWnd(Ip + ":" + server.Port, true))
+            {
+                wnd.Show();
+                ((Control)Field(wnd, "txt_savePath")).Text = save;
+                ((Button)Field(wnd, "btn_download")).PerformClick();
+                WaitFor(() => wnd.IsDisposed, "the download's end");
+            }
+            server.Stop();
+            using (var zip = new System.IO.Compression.ZipArchive(File.OpenRead(save)))
+                Assert.Equal("server log", new StreamReader(zip.GetEntry("Server/svr.log").Open()).ReadToEnd());
         }
     }
 }

@@ -1116,7 +1116,7 @@ namespace BTS
         /// </summary>
         private void btnDownloadLog_Click(object sender, EventArgs e)
         {
-            string strPath = Application.StartupPath + "\\DownloadLog.exe";
+            string strPath = Path.Combine(Application.StartupPath, "DownloadLog.exe");
             try
             {
                 if (!File.Exists(strPath))

@@ -188,7 +188,7 @@ namespace Network
                 Report(step, state, state == DownloadState.Finished ? 100 : 0);
                 if (state == DownloadState.Finished)
                 {
-                    Report(DownloadStep.Finish, DownloadState.Finished, 100);
+                    step = DownloadStep.Finish;
                 }
             }
             catch (Exception ex)
@@ -200,6 +200,11 @@ namespace Network
             {
                 client?.Dispose();
                 SetRunning(false);
+            }
+            // Finish after the run: the window closing at Finish then asks no "still running" question
+            if (step == DownloadStep.Finish)
+            {
+                Report(step, DownloadState.Finished, 100);
             }
         }
 

@@ -190,11 +190,14 @@ namespace DeviceServer
             SendPlus(resp);
         }
 
-        /// <summary>a GUID file (a test's data file by the test's GUID) in parts, or a failure code when there is none</summary>
+        /// <summary>a GUID file (a test's data file by the test's GUID, or a packed log) in parts, or a failure code when there is none</summary>
         void OnGetGuidFile(PacketGetZwjFileInfo req)
         {
             string path = _server.Recorder.FileOf(new Guid(req.GUID));
             byte[] data = null;
+            if (path == null)
+                lock (_files)
+                    _files.TryGetValue(new Guid(req.GUID), out data); // a packed log (OnZipLog)
             try
             {
                 if (path != null)

@@ -154,11 +154,6 @@ namespace DeviceServer
                 OnZipLog(frame);
                 return;
             }
-            if (cmd == PacketGetZwjFileInfo.CMD_GET_ZWJ_FILE_INFO)
-            {
-                OnGetFile(frame);
-                return;
-            }
             if ((cmd & 0xFF00) != 0x0200)
             {
                 Console.WriteLine("unhandled command 0x{0:X4}", cmd);
@@ -207,29 +202,6 @@ namespace DeviceServer
                 _files[guid] = data;
             var resp = new PacketSvrLog { CmdEx = PacketSvrLog.RESP_ZIP_SVR_LOG, GUID = guid.ToByteArray(), TotalLen = (uint)data.Length, Crc = PacketSvrLog.Crc32(data) };
             Send(resp);
-        }
-
-        /// <summary>sends a kept file in blocks, or a failure when the GUID is unknown</summary>
-        void OnGetFile(byte[] frame)
-        {
-            var req = new PacketGetZwjFileInfo();
-            if (req.Decode(frame) < 0)
-                return;
-            byte[] data;
-            lock (_files)
-                _files.TryGetValue(new Guid(req.GUID), out data);
-            if (data == null)
-            {
-                Send(new PacketGetGuidFileData { GUID = req.GUID, ResultEx = 1 });
-                return;
-            }
-            int offset = 0;
-            do
-            {
-                int n = Math.Min(PacketGetGuidFileData.MaxBlockLen, data.Length - offset);
-                Send(new PacketGetGuidFileData { GUID = req.GUID, TotalLen = (uint)data.Length, Offset = (uint)offset, ListData = data.Skip(offset).Take(n).ToList() });
-                offset += n;
-            } while (offset < data.Length);
         }
 
         void OnLogin(byte[] frame)
