@@ -1,6 +1,7 @@
 // The client's settings and history jobs as a user reaches them: system settings (设置 > 系统设置) changed on
 // several pages, applied and saved the way ConfigWnd and MainFrame save them, and shown again by a new
-// ConfigWnd from the saved file; the History tab's query (HistoryResult) against MariaDB with a finished test.
+// ConfigWnd from the saved file; the History tab's query (HistoryResult) against MariaDB with a finished test;
+// Tools > 下载日志's window (DownloadLogWnd) downloading the stand-in device server's logs.
 using System;
 using System.Data;
 using System.Diagnostics;
