@@ -183,6 +183,7 @@ namespace DeviceServer
                 return;
             string dir = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _server.Settings.LogDir);
             var ms = new System.IO.MemoryStream();
+            int count = 0;
             using (var zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
             {
                 if (System.IO.Directory.Exists(dir))
@@ -193,6 +194,7 @@ namespace DeviceServer
                         if (req.EnableTime && (date < req.StartDate || date > req.EndDate))
                             continue;
                         System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(zip, file, System.IO.Path.GetFileName(file));
+                        count++;
                     }
                 }
             }
@@ -201,6 +203,9 @@ namespace DeviceServer
             lock (_files)
                 _files[guid] = data;
             var resp = new PacketSvrLog { CmdEx = PacketSvrLog.RESP_ZIP_SVR_LOG, GUID = guid.ToByteArray(), TotalLen = (uint)data.Length, Crc = PacketSvrLog.Crc32(data) };
+            // no log in the range: nothing to pack, the request fails
+            if (count == 0)
+                resp.ResultEx = 1;
             Send(resp);
         }
 
