@@ -481,6 +481,7 @@ namespace AutoLine
                 case Network.NetEvent.type.ON_SVR_CHANNEL_MAP:
                 case Network.NetEvent.type.R_RT_CH_DATA:
                 case Network.NetEvent.type.R_PLC_DATA:
+                case Network.NetEvent.type.RecPlcData:
                 case Network.NetEvent.type.ON_DEV_STATUS_CHG:
                 case Network.NetEvent.type.ON_CONNECT_STATUS_CHG:
                 case Network.NetEvent.type.Single_start_failed:
@@ -524,6 +525,7 @@ namespace AutoLine
                             this.OnRtData(e);
                             break;
                         case Network.NetEvent.type.R_PLC_DATA:
+                        case Network.NetEvent.type.RecPlcData:
                             this.OnPlcData(e);
                             break;
                         case Network.NetEvent.type.ON_DEV_STATUS_CHG:

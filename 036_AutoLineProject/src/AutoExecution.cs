@@ -75,6 +75,8 @@ namespace AutoLineProject
         {
             while (_running)
             {
+                // 服务器断开或 PLC 长时间没有状态的夹具记为断开
+                AutoLineLogistics.Offer.Plc.PlcState.CheckPLCCommunication(ConfigVariable.Instance.Client == null || !ConfigVariable.Instance.Client.Connected);
                 foreach (FixStatusPlus fix in ConfigVariable.Instance.ListFixStatusPlus.ToArray())
                 {
                     if (!_running)
@@ -161,6 +163,8 @@ namespace AutoLineProject
                 foreach (int fixID in config.listFixDeviceMapping.Select(m => m.FixID).Distinct().OrderBy(id => id))
                 {
                     FixStatusPlus fix = new FixStatusPlus { FixtureID = fixID };
+                    // 夹具的设备 (其 PLC 状态由 PlcState.UpdatePlcStatus 按设备号记入 fix.PlcState)
+                    fix.ListDevID = config.listFixDeviceMapping.Where(m => m.FixID == fixID).Select(m => m.DevID).Distinct().ToList();
                     fix.Progres = (LineStatusProgress.alStatusProgress)ReadIniInt(string.Format("Progress{0}", fixID), ((int)LineStatusProgress.alStatusProgress.WaitStart).ToString());
                     fix.Modee = (FixMode.Mode)ReadIniInt(string.Format("Mode{0}", fixID), "0");
                     listFix.Add(fix);

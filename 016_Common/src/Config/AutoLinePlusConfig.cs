@@ -164,6 +164,9 @@ namespace Common
                 MesEnd = 8,
                 PredictionGetBarcode = 9,
                 GetBarcode = 10,
+                GetStep = 11,
+                CheckCanStart = 12,
+                Starting = 13,
             }
 
             /// <summary>

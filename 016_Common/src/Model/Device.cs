@@ -410,10 +410,12 @@ namespace Common
                 return ConnectStatus == ConnectType.Online;
             }
             public string ConnectStatusStr;
+            /// <summary>与 PLC 的通讯: 在线即通讯正常 (015 PlcState 以 Normal 为连通)</summary>
             public enum ConnectType
             {
+                Disconnect,
                 Online,
-                Normal,
+                Normal = Online,
             }
             public Device.PlcBase.ConnectType ConnectStatus;
             public bool IsBatterySerialNumber;
@@ -898,6 +900,10 @@ namespace Common
         {
             public enum type
             {
+                // 夹具已压合 / 有料 / 请求启动: 状态字的低位 (状态字为 16 位)
+                JZEnable,
+                FJYData,
+                MG_KSData,
                 MINICELL_TES4_FIX_AU2_OUT,
                 MINICELL_TES4_NEED_AU1_IN,
                 MINICELL_TES4_FIX_AU4_IN_STA,
@@ -932,9 +938,6 @@ namespace Common
                 plcMini_上面传感器指示,
                 plcMini_急停,
                 DALRONO_256_Chuge_Agin,
-                JZEnable,
-                FJYData,
-                MG_KSData,
                 ReadyForPrefiring,
                 申请流程,
                 Bind,

@@ -28,6 +28,15 @@ namespace AutoLineProject.CG
                 case LineStatusProgress.alStatusProgress.GetBarcode:
                     _approach.RunGetBarcode(fix);
                     break;
+                case LineStatusProgress.alStatusProgress.GetStep:
+                    _approach.RunGetStep(fix);
+                    break;
+                case LineStatusProgress.alStatusProgress.CheckCanStart:
+                    _approach.RunCheckCanStart(fix);
+                    break;
+                case LineStatusProgress.alStatusProgress.Starting:
+                    _approach.RunStarting(fix);
+                    break;
                 case LineStatusProgress.alStatusProgress.PredictionGetBarcode:
                     _approach.RunGetBarcode_yu(fix);
                     break;
