@@ -10,6 +10,7 @@ using AutoLineLogistics.Static;
 using Common;
 using DeviceServer;
 using Xunit;
+using Progress = Common.AutoLinePlusConfig.LineStatusProgress.alStatusProgress;
 
 namespace BTS.Tests
 {
@@ -277,6 +278,54 @@ namespace BTS.Tests
             finally
             {
                 ((MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd"))?.AutoLinePlus.StopThread();
+                Close(frame);
+                foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            }
+        }
+
+        [Fact]
+        public void Plus_fixture_goes_on_the_stand_ins_plc_to_a_started_test_and_a_silent_plc_shows_disconnected()
+        {
+            string[] files = { "CGAutoLineSysConfig.iconf", "CGAutoLineConfigPlus.iconf", "CG.ini" };
+            foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            // the line's local barcodes and steps (no MES)
+            string dir = Path.Combine(_logDir, "line");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Fixture1.csv"), "No,Barcode,Retest,DevID,UnitID,ChlID\r\n1,PLC0001,0,1,1,1\r\n2,PLC0002,0,1,1,2\r\n");
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "AutoLinePlc", StepFileName = "AutoLinePlc" };
+            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+            item.Limit.limitCurr = "2000";
+            item.Limit.limitTime = "600000";
+            step.ListStep.Add(item);
+            step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
+            Assert.True(XmlStep.SaveStepFile(Path.Combine(dir, "AutoLinePlc.xml"), step, ""));
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "CG");
+            var plus = new AutoLinePlusConfig.AutoLineConfigPlus { DevType = "SELNEVEXMini", devPlcType = Device.PlcType._MiniCell, anti_IsProcessTypeDefensive = true, anti_IsCheckNumberSteps = true, currChlStates = AutoLinePlusConfig.MethodOfObta.ChlStates.None, LocalbarcodePath = dir, LocalStepPath = dir };
+            plus.listalStatusProgress.AddRange(new[] { Progress.WaitStart, Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting });
+            for (int i = 1; i <= 2; i++)
+                plus.listFixDeviceMapping.Add(new AutoLinePlusConfig.ConfigInterface.FixDeviceMapping { FixID = i, DevID = i, ExtensionName = 1, nIndex = i - 1, Type = DevType.type.SELNEVEXMini });
+            for (int c = 1; c <= 2; c++)
+                plus.ListFixtureConfig.Add(new AutoLinePlusConfig.FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = c, Index = c - 1 });
+            AutoLinePlusConfig.AutoLineConfigPlus.SaveConfig(plus, "CG");
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
+            _server.Dev((byte)DevType.type.SELNEVEXMini, 2).Plc.Silent = true;
+            MainFrame frame = Start(SystemSet.StartMode.CG);
+            var mini = (MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd");
+            try
+            {
+                string reason = null;
+                WaitFor(() => AutoLineLogistics.Offer.Fix.FixOnline.IsFixOnLine_Heat(0, ref reason), "fixture 1's PLC connected");
+                Assert.False(AutoLineLogistics.Offer.Fix.FixOnline.IsFixOnLine_Heat(1, ref reason));
+                System.Threading.Thread.Sleep(3000);
+                Assert.Equal(Progress.WaitStart, ConfigVariable.Instance.ListFixStatusPlus[0].Progres);
+                // a tray arrives and the line asks for the start
+                plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
+                plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
+                WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START, "the test started on the stand-in's channels");
+            }
+            finally
+            {
+                mini?.AutoLinePlus.StopThread();
                 Close(frame);
                 foreach (string f in files) File.Delete(Path.Combine(_dir, f));
             }

@@ -205,9 +205,12 @@ namespace DeviceServer
         public string Remark = string.Empty;
         public string IP;
         public List<SimChannel> Channels = new List<SimChannel>();
+        /// <summary>the line's PLC behind the device (Plc.cs)</summary>
+        public readonly Plc Plc;
 
         public SimDevice(DeviceSetting setting)
         {
+            Plc = new Plc(setting);
             DevType = setting.DevType;
             DevID = setting.DevID;
             IP = setting.IP;

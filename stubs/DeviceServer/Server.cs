@@ -113,6 +113,9 @@ namespace DeviceServer
                     packet.DevType = dev.DevType;
                     packet.DevID = dev.DevID;
                     frames.Add(packet);
+                    // the PLC's status goes with the live data (none from a silent PLC)
+                    var plc = dev.Plc.StatusPacket(dev);
+                    if (plc != null) frames.Add(plc);
                 }
             }
             Session[] sessions;

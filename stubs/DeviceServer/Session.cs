@@ -268,6 +268,7 @@ namespace DeviceServer
         void OnPlus(PacketPlus req, byte[] data)
         {
             SimDevice dev = _server.Dev(req.DevType, req.DevID);
+            if (dev != null) dev.Plc.OnCommand(req.CmdEx, data);   // the line's PLC commands reach its point bank (Plc.cs)
             switch (req.CmdEx)
             {
                 case Cmd.CMD_HEART:

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 
 namespace DeviceServer
 {
@@ -15,6 +16,10 @@ namespace DeviceServer
         public int Channels = 8;
         /// <summary>the device's (middle machine's) own IP in the device info; the calibration window leaves out 127.0.0.1</summary>
         public string IP = "127.0.0.1";
+        /// <summary>its PLC (Plc.cs) at start: the fixtures' status words and test pressures, and whether it is silent</summary>
+        public int[] PlcStatus = new int[0];
+        public float[] PlcPressure = new float[0];
+        public bool PlcSilent;
     }
 
     public class Settings
@@ -93,6 +98,9 @@ namespace DeviceServer
                     DevID = (ushort)Int(sec, "DevID", i),
                     Channels = Int(sec, "Channels", 8),
                     IP = sec.ContainsKey("IP") ? sec["IP"] : "127.0.0.1",
+                    PlcStatus = List(sec, "PlcStatus").Select(v => int.Parse(v, CultureInfo.InvariantCulture)).ToArray(),
+                    PlcPressure = List(sec, "PlcPressure").Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray(),
+                    PlcSilent = Int(sec, "PlcSilent", 0) != 0,
                 });
             }
             if (s.Devices.Count == 0)
@@ -126,6 +134,13 @@ namespace DeviceServer
             if (!sec.TryGetValue("DevType", out v))
                 return (byte)Common.DevType.type.SELNEVEXMini;
             return (byte)(Common.DevType.type)Enum.Parse(typeof(Common.DevType.type), v, true);
+        }
+
+        /// <summary>a comma separated list (empty when the key is missing)</summary>
+        static string[] List(Dictionary<string, string> sec, string key)
+        {
+            string v;
+            return sec.TryGetValue(key, out v) ? v.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
         }
 
         static int Int(Dictionary<string, string> sec, string key, int def)

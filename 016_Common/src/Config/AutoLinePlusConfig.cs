@@ -67,8 +67,9 @@ namespace Common
             {
                 TheSameLineConfigurationSame = 0,
                 SameLineConfigurationGranularity = 1,
-                从本地 = 2,
-                从本地XML = 3,
+                // 本地取条码 (015 RunGetBarcode) 即同一目录 / 每夹具目录 (localBarcode.GetBarcodeDir)
+                从本地 = TheSameLineConfigurationSame,
+                从本地XML = SameLineConfigurationGranularity,
                 所有条码从MES服务器获取 = 4,
                 所有条码从PLC上传进来 = 5,
                 WCF调用 = 6,
@@ -81,8 +82,9 @@ namespace Common
             {
                 统一目录 = 0,
                 每工位目录 = 1,
-                从本地 = 2,
-                从本地XML = 3,
+                // 本地取工步 (015 RunGetStep) 即统一目录 / 每工位目录 (LocalStep.GetStepDir)
+                从本地 = 统一目录,
+                从本地XML = 每工位目录,
                 从MES服务器获取 = 4,
                 从PLC上传进来 = 5,
                 WCF调用 = 6,
@@ -131,6 +133,8 @@ namespace Common
             {
                 MES = 0,
                 WMS = 1,
+                // 不查询通道状态 (015 CheckCanStart.GetFixChannelStatus 的其余情况)
+                None = 2,
             }
 
             /// <summary>

@@ -15,8 +15,8 @@ namespace Common
         public string FormResult;
         public uint DevUid;
         public byte SubType;
-        public string Remark;
-        public string BdmsBarcode;
+        public string Remark = string.Empty;
+        public string BdmsBarcode = string.Empty;
         public string BatteryMass;
         public int Index;
         public string Uid;
