@@ -307,8 +307,11 @@ namespace BTS.Tests
             for (int c = 1; c <= 2; c++)
                 plus.ListFixtureConfig.Add(new AutoLinePlusConfig.FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = c, Index = c - 1 });
             AutoLinePlusConfig.AutoLineConfigPlus.SaveConfig(plus, "CG");
-            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
-            _server.Dev((byte)DevType.type.SELNEVEXMini, 2).Plc.Silent = true;
+            // fixture 2 restarts in its stage OpenPress; its PLC says nothing
+            IniFile.Write(Path.Combine(_dir, "CG.ini"), "BTS", "Progress2", ((int)Progress.OpenPress).ToString());
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc, plc2 = _server.Dev((byte)DevType.type.SELNEVEXMini, 2).Plc;
+            plc2.Silent = true;
+            plc2.Set(0, Device.PlcMiniCell.type.JZEnable, true);
             MainFrame frame = Start(SystemSet.StartMode.CG);
             var mini = (MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd");
             try
@@ -316,18 +319,48 @@ namespace BTS.Tests
                 string reason = null;
                 WaitFor(() => AutoLineLogistics.Offer.Fix.FixOnline.IsFixOnLine_Heat(0, ref reason), "fixture 1's PLC connected");
                 Assert.False(AutoLineLogistics.Offer.Fix.FixOnline.IsFixOnLine_Heat(1, ref reason));
-                System.Threading.Thread.Sleep(3000);
+                // fixture 2 opens its press (the line's PLC command reaches the point bank) and waits for the next tray
+                WaitFor(() => !plc2.Get(0, Device.PlcMiniCell.type.JZEnable), "the press of fixture 2 opened");
+                Assert.Equal(1u, plc2.Ctrl[1][SELNEVEX.TPlcCtrlType.ctpctCylinder]);
+                WaitFor(() => ConfigVariable.Instance.ListFixStatusPlus[1].Progres == Progress.WaitStart, "fixture 2 waiting");
                 Assert.Equal(Progress.WaitStart, ConfigVariable.Instance.ListFixStatusPlus[0].Progres);
                 // a tray arrives and the line asks for the start
                 plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
                 plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
                 WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START, "the test started on the stand-in's channels");
+                string log = Log();
+                foreach (Progress p in new[] { Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting })
+                    Assert.Contains("Fixture1 【Begin " + p + "】", log);
             }
             finally
             {
                 mini?.AutoLinePlus.StopThread();
                 Close(frame);
                 foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            }
+        }
+
+        [Fact]
+        public void Formation_fixture_reads_the_stand_ins_plc_and_logs_it()
+        {
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "Formation");
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
+            MainFrame frame = Start(SystemSet.StartMode.Formation);
+            try
+            {
+                var mini = (MiniCell352.MiniCell)Field(frame, "_miniCellWnd");
+                AutoLine.FixtureStatus fix = mini.AutoLinee.ListFixStatus[0];
+                WaitFor(() => mini.AutoLinee.GetProgressCnd(fix, 1) != null, "fixture 1's device");
+                // a tray arrives, the press closes and the line asks for the start
+                foreach (var point in new[] { Device.PlcMiniCell.type.FJYData, Device.PlcMiniCell.type.JZEnable, Device.PlcMiniCell.type.MG_KSData })
+                    plc.Set(0, point, true);
+                WaitFor(() => { var c = mini.AutoLinee.GetProgressCnd(fix, 1); return c.bHaveMaterial && c.bClose && c.bReq; }, "the line reading the stand-in's PLC");
+                WaitFor(() => Log().Contains("PLC " + Common.Resource.Resource.device + "1"), "the fixture's PLC change in the line's log");
+            }
+            finally
+            {
+                Close(frame);
+                File.Delete(Path.Combine(_dir, "FormationAutoLineSysConfig.iconf"));
             }
         }
     }

@@ -76,14 +76,16 @@ namespace AutoLine
                 return;
             }
             Device.PlcBase now = dev.PlcMiniCellStatus;
-            for (int i = 0; i < _config.FixCountEachDev; i++)
+            // 一个设备多个工装: 设备上的各工装; 否则设备所属的工装, 状态字为它在 PLC 中的序号 (同 GetProgressCnd)
+            for (int i = 0; i < (_config.OneZwjSomeFix ? _config.FixCountEachDev : 1); i++)
             {
-                int nFixID = FixIDOfDevIndex(dev.DevID, i);
-                if (nFixID == 0)
+                int nFixID = _config.OneZwjSomeFix ? FixIDOfDevIndex(dev.DevID, i) : _config.GetFixID(dev.DevID) + 1;
+                if (nFixID == 0 || nFixID > _listFistureStatus.Count)
                 {
                     break;
                 }
-                if (dev.PlcMiniCellBackup != null && now.Equal((Device.PlcBase)dev.PlcMiniCellBackup, i))
+                int nIndex = _config.OneZwjSomeFix ? i : (nFixID - 1) % _config.FixCountEachPlc;
+                if (dev.PlcMiniCellBackup != null && now.Equal((Device.PlcBase)dev.PlcMiniCellBackup, nIndex))
                 {
                     continue;
                 }

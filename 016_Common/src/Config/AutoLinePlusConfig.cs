@@ -171,6 +171,7 @@ namespace Common
                 GetStep = 11,
                 CheckCanStart = 12,
                 Starting = 13,
+                OpenPress = 14,
             }
 
             /// <summary>

@@ -37,6 +37,9 @@ namespace AutoLineProject.CG
                 case LineStatusProgress.alStatusProgress.Starting:
                     _approach.RunStarting(fix);
                     break;
+                case LineStatusProgress.alStatusProgress.OpenPress:
+                    _approach.RunOpenPress(fix);
+                    break;
                 case LineStatusProgress.alStatusProgress.PredictionGetBarcode:
                     _approach.RunGetBarcode_yu(fix);
                     break;
