@@ -312,6 +312,8 @@ namespace BTS.Tests
             DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc, plc2 = _server.Dev((byte)DevType.type.SELNEVEXMini, 2).Plc;
             plc2.Silent = true;
             plc2.Set(0, Device.PlcMiniCell.type.JZEnable, true);
+            // the line takes the connection of this start (the singleton still holds an earlier test's)
+            typeof(ConfigVariable).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ConfigVariable.Instance, null);
             MainFrame frame = Start(SystemSet.StartMode.CG);
             var mini = (MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd");
             try

@@ -394,13 +394,6 @@ namespace BTS
         case NetEvent.type.SendStartSuccess:
           AddStartBackupTask(e);
           break;
-        case NetEvent.type.RecPlcData:
-          // 中位机转来的 PLC 状态交给运行中的 Plus 产线 (Formation 产线自己收它的连接的消息)
-          if (_MiniCellPlusWnd != null)
-          {
-            AutoLineLogistics.Offer.Plc.PlcState.UpdatePlcStatus(e);
-          }
-          break;
       }
     }
     #endregion

@@ -43,6 +43,16 @@ namespace AutoLineProject
         {
             ConfigVariable.Instance.ConfigPlus = AutoLineConfigPlus.LoadConfig(ConfigVariable.Instance.ConfigFileName);
             ResetAllFix();
+            // 产线连接的消息 (ConfigVariable 在连接设定时挂到连接上): 中位机转来的 PLC 状态记入各夹具
+            ConfigVariable.Instance.client_OnLineMsg += OnLineMsg;
+        }
+
+        private void OnLineMsg(Network.NetEvent e)
+        {
+            if (e.MsgType == Network.NetEvent.type.RecPlcData)
+            {
+                AutoLineLogistics.Offer.Plc.PlcState.UpdatePlcStatus(e);
+            }
         }
 
         /// <summary>
