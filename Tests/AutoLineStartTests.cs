@@ -10,6 +10,7 @@ using AutoLineLogistics.Static;
 using Common;
 using DeviceServer;
 using Xunit;
+using Progress = Common.AutoLinePlusConfig.LineStatusProgress.alStatusProgress;
 
 namespace BTS.Tests
 {
@@ -279,6 +280,89 @@ namespace BTS.Tests
                 ((MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd"))?.AutoLinePlus.StopThread();
                 Close(frame);
                 foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            }
+        }
+
+        [Fact]
+        public void Plus_fixture_goes_on_the_stand_ins_plc_to_a_started_test_and_a_silent_plc_shows_disconnected()
+        {
+            string[] files = { "CGAutoLineSysConfig.iconf", "CGAutoLineConfigPlus.iconf", "CG.ini" };
+            foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            // the line's local barcodes and steps (no MES)
+            string dir = Path.Combine(_logDir, "line");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Fixture1.csv"), "No,Barcode,Retest,DevID,UnitID,ChlID\r\n1,PLC0001,0,1,1,1\r\n2,PLC0002,0,1,1,2\r\n");
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "AutoLinePlc", StepFileName = "AutoLinePlc" };
+            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+            item.Limit.limitCurr = "2000";
+            item.Limit.limitTime = "600000";
+            step.ListStep.Add(item);
+            step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
+            Assert.True(XmlStep.SaveStepFile(Path.Combine(dir, "AutoLinePlc.xml"), step, ""));
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "CG");
+            var plus = new AutoLinePlusConfig.AutoLineConfigPlus { DevType = "SELNEVEXMini", devPlcType = Device.PlcType._MiniCell, anti_IsProcessTypeDefensive = true, anti_IsCheckNumberSteps = true, currChlStates = AutoLinePlusConfig.MethodOfObta.ChlStates.None, LocalbarcodePath = dir, LocalStepPath = dir };
+            plus.listalStatusProgress.AddRange(new[] { Progress.WaitStart, Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting });
+            for (int i = 1; i <= 2; i++)
+                plus.listFixDeviceMapping.Add(new AutoLinePlusConfig.ConfigInterface.FixDeviceMapping { FixID = i, DevID = i, ExtensionName = 1, nIndex = i - 1, Type = DevType.type.SELNEVEXMini });
+            for (int c = 1; c <= 2; c++)
+                plus.ListFixtureConfig.Add(new AutoLinePlusConfig.FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = c, Index = c - 1 });
+            AutoLinePlusConfig.AutoLineConfigPlus.SaveConfig(plus, "CG");
+            // fixture 2 restarts in its stage OpenPress; its PLC says nothing
+            IniFile.Write(Path.Combine(_dir, "CG.ini"), "BTS", "Progress2", ((int)Progress.OpenPress).ToString());
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc, plc2 = _server.Dev((byte)DevType.type.SELNEVEXMini, 2).Plc;
+            plc2.Silent = true;
+            plc2.Set(0, Device.PlcMiniCell.type.JZEnable, true);
+            // the line takes the connection of this start (the singleton still holds an earlier test's)
+            typeof(ConfigVariable).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ConfigVariable.Instance, null);
+            MainFrame frame = Start(SystemSet.StartMode.CG);
+            var mini = (MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd");
+            try
+            {
+                string reason = null;
+                WaitFor(() => AutoLineLogistics.Offer.Fix.FixOnline.IsFixOnLine_Heat(0, ref reason), "fixture 1's PLC connected");
+                Assert.False(AutoLineLogistics.Offer.Fix.FixOnline.IsFixOnLine_Heat(1, ref reason));
+                // fixture 2 opens its press (the line's PLC command reaches the point bank) and waits for the next tray
+                WaitFor(() => !plc2.Get(0, Device.PlcMiniCell.type.JZEnable), "the press of fixture 2 opened");
+                Assert.Equal(1u, plc2.Ctrl[1][SELNEVEX.TPlcCtrlType.ctpctCylinder]);
+                WaitFor(() => ConfigVariable.Instance.ListFixStatusPlus[1].Progres == Progress.WaitStart, "fixture 2 waiting");
+                Assert.Equal(Progress.WaitStart, ConfigVariable.Instance.ListFixStatusPlus[0].Progres);
+                // a tray arrives and the line asks for the start
+                plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
+                plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
+                WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START, "the test started on the stand-in's channels");
+                string log = Log();
+                foreach (Progress p in new[] { Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting })
+                    Assert.Contains("Fixture1 【Begin " + p + "】", log);
+            }
+            finally
+            {
+                mini?.AutoLinePlus.StopThread();
+                Close(frame);
+                foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            }
+        }
+
+        [Fact]
+        public void Formation_fixture_reads_the_stand_ins_plc_and_logs_it()
+        {
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "Formation");
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
+            MainFrame frame = Start(SystemSet.StartMode.Formation);
+            try
+            {
+                var mini = (MiniCell352.MiniCell)Field(frame, "_miniCellWnd");
+                AutoLine.FixtureStatus fix = mini.AutoLinee.ListFixStatus[0];
+                WaitFor(() => mini.AutoLinee.GetProgressCnd(fix, 1) != null, "fixture 1's device");
+                // a tray arrives, the press closes and the line asks for the start
+                foreach (var point in new[] { Device.PlcMiniCell.type.FJYData, Device.PlcMiniCell.type.JZEnable, Device.PlcMiniCell.type.MG_KSData })
+                    plc.Set(0, point, true);
+                WaitFor(() => { var c = mini.AutoLinee.GetProgressCnd(fix, 1); return c.bHaveMaterial && c.bClose && c.bReq; }, "the line reading the stand-in's PLC");
+                WaitFor(() => Log().Contains("PLC " + Common.Resource.Resource.device + "1"), "the fixture's PLC change in the line's log");
+            }
+            finally
+            {
+                Close(frame);
+                File.Delete(Path.Combine(_dir, "FormationAutoLineSysConfig.iconf"));
             }
         }
     }
