@@ -59,8 +59,21 @@ namespace DeviceServer
             GainAdI = 1 + err(0.004); OffAdI = err(20);
         }
 
-        static bool IsVoltAD(byte t) { return t == (byte)CailEnum.StepADType.ChgVolAD || t == (byte)CailEnum.StepADType.ChgVolADVerify || t == (byte)CailEnum.StepADType.FileChgVolAD || t == (byte)CailEnum.StepADType.FileChgVolADVerify || t == (byte)CailEnum.StepADType.NoChgVolAD || t == (byte)CailEnum.StepADType.NoChgVolADVerify; }
-        static bool IsVoltDA(byte t) { return t == (byte)CailEnum.StepADType.ChgVolSet || t == (byte)CailEnum.StepADType.ChgVolSetVerify || t == (byte)CailEnum.StepADType.FileChgVolSet || t == (byte)CailEnum.StepADType.FileChgVolSetVerify || t == (byte)CailEnum.StepADType.NoChgVolSet || t == (byte)CailEnum.StepADType.NoChgVolSetVerify; }
+        /// <summary>the voltage sampling (AD) type whose K/B the step applies: a DV, NCV or NDV step its own, any other step CV's;
+        /// its output (DA) type is the next one</summary>
+        byte VoltAD
+        {
+            get
+            {
+                switch (Step)
+                {
+                    case XwjType.XWJ_PART_TYPE_StepDV: return (byte)CailEnum.StepADType.FileChgVolAD;
+                    case XwjType.XWJ_PART_TYPE_StepNCV: return (byte)CailEnum.StepADType.NoChgVolAD;
+                    case XwjType.XWJ_PART_TYPE_StepNDV: return (byte)CailEnum.StepADType.NoChgVolADVerify;
+                    default: return (byte)CailEnum.StepADType.ChgVolAD;
+                }
+            }
+        }
 
         /// <summary>the K/B of the written segments of these calibration types whose raw range holds the value (none written: K=1, B=0)</summary>
         KB Find(Func<byte, bool> types, byte range, double raw)
@@ -88,7 +101,7 @@ namespace DeviceServer
                 curr = (IsDischarge ? -1 : 1) * (GainDaI * code + OffDaI);
                 return;
             }
-            double vcode = Apply(Find(IsVoltDA, Range, SetValue), SetValue);
+            double vcode = Apply(Find(x => x == VoltAD + 1, Range, SetValue), SetValue);
             volt = GainDaV * vcode + OffDaV;
         }
 
@@ -98,7 +111,7 @@ namespace DeviceServer
             double v, i;
             Actual(out v, out i);
             double rawV = GainAdV * v + OffAdV;
-            volt = (float)(Apply(Find(IsVoltAD, Range, rawV), rawV) * VoltLsb);
+            volt = (float)(Apply(Find(x => x == VoltAD, Range, rawV), rawV) * VoltLsb);
             byte t = (byte)(i < 0 ? CailEnum.StepADType.DisChgCurrAD : CailEnum.StepADType.ChgCurrAD);
             double rawI = GainAdI * Math.Abs(i) + OffAdI * (i == 0 ? 0 : 1);
             curr = (float)(Math.Sign(i) * Apply(Find(x => x == t, Range, rawI), rawI) * CurrLsb);
