@@ -177,7 +177,8 @@ namespace Common.Cail
         public double dValue;
     }
 
-    /// <summary>上传的校准点明细</summary>
+    /// <summary>上传的校准点明细(随 XwjCaliTaskInfo 存入离线文件)</summary>
+    [Serializable]
     public class CaliPointDetail
     {
         /// <summary>1 CV, 2 DV, 3 CC, 4 DC, 5 AuxDV</summary>
