@@ -61,12 +61,13 @@ namespace Tests
                     Assert.True(watch.ElapsedMilliseconds < 20000, "channels");
                     Thread.Sleep(20);
                 }
-                // the calibration settings AutoLine leaves to the window: the meter straight on the channels, voltage only, short waits
+                // the calibration settings AutoLine leaves to the window: the meter straight on the channels, CV and CC (the window
+                // takes the current ranges the board reports), short waits
                 var cfg = wnd._configCali;
                 cfg.CalTypeDefault = false;
-                cfg.CaliTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
+                cfg.CaliTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = true, bDC = false };
                 cfg.PrecisDefault = false;
-                cfg.PrecTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
+                cfg.PrecTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = true, bDC = false };
                 cfg.VoltOutputWaitTime = 50;
                 cfg.ChlSwitchWaitTime = 10;
                 cfg.nCranialCount = 0;
@@ -100,6 +101,7 @@ namespace Tests
                 string text = File.ReadAllText(path);
                 Assert.Contains("-1-1", text);
                 Assert.Contains("-1-2", text);
+                Assert.Contains(",CC,", text);
                 Assert.True(File.Exists(page.AutoWnd.EquipAdjustExportPath));
 
                 wnd.ReleaseFixTask(120001);

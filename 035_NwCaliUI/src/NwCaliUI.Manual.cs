@@ -120,7 +120,7 @@ namespace NwCaliUI
                 ShowMessage(listChl.Count == 0 ? Common.Resource.Resource.ChannelToCaliCountIs0 : Common.Resource.Resource.Multimeter + " IP ?");
                 return;
             }
-            DorveMexTaskPage.PrepareBoxes(_listClient, listChl);
+            DorveMexTaskPage.PrepareBoxes(_listClient, listChl, _configCali);
             CailBox multiBox = new CailBox { conMultIP = strMultIP };
             Dictionary<string, CailBox> dicToolBox = new Dictionary<string, CailBox>();
             CaliFunction caliFunction = new CaliFunction(_listClient, 0);

@@ -92,7 +92,7 @@ namespace NwCaliUI.TaskPage
                 string strName = string.Format("{0}_{1:yyyyMMddHHmmss}", Info.FixID, DateTime.Now);
                 string strError;
 
-                PrepareBoxes(_listClient, listChl);
+                PrepareBoxes(_listClient, listChl, _configCali);
                 AutoWnd.autoEquipAdjust.StartEquipAdjust(listChl, dicToolBox, multiBox);
                 string strAdjustPath = Path.Combine(strExportDir, "EquipAdjust_" + strName + ".csv");
                 if (AutoWnd.autoEquipAdjust.ExportCaliDate(strAdjustPath, CailEnum.eExportType.DevCoefficient, out strError))
@@ -105,7 +105,7 @@ namespace NwCaliUI.TaskPage
                         .Select(d => string.Format("{0} {1}/{2}/{3} {4}", d.caliChl, d.SetValue, d.ShowValue, d.MeterValue, d.strErr))));
                 }
 
-                PrepareBoxes(_listClient, listChl);
+                PrepareBoxes(_listClient, listChl, _configCali);
                 AutoWnd.autoCaliAccu.StartPrecisCali(listChl, dicToolBox, multiBox);
                 List<CaliGridDate> listAccu = AutoWnd.autoCaliAccu.listCaliGridDate.ToList();
                 string strAccuPath = Path.Combine(strExportDir, "CaliAccu_" + strName + ".csv");
@@ -129,9 +129,10 @@ namespace NwCaliUI.TaskPage
         }
 
         /// <summary>
-        /// 任务通道所在的下位机: 电压量程未查到时取通道上报的量程 (板类型由上线时的基本信息给出)
+        /// 任务通道所在的下位机: 电压、电流量程未查到时取通道上报的量程 (板类型由上线时的基本信息给出);
+        /// 需打表与测精度的电流量程按默认 (全部) 为下位机的各电流量程 (窗口不提供量程的选择)
         /// </summary>
-        public static void PrepareBoxes(List<Client> listClient, List<CaliChannel> listChl)
+        public static void PrepareBoxes(List<Client> listClient, List<CaliChannel> listChl, CaliSystemConfig configCali)
         {
             foreach (CaliChannel caliChl in listChl)
             {
@@ -141,6 +142,21 @@ namespace NwCaliUI.TaskPage
                 if (!box.CVRangeHigh.ContainsKey(0) && chl != null && chl.VoltRange > 0)
                 {
                     box.CVRangeHigh[0] = SystemUnit.ToBaseValue(chl.VoltRange, Unit.UnitIndex.V);
+                }
+                if (box.CCRangeHigh.Count == 0 && chl != null)
+                {
+                    chl.ListStepRange.ForEach(r => box.CCRangeHigh[box.CCRangeHigh.Count] = r);
+                }
+                foreach (int nRange in box.CCRangeHigh.Keys.Select(k => k + 1))
+                {
+                    if (!configCali.listEquipAdjustNeedCaliRange.Contains(nRange))
+                    {
+                        configCali.listEquipAdjustNeedCaliRange.Add(nRange);
+                    }
+                    if (!configCali.listCaliAccuNeedCaliRange.Contains(nRange))
+                    {
+                        configCali.listCaliAccuNeedCaliRange.Add(nRange);
+                    }
                 }
             }
         }
