@@ -69,9 +69,9 @@ namespace BTS.Tests
         }
 
         /// <summary>the device's first board as the calibration window sets it up: a standard-meter box, one 5 V range, one segment</summary>
-        CailBox Board()
+        CailBox Board(Client client = null)
         {
-            CailBox box = _client.GetCailBox(Plus, 1, 0);
+            CailBox box = (client ?? _client).GetCailBox(Plus, 1, 0);
             box.boxType = CailEnum.BoxType.Cail_Profesional;
             box.CVRangeHigh[0] = 5.0;
             box.VoltPeriodNumber = 1;
@@ -121,6 +121,36 @@ namespace BTS.Tests
             }
         }
     
+        [Fact]
+        public void A_later_sessions_adjust_of_an_adjusted_channel_keeps_it_within_accuracy()
+        {
+            new EquipAdjust(_listClient, _config, 1, _caliFunction, new MultKeySight_34461A_New(_config, _caliFunction, _log), _log)
+                .StartEquipAdjust(new List<CaliChannel> { _client.GetCailChannel(Board(), 0) }, new Dictionary<string, CailBox>(), Meter());
+
+            // a later session: a client of its own, which has neither written nor read the board's K/B
+            var client = new Client("127.0.0.1:" + _server.Port, null, ClientVersion.V513, true);
+            try
+            {
+                var watch = Stopwatch.StartNew();
+                while (client.LookForChls(Plus, 1).Count != 8)
+                {
+                    Assert.True(watch.ElapsedMilliseconds < 20000, "channels");
+                    Thread.Sleep(20);
+                }
+                var listClient = new List<Client> { client };
+                var caliFunction = new CaliFunction(listClient, 1);
+                var adjust = new EquipAdjust(listClient, _config, 1, caliFunction, new MultKeySight_34461A_New(_config, caliFunction, _log), _log);
+                adjust.StartEquipAdjust(new List<CaliChannel> { client.GetCailChannel(Board(client), 0) }, new Dictionary<string, CailBox>(), Meter());
+                Assert.True(adjust.listCaliGridDate.Count == 2 && !adjust.listCaliGridDate.Any(d => d.bError), _log.ToString());
+            }
+            finally
+            {
+                client.Dispose();
+            }
+            var after = Errors(Board(), 1);
+            Assert.True(Math.Abs(after.Item1) < _config.voltagePrecisRange && Math.Abs(after.Item2) < _config.voltagePrecisRange, after + "\n" + _log);
+        }
+
         [Fact]
         public void Accuracy_check_flags_the_channel_whose_KB_is_wrong()
         {

@@ -249,6 +249,8 @@ namespace Network
             {
                 return;
             }
+            message.KValue = resp.KValue;
+            message.BValue = resp.BValue;
 
             CailEnum.StepADType type = message.stepADType;
             int nRangeIndex = message.nRangeIndex;

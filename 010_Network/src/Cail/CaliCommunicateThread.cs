@@ -195,7 +195,15 @@ namespace Common.Cail
         /// <summary>读回 KB(存入 RunBox 的 KB 表)</summary>
         public Reply GetCaliDataKB(CailBox box, int chlID, StepADType type, byte segIndex, byte rangeIndex)
         {
-            return Call(box, (c, m) => c.SendCaliXWJGetCaliData(box.DevType, box.DevID, box.xwjID, chlID, type, segIndex, rangeIndex, m), new CailMessage { stepADType = type, nSegIndex = segIndex, nRangeIndex = rangeIndex });
+            CailMessage cailMsg;
+            return GetCaliDataKB(box, chlID, type, segIndex, rangeIndex, out cailMsg);
+        }
+
+        /// <summary>读回 KB, 读到的 K/B 在 cailMsg 里</summary>
+        public Reply GetCaliDataKB(CailBox box, int chlID, StepADType type, byte segIndex, byte rangeIndex, out CailMessage cailMsg)
+        {
+            cailMsg = new CailMessage { stepADType = type, nSegIndex = segIndex, nRangeIndex = rangeIndex };
+            return Call(box, (c, m) => c.SendCaliXWJGetCaliData(box.DevType, box.DevID, box.xwjID, chlID, type, segIndex, rangeIndex, m), cailMsg);
         }
 
         /// <summary>写 KB: IsAD 选采样或输出的一组, type 为下位机的校准类型</summary>

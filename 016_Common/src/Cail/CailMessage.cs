@@ -25,6 +25,9 @@ namespace Common.Cail
         /// <summary>电流(A)</summary>
         public double CurrValue;
         public double TempValue;
+        /// <summary>读回的一段 KB(读 KB 的回应时填入)</summary>
+        public uint KValue;
+        public int BValue;
 
         // 工装实时状态
         public byte pwrStatus;

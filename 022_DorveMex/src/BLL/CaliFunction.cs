@@ -545,6 +545,18 @@ namespace DorveMex.BLL
             return _caliCommunicateThread.GetCaliDataKB(box, chlID, stCaliType, CaliSegmentIndex, rangeIndex) == Common.Cail.CailEnum.Reply.答复格式无误 ? true : false;
         }
 
+        /// <summary>
+        /// 获取指定量程内的校准系数, 读到的 K/B 由 kValue/bValue 带回
+        /// </summary>
+        public bool GetBoxCaliDatKBa(Common.Cail.CailBox box, int chlID, Common.Cail.CailEnum.StepADType stCaliType, byte CaliSegmentIndex, byte rangeIndex, out uint kValue, out int bValue)
+        {
+            Common.Cail.CailMessage msg;
+            bool bOK = _caliCommunicateThread.GetCaliDataKB(box, chlID, stCaliType, CaliSegmentIndex, rangeIndex, out msg) == Common.Cail.CailEnum.Reply.答复格式无误;
+            kValue = msg.KValue;
+            bValue = msg.BValue;
+            return bOK;
+        }
+
 
         /// <summary>
         /// 开始校准

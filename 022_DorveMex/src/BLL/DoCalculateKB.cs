@@ -17,13 +17,15 @@ namespace DorveMex.BLL
         public const double MaxKDeviation = 0.1;
 
         private CaliSystemConfig _configCali;
+        private CaliFunction _caliFunction;
         public CaliKBValue_Upload _caliKBValue_Upload;
         public string errStr = string.Empty;
         public short err_code;
 
-        public DoCalculateKB(CaliSystemConfig configCali)
+        public DoCalculateKB(CaliSystemConfig configCali, CaliFunction caliFunction)
         {
             _configCali = configCali;
+            _caliFunction = caliFunction;
         }
 
         /// <summary>校准类型对应的 KB 记录(通道、量程、段)</summary>
@@ -37,6 +39,20 @@ namespace DorveMex.BLL
                 case CaliType.NCV: return BoxKBCalc.GetChlNCVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, nSegIndex);
                 case CaliType.NDV: return BoxKBCalc.GetChlNDVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, nSegIndex);
                 default: return BoxKBCalc.GetChlCVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, nSegIndex);
+            }
+        }
+
+        /// <summary>校准类型的 KB 在下位机的采样(AD)类型, 即 DoWriteKb 写入的槽位; 输出(DA)为下一个</summary>
+        public static CailEnum.StepADType GetADType(CailBox box, byte byCaliType)
+        {
+            switch (byCaliType)
+            {
+                case CaliType.CC: return CailEnum.StepADType.ChgCurrAD;
+                case CaliType.DC: return CailEnum.StepADType.DisChgCurrAD;
+                case CaliType.DV: return box.ReverseCalibrationStatus ? CailEnum.StepADType.FileChgVolADVerify : CailEnum.StepADType.FileChgVolAD;
+                case CaliType.NCV: return CailEnum.StepADType.NoChgVolAD;
+                case CaliType.NDV: return CailEnum.StepADType.NoChgVolADVerify;
+                default: return box.ReverseCalibrationStatus ? CailEnum.StepADType.ChgVolADVerify : CailEnum.StepADType.ChgVolAD;
             }
         }
 
@@ -72,15 +88,27 @@ namespace DorveMex.BLL
                 kb.nState = KBValueStatus.Abnormal;
                 return false;
             }
+            // 下位机里现有的 KB(采样与输出都经过它; 从下位机读回, 没有 K 时为 K=1, B=0): 判定时可多次计算, 不累积
+            CaliChannel chl = highCaliDate.caliChl;
+            CailEnum.StepADType adType = GetADType(chl.Box, byCaliType);
+            uint kAD0, kDA0;
+            int bAD0, bDA0;
+            if (!_caliFunction.GetBoxCaliDatKBa(chl.Box, chl.ChlID, adType, (byte)highCaliDate.segIndex, (byte)highCaliDate.nRangeIndex, out kAD0, out bAD0)
+                || !_caliFunction.GetBoxCaliDatKBa(chl.Box, chl.ChlID, adType + 1, (byte)highCaliDate.segIndex, (byte)highCaliDate.nRangeIndex, out kDA0, out bDA0))
+            {
+                errStr = "read kb failed";
+                err_code = (short)CailEnum.CaliErrorCode.Flag_6;
+                kb.nState = KBValueStatus.Abnormal;
+                return false;
+            }
             kb.After_Copy_Before();
-            // 下位机里现有的 KB(写入或读回后的保存值; 还没有时为 K=1, B=0): 判定时可多次计算, 不累积
-            double k0 = kb.lAD_K_Save != 0 ? (double)kb.lAD_K_Save / KBValue.KScale : 1, b0 = kb.lAD_K_Save != 0 ? kb.lAD_B_Save : 0;
+            double k0 = kAD0 != 0 ? (double)kAD0 / KBValue.KScale : 1, b0 = kAD0 != 0 ? bAD0 : 0;
             // 采样: 原始 = (显示 - B0) / K0; 新 K*原始 + B = 表值
             double rawLow = (dShowLow - b0) / k0, rawHigh = (dShowHigh - b0) / k0;
             double kAD = (dMeterHigh - dMeterLow) / (rawHigh - rawLow);
             double bAD = dMeterLow - kAD * rawLow;
             // 输出: 下发码 = K0*设定 + B0, 表值 = G*码 + O; 新 K = 1/G, B = -O/G
-            double kd0 = kb.lDA_K_Save != 0 ? (double)kb.lDA_K_Save / KBValue.KScale : 1, bd0 = kb.lDA_K_Save != 0 ? kb.lDA_B_Save : 0;
+            double kd0 = kDA0 != 0 ? (double)kDA0 / KBValue.KScale : 1, bd0 = kDA0 != 0 ? bDA0 : 0;
             double codeLow = kd0 * dSetLow + bd0, codeHigh = kd0 * dSetHigh + bd0;
             double g = (dMeterHigh - dMeterLow) / (codeHigh - codeLow);
             double o = dMeterLow - g * codeLow;

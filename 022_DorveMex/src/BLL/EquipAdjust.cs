@@ -212,7 +212,7 @@ namespace DorveMex.BLL
             _sample = new Sample(_configCali, _caliFunction, _logInfo, true, _Multimeter);
             _sample.actSampleEvent += new Action<double, double>(_sample_actSampleEvent);
             _sample.fucIsOK_show_Meter += new Func<double, double, bool>(_sample_fucIsOK_show_Meter);
-            _doCalculateKB = new DoCalculateKB(_configCali);
+            _doCalculateKB = new DoCalculateKB(_configCali, _caliFunction);
             _doWriteKb = new DoWriteKb(_configCali, _caliFunction, _logInfo);
 
             _chlQccupy = new ChlOperation(nwcaliConfig, listClient, _caliFunction, logInfo);
