@@ -343,26 +343,34 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void Formation_fixture_reads_the_stand_ins_plc_and_logs_it()
+        public void Formation_fixture_goes_on_the_stand_ins_plc_and_a_silent_plc_shows_offline()
         {
-            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "Formation");
-            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
-            MainFrame frame = Start(SystemSet.StartMode.Formation);
+            // the 化成 line whose fixtures' PLC is a PLC_MiniCell: one PLC, two fixtures of one device and two channels each
+            var mode = SystemSet.StartMode.一拖五PACK化成处理柜启动;
+            var cfg = new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini", FloorCountEachFix = 1, FloorChlCount = 2 };
+            for (int c = 1; c <= 2; c++)
+                cfg.ListFixtureConfig.Add(new AutoLine.FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = c, Index = c - 1 });
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, SystemSet.Text(mode));
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc, plc2 = _server.Dev((byte)DevType.type.SELNEVEXMini, 2).Plc;
+            plc.Type = plc2.Type = Device.PlcType.PLC_MiniCell;
+            plc2.Silent = true;
+            MainFrame frame = Start(mode);
             try
             {
-                var mini = (MiniCell352.MiniCell)Field(frame, "_miniCellWnd");
-                AutoLine.FixtureStatus fix = mini.AutoLinee.ListFixStatus[0];
-                WaitFor(() => mini.AutoLinee.GetProgressCnd(fix, 1) != null, "fixture 1's device");
+                var line = ((MiniCell352.MiniCell)Field(frame, "_miniCellWnd")).AutoLinee;
+                string reason = null;
+                WaitFor(() => line.IsFixOnLine(0, ref reason), "fixture 1's PLC online");
+                Assert.False(line.IsFixOnLine(1, ref reason));
                 // a tray arrives, the press closes and the line asks for the start
                 foreach (var point in new[] { Device.PlcMiniCell.type.FJYData, Device.PlcMiniCell.type.JZEnable, Device.PlcMiniCell.type.MG_KSData })
                     plc.Set(0, point, true);
-                WaitFor(() => { var c = mini.AutoLinee.GetProgressCnd(fix, 1); return c.bHaveMaterial && c.bClose && c.bReq; }, "the line reading the stand-in's PLC");
-                WaitFor(() => Log().Contains("PLC " + Common.Resource.Resource.device + "1"), "the fixture's PLC change in the line's log");
+                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.Running, "fixture 1 running");
             }
             finally
             {
                 Close(frame);
-                File.Delete(Path.Combine(_dir, "FormationAutoLineSysConfig.iconf"));
+                File.Delete(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineSysConfig.iconf"));
+                File.Delete(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineRun.ini"));
             }
         }
     }

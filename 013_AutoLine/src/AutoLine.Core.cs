@@ -87,6 +87,12 @@ namespace AutoLine
                 fix.FixtureID = i + 1;
                 int nProgress = ReadIniInt(string.Format("Progress{0}", fix.FixtureID), ((int)FixtureStatus.Progress.Free).ToString());
                 fix.Progres = Enum.IsDefined(typeof(FixtureStatus.Progress), nProgress) ? (FixtureStatus.Progress)nProgress : FixtureStatus.Progress.Free;
+                // guess: the fixture's devices (ListDevID, which IsFixOnLine and the PLC handlers read) are those GetZwjDevID numbers from 1
+                int nDevCount = _config.OneZwjSomeFix ? 1 : (_config.LastFixZwjCountInPlc != 0 && fix.FixtureID % _config.FixCountEachPlc == 0 ? _config.LastFixZwjCountInPlc : _config.DevCountEachFixture);
+                for (int d = 1; d <= nDevCount; d++)
+                {
+                    fix.ListDevID.Add(GetZwjDevID(fix.FixtureID, (ushort)d));
+                }
                 _listFistureStatus.Add(fix);
             }
         }

@@ -3,8 +3,9 @@
 // (0x80CA, ProtocPLCStatus with its MiniCell part, as the client's Client.OnPlcStatus decodes it): per fixture
 // (the fixture's index in the PLC, from 0) a 16-bit status word whose bits are Common.Device.PlcMiniCell.type
 // (JZEnable = press closed, FJYData = tray present, MG_KSData = start request, ...), its test pressure and press
-// setting, and the PLC's connect status. The bank starts from the device's ini ([DeviceN] PlcStatus=, PlcPressure=,
-// PlcSilent=), the client's PLC commands change the points they name (0x0227 bed/tray control: the command's type
+// setting, and the PLC's connect status; the message names the kind of PLC (PlcType=, MiniCell by default: the
+// Formation line's 一拖五PACK化成处理柜启动 reads the same points from a PLC_MiniCell). The bank starts from the
+// device's ini ([DeviceN] PlcStatus=, PlcPressure=, PlcSilent=), the client's PLC commands change the points they name (0x0227 bed/tray control: the command's type
 // and value for the fixture of its level; 0x0229 results; 0x020E the PLC config JSON), and a test sets what the
 // line's hardware does (a tray arrives, a press closes) with Set. The server sends the message with each device's
 // live data; a silent PLC sends none.
@@ -36,12 +37,14 @@ namespace DeviceServer
         /// <summary>a silent PLC sends no status</summary>
         public bool Silent;
         public Device.PlcBase.ConnectType ConnectStatus = Device.PlcBase.ConnectType.Normal;
+        public Device.PlcType Type;
 
         public Plc(DeviceSetting setting)
         {
             Array.Copy(setting.PlcStatus, Status, Math.Min(FixCount, setting.PlcStatus.Length));
             Array.Copy(setting.PlcPressure, Pressure, Math.Min(FixCount, setting.PlcPressure.Length));
             Silent = setting.PlcSilent;
+            Type = setting.PlcType;
         }
 
         /// <summary>what the line's hardware does: a point of a fixture (its index in the PLC, from 0) goes on or off</summary>
@@ -64,7 +67,7 @@ namespace DeviceServer
                     return null;
                 var mc = PLCStatusMiniCellInfo.CreateBuilder().SetConnectStatus((int)ConnectStatus)
                     .AddRangeStatus(Status).AddRangePressure(Pressure).AddRangePressSetting1(PressSetting);
-                var proto = ProtocPLCStatus.CreateBuilder().SetPLCDeviceType((int)Device.PlcType.MiniCell)
+                var proto = ProtocPLCStatus.CreateBuilder().SetPLCDeviceType((int)Type)
                     .SetConnectStatus((int)ConnectStatus).SetPLCStatusMiniCell(mc).BuildPartial();
                 return new PacketProtoResp(CMD_PLC_STATUS, proto) { DevType = dev.DevType, DevID = dev.DevID };
             }

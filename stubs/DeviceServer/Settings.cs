@@ -20,6 +20,8 @@ namespace DeviceServer
         public int[] PlcStatus = new int[0];
         public float[] PlcPressure = new float[0];
         public bool PlcSilent;
+        /// <summary>the kind of PLC it reports (a name of Common.Device.PlcType)</summary>
+        public Common.Device.PlcType PlcType = Common.Device.PlcType.MiniCell;
     }
 
     public class Settings
@@ -104,6 +106,7 @@ namespace DeviceServer
                     PlcStatus = List(sec, "PlcStatus").Select(v => int.Parse(v, CultureInfo.InvariantCulture)).ToArray(),
                     PlcPressure = List(sec, "PlcPressure").Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray(),
                     PlcSilent = Int(sec, "PlcSilent", 0) != 0,
+                    PlcType = sec.ContainsKey("PlcType") ? (Common.Device.PlcType)Enum.Parse(typeof(Common.Device.PlcType), sec["PlcType"]) : Common.Device.PlcType.MiniCell,
                 });
             }
             if (s.Devices.Count == 0)
