@@ -343,7 +343,7 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void Formation_fixture_goes_on_the_stand_ins_plc_and_a_silent_plc_shows_offline()
+        public void Formation_fixture_goes_on_the_stand_ins_plc_to_its_barcodes_and_a_silent_plc_shows_offline()
         {
             // the 化成 line whose fixtures' PLC is a PLC_MiniCell: one PLC, two fixtures of one device and two channels each
             var mode = SystemSet.StartMode.一拖五PACK化成处理柜启动;
@@ -354,6 +354,7 @@ namespace BTS.Tests
             DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc, plc2 = _server.Dev((byte)DevType.type.SELNEVEXMini, 2).Plc;
             plc.Type = plc2.Type = Device.PlcType.PLC_MiniCell;
             plc2.Silent = true;
+            plc2.Set(1, Device.PlcMiniCell.type.FJYData, true);
             MainFrame frame = Start(mode);
             try
             {
@@ -361,10 +362,14 @@ namespace BTS.Tests
                 string reason = null;
                 WaitFor(() => line.IsFixOnLine(0, ref reason), "fixture 1's PLC online");
                 Assert.False(line.IsFixOnLine(1, ref reason));
+                Assert.Equal(string.Format(Common.Resource.Resource2.PLCTypeError, 0, default(Device.PlcType)), reason);
                 // a tray arrives, the press closes and the line asks for the start
-                foreach (var point in new[] { Device.PlcMiniCell.type.FJYData, Device.PlcMiniCell.type.JZEnable, Device.PlcMiniCell.type.MG_KSData })
-                    plc.Set(0, point, true);
-                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.Running, "fixture 1 running");
+                plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
+                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.WaitStart, "fixture 1 waiting for its start");
+                plc.Set(0, Device.PlcMiniCell.type.JZEnable, true);
+                plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
+                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.GetBarcode, "fixture 1 getting its barcodes");
+                Assert.Equal(AutoLine.FixtureStatus.Progress.Free, line.ListFixStatus[1].Progres);
             }
             finally
             {

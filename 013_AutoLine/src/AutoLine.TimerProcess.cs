@@ -115,10 +115,25 @@ namespace AutoLine
 
         private void RunFixProcess(FixtureStatus fix)
         {
+            // guess (as 015 RunFree/RunWaitStart): a tray on the PLC makes a free fixture wait for its start; the start request,
+            // once RunProWaitStart has judged the pressure and temperatures, moves it on to its barcodes
+            ProgressCnd cnd;
             switch (fix.Progres)
             {
+                case FixtureStatus.Progress.Free:
+                    cnd = GetProgressCnd(fix, 1);
+                    if (cnd != null && cnd.bHaveMaterial)
+                    {
+                        SaveProgress(fix, FixtureStatus.Progress.WaitStart, true);
+                    }
+                    break;
                 case FixtureStatus.Progress.WaitStart:
                     RunProWaitStart(fix);
+                    cnd = GetProgressCnd(fix, 1);
+                    if (cnd != null && cnd.bReq && fix.IsPressInRange && fix.IsTempInRange && fix.IsFixTempInRange)
+                    {
+                        SaveProgress(fix, FixtureStatus.Progress.GetBarcode, true);
+                    }
                     break;
                 case FixtureStatus.Progress.SendBedPutTrayFinish:
                     RunProSendBedPutTrayFinish(fix);
