@@ -370,6 +370,7 @@ namespace BTS.Tests
                 plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
                 WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.GetBarcode, "fixture 1 getting its barcodes");
                 Assert.Equal(AutoLine.FixtureStatus.Progress.Free, line.ListFixStatus[1].Progres);
+                WaitFor(() => Log().Contains(string.Format(Common.Resource.Resource1.Thread1Send3, AutoLine.FixtureStatus.Text(AutoLine.FixtureStatus.Progress.GetBarcode))), "the stage in the line's log");
             }
             finally
             {
