@@ -343,26 +343,40 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void Formation_fixture_reads_the_stand_ins_plc_and_logs_it()
+        public void Formation_fixture_goes_on_the_stand_ins_plc_to_its_barcodes_and_a_silent_plc_shows_offline()
         {
-            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "Formation");
-            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
-            MainFrame frame = Start(SystemSet.StartMode.Formation);
+            // the 化成 line whose fixtures' PLC is a PLC_MiniCell: one PLC, two fixtures of one device and two channels each
+            var mode = SystemSet.StartMode.一拖五PACK化成处理柜启动;
+            var cfg = new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini", FloorCountEachFix = 1, FloorChlCount = 2 };
+            for (int c = 1; c <= 2; c++)
+                cfg.ListFixtureConfig.Add(new AutoLine.FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = c, Index = c - 1 });
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, SystemSet.Text(mode));
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc, plc2 = _server.Dev((byte)DevType.type.SELNEVEXMini, 2).Plc;
+            plc.Type = plc2.Type = Device.PlcType.PLC_MiniCell;
+            plc2.Silent = true;
+            plc2.Set(1, Device.PlcMiniCell.type.FJYData, true);
+            MainFrame frame = Start(mode);
             try
             {
-                var mini = (MiniCell352.MiniCell)Field(frame, "_miniCellWnd");
-                AutoLine.FixtureStatus fix = mini.AutoLinee.ListFixStatus[0];
-                WaitFor(() => mini.AutoLinee.GetProgressCnd(fix, 1) != null, "fixture 1's device");
+                var line = ((MiniCell352.MiniCell)Field(frame, "_miniCellWnd")).AutoLinee;
+                string reason = null;
+                WaitFor(() => line.IsFixOnLine(0, ref reason), "fixture 1's PLC online");
+                Assert.False(line.IsFixOnLine(1, ref reason));
+                Assert.Equal(string.Format(Common.Resource.Resource2.PLCTypeError, 0, default(Device.PlcType)), reason);
                 // a tray arrives, the press closes and the line asks for the start
-                foreach (var point in new[] { Device.PlcMiniCell.type.FJYData, Device.PlcMiniCell.type.JZEnable, Device.PlcMiniCell.type.MG_KSData })
-                    plc.Set(0, point, true);
-                WaitFor(() => { var c = mini.AutoLinee.GetProgressCnd(fix, 1); return c.bHaveMaterial && c.bClose && c.bReq; }, "the line reading the stand-in's PLC");
-                WaitFor(() => Log().Contains("PLC " + Common.Resource.Resource.device + "1"), "the fixture's PLC change in the line's log");
+                plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
+                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.WaitStart, "fixture 1 waiting for its start");
+                plc.Set(0, Device.PlcMiniCell.type.JZEnable, true);
+                plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
+                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.GetBarcode, "fixture 1 getting its barcodes");
+                Assert.Equal(AutoLine.FixtureStatus.Progress.Free, line.ListFixStatus[1].Progres);
+                WaitFor(() => Log().Contains(string.Format(Common.Resource.Resource1.Thread1Send3, AutoLine.FixtureStatus.Text(AutoLine.FixtureStatus.Progress.GetBarcode))), "the stage in the line's log");
             }
             finally
             {
                 Close(frame);
-                File.Delete(Path.Combine(_dir, "FormationAutoLineSysConfig.iconf"));
+                File.Delete(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineSysConfig.iconf"));
+                File.Delete(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineRun.ini"));
             }
         }
     }
