@@ -343,11 +343,23 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void Formation_fixture_goes_on_the_stand_ins_plc_to_its_barcodes_and_a_silent_plc_shows_offline()
+        public void Formation_fixture_goes_on_the_stand_ins_plc_to_a_started_test_and_a_silent_plc_shows_offline()
         {
             // the 化成 line whose fixtures' PLC is a PLC_MiniCell: one PLC, two fixtures of one device and two channels each
             var mode = SystemSet.StartMode.一拖五PACK化成处理柜启动;
-            var cfg = new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini", FloorCountEachFix = 1, FloorChlCount = 2 };
+            // the line's own barcode and step folders (no MES)
+            string dir = Path.Combine(_logDir, "line");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Fixture1.Ini"), "[Barcode]\r\n1=FORM0001\r\n2=FORM0002\r\n");
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "AutoLineForm", StepFileName = "AutoLineForm" };
+            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+            item.Limit.limitCurr = "2000";
+            item.Limit.limitTime = "600000";
+            step.ListStep.Add(item);
+            step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
+            Assert.True(XmlStep.SaveStepFile(Path.Combine(dir, "AutoLineForm.xml"), step, ""));
+            var cfg = new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini", FloorCountEachFix = 1, FloorChlCount = 2,
+                IsBarcodeCustom = true, BarcodeFolder = dir, IsStepCustom = true, StepFolder = dir };
             for (int c = 1; c <= 2; c++)
                 cfg.ListFixtureConfig.Add(new AutoLine.FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = c, Index = c - 1 });
             AutoLine.AutoLineSysConfig.SaveConfig(cfg, SystemSet.Text(mode));
@@ -368,9 +380,12 @@ namespace BTS.Tests
                 WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.WaitStart, "fixture 1 waiting for its start");
                 plc.Set(0, Device.PlcMiniCell.type.JZEnable, true);
                 plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
-                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.GetBarcode, "fixture 1 getting its barcodes");
+                // its barcodes and step from the line's folders start the test on its device's channels
+                WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START, "the test started on the stand-in's channels");
                 Assert.Equal(AutoLine.FixtureStatus.Progress.Free, line.ListFixStatus[1].Progres);
-                WaitFor(() => Log().Contains(string.Format(Common.Resource.Resource1.Thread1Send3, AutoLine.FixtureStatus.Text(AutoLine.FixtureStatus.Progress.GetBarcode))), "the stage in the line's log");
+                string log = Log();
+                foreach (var p in new[] { AutoLine.FixtureStatus.Progress.GetBarcode, AutoLine.FixtureStatus.Progress.GetStep, AutoLine.FixtureStatus.Progress.Starting })
+                    Assert.Contains(string.Format(Common.Resource.Resource1.Thread1Send3, AutoLine.FixtureStatus.Text(p)), log);
             }
             finally
             {

@@ -183,6 +183,7 @@ namespace AutoLine
         public void SaveProgress(FixtureStatus fix, FixtureStatus.Progress progress, bool bNotify)
         {
             fix.Progres = progress;
+            fix.Refresh();
             WriteIni(string.Format("Progress{0}", fix.FixtureID), ((int)progress).ToString());
             // guess: the new stage is shown as RunThread shows each fixture's stage at its start
             SendTip(fix.FixtureID, Log.Leaver.Leaver1, string.Format(Common.Resource.Resource1.Thread1Send3, FixtureStatus.Text(progress)));

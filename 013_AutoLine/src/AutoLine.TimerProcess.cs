@@ -135,6 +135,15 @@ namespace AutoLine
                         SaveProgress(fix, FixtureStatus.Progress.GetBarcode, true);
                     }
                     break;
+                case FixtureStatus.Progress.GetBarcode:
+                    RunProGetBarcode(fix);
+                    break;
+                case FixtureStatus.Progress.GetStep:
+                    RunProGetStep(fix);
+                    break;
+                case FixtureStatus.Progress.Starting:
+                    RunProStarting(fix);
+                    break;
                 case FixtureStatus.Progress.SendBedPutTrayFinish:
                     RunProSendBedPutTrayFinish(fix);
                     break;
