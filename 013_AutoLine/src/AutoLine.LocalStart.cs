@@ -77,6 +77,8 @@ namespace AutoLine
             }
             fix.Step = step;
             fix.StepFilePath = strStepPath;
+            // guess: the recipe (配方) SendStartStep checks and names the test by is the step file's name
+            fix.FormationName = Path.GetFileNameWithoutExtension(strStepPath);
             fix.GetStepFinished = true;
             SaveProgress(fix, FixtureStatus.Progress.Starting, true);
         }
