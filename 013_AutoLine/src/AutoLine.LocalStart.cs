@@ -77,8 +77,17 @@ namespace AutoLine
             }
             fix.Step = step;
             fix.StepFilePath = strStepPath;
-            // guess: the recipe (配方) SendStartStep checks and names the test by is the step file's name
-            fix.FormationName = Path.GetFileNameWithoutExtension(strStepPath);
+            // guess: the recipe (配方) SendStartStep checks and names the test by is named as the Plus line names it
+            // (CheckCanStart.ResetFormationName: the fixture's start of the day, LastStartDate/LastStartIndex), in a new folder
+            // where the start backs up its step and barcodes
+            fix.LastStartIndex = fix.LastStartDate.Date == DateTime.Now.Date ? fix.LastStartIndex + 1 : 1;
+            fix.LastStartDate = DateTime.Now;
+            while (Directory.Exists(DefaultFormPath + (fix.FormationName = string.Format("{0}-{1}{2}-{3}{4:00}{5:00}-{6}{7}", Step.GetFormationByStepName(step.StepFileName),
+                ComputerName.GetAtlComID(false), fix.FixtureID, DateTime.Now.Year - 2000, DateTime.Now.Month, DateTime.Now.Day, fix.LastStartIndex, fix.Retest ? "R" : ""))))
+            {
+                fix.LastStartIndex++;
+            }
+            Directory.CreateDirectory(DefaultFormPath + fix.FormationName);
             fix.GetStepFinished = true;
             SaveProgress(fix, FixtureStatus.Progress.Starting, true);
         }
