@@ -10,7 +10,7 @@ namespace AutoLine
     /// 主线程的取条码、取工步、启动各步: 条码/工步取自本线的设置 (自定义: 本地条码目录/工步目录; 否则 MES), 启动由工步下发线程 SendStartStep 完成
     /// </summary>
     // guess: each stage is tried once each time the fixture enters it (its Last*Time is cleared by FixtureStatus.Refresh when
-    // it leaves); a failure stays in fix.Errorr, which the warning tick shows, as the other stages keep their errors
+    // it leaves); a failure is told on the line and the fixture stays in the stage, as the other stages keep their errors
     public partial class AutoLine
     {
         /// <summary>
