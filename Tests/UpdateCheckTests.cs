@@ -1,12 +1,14 @@
 // Help > check for updates against the stand-in update server (stubs/UpdateServer) at the host and
 // port of the client's own UpdateConfig.iconf: the start's enabling step (UpdateProcess.GetUpdateConfig,
-// ConnectUpdateSvr), then the update window (UpdateInfoForm) asking through 019's UpdateProcess.
+// ConnectUpdateSvr), then the update window (UpdateInfoForm) asking through 019's UpdateProcess; the start's
+// own check after the splash (the window fills when its await resumes).
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Common;
 using SoftwareVersionUpdate;
@@ -57,28 +59,35 @@ namespace BTS.Tests
             }
         }
 
-        [Fact]
-        public void CheckForUpdatesShowsTheNewerClientAndReportsAStoppedServer()
+        /// <summary>
+        /// first start: the defaults are written; the user then sets the server and enables updates (the inner
+        /// server given: the start checks); a newer client package (the client is 2023.10.31) with its notes in the server's folder
+        /// </summary>
+        UpdateConfig ServeANewerClient(string innerServerIp = "")
         {
-            // first start: the defaults are written; the user then sets the server and enables updates
             File.Delete(_configPath);
             UpdateProcess.GetUpdateConfig();
             int port = FreePort();
             string text = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(_configPath), "(?m)^Port=.*$", "Port=" + port)
-                .Replace("IsEnabled=False", "IsEnabled=True");
+                .Replace("IsEnabled=False", "IsEnabled=True").Replace("InnerServerIp=", "InnerServerIp=" + innerServerIp);
             File.WriteAllText(_configPath, text);
             UpdateConfig cfg = UpdateProcess.GetUpdateConfig();
             Assert.Equal(port.ToString(), cfg.Port);
             Assert.True(cfg.IsEnabled);
 
-            // a newer client package (the client is 2023.10.31) with its notes in the server's folder
             string typeDir = Path.Combine(_folder, Environment.Is64BitProcess ? "BTS_X64" : "Bts");
             Directory.CreateDirectory(typeDir);
             File.WriteAllText(Path.Combine(typeDir, "BTSClient8.0.0_20270101.7z"), "package");
             File.WriteAllText(Path.Combine(typeDir, "BTSClient8.0.0_20270101.txt"), "【BTSClient】\n1. 新的工步类型");
             _server = UpdateServer.Server.FromConfig(_configPath, _folder);
             _server.Start();
+            return cfg;
+        }
 
+        [Fact]
+        public void CheckForUpdatesShowsTheNewerClientAndReportsAStoppedServer()
+        {
+            UpdateConfig cfg = ServeANewerClient();
             string err;
             Assert.True(UpdateProcess.ConnectUpdateSvr(cfg, out err), err);
             var shown = ShowUpdateWindow();
@@ -94,6 +103,52 @@ namespace BTS.Tests
             shown = ShowUpdateWindow();
             Assert.DoesNotContain("BTSClient8.0.0_20270101", shown.Item1);
             Assert.False(shown.Item2);
+        }
+
+        [Fact]
+        public void TheStartsCheckAfterTheSplashFillsTheUpdateWindow()
+        {
+            ServeANewerClient("127.0.0.1");
+            // a domain of its own: the client's windows begin there afresh, as in a new process
+            AppDomain domain = AppDomain.CreateDomain("BTS", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(StartClient);
+                Assert.Contains("1. 新的工步类型", (string)domain.GetData("text"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>
+        /// the client's start (Program.Main): the splash, whose thread makes the first window, then MainFrame;
+        /// the update window that its check opens, once filled (or after 30 s)
+        /// </summary>
+        static void StartClient()
+        {
+            Steps.StartInterface.StartInterface.Show();
+            FieldInfo splash = typeof(Steps.StartInterface.StartInterface).GetField("_wnd", BindingFlags.NonPublic | BindingFlags.Static);
+            while (splash.GetValue(null) == null)
+                System.Threading.Thread.Sleep(10);
+            var frame = new MainFrame(false, true);
+            frame.Show();
+            FieldInfo updateWin = typeof(MainFrame).GetField("_updateWin", BindingFlags.NonPublic | BindingFlags.Instance);
+            string text = string.Empty;
+            var watch = Stopwatch.StartNew();
+            while (text.Length == 0 && watch.ElapsedMilliseconds < 30000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+                text = (updateWin.GetValue(frame) as Form)?.Controls.OfType<TextBox>().Single().Text ?? string.Empty;
+            }
+            AppDomain.CurrentDomain.SetData("text", text);
+            typeof(MainFrame).GetField("_closeNoTip", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frame, true);
+            frame.Close();
+            foreach (Network.Client client in frame.DicClient.Values)
+                client.Dispose();
+            frame.Dispose();
         }
     }
 }

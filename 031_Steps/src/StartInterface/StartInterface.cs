@@ -28,6 +28,9 @@ namespace Steps.StartInterface
                 return;
             _closed = false;
             _status = string.Empty;
+            // Mono 把每个 WindowsFormsSynchronizationContext 的 await 后续都投递到首先建立它的线程：
+            // 先在调用线程（主界面的线程）上建立，而不是在结束后的启动界面线程上
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             _thread = new Thread(() =>
             {
                 try
