@@ -11,6 +11,8 @@ namespace BTS.RigthMenuView
     public class InputRowsForm : Form
     {
         private readonly List<Control> _rows = new List<Control>();
+        // 隐藏的行的输入框: 窗口显示前各行的 Visible 都是 false, 不能用它判断
+        private readonly HashSet<Control> _hiddenRows = new HashSet<Control>();
         private readonly Button _btnOK = new Button();
         private readonly Button _btnCancel = new Button();
 
@@ -56,6 +58,7 @@ namespace BTS.RigthMenuView
             if (i <= 0) return;
             _rows[i - 1].Visible = visible;
             txt.Visible = visible;
+            if (visible) _hiddenRows.Remove(txt); else _hiddenRows.Add(txt);
             Layout();
         }
 
@@ -72,7 +75,7 @@ namespace BTS.RigthMenuView
             int y = 15;
             for (int i = 0; i + 1 < _rows.Count; i += 2)
             {
-                if (!_rows[i + 1].Visible) continue;
+                if (_hiddenRows.Contains(_rows[i + 1])) continue;
                 _rows[i].Location = new Point(12, y + 3);
                 _rows[i + 1].Location = new Point(150, y);
                 y += 30;
