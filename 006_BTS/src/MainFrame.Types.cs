@@ -131,9 +131,12 @@ namespace BTS
                 LogFile.LogHit(string.Format("检查更新({0}): {1} {2}", displayType, bOk && !bIsNewest ? "有新版本" : "无新版本", strMsg));
                 if (!bOk || bIsNewest)
                 {
-                    if (displayType == UpdateDisplayType.ManualUpdate && !string.IsNullOrWhiteSpace(strMsg))
+                    // 已是最新时 strMsg 为空: 提示无需升级
+                    string msg = bOk ? Common.Resource.Resource.NoUpdateRequired : strMsg;
+                    if (displayType == UpdateDisplayType.ManualUpdate && !string.IsNullOrWhiteSpace(msg))
                     {
-                        MessageBox.Show(strMsg, Common.Resource.Resource.checkVersion);
+                        // 在界面线程上提示(升级窗口此时模态打开, 别的线程上的提示框会被它禁用)
+                        Invoke(new Action(() => MessageBox.Show(msg, Common.Resource.Resource.checkVersion)));
                     }
                     return false;
                 }
