@@ -315,6 +315,8 @@ namespace DeviceServer
                     break;
                 case Cmd.CMD_SET_RESERVE_PAUSE:
                     var reserve = TPacketReserveSet.ParseFrom(data);
+                    Console.WriteLine("reserve pause (operation {0}) chl {1}: cycle {2}, step {3}, timeout {4}", reserve.Operation,
+                        string.Join(",", reserve.ChNoList), reserve.StepReserve.CycleNo, reserve.StepReserve.StepNo, reserve.TimeOut);
                     if (reserve.Operation == 1)
                         ForChls(dev, reserve.ChNoList, c => c.Pause());
                     Reply(req, TRespReserveSet.CreateBuilder().SetOperation(reserve.Operation).Build());
