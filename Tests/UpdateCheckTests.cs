@@ -109,6 +109,7 @@ namespace BTS.Tests
         public void TheStartsCheckAfterTheSplashFillsTheUpdateWindow()
         {
             ServeANewerClient("127.0.0.1");
+            ApiStartTests.UseFreeApiPorts();
             // a domain of its own: the client's windows begin there afresh, as in a new process
             AppDomain domain = AppDomain.CreateDomain("BTS", null, AppDomain.CurrentDomain.SetupInformation);
             try
