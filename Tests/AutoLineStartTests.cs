@@ -283,6 +283,18 @@ namespace BTS.Tests
             }
         }
 
+        /// <summary>the line's local step file: one CC charge step, then the end</summary>
+        static void SaveLineStep(string dir, string name)
+        {
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = name, StepFileName = name };
+            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+            item.Limit.limitCurr = "2000";
+            item.Limit.limitTime = "600000";
+            step.ListStep.Add(item);
+            step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
+            Assert.True(XmlStep.SaveStepFile(Path.Combine(dir, name + ".xml"), step, ""));
+        }
+
         [Fact]
         public void Plus_fixture_goes_on_the_stand_ins_plc_to_a_started_test_and_a_silent_plc_shows_disconnected()
         {
@@ -292,13 +304,7 @@ namespace BTS.Tests
             string dir = Path.Combine(_logDir, "line");
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "Fixture1.csv"), "No,Barcode,Retest,DevID,UnitID,ChlID\r\n1,PLC0001,0,1,1,1\r\n2,PLC0002,0,1,1,2\r\n");
-            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "AutoLinePlc", StepFileName = "AutoLinePlc" };
-            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
-            item.Limit.limitCurr = "2000";
-            item.Limit.limitTime = "600000";
-            step.ListStep.Add(item);
-            step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
-            Assert.True(XmlStep.SaveStepFile(Path.Combine(dir, "AutoLinePlc.xml"), step, ""));
+            SaveLineStep(dir, "AutoLinePlc");
             AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "CG");
             var plus = new AutoLinePlusConfig.AutoLineConfigPlus { DevType = "SELNEVEXMini", devPlcType = Device.PlcType._MiniCell, anti_IsProcessTypeDefensive = true, anti_IsCheckNumberSteps = true, currChlStates = AutoLinePlusConfig.MethodOfObta.ChlStates.None, LocalbarcodePath = dir, LocalStepPath = dir };
             plus.listalStatusProgress.AddRange(new[] { Progress.WaitStart, Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting });
@@ -351,13 +357,7 @@ namespace BTS.Tests
             string dir = Path.Combine(_logDir, "line");
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "Fixture1.Ini"), "[Barcode]\r\n1=FORM0001\r\n2=FORM0002\r\n");
-            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "AutoLineForm", StepFileName = "AutoLineForm" };
-            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
-            item.Limit.limitCurr = "2000";
-            item.Limit.limitTime = "600000";
-            step.ListStep.Add(item);
-            step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
-            Assert.True(XmlStep.SaveStepFile(Path.Combine(dir, "AutoLineForm.xml"), step, ""));
+            SaveLineStep(dir, "AutoLineForm");
             var cfg = new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini", FloorCountEachFix = 1, FloorChlCount = 2,
                 IsBarcodeCustom = true, BarcodeFolder = dir, IsStepCustom = true, StepFolder = dir };
             for (int c = 1; c <= 2; c++)
