@@ -69,7 +69,10 @@ namespace BTS.Tests
             UpdateProcess.GetUpdateConfig();
             int port = FreePort();
             string text = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(_configPath), "(?m)^Port=.*$", "Port=" + port)
-                .Replace("IsEnabled=False", "IsEnabled=True").Replace("InnerServerIp=", "InnerServerIp=" + innerServerIp);
+                .Replace("IsEnabled=False", "IsEnabled=True");
+            // set, not appended to: the file may be rewritten from the config an earlier test already changed
+            if (innerServerIp.Length > 0)
+                text = System.Text.RegularExpressions.Regex.Replace(text, "(?m)^InnerServerIp=.*$", "InnerServerIp=" + innerServerIp);
             File.WriteAllText(_configPath, text);
             UpdateConfig cfg = UpdateProcess.GetUpdateConfig();
             Assert.Equal(port.ToString(), cfg.Port);

@@ -142,7 +142,11 @@ namespace BTS
                 }
                 if (displayType != UpdateDisplayType.ManualUpdate)
                 {
-                    // 自动检查发现新版本: 打开升级窗口
+                    // 自动检查发现新版本: 打开升级窗口(启动时的检查在构造函数里开始, 等主界面的句柄建好再投递)
+                    while (!IsHandleCreated && !IsDisposed)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
                     BeginInvoke(new Action(delegate
                     {
                         if (_updateWin == null || _updateWin.IsDisposed)
