@@ -84,7 +84,9 @@ namespace BTS
                     return;
                 }
                 UserLogin login = new UserLogin(client, StrChg.ByteToStr(client.UserInfo.User, true), UserLogin.type.Login, _sysConfig);
-                if (login.ShowDialog() == DialogResult.OK && _backupWnd != null)
+                DialogResult ret = login.ShowDialog();
+                login.Dispose();
+                if (ret == DialogResult.OK && _backupWnd != null)
                 {
                     _backupWnd.EnableBackup = Allow(UserManager.type.Backup);
                 }
@@ -193,7 +195,10 @@ namespace BTS
         private void OnSystemSetting()
         {
             ConfigWnd wnd = new ConfigWnd(_currentClient, _sysConfig);
-            if (wnd.ShowDialog() != DialogResult.OK)
+            DialogResult ret = wnd.ShowDialog();
+            // disposed as UserLogin.CheckPwd disposes its dialog (Mono finalizes an undisposed one with its message boxes)
+            wnd.Dispose();
+            if (ret != DialogResult.OK)
             {
                 return;
             }

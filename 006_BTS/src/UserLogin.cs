@@ -95,7 +95,11 @@ namespace BTS
                 f.TopMost = true;
             }
             f.PopedomTypeList.AddRange(listAction);
-            if (f.ShowDialog() != DialogResult.OK)
+            DialogResult ret = f.ShowDialog();
+            // Disposed here: under Mono a message box shown by the dialog stays in its OwnedForms, and a finalized
+            // pair lays the dialog out on the finalizer thread with fonts already freed (the client ends).
+            f.Dispose();
+            if (ret != DialogResult.OK)
             {
                 return false;
             }
