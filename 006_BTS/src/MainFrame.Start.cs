@@ -246,7 +246,9 @@ namespace BTS
                 {
                     UserLogin login = new UserLogin(_currentClient, StrChg.ByteToStr(_currentClient.UserInfo.User, true), UserLogin.type.CheckPwd, _sysConfig);
                     login.Text = Common.Resource.Resource.makeSureExit;
-                    if (login.ShowDialog() != DialogResult.OK)
+                    DialogResult ret = login.ShowDialog();
+                    login.Dispose();
+                    if (ret != DialogResult.OK)
                     {
                         e.Cancel = true;
                     }
