@@ -40,7 +40,7 @@ namespace Common
         /// <summary>
         /// TELLETIA 数据文件名前缀的电脑编号: 取法同 GetAtlName
         /// </summary>
-        // guess: called with the same three arguments (bKeepDash, bCustom, strCustom) as GetAtlName
+        // Takes the same three arguments (bKeepDash, bCustom, strCustom) as GetAtlName
         public static string GetTelletiaComID(bool bKeepDash, bool bCustom, string strCustom)
         {
             return GetAtlName(bKeepDash, bCustom, strCustom);

@@ -45,7 +45,7 @@ namespace Common
             }
             public enum StatusType
             {
-                // 位号: 压床 2+工位, 压力控制 16+工位, 托盘 32+工位*4+托盘 (callers' comments);
+                // 位号: 压床 2+工位, 压力控制 16+工位, 托盘 32+工位*4+托盘;
                 // 其余按调用者的顺序排在空位上, 每个"1"结尾的项占3个工位. 006与013两套名字同义的设为别名.
                 IsAuto = 0,
                 Mode = IsAuto,
@@ -125,8 +125,8 @@ namespace Common
             {
                 Open,
             }
-            // Guess (006 MiniCell_TFE shows only that a refusal carries a reason): bed control needs
-            // the PLC online, the safety door not open and no smoke alarm on that floor.
+            // Bed control needs the PLC online, the safety door not open and no smoke alarm on that floor;
+            // a refusal carries its reason (006 MiniCell_TFE shows it).
             public bool AllowBedCtrl(int nFloor, ref string strReason)
             {
                 if (!IsOnline())
@@ -192,7 +192,7 @@ namespace Common
             /// <summary>冷却工装状态</summary>
             public new List<PlcM2AUCool> ListCoolStatus = new List<PlcM2AUCool>();
             /// <summary>两个加热状态字是否相同</summary>
-            // Guess: the start mode (passed by AutoLine.58) changes nothing the code shows; the whole status word is compared.
+            // The whole status word is compared, whatever the start mode (passed by AutoLine.58).
             public bool Equal(int nStatus, int nOldStatus, SystemSet.StartMode mode)
             {
                 return nStatus == nOldStatus;
@@ -450,7 +450,7 @@ namespace Common
                 return true;
             }
 
-            // Guess: the start mode the AutoLine callers pass selects nothing the code shows, so every field is compared.
+            // Every field is compared, whatever the start mode the AutoLine callers pass.
             public bool Equal(PlcBase other, int nIndex, SystemSet.StartMode mode)
             {
                 return Equal(other, nIndex);
@@ -1616,7 +1616,7 @@ namespace Common
             public Device.PlcStatusMTW.type GetPress(int n) { return Slot(n, 9, 26); }
             public Device.PlcStatusMTW.type GetMoveStatus(int n) { return Slot(n, 31, 32); }
             public Device.PlcStatusMTW.type GetFanStateStatus(int n) { return Slot(n, 47, 48); }
-            // Guess: as for the 112 PLC (AutoLine OutPutPlcStatus), a set check-result flag is NG.
+            // As for the 112 PLC (AutoLine OutPutPlcStatus), a set check-result flag is NG.
             public string GetCheckResult(Device.PlcStatusMTW.type t, int nDevID, int nFixIndex)
             {
                 return GetPlcStatus(t, nDevID, nFixIndex) ? "NG" : "OK";

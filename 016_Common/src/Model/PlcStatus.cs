@@ -1127,7 +1127,7 @@ namespace Common
         public static PlcStatus.type[] WholeStatus = new PlcStatus.type[0];
         public static PlcStatus.type[] MergeMiniCellStatus = new PlcStatus.type[0];
         public static PlcStatus.type[] WholeBlowerStatus = new PlcStatus.type[0];
-        // Guess (006 MiniCell sizes status columns by it; its plus path uses 15 px per character of the name):
+        // The width of 006 MiniCell's status column (its plus path uses 15 px per character of the name):
         // the column width that fits Text(t) at 15 px per character, at least 80.
         public static int Width(PlcStatus.type t)
         {

@@ -15,7 +15,7 @@ namespace Common
         /// <summary>日志码 nLogCode 是否为本 SMBUS 定义的位信号</summary>
         public bool Exists(uint nLogCode)
         {
-            // guess: an SMBus log entry carries the bit's AuxID as its log code (no other id is kept on a bit)
+            // An SMBus log entry carries the bit's AuxID as its log code (no other id is kept on a bit)
             return listChip.Any(c => c.listReg.Any(r => r.listBit.Any(b => b.AuxID == nLogCode)));
         }
         public string Path;

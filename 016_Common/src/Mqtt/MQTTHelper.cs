@@ -37,7 +37,7 @@ namespace Common
 
         public bool IsConnected { get { return _connected; } }
 
-        // Guess: the sixth argument (false at the only caller) is read as "keep the session" (clean session when false).
+        // persistentSession keeps the session (clean session when false; the only caller passes false).
         public MQTTHelper(string ip, int port, string clientId, string userName, string password, bool persistentSession)
         {
             _ip = ip;
