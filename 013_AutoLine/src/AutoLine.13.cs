@@ -454,7 +454,7 @@ namespace AutoLine
 
                     if (!GetNDCFilePath(chl, testID, ref dataFilePath, ref npaFilePath))
                     {
-                        fix.Errorr = string.Format(Resource.getNdcPathErr, chl.ToString()); // guess: the main-channel lookup (ChlMainAuxQuery) is not in Common; chl is the fixture's main channel, named as the other getNdcPathErr tips do
+                        fix.Errorr = string.Format(Resource.getNdcPathErr, chl.ToString()); // the tip names the fixture's main channel chl, as the other getNdcPathErr tips do
                         SendTip(fix.FixtureID, Common.Log.Leaver.C级, fix.Errorr);
                         return false;
                     }

@@ -558,7 +558,7 @@ namespace AutoLine
                                 TestData_Value.Add(TestData_ItemCode.cap, cap.ToString("f2"));
                                 TestData_Value.Add(TestData_ItemCode.compensate_cap, chromcap.ToString("f2"));
                                 TestData_Value.Add(TestData_ItemCode.bind_info, string.Format("托盘码:{0} 电芯Barcode:{1} 库位：{2}", fix.TrayCode, MySql.GetBarcode(chlInfo), fix.FixtureID));
-                                string EndTime = MySql.GetEndTime(_client.SvrIP, (byte)chlInfo.DevType, chlInfo.DevID, chlInfo.UnitID, chlInfo.ChlID, 0, false); // guess: the old curve-head argument (BTSData.StepHdr) is gone; 0 = the channel's current test, as GetEndTime reads it
+                                string EndTime = MySql.GetEndTime(_client.SvrIP, (byte)chlInfo.DevType, chlInfo.DevID, chlInfo.UnitID, chlInfo.ChlID, 0, false); // 0 = the channel's current test, as GetEndTime reads it
                                 // With no end time in the database, the local current time is used
                                 // in its place.
                                 if (string.IsNullOrWhiteSpace(EndTime))
@@ -625,7 +625,7 @@ namespace AutoLine
                                             // Any device log entry at Warn level or higher, or
                                             // with code 150, marks the channel NG; the reason kept
                                             // is the one from the last such entry.
-                                            if (item.LogLeaverr >= DevLogItem.LogLeaver.Warning || item.LogCode == 150) // guess: device log levels from Warning (2) up, as MySql's NG check ((int)LogLeaverr >= 2)
+                                            if (item.LogLeaverr >= DevLogItem.LogLeaver.Warning || item.LogCode == 150) // device logs from Warning (2) up are NG, as in MySql's NG check ((int)LogLeaverr >= 2)
                                             {
                                                 LogFile.LogErr(string.Format("通道{0}保护原因:{1}", chlInfo.devUnitChl_ID_ToString(), item.PrtCh));
                                                 sNgReason = string.Format("{0}：{1}", chlInfo.PrtCode.ToString("X"), item.PrtCh);

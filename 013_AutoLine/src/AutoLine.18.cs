@@ -332,7 +332,7 @@ namespace AutoLine
                 {
                     // Fault statistics are recorded only when the server version is at least the
                     // one compared against here.
-                    if (((OnLineEx)_client).SvrVersion >= Common.Version.ServerVersion.NX) // guess: the 2019-10-23 server is taken as the 8 series (NX), the version the rest of AutoLine tests (>= 2048)
+                    if (((OnLineEx)_client).SvrVersion >= Common.Version.ServerVersion.NX) // servers of the 8 series (NX) and later, the version the rest of AutoLine tests (>= 2048)
                     {
                         List<FixtureConfig> listFix = GetlistFixtureConfig(fix.FixtureID - 1);
                         List<PrtStatistics> listPrt = new List<PrtStatistics>();

@@ -866,7 +866,7 @@ namespace AutoLine
                                     }
                                     else if (ndc != null && ndc.Smbus.Exists(logItem.LogCode))
                                     {
-                                        strLevel = ((int)DevLogItem.LogLeaver.Null).ToString(); // guess: an SMBus signal log is informational, the lowest level of the device-log scale used just above
+                                        strLevel = ((int)DevLogItem.LogLeaver.Null).ToString(); // an SMBus signal log is informational: the lowest level of the device-log scale used just above
                                     }
                                 }
                                 chlValue[itemExport] = strLevel;

@@ -13,7 +13,7 @@ namespace AutoLine
         /// </summary>
         private void ExportAHLSData(FixtureStatus fix)
         {
-            // guess: the export stage writes the AHLS capacity CSV (ExportAHLSCapData) from the same data list that AHLSAnalyticThrowSqlserver later uploads
+            // The export stage writes the AHLS capacity CSV (ExportAHLSCapData) from the same data list that AHLSAnalyticThrowSqlserver later uploads
             try
             {
                 if (!CheckFormationName(fix))

@@ -12,7 +12,7 @@ namespace AutoLine
         /// <summary>
         /// 从第二块读到的 11 个字中取本夹具的完成信号与通道状态
         /// </summary>
-        // Guess: the second block has the first block's layout (GetALTATOR_PLC): the word at the fixture ID is its
+        // The second block has the first block's layout (GetALTATOR_PLC): the word at the fixture ID is its
         // finish flag, and the fixture pair's three-word block from word 5 holds the channel states.
         private void GetFinishAndStatus(FixtureStatus fix, Dictionary<ALTATORSinalName, List<short>> Data, short[] pBuf)
         {
@@ -45,7 +45,7 @@ namespace AutoLine
         /// <summary>
         /// 判断当前状态是否与夹具保存的旧状态相同 (相同返回 true, 不同则调用者输出状态)
         /// </summary>
-        // Rests on JudgeWH_LT_AutoFixStatusChanged (AutoLine.67): an empty stored status counts as changed.
+        // As JudgeWH_LT_AutoFixStatusChanged (AutoLine.67): an empty stored status counts as changed.
         private bool JudgHC_PLCStatus(FixtureStatus fix, Dictionary<ALTATORSinalName, List<short>> data)
         {
             if (fix.DicHCPlcStatus == null || fix.DicHCPlcStatus.Count == 0)

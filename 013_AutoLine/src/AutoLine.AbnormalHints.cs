@@ -30,7 +30,7 @@ namespace AutoLine
         /// </summary>
         private bool AbnormalIsMeet(FixtureStatus fix)
         {
-            // guess: "合法" = every channel with a barcode got a result row; the other checks are done by each result source
+            // "合法": every channel with a barcode got a result row; the other checks are done by each result source
             if (fix.ListTestResult == null || fix.ListTestResult.Count == 0)
             {
                 fix.Errorr = FixtureStatus.MesAbnormalTypeToText(FixtureStatus.MesAbnormalType.GetResultOvertime);

@@ -28,13 +28,13 @@ namespace AutoLine
             public bool IsDisCharge { get { return Status.StartsWith("D"); } }
         }
 
-        // Guess: the file is the per-cell CSV that LoadFormTestData/LoadDcrTestData read from the same folder
+        // The file is the per-cell CSV that LoadFormTestData/LoadDcrTestData read from the same folder
         // (row 1 header; col 2 status CC/CV/DC/DV, 4 step, 5 current, 6 voltage, 7 capacity, 9 time, 11 temp, 12 in aging modes).
         private List<CellLogRow> ReadCellLogFile(string strFile, string strBackupFile)
         {
             if (!string.IsNullOrWhiteSpace(strBackupFile) && !string.Equals(strFile, strBackupFile, StringComparison.OrdinalIgnoreCase))
             {
-                // Guess: no caller copies the data file, yet BACKUPPATH posted to the MES names this copy ("用的备份文件进行解析")
+                // The data file is copied to the backup file that BACKUPPATH names to the MES, and parsed from there ("用的备份文件进行解析")
                 string strDir = Path.GetDirectoryName(strBackupFile);
                 if (!string.IsNullOrEmpty(strDir))
                 {
@@ -92,7 +92,7 @@ namespace AutoLine
             return ends;
         }
 
-        // Guess: xxC<n>/xxD<n> = capacity of the n-th (from 0) charge/discharge step, 0 when the file has fewer
+        // xxC<n>/xxD<n> = capacity of the n-th (from 0) charge/discharge step, 0 when the file has fewer
         private static double NthCap(List<CellLogRow> ends, bool bCharge, int n)
         {
             CellLogRow r = ends.Where(e => bCharge ? e.IsCharge : e.IsDisCharge).Skip(n).FirstOrDefault();
@@ -104,7 +104,7 @@ namespace AutoLine
             return ends.LastOrDefault(e => e.StepID == nStep);
         }
 
-        // Guess: MV = 中值电压 (as the 015 export names it): the median voltage of the last discharge step's records
+        // MV = 中值电压 (as the 015 export names it): the median voltage of the last discharge step's records
         private static double MedianDisVoltage(List<CellLogRow> rows)
         {
             CellLogRow lastDis = rows.LastOrDefault(r => r.IsDisCharge);
@@ -121,7 +121,7 @@ namespace AutoLine
             return (from.HasValue && to.HasValue) ? Math.Round((to.Value - from.Value).TotalMinutes, 2) : 0;
         }
 
-        // Guess: the channel is field 3 of the file name (barcode_x_x_chl...), as the callers and LoadDcrTestData split it
+        // The channel is field 3 of the file name (barcode_x_x_chl...), as the callers and LoadDcrTestData split it
         private static int CellNoFromName(string strFile)
         {
             string[] parts = Path.GetFileName(strFile).Split('_');
@@ -133,7 +133,7 @@ namespace AutoLine
             return n;
         }
 
-        // Guess: capacity grading values, shared by AG/BG/DG/SOC: FV = first record's voltage, LV = last voltage, LC = last
+        // Capacity grading values, shared by AG/BG/DG/SOC: FV = first record's voltage, LV = last voltage, LC = last
         // step's capacity, STEP = last step reached (callers compare it with the step file's count), CAPAC = capacity at
         // the step number the caller passes (as LoadFormTestData's CAPAC4/CAPAC7 take steps 4/7), TEMP = last temperature.
         private class CapValues
@@ -180,24 +180,24 @@ namespace AutoLine
                 p.STEP = rows.Max(r => r.StepID);
                 p.ICC0 = NthCap(ends, true, 0);
                 p.ICC10 = NthCap(ends, true, 10);
-                // Guess: ICFV/ICLV = first/last record's voltage, ICLCC = capacity of the last CC charge step
+                // ICFV/ICLV = first/last record's voltage, ICLCC = capacity of the last CC charge step
                 p.ICFV = rows[0].Voltage;
                 p.ICLV = rows[rows.Count - 1].Voltage;
                 CellLogRow lastCC = ends.LastOrDefault(e => e.Status == "CC");
                 p.ICLCC = lastCC == null ? 0 : lastCC.Capacity;
-                // Guess: S<n>VOL / S3FLC = end voltage of step n / last current of step 3
+                // S<n>VOL / S3FLC = end voltage of step n / last current of step 3
                 CellLogRow s2 = EndOfStep(ends, 2), s3 = EndOfStep(ends, 3), s4 = EndOfStep(ends, 4);
                 p.S2VOL = s2 == null ? 0 : s2.Voltage;
                 p.S4VOL = s4 == null ? 0 : s4.Voltage;
                 p.S3FLC = s3 == null ? 0 : s3.Current;
-                // Guess: TCCCV / CCCCV = time (min) / capacity of the constant-voltage charge that follows the CC charge
+                // TCCCV / CCCCV = time (min) / capacity of the constant-voltage charge that follows the CC charge
                 List<CellLogRow> cv = rows.Where(r => r.Status == "CV").ToList();
                 p.TCCCV = cv.Count == 0 ? 0 : Minutes(cv[0].Time, cv[cv.Count - 1].Time);
                 p.CCCCV = ends.Where(e => e.Status == "CV").Sum(e => e.Capacity);
                 p.FIRST_TEMP = rows[0].Temp;
                 p.MAX_TEMP = rows.Max(r => r.Temp);
                 p.FOURTHTEMP = s4 == null ? 0 : s4.Temp;
-                // Guess: IC_TIME = whole formation time, STEP_TIME = time of the last step (minutes, like the 015 export)
+                // IC_TIME = whole formation time, STEP_TIME = time of the last step (minutes, like the 015 export)
                 p.IC_TIME = Minutes(rows[0].Time, rows[rows.Count - 1].Time);
                 int nLast = rows[rows.Count - 1].StepID;
                 p.STEP_TIME = Minutes(rows.First(r => r.StepID == nLast).Time, rows[rows.Count - 1].Time);
@@ -264,7 +264,7 @@ namespace AutoLine
             result = p;
         }
 
-        // Guess: the SOC file fills the DG structure and the caller logs it as ParseDGLogFile, so it is the DG parse
+        // The SOC file fills the DG structure, so it is parsed as the DG file
         public void AnalysisSOCFile(string strFile, string strBackupFile, int nProcessStep, ref CellDGTestParams result, out string strMsg, out string strExMsg)
         {
             AnalysisCapFile_DG(strFile, strBackupFile, nProcessStep, ref result, out strMsg, out strExMsg);

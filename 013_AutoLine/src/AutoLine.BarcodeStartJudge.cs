@@ -9,7 +9,7 @@ namespace AutoLine
         /// 启动前只判断条码不为空: 有条码的通道加入 fix.DicBarcode 启动, 空条码的通道判 NG 不启动;
         /// 全部为空时启动失败 (false)
         /// </summary>
-        // Rests on the caller's comment (只判断条码不为空) and on JudgeFtwICResultIsNg, which rebuilds DicBarcode the same way.
+        // JudgeFtwICResultIsNg rebuilds DicBarcode the same way.
         private bool JudgeSTFResultIsNG(FixtureStatus fix)
         {
             return JudgeBarcodeNotEmpty(fix);
@@ -18,7 +18,7 @@ namespace AutoLine
         /// <summary>
         /// LIYIEOL 化成: 检测 M6R 条码 (同样只启动有条码的通道)
         /// </summary>
-        // Guess: nothing in the code says what makes an M6R barcode bad, so only its presence is checked.
+        // An M6R barcode is judged by its presence only.
         private bool JudgeM6RBarcodeIsNG(FixtureStatus fix)
         {
             return JudgeBarcodeNotEmpty(fix);

@@ -14,7 +14,7 @@ namespace AutoLine
         /// <summary>
         /// 建立第 nPart 个基础数据文件并写好表头; 这一份没有对应的基础数据行 (通道已导完) 时返回 false
         /// </summary>
-        // Guess: the file is the one the schedule table names for that part (ListScheduleData[nPart].Path/FileName, the
+        // The file is the one the schedule table names for that part (ListScheduleData[nPart].Path/FileName, the
         // rows NoExportDataTier walks together with the layers); the columns follow the writers' order and the field
         // comments in ExportMiniBaseDataSTF (REAL widths 10 with 2..5 decimals, C 10/20).
         private bool CreateBaseDataDBF(FixtureStatus fix, int nPart, ref DbfFile dbfFile)
@@ -67,7 +67,7 @@ namespace AutoLine
         /// <summary>
         /// 基础数据的电芯号: 夹具内第 p 个通道 (从0起) 的第 nConnect 路连接 (从1起)
         /// </summary>
-        // Guess: numbered like the BIS export's default (fixture block of BISCellRatio, then the position), with every
+        // Numbered like the BIS export's default (fixture block of BISCellRatio, then the position), with every
         // connection of a channel counted as one cell.
         private int GetBaseDataCellNo(FixtureStatus fix, FixtureConfig config, int p, int nConnect)
         {
@@ -78,7 +78,7 @@ namespace AutoLine
         /// <summary>
         /// 基础数据的温度 (辅助记录, 调用前已 Seek 到第 1 路)
         /// </summary>
-        // Rests on ExportMiniBaseDataSTF: the temperature column is ToDisplayValue(Temp(), eTemp).
+        // As in ExportMiniBaseDataSTF, the temperature column is ToDisplayValue(Temp(), eTemp).
         private string GetBaseDataTemp(NdcFile ndc)
         {
             return ToDisplayValue(ndc.Temp(), Unit.type.eTemp);
@@ -87,7 +87,7 @@ namespace AutoLine
         /// <summary>
         /// 基础数据的压力 (辅助记录)
         /// </summary>
-        // Rests on AutoLineExportData, where the pressure of a record is GetPress(DEng()).
+        // As in AutoLineExportData, the pressure of a record is GetPress(DEng()).
         private int GetBaseDataPress(NdcFile ndc)
         {
             return (int)GetPress((long)ndc.DEng());
@@ -96,7 +96,7 @@ namespace AutoLine
         /// <summary>
         /// 夹具本次启动过 (有测试记录) 的通道数, 记入日志
         /// </summary>
-        // Guess: the caller ignores the result; it logs how many channels the base data will hold.
+        // The caller ignores the result; the count is logged (how many channels the base data will hold).
         private int GetTestCount(FixtureStatus fix, List<FixtureConfig> listFixCfg)
         {
             int nCount = 0;

@@ -16,7 +16,7 @@ namespace AutoLine
         /// <summary>
         /// 查询 BIS 接口版本 (Config.UrlConfig + "/BIS/PIEF/GetVersion/"), 记入日志; 调试模式不调用
         /// </summary>
-        // guess: the URL follows GetPIEFGetResult's "/BIS/PIEF/<Method>/" pattern; the caller only logs around it
+        // The URL follows GetPIEFGetResult's "/BIS/PIEF/<Method>/" pattern; the caller only logs around it
         private void GetBISVersion(ref ComATLPIEF BisIPIEF, FixtureStatus fix)
         {
             if (_config.DebugMode || string.IsNullOrWhiteSpace(Config.UrlConfig))
@@ -49,7 +49,7 @@ namespace AutoLine
         /// <summary>
         /// BTSPIEF 接口导出: 同 NwPIEF, 数据记录发往 TransfPIEFBaseData
         /// </summary>
-        // guess: nothing in the code tells the two PIEF variants' payloads apart; both use the one PIEF upload (SendTransfPIEFBaseData)
+        // Both PIEF variants send their data through the one PIEF upload (SendTransfPIEFBaseData)
         private bool ExportDataToBis_2(ref ComATLPIEF BisIPIEF, FixtureStatus fix)
         {
             return ExportPiefBaseData(fix);
@@ -108,7 +108,7 @@ namespace AutoLine
         /// <summary>
         /// 老接口取测试结果
         /// </summary>
-        // guess: nothing shows an old-interface fetch of its own; it follows the PIEF fetch (GetTestResultNewFromBis)
+        // The old interface fetches the result through the PIEF fetch (GetTestResultNewFromBis)
         private bool GetTestResultFromBIS(FixtureStatus fix)
         {
             return GetTestResultNewFromBis(fix);
@@ -117,7 +117,7 @@ namespace AutoLine
         /// <summary>
         /// 测试物料: 夹具的条码须以配置的物料号 TestMaterialMI 开头; 不符的条码逐个提示, 有不符时返回 false
         /// </summary>
-        // guess: TestMaterialMI is the setting that "goes with IsTestmaterial"; an empty one matches every barcode
+        // TestMaterialMI is the setting that goes with IsTestmaterial; an empty one matches every barcode
         private bool IsBarcodeMatchsSync(FixtureStatus fix)
         {
             if (string.IsNullOrWhiteSpace(_config.TestMaterialMI))

@@ -17,7 +17,7 @@ namespace AutoLine
         /// <summary>
         /// 第一次进入时把校准命令交给管道 (校准程序连上时发出), 之后只检查管道是否断开超时
         /// </summary>
-        // guess: the command frame mirrors what the pipe receives ("@start|类型|...|end@"): @start|Cali|夹具号|设备(内核)编号|层/托盘号|end@
+        // The command frame mirrors what the pipe receives ("@start|类型|...|end@"): @start|Cali|夹具号|设备(内核)编号|层/托盘号|end@
         private void RunProCaliRunningByPipe(FixtureStatus fix, int nFloorOrTray)
         {
             if (caliPipe == null)

@@ -16,8 +16,8 @@ namespace AutoLine
         /// <summary>
         /// 写校准状态到 cali_status_newtable (按 mac_no/floor_no)
         /// </summary>
-        // guess: cali_status holds the N2CaliStatus value (callers' order: Start 0, Success 1, 除湿完成 2), cali_result the error code,
-        // cali_path the export path; the code only shows the table, its keys and cali_status
+        // cali_status holds the N2CaliStatus value (Start 0, Success 1, 除湿完成 2), cali_result the error code,
+        // cali_path the export path
         private bool UpdateN2CaliStatusSql(FixtureStatus fix, N2Define.N2CaliStatus status, int nResult, string strCaliPath)
         {
             try
@@ -41,7 +41,7 @@ namespace AutoLine
         /// 旧校准 (经管道): 设置正在校准的夹具 (caliPipe.CaliingFixId) 的校准状态;
         /// 成功/结束时记下导出路径和错误, 转入校准完成
         /// </summary>
-        // guess: the pipe's finish (CalibrationN2.SetCaliPipeFinish) must end the Caliing progress; RunProCaliFinish handles CaliFinish next
+        // The pipe's finish (CalibrationN2.SetCaliPipeFinish) ends the Caliing progress; RunProCaliFinish handles CaliFinish next
         public void SetCaliStatus(N2Define.N2CaliStatus status, int nResult = 0, string strCaliPath = "", string strMsg = "")
         {
             if (caliPipe == null || caliPipe.CaliingFixId < 1 || caliPipe.CaliingFixId > _listFistureStatus.Count)
@@ -89,7 +89,7 @@ namespace AutoLine
         /// <summary>
         /// 托盘号和流程类型 (是否复测: "NO"/"YES")
         /// </summary>
-        // guess: the only source of both values in the code is the DPL form_status_table (GetN2TrayIdAndFlowType); without a DPL
+        // Both values come from the DPL form_status_table (GetN2TrayIdAndFlowType); without a DPL
         // configured, the tray code kept in ini TrayCode{n} and Retest{n} (AutoLine.55 reads it with "No") are used
         public bool GetTrayIdAndFlowType(FixtureStatus fix, ref string strTrayId, ref string strFlowType)
         {

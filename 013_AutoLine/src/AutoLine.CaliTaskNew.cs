@@ -16,7 +16,7 @@ namespace AutoLine
         /// <summary>
         /// 建立并启动夹具的校准任务 (已有任务时不动); 治具 IP 按 N2 的取法 (cali_status_newtable, 或配置的 NPFrockIP)
         /// </summary>
-        // guess: N2/3PT carry no WCS calibration info as WX does, so the tool IP comes from the same places the negative-pressure
+        // N2/3PT carry no WCS calibration info as WX does, so the tool IP comes from the same places the negative-pressure
         // tool IP does (GetN2ToolIp / NPFrockIP); tooling IDs and meter are not known on these lines and stay empty
         private void StartFixCaliTask(FixtureStatus fix, int nLayerID)
         {
@@ -93,7 +93,7 @@ namespace AutoLine
             return true;
         }
 
-        // guess: WX and 3PT report the calibration result to the device the way CC2_EGL does, one task per fixture
+        // WX and 3PT report the calibration result to the device the way CC2_EGL does, one task per fixture
         private bool WXUploadData_Cali(FixtureStatus fix)
         {
             return UploadCaliResult(fix);

@@ -19,7 +19,7 @@ namespace AutoLine
         /// </summary>
         private bool JudgeCapGradeResult(Dictionary<string, string> dicStepData, ref int gradeID, ref double dcap)
         {
-            // guess: grade n = BTSjudg[CapnOK] (the ten Cap0OK..Cap9OK capacity-grade items), judged with the same rule as JudgeCapResult
+            // Grade n = BTSjudg[CapnOK] (the ten Cap0OK..Cap9OK capacity-grade items), judged with the same rule as JudgeCapResult
             bool bConfigured = false;
             for (int n = 0; n < CapGradeTypes.Length; n++)
             {

@@ -15,7 +15,7 @@ namespace AutoLine
         /// <summary>
         /// 通道复位(清除标志)后同步清除产线记下的该通道 NG 标志 (chl.chlNG, 工装的 DictNGChlNo)
         /// </summary>
-        // guess: the caller runs right after the client resets the channel's flag; chlNG/DictNGChlNo are the per-channel error marks AutoLine.57 sets
+        // Called right after the client resets the channel's flag; chlNG/DictNGChlNo are the per-channel error marks AutoLine.57 sets
         public void SendClearChannelError(Channel chl)
         {
             if (chl == null)

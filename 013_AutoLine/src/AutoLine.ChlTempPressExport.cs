@@ -17,7 +17,7 @@ namespace AutoLine
         /// </summary>
         private bool ExportCdiskChlTemPressure(FixtureStatus fix)
         {
-            // guess: "Cdisk" = the local disk backup (BackUpPath, not a fixed C:\ path); rows are the per-record temperature/pressure that GetTempPress reads
+            // "Cdisk": the local disk backup BackUpPath (not a fixed C:\ path); rows are the per-record temperature/pressure that GetTempPress reads
             if (string.IsNullOrWhiteSpace(_config.BackUpPath))
             {
                 SendTip(fix.FixtureID, Leaver.Error, Common.Resource.Resource.Priralor8CH0Send11);

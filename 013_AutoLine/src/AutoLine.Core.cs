@@ -87,7 +87,7 @@ namespace AutoLine
                 fix.FixtureID = i + 1;
                 int nProgress = ReadIniInt(string.Format("Progress{0}", fix.FixtureID), ((int)FixtureStatus.Progress.Free).ToString());
                 fix.Progres = Enum.IsDefined(typeof(FixtureStatus.Progress), nProgress) ? (FixtureStatus.Progress)nProgress : FixtureStatus.Progress.Free;
-                // guess: the fixture's devices (ListDevID, which IsFixOnLine and the PLC handlers read) are those GetZwjDevID numbers from 1
+                // The fixture's devices (ListDevID, which IsFixOnLine and the PLC handlers read) are those GetZwjDevID numbers from 1
                 int nDevCount = _config.OneZwjSomeFix ? 1 : (_config.LastFixZwjCountInPlc != 0 && fix.FixtureID % _config.FixCountEachPlc == 0 ? _config.LastFixZwjCountInPlc : _config.DevCountEachFixture);
                 for (int d = 1; d <= nDevCount; d++)
                 {
@@ -185,7 +185,7 @@ namespace AutoLine
             fix.Progres = progress;
             fix.Refresh();
             WriteIni(string.Format("Progress{0}", fix.FixtureID), ((int)progress).ToString());
-            // guess: the new stage is shown as RunThread shows each fixture's stage at its start
+            // The new stage is shown as RunThread shows each fixture's stage at its start
             SendTip(fix.FixtureID, Log.Leaver.Leaver1, string.Format(Common.Resource.Resource1.Thread1Send3, FixtureStatus.Text(progress)));
             if (bNotify && FixStatusChanged != null)
             {

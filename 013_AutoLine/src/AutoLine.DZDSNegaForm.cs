@@ -15,7 +15,7 @@ namespace AutoLine
         /// </summary>
         public int CalcDevIdByFixIdOfDZDSNegaForm(int nFixID, int nFixCountEachDev, int nDefaultDevID, bool bReverse)
         {
-            // guess: fixtures are numbered device by device (FixCountEachDev per device), as the fixture ranges in AutoLine.59 ((DevID-1)*FixCountEachDev ..) show; bReverse (always false in the callers) is not used
+            // Fixtures are numbered device by device (FixCountEachDev per device), as the fixture ranges in AutoLine.59 ((DevID-1)*FixCountEachDev ..); bReverse (always false in the callers) is not used
             if (nFixID < 1 || nFixCountEachDev < 1)
             {
                 return nDefaultDevID;
@@ -28,7 +28,7 @@ namespace AutoLine
         /// </summary>
         public int CalcDZDSNegaFormFixIndexInDev(int nFixID, int nFixCountEachDev, int nDefaultIndex, bool bReverse)
         {
-            // guess: same device-by-device numbering as CalcDevIdByFixIdOfDZDSNegaForm
+            // Same device-by-device numbering as CalcDevIdByFixIdOfDZDSNegaForm
             if (nFixID < 1 || nFixCountEachDev < 1)
             {
                 return nDefaultIndex;

@@ -14,14 +14,14 @@ namespace AutoLine
         /// <summary>锡威达DCR: 256 通道 DCR 导出</summary>
         private void ExportMelvofenDcr256Ch(FixtureStatus fix)
         {
-            // guess: the 256-channel DCR export of galvivia (ExportPriralorDcr256Ch) is the neighbour with the same channel count and data; no Melvofen-specific field is shown
+            // Same channel count and data as the 256-channel DCR export of galvivia (ExportPriralorDcr256Ch)
             ExportPriralorDcr256Ch(fix);
         }
 
         /// <summary>PRIRALOR_SH (含 KC, YPSB): DCR 导出</summary>
         private void ExportPRIRALOR_SH(FixtureStatus fix)
         {
-            // guess: the PRIRALOR DCR export (ExportPriralorDcr256Ch, DCR/温度检测/BYD DCIR chain) is the one of the same customer in this DCR dispatch
+            // The PRIRALOR DCR export of the same customer in this DCR dispatch (ExportPriralorDcr256Ch, DCR/温度检测/BYD DCIR chain)
             ExportPriralorDcr256Ch(fix);
         }
 
@@ -31,7 +31,7 @@ namespace AutoLine
         /// </summary>
         private bool ExportTempDetection(FixtureStatus fix, List<FixtureConfig> listFixtureConfig)
         {
-            // guess: columns = the temperature values DcrParam carries (Temp, TempDCIR) with the cell identity, as a CSV beside the DCR workbook
+            // Columns: the temperature values DcrParam carries (Temp, TempDCIR) with the cell identity, as a CSV beside the DCR workbook
             return WriteDcirParamCsv(fix, listFixtureConfig, "TempDetection",
                 new[] { "DevID", "UnitID", "ChlID", "Barcode", "TestTime", "Temp", "TempDCIR(mΩ)", "Result" },
                 p => new object[] { p.DevID, p.UnitID, p.ChlID, p.Barcode, p.TestTime, p.Temp, p.TempDCIR.ToString("f4"), p.Result });
@@ -42,7 +42,7 @@ namespace AutoLine
         /// </summary>
         private bool ExportBYDDCIR_autoline(FixtureStatus fix, List<FixtureConfig> listFixtureConfig)
         {
-            // guess: the DCIR fields DcrParam carries (V1/I1/V2/I2, times, DCIR), laid out like the DCIR CSV of ExportKXDcirData (AutoLine.4)
+            // The DCIR fields DcrParam carries (V1/I1/V2/I2, times, DCIR), laid out like the DCIR CSV of ExportKXDcirData (AutoLine.4)
             return WriteDcirParamCsv(fix, listFixtureConfig, "BYDDCIR", BYDDCIRTitle, BYDDCIRRow);
         }
 

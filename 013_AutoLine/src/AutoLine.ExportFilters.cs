@@ -11,8 +11,8 @@ namespace AutoLine
         /// <summary>
         /// 记录不导出数据的通道 fix.NoExportDataChl (通道号 -> 层号, 都从1起); 取不到时返回 false
         /// </summary>
-        // Guess: with NoExportDataChannel on, a channel that never started or whose data file holds no record has
-        // "no uploaded data" (FixtureStatus.NoExportDataChl comment); the layer is BaseDataFileCellCount channels.
+        // With NoExportDataChannel on, a channel that never started or whose data file holds no record has
+        // "no uploaded data"; the layer is BaseDataFileCellCount channels.
         private bool GetNoExportDataChl(FixtureStatus fix)
         {
             try
@@ -50,7 +50,7 @@ namespace AutoLine
         /// <summary>
         /// 导出时要取的记录序号 (从0起); nFilter 为 0 时不过滤 (全部记录都导出), 否则只导出列表中的记录
         /// </summary>
-        // Guess: the filter is the export sampling of the config's SampleCount (every Nth record, each step's first and
+        // The filter is the export sampling of the config's SampleCount (every Nth record, each step's first and
         // last kept, as GetSaveNumList does); an empty or < 2 SampleCount exports every record.
         private List<uint> FilterProcess(FixtureStatus fix, NdcFile ndc, ref int nFilter)
         {
@@ -67,7 +67,7 @@ namespace AutoLine
         /// <summary>
         /// 对外 (文件名, MES, TSC 上传表) 使用的夹具号
         /// </summary>
-        // Guess: the customer numbering is the FTW vertical numbering (GetFTWFixID) in FTW modes, else the fixture ID.
+        // The customer numbering is the FTW vertical numbering (GetFTWFixID) in FTW modes, else the fixture ID.
         private int GetFixtureID(int nFixID)
         {
             if (SystemSet.IsFTW(StartModee))

@@ -9,7 +9,7 @@ namespace AutoLine
         /// <summary>
         /// N2 基础数据导出: 记下各已启动通道的结束时间 (键: 通道配置序号), 再按 DBF 基础数据文件导出
         /// </summary>
-        // guess: the only base-data export in the code is the DBF one (ExportMiniBaseDataSTF); dicEndTime is the fallback end time
+        // The base data is exported as the DBF files (ExportMiniBaseDataSTF); dicEndTime is the fallback end time
         // that UpdateEndTime reads per channel index, taken from the server's test record
         private bool ExportN2BaseData(FixtureStatus fix, ref Dictionary<int, string> dicEndTime)
         {

@@ -12,7 +12,7 @@ namespace AutoLine
         /// </summary>
         private void ExportData(FixtureStatus fix)
         {
-            // guess: "旧表" = the two DBF tables (ScheduleTable, CellNameTable) that HX4_ExportData also writes; a failed table fails the export only in normal mode, as there
+            // "旧表": the two DBF tables (ScheduleTable, CellNameTable) that HX4_ExportData also writes; a failed table fails the export only in normal mode, as there
             try
             {
                 if (!CheckFormationName(fix))

@@ -14,7 +14,7 @@ namespace AutoLine
         /// </summary>
         void OnTimerCoolData6_1()
         {
-            // guess: 6_1 collects from the same 10PPM PLC as the mini-cell path; only its DBF layout differs (ExportCoolDataToDBF6_1)
+            // 6_1 collects from the same 10PPM PLC as the mini-cell path; only its DBF layout differs (ExportCoolDataToDBF6_1)
             OnTimerCoolDataMiniCell();
         }
 
@@ -23,7 +23,7 @@ namespace AutoLine
         /// </summary>
         void OnTimerCoolDataMiniCell()
         {
-            // guess: follows the COOLING branch of OnTimerCoolData (same PLC, samples, Export10PPMCoolData, PostCoolDataToMes, backup)
+            // As the COOLING branch of OnTimerCoolData (same PLC, samples, Export10PPMCoolData, PostCoolDataToMes, backup)
             Common.Device.Plc10PPM plc = LookFor10PPMPlc();
             if (plc == null)
             {
@@ -73,7 +73,7 @@ namespace AutoLine
         /// </summary>
         bool ExportCoolDataToDBF6_1(string strDbfPath, CoolFixData cool)
         {
-            // guess: the ExportCoolDataToDBF columns with the tray position (FixID) first, so one table can hold several trays
+            // The ExportCoolDataToDBF columns with the tray position (FixID) first, so one table can hold several trays
             DbfFile dbf = new DbfFile(Encoding.Default);
             try
             {

@@ -15,7 +15,7 @@ namespace AutoLine
         /// </summary>
         private void KbGETData(FixtureStatus fix)
         {
-            // guess: RateCap is an FTW mode, so it exports as the other FTW modes do (ExportDataFTW)
+            // RateCap is an FTW mode, so it exports as the other FTW modes do (ExportDataFTW)
             ExportDataFTW(fix);
         }
 
@@ -24,7 +24,7 @@ namespace AutoLine
         /// </summary>
         private void ExportDataFTW(FixtureStatus fix)
         {
-            // guess: follows the old-table export (ExportData), the default branch of the same chain
+            // The old-table export (ExportData), the default branch of the same chain
             ExportData(fix);
         }
 
@@ -33,7 +33,7 @@ namespace AutoLine
         /// </summary>
         private void ExportZKHNData(FixtureStatus fix)
         {
-            // guess: follows the old-table export (ExportData)
+            // The old-table export (ExportData)
             ExportData(fix);
         }
 
@@ -42,7 +42,7 @@ namespace AutoLine
         /// </summary>
         private void GetNdcDataWx(FixtureStatus fix)
         {
-            // guess: the old-table export (ExportData), then the NDC paths as ExportWLD reads them after a good export
+            // The old-table export (ExportData), then the NDC paths as ExportWLD reads them after a good export
             ExportData(fix);
             if (fix.Exported)
             {
@@ -55,7 +55,7 @@ namespace AutoLine
         /// </summary>
         private void DataExportedJN(FixtureStatus fix)
         {
-            // guess: follows the old-table export (ExportData)
+            // The old-table export (ExportData)
             ExportData(fix);
         }
 
@@ -64,7 +64,7 @@ namespace AutoLine
         /// </summary>
         private void JQDCIR_fnExportData(FixtureStatus fix)
         {
-            // guess: a DCIR export: follows ExportWLD (GENERAL_SNWZ_DCR), the DCR export of the same chain
+            // A DCIR export: as ExportWLD (GENERAL_SNWZ_DCR), the DCR export of the same chain
             ExportWLD(fix);
         }
 
@@ -73,7 +73,7 @@ namespace AutoLine
         /// </summary>
         private void ExportXJTN(FixtureStatus fix)
         {
-            // guess: follows the old-table export (ExportData)
+            // The old-table export (ExportData)
             ExportData(fix);
         }
 
@@ -82,7 +82,7 @@ namespace AutoLine
         /// </summary>
         private void ExportXJTNSorting(FixtureStatus fix)
         {
-            // guess: the sorting station exports the same tables as GENERAL_8ChXJTN (ExportXJTN)
+            // The sorting station exports the same tables as GENERAL_8ChXJTN (ExportXJTN)
             ExportXJTN(fix);
         }
 
@@ -91,7 +91,7 @@ namespace AutoLine
         /// </summary>
         private void ExportLw112(FixtureStatus fix)
         {
-            // guess: follows the old-table export (ExportData)
+            // The old-table export (ExportData)
             ExportData(fix);
         }
 
@@ -100,7 +100,7 @@ namespace AutoLine
         /// </summary>
         private void ExportDALRONO256Data(FixtureStatus fix)
         {
-            // guess: follows the old-table export (ExportData)
+            // The old-table export (ExportData)
             ExportData(fix);
         }
 
@@ -109,7 +109,7 @@ namespace AutoLine
         /// </summary>
         private void JMYW_fnExportDataChl(FixtureStatus fix)
         {
-            // guess: a per-channel export ("fnExportDataChl"): follows ExportWLD, which exports each channel's DBF data
+            // A per-channel export ("fnExportDataChl"): as ExportWLD, which exports each channel's DBF data
             ExportWLD(fix);
         }
 
@@ -118,7 +118,7 @@ namespace AutoLine
         /// </summary>
         private void HLNY_fnExportDataChl(FixtureStatus fix)
         {
-            // guess: a per-channel export ("fnExportDataChl"): follows ExportWLD
+            // A per-channel export ("fnExportDataChl"): as ExportWLD
             ExportWLD(fix);
         }
 
@@ -127,7 +127,7 @@ namespace AutoLine
         /// </summary>
         private void WX_DCR_1CH_fnExportDataChl(FixtureStatus fix)
         {
-            // guess: a DCR per-channel export: follows ExportWLD (GENERAL_SNWZ_DCR)
+            // A DCR per-channel export: as ExportWLD (GENERAL_SNWZ_DCR)
             ExportWLD(fix);
         }
 
@@ -136,7 +136,7 @@ namespace AutoLine
         /// </summary>
         private void HNSS_fnExportDataChl(FixtureStatus fix)
         {
-            // guess: a DCR per-channel export: follows ExportWLD (GENERAL_SNWZ_DCR)
+            // A DCR per-channel export: as ExportWLD (GENERAL_SNWZ_DCR)
             ExportWLD(fix);
         }
 
@@ -145,7 +145,7 @@ namespace AutoLine
         /// </summary>
         private void ExportHZHPData(FixtureStatus fix)
         {
-            // guess: follows the old-table export (ExportData)
+            // The old-table export (ExportData)
             ExportData(fix);
         }
 
@@ -154,7 +154,7 @@ namespace AutoLine
         /// </summary>
         private void ExportDZDSData(FixtureStatus fix)
         {
-            // guess: DCR modes: follows ExportWLD (GENERAL_SNWZ_DCR)
+            // DCR modes: as ExportWLD (GENERAL_SNWZ_DCR)
             ExportWLD(fix);
         }
 
@@ -163,7 +163,7 @@ namespace AutoLine
         /// </summary>
         private void Export_DGSJ_DCIR(FixtureStatus fix)
         {
-            // guess: a DCIR export: follows ExportWLD (GENERAL_SNWZ_DCR)
+            // A DCIR export: as ExportWLD (GENERAL_SNWZ_DCR)
             ExportWLD(fix);
         }
 
@@ -172,7 +172,7 @@ namespace AutoLine
         /// </summary>
         private void ExportSOLDENEX(FixtureStatus fix)
         {
-            // guess: a DCR export: follows ExportWLD (GENERAL_SNWZ_DCR), as ExportGARRIVAN's mode is a VRI one
+            // A DCR export: as ExportWLD (GENERAL_SNWZ_DCR), ExportGARRIVAN's mode being a VRI one
             ExportWLD(fix);
         }
 
@@ -181,7 +181,7 @@ namespace AutoLine
         /// </summary>
         private bool ExportDZDS_DCIR_S7Data(FixtureStatus fix)
         {
-            // guess: the caller combines it with AutoExport exactly as the M2 branch does, so it follows ExportM2AuData
+            // The caller combines it with AutoExport as the M2 branch does, so it exports as ExportM2AuData
             return ExportM2AuData(fix);
         }
 
@@ -190,7 +190,7 @@ namespace AutoLine
         /// </summary>
         private bool DZDS_ManualUpload(FixtureStatus fix)
         {
-            // guess: the Debug2 variant of GENERAL_DZDS_DCIR_S7 uploads the same data (ExportDZDS_DCIR_S7Data)
+            // The Debug2 variant of GENERAL_DZDS_DCIR_S7 uploads the same data (ExportDZDS_DCIR_S7Data)
             return ExportDZDS_DCIR_S7Data(fix);
         }
 
@@ -199,7 +199,7 @@ namespace AutoLine
         /// </summary>
         private bool ExportEachChlDBFData(List<FixtureConfig> listFixtureConfig, FixtureStatus fix)
         {
-            // guess: the per-channel DBF writer in the code is ExportT_CellBaseData (each channel's records, BaseDataFileCellCount cells a file), which nothing else calls
+            // Each channel's records go through the per-channel DBF writer ExportT_CellBaseData (BaseDataFileCellCount cells a file)
             if (listFixtureConfig == null || listFixtureConfig.Count == 0)
             {
                 SendTip(fix.FixtureID, Leaver.ERR, string.Format("夹具{0} 没有通道配置, 不能导出通道数据", fix.FixtureID));

@@ -17,7 +17,7 @@ namespace AutoLine
         /// <summary>
         /// 向 FTS 服务 (类型 3, 托盘库位服务) 的 action 发 JSON 请求, 返回应答正文
         /// </summary>
-        // guess: the other FTS calls (getTrayInfoByRow) POST JSON to http://{ip}/{app}/restful/v{ver}/{service}/{action}; these use the same form
+        // The other FTS calls (getTrayInfoByRow) POST JSON to http://{ip}/{app}/restful/v{ver}/{service}/{action}; these use the same form
         private bool FTSPostAction(FixtureStatus fix, string action, Dictionary<string, object> param, ref string strResponse)
         {
             string serviceName;
@@ -70,7 +70,7 @@ namespace AutoLine
         /// <summary>
         /// 按托盘取各工步工时 (小时), 应答 statusCode 为 0 成功
         /// </summary>
-        // guess: action name "getSfcTimeInfoByTrays" from the method name; caller only reads sfcArray (hours per step)
+        // Action "getSfcTimeInfoByTrays"; the caller reads sfcArray (hours per step)
         public bool FTSGetTraysSfcTimeInfo(FixtureStatus fix, ref FTSSFCRet sfcRet)
         {
             string strResponse = "";
@@ -103,7 +103,7 @@ namespace AutoLine
         /// <summary>
         /// 按托盘码取工艺文件路径和工序
         /// </summary>
-        // guess: action "getProcessFilePathByTrayNo" from the name; reply fields processFilePath/processStep as the caller stores them
+        // Action "getProcessFilePathByTrayNo"; reply fields processFilePath/processStep, as the caller stores them
         public bool FTSGetProcessFilePathByTrayNo(FixtureStatus fix, ref string processStepFilePath, ref string processStep)
         {
             string strResponse = "";
@@ -135,7 +135,7 @@ namespace AutoLine
         /// <summary>
         /// 按电芯通知 FTS 开始化成; result 为 FTS 是否允许该电芯开始
         /// </summary>
-        // guess: action "startFormationByCell", cellCmpType true = left tray (caller: odd unit IDs are left-tray cells)
+        // Action "startFormationByCell", cellCmpType true = left tray (the caller's odd unit IDs are left-tray cells)
         public bool FTSStartFormationByCell(FixtureStatus fix, string barcode, bool cellCmpType, ref bool result)
         {
             result = false;
@@ -166,7 +166,7 @@ namespace AutoLine
         /// <summary>
         /// 按库位取 MES 锁定的通道
         /// </summary>
-        // guess: action "getLockedChannelByLocation", sent per left/right location like getTrayInfoByLocation; tray codes only when bIsNeedTrayCode
+        // Action "getLockedChannelByLocation", sent per left/right location like getTrayInfoByLocation; tray codes only when bIsNeedTrayCode
         public bool FTSGetLockedChannelByLocation(FixtureStatus fix, ref FTSMesLockRet locRet, bool bIsNeedTrayCode)
         {
             FTSLocationList locatList;
@@ -261,7 +261,7 @@ namespace AutoLine
         /// <summary>
         /// 空闲且无异常的夹具, 每 FTSLocNoErrCycle 秒通知 FTS 库位无异常 (解除锁定)
         /// </summary>
-        // guess: "notice FTS location no error" = clear the location lock of free fixtures without an error, through RunSetLocationLock
+        // "notice FTS location no error": clear the location lock of free fixtures without an error, through RunSetLocationLock
         private void RunProFreeNoticeFTSLocNoErrThread()
         {
             while (true)

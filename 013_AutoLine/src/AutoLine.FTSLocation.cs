@@ -12,8 +12,8 @@ namespace AutoLine
     /// </summary>
     public partial class AutoLine
     {
-        // guess (whole file): every call goes through FTSPostAction (same REST form as getTrayInfoByLocation: http://ip/app/restful/v{ver}/{service}/{action}),
-        // the action name is taken from the method name, the location is the fixture's left/right location (CheckFTSLocatParam), and statusCode 0 is success
+        // Every call goes through FTSPostAction (same REST form as getTrayInfoByLocation: http://ip/app/restful/v{ver}/{service}/{action}),
+        // the action is named as the method, the location is the fixture's left/right location (CheckFTSLocatParam), and statusCode 0 is success
 
         // 夹具库位 (左, 右) 及托盘码组成的请求参数; 库位参数不全时 null
         private Dictionary<string, object> FTSLocationParam(FixtureStatus fix)

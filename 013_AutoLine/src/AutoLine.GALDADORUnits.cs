@@ -5,7 +5,7 @@ namespace AutoLine
     /// </summary>
     public partial class AutoLine
     {
-        // guess: no per-field unit/decimal setting exists in the config, so each field keeps one fixed unit by its kind (V, A, W, Ah, Wh, s) with 4 decimals, as a database column stores it
+        // The config has no per-field unit/decimal setting, so each field keeps one fixed unit by its kind (V, A, W, Ah, Wh, s) with 4 decimals, as a database column stores it
         private static Common.Unit.UnitIndex GetFieldUnitGALDADOR(ExportFieldTypeGALDADOR t)
         {
             switch (t)

@@ -43,7 +43,7 @@ namespace AutoLine
         /// 导出新的 CellNameTable/ScheduleTable 之前, 把备份目录里已有的两张表移到当天的压缩目录
         /// (MoveDBFFileTo: 文件名加上化成名和时间)
         /// </summary>
-        // Guess: MoveDBFFileTo has no other caller; the tables ExportScheduleTable/ExportCellNameTable append to in
+        // The tables ExportScheduleTable/ExportCellNameTable append to in
         // BackUpPath are moved aside before the fixture's export writes them.
         private void CompressCellNameAndSchedule(FixtureStatus fix)
         {

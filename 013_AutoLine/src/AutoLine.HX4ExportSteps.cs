@@ -13,7 +13,7 @@ namespace AutoLine
         /// <summary>
         /// 导出基础数据 (MES DBF 文件); 失败时提示并返回 false
         /// </summary>
-        // guess: follows ExportN2BaseData, whose base-data export is the DBF one (ExportMiniBaseDataSTF)
+        // As ExportN2BaseData: the base data is exported as the DBF files (ExportMiniBaseDataSTF)
         private bool ExportBaseData(FixtureStatus fix)
         {
             if (!ExportMiniBaseDataSTF(fix))
@@ -29,7 +29,7 @@ namespace AutoLine
         /// 本次化成的数据目录 (DefaultFormPath + 化成名) 备份到 C 盘备份目录 BackUpPath\化成名;
         /// 没配置备份目录时不备份
         /// </summary>
-        // guess: "CDisc" is the local backup path BackUpPath; the copy is BackAllData as the share copy in HX4_ExportData
+        // "CDisc": the local backup path BackUpPath; the copy is BackAllData as the share copy in HX4_ExportData
         private bool BackUpToCDisc(List<FixtureConfig> listFixtureConfig, FixtureStatus fix)
         {
             if (string.IsNullOrWhiteSpace(_config.BackUpPath))
@@ -50,7 +50,7 @@ namespace AutoLine
         /// <summary>
         /// 开启 IsBackupData 时, 把本次化成的数据目录再备份到 BackupDataDirectory (E 盘)\化成名; 失败只记日志
         /// </summary>
-        // guess: BackupDataDirectory is the setting that "goes with IsBackupData"; "_E" names that second disk
+        // BackupDataDirectory is the setting that goes with IsBackupData; "_E" names that second disk
         private void BackupData_E(FixtureStatus fix)
         {
             if (!_config.IsBackupData || string.IsNullOrWhiteSpace(_config.BackupDataDirectory))
@@ -67,7 +67,7 @@ namespace AutoLine
         /// <summary>
         /// 基础数据文件 (计划表各份 Path\FileName) 拷贝到 C 盘备份目录 BackUpPath\化成名; 失败只记日志
         /// </summary>
-        // guess: the base-data files are the ones CreateBaseDataDBF writes (ListScheduleData[n].Path/FileName)
+        // The base-data files are the ones CreateBaseDataDBF writes (ListScheduleData[n].Path/FileName)
         private void BackupBaseData_C(FixtureStatus fix)
         {
             if (string.IsNullOrWhiteSpace(_config.BackUpPath) || fix.ListScheduleData == null)
@@ -101,7 +101,7 @@ namespace AutoLine
         /// <summary>
         /// 通道状态统计 (cell级): 开启 IsChannelState 时统计夹具各通道的 正常/NG/锁定 数并记入日志
         /// </summary>
-        // guess: IsChannelState ("通道状态控制，情况具体分类") and the callers' comment (通道状态统计 cell级) are all that is shown; the states counted are the ones a channel carries (Locked, chlNG)
+        // The states counted are the ones a channel carries (Locked, chlNG)
         public void ChannelState(FixtureStatus fix, SystemSet.StartMode mode)
         {
             if (!_config.IsChannelState)

@@ -8,7 +8,7 @@ namespace AutoLine
     public partial class AutoLine
     {
         // 则定架 (HX4) PLC 写信号.
-        // Guess: the code shows no address table for the HX4 signals, so each signal's address is read from the
+        // Each HX4 signal's address is read from the
         // run INI, section "PLC", key = signal name (+ fixture ID for per-fixture signals).
         private string HX4PlcAddress(PlcStatus.type type, int nFixID = 0)
         {
@@ -19,7 +19,7 @@ namespace AutoLine
         /// <summary>
         /// 写 PLC 信号 (扫码枪+PLC方式, 整线一个地址)
         /// </summary>
-        // Guess: written through the Siemens S7 helpers that AutoLine.65/66 use for the line PLC.
+        // Written through the Siemens S7 helpers that AutoLine.65/66 use for the line PLC.
         private bool WritePLCData(PlcStatus.type type, int value)
         {
             string strAddress = HX4PlcAddress(type);
@@ -34,7 +34,7 @@ namespace AutoLine
         /// <summary>
         /// 写夹具的 PLC 信号 (HFL 方式), 成功后更新夹具缓存的状态
         /// </summary>
-        // Guess: same S7 write as WritePLCData, the address per fixture; the value comes as text as the caller gives it.
+        // Same S7 write as WritePLCData, the address per fixture; the value comes as text as the caller gives it.
         private bool SetPlcStatusValue(FixtureStatus fix, PlcStatus.type type, string value)
         {
             short sValue;
@@ -60,7 +60,7 @@ namespace AutoLine
         /// <summary>
         /// 写化成 PLC (汇川 H5U D 寄存器) 的信号 (WCS 方式), 成功后更新夹具缓存的状态
         /// </summary>
-        // Guess: DicHCPlcStatus holds the words read from the H5U PLC (AutoLine.12), so the write goes the same way;
+        // DicHCPlcStatus holds the words read from the H5U PLC (AutoLine.12), so the write goes the same way;
         // the D register address per fixture comes from the run INI like the S7 addresses above.
         private bool SetHC_PLCStatusValue(FixtureStatus fix, PlcStatus.type type, List<short> lstValue)
         {

@@ -16,7 +16,7 @@ namespace AutoLine
         /// </summary>
         private void HistoryData(FixtureStatus fix)
         {
-            // guess: "history" = some channel's current test on the server is no longer the test recorded for the fixture at start (fix.DicTestID)
+            // "history": some channel's current test on the server is no longer the test recorded for the fixture at start (fix.DicTestID)
             bool bHistory = false;
             foreach (FixtureConfig item in _config.GetChlConfig(fix.FixtureID - 1))
             {

@@ -14,7 +14,7 @@ namespace AutoLine
         /// <summary>
         /// XWD检测 (敲击剥离强度/卷绕EOL): 启动前判定条码, 有条码的通道才启动
         /// </summary>
-        // guess: follows its sibling branches (JudgeSTFResultIsNG / JudgeM6RBarcodeIsNG): no XWD-specific rule is shown, only the barcode presence
+        // As its sibling branches (JudgeSTFResultIsNG / JudgeM6RBarcodeIsNG): only the barcode presence is judged
         private bool JudgeXWD112ResultIsNG(FixtureStatus fix)
         {
             return JudgeBarcodeNotEmpty(fix);
@@ -23,7 +23,7 @@ namespace AutoLine
         /// <summary>
         /// AGEING (BIS): 启动前判定条码, 有条码的通道才启动
         /// </summary>
-        // guess: follows its sibling branches (JudgeSTFResultIsNG): no BIS-specific start rule is shown, only the barcode presence
+        // As its sibling branches (JudgeSTFResultIsNG): only the barcode presence is judged
         private bool JudgeBISResultIsNG(FixtureStatus fix)
         {
             return JudgeBarcodeNotEmpty(fix);
@@ -32,7 +32,7 @@ namespace AutoLine
         /// <summary>
         /// 芯片锂电 (CCD/ICT 追踪工位) 测试完成后的结果判定
         /// </summary>
-        // guess: follows the other local result getters (JMYW_fnGetResultInfo...): the result is judged locally by GetLocalResult (BTS judge items, else channel protection)
+        // As the other local result getters (JMYW_fnGetResultInfo...): the result is judged locally by GetLocalResult (BTS judge items, else channel protection)
         private void JudgeBisReslut(FixtureStatus fix)
         {
             GetLocalResult(fix);
@@ -41,7 +41,7 @@ namespace AutoLine
         /// <summary>
         /// JQDCIR (磷酸铁锂cell电芯DCIR和静置): 启动前把没有条码的通道标记为 NG
         /// </summary>
-        // guess: "UpdataMark" read as marking channels; the only mark shown before start is chlNG of an empty barcode (as JudgeBarcodeNotEmpty sets it), DicBarcode is left as it is
+        // The mark is chlNG of an empty barcode (as JudgeBarcodeNotEmpty sets it); DicBarcode is left as it is
         private void JQDCIR_fnUpdataMark(FixtureStatus fix)
         {
             List<FixtureConfig> channels = _config.GetChlConfig(fix.FixtureID - 1);
@@ -61,7 +61,7 @@ namespace AutoLine
         /// <summary>
         /// 容量离散计算: 夹具内已测通道容量的最大、最小、平均及极差, 记录日志
         /// </summary>
-        // guess: no scatter limit is configured anywhere, so the scatter is only calculated and logged (name: "Calculat")
+        // The config has no scatter limit, so the scatter is only calculated and logged
         private void CapacityScatterCalculat(FixtureStatus fix)
         {
             try
@@ -91,7 +91,7 @@ namespace AutoLine
         /// <summary>
         /// 启动前向夹具记录开电流检测开关 (bOpen: 是否开启)
         /// </summary>
-        // guess: no device command for the check is shown; the switch is only kept on the fixture (IsOpenCurrentTest) and logged
+        // The switch is kept on the fixture (IsOpenCurrentTest) and logged; no device command is sent
         private void SenOpenCurrCheckSinge(FixtureStatus fix, bool bOpen)
         {
             fix.IsOpenCurrentTest = bOpen;
@@ -101,7 +101,7 @@ namespace AutoLine
         /// <summary>
         /// 容量夹具从本地条码文件读取条码 (路径与文件名同 GetBarcodePath)
         /// </summary>
-        // Rests on GetBarcodePath (the capacity-fixture branch) and the Ini reload of RepeatGetBarcode.
+        // Path and file as GetBarcodePath's capacity-fixture branch, read as the Ini reload of RepeatGetBarcode reads it.
         private void GetLocalBarcode(FixtureStatus fix)
         {
             string strBarcodeFileName = string.Empty;

@@ -20,10 +20,10 @@ namespace AutoLine
                     LogFile.LogErr("DSN: 看板接口未配置, 未取配置");
                     return;
                 }
-                // guess: MesURL is the interface's parent address ("父路径地址"); the call is named as the caller names it
+                // MesURL is the interface's parent address ("父路径地址"); the call is GetConfiguration under it
                 string strUrl = _config.MesURL.TrimEnd('/') + "/GetConfiguration";
                 JObject obj = KbObject.GetConfiguration(strUrl);
-                // guess: the kanban hands down the TrayID used for its uploads/downloads (config "KEB的上下载使用的TrayID")
+                // The kanban hands down the TrayID used for its uploads/downloads (config "KEB的上下载使用的TrayID")
                 JToken trayID = obj["TrayID"];
                 if (trayID != null)
                 {

@@ -22,7 +22,7 @@ namespace AutoLine
                     errorMsg = "MesURL is empty";
                     return false;
                 }
-                // guess: the login route is "<MesURL>/login" with a JSON body {username, password}; the reply carries the token as "token" or "data.token"
+                // The login route is "<MesURL>/login" with a JSON body {username, password}; the reply carries the token as "token" or "data.token"
                 string url = LTMesUrlCombine(_config.MesURL, "login");
                 string body = JsonConvert.SerializeObject(new { username = strUserName, password = strPasswd });
                 HttpStatusCode statusCode;

@@ -10,7 +10,7 @@ namespace AutoLine
         /// <summary>
         /// 化成结果: 键为夹具内通道序号 (从1起), 值为结果字符串; 取不到时提示并返回 false
         /// </summary>
-        // Guess: the results come from the same source as JudgeFtwICResultIsNg (_iFactory.GetFormResultLYH, one per
+        // The results come from the same source as JudgeFtwICResultIsNg (_iFactory.GetFormResultLYH, one per
         // channel in order).
         private bool GetFormationResult(FixtureStatus fix, out Dictionary<int, string> dictResult)
         {

@@ -29,7 +29,7 @@ namespace AutoLine
                 {
                     result.strBarcode = GetBarcode(chl, GetTestID(fix, item));
                 }
-                // guess: a channel that ended with a protection code (PrtCode != 0) is NG, as the device-log NG rule in AutoLine.14 marks protected channels
+                // A channel that ended with a protection code (PrtCode != 0) is NG, as the device-log NG rule in AutoLine.14 marks protected channels
                 result.TestResult = JudgResultCode(chl == null || chl.PrtCode != 0 ? BTSJudgOKNGResult.type.NG : BTSJudgOKNGResult.type.OK);
                 listResult.Add(result);
             }
@@ -42,7 +42,7 @@ namespace AutoLine
         /// </summary>
         private void GetLocalResult(FixtureStatus fix)
         {
-            // guess: "local" = judged on this PC rather than fetched from MES, by the two local rules that exist (BTS judge items, channel protection)
+            // "local": judged on this PC rather than fetched from MES, by the two local rules (BTS judge items, channel protection)
             if (_config.BTSjudg != null && _config.BTSjudg.Count > 0 && GetTestResultFromBTS800(fix))
             {
                 return;

@@ -9,7 +9,7 @@ namespace AutoLine
     /// <summary>
     /// 主线程的取条码、取工步、启动各步: 条码/工步取自本线的设置 (自定义: 本地条码目录/工步目录; 否则 MES), 启动由工步下发线程 SendStartStep 完成
     /// </summary>
-    // guess: each stage is tried once each time the fixture enters it (its Last*Time is cleared by FixtureStatus.Refresh when
+    // Each stage is tried once each time the fixture enters it (its Last*Time is cleared by FixtureStatus.Refresh when
     // it leaves); a failure is told on the line and the fixture stays in the stage, as the other stages keep their errors
     public partial class AutoLine
     {
@@ -77,7 +77,7 @@ namespace AutoLine
             }
             fix.Step = step;
             fix.StepFilePath = strStepPath;
-            // guess: the recipe (配方) SendStartStep checks and names the test by is named as the Plus line names it
+            // The recipe (配方) SendStartStep checks and names the test by is named as the Plus line names it
             // (CheckCanStart.ResetFormationName: the fixture's start of the day, LastStartDate/LastStartIndex), in a new folder
             // where the start backs up its step and barcodes
             fix.LastStartIndex = fix.LastStartDate.Date == DateTime.Now.Date ? fix.LastStartIndex + 1 : 1;

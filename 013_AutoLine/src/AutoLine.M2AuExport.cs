@@ -11,7 +11,7 @@ namespace AutoLine
         /// </summary>
         private bool ExportM2AuData(FixtureStatus fix)
         {
-            // guess: the same data export as ExportBTSjudgeBarData (ExportCdiskChlTemPressure, then the export-stage check), preceded by the formation/finish checks that the exports without a judge make (ExportKXData)
+            // The same data export as ExportBTSjudgeBarData (ExportCdiskChlTemPressure, then the export-stage check), preceded by the formation/finish checks that the exports without a judge make (ExportKXData)
             try
             {
                 if (!CheckFormationName(fix))

@@ -18,7 +18,7 @@ namespace AutoLine
             {
                 if (_config.DebugMode)
                 {
-                    // guess: debug mode answers every barcoded cell with "0" (pass) without calling MES, as the other MES calls skip the service in debug mode
+                    // Debug mode answers every barcoded cell with "0" (pass) without calling MES, as the other MES calls skip the service in debug mode
                     retMesInfo.@return = new WebReference.cellTestResultResponse { code = 0, message = "debug" };
                     mesTestResult = fix.ListBarcode.Where(b => b != null && !string.IsNullOrWhiteSpace(b.Barcode))
                         .Select(b => new MesCellTestResult { StrBarcodeNo = b.Barcode, StrResult = "0" }).ToList();

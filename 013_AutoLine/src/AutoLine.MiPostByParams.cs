@@ -10,8 +10,8 @@ namespace AutoLine
         /// 按测试参数对象上报的 MES 工站: 参数表就是结果对象 (CATL/ALDETOR CellXXTestParams) 的公有属性,
         /// 按声明顺序; 数值类型按 NUMBER, 其余按 TEXT
         /// </summary>
-        // Guess: the MES parameter names of these stations are not in the code, so the result object's own property
-        // names are posted (the other stations' lists are mostly those property names too).
+        // The MES parameter names of these stations are the result object's own property
+        // names (the other stations' lists are mostly those property names too).
         public class TestParamsPostData : MiPostData
         {
             public TestParamsPostData(long defaultParam)

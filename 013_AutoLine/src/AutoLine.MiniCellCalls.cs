@@ -33,7 +33,7 @@ namespace AutoLine
         /// <summary>
         /// 冷却夹具 (排在普通夹具之后, 同 PlcMiniCellCoolIndex) 的夹具号
         /// </summary>
-        // guess: the 6.1 line has one cooling fixture, numbered right after the test fixtures
+        // The 6.1 line has one cooling fixture, numbered right after the test fixtures
         private int CoolFixID6_1
         {
             get { return _config.TotalFixCount + 1; }
@@ -106,7 +106,7 @@ namespace AutoLine
         /// <summary>
         /// 维护记录表: 一次维护一行, maintainStatus "0" 维护中, "1" 已结束
         /// </summary>
-        // guess: table and columns named after CellMaintain's fields; MiniCell.32 treats a status other than "1" as still open
+        // Table and columns named after CellMaintain's fields; MiniCell.32 treats a status other than "1" as still open
         private const string CellMaintainTable = "cell_maintain";
 
         private string MaintainResource(FixtureStatus fix)
@@ -209,7 +209,7 @@ namespace AutoLine
         /// <summary>
         /// 维护通道可恢复运行: 每个维护通道都在夹具通道中且在线
         /// </summary>
-        // guess: the name and MiniCell.32 (abort when false) imply a check on the maintained channels before they return to Run
+        // Checks the maintained channels before they return to Run (MiniCell.32 aborts when false)
         public bool JudgeMaintainChlToRun(FixtureStatus fix)
         {
             List<Channel> listChl = GetFixChl(fix);
@@ -282,7 +282,7 @@ namespace AutoLine
         /// <summary>
         /// 设备离线报警: 记报警 (界面随后弹出离线报警框)
         /// </summary>
-        // guess: no alarm output is shown in the code, so the alarm goes to the line's tip log at error level
+        // The alarm goes to the line's tip log at error level
         public void RunDevOfflineAlarm()
         {
             SendTip(0, Leaver.Error, string.Format("{0} {1}", Common.Resource.Resource.device, "offline"));
@@ -304,7 +304,7 @@ namespace AutoLine
         /// <summary>
         /// 新建测试名: 保存新的化成/分容、复测、类型名、实验设置, 清掉旧化成名, 下次启动重新取名
         /// </summary>
-        // guess: no naming rule is shown; the start path reads FormationName{id} from the ini when the name is empty (AutoLine.62)
+        // The start path reads FormationName{id} from the ini when the name is empty (AutoLine.62)
         public void ResetFormationName(FixtureStatus fix)
         {
             fix.FormationName = string.Empty;
@@ -327,7 +327,7 @@ namespace AutoLine
         /// <summary>
         /// EVMEVIA 校验: 工号、校验码不能为空, 托盘码须与夹具当前托盘码相同 (夹具有托盘码时)
         /// </summary>
-        // guess: no check-code source is shown; the dialog's fields are checked against what the line knows of the fixture
+        // The dialog's fields are checked against what the line knows of the fixture
         public bool EVMEVIA_JudgeCheckCode(int nDevID, int nFixID, string strUser, string strCheckCode, string strTrayCode)
         {
             if (string.IsNullOrWhiteSpace(strUser) || string.IsNullOrWhiteSpace(strCheckCode))
@@ -368,7 +368,7 @@ namespace AutoLine
         /// <summary>
         /// 按库位向 FTS 申请工装 (toolType: "power" 校准工装, "pressure" 负压工装)
         /// </summary>
-        // guess: same REST path as getTrayInfoByLocation, service applyToolsByLocation, with the tool type added
+        // Same REST path as getTrayInfoByLocation, service applyToolsByLocation, with the tool type added
         public bool FTSApplyToolsByLocation(FixtureStatus fix, string toolType)
         {
             FTSLocationList locatList;

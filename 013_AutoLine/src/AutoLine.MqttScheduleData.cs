@@ -12,7 +12,7 @@ namespace AutoLine
         /// <summary>
         /// STF: 一层的排程表, 由该层第一个通道得出 (字段同 SetScheduleTable)
         /// </summary>
-        // guess: the STF upload needs the same schedule row as the DBF export, without its batch number and shared first time
+        // The STF upload takes the same schedule row as the DBF export, without its batch number and shared first time
         private bool SetScheduleTableSTF(FixtureStatus fix, FixtureConfig item, ref ScheduleTable scheduleTable)
         {
             string strBatchNo = string.Empty;
@@ -23,7 +23,7 @@ namespace AutoLine
         /// <summary>
         /// 从通道数据文件取起始电压 (第一条记录)、结束电压和工步 (最后一条记录的工步号); 打不开时不改动
         /// </summary>
-        // guess: "WorkStep" = the step number the test ended on (1-based), as the DBF rows carry STEP
+        // "WorkStep": the step number the test ended on (1-based), as the DBF rows carry STEP
         private void GetVolAndStepValueFromNDCFile(FixtureStatus fix, FixtureConfig item, ref double dStartVol, ref double dEndVol, ref string strWorkStep)
         {
             try

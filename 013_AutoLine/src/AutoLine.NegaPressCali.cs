@@ -66,7 +66,7 @@ namespace AutoLine
         /// <summary>
         /// 等待负压检测 -> 启动窗口的检测流程, 转为负压检测中; 检测中 -> 流程走完后按结果提示, 转为负压检测完成
         /// </summary>
-        // inferred: TimerProcess calls RunNegaPressCali for both WaitNegaPressCali and NegaPressCali progress
+        // TimerProcess calls RunNegaPressCali for both WaitNegaPressCali and NegaPressCali progress
         private void RunNegaPressCaliWnd(FixtureStatus fix, string strIP)
         {
             NegaPressCali wnd = fix.NegaPressCaliWnd;

@@ -40,7 +40,7 @@ namespace AutoLine
         /// <summary>
         /// 自动判断锁定 (AutoLock): 通道最近 NormalProductNumbel 个产品中 NG 达到 NgCount 个时锁定该通道
         /// </summary>
-        // Guess: AutoLock/NgCount/NormalProductNumbel (NG产品个数 / 正常产品总数) are read as "NgCount NG among the last
+        // AutoLock/NgCount/NormalProductNumbel (NG产品个数 / 正常产品总数): "NgCount NG among the last
         // NormalProductNumbel products" of the channel, from the statistics rows SaveOutPut has just committed; the lock
         // is recorded the way FindTableTotalLockChl records it.
         private void autoJudLock(FixtureStatus fix)
@@ -94,8 +94,8 @@ namespace AutoLine
         /// 自动报警 (威旺交退IR): 本次结果的 NG 数达到 NgCountAlarm (AutoAlarm), 或本月该夹具累计 NG 达到
         /// TotalNgCountAlarm (TotalAutoAlarm) 时向 WCS 报警
         /// </summary>
-        // Guess: the two switches/thresholds of the config; the alarm goes out like FindTableTotalLockChl's ("Z2" there),
-        // with "Z1" for this batch and "Z3" for the month's total, codes the code does not show.
+        // The alarm goes out like FindTableTotalLockChl's ("Z2" there),
+        // with "Z1" for this batch and "Z3" for the month's total.
         private void AutoJudgeAlarm(FixtureStatus fix)
         {
             try

@@ -13,7 +13,7 @@ namespace AutoLine
         /// <summary>
         /// 解析结果经 mipostICResultEx 上抛 MES; 应答 code 为 0 才算成功 (与 PostAnalyFileResult_postIC 同样的参数组装与日志)
         /// </summary>
-        // guess: same steps as PostAnalyFileResult_postIC (FactoryMiPost parameters, debug simulation), sent to the SAP ME
+        // Same steps as PostAnalyFileResult_postIC (FactoryMiPost parameters, debug simulation), sent to the SAP ME
         // machineIntegration service named by the response type
         public bool PostAnalyFileResult(FixtureStatus fix, MesRequestInfo mesInfo, object objResult, eMesOpera mesType, ref PostIC.mipostICResultExResponse postResponse, string strChlNumbel = "")
         {

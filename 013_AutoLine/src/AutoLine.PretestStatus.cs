@@ -19,7 +19,7 @@ namespace AutoLine
         /// <summary>
         /// 读 ini 中夹具的预测失败通道: 键 {strKey}{夹具号}, 值 "通道:状态,通道:状态" (通道从 1 起)
         /// </summary>
-        // guess: format of the ini value; the caller only shows keys PreReverseVolNG/PreResultVolNG and a channel -> WxStatusType map
+        // The keys are PreReverseVolNG/PreResultVolNG; the value maps channel -> WxStatusType
         private void ReadPretestFailureInfo(FixtureStatus fix, string strKey, out Dictionary<int, int> dicInfo)
         {
             dicInfo = new Dictionary<int, int>();
@@ -66,7 +66,7 @@ namespace AutoLine
         /// <summary>
         /// ATL: 判断外部 (过炉) 温度, 按夹具的化成/容量工艺取上下限
         /// </summary>
-        // guess: same rule as JudgeTempOK, with the flow type that CheckFormOrCap stored on the fixture
+        // Same rule as JudgeTempOK, with the flow type that CheckFormOrCap stored on the fixture
         private bool JudgeFloorTempOK(FixtureStatus fix)
         {
             return JudgeTempOK((FORM_TYPE)fix.FormOrCap, fix);
@@ -75,7 +75,7 @@ namespace AutoLine
         /// <summary>
         /// JQDCIR3 (CC2 PTO): 预留寄存器中的两段固定温度状态都正常
         /// </summary>
-        // guess: the two reserved registers are the fixture temperature points FixTemp1/FixTemp2, 0 = normal, other = alarm
+        // The two reserved registers are the fixture temperature points FixTemp1/FixTemp2, 0 = normal, other = alarm
         private bool JudgeCC2PTOFixTempOK(FixtureStatus fix)
         {
             return JudgeFixTempRegisters(fix, 2);

@@ -10,7 +10,7 @@ namespace AutoLine
         /// PRIRALOR: 经 WCF 取托盘的全部条码 (位置从 1 起), 按本次测试的序号取出对应的一段给夹具各通道;
         /// 没有条码的位置留空
         /// </summary>
-        // guess: "根据左工位产品Index重新排序": a tray holds several fixtures' worth of cells and the PLC's test count (1-based)
+        // "根据左工位产品Index重新排序": a tray holds several fixtures' worth of cells and the PLC's test count (1-based)
         // says which block of channel-count positions is on the fixture now
         private bool PRIRALOR_MesInterFace(FixtureStatus fix, ref List<BarcodeDefine> listBarcode, string strTrayCode, int nFixTestCount)
         {

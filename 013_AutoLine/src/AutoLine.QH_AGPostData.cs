@@ -9,7 +9,7 @@ namespace AutoLine
         /// </summary>
         partial class QH_AGPostData
         {
-            // guess: the revised (QH) AG list = the AG values of CellAGTestParams plus the request fields that the revised FORM list (QH_FORMParamList) sends, in the same order style
+            // The revised (QH) AG list: the AG values of CellAGTestParams plus the request fields that the revised FORM list (QH_FORMParamList) sends, in the same order style
             public static string[] QH_AGParamList = new string[]
             {
                 "AGLV",

@@ -13,7 +13,7 @@ namespace AutoLine
         /// <summary>
         /// 数据文件记录的全部 DBC 信号
         /// </summary>
-        // Guess: the file lists its own signals (NdcFile.GetAllDbc), so the database steps, channel and step file the caller
+        // The file lists its own signals (NdcFile.GetAllDbc), so the database steps, channel and step file the caller
         // passes add nothing the decoding needs.
         private List<Tuple<AxisType, string[], DBCSignal>> DecodeGetDbcInfo(NdcFile ndc, object listStep, Channel chl, Step stepInf)
         {
@@ -62,7 +62,7 @@ namespace AutoLine
         /// <summary>
         /// DCIR (mΩ) = (V2 - V1) / I × 1000 (V, A), 取值点由上传配置的 DcrParamV1/V2/I1 给出; 配置缺或电流为 0 时为 0
         /// </summary>
-        // Rests on the DCR of the 10PPM export (Program.cs): the same formula and V1/V2/I picking rule, applied to the data file.
+        // The DCR of the 10PPM export (Program.cs): the same formula and V1/V2/I picking rule, applied to the data file.
         private double QT_ManualCalcDcir(NdcFile ndc, FixtureStatus fix, Channel chl, MiniCellConfig.UploadParam upParam)
         {
             try

@@ -31,7 +31,7 @@ namespace AutoLine
         /// <summary>
         /// 测试结束标志: 通道已不在工作 (0) 或已到分选工步 (4) 为 1, 其他 (含未判定的 100) 为 0
         /// </summary>
-        // guess: from GetChannelStatus' states (0 unwork, 2 discharge, 3 charge, 4 graded, 100 unknown): over = no longer running
+        // GetChannelStatus' states: 0 unwork, 2 discharge, 3 charge, 4 graded, 100 unknown; over = no longer running
         private byte GetOverFlag(int nStatus)
         {
             return (byte)(nStatus == 0 || nStatus == 4 ? 1 : 0);
@@ -56,7 +56,7 @@ namespace AutoLine
         /// <summary>
         /// 区号: 通道所在单元, 加上调用方给的偏移
         /// </summary>
-        // guess: a "zone" of the device is its unit; nPosit shifts it for the second half of a split fixture
+        // A "zone" of the device is its unit; nPosit shifts it for the second half of a split fixture
         private byte GetZoneNo(FixtureStatus fix, FixtureConfig item, Channel chl, int nPosit)
         {
             return (byte)((chl != null ? chl.UnitID : item.UnitID) + nPosit);
@@ -74,7 +74,7 @@ namespace AutoLine
         /// 10PPM (ALDETOR) 文件名与路径: 同一夹具的通道共用第一个通道的开始时间 (strFirstTime);
         /// 名称为 TSC 电脑名 + 夹具号两位 + 通道序号三位 + 时间码 (同 SetFileName 的年月日时分编码)
         /// </summary>
-        // guess: the 10PPM line keeps one file per channel under one folder per fixture run, hence the shared first time
+        // The 10PPM line keeps one file per channel under one folder per fixture run, hence the shared first time
         private void Set10PPMFileName(FixtureStatus fix, FixtureConfig item, ref string strFileName, ref string strSavePath, ref string strFirstTime)
         {
             if (string.IsNullOrWhiteSpace(strFirstTime))

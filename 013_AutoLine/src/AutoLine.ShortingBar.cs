@@ -9,7 +9,7 @@ namespace AutoLine
         /// 用 MES 分选数据 (GetShortingInfo 取到的 fix.ListSortingData) 的电芯条码 (sfc) 作为夹具条码,
         /// 按返回的顺序对应夹具的配置通道
         /// </summary>
-        // Guess: the sorting data carries no channel number, so its order is taken as the channel order (as SetFixBarcode
+        // The sorting data carries no channel number, so its order is the channel order (as SetFixBarcode
         // assigns any barcode list).
         private void GetShortingBar(FixtureStatus fix)
         {

@@ -29,7 +29,7 @@ namespace AutoLine
                     SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
-                // guess: the request carries site/user/operation of the configured MES and the fixture's tray code, the SOAP form of the other MES java services (MiDGChargeService)
+                // The request carries site/user/operation of the configured MES and the fixture's tray code, the SOAP form of the other MES java services (MiDGChargeService)
                 WebReference_GetSorting.SortingServiceService service = new WebReference_GetSorting.SortingServiceService();
                 service.Url = strUrl;
                 service.Timeout = int.Parse(request.MesTimeOut);

@@ -15,7 +15,7 @@ namespace AutoLine
         /// </summary>
         private bool GetSortFileContent_CTE(ref List<SortingInfo_CTE> listSorting, string strCsvPath)
         {
-            // guess: the column order follows StepsortInfo_CTE's values, in the way GetSortFileContent (AutoLine.19) reads the ML sorting file (max before min)
+            // The column order follows StepsortInfo_CTE's values, in the way GetSortFileContent (AutoLine.19) reads the ML sorting file (max before min)
             try
             {
                 CsvStreamReader rows = new CsvStreamReader(strCsvPath);
@@ -61,7 +61,7 @@ namespace AutoLine
         /// </summary>
         private string CriticalResult_CTE(ref List<SortingInfo_CTE> listSorting, Dictionary<uint, StepsortInfo_CTE> dicStepAndValue, ref int[] result, ref string strErr)
         {
-            // guess: E008 (capacity) and E007 (energy) are the codes the limit branch beside the caller uses; the other codes are numbered around them in the order of result[]
+            // E008 (capacity) and E007 (energy) are the codes the limit branch beside the caller uses; the other codes are numbered around them in the order of result[]
             string[] codes = { "E001", "E008", "E007", "E002", "E003", "E004", "E005", "E006", "E009" };
             string strCodes = string.Empty;
             int[] arrResult = result;

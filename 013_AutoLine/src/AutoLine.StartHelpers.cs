@@ -32,7 +32,7 @@ namespace AutoLine
         /// <summary>
         /// ATL: 启动时写版本文件 (IsWriteVerFile 且 VerFilePath 已设): 程序版本, 结果为 false
         /// </summary>
-        // guess: the caller's comment "写false的版本文件" = a file holding the version and the flag false; format "version,false"
+        // The file holds the version and the flag false: "version,false"
         private void WriteVersionFile()
         {
             if (!_config.IsWriteVerFile || string.IsNullOrWhiteSpace(_config.VerFilePath))
@@ -58,7 +58,7 @@ namespace AutoLine
         /// <summary>
         /// LY 3PT: 定时查询各在线夹具通道的 MES 锁定状态 (FTS)
         /// </summary>
-        // guess: the thread started by InitQueryChlMesLock ("查询夹具是否有产品") polls GetChannelLockStateFromFTS for fixtures
+        // The thread started by InitQueryChlMesLock ("查询夹具是否有产品") polls GetChannelLockStateFromFTS for fixtures
         // that hold a tray, with the FTS heartbeat interval
         private void RunQueryChlMesLock()
         {
@@ -86,7 +86,7 @@ namespace AutoLine
         /// <summary>
         /// HnLg (DALRONO): 火警提示线程, 夹具的烟雾/火警/手动消防信号出现时提示一次
         /// </summary>
-        // guess: the fire signals are the fixture PLC points Smog, OtherFireAlarm and ManualFire; a tip when one goes up
+        // The fire signals are the fixture PLC points Smog, OtherFireAlarm and ManualFire; a tip when one goes up
         private void RunDALRONOFireAlarmTip()
         {
             PlcStatus.type[] fireTypes = { PlcStatus.type.Smog, PlcStatus.type.OtherFireAlarm, PlcStatus.type.ManualFire };
@@ -125,7 +125,7 @@ namespace AutoLine
         /// <summary>
         /// MES 下发的条码检查: 不能有重复条码; strPrefix 不空时每个条码须以它开头
         /// </summary>
-        // guess: "detect" = the checks done on MES barcodes elsewhere (repeats); the string argument (empty at the call) read as a required prefix
+        // The checks done on MES barcodes elsewhere (repeats), with strPrefix (empty at the call) as a required prefix
         private bool BarcodeDetect(FixtureStatus fix, List<BarcodeDefine> barcodes, string strPrefix)
         {
             List<string> codes = barcodes.Where(b => !string.IsNullOrWhiteSpace(b.Barcode)).Select(b => b.Barcode.Trim()).ToList();

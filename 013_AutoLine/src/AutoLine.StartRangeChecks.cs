@@ -10,7 +10,7 @@ namespace AutoLine
         /// 启动前温度卡控 (IsEnableChlTempRangeCtrlBeforeStart, 卡控高温柜正在预热): 通道的辅助温度不在工步温箱温度范围
         /// (WholePrt.TempBoxTempL..TempBoxTempH) 内时启动失败; 范围没设时不判断
         /// </summary>
-        // Guess: "the cabinet is still preheating" is read as a channel temperature outside the step's temperature-box
+        // "The cabinet is still preheating": a channel temperature outside the step's temperature-box
         // range; both sides are compared in the step file's base unit.
         private bool ChlTempCheckBeforeStart(FixtureStatus fix)
         {
@@ -47,7 +47,7 @@ namespace AutoLine
         /// 启动前电压卡控 (IsEnableChlVoltRangeCtrlBeforeStart, 卡控下载电压小于下线电压): 通道电压低于工步的电压下限
         /// (WholePrt.prtVoltL) 时启动失败; 下限没设时不判断
         /// </summary>
-        // Guess: "下线电压" is the step's lower voltage protection; a cell already below it before start is abnormal.
+        // "下线电压" is the step's lower voltage protection; a cell already below it before start is abnormal.
         private bool ChlVoltCheckBeforeStart(FixtureStatus fix)
         {
             if (!_config.IsEnableChlVoltRangeCtrlBeforeStart || fix.Step == null || fix.Step.WholePrt == null)

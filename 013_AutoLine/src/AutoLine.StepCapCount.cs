@@ -12,7 +12,7 @@ namespace AutoLine
         /// <summary>
         /// 通道 (夹具内通道号 fix_chl_id) 在表 strTable 中的最大测试次数 test_count; 查不到为 0
         /// </summary>
-        // Guess: QueryStepCap compares this with nTestCount exactly like the cached dicMaxCount, so it is the same
+        // QueryStepCap compares this with nTestCount like the cached dicMaxCount: it is the same
         // value (the channel's highest test_count) read from the table when the cache does not hold it.
         private int GetTsetCountLock(FixtureStatus fix, int chl, string strTable)
         {

@@ -11,7 +11,7 @@ namespace AutoLine
         /// </summary>
         private int GetStepCnt(FixtureStatus fix)
         {
-            // guess: the step file is the one the fixture ran (fix.StepFile, read from test_note), kept in _config.StepFolder
+            // The step file is the one the fixture ran (fix.StepFile, read from test_note), kept in _config.StepFolder
             string strStepFile = fix.StepFile;
             if (string.IsNullOrWhiteSpace(strStepFile))
             {

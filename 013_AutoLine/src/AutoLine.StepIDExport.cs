@@ -7,7 +7,7 @@ namespace AutoLine
         /// <summary>
         /// 导出时当前记录的工步号 (index 从 0 数, 记录已 Seek 到 index+1)
         /// </summary>
-        // Guess: the exporters pass the last readable step (GetLastStepID) and the record count; a record that does not
+        // The exporters pass the last readable step (GetLastStepID) and the record count; a record that does not
         // read OK, or one past the last record, takes that last step instead of its own.
         private int GetStepID(FixtureStatus fix, NdcFile ndc, long index, long lastStepID, long dataCount)
         {

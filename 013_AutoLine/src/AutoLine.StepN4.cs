@@ -15,7 +15,7 @@ namespace AutoLine
         /// </summary>
         private bool GetShortingStepFile(FixtureStatus fix, ref string strCapShortInfo)
         {
-            // guess: the shorting step file is the one GetStepPath_DALRONO_Shorting picks (分容/放电1/放电2), the only shorting step source shown
+            // The shorting step file is the one GetStepPath_DALRONO_Shorting picks (分容/放电1/放电2)
             strCapShortInfo = GetStepPath_DALRONO_Shorting(fix);
             if (string.IsNullOrWhiteSpace(strCapShortInfo))
             {
@@ -59,7 +59,7 @@ namespace AutoLine
                 }
                 // deep copy as SetStartCap does, so each cell's time stays its own
                 Step tempStep = Newtonsoft.Json.JsonConvert.DeserializeObject<Step>(Newtonsoft.Json.JsonConvert.SerializeObject(fix.Step));
-                // guess: the MES time (miDGChargeMethod, "charge") limits the first charge step; the step time base unit is s (Unit.cs)
+                // The MES time (miDGChargeMethod, "charge") limits the first charge step; the step time base unit is s (Unit.cs)
                 StepItem charge = tempStep.ListStep.FirstOrDefault(s => StepType.IsCharge(s.StepTypee));
                 if (charge == null)
                 {

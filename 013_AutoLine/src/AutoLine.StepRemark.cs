@@ -11,7 +11,7 @@ namespace AutoLine
         /// 启动前写工步备注: 调试模式的夹具在工步备注中带 "#NoUpload#" (不上传结果), 生产模式去掉该标识.
         /// 各设备的通道工步 (fix.DicStepList) 同样处理
         /// </summary>
-        // Guess: GetStepRemark (AutoLineInterface) reads "#NoUpload#" back from the test info to skip the upload, so the
+        // GetStepRemark (AutoLineInterface) reads "#NoUpload#" back from the test info to skip the upload, so the
         // mark written at start is the fixture's debug mode.
         private void SetStepRemark(FixtureStatus fix)
         {

@@ -19,7 +19,7 @@ namespace AutoLine
         /// </summary>
         private bool GetBarcodeByWcf(FixtureStatus fix, ref Dictionary<int, string> dicBarcode, string strTrayCode)
         {
-            // guess: the same TrayInfoResult request that GetBarcode for the dispatch WCF uses in AutoLine.4, with the tray code as the key
+            // The same TrayInfoResult request that GetBarcode for the dispatch WCF uses in AutoLine.4, with the tray code as the key
             TrayInfo trayInfo = new TrayInfo();
             IWCSInterface.WcfReturnResult result = new IWCSInterface.WcfReturnResult();
             if (_config.DebugMode)
@@ -59,7 +59,7 @@ namespace AutoLine
         /// </summary>
         private void GetBarCodeTALBERO(FixtureStatus fix, ref List<BarcodeDefine> listBarcode)
         {
-            // guess: the list from all trays is brought to one entry per configured channel, as SetFixBarcode pairs them by position
+            // The list from all trays is brought to one entry per configured channel, as SetFixBarcode pairs them by position
             int nChlCount = GetFixConfigCount(_config.GetChlConfig(fix.FixtureID - 1));
             while (listBarcode.Count < nChlCount)
             {

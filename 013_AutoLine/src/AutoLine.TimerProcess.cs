@@ -29,7 +29,7 @@ namespace AutoLine
         /// 工装状态: 在线状态变化时提示; 校准各段 (CheckProCaliing/CaliAnalyticThrow/CaliFinish) 按 PLC 条件推进流程;
         /// 有变化时通知界面刷新
         /// </summary>
-        // guess: "status" tick = follow each fixture's online state, and run the progress checks that exist (CheckProCali*, which
+        // The "status" tick follows each fixture's online state and runs the progress checks (CheckProCali*, which
         // nothing else calls) with the PLC conditions RunProWaitCali reads (GetProgressCnd(fix, 1))
         private void OnTimerStatus()
         {
@@ -70,7 +70,7 @@ namespace AutoLine
         /// <summary>
         /// 工装出现新的错误时提示一次 (同一错误不重复)
         /// </summary>
-        // guess: "warning" tick = report each new fixture error (fix.Errorr) once, not on every tick
+        // The "warning" tick reports each new fixture error (fix.Errorr) once, not on every tick
         private void OnTimerWarning()
         {
             foreach (FixtureStatus fix in _listFistureStatus)
@@ -92,7 +92,7 @@ namespace AutoLine
         /// <summary>
         /// 按各在线工装当前的流程调用该流程的处理
         /// </summary>
-        // guess: dispatch table built from the Run*/Start* handlers present in the code, one per Progress they name
+        // Dispatch table of the Run*/Start* handlers, one per Progress they name
         private void OnTimerRunProcess()
         {
             for (int i = 0; i < _listFistureStatus.Count; i++)
@@ -115,7 +115,7 @@ namespace AutoLine
 
         private void RunFixProcess(FixtureStatus fix)
         {
-            // guess (as 015 RunFree/RunWaitStart): a tray on the PLC makes a free fixture wait for its start; the start request,
+            // As 015 RunFree/RunWaitStart: a tray on the PLC makes a free fixture wait for its start; the start request,
             // once RunProWaitStart has judged the pressure and temperatures, moves it on to its barcodes
             ProgressCnd cnd;
             switch (fix.Progres)
@@ -223,7 +223,7 @@ namespace AutoLine
         /// <summary>
         /// 取结果超时 (GetResultTimeOut) 时提示并发出 StatusTimeOut, 每次进入该流程只发一次
         /// </summary>
-        // guess: the only per-progress time limit in the config that has a judge is GetResultTimeOut (JudgeGetResultTimeOut)
+        // GetResultTimeOut is the per-progress time limit of the config that has a judge (JudgeGetResultTimeOut)
         private void CheckTimeOut()
         {
             foreach (FixtureStatus fix in _listFistureStatus)
@@ -287,7 +287,7 @@ namespace AutoLine
         /// <summary>
         /// 中位机对工装开始命令的应答: Result 为 0 成功
         /// </summary>
-        // guess: ON_SVR_Fixture_Start carries the device of the fixture and a result code, 0 = accepted
+        // ON_SVR_Fixture_Start carries the device of the fixture and a result code, 0 = accepted
         private void OnSendResultResp(Network.NetEvent e)
         {
             int nFixID = GetFixIDOfEvent(e);
@@ -321,7 +321,7 @@ namespace AutoLine
         /// <summary>
         /// 针床/后门进出到位事件: 提示并通知界面刷新该工装
         /// </summary>
-        // guess: the press-bed/back-door events only change what the fixture view shows
+        // The press-bed/back-door events only change what the fixture view shows
         private void OnStartProcress(Network.NetEvent e)
         {
             int nFixID = e.DevID > 0 ? _config.GetFixID(e.DevID) + 1 : 0;

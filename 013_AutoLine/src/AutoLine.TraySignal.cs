@@ -8,7 +8,7 @@ namespace AutoLine
         /// <summary>
         /// 托盘就绪到达感应器: 夹具所在 N2 床位有托盘
         /// </summary>
-        // Rests on OpenBed (QH uses the N2 bed) and GetCellStatusRun: the device of the fixture (GetZwjDevID) carries
+        // As OpenBed (QH uses the N2 bed) and GetCellStatusRun: the device of the fixture (GetZwjDevID) carries
         // PlcStatusN2 with four beds; a missing device or bed counts as no tray.
         private bool TraySignal(FixtureStatus fix)
         {

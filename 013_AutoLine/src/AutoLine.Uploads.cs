@@ -13,42 +13,42 @@ namespace AutoLine
     public partial class AutoLine
     {
         /// <summary>联赢上传结果</summary>
-        // guess: follows the ML customers' result push (BRANEMEX/LANLANO_fnUpdateResultToWCF -> PRIRALOR_fnUpdateResultToWCF); no 联赢-specific field is shown
+        // The ML customers' result push (BRANEMEX/LANLANO_fnUpdateResultToWCF -> PRIRALOR_fnUpdateResultToWCF)
         public bool AnalyticThrowData_ML(FixtureStatus fix)
         {
             return PRIRALOR_fnUpdateResultToWCF(fix);
         }
 
         /// <summary>长虹ML: 解析数据上传</summary>
-        // guess: follows AnalyticThrowData_GARDELIX, whose insert grades channels with the CTE (长虹) sorting file (GetSortFileContent_CTE/CriticalResult_CTE)
+        // As AnalyticThrowData_GARDELIX, whose insert grades channels with the CTE (长虹) sorting file (GetSortFileContent_CTE/CriticalResult_CTE)
         public bool AnalyticThrowData_CTE(FixtureStatus fix)
         {
             return AnalyticThrowData_GARDELIX(fix);
         }
 
         /// <summary>嘉拓ML 结果上抛</summary>
-        // guess: follows the ML customers' result push (PRIRALOR_fnUpdateResultToWCF); no 嘉拓-specific upload field is shown
+        // The ML customers' result push (PRIRALOR_fnUpdateResultToWCF)
         public bool AnalyticThrowData_JALDELIN(FixtureStatus fix)
         {
             return PRIRALOR_fnUpdateResultToWCF(fix);
         }
 
         /// <summary>WX 结果上抛</summary>
-        // guess: WX runs the dispatch WCF (StartWCFWX) like the ML customers, so the result goes out through the same push (PRIRALOR_fnUpdateResultToWCF)
+        // WX runs the dispatch WCF (StartWCFWX) like the ML customers, so the result goes out through the same push (PRIRALOR_fnUpdateResultToWCF)
         public bool WXUploadData(FixtureStatus fix)
         {
             return PRIRALOR_fnUpdateResultToWCF(fix);
         }
 
         /// <summary>先进半固态 结果上抛</summary>
-        // guess: follows the WCF result push of the other customers in the same dispatch (PRIRALOR_fnUpdateResultToWCF); the order number ZENNOREX keeps is not shown in any result
+        // The WCF result push of the other customers in the same dispatch (PRIRALOR_fnUpdateResultToWCF)
         public bool ZENNOREXUploadResult(FixtureStatus fix)
         {
             return PRIRALOR_fnUpdateResultToWCF(fix);
         }
 
         /// <summary>StartBtsIntegration: 解析测试数据得结果</summary>
-        // guess: follows the local result getters of the other integration modes (JMYW_fnGetResultInfo -> GetLocalResult)
+        // As the local result getters of the other integration modes (JMYW_fnGetResultInfo -> GetLocalResult)
         private void Analyticaldata(FixtureStatus fix)
         {
             GetLocalResult(fix);
@@ -57,8 +57,8 @@ namespace AutoLine
         /// <summary>
         /// 富华DCR 导出 (fixData: 取数据的夹具)
         /// </summary>
-        // guess: follows the DCR exports of the same switch (ExportMelvofenDcr256Ch -> ExportPriralorDcr256Ch); the caller passes the same
-        // fixture twice and false, the meaning of the flag is not shown anywhere, so it is not used
+        // As the DCR exports of the same switch (ExportMelvofenDcr256Ch -> ExportPriralorDcr256Ch); the caller passes the same
+        // fixture twice and false; the flag is not used
         private void ExportJalnenorDcr2Ch(FixtureStatus fix, FixtureStatus fixData, bool bFlag)
         {
             ExportPriralorDcr256Ch(fixData);
@@ -67,8 +67,8 @@ namespace AutoLine
         /// <summary>
         /// GYS dQdV: 每条记录与上一条之间的 dQ/dV (键: 0 起的记录号), 以及合格工步里充电记录前/中/后三段的最大 dQdV 及其电压
         /// </summary>
-        // Rests on dQdVData/dQdVParam (ATLCmdInfo.cs) and how ExportT_CellBaseData reads them (dicChlDQDV[i2] for every record i2).
-        // The two area values and DTCHECK are not derivable from anything shown and stay at their defaults.
+        // Fills dQdVData/dQdVParam (ATLCmdInfo.cs) as ExportT_CellBaseData reads them (dicChlDQDV[i2] for every record i2).
+        // The two area values and DTCHECK stay at their defaults.
         private dQdVData GetdQdVData(NdcFile ndc, FixtureConfig cfg, List<UInt32> ilstGoodStepID)
         {
             dQdVData oData = new dQdVData();

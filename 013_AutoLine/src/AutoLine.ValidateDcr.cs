@@ -14,7 +14,7 @@ namespace AutoLine
         /// </summary>
         private bool ValidateDcrFromMes(FixtureStatus fix)
         {
-            // guess: same MES and request form as GetBarcodeTomes (jsonData={"tray_no":...}, MELVOFENMesResult reply), sent to the 'validate' URL
+            // Same MES and request form as GetBarcodeTomes (jsonData={"tray_no":...}, MELVOFENMesResult reply), sent to the 'validate' URL
             string strMsgPost = string.Empty;
             string strMsgRec = string.Empty;
             try

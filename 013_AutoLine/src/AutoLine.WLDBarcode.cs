@@ -9,7 +9,7 @@ namespace AutoLine
         /// </summary>
         private BarcodeDefine GetWLDParAllBarCode(BarcodeDefine src, int nIndex, bool bMain)
         {
-            // guess: both paralleled channels carry the cell's barcode (position 2n-1 main, 2n its partner, as the caller numbers them); bMain does not change the entry
+            // Both paralleled channels carry the cell's barcode (position 2n-1 main, 2n its partner, as the caller numbers them); bMain does not change the entry
             BarcodeDefine barcode = new BarcodeDefine();
             barcode.DevType = src.DevType;
             barcode.DevID = src.DevID;

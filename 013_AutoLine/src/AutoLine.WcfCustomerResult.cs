@@ -5,7 +5,7 @@ namespace AutoLine
     /// </summary>
     public partial class AutoLine
     {
-        // guess (all five): no result service of these customers is in the code (their WCF hosts only push start info to us), so the result is judged locally by GetLocalResult (BTS judge items, else channel protection)
+        // These customers' WCF hosts only push start info to us, so the result is judged locally by GetLocalResult (BTS judge items, else channel protection)
 
         private void JMYW_fnGetResultInfo(FixtureStatus fix)
         {

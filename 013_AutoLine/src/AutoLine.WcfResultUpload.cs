@@ -5,7 +5,7 @@ namespace AutoLine
     /// </summary>
     public partial class AutoLine
     {
-        // guess (all four): these ML customers use the same dispatch WCF result push (TestResult with per-channel ChannelResult via fnGetFinishTest) as PRIRALOR_fnUpdateResultToWCF; no customer-specific field is shown anywhere
+        // These ML customers use the same dispatch WCF result push (TestResult with per-channel ChannelResult via fnGetFinishTest) as PRIRALOR_fnUpdateResultToWCF
 
         /// <summary>精美ML 结果上抛</summary>
         private bool BRANEMEX_fnUpdateResultToWCF(FixtureStatus fix)

@@ -30,7 +30,7 @@ namespace AutoLine
         /// <summary>
         /// 夹具托盘的开始测试信息列出了通道时, 不在其中或状态不是 OK 的通道从启动条码中去掉; 没有信息或没列通道时不变
         /// </summary>
-        // Guess: TestSetting.Channels is keyed by the channel number in the fixture (from 1), as 015 reads the dispatcher's
+        // TestSetting.Channels is keyed by the channel number in the fixture (from 1), as 015 reads the dispatcher's
         // channel states (GetFixChannelStatus_R7WCF).
         private void RemoveChlNotInWcfStartInfo(FixtureStatus fix)
         {

@@ -16,7 +16,7 @@ namespace AutoLine
         /// <summary>
         /// 调度下发的开始测试信息, 键为托盘码 (HNSS/TJ_Space, HCYSCRD 也按它判断)
         /// </summary>
-        // guess: TestSetting carries no fixture number, only TrayCode, so the received settings are kept by tray code
+        // TestSetting carries no fixture number, only TrayCode, so the received settings are kept by tray code
         private Dictionary<string, TestSetting> m_HNSSDicStartTestInfo = new Dictionary<string, TestSetting>();
 
         /// <summary>
@@ -72,13 +72,13 @@ namespace AutoLine
             }
         }
 
-        // guess: JS_WLD detaches nothing in StopThread, so like StartWCFpiefJS_TALBERO it only starts the service
+        // JS_WLD detaches nothing in StopThread, so like StartWCFpiefJS_TALBERO it only starts the service
         private void StartWCFpiefJS_WLD()
         {
             StartWcfServer();
         }
 
-        // guess: the M2AU conveyor's own handler (OnTrayInDone) is attached by the caller; this only starts the service
+        // The M2AU conveyor's own handler (OnTrayInDone) is attached by the caller; this only starts the service
         private void StartWCFM2AU()
         {
             StartWcfServer();
@@ -141,7 +141,7 @@ namespace AutoLine
         /// <summary>
         /// 已收到本夹具托盘的开始测试信息
         /// </summary>
-        // guess: JMYW/HLNY wait for the start info of the fixture's tray (fix.TrayCode) sent through their WCF service
+        // JMYW/HLNY wait for the start info of the fixture's tray (fix.TrayCode) sent through their WCF service
         private bool HasWcfStartTestInfo(FixtureStatus fix)
         {
             if (string.IsNullOrWhiteSpace(fix.TrayCode))
@@ -164,7 +164,7 @@ namespace AutoLine
             return HasWcfStartTestInfo(fix);
         }
 
-        // guess: JQDCIR has no WCF; it may start when its PLC request and material signals are both up (as HZSX/XASF read them)
+        // JQDCIR has no WCF; it may start when its PLC request and material signals are both up (as HZSX/XASF read them)
         private bool JQDCIR_fnWaitStart(FixtureStatus fix)
         {
             return GetFixPlcValue(fix, PlcStatus.type.Req) != 0 && GetFixPlcValue(fix, PlcStatus.type.HaveMaterial) != 0;
@@ -173,7 +173,7 @@ namespace AutoLine
         /// <summary>
         /// HZSX: PLC 的化成/容量标志为化成
         /// </summary>
-        // guess: read from the FormOrCap PLC point; its value compared with FORM_TYPE.FORM (0) as AutoLine.35 casts it to FORM_TYPE
+        // Read from the FormOrCap PLC point; its value compared with FORM_TYPE.FORM (0) as AutoLine.35 casts it to FORM_TYPE
         private bool HZSX_GetFormFlag(FixtureStatus fix)
         {
             short value;
@@ -183,7 +183,7 @@ namespace AutoLine
         /// <summary>
         /// HZSX: 设置夹具忙碌标志 (1 忙, 0 空闲)
         /// </summary>
-        // guess: written through the device's PLC control command (SendContorOrder, MTWControlType.Status) with the flag as its value
+        // Written through the device's PLC control command (SendContorOrder, MTWControlType.Status) with the flag as its value
         private void HZSX_SetBusyFlag(int nFixID, int nFlag)
         {
             if (nFixID < 1 || nFixID > _listFistureStatus.Count)
@@ -196,7 +196,7 @@ namespace AutoLine
         /// <summary>
         /// Xian_PQ: 托盘所带工单号与配置的工单号一致
         /// </summary>
-        // guess: order number of the tray kept in ini "OrderNum{fix}" (written when the tray arrives) checked against [BTS] OrderNum
+        // The tray's order number kept in ini "OrderNum{fix}" (written when the tray arrives) checked against [BTS] OrderNum
         private bool XASFCheckOrderNum(FixtureStatus fix)
         {
             string strOrder = ReadIniStr("BTS", "OrderNum", "").Trim();
@@ -212,7 +212,7 @@ namespace AutoLine
         /// <summary>
         /// 已设置压力控制 (压力偏差)
         /// </summary>
-        // guess: CheckPressCtrlStepConfig then needs CtrlDeviation and PressPrtDelayTime, i.e. the pressure-deviation setting
+        // CheckPressCtrlStepConfig then needs CtrlDeviation and PressPrtDelayTime, i.e. the pressure-deviation setting
         private bool IsSetCtrlPress()
         {
             return _config.IsPreDeviationSet;

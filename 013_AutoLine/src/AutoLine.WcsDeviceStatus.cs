@@ -20,7 +20,7 @@ namespace AutoLine
         /// <summary>
         /// 通道状态不是正常完成(0)时, 加入一条报警参数; 100 为状态未定, 也上报
         /// </summary>
-        // Guess: GetChannelStatus gives 0 for a normal finish (finish_status 106); anything else is what WCS must hear about.
+        // GetChannelStatus gives 0 for a normal finish (finish_status 106); anything else is what WCS must hear about.
         private void GetAlarmChannel(Channel chl, int iStatus, ref List<Params> listParams)
         {
             if (iStatus == 0)

@@ -14,7 +14,7 @@ namespace AutoLine
         /// </summary>
         private StepItem CreateStep(FixtureStatus fix, btsStepSetting setting, string sKey, ref StepAtlPrt atlInfo, ref bool isReverse)
         {
-            // guess: the contract's step types map to the charge/discharge types of the same name in Common.StepType; values keep the contract's units (mA, mV, mW, mΩ, s) as the pretest step (SetPrestepfileByWX) does
+            // The contract's step types map to the charge/discharge types of the same name in Common.StepType; values keep the contract's units (mA, mV, mW, mΩ, s) as the pretest step (SetPrestepfileByWX) does
             StepType.type type;
             switch (setting.StepType)
             {

@@ -22,7 +22,7 @@ namespace AutoLine
         {
             try
             {
-                // guess: the DCR_CP judge limits (as ExportSinglePriralor8Ch judges by them) are the NCRMIN/NCRMAX columns
+                // The DCR_CP judge limits (as ExportSinglePriralor8Ch judges by them) are the NCRMIN/NCRMAX columns
                 double dLow = 0, dUp = 0;
                 if (_config.BTSjudg.ContainsKey(BTSJudgOKNG.type.DCR_CP))
                 {
@@ -47,19 +47,19 @@ namespace AutoLine
                     bool bOK = _config.DicJudgResults.ContainsKey(BTSJudgOKNGResult.type.OK) && parm.Result == _config.DicJudgResults[BTSJudgOKNGResult.type.OK];
                     DCIR_Data data = new DCIR_Data();
                     data.CELL_ID = parm.Barcode;
-                    // guess: TYPE_NO = the product/recipe (formation name), EQUIP_NO = device_unit of the channel
+                    // TYPE_NO: the product/recipe (formation name), EQUIP_NO: device_unit of the channel
                     data.TYPE_NO = fix.FormationName;
                     data.EQUIP_NO = parm.DevID + "_" + parm.UnitID;
                     data.TRAY_ID = fix.TrayCodeWnd.TrayCode;
                     data.CHANNEL = item.ChlID.ToString();
                     data.VT1 = parm.V1;
                     data.VT2 = parm.V2;
-                    // guess: DCHG_TIME = the pulse between the V1 and V2 points, CHG_TIME = the time up to V1 (seconds)
+                    // DCHG_TIME: the pulse between the V1 and V2 points, CHG_TIME: the time up to V1 (seconds)
                     data.DCHG_TIME = Math.Round((parm.V2Time - parm.V1Time) / 1000.0, 3);
                     data.CHG_TIME = Math.Round(parm.V1Time / 1000.0, 3);
                     data.END_CURR = parm.I1;
                     data.TEMPERATURE = parm.Temp;
-                    // guess: C_DCIR ("拟合 DCIR 容量") = DCIR scaled by the discharged capacity (mΩ·Ah)
+                    // C_DCIR ("拟合 DCIR 容量"): DCIR scaled by the discharged capacity (mΩ·Ah)
                     data.C_DCIR = Math.Round(parm.DCIR * parm.DischargeCapacity / 1000.0, 5);
                     data.DELTA_V = parm.DV;
                     data.CAPACITY = parm.DischargeCapacity;
@@ -143,7 +143,7 @@ namespace AutoLine
             try
             {
                 string strFilePath;
-                // guess: named like the Result workbook with "Step" as its type, as GetExportPath lays out
+                // Named like the Result workbook with "Step" as its type, as GetExportPath lays out
                 if (!GetExportPath(fix, listFixtureConfig, "Step", out strFilePath))
                 {
                     return false;

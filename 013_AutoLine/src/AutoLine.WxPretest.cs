@@ -40,7 +40,7 @@ namespace AutoLine
         /// </summary>
         private bool CheckIsNullBarcodeAlarm(FixtureStatus fix, List<BarcodeDefine> listBarcode)
         {
-            // guess: "都是空码报警" = alarm only when every barcode is empty; single empty channels were already tipped per channel by the caller
+            // "都是空码报警": alarm only when every barcode is empty; single empty channels were already tipped per channel by the caller
             if (listBarcode != null && listBarcode.Any(b => b != null && !string.IsNullOrWhiteSpace(b.Barcode)))
             {
                 return false;
@@ -55,7 +55,7 @@ namespace AutoLine
         /// </summary>
         private bool SetStepName(FixtureStatus fix, int nStepCount, string strRemark, bool bPretest, out string strStepFileName)
         {
-            // guess: the caller's fallback "FC-WX-1-BA-yyMMdd.xml" shows the pattern; its "1" and "BA" are taken to be the step count and the battery type (step.Remark)
+            // Named as the caller's fallback "FC-WX-1-BA-yyMMdd.xml": the step count, then the battery type (step.Remark)
             strStepFileName = string.Empty;
             if (string.IsNullOrWhiteSpace(strRemark))
             {

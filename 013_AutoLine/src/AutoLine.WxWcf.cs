@@ -60,7 +60,7 @@ namespace AutoLine
         /// <summary>
         /// 各工位温度: 工位对应夹具的第一个通道的辅助温度 (℃)
         /// </summary>
-        // guess: the station temperature is the fixture's cell temperature read the same way as GetCoolAuxTemp (first channel, first aux)
+        // The station temperature is the fixture's cell temperature read the same way as GetCoolAuxTemp (first channel, first aux)
         public ServiceResult WxGetTempInfo()
         {
             ServiceResult<Dictionary<string, CellInfo>> ret = new ServiceResult<Dictionary<string, CellInfo>>();

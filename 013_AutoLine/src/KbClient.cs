@@ -10,7 +10,7 @@ namespace AutoLine
         /// <summary>
         /// 向看板接口 (GET strUrl) 取配置; 应答为 JSON 对象, 连不上或应答不是 JSON 时抛出
         /// </summary>
-        // guess: the kanban is an HTTP interface like the other MES calls here (HttpHelper), answering JSON (JObject as LTLogin/Pief read replies)
+        // The kanban is an HTTP interface like the other MES calls here (HttpHelper), answering JSON (JObject as LTLogin/Pief read replies)
         public JObject GetConfiguration(string strUrl)
         {
             return JObject.Parse(Common.Helper.HttpHelper.HttpRequest(strUrl));

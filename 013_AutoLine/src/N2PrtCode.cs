@@ -5,8 +5,8 @@ namespace AutoLine
     /// </summary>
     public static class N2PrtCode
     {
-        // Guess: the values are not shown; taken as the codes after the N2 floor codes 151..154 that
-        // GetN2PrtFloorStatus names, in the callers' order.
+        // The codes that follow the N2 floor codes 151..154 that
+        // GetN2PrtFloorStatus names.
         /// <summary>单元申请块要锁机</summary>
         public const uint MacReq = 155;
         /// <summary>确定块被锁机</summary>

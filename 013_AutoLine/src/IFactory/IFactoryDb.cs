@@ -77,7 +77,7 @@ namespace AutoLine.IFactory
         /// <summary>
         /// 从调度取夹具的托盘条码 (每层一个, 写入 fix.listTrayCode 与 listTrayBarcode)
         /// </summary>
-        // Guess: sc_barcode_table rows carry the fixture number (FixtureNO) and DataReady = 0 until the data is ready
+        // sc_barcode_table rows carry the fixture number (FixtureNO) and DataReady = 0 until the data is ready
         // (AutoLine.25 sets DataReady = 1 after the test), one row per layer in row order.
         public bool Mini1200GetTrayBarcodeFromDispatch(FixtureStatus fix, ref List<string> listTrayBarcode, bool isMesLYH)
         {
@@ -282,7 +282,7 @@ namespace AutoLine.IFactory
         /// <summary>
         /// 流程类型: 0 正常, 1 复测, 小于 0 取不到
         /// </summary>
-        // Guess: a FlowType column of the tray's sc_barcode_table row (the caller's values: 0 normal, 1 retest).
+        // A FlowType column of the tray's sc_barcode_table row (0 normal, 1 retest).
         public int GetFlowType(byte nFixtureID)
         {
             FixtureStatus fix = FindFix(nFixtureID);
@@ -321,7 +321,7 @@ namespace AutoLine.IFactory
         /// <summary>
         /// XWD112CH: 捆绑上料扫码信息 (每通道一个电芯条码)
         /// </summary>
-        // Guess: the loading scan stores the cell barcodes comma-separated in a CellBarcode column of the tray's row,
+        // The loading scan stores the cell barcodes comma-separated in a CellBarcode column of the tray's row,
         // in channel order of the fixture's channel config.
         public bool GetXWD112chBarCode(FixtureStatus fix, ref List<BarcodeDefine> listBarcode)
         {
@@ -351,7 +351,7 @@ namespace AutoLine.IFactory
         /// <summary>
         /// Miao1Series: 托盘是否按串联方式上料; 不是的托盘写入 errlist
         /// </summary>
-        // Guess: an IsSeries column ("1" = series) on each tray's row; a tray with no row counts as an error too.
+        // An IsSeries column ("1" = series) on each tray's row; a tray with no row counts as an error too.
         public bool GetIsSeriesConnection(FixtureStatus fix, ref List<string> errlist)
         {
             List<string> trays = GetTrayCodes(fix).Where(p => !string.IsNullOrWhiteSpace(p)).ToList();

@@ -15,13 +15,13 @@ namespace AutoLine
     /// 负压/流量检测窗口的基类: 连接负压(流量)工装, 压床、阀门控制由子类按各自的 PLC 布局实现,
     /// 测试流程(STEP_NO)、取值保存、结果判断在这里
     /// </summary>
-    // inferred: FixtureStatus.cs uses it unqualified in namespace AutoLine, the windows in AutoLine.NegativePressCali derive from it
+    // Base of the windows in AutoLine.NegativePressCali; FixtureStatus.cs uses it unqualified in namespace AutoLine
     public class NegaPressCali : Form
     {
         /// <summary>
         /// 测试步骤
         /// </summary>
-        // inferred: the subclasses name TestNetwork, BLOCK_OpenHigh, FlowRate_OpenHigh, PowerRemoval; None/End mark idle and done
+        // The subclasses use TestNetwork, BLOCK_OpenHigh, FlowRate_OpenHigh, PowerRemoval; None/End mark idle and done
         public enum STEP_NO
         {
             None,
@@ -97,7 +97,7 @@ namespace AutoLine
             Controls.Add(_grid);
             Controls.Add(_txtLog);
             Controls.Add(_lblStatus);
-            // inferred: MiniCell reopens the window from the menu, so closing only hides it
+            // MiniCell reopens the window from the menu, so closing only hides it
             FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
         }
 
@@ -130,7 +130,7 @@ namespace AutoLine
                 return;
             _timeThread = new Thread(() =>
             {
-                // inferred from MiniCell's comment: the timed thread keeps the readings on screen up to date
+                // The timed thread keeps the readings on screen up to date
                 while (!IsDisposed)
                 {
                     try
@@ -150,7 +150,7 @@ namespace AutoLine
         #endregion
 
         #region 流程
-        // inferred: the step order follows the replies (Start reply -> BLOCK_OpenHigh/FlowRate_OpenHigh, bad frame -> PowerRemoval)
+        // The step order follows the replies (Start reply -> BLOCK_OpenHigh/FlowRate_OpenHigh, bad frame -> PowerRemoval)
         private void RunSteps()
         {
             try
@@ -211,7 +211,7 @@ namespace AutoLine
         /// <summary>
         /// 判断读到的值: 没读到为 310; 负压检测时超出 NegativePressureSetMin..Max 为负压不良
         /// </summary>
-        // inferred: config NegativePressureSetMin/Max are the negative-pressure range; a range with Max <= Min is not set
+        // Config NegativePressureSetMin/Max are the negative-pressure range; a range with Max <= Min is not set
         private void Judge(STEP_NO readStep)
         {
             double[] values = GetValues(readStep);

@@ -162,7 +162,7 @@ namespace AutoLine.WebReference
     {
         public int code { get; set; }
         public string message { get; set; }
-        // guess: the per-cell results (sfc, result) that AutoLine.55 reads into MesCellTestResult
+        // The per-cell results (sfc, result) that AutoLine.55 reads into MesCellTestResult
         public cellTestResult[] cellTestResultList { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace AutoLine.WebReference_CapStep
     {
         public int code { get; set; }
         public string message { get; set; }
-        // guess: the reply carries the process file name and the step file path (AutoLine.54 reads both through GetCapStepFileFromMES)
+        // The reply carries the process file name and the step file path (AutoLine.54 reads both through GetCapStepFileFromMES)
         public string processFilePath { get; set; }
         public string stepFilePath { get; set; }
     }
