@@ -152,7 +152,7 @@ namespace Common
         public StepPrtItem WholePrt;
         public double Scale;
         /// <summary>
-        /// 合并整体保护: 调用处多在 4S 普通设备时才调用(推断: 这些设备不另收全局保护), WholePrt 里设了的参数写入每个工步(含子工步)
+        /// 合并整体保护: 调用处多在 4S 普通设备时才调用(这些设备不另收全局保护), WholePrt 里设了的参数写入每个工步(含子工步)
         /// 没设该参数的 Prt
         /// </summary>
         public void MergeWholePrt(SystemSet sysSet, bool bNotSaved = default(bool))
@@ -185,7 +185,7 @@ namespace Common
         public List<StepErr> ListCheckErr = new List<StepErr>();
         /// <summary>
         /// 按通道量程调整 CCCV 工步的电流量程(系统设置 IsCCCVRange 打开时): 没自设量程(Prt.CurrRange)的 CCCV 工步
-        /// 取能容下其电流的最小并联量程。推断自名称、设置项"cccvRange"与调用处注释"根据通道量程、系统设置调整CCCV范围"
+        /// 取能容下其电流的最小并联量程
         /// </summary>
         public void SetCCCVRange(SystemSet sysSet, List<float> listParalRange)
         {
@@ -307,7 +307,7 @@ namespace Common
         }
         /// <summary>
         /// 按通道的映射改工步的总线序号: 工步用到的第 k 个 CAN(或 RS485)序号换成通道映射的第 k 个; CAN 的报文通道取
-        /// listMsgChl 的第 k 个(推断: 调用处与 CAN 序号表一起传入)
+        /// listMsgChl 的第 k 个(调用处与 CAN 序号表一起传入)
         /// </summary>
         public void SetBusIndexMap(Dictionary<DBC.Type, List<uint>> dicBusIndex, List<byte> listCan, List<byte> listRs485, IEnumerable<byte> listMsgChl)
         {
