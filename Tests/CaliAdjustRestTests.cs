@@ -1,6 +1,6 @@
 // The calibration engine's adjust (022_DorveMex EquipAdjust) on the stand-in device server and its DMM: a current
-// adjust converges with every K/B written, the adjust export holds the adjusted points, and a board's base info
-// gives its box type.
+// adjust converges with every K/B written, a discharge current adjust passes its accuracy check, the adjust export
+// holds the adjusted points, and a board's base info gives its box type.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -122,6 +122,29 @@ namespace BTS.Tests
             var after = CurrErrors(box, chl.ChlID);
             Assert.True(Math.Abs(after.Item1) < _config.currentPrecisRange, "sampling within accuracy: " + after.Item1 + "\n" + text);
             Assert.True(Math.Abs(after.Item2) < _config.currentPrecisRange, "output within accuracy: " + after.Item2 + "\n" + text);
+        }
+
+        [Fact]
+        public void Discharge_current_adjust_passes_its_accuracy_check()
+        {
+            _config.CaliTypeSel = new CaliTypeSelect { bCV = false, bDV = false, bCC = false, bDC = true };
+            _config.PrecTypeSel = new CaliTypeSelect { bCV = false, bDV = false, bCC = false, bDC = true };
+            _config.listEquipAdjustNeedCaliRange.Add(1);
+            _config.listCaliAccuNeedCaliRange.Add(1);
+            CailBox box = Board();
+            var chl = _client.GetCailChannel(box, 0);
+            var adjust = Adjust(new List<CaliChannel> { chl });
+            string text = string.Join("\n", adjust.listCaliGridDate.Select(d => d.loc + " set " + d.SetValue + " show " + d.ShowValue + " meter " + d.MeterValue + " " + d.err_code)) + "\n" + _log;
+            Assert.True(adjust.listCaliGridDate.Count == 2 && !adjust.listCaliGridDate.Any(d => d.bError || d.err_code != 0), text);
+
+            // the accuracy check as the calibration window runs it on an energy-storage board
+            box.boxType = CailEnum.BoxType.Energe;
+            _config.autoCaliMode = NwCaliEnum.AutoCaliMode.Normal;
+            var accu = new CaliAccu(_listClient, _config, 1, _caliFunction, new MultKeySight_34461A_New(_config, _caliFunction, _log), _log);
+            accu.StartPrecisCali(new List<CaliChannel> { chl }, new Dictionary<string, CailBox>(), new CailBox { conMultIP = "127.0.0.1::" + _dmm.Port + "::SOCKET" });
+            var points = accu.listCaliGridDate;
+            text = string.Join("\n", points.Select(d => d.byCaliType + " set " + d.SetValue + " show " + d.ShowValue + " meter " + d.MeterValue + " " + d.strErr)) + "\n" + text;
+            Assert.True(points.Count > 0 && points.All(d => d.byCaliType == CaliType.DC && !d.bError), text);
         }
 
         [Fact]

@@ -1,11 +1,14 @@
 // The calibration window's auto-line task API (CreateFixTask, StartFixTask, actAutoLineEnd, GetCaliInfo, ReleaseFixTask)
-// as AutoLine calls it, running a real task (adjust, then accuracy check) on the stand-in device server and its DMM.
+// as AutoLine calls it, running a real task (adjust, then accuracy check) on the stand-in device server and its DMM; the
+// window's own adjust (联机, checked channels, 设备调整) and its summary.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Common;
 using Common.Cail;
 using Common.Version;
@@ -45,6 +48,71 @@ namespace Tests
                 File.WriteAllText(_configPath, _savedConfig);
             else
                 File.Delete(_configPath);
+        }
+
+        [Fact]
+        public void ARefusedKBCountsAsAFailedAdjustInTheWindowsSummary()
+        {
+            string logDir = Path.Combine(Path.GetTempPath(), "NwCaliUITaskTests" + Guid.NewGuid().ToString("N"));
+            string oldFolder = LogFile.GetInstance().Folder, oldName = LogFile.GetInstance().LogFileName;
+            LogFile.GetInstance().InitLog(logDir, "BTSCali", true);
+            try
+            {
+            using (var wnd = new NwCaliUI.NwCaliUI("cali", SysConfigParam.Language_Tpye.Chinese))
+            {
+                // the meter's address typed in, 联机 once the window's client has the device, two channels checked
+                Func<string, object> field = name => typeof(NwCaliUI.NwCaliUI).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wnd);
+                ((TextBox)field("_txtMultIP")).Text = "127.0.0.1::" + _dmm.Port + "::SOCKET";
+                var client = ((List<Client>)field("_listClient")).Single();
+                var tools = wnd.Controls.OfType<ToolStrip>().First();
+                var tree = (TreeView)field("_tvBox");
+                Func<List<TreeNode>> chlNodes = () => tree.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>())
+                    .SelectMany(b => b.Nodes.Cast<TreeNode>()).Where(n => n is DorveMex.UserInterface.上位机校准平台.UI.CaliChlNode).ToList();
+                var watch = Stopwatch.StartNew();
+                while (client.LookForDev(Plus, 1) == null || !client.LookForDev(Plus, 1).IsOnline || client.LookForDev(Plus, 1).IP != "127.0.0.2")
+                    Assert.True(watch.ElapsedMilliseconds < 20000 && Sleep(), "device online");
+                tools.Items["btnOnline"].PerformClick();
+                while (chlNodes().Count < 2)
+                    Assert.True(watch.ElapsedMilliseconds < 40000 && Sleep(), "channel nodes");
+                chlNodes()[0].Checked = chlNodes()[1].Checked = true;
+
+                // CV in Normal mode; its one segment has its low and high point at 50 %, so CalculateKB refuses the K/B
+                var cfg = wnd._configCali;
+                cfg.autoCaliMode = NwCaliEnum.AutoCaliMode.Normal;
+                cfg.CalTypeDefault = false;
+                cfg.CaliTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
+                cfg.VoltOutputWaitTime = 50;
+                cfg.ChlSwitchWaitTime = 10;
+                cfg.nCranialCount = 0;
+                cfg.CaliSegmGather_1.Add(new CaliSegmParamValue { SegmID = 1, Low = 50, High = 50 });
+                tools.Items["btnAdjust"].PerformClick();
+
+                string summary;
+                watch.Restart();
+                while ((summary = Log().Split('\n').FirstOrDefault(l => l.Contains("设备调整:"))) == null)
+                    Assert.True(watch.ElapsedMilliseconds < 60000 && Sleep(), "summary\n" + Log());
+                Assert.EndsWith("4 点, 4 超差, FAIL", summary.Trim());
+            }
+            }
+            finally
+            {
+                LogFile.GetInstance().InitLog(oldFolder, oldName);
+            }
+
+            bool Sleep()
+            {
+                Thread.Sleep(50);
+                return true;
+            }
+            string Log()
+            {
+                LogFile.GetInstance().Flush();
+                return string.Join("\n", Directory.GetFiles(logDir, "*.log").Select(f =>
+                {
+                    using (var r = new StreamReader(new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), System.Text.Encoding.Unicode))
+                        return r.ReadToEnd();
+                }));
+            }
         }
 
         [Fact]

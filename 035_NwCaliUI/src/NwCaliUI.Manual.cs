@@ -170,7 +170,7 @@ namespace NwCaliUI
                         ShowPoints(accu.listCaliGridDate);
                     }
                     List<CaliGridDate> points = bAdjust ? adjust.listCaliGridDate : accu.listCaliGridDate;
-                    int nErr = points.Count(d => d.bError);
+                    int nErr = points.Count(d => d.bError || d.err_code != 0);
                     ShowMessage(string.Format("{0}: {1} 点, {2} 超差, {3}", bAdjust ? "设备调整" : "精度检查", points.Count,
                         nErr, nErr == 0 && points.Count > 0 ? "PASS" : "FAIL"));
                 }
@@ -265,9 +265,10 @@ namespace NwCaliUI
                 _grid.Rows.Clear();
                 foreach (CaliGridDate d in points)
                 {
+                    bool bFail = d.bError || d.err_code != 0;
                     int row = _grid.Rows.Add(d.caliChl, CaliType.Text(CaliType.GetType(d.byCaliType)), d.loc, d.SetValue.ToString("0.#####"),
-                        d.ShowValue.ToString("0.#####"), d.MeterValue.ToString("0.#####"), d.bError ? "FAIL " + d.strErr : "PASS");
-                    _grid.Rows[row].DefaultCellStyle.ForeColor = d.bError ? System.Drawing.Color.Red : System.Drawing.Color.Green;
+                        d.ShowValue.ToString("0.#####"), d.MeterValue.ToString("0.#####"), bFail ? "FAIL " + d.strErr : "PASS");
+                    _grid.Rows[row].DefaultCellStyle.ForeColor = bFail ? System.Drawing.Color.Red : System.Drawing.Color.Green;
                 }
             });
         }

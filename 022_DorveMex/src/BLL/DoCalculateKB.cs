@@ -81,6 +81,12 @@ namespace DorveMex.BLL
             double dSetLow = ToCode(byCaliType, lowCaliDate.SetValue), dSetHigh = ToCode(byCaliType, highCaliDate.SetValue);
             double dMeterLow = ToCode(byCaliType, lowCaliDate.MeterValue), dMeterHigh = ToCode(byCaliType, highCaliDate.MeterValue);
             double dShowLow = ToCode(byCaliType, lowCaliDate.ShowValue), dShowHigh = ToCode(byCaliType, highCaliDate.ShowValue);
+            // 放电电流的采样与表值为负, 下位机的 KB 作用于其大小(与正的设定同号)
+            if (byCaliType == CaliType.DC)
+            {
+                dMeterLow = -dMeterLow; dMeterHigh = -dMeterHigh;
+                dShowLow = -dShowLow; dShowHigh = -dShowHigh;
+            }
             if (Math.Abs(dMeterHigh - dMeterLow) < 1 || Math.Abs(dShowHigh - dShowLow) < 1 || Math.Abs(dSetHigh - dSetLow) < 1)
             {
                 errStr = "low and high points too close";
