@@ -382,10 +382,88 @@ namespace BTS.Tests
                 plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
                 // its barcodes and step from the line's folders start the test on its device's channels
                 WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START, "the test started on the stand-in's channels");
+                // the device's start answer: the fixture runs
+                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.Running, "fixture 1 running");
                 Assert.Equal(AutoLine.FixtureStatus.Progress.Free, line.ListFixStatus[1].Progres);
                 string log = Log();
                 foreach (var p in new[] { AutoLine.FixtureStatus.Progress.GetBarcode, AutoLine.FixtureStatus.Progress.GetStep, AutoLine.FixtureStatus.Progress.Starting })
                     Assert.Contains(string.Format(Common.Resource.Resource1.Thread1Send3, AutoLine.FixtureStatus.Text(p)), log);
+            }
+            finally
+            {
+                Close(frame);
+                File.Delete(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineSysConfig.iconf"));
+                File.Delete(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineRun.ini"));
+            }
+        }
+
+        /// <summary>the 化成 line of one fixture on device 1 (channels 1, 2 of unit 0, as the device server records them), barcodes and step from its own folders</summary>
+        AutoLine.AutoLineSysConfig FormationLine(string dir)
+        {
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Fixture1.Ini"), "[Barcode]\r\n1=FORM0001\r\n2=FORM0002\r\n");
+            SaveLineStep(dir, "AutoLineForm");
+            var cfg = new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 1, DevCountEachFixture = 1, DevType = "SELNEVEXMini", FloorCountEachFix = 1, FloorChlCount = 2,
+                IsBarcodeCustom = true, BarcodeFolder = dir, IsStepCustom = true, StepFolder = dir };
+            for (int c = 1; c <= 2; c++)
+                cfg.ListFixtureConfig.Add(new AutoLine.FixtureConfig { FixID = 1, DevID = 1, UnitID = 0, ChlID = c, Index = c - 1 });
+            _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc.Type = Device.PlcType.PLC_MiniCell;
+            return cfg;
+        }
+
+        [Fact]
+        public void Formation_failed_start_is_told_on_the_line_and_the_fixture_stays()
+        {
+            var mode = SystemSet.StartMode.一拖五PACK化成处理柜启动;
+            // the line's polarity check: a cell under 100 V is taken as reversed
+            AutoLine.AutoLineSysConfig cfg = FormationLine(Path.Combine(_logDir, "line"));
+            cfg.bPolaritJudgment = true;
+            cfg.uEndVolt = 100;
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, SystemSet.Text(mode));
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
+            MainFrame frame = Start(mode);
+            try
+            {
+                AutoLine.AutoLine line = ((MiniCell352.MiniCell)Field(frame, "_miniCellWnd")).AutoLinee;
+                plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
+                WaitFor(() => line.ListFixStatus[0].Progres == AutoLine.FixtureStatus.Progress.WaitStart, "fixture 1 waiting for its start");
+                plc.Set(0, Device.PlcMiniCell.type.JZEnable, true);
+                plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
+                // the line window records the fixture's start error
+                WaitFor(() => line.HashCountFixError.Contains(1), "the failed start on the line");
+                Assert.Contains(Common.Resource.Resource.polarityJudge, line.ListFixStatus[0].Errorr);
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(AutoLine.FixtureStatus.Progress.Starting, line.ListFixStatus[0].Progres);
+                Assert.Equal(WorkType.type.Idle, _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(1).Status);
+            }
+            finally
+            {
+                Close(frame);
+                File.Delete(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineSysConfig.iconf"));
+                File.Delete(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineRun.ini"));
+            }
+        }
+
+        [Fact]
+        public void Formation_fixture_with_its_results_sent_is_free_for_the_next_tray_when_its_tray_leaves()
+        {
+            var mode = SystemSet.StartMode.一拖五PACK化成处理柜启动;
+            // no dispatch DB (HasMysql off): nothing to send the results to
+            AutoLine.AutoLineSysConfig.SaveConfig(FormationLine(Path.Combine(_logDir, "line")), SystemSet.Text(mode));
+            DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
+            plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
+            // the fixture restarts in its stage SendResult, its tray still there
+            IniFile.Write(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineRun.ini"), "BTS", "Progress1", ((int)AutoLine.FixtureStatus.Progress.SendResult).ToString());
+            MainFrame frame = Start(mode);
+            try
+            {
+                AutoLine.FixtureStatus fix = ((MiniCell352.MiniCell)Field(frame, "_miniCellWnd")).AutoLinee.ListFixStatus[0];
+                WaitFor(() => fix.Progres == AutoLine.FixtureStatus.Progress.TestFinish, "the test finished");
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(AutoLine.FixtureStatus.Progress.TestFinish, fix.Progres);
+                // the tray leaves
+                plc.Set(0, Device.PlcMiniCell.type.FJYData, false);
+                WaitFor(() => fix.Progres == AutoLine.FixtureStatus.Progress.Free, "the fixture free again");
             }
             finally
             {

@@ -490,6 +490,10 @@ namespace AutoLine
                 case Network.NetEvent.type.Single_start_timeout:
                 case Network.NetEvent.type.Generate_barcode_failed:
                 case Network.NetEvent.type.Single_start_success:
+                case Network.NetEvent.type.SendStartSuccess:
+                case Network.NetEvent.type.SendStart_Failed:
+                case Network.NetEvent.type.StartConfirm_Failed:
+                case Network.NetEvent.type.StartTestTimeOut:
                 case Network.NetEvent.type.ON_SVR_Fixture_Start:
                 case Network.NetEvent.type.EVENT_PRESS_BED_OUT:
                 case Network.NetEvent.type.EVENT_PRESS_BED_IN:
@@ -541,9 +545,13 @@ namespace AutoLine
                             this.OnSendResultResp(e);
                             break;
                         case Network.NetEvent.type.Single_start_success:
+                        case Network.NetEvent.type.SendStartSuccess:
                             this.OnSendStartSuccess(e);
                             break;
                         case Network.NetEvent.type.Single_start_failed:
+                        case Network.NetEvent.type.SendStart_Failed:
+                        case Network.NetEvent.type.StartConfirm_Failed:
+                        case Network.NetEvent.type.StartTestTimeOut:
                             this.OnSendStartFailed(e);
                             break;
                         case Network.NetEvent.type.Single_start_ch_interference:

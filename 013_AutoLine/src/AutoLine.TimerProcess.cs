@@ -2,6 +2,7 @@ using Common;
 using static Common.Log;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace AutoLine
 {
@@ -144,6 +145,13 @@ namespace AutoLine
                 case FixtureStatus.Progress.Starting:
                     RunProStarting(fix);
                     break;
+                case FixtureStatus.Progress.Running:
+                    // 各已启动通道的数据都已上传完成 (导出前同一检查 CheckFinsh) 时测试结束
+                    if (CheckFinsh(fix, GetlistFixtureConfig(fix.FixtureID - 1)))
+                    {
+                        SaveNextProgress(fix);
+                    }
+                    break;
                 case FixtureStatus.Progress.SendBedPutTrayFinish:
                     RunProSendBedPutTrayFinish(fix);
                     break;
@@ -151,7 +159,11 @@ namespace AutoLine
                     RunProSendDplGetTray(fix);
                     break;
                 case FixtureStatus.Progress.Export:
-                    if (!fix.Exporting && !fix.Exported)
+                    if (fix.Exported)
+                    {
+                        SaveNextProgress(fix);
+                    }
+                    else if (!fix.Exporting)
                     {
                         StartExportThread(fix);
                     }
@@ -169,7 +181,34 @@ namespace AutoLine
                     }
                     break;
                 case FixtureStatus.Progress.GetResult:
-                    GetResult(fix);
+                    if (fix.GetResultFinished)
+                    {
+                        SaveNextProgress(fix);
+                    }
+                    else
+                    {
+                        GetResult(fix);
+                    }
+                    break;
+                case FixtureStatus.Progress.SendResult:
+                    // 结果写入调度数据库 (UpdateN2Result 写完置 SendResultFinished), 每次进入该流程写一次; 未启用调度数据库时没有要写的
+                    if (!_config.HasMysql || fix.SendResultFinished)
+                    {
+                        SaveNextProgress(fix);
+                    }
+                    else if (fix.LastSendResultTime == DateTime.MinValue)
+                    {
+                        fix.LastSendResultTime = DateTime.Now;
+                        UpdateN2Result(fix);
+                    }
+                    break;
+                case FixtureStatus.Progress.TestFinish:
+                    // PLC 上托盘已取走, 工装回到第一步等下一盘
+                    cnd = GetProgressCnd(fix, 1);
+                    if (cnd != null && !cnd.bHaveMaterial)
+                    {
+                        SaveNextProgress(fix);
+                    }
                     break;
                 case FixtureStatus.Progress.WaitCali:
                     RunProWaitCali(fix);
@@ -218,6 +257,15 @@ namespace AutoLine
                     RunStopLineVaccum(fix);
                     break;
             }
+        }
+
+        /// <summary>
+        /// 工装进入本启动模式流程次序 (GetListProgress) 中当前流程的下一步; 最后一步之后回到第一步
+        /// </summary>
+        private void SaveNextProgress(FixtureStatus fix)
+        {
+            List<FixtureStatus.Progress> listProgress = GetListProgress(StartModee);
+            SaveProgress(fix, listProgress[(listProgress.IndexOf(fix.Progres) + 1) % listProgress.Count], true);
         }
 
         /// <summary>
@@ -296,10 +344,30 @@ namespace AutoLine
             SendStartResult(nFixID, bOK, bOK ? string.Empty : e.Result.ToString());
         }
 
+        /// <summary>
+        /// 设备启动成功: 启动中的工装记下该设备已启动 (DicStartFlag); 各设备都已启动时工装进入下一步 (运行),
+        /// 否则再进启动流程下发下一台设备
+        /// </summary>
         private void OnSendStartSuccess(Network.NetEvent e)
         {
             int nFixID = GetFixIDOfEvent(e);
             SendTip(nFixID, Leaver.Process, string.Format("{0}-{1}-{2} start success", e.DevID, e.UnitID, e.ChlID));
+            if (nFixID >= 1 && nFixID <= _listFistureStatus.Count)
+            {
+                FixtureStatus fix = _listFistureStatus[nFixID - 1];
+                if (fix.Progres == FixtureStatus.Progress.Starting && fix.DicStartFlag.ContainsKey(e.DevID))
+                {
+                    fix.DicStartFlag[e.DevID] = true;
+                    if (fix.DicStartFlag.Values.All(b => b))
+                    {
+                        SaveNextProgress(fix);
+                    }
+                    else
+                    {
+                        fix.LastStartTime = DateTime.MinValue;
+                    }
+                }
+            }
             SendStartResult(nFixID, true, string.Empty);
         }
 

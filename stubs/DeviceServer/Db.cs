@@ -1,6 +1,7 @@
 // Stand-in for the middle-machine (中位机) device server: its MySQL database bts63 (db/schema.sql) on
 // 127.0.0.1 with the account of its settings: the users and groups it logs clients in with, and the
-// rows of each test it records (test while it runs, and its start day's h_test<yyyyMMdd> from its start, updated when it ends).
+// rows of each test it records (test while it runs, and its start day's h_test<yyyyMMdd> from its start, updated when it ends;
+// the step list it started with in h_bts85_step<yyyyMMdd>).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -166,6 +167,17 @@ namespace DeviceServer
             Execute("create table if not exists h_test" + suffix + " like h_test");
             Execute("replace into h_test" + suffix + " select * from test where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id = @test",
                 Key(devUid, unitID, chlID, testID));
+        }
+
+        /// <summary>
+        /// the step list a test started with (the start's step data as sent, kept as its hex text), in its start day's h_bts85_step&lt;yyyyMMdd&gt;
+        /// </summary>
+        public void TestSteps(uint devUid, int chlID, uint testID, byte[] stepData)
+        {
+            string suffix = DateTime.Now.ToString("yyyyMMdd");
+            Execute("create table if not exists h_bts85_step" + suffix + " like h_bts85_step");
+            Execute("insert into h_bts85_step" + suffix + " (test_id, dev_uid, unit_id, chl_id, step_data) values (@test, @uid, @unit, @chl, @data)",
+                new List<MySqlParameter>(Key(devUid, 0, chlID, testID)) { new MySqlParameter("@data", System.Text.Encoding.ASCII.GetBytes(BitConverter.ToString(stepData).Replace("-", ""))) }.ToArray());
         }
 
         /// <summary>

@@ -139,6 +139,12 @@ namespace DeviceServer
             Try(() => _db.TestStarted(ValueValidate.MakeDevUid(dev.DevType, dev.DevID), 0, chl.ChlID, chl.TestID, info, chl.Barcode, chl.StepID, testGuid.ToString(), path));
         }
 
+        /// <summary>the step list a test started with on the channel (once for the channels that share it)</summary>
+        public void Steps(SimDevice dev, SimChannel chl, uint testID, byte[] stepData)
+        {
+            Try(() => _db.TestSteps(ValueValidate.MakeDevUid(dev.DevType, dev.DevID), chl.ChlID, testID, stepData));
+        }
+
         /// <summary>after each tick: a record for each channel whose time ran; a channel that stopped or finished ends its test</summary>
         public void Tick(SimDevice dev, SimChannel chl)
         {

@@ -498,6 +498,8 @@ namespace DeviceServer
                     Remark = text,
                 });
             }
+            foreach (var t in StartChls(dev, start).GroupBy(t => t.Item2))
+                _server.Recorder.Steps(dev, t.First().Item1, start.TestID, t.Key.ToByteArray());
             Console.WriteLine("device {0}-{1}: test {2} started", req.DevType, req.DevID, start.TestID);
             Reply(req, TRespStartConfirm.CreateBuilder().SetTestId(start.TestID).Build());
         }

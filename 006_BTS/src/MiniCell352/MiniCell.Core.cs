@@ -34,6 +34,18 @@ namespace BTS.MiniCell352
             {
                 _autoLine = new AutoLine.AutoLine(strName, sysConfig);
                 ListFix = _autoLine.ListFixStatus;
+                _autoLine.StartResult += _autoLine_StartResult;
+            }
+        }
+
+        /// <summary>
+        /// 工装启动失败: 显示在工作记录和夹具报警中 (AutoErr, 同时记为工装错误)
+        /// </summary>
+        private void _autoLine_StartResult(object sender, AutoLine.EventStartResult e)
+        {
+            if (!e.Success)
+            {
+                OutPut(e.FixID, e.Error, Common.Log.Leaver.AutoErr);
             }
         }
 
