@@ -283,13 +283,13 @@ namespace BTS.Tests
             }
         }
 
-        /// <summary>the line's local step file: one CC charge step, then the end</summary>
-        static void SaveLineStep(string dir, string name)
+        /// <summary>the line's local step file: one CC charge step (10 min unless given), then the end</summary>
+        static void SaveLineStep(string dir, string name, int ms = 600000)
         {
             var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = name, StepFileName = name };
             var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
             item.Limit.limitCurr = "2000";
-            item.Limit.limitTime = "600000";
+            item.Limit.limitTime = ms.ToString();
             step.ListStep.Add(item);
             step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
             Assert.True(XmlStep.SaveStepFile(Path.Combine(dir, name + ".xml"), step, ""));
@@ -307,7 +307,7 @@ namespace BTS.Tests
             SaveLineStep(dir, "AutoLinePlc");
             AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "CG");
             var plus = new AutoLinePlusConfig.AutoLineConfigPlus { DevType = "SELNEVEXMini", devPlcType = Device.PlcType._MiniCell, anti_IsProcessTypeDefensive = true, anti_IsCheckNumberSteps = true, currChlStates = AutoLinePlusConfig.MethodOfObta.ChlStates.None, LocalbarcodePath = dir, LocalStepPath = dir };
-            plus.listalStatusProgress.AddRange(new[] { Progress.WaitStart, Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting });
+            plus.listalStatusProgress = new[] { Progress.WaitStart, Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting }.ToList();
             for (int i = 1; i <= 2; i++)
                 plus.listFixDeviceMapping.Add(new AutoLinePlusConfig.ConfigInterface.FixDeviceMapping { FixID = i, DevID = i, ExtensionName = 1, nIndex = i - 1, Type = DevType.type.SELNEVEXMini });
             for (int c = 1; c <= 2; c++)
@@ -338,6 +338,67 @@ namespace BTS.Tests
                 WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START, "the test started on the stand-in's channels");
                 string log = Log();
                 foreach (Progress p in new[] { Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting })
+                    Assert.Contains("Fixture1 【Begin " + p + "】", log);
+            }
+            finally
+            {
+                mini?.AutoLinePlus.StopThread();
+                Close(frame);
+                foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            }
+        }
+
+        [Fact]
+        public void Plus_fixture_runs_a_short_test_through_its_stages_to_the_export_and_back_to_waiting_and_a_refused_start_is_told()
+        {
+            string[] files = { "CGAutoLineSysConfig.iconf", "CGAutoLineConfigPlus.iconf", "CG.ini" };
+            foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            // one fixture of one device with two channels; the line's local barcodes, a 3 s step, a CSV export (no MES)
+            string dir = Path.Combine(_logDir, "line"), export = Path.Combine(_logDir, "export");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Fixture1.csv"), "No,Barcode,Retest,DevID,UnitID,ChlID\r\n1,RUN0001,0,1,0,1\r\n2,RUN0002,0,1,0,2\r\n");
+            SaveLineStep(dir, "AutoLineRun", 3000);
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 1, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "CG");
+            // the stage list is the fresh config's standard one
+            var plus = new AutoLinePlusConfig.AutoLineConfigPlus { DevType = "SELNEVEXMini", devPlcType = Device.PlcType._MiniCell, anti_IsProcessTypeDefensive = true, anti_IsCheckNumberSteps = true,
+                currChlStates = AutoLinePlusConfig.MethodOfObta.ChlStates.None, LocalbarcodePath = dir, LocalStepPath = dir, FixChlCount = 2, strExportPath = export };
+            plus.listCustomExportData.Add(new AutoLinePlusConfig.CustomExportData { TypeName = AutoLinePlusConfig.ExportData.CustomReportEnum.ReportTypeName.ReportOfOneLineOfEachCell, FileType = AutoLinePlusConfig.ExportData.CustomReportEnum.ReportFileType.CSV });
+            plus.listFixDeviceMapping.Add(new AutoLinePlusConfig.ConfigInterface.FixDeviceMapping { FixID = 1, DevID = 1, ExtensionName = 1, nIndex = 0, Type = DevType.type.SELNEVEXMini });
+            for (int c = 1; c <= 2; c++)
+                plus.ListFixtureConfig.Add(new AutoLinePlusConfig.FixtureConfig { FixID = 1, DevID = 1, UnitID = 0, ChlID = c, Index = c - 1, Remark = "1-" + c });
+            AutoLinePlusConfig.AutoLineConfigPlus.SaveConfig(plus, "CG");
+            // the fixture's debug mode: the barcode-finish check lets channels through whose finish log the stand-in's data has none of
+            IniFile.Write(Path.Combine(_dir, "CG.ini"), "BTS", "Mode1", ((int)AutoLinePlusConfig.FixMode.Mode.Debug).ToString());
+            SimDevice dev = _server.Dev((byte)DevType.type.SELNEVEXMini, 1);
+            typeof(ConfigVariable).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ConfigVariable.Instance, null);
+            MainFrame frame = Start(SystemSet.StartMode.CG);
+            var mini = (MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd");
+            try
+            {
+                string reason = null;
+                WaitFor(() => AutoLineLogistics.Offer.Fix.FixOnline.IsFixOnLine_Heat(0, ref reason), "fixture 1's PLC connected");
+                // a tray arrives, the press closes and the line asks for the start
+                dev.Plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
+                dev.Plc.Set(0, Device.PlcMiniCell.type.JZEnable, true);
+                dev.Plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
+                // channel 2 is locked on the device after the client read it: the device refuses the start, the line says so
+                WaitFor(() => ConfigVariable.Instance.ListFixStatusPlus[0].Progres == Progress.GetStep, "fixture 1 getting its step");
+                dev.Chl(2).Locked = true;
+                string refused = string.Format("Fixture1 {0} 1:{1}", Common.Resource.Resource.device, Common.Resource.Resource.failedSendStart);
+                WaitFor(() => Log().Contains(refused), "the refused start on the line");
+                Assert.Equal(Progress.Starting, ConfigVariable.Instance.ListFixStatusPlus[0].Progres);
+                // unlocked, the next start is taken; the line's PLC takes its request back
+                dev.Chl(2).Locked = false;
+                WaitFor(() => dev.Chl(2).Running, "the test started");
+                dev.Plc.Set(0, Device.PlcMiniCell.type.MG_KSData, false);
+                // the test ends; the fixture goes through its stages, writes its export, sends its results and opens its press
+                WaitFor(() => Directory.Exists(export) && Directory.GetFiles(export, "*_1.csv").Length == 1, "the export file");
+                WaitFor(() => ConfigVariable.Instance.ListFixStatusPlus[0].Progres == Progress.WaitStart, "fixture 1 waiting for the next tray");
+                Assert.Contains(dev.Chl(2).TestID + ",2,1,0,2,", File.ReadAllText(Directory.GetFiles(export)[0], System.Text.Encoding.Default));
+                Assert.False(dev.Plc.Results[1].Item1);
+                Assert.False(dev.Plc.Get(0, Device.PlcMiniCell.type.JZEnable));
+                string log = Log();
+                foreach (Progress p in new[] { Progress.CheckBarcodeFinish, Progress.ExportFile, Progress.GetResults, Progress.SendResults })
                     Assert.Contains("Fixture1 【Begin " + p + "】", log);
             }
             finally

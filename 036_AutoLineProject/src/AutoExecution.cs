@@ -43,7 +43,7 @@ namespace AutoLineProject
         {
             ConfigVariable.Instance.ConfigPlus = AutoLineConfigPlus.LoadConfig(ConfigVariable.Instance.ConfigFileName);
             ResetAllFix();
-            // 产线连接的消息 (ConfigVariable 在连接设定时挂到连接上): 中位机转来的 PLC 状态记入各夹具
+            // 产线连接的消息 (ConfigVariable 在连接设定时挂到连接上): 中位机转来的 PLC 状态记入各夹具, 设备的启动应答交给夹具
             ConfigVariable.Instance.client_OnLineMsg += OnLineMsg;
         }
 
@@ -52,6 +52,11 @@ namespace AutoLineProject
             if (e.MsgType == Network.NetEvent.type.RecPlcData)
             {
                 AutoLineLogistics.Offer.Plc.PlcState.UpdatePlcStatus(e);
+            }
+            else
+            {
+                // 设备对启动的应答交给等它的夹具
+                AutoLineLogistics.Process.SendStartTest.SendStartTest.OnStartAnswer(e);
             }
         }
 

@@ -224,12 +224,25 @@ namespace AutoLineLogistics.Way
         public void RunStarting(FixStatusPlus fix)
         {
             WayCom.StartLog(fix);
-            // Devices that failed last time are skipped by SendStartTest, so the list must be
-            // emptied or they would never be retried.
-            fix.ListStartFailDevID.Clear();//开始启动前清除之前的启动失败的
-            // Does not advance; a later stage decides from the testers' state whether the start
-            // took effect.
-            SendStartTest.Send(fix, _sysConfig);
+            lock (fix.m_locker)
+            {
+                // Every device answered its start with success (SendStartTest.OnStartAnswer): the
+                // tray's test has begun, its started devices are watched by the running check.
+                if (SendStartTest.AllStarted(fix))
+                {
+                    fix.listRuningDev = fix.DicStartFlag.Keys.ToList();
+                    fix.DicStartFlag.Clear();
+                    fix.HsDevIsRuned.Clear();
+                    fix.ListUploadChl.Clear();
+                    fix.TestBenginTime = DateTime.Now;
+                    this.actSaveProgress_AutoSwitch?.Invoke(fix);
+                    return;
+                }
+                // Devices that failed last time are skipped by SendStartTest, so the list must be
+                // emptied or they would never be retried.
+                fix.ListStartFailDevID.Clear();//开始启动前清除之前的启动失败的
+                SendStartTest.Send(fix, _sysConfig);
+            }
         }
         /// <summary>
         /// 检查是否正在运行

@@ -172,7 +172,27 @@ namespace Common
                 CheckCanStart = 12,
                 Starting = 13,
                 OpenPress = 14,
+                CheckRuning = 15,
+                CheckBarcodeFinish = 16,
             }
+
+            /// <summary>
+            /// 标准流程(StandardProcessApproach 的各处理)的顺序: 新配置的流程表
+            /// </summary>
+            public static readonly alStatusProgress[] StandardProgress =
+            {
+                alStatusProgress.WaitStart,
+                alStatusProgress.GetBarcode,
+                alStatusProgress.GetStep,
+                alStatusProgress.CheckCanStart,
+                alStatusProgress.Starting,
+                alStatusProgress.CheckRuning,
+                alStatusProgress.CheckBarcodeFinish,
+                alStatusProgress.ExportFile,
+                alStatusProgress.GetResults,
+                alStatusProgress.SendResults,
+                alStatusProgress.OpenPress,
+            };
 
             /// <summary>
             /// 显示文本
@@ -643,7 +663,7 @@ namespace Common
             public List<MethodOfObta.eCustomCodes> listeCustomCodes { get; set; } = new List<MethodOfObta.eCustomCodes>();
 
             [IniConventionalAttributes]
-            public List<LineStatusProgress.alStatusProgress> listalStatusProgress { get; set; } = new List<LineStatusProgress.alStatusProgress>();
+            public List<LineStatusProgress.alStatusProgress> listalStatusProgress { get; set; } = new List<LineStatusProgress.alStatusProgress>(LineStatusProgress.StandardProgress);
 
             [IniConventionalAttributes]
             public List<PlcStatus.type> listPlcStatustype { get; set; } = new List<PlcStatus.type>();

@@ -37,6 +37,12 @@ namespace AutoLineProject.CG
                 case LineStatusProgress.alStatusProgress.Starting:
                     _approach.RunStarting(fix);
                     break;
+                case LineStatusProgress.alStatusProgress.CheckRuning:
+                    _approach.CheckRuning(fix);
+                    break;
+                case LineStatusProgress.alStatusProgress.CheckBarcodeFinish:
+                    _approach.RunCheckBarcodeFinish(fix);
+                    break;
                 case LineStatusProgress.alStatusProgress.OpenPress:
                     _approach.RunOpenPress(fix);
                     break;

@@ -3,6 +3,8 @@ using Common;
 using Resource = Common.Resource;
 using static Common.AutoLinePlusConfig;
 using System.Collections.Generic;
+using System.Linq;
+using Network;
 
 namespace AutoLineLogistics.Process.SendStartTest
 {
@@ -45,7 +47,7 @@ namespace AutoLineLogistics.Process.SendStartTest
                 }
                 else
                 {
-                    // Marks the device as pending until its start is confirmed elsewhere.
+                    // Marks the device as pending until its start answer arrives (OnStartAnswer).
                     fix.DicStartFlag[usDev] = false;//写入一个默认值
                 }
                 //条码为空时不发启动命令
@@ -74,6 +76,78 @@ namespace AutoLineLogistics.Process.SendStartTest
             fix.bCheckStep = false;
             fix.ListStepInfo.Clear();
         }
+        /// <summary>
+        /// 夹具要启动的各设备(有条码的)都已启动成功
+        /// </summary>
+        public static bool AllStarted(FixStatusPlus fix)
+        {
+            SendStartParam send = fix.sendStartParam;
+            if (send == null)
+            {
+                return false;
+            }
+            List<ushort> listDev = send.btDevIDAndListBarcode.Where(item => item.Value.Count > 0).Select(item => item.Key).ToList();
+            bool bStarted;
+            return listDev.Count > 0 && listDev.All(dev => fix.DicStartFlag.TryGetValue(dev, out bStarted) && bStarted);
+        }
+
+        /// <summary>
+        /// 设备对启动(Send 所发)的应答: 交给处于启动流程、在等该设备应答的夹具.
+        /// 启动成功记入 DicStartFlag; 启动失败(启动信息、工步、启动、启动确认被拒)记入 ListStartFailDevID 并提示
+        /// </summary>
+        public static void OnStartAnswer(NetEvent e)
+        {
+            string strFailed;
+            switch (e.MsgType)
+            {
+                case NetEvent.type.SendStartSuccess:
+                    strFailed = null;
+                    break;
+                case NetEvent.type.SendChlInfo_Failed:
+                    strFailed = Resource.Resource.failedSendChlInfo;
+                    break;
+                case NetEvent.type.SendStep_Failed:
+                    strFailed = Resource.Resource.failedSendStep;
+                    break;
+                case NetEvent.type.SendStart_Failed:
+                    strFailed = Resource.Resource.failedSendStart;
+                    break;
+                case NetEvent.type.StartConfirm_Failed:
+                    strFailed = Resource.Resource.failedStartConfirm;
+                    break;
+                default:
+                    return;
+            }
+            if (e.DevTypee != ConfigVariable.Instance.devType)
+            {
+                return;
+            }
+            foreach (FixStatusPlus fix in ConfigVariable.Instance.ListFixStatusPlus.ToArray())
+            {
+                lock (fix.m_locker)
+                {
+                    bool bStarted;
+                    if (fix.Progres != LineStatusProgress.alStatusProgress.Starting || !fix.DicStartFlag.TryGetValue(e.DevID, out bStarted) || bStarted)
+                    {
+                        continue;
+                    }
+                    if (strFailed == null)
+                    {
+                        fix.DicStartFlag[e.DevID] = true;
+                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.Logistics, string.Format(Resource.Resource2.ClampDeviceHasBeenStartedSuccessfully, fix.FixtureID, e.DevID));
+                    }
+                    else
+                    {
+                        if (!fix.ListStartFailDevID.Contains(e.DevID))
+                        {
+                            fix.ListStartFailDevID.Add(e.DevID);
+                        }
+                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.Error, string.Format("{0} {1}:{2}", Resource.Resource.device, e.DevID, strFailed));
+                    }
+                }
+            }
+        }
+
         /// <summary>
         /// 发送之前检查仪器的ZWJ版本
         /// </summary>
