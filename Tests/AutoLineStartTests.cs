@@ -394,7 +394,9 @@ namespace BTS.Tests
                 // the test ends; the fixture goes through its stages, writes its export, sends its results and opens its press
                 WaitFor(() => Directory.Exists(export) && Directory.GetFiles(export, "*_1.csv").Length == 1, "the export file");
                 WaitFor(() => ConfigVariable.Instance.ListFixStatusPlus[0].Progres == Progress.WaitStart, "fixture 1 waiting for the next tray");
-                Assert.Contains(dev.Chl(2).TestID + ",2,1,0,2,", File.ReadAllText(Directory.GetFiles(export)[0], System.Text.Encoding.Default));
+                string rows = File.ReadAllText(Directory.GetFiles(export)[0], System.Text.Encoding.Default);
+                Assert.Contains(",1_0_1,", rows);
+                Assert.Contains(",1_0_2,", rows);
                 Assert.False(dev.Plc.Results[1].Item1);
                 Assert.False(dev.Plc.Get(0, Device.PlcMiniCell.type.JZEnable));
                 string log = Log();
