@@ -1,5 +1,6 @@
 // Channel jobs after a start, through the channel menu as MainFrame joins it (ClientUseTests' fresh start and login):
-// move hands a stopped test to an idle channel of the stand-in device server; parallel grouping comes back as the
+// move hands a stopped test to an idle channel of the stand-in device server (its steps saved for the target under the
+// moved test); parallel grouping comes back as the
 // channels' main/sub grouping.
 using System;
 using System.Drawing;
@@ -60,12 +61,25 @@ namespace BTS.Tests
             Server server;
             ChlView.PanelChlView view = Start(out frame, out server);
             SimDevice dev = server.Dev((byte)DevType.type.SELNEVEXMini, 1);
-            dev.Chl(2).Start(new System.Collections.Generic.List<SELNEVEX.TStepInfo> { SELNEVEX.TStepInfo.CreateBuilder().SetStepID(1).Build() }, 1, 77);
-            dev.Chl(2).Stop();
+            // channel 2 started by the client with steps made in StepEdit, then stopped
             Channel chl2 = view.Cells.First(c => c.ChlItem.ChlID == 2).ChlItem;
+            chl2.Barcode = chl2.StartRemark = chl2.StartLongRemark = chl2.BdmsBarcode = string.Empty;
+            chl2.BatteryMass = "0";
+            var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
+            item.Limit.limitCurr = "1";
+            item.Limit.limitTime = "600000";
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "ChannelMoveParallelTests", StepFileName = "ChannelMoveParallelTests" };
+            step.ListStep.Add(item);
+            frame.DicClient["127.0.0.1"].SendStartStep(new System.Collections.Generic.List<Channel> { chl2 }, step, frame.SysConfig);
+            WaitFor(() => dev.Chl(2).Running, "channel 2 started");
+            uint testID = dev.Chl(2).TestID;
+            dev.Chl(2).Stop();
             WaitFor(() => chl2.WorkTypee == WorkType.type.Stop, "channel 2 stopped in the client");
             Click(frame, view, SysConfigParam.RightMenuType.Move, 2, 3);
-            WaitFor(() => dev.Chl(3).TestID == 77 && dev.Chl(3).Running && dev.Chl(2).Status == WorkType.type.Idle, "the test moved to channel 3 and going on");
+            WaitFor(() => dev.Chl(3).TestID == testID && dev.Chl(3).Running && dev.Chl(2).Status == WorkType.type.Idle, "the test moved to channel 3 and going on");
+            // the moved test's steps, as copy and jump read them from channel 3
+            Channel chl3 = view.Cells.First(c => c.ChlItem.ChlID == 3).ChlItem;
+            WaitFor(() => BTSDALib.StepHelper.GetStep(chl3, "127.0.0.1", false, null, testID).ListStep.Count == 1, "the steps saved for channel 3 under the moved test");
         }
 
         [Fact]

@@ -3,6 +3,7 @@
 // (stubs/DeviceServer) on loopback, or with none (a fresh install: the default server node, the port
 // from Network.ini). The device tree then holds the server, its devices and their channels, the
 // channel view shows a started channel's changing live value, and the channel menu stops a channel.
+// On a fresh start: the list view's test columns, Tools > 校准's device tree, Add server's refusal of a second port on an IP.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -33,7 +34,8 @@ namespace BTS.Tests
         public ClientStartTests()
         {
             var settings = new Settings { Port = 0, RtInterval = 200, DataDir = Path.Combine(_logDir, "Data") };
-            settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 1, Channels = 8 });
+            // the device's own IP, as the calibration window lists it (not 127.0.0.1)
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 1, Channels = 8, IP = "127.0.0.2" });
             _server = new Server(settings);
             _server.Start();
             _savedConfig = File.Exists(_configPath) ? File.ReadAllText(_configPath) : null;
@@ -190,6 +192,70 @@ namespace BTS.Tests
             // each cell is titled with its own unit and channel
             Assert.Equal(Enumerable.Range(1, 8).Select(i => "1-" + i),
                 view.Cells.Select(c => c.ChlItem.UnitIDDisplay + "-" + c.ChlItem.ChlIDDisplay));
+        }
+
+        [Fact]
+        public void List_view_shows_a_started_channels_start_time_and_step_name()
+        {
+            ChlView.PanelChlView view = StartFresh();
+            Channel chl = view.Cells.Single(c => c.ChlItem.ChlID == 3).ChlItem;
+            StartCharge(_frame.DicClient["127.0.0.1"], chl);
+            WaitFor(() => chl.WorkTypee == WorkType.type.START, "channel 3 running");
+            // the view button's choice: the list; its columns read the test from the server's DB
+            typeof(MainFrame).GetMethod("OnSubBtnViewClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(_frame, new object[] { SysConfigParam.View_Type.list });
+            var list = Field<ViewList>(_frame, "_listViewWnd");
+            FieldInfo rows = typeof(ViewList).GetField("_listChl", BindingFlags.NonPublic | BindingFlags.Instance);
+            ViewList.ListChlItem item = null;
+            WaitFor(() => (item = ((List<ViewList.ListChlItem>)rows.GetValue(list)).Single(i => i.Chl.ChlID == 3)).StartTime != string.Empty
+                && item.StepName != string.Empty, "channel 3's start time and step name in the list");
+        }
+
+        [Fact]
+        public void Calibration_window_of_a_fresh_client_lists_the_servers_device()
+        {
+            StartFresh();
+            // Tools > 校准: the server of a fresh client is in its memory only
+            typeof(MainFrame).GetMethod("btnCali_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_frame, new object[] { null, EventArgs.Empty });
+            var cali = Field<NwCaliUI.NwCaliUI>(_frame, "_nwCaliUIWnd");
+            try
+            {
+                var tree = (TreeView)typeof(NwCaliUI.NwCaliUI).GetField("_tvBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cali);
+                WaitFor(() => tree.Nodes.Find("127.0.0.2", false).Length == 1, "the server's device in the calibration window's tree");
+            }
+            finally
+            {
+                cali.AllowDispose = true;
+                cali.Close();
+                cali.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Add_server_refuses_another_port_on_the_IP_of_a_server_in_the_list()
+        {
+            StartFresh();
+            var shown = new List<string>();
+            var closer = (Timer)typeof(ClientUseTests).GetMethod("CloseMessageBoxes", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { shown });
+            // the server node's Add server: 127.0.0.1 on another port, OK, then the dialog is cancelled
+            var typer = new Timer { Interval = 100 };
+            typer.Tick += delegate
+            {
+                AddSvr dlg = Application.OpenForms.OfType<AddSvr>().FirstOrDefault(f => f.Visible);
+                if (dlg == null)
+                    return;
+                typer.Stop();
+                ((TextBox)typeof(AddSvr).GetField("_txtIP", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).Text = "127.0.0.1:" + (_server.Port + 1);
+                typeof(AddSvr).GetMethod("OnOK", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
+                if (dlg.DialogResult != DialogResult.OK)
+                    dlg.DialogResult = DialogResult.Cancel;
+            };
+            typer.Start();
+            typeof(MainFrame).GetMethod("OnAddSvr", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_frame, null);
+            closer.Stop();
+            Assert.Single(shown);
+            Assert.Equal(new[] { "127.0.0.1:" + _server.Port }, _frame.SysConfig.AllSvrList);
+            Assert.True(_frame.DicClient["127.0.0.1"].Connected);
         }
 
         [Fact]

@@ -115,15 +115,20 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void Reset_step_runs_the_stopped_channel_on_with_the_new_current_and_time()
+        public void Reset_step_runs_the_stopped_channel_on_with_the_new_current_and_time_and_saves_its_steps()
         {
             Channel chl = Start(6, OneStep("2", "600000"));
             double curr = chl.Curr;
             _client.SendStop(new List<Channel> { chl }, true);
             WaitFor(() => chl.WorkTypee == WorkType.type.Stop, "channel 6 stopped");
-            _client.SendResetStep(chl, OneStep("0.5", "5000"), new SysConfigParam());
+            // steps made in StepEdit: no step file's XML
+            Step reset = OneStep("0.5", "5000");
+            reset.XmlInfo = null;
+            _client.SendResetStep(chl, reset, new SysConfigParam());
             WaitFor(() => chl.WorkTypee == WorkType.type.START && chl.Curr > 0, "channel 6 running on after the reset");
             Assert.Equal(curr / 4, chl.Curr, 6);
+            // saved with the test, as jump reads a running channel's steps back
+            WaitFor(() => BTSDALib.StepHelper.GetStep(chl, "127.0.0.1", false).ListStep.Count == 1, "the reset's steps saved with the test");
             WaitFor(() => chl.WorkTypee == WorkType.type.Finish, "channel 6 finished by the new 5 s");
         }
     }

@@ -1304,6 +1304,8 @@ namespace BTS
                 {
                     this._nwCaliUIWnd.CheckLanguageChange(this._sysConfig.Language);
                 }
+                // The window connects to the client's server list as held now (a fresh client's first server is not saved yet).
+                this._nwCaliUIWnd.UpdateSvrList(this._sysConfig.AllSvrList);
                 if (this._nwCaliUIWnd.Visible)
                 {
                     if (this._nwCaliUIWnd.WindowState == FormWindowState.Minimized)

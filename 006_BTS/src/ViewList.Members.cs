@@ -197,7 +197,7 @@ namespace BTS
         }
 
         /// <summary>
-        /// 显示节点的通道。同一通道保留已查到的测试信息，换了测试(TestID)的通道重新查
+        /// 显示节点的通道。同一通道保留已查到的测试信息(换了测试的由查询线程重新查)
         /// </summary>
         public void Refresh(List<Channel> listChl, IClient client, NodeEx node)
         {
@@ -211,10 +211,9 @@ namespace BTS
                     foreach (Channel chl in listChl)
                     {
                         ListChlItem item = LookForChl(chl.SvrIP, chl);
-                        if (item == null || item.TestID != chl.TestID)
+                        if (item == null)
                         {
                             item = new ListChlItem(chl);
-                            item.TestID = chl.TestID;
                         }
                         item.Chl = chl;
                         newList.Add(item);
@@ -284,41 +283,56 @@ namespace BTS
                         continue;
                     }
                     bool changed = false;
-                    foreach (ListChlItem item in _listChl.ToList())
+                    List<ListChlItem> listChl = _listChl;
+                    for (int i = 0; i < listChl.Count; i++)
                     {
+                        ListChlItem item = listChl[i];
                         Channel chl = item.Chl;
-                        if (chl == null || chl.TestID == 0 || DevType.Is9S(chl.DevType))
+                        if (chl == null || DevType.Is9S(chl.DevType))
                         {
                             continue;
                         }
+                        // 测试ID: 实时数据带的(启动后 TestID 归零); Plus 的实时数据不带, 运行中的通道取它当前的测试
+                        uint testID = chl.RtTestID != 0 ? chl.RtTestID : chl.IsRunning ? Common.MySql.GetCurrTestID(chl) : item.TestID;
+                        if (testID == 0)
+                        {
+                            continue;
+                        }
+                        if (item.TestID != testID)
+                        {
+                            // 换了测试: 重新查
+                            item = listChl[i] = new ListChlItem(chl);
+                            item.TestID = testID;
+                            changed = true;
+                        }
                         string v;
                         // Have* 置 true 时查询次数归零，所以查到才置
-                        if (!item.HaveBarcode && item.QueryBarcodeCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetBarcode(chl, chl.TestID)))
+                        if (!item.HaveBarcode && item.QueryBarcodeCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetBarcode(chl, testID)))
                         {
                             item.Barcode = v;
                             item.HaveBarcode = changed = true;
                         }
-                        if (!item.HaveSn && item.QuerySnCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetSn(chl, chl.TestID)))
+                        if (!item.HaveSn && item.QuerySnCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetSn(chl, testID)))
                         {
                             item.SN = v;
                             item.HaveSn = changed = true;
                         }
-                        if (!item.HaveCreator && item.QueryCreatorCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetCreator(chl, chl.TestID)))
+                        if (!item.HaveCreator && item.QueryCreatorCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetCreator(chl, testID)))
                         {
                             item.Creator = v;
                             item.HaveCreator = changed = true;
                         }
-                        if (!item.HaveStartTime && item.QueryStartTimeCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetStartTime(chl, chl.TestID)))
+                        if (!item.HaveStartTime && item.QueryStartTimeCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetStartTime(chl, testID)))
                         {
                             item.StartTime = v;
                             item.HaveStartTime = changed = true;
                         }
-                        if (!item.HaveTestName && item.QueryTestNameCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetRemark(chl, chl.TestID)))
+                        if (!item.HaveTestName && item.QueryTestNameCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetRemark(chl, testID)))
                         {
                             item.TestName = v;
                             item.HaveTestName = changed = true;
                         }
-                        if (!item.HaveStepName && item.QueryStepNameCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetStepFileName(chl, chl.TestID)))
+                        if (!item.HaveStepName && item.QueryStepNameCount++ < MaxQueryCount && !string.IsNullOrEmpty(v = Common.MySql.GetStepFileName(chl, testID)))
                         {
                             item.StepName = v;
                             item.HaveStepName = changed = true;

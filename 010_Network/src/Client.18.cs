@@ -286,8 +286,8 @@ namespace Network
                 // 根据guid转换新step
                 CmdResetStep85 cmd = new CmdResetStep85(this, (byte)chl.DevType, chl.DevID);
                 cmd.Parent = parent;
-                // 配方信息赋值
-                cmd.XmlInfo = step.XmlInfo;
+                // 配方信息赋值(编辑器里建的工步没有, 由工步生成, 同启动)
+                cmd.XmlInfo = step.XmlInfo ?? Common.XmlStep.GetStepStartXmlInfo(step);
                 cmd.ChlID = chl.ChlID;
                 cmd.Guid = guid.ToByteArray();
                 cmd.Step = step;

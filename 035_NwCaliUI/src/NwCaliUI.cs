@@ -93,14 +93,8 @@ namespace NwCaliUI
             StartPosition = FormStartPosition.CenterScreen;
             InitControls();
 
-            // 服务器取客户端配置 (SysConfigParam.iconf 的 AllSvrList, "IP:端口")
+            // 服务器取客户端配置 (SysConfigParam.iconf 的 AllSvrList, "IP:端口"); 客户端里的窗口由主界面再给它内存里的列表
             SysConfigParam sysConfig = SysConfigParam.LoadConfigByIni(new SysConfigParam(), Path.Combine(BTS.ConfigDir(), "SysConfigParam.iconf"));
-            foreach (string svr in sysConfig.AllSvrList.Where(s => !string.IsNullOrWhiteSpace(s)))
-            {
-                Client client = new Client(svr.Trim(), null, Common.Version.ClientVersion.V513, false);
-                client.OnLineMsg += e => Client_OnLineMsg(client, e);
-                _listClient.Add(client);
-            }
             _caliOnline = new CaliOnline(_listClient, _configCali);
             _caliOnline.actLogEvent += s => SendTip(Log.Leaver.Info, s);
             _caliOnline.actMessageBox += s => ShowMessage(s);
@@ -119,10 +113,7 @@ namespace NwCaliUI
             {
                 new System.Threading.Thread(run) { IsBackground = true }.Start();
             }
-            foreach (Client client in _listClient)
-            {
-                client.Start();
-            }
+            UpdateSvrList(sysConfig.AllSvrList);
 
             Shown += delegate { RefreshView(); StartOnline(); };
             Load += delegate { StartCheckCaliVersion(); };
@@ -202,6 +193,32 @@ namespace NwCaliUI
             _configCali.CaliTypeSel = sel;
             _configCali.PrecisDefault = bAll;
             _configCali.PrecTypeSel = sel;
+        }
+
+        /// <summary>
+        /// 服务器列表("IP:端口", 同客户端的 AllSvrList): 不在列表里的服务器断开移除, 列表里新的服务器连上;
+        /// 服务器按 IP 区分(客户端每个 IP 一个连接)
+        /// </summary>
+        public void UpdateSvrList(List<string> listSvr)
+        {
+            List<string> listAddr = listSvr.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => s.Trim()).ToList();
+            List<string> listIP = listAddr.Select(s => s.Split(':')[0].Trim()).ToList();
+            foreach (Client client in _listClient.Where(c => !listIP.Contains(c.SvrIP)).ToList())
+            {
+                client.Dispose();
+                _listClient.Remove(client);
+            }
+            for (int i = 0; i < listAddr.Count; i++)
+            {
+                if (_listClient.Any(c => c.SvrIP == listIP[i]))
+                {
+                    continue;
+                }
+                Client client = new Client(listAddr[i], null, Common.Version.ClientVersion.V513, false);
+                client.OnLineMsg += e => Client_OnLineMsg(client, e);
+                _listClient.Add(client);
+                client.Start();
+            }
         }
 
         /// <summary>

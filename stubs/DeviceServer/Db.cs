@@ -1,6 +1,7 @@
 // Stand-in for the middle-machine (中位机) device server: its MySQL database bts63 (db/schema.sql) on
 // 127.0.0.1 with the account of its settings: the users and groups it logs clients in with, and the
-// rows of each test it records (test while it runs, and its start day's h_test<yyyyMMdd> from its start, updated when it ends).
+// rows of each test it records (test while it runs, and its start day's h_test<yyyyMMdd> from its start, updated when it ends;
+// a moved test's row is copied to its new channel).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -185,6 +186,30 @@ namespace DeviceServer
             Execute("replace into h_test" + suffix + " select * from test" + where, Key(devUid, unitID, chlID, testID));
             Execute("replace into test_table (test_id, dev_uid, unit_id, chl_id, table_name) values (@test, @uid, @unit, @chl, @table)",
                 new List<MySqlParameter>(Key(devUid, unitID, chlID, testID)) { new MySqlParameter("@table", suffix) }.ToArray());
+        }
+
+        /// <summary>
+        /// a moved test: the source channel's row of the test copied to the target channel (its current test from now on),
+        /// in test and in the test's day's h_test&lt;yyyyMMdd&gt;
+        /// </summary>
+        public void TestMoved(uint srcUid, int srcUnit, int srcChl, uint devUid, int unitID, int chlID, uint testID)
+        {
+            const string cols = "test_name, step_name, step_id, step_guid, test_guid, batch_no, battery_code, creator, info, start_time, end_time,"
+                + " main_first_table, main_second_table, table_name, ndc_path, rng_cur, rng_cur_d, rec_num";
+            var p = new List<MySqlParameter>(Key(devUid, unitID, chlID, testID))
+            {
+                new MySqlParameter("@suid", srcUid), new MySqlParameter("@sunit", srcUnit), new MySqlParameter("@schl", srcChl),
+            };
+            Execute("delete from test where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id <> @test", Key(devUid, unitID, chlID, testID));
+            Execute("replace into test (test_id, dev_uid, unit_id, chl_id, " + cols + ") select test_id, @uid, @unit, @chl, " + cols
+                + " from test where dev_uid = @suid and unit_id = @sunit and chl_id = @schl and test_id = @test", p.ToArray());
+            const string where = " where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id = @test";
+            DataTable row = Query("select table_name from test" + where, Key(devUid, unitID, chlID, testID));
+            string suffix = row.Rows.Count > 0 ? Str(row.Rows[0], "table_name") : string.Empty;
+            if (suffix.Length != 8 || !suffix.All(char.IsDigit))
+                return;
+            Execute("create table if not exists h_test" + suffix + " like h_test");
+            Execute("replace into h_test" + suffix + " select * from test" + where, Key(devUid, unitID, chlID, testID));
         }
     }
 }

@@ -467,7 +467,12 @@ namespace DeviceServer
             bool ok = src != null && to != null && src != to && (src.Status == Common.WorkType.type.Pause || src.Status == Common.WorkType.type.Stop)
                 && !to.Locked && !to.Running && to.Status != Common.WorkType.type.Pause;
             if (ok)
+            {
                 src.MoveTo(to);
+                // the target's row of the moved test (the client saves the target's steps under it)
+                try { _server.Db.TestMoved(Common.ValueValidate.MakeDevUid(srcDev.DevType, srcDev.DevID), 0, src.ChlID, Common.ValueValidate.MakeDevUid(dev.DevType, dev.DevID), 0, to.ChlID, to.TestID); }
+                catch (Exception ex) { Console.WriteLine("database: {0}", ex.Message); }
+            }
             Reply(req, TRespMove.DefaultInstance, ok ? 0u : 1u);
         }
 
