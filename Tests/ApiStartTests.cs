@@ -42,8 +42,11 @@ namespace BTS.Tests
             return apiPort;
         }
 
-        [Fact]
-        public void A_getdevinfo_and_getchlstatus_over_tcp_are_answered_from_the_servers_devices_and_channels()
+        /// <summary>
+        /// Starts the stand-in device server with one plus device of four channels and the client on it, waits
+        /// for its channels and hands the job the client, the server and the TCP API (request XML, answer).
+        /// </summary>
+        static void WithClient(Action<MainFrame, Server, Func<string, string>> job)
         {
             string dir = Common.BTS.ConfigDir();
             Directory.CreateDirectory(dir);
@@ -62,40 +65,29 @@ namespace BTS.Tests
             try
             {
                 frame.Show();
-                var watch = Stopwatch.StartNew();
-                while (frame.DicClient["127.0.0.1"].LookForAllChls(DevType.type.none).Count() < 4 && watch.ElapsedMilliseconds < 30000)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
+                WaitFor(() => frame.DicClient["127.0.0.1"].LookForAllChls(DevType.type.none).Count() >= 4);
+                // a request from another thread, as an API client's: the client's window goes on handling its messages
                 Func<string, string> api = xml =>
                 {
-                    string reply = string.Empty;
-                    using (var tcp = new TcpClient("127.0.0.1", apiPort))
+                    var call = System.Threading.Tasks.Task.Run(() =>
                     {
-                        tcp.ReceiveTimeout = 10000;
-                        byte[] req = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\" ?><bts version=\"1.0\">" + xml + "</bts>#\r\n");
-                        tcp.GetStream().Write(req, 0, req.Length);
-                        var buf = new byte[65536];
-                        while (!reply.EndsWith("#\r\n"))
-                            reply += Encoding.UTF8.GetString(buf, 0, tcp.GetStream().Read(buf, 0, buf.Length));
-                    }
-                    return reply;
+                        string reply = string.Empty;
+                        using (var tcp = new TcpClient("127.0.0.1", apiPort))
+                        {
+                            tcp.ReceiveTimeout = 10000;
+                            byte[] req = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\" ?><bts version=\"1.0\">" + xml + "</bts>#\r\n");
+                            tcp.GetStream().Write(req, 0, req.Length);
+                            var buf = new byte[65536];
+                            int n = 1;
+                            while (!reply.EndsWith("#\r\n") && (n = tcp.GetStream().Read(buf, 0, buf.Length)) > 0)
+                                reply += Encoding.UTF8.GetString(buf, 0, n);
+                        }
+                        return reply;
+                    });
+                    WaitFor(() => call.IsCompleted);
+                    return call.Result;
                 };
-                string devInfo = api("<cmd>getdevinfo</cmd>");
-                Assert.Contains("<cmd>getdevinfo_resp</cmd>", devInfo);
-                Assert.Contains("<server ip=\"127.0.0.1\"", devInfo);
-                Assert.Contains("<middle count=\"4\">", devInfo);
-
-                // a channel as getdevinfo lists it (sub-module 1, channel 2), running on the stand-in
-                server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Start(new List<SELNEVEX.TStepInfo> { SELNEVEX.TStepInfo.CreateBuilder().SetStepID(1).Build() }, 1, 7);
-                Channel chl2 = frame.DicClient["127.0.0.1"].LookForChl(DevType.type.SELNEVEXMini, 1, 0, 2);
-                while (!chl2.IsRunning && watch.ElapsedMilliseconds < 40000)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
-                Assert.Contains("chlid=\"2\" reservepause=\"1\">working</status>", api("<cmd>getchlstatus</cmd><list><status ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"2\">true</status></list>"));
+                job(frame, server, api);
             }
             finally
             {
@@ -105,6 +97,73 @@ namespace BTS.Tests
                 server.Stop();
                 if (saved != null) File.WriteAllText(configPath, saved); else File.Delete(configPath);
             }
+        }
+
+        /// <summary>waits, pumping the client's messages, until the condition holds (at most 30 s)</summary>
+        static void WaitFor(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 30000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void A_getdevinfo_and_getchlstatus_over_tcp_are_answered_from_the_servers_devices_and_channels()
+        {
+            WithClient((frame, server, api) =>
+            {
+                string devInfo = api("<cmd>getdevinfo</cmd>");
+                Assert.Contains("<cmd>getdevinfo_resp</cmd>", devInfo);
+                Assert.Contains("<server ip=\"127.0.0.1\"", devInfo);
+                Assert.Contains("<middle count=\"4\">", devInfo);
+
+                // a channel as getdevinfo lists it (sub-module 1, channel 2), running on the stand-in
+                server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Start(new List<SELNEVEX.TStepInfo> { SELNEVEX.TStepInfo.CreateBuilder().SetStepID(1).Build() }, 1, 7);
+                Channel chl2 = frame.DicClient["127.0.0.1"].LookForChl(DevType.type.SELNEVEXMini, 1, 0, 2);
+                WaitFor(() => chl2.IsRunning);
+                Assert.Contains("chlid=\"2\" reservepause=\"1\">working</status>", api("<cmd>getchlstatus</cmd><list><status ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"2\">true</status></list>"));
+            });
+        }
+
+        [Fact]
+        public void Start_on_two_channels_and_reset_over_tcp_answer_ok_once_the_device_did_them()
+        {
+            string stepDir = Path.Combine(Path.GetTempPath(), "ApiStart" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(stepDir);
+            AutoLineStartTests.SaveLineStep(stepDir, "cc");
+            string file = Path.Combine(stepDir, "cc.xml");
+            WithClient((frame, server, api) =>
+            {
+                string chl = "<start ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"{0}\" barcode=\"\">" + file + "</start>";
+                string reply = api("<cmd>start</cmd><list count=\"2\">" + string.Format(chl, 1) + string.Format(chl, 3) + "</list>");
+                Assert.Contains("chlid=\"1\">ok</start>", reply);
+                Assert.Contains("chlid=\"3\">ok</start>", reply);
+                var chl3 = server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(3);
+                Assert.True(chl3.Running);
+
+                // the reset step of the stopped channel 3: its answer comes per channel (NetEventResetStep)
+                chl3.Stop();
+                WaitFor(() => frame.DicClient["127.0.0.1"].LookForChl(DevType.type.SELNEVEXMini, 1, 0, 3).WorkTypee == WorkType.type.Stop);
+                Assert.Contains("chlid=\"3\">ok</reset>", api("<cmd>reset</cmd><reset ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"3\">" + file + "</reset>"));
+            });
+            Directory.Delete(stepDir, true);
+        }
+
+        [Fact]
+        public void Inquire_on_a_running_cc_step_gives_its_step_number_and_cc()
+        {
+            WithClient((frame, server, api) =>
+            {
+                var cc = SELNEVEX.TStepInfo.CreateBuilder().SetStepID(1).SetStepType((SELNEVEX.TStepType)StepType.type.CCChg).Build();
+                server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Start(new List<SELNEVEX.TStepInfo> { cc }, 1, 7);
+                Channel chl2 = frame.DicClient["127.0.0.1"].LookForChl(DevType.type.SELNEVEXMini, 1, 0, 2);
+                WaitFor(() => chl2.IsRunning);
+                string reply = api("<cmd>inquire</cmd><list count=\"1\"><inquire ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"2\" auxid=\"0\" barcode=\"0\">true</inquire></list>");
+                Assert.Contains("step_id=\"1\" step_type=\"cc\"", reply);
+            });
         }
     }
 }

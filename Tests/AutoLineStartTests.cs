@@ -284,7 +284,7 @@ namespace BTS.Tests
         }
 
         /// <summary>the line's local step file: one CC charge step, then the end</summary>
-        static void SaveLineStep(string dir, string name)
+        internal static void SaveLineStep(string dir, string name)
         {
             var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = name, StepFileName = name };
             var item = new StepItem(StepType.type.CCChg) { StepID = 1 };

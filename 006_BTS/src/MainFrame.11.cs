@@ -393,6 +393,7 @@ namespace BTS
           break;
         case NetEvent.type.SendStartSuccess:
           AddStartBackupTask(e);
+          OnApiResult(e, true);
           break;
         case NetEvent.type.SetTftp:
         case NetEvent.type.UpdateXwjProgress:
@@ -627,11 +628,15 @@ namespace BTS
 
     void OnApiResult(NetEvent e, bool bResult)
     {
-      // Msg4 carries the API request object only when the command came through the API layer;
-      // otherwise nothing is reported.
+      // Msg4 (a reset step's per-channel answer: Parent) carries the API request object only when
+      // the command came through the API layer; otherwise nothing is reported.
       if (e.Msg4 is ApiManagerBase)
       {
         ((ApiManagerBase)e.Msg4).OnActionResult(e.Msg2, bResult);
+      }
+      else if (e.Parent is ApiManagerBase)
+      {
+        ((ApiManagerBase)e.Parent).OnActionResult(e.SvrIP, e.DevTypee, e.DevID, e.UnitID, e.ChlID, bResult);
       }
     }
 

@@ -567,6 +567,7 @@ namespace Network
                 ev.UnitID = btUnitID;
                 ev.ChlID = nChlID;
                 ev.Result = nResult;
+                ev.Msg1 = nResult;
                 ev.MsgType = NetEvent.type.ResetStepResult;
                 ev.Msg5 = xmlInfo;
                 ev.Msg4 = step;

@@ -196,66 +196,89 @@ namespace BTS.PipeAPI
         protected string GetStepType(StepType.type t)
         {
             string text = "--";
+            // The step editor's types (StepType.DefaultStepType, 恒流 of a new step, StepEnd of the list's end) share
+            // the codes of their StepType* names.
             switch (t)
             {
                 case StepType.type.StepTypeConstCurrent:
+                case StepType.type.CCChg:
+                case StepType.type.恒流:
                     text = "cc";
                     break;
                 case StepType.type.StepTypeDish:
+                case StepType.type.CCDChg:
                     text = "dc";
                     break;
                 case StepType.type.StepTypeConstVoltage:
+                case StepType.type.CVChg:
                     text = "cv";
                     break;
                 case StepType.type.StepTypeRest:
+                case StepType.type.Rest:
                     text = "rest";
                     break;
                 case StepType.type.StepTypeCycle:
+                case StepType.type.Cycle:
                     text = "cycle";
                     break;
                 case StepType.type.StepTypeEnd:
+                case StepType.type.End:
+                case StepType.type.StepEnd:
                     text = "end";
                     break;
                 case StepType.type.StepTypeCCCV:
+                case StepType.type.CCCVChg:
                     text = "cccv";
                     break;
                 case StepType.type.StepTypeDischargePower:
+                case StepType.type.CPDChg:
                     text = "dp";
                     break;
                 case StepType.type.StepTypeChargePower:
+                case StepType.type.CPChg:
                     text = "cp";
                     break;
                 case StepType.type.StepTypeDischargeResistance:
+                case StepType.type.CRDChg:
                     text = "dr";
                     break;
                 case StepType.type.StepTypeChargeResistance:
+                case StepType.type.CRChg:
                     text = "cr";
                     break;
                 case StepType.type.StepTypePause:
+                case StepType.type.Pause:
                     text = "pause";
                     break;
                 case StepType.type.StepTypeSim:
+                case StepType.type.Simulation:
                     text = "sim";
                     break;
                 case StepType.type.StepTypePCCCV:
                     text = "pcccv";
                     break;
                 case StepType.type.StepTypeDischargeCV:
+                case StepType.type.CVDChg:
                     text = "dv";
                     break;
                 case StepType.type.StepTypeCCCD:
+                case StepType.type.CCCVDChg:
                     text = "cccd";
                     break;
                 case StepType.type.StepTypeControl:
                     text = "control";
                     break;
                 case StepType.type.StepTypePulse:
+                case StepType.type.PulseChg:
+                case StepType.type.PulseDChg:
                     text = "pulse";
                     break;
                 case StepType.type.StepTypeSlope:
+                case StepType.type.Slope:
                     text = "slope";
                     break;
                 case StepType.type.StepTypeChargeConstPowerConstVoltage:
+                case StepType.type.CPCVChg:
                     text = "cpcv";
                     break;
                 case StepType.type.StepTypeDischargeConstPowerDynVoltage:

@@ -262,7 +262,7 @@ namespace Common
         public long SeqID;
         public long CurrSeqID;
         public AdapterRtDf AdapterRt;
-        public string StepIDStr;
+        public string StepIDStr { get { return StepID.ToString(); } }
         public string ChlLockReason;
         public int FlowType;
         public List<string> ListMac = new List<string>();
