@@ -284,7 +284,7 @@ namespace BTS.Tests
         }
 
         /// <summary>the line's local step file: one CC charge step (10 min unless given), then the end</summary>
-        static void SaveLineStep(string dir, string name, int ms = 600000)
+        internal static void SaveLineStep(string dir, string name, int ms = 600000)
         {
             var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = name, StepFileName = name };
             var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
