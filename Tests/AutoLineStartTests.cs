@@ -283,13 +283,13 @@ namespace BTS.Tests
             }
         }
 
-        /// <summary>the line's local step file: one CC charge step, then the end</summary>
-        static void SaveLineStep(string dir, string name)
+        /// <summary>the line's local step file: one CC charge step (10 minutes unless given, in ms), then the end</summary>
+        static void SaveLineStep(string dir, string name, string time = "600000")
         {
             var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = name, StepFileName = name };
             var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
             item.Limit.limitCurr = "2000";
-            item.Limit.limitTime = "600000";
+            item.Limit.limitTime = time;
             step.ListStep.Add(item);
             step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });
             Assert.True(XmlStep.SaveStepFile(Path.Combine(dir, name + ".xml"), step, ""));
@@ -398,11 +398,11 @@ namespace BTS.Tests
         }
 
         /// <summary>the 化成 line of one fixture on device 1 (channels 1, 2 of unit 0, as the device server records them), barcodes and step from its own folders</summary>
-        AutoLine.AutoLineSysConfig FormationLine(string dir)
+        AutoLine.AutoLineSysConfig FormationLine(string dir, string stepTime = "600000")
         {
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "Fixture1.Ini"), "[Barcode]\r\n1=FORM0001\r\n2=FORM0002\r\n");
-            SaveLineStep(dir, "AutoLineForm");
+            SaveLineStep(dir, "AutoLineForm", stepTime);
             var cfg = new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 1, DevCountEachFixture = 1, DevType = "SELNEVEXMini", FloorCountEachFix = 1, FloorChlCount = 2,
                 IsBarcodeCustom = true, BarcodeFolder = dir, IsStepCustom = true, StepFolder = dir };
             for (int c = 1; c <= 2; c++)
@@ -445,20 +445,36 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void Formation_fixture_with_its_results_sent_is_free_for_the_next_tray_when_its_tray_leaves()
+        public void Formation_fixture_runs_its_test_to_the_export_and_results_and_is_free_for_the_next_tray_when_its_tray_leaves()
         {
             var mode = SystemSet.StartMode.一拖五PACK化成处理柜启动;
-            // no dispatch DB (HasMysql off): nothing to send the results to
-            AutoLine.AutoLineSysConfig.SaveConfig(FormationLine(Path.Combine(_logDir, "line")), SystemSet.Text(mode));
+            // a 3 s charge, the export's folder; no dispatch DB (HasMysql off): nothing to send the results to
+            AutoLine.AutoLineSysConfig cfg = FormationLine(Path.Combine(_logDir, "line"), "3000");
+            cfg.BackUpPath = Path.Combine(_logDir, "export");
+            cfg.bIsBTSjudgeBar = true;
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, SystemSet.Text(mode));
             DeviceServer.Plc plc = _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc;
-            plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
-            // the fixture restarts in its stage SendResult, its tray still there
-            IniFile.Write(Path.Combine(_dir, SystemSet.Text(mode) + "AutoLineRun.ini"), "BTS", "Progress1", ((int)AutoLine.FixtureStatus.Progress.SendResult).ToString());
             MainFrame frame = Start(mode);
             try
             {
                 AutoLine.FixtureStatus fix = ((MiniCell352.MiniCell)Field(frame, "_miniCellWnd")).AutoLinee.ListFixStatus[0];
+                plc.Set(0, Device.PlcMiniCell.type.FJYData, true);
+                WaitFor(() => fix.Progres == AutoLine.FixtureStatus.Progress.WaitStart, "fixture 1 waiting for its start");
+                plc.Set(0, Device.PlcMiniCell.type.JZEnable, true);
+                plc.Set(0, Device.PlcMiniCell.type.MG_KSData, true);
+                WaitFor(() => fix.Progres == AutoLine.FixtureStatus.Progress.Running, "fixture 1 running");
+                // a running test's data are not complete
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(WorkType.type.START, _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status);
+                Assert.Equal(AutoLine.FixtureStatus.Progress.Running, fix.Progres);
+                // the finished channels' data judged complete, the data exported, the BTS judge's results
                 WaitFor(() => fix.Progres == AutoLine.FixtureStatus.Progress.TestFinish, "the test finished");
+                Assert.Equal(WorkType.type.Finish, _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status);
+                Assert.True(File.Exists(Path.Combine(cfg.BackUpPath, "ScheduleTable.DBF")));
+                Assert.True(File.Exists(Path.Combine(cfg.BackUpPath, "CellNameTable.DBF")));
+                string log = Log();
+                Assert.Contains("BTS判定结果: 1:1,2:1", log);
+                Assert.DoesNotContain("get result timeout", log);
                 System.Threading.Thread.Sleep(1000);
                 Assert.Equal(AutoLine.FixtureStatus.Progress.TestFinish, fix.Progres);
                 // the tray leaves

@@ -1,6 +1,7 @@
 // A channel protection through the client: a step list whose voltage protection the stand-in device server's
 // channel crosses stops that channel protected, and the client's live-data handling reports the channel with
-// its code (NetEvent PrtStateChange, which MainFrame lists in the messages window).
+// its code (NetEvent PrtStateChange, which MainFrame lists in the messages window); the protection's device log
+// ends the test's data as MySql.CheckFinish judges them.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -53,7 +54,7 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void Voltage_over_the_step_protection_stops_the_channel_and_is_reported_with_its_code()
+        public void Voltage_over_the_step_protection_stops_the_channel_and_is_reported_with_its_code_and_ends_its_data()
         {
             WaitFor(() => _client.LookForChl(Plus, 1, 0, 2) != null, "channel 2");
             Channel chl = _client.LookForChl(Plus, 1, 0, 2);
@@ -75,6 +76,10 @@ namespace BTS.Tests
             Assert.Equal(SimChannel.VoltPrtCode, chl.PrtCode);
             Assert.Equal(0, chl.Curr);
             lock (_reported) Assert.Equal(new[] { 2 }, _reported.Select(c => c.ChlID).Distinct());
+            // the protection's log (its level from the server's log_code) ends the test's data
+            string err = null, path = null;
+            bool finished = false;
+            WaitFor(() => Common.MySql.CheckFinish(chl, _server.Dev((byte)Plus, 1).Chl(2).TestID, "", "", ref err, ref path, ref finished), "the protected test's data judged complete");
         }
     }
 }

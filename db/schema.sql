@@ -334,6 +334,18 @@ CREATE TABLE IF NOT EXISTS guid (
   PRIMARY KEY (pair_id)
 );
 
+-- the device log codes and their levels (Common.DevLogItem.LogLeaver: 0 Null, 1 Error, 2 Warning, 3 protect, 4 ALARM),
+-- as the client's MySql.InitLogcodeDb makes the table; the client reads it at connect (MySql.LoadLogcodeDb).
+-- Rows: the logs the stand-in device server writes: 100000 test started, 100001 test finished, 0x0101 voltage protection
+CREATE TABLE IF NOT EXISTS log_code (
+  log_code INT(10) UNSIGNED NOT NULL DEFAULT 0,
+  log_leaver TINYINT(3) NOT NULL DEFAULT -1,
+  bts_ver VARCHAR(255) DEFAULT NULL,
+  updateTime TIMESTAMP NULL DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP,
+  PRIMARY KEY (log_code)
+);
+INSERT IGNORE INTO log_code (log_code, log_leaver) VALUES (100000, 0), (100001, 0), (257, 3);
+
 -- users, groups and channel groups of the client
 CREATE TABLE IF NOT EXISTS userinfo (
   user_name VARCHAR(64) NOT NULL,

@@ -187,6 +187,8 @@ namespace Network
             // The database account is stored for this server IP and also passed to the parent,
             // whatever client version is in use.
             Common.MySqlHelper.SetUserInfo(SvrIP, user, pwd);
+            // the device log codes and their levels from the server's log_code tables
+            Task.Run(() => Common.MySql.LoadLogcodeDb(SvrIP));
             SendMsgToParent(NetEvent.type.UpdateDBPwd, 0, 0, 0, user, pwd);
             // Default, Sampling, and every version from SamplingTest upward stop here. For them no
             // device list is requested and _isLogined stays false.

@@ -184,6 +184,7 @@ namespace AutoLine
         {
             fix.Progres = progress;
             fix.Refresh();
+            fix.RefreshBeginTime();
             WriteIni(string.Format("Progress{0}", fix.FixtureID), ((int)progress).ToString());
             // The new stage is shown as RunThread shows each fixture's stage at its start
             SendTip(fix.FixtureID, Log.Leaver.Leaver1, string.Format(Common.Resource.Resource1.Thread1Send3, FixtureStatus.Text(progress)));

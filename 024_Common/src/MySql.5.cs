@@ -939,6 +939,44 @@ namespace Common
         }
 
         /// <summary>
+        /// 从服务器数据库的日志码表(log_code、log_code_plus、log_code_9, 同 InitLogcodeDb 所写)读各日志码的级别,
+        /// 填入公用及各设备类型的日志码表(DevLog 的 DicLogs、DicLogsPlus、DicLogs9); 库里没有的表不读
+        /// </summary>
+        public static void LoadLogcodeDb(string strSvrIP)
+        {
+            try
+            {
+                List<DevLog> listLog = new List<DevLog> { DevLog.GetInstance() };
+                foreach (DevType.type devType in Enum.GetValues(typeof(DevType.type)))
+                {
+                    listLog.Add(DevLog.GetInstance(devType));
+                }
+                string[] tables = { "log_code", "log_code_plus", "log_code_9" };
+                for (int t = 0; t < tables.Length; t++)
+                {
+                    if (!ExistTableSchema(strSvrIP, tables[t]))
+                    {
+                        continue;
+                    }
+                    DataView dv = MySqlHelper.Execute(strSvrIP, "SELECT log_code, log_leaver FROM `" + tables[t] + "`", false);
+                    for (int i = 0; dv != null && i < dv.Count; i++)
+                    {
+                        DevLogItem item = new DevLogItem(Sql.ParseUInt32(dv, i, "log_code"));
+                        item.LogLeaverr = (DevLogItem.LogLeaver)Sql.ParseInt32(dv, i, "log_leaver");
+                        foreach (DevLog log in listLog)
+                        {
+                            (t == 0 ? log.DicLogs : t == 1 ? log.DicLogsPlus : log.DicLogs9)[item.LogCode] = item;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        /// <summary>
         /// 建表
         /// </summary>
         /// <param name="strTableName"></param>

@@ -1,6 +1,8 @@
 // Stand-in for the middle-machine (中位机) device server: the test-data recording. While a channel runs
 // a step list, each tick appends one record to the test's data file in the layout Common.Ndc.NdcFile
-// reads (header "NDC1", fixed little-endian records), and the test's rows go to the database.
+// reads (header "NDC1", fixed little-endian records), and the test's rows go to the database. The
+// device's logs of the test (its start, its end, a protection) go to the data file's log file
+// (<file>.log, header "NDCL": the record's layout, then the log's code, five values, working state and IR).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,7 +17,9 @@ namespace DeviceServer
         public readonly Guid TestGuid;
         public readonly string Path;
         public uint Count { get; private set; }
-        readonly BinaryWriter _writer;
+        readonly BinaryWriter _writer, _log;
+        /// <summary>the log codes of a test's start and normal end (a plus device's); the levels are in the DB's log_code</summary>
+        public const uint StartLogCode = 100000, FinishLogCode = 100001;
         uint _lastStep, _lastCycle, _stepChg;
         float _baseChgCap, _baseDchgCap, _baseChgEng, _baseDchgEng;
         // the channel as the previous tick left it: the step it runs on, and its sums and times
@@ -34,6 +38,19 @@ namespace DeviceServer
             _writer.Write(Encoding.ASCII.GetBytes("NDC1"));
             _writer.Write(Common.Ndc.NdcFile.RECORD_LEN);
             _writer.Flush();
+            _log = new BinaryWriter(new FileStream(path + ".log", FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
+            _log.Write(Encoding.ASCII.GetBytes("NDCL"));
+            string[] fields = { Common.Ndc.NdcFile.FIELD_LOG_CODE, "Value1", "Value2", "Value3", "Value4", "Value5", Common.Ndc.NdcFile.FIELD_WORK_TYPE, Common.Ndc.NdcFile.FIELD_IR };
+            _log.Write(Common.Ndc.NdcFile.RECORD_LEN + 8 * fields.Length);
+            _log.Write((ushort)fields.Length);
+            foreach (string name in fields)
+            {
+                _log.Write((byte)Common.Ndc.NdcFile.ColumnKind.Field);
+                _log.Write(0L);
+                _log.Write((ushort)name.Length);
+                _log.Write(Encoding.ASCII.GetBytes(name));
+            }
+            _log.Flush();
             Keep(chl);
         }
 
@@ -75,32 +92,50 @@ namespace DeviceServer
             }
             _lastStep = _curStep;
             _lastCycle = _curCycle;
-            _writer.Write(++Count);
-            _writer.Write(_curCycle);
-            _writer.Write(_curStep);
-            _writer.Write(_stepChg);
-            _writer.Write(_curType);
-            _writer.Write((byte)0);
-            for (int i = 0; i < Common.Ndc.NdcFile.MAX_SUB_STEP; i++)
-                _writer.Write(0u);
-            _writer.Write(DateTimeOffset.Now.ToUnixTimeMilliseconds());
-            _writer.Write(stepTime);
-            _writer.Write(chl.TotalTime);
-            _writer.Write((double)chl.Voltage);
-            _writer.Write((double)chl.Current);
-            _writer.Write((double)(chl.ChgCap - _baseChgCap));
-            _writer.Write((double)(chl.DchgCap - _baseDchgCap));
-            _writer.Write((double)(chl.ChgEng - _baseChgEng));
-            _writer.Write((double)(chl.DchgEng - _baseDchgEng));
-            _writer.Write((double)(chl.ChgCap + chl.DchgCap));
-            _writer.Write((double)(chl.ChgEng + chl.DchgEng));
+            Write(_writer, ++Count, chl, stepTime);
             _writer.Flush();
             Keep(chl);
+            if (Count == 1)
+                Log(chl, StartLogCode, WorkType.type.START);
+        }
+
+        /// <summary>a record of the channel's state under the step the last record ran</summary>
+        void Write(BinaryWriter w, uint seq, SimChannel chl, ulong stepTime)
+        {
+            w.Write(seq);
+            w.Write(_curCycle);
+            w.Write(_curStep);
+            w.Write(_stepChg);
+            w.Write(_curType);
+            w.Write((byte)0);
+            for (int i = 0; i < Common.Ndc.NdcFile.MAX_SUB_STEP; i++)
+                w.Write(0u);
+            w.Write(DateTimeOffset.Now.ToUnixTimeMilliseconds());
+            w.Write(stepTime);
+            w.Write(chl.TotalTime);
+            w.Write((double)chl.Voltage);
+            w.Write((double)chl.Current);
+            w.Write((double)(chl.ChgCap - _baseChgCap));
+            w.Write((double)(chl.DchgCap - _baseDchgCap));
+            w.Write((double)(chl.ChgEng - _baseChgEng));
+            w.Write((double)(chl.DchgEng - _baseDchgEng));
+            w.Write((double)(chl.ChgCap + chl.DchgCap));
+            w.Write((double)(chl.ChgEng + chl.DchgEng));
+        }
+
+        /// <summary>a device log: the state at the last record written (its seq), the log's code and working state</summary>
+        public void Log(SimChannel chl, uint code, WorkType.type workType)
+        {
+            Write(_log, Count, chl, chl.StepTime);
+            foreach (double field in new double[] { code, 0, 0, 0, 0, 0, (int)workType, 0 })
+                _log.Write(field);
+            _log.Flush();
         }
 
         public void Dispose()
         {
             _writer.Dispose();
+            _log.Dispose();
         }
     }
 
@@ -155,7 +190,14 @@ namespace DeviceServer
                 return;
             rec.Append(chl);
             if (!chl.Running && chl.Status != WorkType.type.Pause)
+            {
+                // the device's log of the test's end: finished, or its protection code
+                if (chl.Status == WorkType.type.Finish)
+                    rec.Log(chl, TestRecord.FinishLogCode, WorkType.type.eLogFinish);
+                else if (chl.Status == WorkType.type.Protect)
+                    rec.Log(chl, chl.PrtCode, WorkType.type.eLogAlarm);
                 End(dev, chl);
+            }
         }
 
         void End(SimDevice dev, SimChannel chl)

@@ -218,15 +218,24 @@ namespace Common.Ndc
         #endregion
 
         /// <summary>
-        /// 文件里的设备日志(日志键的记录). 本格式没有日志记录(日志键的记录数为0), 为空表
+        /// 文件里的设备日志(日志键的记录, 见 NdcFile.Log): 日志序号、日志码、所属主记录序号、时间、五个值;
+        /// 前四个值也作充放电能量与电压电流(日志说明依次填入的四个值)
         /// </summary>
         public static List<LogData> GetLogData(NdcFile ndc)
         {
-            if (ndc.DataCount(AuxKey.GetLogKey(), 0) != 0)
+            List<LogData> list = new List<LogData>();
+            long nLogKey = AuxKey.GetLogKey();
+            uint nCount = ndc.DataCount(nLogKey, 0);
+            for (uint i = 1; i <= nCount; i++)
             {
-                throw new InvalidOperationException("NdcFile: 本格式不读日志记录");
+                if (ndc.Seek(nLogKey, i))
+                {
+                    list.Add(new LogData { LogIndex = i, LogCode = ndc.LogCode(), SeqID = ndc.SeqID(true), Time = ndc.ATime(), NdcVersion = (ushort)ndc.RealNdcVersion,
+                        Value1 = ndc.LogValue(0), Value2 = ndc.LogValue(1), Value3 = ndc.LogValue(2), Value4 = ndc.LogValue(3), Value5 = ndc.LogValue(4),
+                        CEng = (ulong)ndc.LogValue(0), DEng = (ulong)ndc.LogValue(1), Volt = (int)ndc.LogValue(2), Curr = (int)ndc.LogValue(3) });
+                }
             }
-            return new List<LogData>();
+            return list;
         }
     }
 }

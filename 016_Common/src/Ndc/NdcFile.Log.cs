@@ -8,7 +8,7 @@ namespace Common.Ndc
     /// <summary>
     /// 日志文件(FullFilePathLog, 主文件名加 .log): 同主数据文件的格式, 头为 "NDCL", 每条日志一条主记录布局的记录
     /// (SeqID 为日志所属的主数据序号, 其余为日志时的状态), 加区间字段列(种类 Field): 日志码 LogCode、五个值 Value1~Value5、
-    /// 工作状态 WorkType、内阻 IR. OpenLogFile 打开后, Seek(AuxKey.GetLogKey(), n) 定位到第 n 条日志.
+    /// 工作状态 WorkType、内阻 IR. OpenLogFile 打开后, 或主数据文件 OpenFile 打开后, Seek(AuxKey.GetLogKey(), n) 定位到第 n 条日志.
     /// 导出工具写的日志: SaveLogNdc9(一条完整记录, 日志码为0)、SaveLogNdc6(日志码与五个值)
     /// </summary>
     public partial class NdcFile
@@ -46,6 +46,10 @@ namespace Common.Ndc
         /// <summary>当前记录的区间字段(种类 Field, 名为 strName 的列); 文件没有这一列时为0</summary>
         private double FieldValue(string strName)
         {
+            if (_onLog)
+            {
+                return _log.FieldValue(strName);
+            }
             byte[] record = Record;
             int index = FindColumn(ColumnKind.Field, strName);
             return index < 0 ? 0 : ColumnValue(record, index);

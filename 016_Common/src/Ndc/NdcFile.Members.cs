@@ -128,13 +128,32 @@ namespace Common.Ndc
         #endregion
 
         /// <summary>
-        /// 各日志记录按曲线的数据轴取值加到各曲线的 ListData. 本格式没有日志记录(日志键的记录数为0), 各曲线不变
+        /// 各日志记录(见 NdcFile.Log)按曲线的数据轴取值加到各曲线的 ListData: 日志码(LogCode、BatCode)、所属主记录序号(LogIndex、SeqID)、
+        /// 时间(ATime、Time: 1970年起的秒)、日志的五个值(Cap1、Cap2、Cap3、Curr、Volt; 四个值的轴 CEng、DEng、VVV、CCC 为前四个); 其余轴为0
         /// </summary>
         public void GetAllLogDataEx(List<CurveDatas> listCurveData)
         {
-            if (DataCount(AuxKey.GetLogKey(), 0) != 0)
+            long nLogKey = AuxKey.GetLogKey();
+            uint nCount = DataCount(nLogKey, 0);
+            for (uint i = 1; i <= nCount; i++)
             {
-                throw new InvalidOperationException("NdcFile: 本格式不读日志记录");
+                if (!Seek(nLogKey, i))
+                {
+                    continue;
+                }
+                foreach (CurveDatas line in listCurveData)
+                {
+                    AxisType t = line.LineParam.AxisType;
+                    int nValue = Array.IndexOf(new[] { AxisType.Cap1, AxisType.Cap2, AxisType.Cap3, AxisType.Curr, AxisType.Volt }, t);
+                    if (nValue < 0)
+                    {
+                        nValue = Array.IndexOf(new[] { AxisType.CEng, AxisType.DEng, AxisType.VVV, AxisType.CCC }, t);
+                    }
+                    line.ListData.Add(t == AxisType.LogCode || t == AxisType.BatCode ? LogCode()
+                        : t == AxisType.LogIndex || t == AxisType.SeqID ? SeqID(true)
+                        : t == AxisType.ATime || t == AxisType.Time ? new DateTimeOffset(ATime()).ToUnixTimeSeconds()
+                        : nValue >= 0 ? LogValue(nValue) : 0);
+                }
             }
         }
 

@@ -34,6 +34,10 @@ namespace Common.Ndc
         private int _recordLen;
         private byte[] _record;
         private uint _currSeqID;
+        /// <summary>主数据文件的日志文件(FullFilePathLog, 见 NdcFile.Log), 读日志时打开; 没有时为null</summary>
+        private NdcFile _log;
+        /// <summary>当前记录是 _log 里的日志记录</summary>
+        private bool _onLog;
 
         /// <summary>主数据文件路径</summary>
         public string FilePathMain { get; set; } = string.Empty;
@@ -110,10 +114,24 @@ namespace Common.Ndc
         public bool Seek(long nKey, uint nSeqID)
         {
             _record = null;
+            _onLog = false;
             if (_isLog && nKey == AuxKey.GetLogKey())
             {
                 // 日志文件的记录即主记录的布局
                 nKey = 0;
+            }
+            else if (nKey == AuxKey.GetLogKey())
+            {
+                // 主数据文件: 其日志文件的第 nSeqID 条日志
+                if (LogOfMain() == null || !_log.Seek(nKey, nSeqID))
+                {
+                    return false;
+                }
+                _record = _log._record;
+                _currSeqID = nSeqID;
+                _currKey = 0;
+                _onLog = true;
+                return true;
             }
             if (_stream == null || (nKey != 0 && AuxColumn(nKey) < 0) || nSeqID < 1 || nSeqID > DataCount())
             {
@@ -129,6 +147,20 @@ namespace Common.Ndc
             _currSeqID = nSeqID;
             _currKey = nKey;
             return true;
+        }
+
+        /// <summary>打开的主数据文件的日志文件(有时打开一次); 没有时为null</summary>
+        private NdcFile LogOfMain()
+        {
+            if (_log == null && _stream != null && File.Exists(FullFilePathLog))
+            {
+                NdcFile log = new NdcFile { FilePathMain = FullFilePathLog };
+                if (log.OpenLogFile())
+                {
+                    _log = log;
+                }
+            }
+            return _log;
         }
 
         /// <summary>主数据文件的完整路径</summary>
@@ -151,10 +183,14 @@ namespace Common.Ndc
 
         /// <summary>
         /// 某类数据(nKey: 0为主数据, 辅助通道, AuxKey.GetLogKey()为日志...)的记录数; 辅助通道的值在主记录里, 记录数同主数据;
-        /// 日志在单独的日志文件里(OpenLogFile 打开时为其记录数), 其余为0
+        /// 日志在单独的日志文件里(OpenLogFile 打开时为其记录数, 主数据文件打开时为其日志文件的记录数), 其余为0
         /// </summary>
         public uint DataCount(long nKey, long nSubKey)
         {
+            if (!_isLog && nKey == AuxKey.GetLogKey())
+            {
+                return LogOfMain() == null ? 0 : _log.DataCount();
+            }
             return nKey == 0 || AuxColumn(nKey) >= 0 || (_isLog && nKey == AuxKey.GetLogKey()) ? DataCount() : 0;
         }
 
@@ -167,10 +203,10 @@ namespace Common.Ndc
         /// <summary>最近一次Seek是否定位到了记录</summary>
         public bool IsOK() { return _record != null; }
 
-        /// <summary>当前日志记录(OpenLogFile 打开的日志文件)的日志码; 主数据文件没有日志记录</summary>
+        /// <summary>当前日志记录(OpenLogFile 打开的日志文件, 或主数据文件 Seek 到的日志)的日志码</summary>
         public uint LogCode()
         {
-            if (!_isLog)
+            if (!_isLog && !_onLog)
             {
                 throw new InvalidOperationException("NdcFile: 没有日志记录");
             }
@@ -182,6 +218,12 @@ namespace Common.Ndc
         {
             _record = null;
             _isLog = false;
+            _onLog = false;
+            if (_log != null)
+            {
+                _log.Dispose();
+                _log = null;
+            }
             if (_writing)
             {
                 _writing = false;
