@@ -152,7 +152,7 @@ namespace Common.Ndc
                     line.ListData.Add(t == AxisType.LogCode || t == AxisType.BatCode ? LogCode()
                         : t == AxisType.LogIndex || t == AxisType.SeqID ? SeqID(true)
                         : t == AxisType.ATime || t == AxisType.Time ? new DateTimeOffset(ATime()).ToUnixTimeSeconds()
-                        : nValue >= 0 ? LogValue(nValue) : 0);
+                        : nValue >= 0 ? (double)LogValue(nValue) : 0);
                 }
             }
         }
