@@ -1,6 +1,7 @@
 // The client's settings and history jobs as a user reaches them: system settings (设置 > 系统设置) changed on
 // several pages, applied and saved the way ConfigWnd and MainFrame save them, and shown again by a new
-// ConfigWnd from the saved file; the History tab's query (HistoryResult) against MariaDB with a finished test;
+// ConfigWnd from the saved file; the History tab's query (HistoryResult) against MariaDB with a finished test, whose row
+// stays selected on a right click;
 // Tools > 下载日志's window (DownloadLogWnd) downloading the stand-in device server's logs.
 using System;
 using System.Data;
@@ -145,6 +146,11 @@ namespace BTS.Tests
                 Assert.Equal("BC0001", row["barocde"].ToString());
                 Assert.Equal(360L, Convert.ToInt64(row["max_seq_id"]));
                 Assert.Equal(2, Convert.ToInt32(row["chl_id"]));
+
+                // a right click on the selected row keeps it selected: the menu acts on it
+                grid.Rows[0].Selected = true;
+                ControlsTests.RightClick(grid, 1, 0);
+                Assert.Equal(1, grid.SelectedRows.Count);
             }
             client.Dispose();
         }

@@ -58,5 +58,35 @@ namespace BTS.Tests
                 Assert.Same(nodeDevType, devNode.Parent);
             }
         }
+
+        [Fact]
+        public void GridKeepsItsSelectedCellsOnARightClick()
+        {
+            using (var form = new Form())
+            {
+                // As the list view's grid (ViewList): cells selected, several at once.
+                var grid = new DataGridViewNF { SelectionMode = DataGridViewSelectionMode.CellSelect, Dock = DockStyle.Fill };
+                grid.ColumnCount = 3;
+                grid.RowCount = 3;
+                form.Controls.Add(grid);
+                form.Show();
+                grid.ClearSelection();
+                grid[0, 0].Selected = true;
+                grid[1, 1].Selected = true;
+
+                RightClick(grid, 2, 2);
+
+                Assert.Equal(2, grid.SelectedCells.Count);
+                Assert.True(grid[0, 0].Selected && grid[1, 1].Selected);
+            }
+        }
+
+        /// <summary>A right mouse button press on a cell of the grid, as a user's right click starts.</summary>
+        internal static void RightClick(DataGridView grid, int col, int row)
+        {
+            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(col, row, false);
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
+        }
     }
 }

@@ -61,8 +61,8 @@ namespace CommonCtrl
         }
 
         /// <summary>
-        /// A right click keeps the selected cells (the context menu acts on them), as the Windows DataGridView does;
-        /// Mono's would select the clicked cell alone.
+        /// A right click keeps the selected rows and cells (the context menu acts on them), as the Windows DataGridView does;
+        /// Mono's would select the clicked cell (or row) alone.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
@@ -73,8 +73,12 @@ namespace CommonCtrl
             }
             DataGridViewCell[] selected = new DataGridViewCell[SelectedCells.Count];
             SelectedCells.CopyTo(selected, 0);
+            DataGridViewRow[] rows = new DataGridViewRow[SelectedRows.Count];
+            SelectedRows.CopyTo(rows, 0);
             base.OnMouseDown(e);
             ClearSelection();
+            foreach (DataGridViewRow row in rows)
+                row.Selected = true;
             foreach (DataGridViewCell cell in selected)
                 cell.Selected = true;
         }
