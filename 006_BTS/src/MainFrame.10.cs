@@ -74,7 +74,9 @@ namespace BTS
                 }
             }
             
-            if (DialogResult.OK == frm.ShowDialog())
+            DialogResult ret = frm.ShowDialog();
+            frm.Dispose();
+            if (DialogResult.OK == ret)
             {                
                 // When the dialog closes with OK but nothing was edited, nothing is sent, so the
                 // server does not rewrite a map that has not changed.
@@ -242,6 +244,7 @@ namespace BTS
             frm.Upgrade.Typee = Upgrade.ZwjUpgrade.Type.UpdateCurrCell;
 
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void OnUpdateZwjAll_Click()
@@ -275,6 +278,7 @@ namespace BTS
             frm.Upgrade._StartUpFTP = StartUpTFTP;
             frm.Upgrade.User = user;
             frm.ShowDialog();
+            frm.Dispose();
 
 		
 		}
@@ -325,6 +329,7 @@ namespace BTS
             frm.Upgrade._StartUpFTP = StartUpTFTP;
             frm.Upgrade.User = user;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
 
@@ -445,6 +450,7 @@ namespace BTS
             frm.SvrIP = _currNode.SvrIP;
             frm.Upgrade.User = user;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void OnUpdateXwjEx_Click()
@@ -489,6 +495,7 @@ namespace BTS
             frm.SvrIP = _currNode.SvrIP;
             frm.Upgrade.User = user;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void OnViewZwjXwj_Click()

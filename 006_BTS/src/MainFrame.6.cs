@@ -745,7 +745,9 @@ namespace BTS
             }
 
             // If the dialog is cancelled, nothing is logged or sent.
-            if (mapView.ShowDialog() != DialogResult.OK)
+            DialogResult ret = mapView.ShowDialog();
+            mapView.Dispose();
+            if (ret != DialogResult.OK)
             {
                 return;
             }

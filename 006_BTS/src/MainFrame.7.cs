@@ -967,6 +967,7 @@ namespace BTS
                 {
                     this.SaveConfig();
                 }
+                wnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -999,6 +1000,7 @@ namespace BTS
                 {
                     this.SaveConfig();
                 }
+                wnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1210,6 +1212,7 @@ namespace BTS
                 {
                     this.SaveConfig();
                 }
+                globalPrtWnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1235,6 +1238,7 @@ namespace BTS
                 }
                 BTS.MenuBarView.ZwjListWnd wnd = new BTS.MenuBarView.ZwjListWnd(canUpLoad);
                 wnd.ShowDialog();
+                wnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1347,6 +1351,7 @@ namespace BTS
                 UserManagerWnd frmUserManagerWnd = new UserManagerWnd();
                 frmUserManagerWnd.Client = client;
                 frmUserManagerWnd.ShowDialog();
+                frmUserManagerWnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1381,6 +1386,7 @@ namespace BTS
                         SaveConfig();
                         LoginOut_Click(client);
                     }
+                    wnd.Dispose();
                 }
 
             }
@@ -1409,6 +1415,7 @@ namespace BTS
                         SaveConfig();
                         LoginOut_Click(client);
                     }
+                    wnd.Dispose();
                 }
 
             }
@@ -1468,6 +1475,7 @@ namespace BTS
                     frmPwdChange.UserGroup = Common.StrChg.ByteToStr(client.UserInfo.UserGroup, true);
                     frmPwdChange.PwdOld = Common.StrChg.ByteToStr(client.UserInfo.Pwd, true);
                     frmPwdChange.ShowDialog();
+                    frmPwdChange.Dispose();
                 }
             }
             catch (Exception ex)

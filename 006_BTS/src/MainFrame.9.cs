@@ -791,7 +791,9 @@ namespace BTS
         {
             AddSvr addSvr = new AddSvr();
             addSvr.ListSvr = _sysConfig.AllSvrList;
-            if (addSvr.ShowDialog() != DialogResult.OK)
+            DialogResult ret = addSvr.ShowDialog();
+            addSvr.Dispose();
+            if (ret != DialogResult.OK)
                 return;
 
             // The IP is stored in the server list and remark map before the node is added, and the
@@ -954,7 +956,9 @@ namespace BTS
             List<int> ListExitDevID = tmpClient.LookForAllDevID(DevType.type.Virtual);
             CurrentView.ChlView.AddCombDevID isAdd = new CurrentView.ChlView.AddCombDevID();
             isAdd.ListExitDevID = ListExitDevID;
-            if (isAdd.ShowDialog() != DialogResult.OK)
+            DialogResult ret = isAdd.ShowDialog();
+            isAdd.Dispose();
+            if (ret != DialogResult.OK)
                 return;
 
             //以32为单位添加虚拟柜Supper通道
@@ -981,7 +985,9 @@ namespace BTS
                 }
 
             }
-            if (supperChlMapViewerAdd.ShowDialog() == DialogResult.OK)
+            ret = supperChlMapViewerAdd.ShowDialog();
+            supperChlMapViewerAdd.Dispose();
+            if (ret == DialogResult.OK)
             {
                 List<CombMap> ListcombMapToDev = new List<CombMap>();
                 List<Channel> ListChannel = new List<Channel>();

@@ -186,6 +186,7 @@ namespace BTS
             }
             wnd.ShowDialog();
             _sysConfig.AtlPrtApplyToAll = wnd.ApplyToAllDev;
+            wnd.Dispose();
             SaveConfig();
         }
 
