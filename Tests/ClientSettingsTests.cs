@@ -2,7 +2,8 @@
 // several pages, applied and saved the way ConfigWnd and MainFrame save them, and shown again by a new
 // ConfigWnd from the saved file; the History tab's query (HistoryResult) against MariaDB with a finished test, whose row
 // stays selected on a right click;
-// Tools > 下载日志's window (DownloadLogWnd) downloading the stand-in device server's logs.
+// Tools > 下载日志's window (DownloadLogWnd) downloading the stand-in device server's logs; Tools > 中位机列表 (ZwjListWnd)
+// setting the address typed into a unit's IP cell on the stand-in.
 using System;
 using System.Data;
 using System.Diagnostics;
@@ -180,6 +181,40 @@ namespace BTS.Tests
             server.Stop();
             using (var zip = new System.IO.Compression.ZipArchive(File.OpenRead(save)))
                 Assert.Equal("server log", new StreamReader(zip.GetEntry("Server/svr.log").Open()).ReadToEnd());
+        }
+
+        [Fact]
+        public void MiddleUnitListSetsAUnitsAddressTypedIntoItsIpCell()
+        {
+            var settings = new DeviceServer.Settings { Port = 0 };
+            settings.Devices.Add(new DeviceServer.DeviceSetting { DevType = (byte)Dev, DevID = DevID, Channels = 1, IP = "127.0.0.5" });
+            var server = new DeviceServer.Server(settings);
+            server.Start();
+            // the stand-in answers the window's search and address setting on UDP 9999, where the client sends them
+            var search = new DeviceServer.ZwjSearch(server);
+            search.Start();
+            // the question before the setting is answered Yes, the other boxes closed
+            var boxes = new Timer { Interval = 200, Enabled = true };
+            boxes.Tick += (s, e) => Array.ForEach(Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray(), f =>
+            {
+                Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                if (yes != null) yes.PerformClick(); else f.Close();
+            });
+            using (boxes)
+            // Tools > 中位机列表 of a logged-in admin
+            using (var wnd = new MenuBarView.ZwjListWnd(true))
+            {
+                wnd.Show();
+                var grid = (DataGridView)Field(wnd, "dataGridViewZWJ");
+                WaitFor(() => grid.RowCount == 4, "the unit found by the search");
+                grid.CurrentCell = grid[1, 1];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "127.0.0.6";
+                ((Button)Field(wnd, "btnSet")).PerformClick();
+                WaitFor(() => server.Dev((byte)Dev, DevID).IP == "127.0.0.6", "the unit's new address");
+            }
+            search.Stop();
+            server.Stop();
         }
     }
 }

@@ -269,8 +269,9 @@ namespace Network
         }
 
         /// <summary>
-        /// Closing each socket first makes blocked Receive calls throw; the Abort then ends any
-        /// thread that is still running.
+        /// Closing each socket first makes blocked Receive calls throw, and with the dictionary empty
+        /// each receive thread leaves its loop; the Abort then ends any thread still running a
+        /// second later (under Mono, aborting a thread that is ending by itself ends the program).
         /// </summary>
         void ClearClient()
         {
@@ -282,7 +283,7 @@ namespace Network
             _dicClient.Clear();
             foreach (Thread thr in _listThreadRecv)
             {
-                if (thr.IsAlive)
+                if (thr.IsAlive && !thr.Join(1000))
                 {
                     thr.Abort();
                 }

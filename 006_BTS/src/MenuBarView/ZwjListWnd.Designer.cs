@@ -121,7 +121,8 @@ namespace BTS.MenuBarView
             this.colValues.FillWeight = 140F;
             this.colValues.HeaderText = "值";
             this.colValues.Name = "colValues";
-            this.colValues.ReadOnly = true;
+            // each value cell is locked or unlocked in UpdataDataGridView (Mono keeps a cell of a read-only column read-only)
+            this.colValues.ReadOnly = false;
             this.colValues.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // btnSet

@@ -229,12 +229,13 @@ namespace BTS.MenuBarView
         delegate void deleTree(NodeEx node);
         private void NodeAdd(NodeEx node)
         {
-            // Replies arrive through the Udp event, so the tree is only changed after Invoke moves
-            // the call onto the UI thread.
+            // Replies arrive through the Udp event, so the tree is only changed after the tree's Invoke
+            // moves the call onto the UI thread (the form's own Invoke runs it in place while the form's
+            // handle is still being made, and a reply to the search of Load can come that early).
             if(treeViewZWJList.InvokeRequired)
             {
                 deleTree dele = new deleTree(NodeAdd);
-                Invoke(dele, node);
+                treeViewZWJList.Invoke(dele, node);
                 return;
             }
             bool b = false;
