@@ -967,6 +967,7 @@ namespace BTS
                 {
                     this.SaveConfig();
                 }
+                wnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -999,6 +1000,7 @@ namespace BTS
                 {
                     this.SaveConfig();
                 }
+                wnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1210,6 +1212,7 @@ namespace BTS
                 {
                     this.SaveConfig();
                 }
+                globalPrtWnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1235,6 +1238,7 @@ namespace BTS
                 }
                 BTS.MenuBarView.ZwjListWnd wnd = new BTS.MenuBarView.ZwjListWnd(canUpLoad);
                 wnd.ShowDialog();
+                wnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1349,6 +1353,7 @@ namespace BTS
                 UserManagerWnd frmUserManagerWnd = new UserManagerWnd();
                 frmUserManagerWnd.Client = client;
                 frmUserManagerWnd.ShowDialog();
+                frmUserManagerWnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1383,6 +1388,7 @@ namespace BTS
                         SaveConfig();
                         LoginOut_Click(client);
                     }
+                    wnd.Dispose();
                 }
 
             }
@@ -1411,6 +1417,7 @@ namespace BTS
                         SaveConfig();
                         LoginOut_Click(client);
                     }
+                    wnd.Dispose();
                 }
 
             }
@@ -1470,6 +1477,7 @@ namespace BTS
                     frmPwdChange.UserGroup = Common.StrChg.ByteToStr(client.UserInfo.UserGroup, true);
                     frmPwdChange.PwdOld = Common.StrChg.ByteToStr(client.UserInfo.Pwd, true);
                     frmPwdChange.ShowDialog();
+                    frmPwdChange.Dispose();
                 }
             }
             catch (Exception ex)
