@@ -1,6 +1,7 @@
 // The calibration engine's adjust (022_DorveMex EquipAdjust) on the stand-in device server and its DMM: a current
-// adjust converges with every K/B written, a discharge current adjust passes its accuracy check, the adjust export
-// holds the adjusted points, and a board's base info gives its box type.
+// adjust converges with every K/B written, a discharge current adjust passes its accuracy check, a refused K/B marks
+// its rows failed and they are adjusted again in the retest round, the adjust export holds the adjusted points, and a
+// board's base info gives its box type.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -145,6 +146,18 @@ namespace BTS.Tests
             var points = accu.listCaliGridDate;
             text = string.Join("\n", points.Select(d => d.byCaliType + " set " + d.SetValue + " show " + d.ShowValue + " meter " + d.MeterValue + " " + d.strErr)) + "\n" + text;
             Assert.True(points.Count > 0 && points.All(d => d.byCaliType == CaliType.DC && !d.bError), text);
+        }
+
+        [Fact]
+        public void A_refused_KB_marks_its_rows_failed_and_is_retested()
+        {
+            // CV's one segment has its low and high point at 50 %: CalculateKB refuses the K/B, in the retest round too
+            _config.CaliTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
+            _config.CaliSegmGather_1.Add(new CaliSegmParamValue { SegmID = 1, Low = 50, High = 50 });
+            _config.nCranialCount = 1;
+            var adjust = Adjust(new List<CaliChannel> { _client.GetCailChannel(Board(), 0) });
+            string text = string.Join("\n", adjust.listCaliGridDate.Select(d => d.loc + " " + d.bError + " " + d.cali_count + " " + d.strErr)) + "\n" + _log;
+            Assert.True(adjust.listCaliGridDate.Count == 2 && adjust.listCaliGridDate.All(d => d.bError && d.cali_count == 2), text);
         }
 
         [Fact]

@@ -501,8 +501,8 @@ namespace Common.Cail
             High,
             nLow = Low,
             nHigh = High,
-            _0点,
-            _1点,
+            _0点 = Low,
+            _1点 = High,
             /// <summary>写入设备的点: 段的高点, 该段的 KB 由它算出并记在它的一行(EquipAdjust.ExportCaliDate 导出设备系数取它)</summary>
             设备 = High,
         }

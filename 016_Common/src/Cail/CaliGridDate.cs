@@ -95,6 +95,12 @@ namespace Common.Cail
             return string.Format("{0}_{1}_{2}_{3}", caliChl, byCaliType, nRangeIndex, segIndex);
         }
 
+        /// <summary>写 KB 后标记结果的键: 通道/量程/类型/段(EquipAdjust.UpdateCaliGridDateResult 按它找段的两点)</summary>
+        public override string ToString()
+        {
+            return string.Format("{0}_{1}_{2}_{3}", caliChl, nRangeIndex, byCaliType, segIndex);
+        }
+
         /// <summary>校准点的键, 含高低点位置</summary>
         public string EquipAdjustToString_PointLoc()
         {
