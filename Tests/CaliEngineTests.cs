@@ -30,7 +30,8 @@ namespace BTS.Tests
         class TipLog : ITipLog
         {
             public readonly List<string> Lines = new List<string>();
-            public void SendTip(Log.Leaver p0, string p1) { lock (Lines) Lines.Add(p0 + ": " + p1); }
+            public Action<string> OnTip = line => { };
+            public void SendTip(Log.Leaver p0, string p1) { lock (Lines) Lines.Add(p0 + ": " + p1); OnTip(p1); }
             public override string ToString() { lock (Lines) return string.Join("\n", Lines); }
         }
 
@@ -179,6 +180,32 @@ namespace BTS.Tests
             Assert.True(points.Where(d => d.caliChl.ChlID == 2 && d.SetValue > 1).All(d => d.bError), text);
         }
     
+        [Fact]
+        public void Accuracy_point_passes_when_its_retried_reading_is_within_limit()
+        {
+            // the first point's first reading is 0.1 V off (a sampling offset that is gone before the sampler's retry)
+            CailBox box = Board();
+            box.boxType = CailEnum.BoxType.Energe;
+            _config.autoCaliMode = NwCaliEnum.AutoCaliMode.Normal;
+            _config.voltagePrecisRange = 0.05;
+            _config.RetestWaitTimeInter = 3000;
+            var key = Tuple.Create((byte)CailEnum.StepADType.ChgVolAD, (byte)0, (byte)0);
+            _log.OnTip = line =>
+            {
+                if (!line.Contains(" P1 ") || !line.Contains("stabilization"))
+                    return;
+                ChlCali chl;
+                lock (_server.Lock)
+                    (chl = Calibration.Probed).Table[key] = new ChlCali.KB { B = 1000 };
+                ThreadPool.QueueUserWorkItem(o => { Thread.Sleep(1500); lock (_server.Lock) chl.Table.Remove(key); });
+            };
+            var accu = new CaliAccu(_listClient, _config, 1, _caliFunction, new MultKeySight_34461A_New(_config, _caliFunction, _log), _log);
+            accu.StartPrecisCali(new List<CaliChannel> { _client.GetCailChannel(box, 0) }, new Dictionary<string, CailBox>(), Meter());
+            var points = accu.listCaliGridDate;
+            string text = string.Join("\n", points.Select(d => d.caliChl + " set " + d.SetValue + " show " + d.ShowValue + " meter " + d.MeterValue + " " + d.strErr)) + "\n" + _log;
+            Assert.True(points.Count == CaliPeriod.DefaultPrecProportions.Length && points.All(d => !d.bError), text);
+        }
+
         [Fact]
         public void KB_upload_with_no_server_leaves_its_offline_file()
         {

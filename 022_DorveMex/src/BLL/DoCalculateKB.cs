@@ -216,11 +216,8 @@ namespace DorveMex.BLL
             double dErr = Math.Abs(meterValue - showValue);
             string strKey = Common.Cail.Calculate.BoxCalc.AutoCaliTypeToString(_caliChl, _nRangeIndex, _byCaliType);
             bool bOver = dErr > _dPrecision;
-            if (bOver)
-            {
-                strError = string.Format("{0}: |{1} - {2}| = {3} > {4}", strKey, meterValue, showValue, dErr, _dPrecision);
-                Err_code = (short)CailEnum.CaliErrorCode.Flag_1;
-            }
+            strError = bOver ? string.Format("{0}: |{1} - {2}| = {3} > {4}", strKey, meterValue, showValue, dErr, _dPrecision) : string.Empty;
+            Err_code = bOver ? (short)CailEnum.CaliErrorCode.Flag_1 : (short)0;
             if (!bErrContin || !bOver)
             {
                 dicOneCaliErr[strKey] = bOver || (dicOneCaliErr.ContainsKey(strKey) && dicOneCaliErr[strKey]);
