@@ -1,6 +1,7 @@
 // The calibration window's auto-line task API (CreateFixTask, StartFixTask, actAutoLineEnd, GetCaliInfo, ReleaseFixTask)
 // as AutoLine calls it, running a real task (adjust, then accuracy check) on the stand-in device server and its DMM; the
-// window's own adjust (联机, checked channels, 设备调整) and its summary.
+// window's own adjust (联机, checked channels, 设备调整) and its summary; its device tree gets the devices the server
+// reports after the window's first online pass.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -48,6 +49,36 @@ namespace Tests
                 File.WriteAllText(_configPath, _savedConfig);
             else
                 File.Delete(_configPath);
+        }
+
+        [Fact]
+        public void TheWindowShowsTheDevicesTheServerReportsAfterItsFirstOnlinePass()
+        {
+            // the device server comes up only after the window's first 联机 (at its showing) found no device
+            int port = _server.Port;
+            _server.Stop();
+            using (var wnd = new NwCaliUI.NwCaliUI("cali", SysConfigParam.Language_Tpye.Chinese))
+            {
+                Func<string, object> field = name => typeof(NwCaliUI.NwCaliUI).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wnd);
+                var tree = (TreeView)field("_tvBox");
+                var log = (TextBox)field("_txtLog");
+                wnd.Show();
+                var watch = Stopwatch.StartNew();
+                while (!log.Text.Contains(Common.Resource.Resource.CheckAllDevicesOnline))
+                    Assert.True(watch.ElapsedMilliseconds < 20000 && Pump(), "first online pass");
+                _server.Settings.Port = port;
+                _server.Start();
+                while (tree.Nodes.OfType<DorveMex.UserInterface.上位机校准平台.UI.DevNode>().SelectMany(d => d.Nodes.Cast<TreeNode>())
+                    .SelectMany(b => b.Nodes.Cast<TreeNode>()).Count() < 8)
+                    Assert.True(watch.ElapsedMilliseconds < 40000 && Pump(), "the device's channels in the tree\n" + log.Text);
+            }
+
+            bool Pump()
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+                return true;
+            }
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Common.Cail;
+using Common.FunctionalFormula;
 using DorveMex.BLL;
 using Network;
 using DorveMex.UserInterface.上位机校准平台.UI;
@@ -18,6 +19,8 @@ namespace NwCaliUI
     /// </summary>
     public partial class NwCaliUI
     {
+        private readonly object _lockTree = new object();
+
         /// <summary>
         /// 联机: 万用表 IP 框的地址 ping 通后列入, 各服务器的在线设备上线 (Online_Dev) 并建树
         /// </summary>
@@ -31,12 +34,16 @@ namespace NwCaliUI
             _configCali.listMultIP.AddRange(_txtMultIP.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries));
             _configCali.listTempIP.Clear();
             _configCali.listTempIP.AddRange(_txtTempIP.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries));
-            _tvBox.Nodes.Clear();
             Thread thread = new Thread(() =>
             {
                 try
                 {
-                    _updateTree.OnFirstTimeSearchDev();
+                    // 树清空与建树在设备信息到来的增删之间进行 (其间不加入设备, 否则节点会留着清掉的下位机)
+                    lock (_lockTree)
+                    {
+                        CrossThreadAccess.ControlInvoke(_tvBox, () => _tvBox.Nodes.Clear());
+                        _updateTree.OnFirstTimeSearchDev();
+                    }
                     SendTip(Log.Leaver.Info, string.Format("{0} {1}", Common.Resource.Resource.CheckAllDevicesOnline, string.Join(",", _configCali.listOKMultIP)));
                 }
                 catch (Exception ex)
@@ -49,16 +56,16 @@ namespace NwCaliUI
         }
 
         /// <summary>
-        /// 服务器报来设备信息 (IP 已知) 或设备上下线: 设备树随之增删 (CaliMethodsEx 的 OnSearchDev, 其中上线设备先 Online_Dev)
+        /// 服务器报来设备信息 (OnDevInfoPlus, IP 已知) 或设备下线: 设备树随之增删 (CaliMethodsEx 的 OnSearchDev, 其中上线设备先 Online_Dev)
         /// </summary>
         private void Client_OnLineMsg(Client client, NetEvent e)
         {
-            if (e.MsgType != NetEvent.type.DevInfo && !(e.MsgType == NetEvent.type.UpdateDevStatus && !(bool)e.Msg1))
+            if (e.MsgType != NetEvent.type.OnDevInfoPlus && !(e.MsgType == NetEvent.type.UpdateDevStatus && !(bool)e.Msg1))
             {
                 return;
             }
             Device dev = client.LookForDev((DevType.type)e.DevType, e.DevID);
-            if (dev == null || (e.MsgType == NetEvent.type.DevInfo && string.IsNullOrWhiteSpace(dev.IP)))
+            if (dev == null || (e.MsgType == NetEvent.type.OnDevInfoPlus && string.IsNullOrWhiteSpace(dev.IP)))
             {
                 return;
             }
@@ -66,7 +73,10 @@ namespace NwCaliUI
             {
                 try
                 {
-                    _updateTree.OnSearchDev(dev);
+                    lock (_lockTree)
+                    {
+                        _updateTree.OnSearchDev(dev);
+                    }
                 }
                 catch (Exception ex)
                 {
