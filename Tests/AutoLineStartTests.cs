@@ -283,6 +283,51 @@ namespace BTS.Tests
             }
         }
 
+        [Fact]
+        public void Plus_line_window_of_a_fresh_config_shows_its_fixture_columns_log_and_toolbar_and_the_tree_one_node_per_fixture()
+        {
+            string[] files = { "CGAutoLineSysConfig.iconf", "CGAutoLineConfigPlus.iconf", "CG.ini" };
+            foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            // two fixtures of one device each; the Plus settings' view lists are a fresh config's
+            AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "CG");
+            var plus = new AutoLinePlusConfig.AutoLineConfigPlus { DevType = "SELNEVEXMini", devPlcType = Device.PlcType._MiniCell };
+            for (int i = 1; i <= 2; i++)
+                plus.listFixDeviceMapping.Add(new AutoLinePlusConfig.ConfigInterface.FixDeviceMapping { FixID = i, DevID = i, ExtensionName = 1, nIndex = i - 1, Type = DevType.type.SELNEVEXMini });
+            AutoLinePlusConfig.AutoLineConfigPlus.SaveConfig(plus, "CG");
+            typeof(ConfigVariable).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ConfigVariable.Instance, null);
+            MainFrame frame = Start(SystemSet.StartMode.CG);
+            var mini = (MiniCell352.MiniCell)Field(frame, "_MiniCellPlusWnd");
+            try
+            {
+                var tree = (DevComponents.AdvTree.AdvTree)Field(frame, "advTree1");
+                NodeEx svr = tree.Nodes.Cast<DevComponents.AdvTree.Node>().OfType<NodeEx>().Single();
+                WaitFor(() => Nodes(svr, NodeEx.type.fixture).Length == 2, "the two fixtures in the tree");
+                Assert.Equal(new[] { "1", "2" }.Select(n => Common.Resource.Resource.fixture + n), Nodes(svr, NodeEx.type.fixture).OrderBy(f => f.FixtureID).Select(f => f.Text));
+                tree.SelectedNode = svr;
+                WaitFor(() => mini.Visible, "the line panel");
+                // a column per fixture status, a row per fixture, each row naming its fixture and device
+                var grid = (DataGridView)Field(mini, "dataGridViewFixtureStatus");
+                var cols = grid.Columns.OfType<MiniCell352.MiniCell.FixDataGridViewCol>().Where(c => c.Visible).ToList();
+                Assert.Equal(AutoLinePlusConfig.AutoLineConfigPlus.StandardPlcStatus, cols.Select(c => c.ColType).ToArray());
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal(new object[] { "2", "2" }, new[] { PlcStatus.type.fixName, PlcStatus.type.devName }.Select(t => grid.Rows[1].Cells[cols.Single(c => c.ColType == t).Index].Value));
+                // a tray's start request: the line's log reaches the output box
+                var output = (RichTextBox)Field(mini, "richTextBoxOutput");
+                foreach (var point in new[] { Device.PlcMiniCell.type.FJYData, Device.PlcMiniCell.type.JZEnable, Device.PlcMiniCell.type.MG_KSData })
+                    _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Plc.Set(0, point, true);
+                WaitFor(() => output.Text.Contains("Fixture1 【Begin "), "the line's log in the window");
+                Assert.True(((Control)Field(mini, "barOutPut")).Visible);
+                // the toolbar's stop button shows an image (the blank placeholder is transparent)
+                Assert.Equal(255, ((System.Drawing.Bitmap)((DevComponents.DotNetBar.ButtonItem)Field(mini, "btnItemStop")).Image).GetPixel(0, 0).A);
+            }
+            finally
+            {
+                mini?.AutoLinePlus.StopThread();
+                Close(frame);
+                foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+            }
+        }
+
         /// <summary>the line's local step file: one CC charge step (10 min unless given), then the end</summary>
         internal static void SaveLineStep(string dir, string name, int ms = 600000)
         {

@@ -431,8 +431,8 @@ namespace BTS
                         _miniCellWnd.btnItem(false);
                     }
 
-                    // The auto-line, fire alarm and CSV threads are started only for the non-Plus
-                    // window.
+                    // The fire alarm and CSV threads are started only for the non-Plus window; both
+                    // windows start the refresh thread of their output boxes and fixture grid.
                     _miniCellWnd.InitAutoLineThread();
                     _miniCellWnd.InitFireAlarmTcp();
                     _miniCellWnd.RealTimeWritecsvThread();
@@ -462,7 +462,7 @@ namespace BTS
                     {
                         _MiniCellPlusWnd.btnItem(false);
                     }
-                    
+                    _MiniCellPlusWnd.InitAutoLineThread();
                 }
                 else
                 {

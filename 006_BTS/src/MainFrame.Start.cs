@@ -535,7 +535,7 @@ namespace BTS
         }
 
         /// <summary>
-        /// 在 parent 下添加工装节点; index 为工装在设备中的序号(显示为工装名)
+        /// 在 parent 下添加工装节点; 设备下的工装以 index(工装在设备中的序号)为名, 服务器下的以工装号为名
         /// </summary>
         private NodeEx AddFixture(NodeEx parent, int nFixID, int index)
         {
@@ -552,7 +552,7 @@ namespace BTS
             node.DeviceType = parent.DeviceType;
             node.IsOnline = parent.IsOnline;
             node._laugtype = NodeEx.LaugType.fixture;
-            node.Remark = index.ToString();
+            node.Remark = (parent.NodeType == NodeEx.type.device ? index : nFixID).ToString();
             node.imageList = advTree1.ImageList;
             node.Refresh();
             parent.Nodes.Add(node);

@@ -148,6 +148,11 @@ namespace BTS.MiniCell352
                 {
                     _showAlarmWnd = new ShowAlarm();
                 }
+                if (_isAutoLinePlus)
+                {
+                    // the shown status columns, before the grid and its header menu are built
+                    LoadPlcStatusDisplay_AutoLinePlus();
+                }
                 RefreshLanguage();
                 if (_isAutoLinePlus)
                 {

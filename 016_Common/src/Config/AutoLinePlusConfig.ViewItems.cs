@@ -46,9 +46,9 @@ namespace Common
 
         public partial class AutoLineConfigPlus
         {
-            /// <summary>输出栏显示的页; 为空(null或没有项)时不显示输出栏</summary>
+            /// <summary>输出栏显示的页(新配置为全部页); 为空(null或没有项)时不显示输出栏</summary>
             [IniConventionalAttributes]
-            public List<MainOutShowItem> listMainOutShowItem { get; set; }
+            public List<MainOutShowItem> listMainOutShowItem { get; set; } = new List<MainOutShowItem>((MainOutShowItem[])Enum.GetValues(typeof(MainOutShowItem)));
 
             /// <summary>显示的右下角按钮; null 时按钮保持界面原样</summary>
             [IniConventionalAttributes]

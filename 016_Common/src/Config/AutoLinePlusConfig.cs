@@ -544,6 +544,18 @@ namespace Common
             const string ConfigApp = "AutoLineConfigPlus";
 
             /// <summary>
+            /// 夹具状态表的标准列(Plus 夹具表自己填的夹具名、设备名、PLC连接、模式、流程): 新配置的状态列和显示列
+            /// </summary>
+            public static readonly PlcStatus.type[] StandardPlcStatus =
+            {
+                PlcStatus.type.fixName,
+                PlcStatus.type.devName,
+                PlcStatus.type.plcConnectStatus,
+                PlcStatus.type.lineMode,
+                PlcStatus.type.lineStatus,
+            };
+
+            /// <summary>
             /// 保存到 配置目录\&lt;strFileName&gt;AutoLineConfigPlus.iconf (节 AutoLineConfigPlus); 失败只记日志
             /// </summary>
             public static void SaveConfig(AutoLineConfigPlus config, string strFileName)
@@ -666,10 +678,10 @@ namespace Common
             public List<LineStatusProgress.alStatusProgress> listalStatusProgress { get; set; } = new List<LineStatusProgress.alStatusProgress>(LineStatusProgress.StandardProgress);
 
             [IniConventionalAttributes]
-            public List<PlcStatus.type> listPlcStatustype { get; set; } = new List<PlcStatus.type>();
+            public List<PlcStatus.type> listPlcStatustype { get; set; } = new List<PlcStatus.type>(StandardPlcStatus);
 
             [IniConventionalAttributes]
-            public List<PlcStatus.type> listPlcStatusDisplay { get; set; } = new List<PlcStatus.type>();
+            public List<PlcStatus.type> listPlcStatusDisplay { get; set; } = new List<PlcStatus.type>(StandardPlcStatus);
 
             [IniConventionalAttributes]
             public List<ConfigInterface.FixDeviceMapping> listFixDeviceMapping { get; set; } = new List<ConfigInterface.FixDeviceMapping>();

@@ -1141,7 +1141,13 @@ namespace Common
         public enum ConvertStatus
         {
         }
-        public static List<object> SpecialTreatment = new List<object>();
+        // The columns that 006 MiniCell's plus fixture grid fills itself (names, connection, mode, stage,
+        // pressures, temperatures, barcode source); the other columns show the PLC's point values.
+        public static List<object> SpecialTreatment = new List<object>
+        {
+            type.devName, type.fixName, type.plcConnectStatus, type.lineMode, type.lineStatus, type.SetPress, type.TestPress,
+            type.FormOrCap, type.FloorStatus, type.AirPress, type.EvnTempLeft, type.EvnTempRight, type.BarcodeComeFrom, type.comeFrom,
+        };
         public enum OperationCtrlType
         {
             eBuffer,
