@@ -104,6 +104,9 @@ namespace BTS.Tests
         {
             SaveConfigNamingServer();
             Steps.StartInterface.StartInterface.Show();
+            // the splash paints on the thread that builds MainFrame: libgdiplus lays out text on one thread at a time
+            var splash = (Form)typeof(Steps.StartInterface.StartInterface).GetField("_wnd", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.True(splash.Visible && !splash.InvokeRequired);
             _frame = new MainFrame(false, false);
             _frame.Show();
 

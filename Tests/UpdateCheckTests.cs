@@ -127,15 +127,12 @@ namespace BTS.Tests
         }
 
         /// <summary>
-        /// the client's start (Program.Main): the splash, whose thread makes the first window, then MainFrame;
+        /// the client's start (Program.Main): the splash, then MainFrame;
         /// the update window that its check opens, once filled (or after 30 s)
         /// </summary>
         static void StartClient()
         {
             Steps.StartInterface.StartInterface.Show();
-            FieldInfo splash = typeof(Steps.StartInterface.StartInterface).GetField("_wnd", BindingFlags.NonPublic | BindingFlags.Static);
-            while (splash.GetValue(null) == null)
-                System.Threading.Thread.Sleep(10);
             var frame = new MainFrame(false, true);
             frame.Show();
             FieldInfo updateWin = typeof(MainFrame).GetField("_updateWin", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -9,13 +9,13 @@ namespace Steps.StartInterface
 {
     /// <summary>
     /// 启动界面：客户端启动时显示程序图片和当前启动步骤。
-    /// Show 在自己的线程上运行启动窗口的消息循环，调用线程忙于创建主界面时它仍能刷新；
+    /// Show 在调用线程（随后创建主界面的线程）上显示启动窗口：libgdiplus 的文字排版不能在两个线程上同时进行，
+    /// 启动窗口若在自己的线程上绘制，会与创建中的主界面同时排版而破坏其字体缓存；设置 Status 时启动窗口立即重绘。
     /// Status 和 Close 可以从任何线程调用，Close 之后的调用不起作用。
     /// </summary>
     public static class StartInterface
     {
         private static StartInterfaceWnd _wnd;
-        private static Thread _thread;
         private static volatile string _status = string.Empty;
         private static volatile bool _closed;
 
@@ -24,30 +24,22 @@ namespace Steps.StartInterface
         /// </summary>
         public static void Show()
         {
-            if (_thread != null)
+            if (_wnd != null)
                 return;
             _closed = false;
             _status = string.Empty;
-            // Mono 把每个 WindowsFormsSynchronizationContext 的 await 后续都投递到首先建立它的线程：
-            // 先在调用线程（主界面的线程）上建立，而不是在结束后的启动界面线程上
+            // Mono 把每个 WindowsFormsSynchronizationContext 的 await 后续都投递到首先建立它的线程：在调用线程（主界面的线程）上建立
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            _thread = new Thread(() =>
+            try
             {
-                try
-                {
-                    _wnd = new StartInterfaceWnd();
-                    Application.Run(_wnd);
-                }
-                catch (Exception ex)
-                {
-                    LogFile.LogErr("启动界面" + ex.ToString());
-                }
-            });
-            _thread.Name = "StartInterface";
-            // 后台线程：Close 没有被调用时也不会让进程继续存在
-            _thread.IsBackground = true;
-            _thread.SetApartmentState(ApartmentState.STA);
-            _thread.Start();
+                _wnd = new StartInterfaceWnd();
+                _wnd.Show();
+                _wnd.Refresh();
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr("启动界面" + ex.ToString());
+            }
         }
 
         /// <summary>
@@ -62,8 +54,7 @@ namespace Steps.StartInterface
                 StartInterfaceWnd wnd = _wnd;
                 if (_closed || wnd == null)
                     return;
-                // 窗口句柄还没有建立时，窗口在 Load 中读取 _status
-                Post(wnd, () => wnd.ShowStatus(_status));
+                Run(wnd, () => wnd.ShowStatus(_status));
             }
         }
 
@@ -72,25 +63,29 @@ namespace Steps.StartInterface
         /// </summary>
         public static void Close()
         {
-            if (_thread == null || _closed)
+            StartInterfaceWnd wnd = _wnd;
+            if (wnd == null || _closed)
                 return;
             _closed = true;
-            StartInterfaceWnd wnd = _wnd;
-            // 窗口句柄还没有建立时，窗口在 Load 中看到 _closed 后自行关闭
-            if (wnd != null)
-                Post(wnd, () => wnd.Close());
-            _thread = null;
             _wnd = null;
+            Run(wnd, wnd.Close);
         }
 
         internal static bool Closed { get { return _closed; } }
 
-        private static void Post(Form wnd, Action action)
+        /// <summary>
+        /// 在窗口的线程上直接执行；从其他线程投递到窗口的线程
+        /// </summary>
+        private static void Run(Form wnd, Action action)
         {
             try
             {
-                if (!wnd.IsDisposed && wnd.IsHandleCreated)
+                if (wnd.IsDisposed || !wnd.IsHandleCreated)
+                    return;
+                if (wnd.InvokeRequired)
                     wnd.BeginInvoke(action);
+                else
+                    action();
             }
             catch (Exception)
             {
@@ -119,6 +114,8 @@ namespace Steps.StartInterface
         internal void ShowStatus(string status)
         {
             lblStatus.Text = status;
+            // 窗口的线程正忙于创建主界面，不处理消息：立即重绘
+            lblStatus.Refresh();
         }
 
         private void StartInterfaceWnd_Load(object sender, EventArgs e)
