@@ -30,6 +30,9 @@ namespace BTS.Tests
             Directory.Delete(_folder, true);
         }
 
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern IntPtr XSetErrorHandler(IntPtr handler);
+
         static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
@@ -113,7 +116,10 @@ namespace BTS.Tests
         {
             ServeANewerClient("127.0.0.1");
             ApiStartTests.UseFreeApiPorts();
-            // a domain of its own: the client's windows begin there afresh, as in a new process
+            // a domain of its own: the client's windows begin there afresh, as in a new process; they make the
+            // process' X error handler their own, which is put back once the domain and that handler are gone
+            IntPtr xErrorHandler = XSetErrorHandler(IntPtr.Zero);
+            XSetErrorHandler(xErrorHandler);
             AppDomain domain = AppDomain.CreateDomain("BTS", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
@@ -123,6 +129,7 @@ namespace BTS.Tests
             finally
             {
                 AppDomain.Unload(domain);
+                XSetErrorHandler(xErrorHandler);
             }
         }
 
