@@ -30,9 +30,6 @@ namespace BTS.Tests
             Directory.Delete(_folder, true);
         }
 
-        [System.Runtime.InteropServices.DllImport("libX11")]
-        static extern IntPtr XSetErrorHandler(IntPtr handler);
-
         static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
@@ -116,21 +113,12 @@ namespace BTS.Tests
         {
             ServeANewerClient("127.0.0.1");
             ApiStartTests.UseFreeApiPorts();
-            // a domain of its own: the client's windows begin there afresh, as in a new process; they make the
-            // process' X error handler their own, which is put back once the domain and that handler are gone
-            IntPtr xErrorHandler = XSetErrorHandler(IntPtr.Zero);
-            XSetErrorHandler(xErrorHandler);
+            // a domain of its own: the client's windows begin there afresh, as in a new process. It is not unloaded:
+            // under Mono its windows made the process' X error handler their own, and after an unload that handler was
+            // freed code and Mono's class data the domains shared was broken (the test host crashed in later tests)
             AppDomain domain = AppDomain.CreateDomain("BTS", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.DoCallBack(StartClient);
-                Assert.Contains("1. 新的工步类型", (string)domain.GetData("text"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-                XSetErrorHandler(xErrorHandler);
-            }
+            domain.DoCallBack(StartClient);
+            Assert.Contains("1. 新的工步类型", (string)domain.GetData("text"));
         }
 
         /// <summary>
