@@ -113,29 +113,21 @@ namespace BTS.Tests
         {
             ServeANewerClient("127.0.0.1");
             ApiStartTests.UseFreeApiPorts();
-            // a domain of its own: the client's windows begin there afresh, as in a new process
+            // a domain of its own: the client's windows begin there afresh, as in a new process. It is not unloaded:
+            // under Mono its windows made the process' X error handler their own, and after an unload that handler was
+            // freed code and Mono's class data the domains shared was broken (the test host crashed in later tests)
             AppDomain domain = AppDomain.CreateDomain("BTS", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.DoCallBack(StartClient);
-                Assert.Contains("1. 新的工步类型", (string)domain.GetData("text"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            domain.DoCallBack(StartClient);
+            Assert.Contains("1. 新的工步类型", (string)domain.GetData("text"));
         }
 
         /// <summary>
-        /// the client's start (Program.Main): the splash, whose thread makes the first window, then MainFrame;
+        /// the client's start (Program.Main): the splash, then MainFrame;
         /// the update window that its check opens, once filled (or after 30 s)
         /// </summary>
         static void StartClient()
         {
             Steps.StartInterface.StartInterface.Show();
-            FieldInfo splash = typeof(Steps.StartInterface.StartInterface).GetField("_wnd", BindingFlags.NonPublic | BindingFlags.Static);
-            while (splash.GetValue(null) == null)
-                System.Threading.Thread.Sleep(10);
             var frame = new MainFrame(false, true);
             frame.Show();
             FieldInfo updateWin = typeof(MainFrame).GetField("_updateWin", BindingFlags.NonPublic | BindingFlags.Instance);
