@@ -298,6 +298,7 @@ namespace BTS
                 wndChlInfo.EnableSaveStep = Allow(iclient, save, chl, null);
                 wndChlInfo.ViewBackup += new EventHandler(Wnd_ViewBackup);
                 wndChlInfo.ShowDialog();
+                wndChlInfo.Dispose();
             }
         }
 
@@ -349,6 +350,7 @@ namespace BTS
                 viewChlInfo.Backup.SaveFileNameMiddleLine = fb.BackupParam.SaveFileNameMiddleLine;
                 BackupManager.SaveBackupSet("");
             }
+            fb.Dispose();
         }
 
         /// <summary>
@@ -519,6 +521,7 @@ namespace BTS
             CurrentView.JMReport report = new CurrentView.JMReport(sysConfig);
             report.ListChl = listChl;
             report.ShowDialog();
+            report.Dispose();
         }
 
         public static void OnMenuNFReport(SysConfigParam sysConfig, IClient iclient, List<Channel> listChl, DownLoad.DownLoadWnd downLoadWnd, string strPrtVer)
@@ -541,6 +544,7 @@ namespace BTS
             CurrentView.NFReport report = new CurrentView.NFReport(sysConfig);
             report.ListChl = listChl;
             report.ShowDialog();
+            report.Dispose();
         }
 
         public static void OnMenuSaveAsNda(SysConfigParam sysConfig, IClient iclient, List<Channel> listChl, DownLoad.DownLoadWnd downLoadWnd, string strPrtVer)

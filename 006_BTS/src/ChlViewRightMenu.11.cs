@@ -36,7 +36,7 @@ namespace BTS
             // ID. A null result means this test has no task yet, so the dialog opens in add mode
             // instead of modify mode.
             Common.BackupParam param = Common.BackupManager.GetParam(iclient.SvrIP, currChl.DevType, currChl.DevID, currChl.UnitID, currChl.ChlID, testID);
-            BTS.Download.AddBackupWnd addBackupForm = new Download.AddBackupWnd(sysConfig);
+            using BTS.Download.AddBackupWnd addBackupForm = new Download.AddBackupWnd(sysConfig);
             if (param == null)
             {
                 addBackupForm.WndTypee = Download.AddBackupWnd.WndType.AddCurrChl;
@@ -181,6 +181,7 @@ namespace BTS
                 ExportForm.SetTask(listTask2, dwFromCycle, dwToCycle, 1);
                 ExportForm.IsShowDialog = true;
                 ExportForm.ShowDialog();
+                ExportForm.Dispose();
             }
         }
 
@@ -199,7 +200,9 @@ namespace BTS
             {
                 return;
             }
-            new CurrentView.DCIRReport(sysConfig) { ListChl = listChl, IsCurrTest = bCurrTest }.ShowDialog();
+            CurrentView.DCIRReport report = new CurrentView.DCIRReport(sysConfig) { ListChl = listChl, IsCurrTest = bCurrTest };
+            report.ShowDialog();
+            report.Dispose();
         }
 
         public static void OnMenuBCO(Common.SysConfigParam sysConfig, Network.IClient iclient, List<Common.Channel> listChl, bool bCurrTest)
@@ -236,6 +239,7 @@ namespace BTS
             BCOForm.SvrIP = client.SvrIP;
             BCOForm.SetTask(listTask, dwFirstID, dwLastID);
             BCOForm.ShowDialog();
+            BCOForm.Dispose();
         }
 
         public static void OnMenuGF(Common.SysConfigParam sysConfig, Network.IClient iclient, List<Common.Channel> listChl, bool bCurrTest)
@@ -255,7 +259,9 @@ namespace BTS
                 {
                     return;
                 }
-                new BTSDALib.GFReport(client.CurrUserName){ SysConfig = sysConfig,ListChl = listChl,IsCurrTest= bCurrTest }.ShowDialog();
+                BTSDALib.GFReport report = new BTSDALib.GFReport(client.CurrUserName){ SysConfig = sysConfig,ListChl = listChl,IsCurrTest= bCurrTest };
+                report.ShowDialog();
+                report.Dispose();
             }
             catch (System.Exception exp)
             {
@@ -387,6 +393,7 @@ namespace BTS
             RssForm.SetTask(listTask, dwFromCycle, dwToCycle);
             RssForm.IsShowDialog = true;
             RssForm.ShowDialog();  
+            RssForm.Dispose();
         }
 
         public static bool OnMenuSetUnit(Common.SysConfigParam sysConfig, Network.IClient iclient, List<Common.Channel> listChl)
@@ -492,6 +499,7 @@ namespace BTS
                     }
                 }
                 BarcodeAndPrtCountForm.ShowDialog();
+                BarcodeAndPrtCountForm.Dispose();
             }
             catch (System.Exception exp)
             {
@@ -736,6 +744,7 @@ namespace BTS
             {
                 SendReservePause(client, listChl, reservePauseForm.ReserveValue, reservePauseForm.TimeOut, Common.ReservePause.Action.Set);
             }          
+            reservePauseForm.Dispose();
         }
 
         public static void OnMenuCancelReservePause(Common.SysConfigParam sysConfig,Network.IClient iclient, Common.Channel chl, List<Common.Channel> listChl)
@@ -765,6 +774,7 @@ namespace BTS
             {
                 SendReservePause(client, listChl, reservePauseForm.ReserveValue, "", Common.ReservePause.Action.Clear);
             }        
+            reservePauseForm.Dispose();
         }
 
         public static void SendReservePause(Network.Client client, List<Common.Channel> listChl, Common.ReservePause.ReservePauseStepOrCycle reserveValue, string strTimeOut, Common.ReservePause.Action action)
@@ -836,6 +846,7 @@ namespace BTS
                 RightSendDbcConfig.BinSmbus = dbcWnd.BinSmbus;
                 RightSendDbcConfig.SaveConfig();
             }
+            dbcWnd.Dispose();
         }
     }
 

@@ -68,6 +68,7 @@ namespace BTS
                 config.BinSmbus = binEdit.BinSmbus;
                 config.SaveConfig();
             }
+            binEdit.Dispose();
         }
 
         public static void OnSendDbcGeneral(Common.SysConfigParam sysConfig, IClient iclient, Common.Channel chl, List<Common.Channel> listChl)
@@ -108,6 +109,7 @@ namespace BTS
                 config.ListRs485Bin = new List<Common.DBC>();
                 config.SaveConfig();
             }
+            binEdit.Dispose();
         }
 
         /// <summary>
@@ -228,6 +230,7 @@ namespace BTS
             var usr = new Steps.UsrWnd(CurrClient, listChl);
 
             usr.ShowDialog();
+            usr.Dispose();
         }
 
         //7.发送485 BMS数据
@@ -268,6 +271,7 @@ namespace BTS
                 config.ListCanBin = new List<Common.DBC>();
                 config.SaveConfig();
             }
+            binEdit.Dispose();
         }
 
         //8.强制停止发送485 BMS数据
@@ -376,6 +380,7 @@ namespace BTS
                 config.BinSmbus = binEdit.BinSmbus;
                 config.SaveConfig();
             }
+            binEdit.Dispose();
         }
 
         public static void OnStopSendSmbusData(Common.SysConfigParam sysConfig, IClient iclient, Common.Channel chl, List<Common.Channel> listChl)
@@ -442,6 +447,7 @@ namespace BTS
             wnd.DevTypee = currNode.DeviceType;
             wnd.DevID = currNode.DevID;
             wnd.ShowDialog();
+            wnd.Dispose();
         }
 
         //10. CAN Bus Index Map 
@@ -477,6 +483,7 @@ namespace BTS
             wnd.DevTypee = currNode.DeviceType;
             wnd.DevID = currNode.DevID;
             wnd.ShowDialog();
+            wnd.Dispose();
 
         }
 
@@ -559,6 +566,7 @@ namespace BTS
             {
                 client.SendTempMap((byte)currNode.DeviceType, currNode.DevID, wnd.GetPressureMap(), TempBoxMap.Action.Close, OtherDev.type.Pressure);
             }
+            wnd.Dispose();
         }
 
         /// <summary>
@@ -600,6 +608,7 @@ namespace BTS
             {
                 client.SendTempMap((byte)currNode.DeviceType, currNode.DevID, wnd.GetPressureMap(), TempBoxMap.Action.Close, OtherDev.type.HeightGuage);
             }
+            wnd.Dispose();
         }
 
         /// <summary>
@@ -641,6 +650,7 @@ namespace BTS
             {
                 client.SendTempMap((byte)currNode.DeviceType, currNode.DevID, wnd.GetPressureMap(), TempBoxMap.Action.Close, OtherDev.type.TempMode);
             }
+            wnd.Dispose();
         }
 
         /// <summary>

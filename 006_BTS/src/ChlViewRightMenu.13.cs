@@ -301,7 +301,7 @@ namespace BTS
                 {
                     return;
                 }
-                BTS.RigthMenuView.StepEditAndView.QuabeDorUploadConfig quabedorUploadConfig = new BTS.RigthMenuView.StepEditAndView.QuabeDorUploadConfig(ChlViewRightMenu.config, listAllChl);
+                using BTS.RigthMenuView.StepEditAndView.QuabeDorUploadConfig quabedorUploadConfig = new BTS.RigthMenuView.StepEditAndView.QuabeDorUploadConfig(ChlViewRightMenu.config, listAllChl);
                 quabedorUploadConfig.ShowDialog();
                 if (!quabedorUploadConfig.IsTrueConfig)
                 {
@@ -354,7 +354,7 @@ namespace BTS
                         return;
                     }
                 }
-                Steps.StepEdit stepEdit = new Steps.StepEdit(sysConfig, chl.DevType, chl.DevID, Steps.StepEdit.type.查看);
+                using Steps.StepEdit stepEdit = new Steps.StepEdit(sysConfig, chl.DevType, chl.DevID, Steps.StepEdit.type.查看);
                 stepEdit.CurrChl = chl;
                 stepEdit.StartDev = iclient.LookForDev(chl.DevType, chl.DevID);
                 stepEdit.ClientVersion = MainFrame.Title;

@@ -40,7 +40,7 @@ namespace BTS
             Client client = iclient as Client;
             if (client == null) return;
 
-            StepEdit wnd = new StepEdit(sysConfig, chl.DevType, chl.DevID);
+            using StepEdit wnd = new StepEdit(sysConfig, chl.DevType, chl.DevID);
             wnd.CurrChl = chl;
             wnd.StartDev = iclient.LookForDev(chl.DevType, chl.DevID);
             wnd.ClientVersion = MainFrame.Title;
@@ -246,7 +246,7 @@ namespace BTS
             Client9 client = iclient as Client9;
             if (client == null) return;
 
-            StepEdit wnd = new StepEdit(sysConfig, chl, StepEdit.type.Start, listAllChl, listChl, BackupManager.GetIsSetBackup(), BackupManager.GetDefault());
+            using StepEdit wnd = new StepEdit(sysConfig, chl, StepEdit.type.Start, listAllChl, listChl, BackupManager.GetIsSetBackup(), BackupManager.GetDefault());
             wnd.ClientVersion = MainFrame.Title;
             wnd.UserName = iclient.CurrUserName;
             wnd.CurrRange = chl.ChgParalRange;
@@ -708,6 +708,7 @@ namespace BTS
                 }
                 wnd.fucBarcodeMatchsProcessNamePlus += MiddleBarcodeMatchsProcessNamePlus;
                 wnd.ShowDialog();
+                wnd.Dispose();
             }
             catch (Exception ex)
             {
@@ -757,6 +758,7 @@ namespace BTS
                     wnd.SysConfig = sysConfig;
                     wnd.Client = client;
                     wnd.ShowDialog();
+                    wnd.Dispose();
                 }
                 else if (sysConfig.sysSet.StartModee ==
                     SystemSet.StartMode.MB_Start_HW_DS)
@@ -769,6 +771,7 @@ namespace BTS
                     wnd.listChl = listAllChl;
 
                     wnd.ShowDialog();
+                    wnd.Dispose();
                 }
                 else if (sysConfig.sysSet.StartModee ==
                  SystemSet.StartMode.MB_ScanBarcodeStart_HW_DS)
@@ -790,7 +793,9 @@ namespace BTS
                         wnd.listChl = listAllChl;
 
                         wnd.ShowDialog();
+                        wnd.Dispose();
                     }
+                    wndScanBarcode.Dispose();
                 }
                 else if (sysConfig.sysSet.StartModee ==
                     SystemSet.StartMode.万润使用MB启动保证前一步简单工步)
@@ -801,6 +806,7 @@ namespace BTS
                     wnd.SysConfig = sysConfig;
                     wnd.Client = client;
                     wnd.ShowDialog();
+                    wnd.Dispose();
                 }
             }
             catch (Exception ex)
@@ -849,6 +855,7 @@ namespace BTS
                     wnd.SysConfig = sysConfig;
                     wnd.Client = client;
                     wnd.ShowDialog();
+                    wnd.Dispose();
                 }
             }
             catch (Exception ex)
@@ -905,7 +912,9 @@ namespace BTS
                         wnd.Client = client;
                         wnd.listChl = listAllChl;
                         wnd.ShowDialog();
+                        wnd.Dispose();
                     }
+                    wndScanBarcode.Dispose();
                 }
 
                 // This is a separate if rather than else if, but the two start modes differ, so at
@@ -929,7 +938,9 @@ namespace BTS
                         wnd.Client = client;
                         wnd.listChl = listAllChl;
                         wnd.ShowDialog();
+                        wnd.Dispose();
                     }
+                    wndScanBarcode.Dispose();
                 }
             }
             catch (Exception ex)

@@ -85,7 +85,9 @@ namespace BTS
                         wndMBStarttup.Client = client;
                         wndMBStarttup.listChl = listAllChl;
                         wndMBStarttup.ShowDialog();
+                        wndMBStarttup.Dispose();
                     }
+                    scancode.Dispose();
                 }
                 else if (sysConfig.sysSet.StartModee == Common.SystemSet.StartMode.新能泽登测内阻扫码启动)
                 {
@@ -96,6 +98,7 @@ namespace BTS
                     wnd.listChl = listChl;
                     wnd.Client = client;
                     wnd.ShowDialog();
+                    wnd.Dispose();
                 }
                 else if (sysConfig.sysSet.StartModee == Common.SystemSet.StartMode.赛格Boots扫码启动)
                 {
@@ -110,6 +113,7 @@ namespace BTS
                     wnd.fixture = fix;
                     wnd.autoline = autoLine;
                     wnd.ShowDialog();
+                    wnd.Dispose();
                 }
                 else if (sysConfig.sysSet.StartModee == Common.SystemSet.StartMode.光大汇成扫码启动)
                 {
@@ -119,6 +123,7 @@ namespace BTS
                     wnd.listChl = listChl;
                     wnd.Client = client;
                     wnd.ShowDialog();
+                    wnd.Dispose();
                 }
 
 
@@ -173,6 +178,7 @@ namespace BTS
             // and step through the event arguments.
             wndStartFloor.StartByFloor += new EventHandler(Wnd_StartByFloor);
             wndStartFloor.ShowDialog();
+            wndStartFloor.Dispose();
         }
 
         /// <summary>
@@ -397,7 +403,7 @@ namespace BTS
             {
                 return;
             }
-            TempBoxMapWnd wnd = new TempBoxMapWnd();
+            using TempBoxMapWnd wnd = new TempBoxMapWnd();
             if (dev.TempMap.DicMap.Count > 0)
             {
                 // The dialog is pre-filled with the thermostat of the first existing map entry,
@@ -630,6 +636,7 @@ namespace BTS
             client.SendFlushDf(listChl[0].DevType, listChl[0].DevID);
             BTS.CurrentView.HisContinueMultWnd wnd = new CurrentView.HisContinueMultWnd(sysConfig,iclient, listChl);
             wnd.ShowDialog();
+            wnd.Dispose();
         }
 
 
@@ -707,7 +714,7 @@ namespace BTS
             {
                 return;
             }
-            StepJump wnd = new StepJump();
+            using StepJump wnd = new StepJump();
             // The window state is stored as an integer and defaults to 0 when nothing is saved.
             wnd.WindowState = (System.Windows.Forms.FormWindowState)Common.BTSAuto.ReadInt("StepJumpWndState", "0");
             System.Drawing.Size s = Common.BTSAuto.ReadSize("StepJumpWndSize", "");

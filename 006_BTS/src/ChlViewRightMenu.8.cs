@@ -299,7 +299,7 @@ namespace BTS
             // is left unchanged; only the charge range comes from the copy below.
             Common.Channel ch = new Common.Channel(chl);
             Common.MySql.GetChlRange(ch.SvrIP, ch);
-            StepEdit dlg = new StepEdit(sysConfig, chl.DevType, chl.DevID, StepEdit.type.reset_step);
+            using StepEdit dlg = new StepEdit(sysConfig, chl.DevType, chl.DevID, StepEdit.type.reset_step);
             dlg.Client = client;
             dlg.StartDev = client.LookForDev(chl.DevType, chl.DevID);
             dlg.EnableZwjVer = client.AllowZwjFunc;
@@ -366,7 +366,7 @@ namespace BTS
             // The opening check runs again here, even though the caller has already run it.
             if (!OnMenuResetStepOpening(sysConfig, client, listChl, null)) return;
 
-            StepEdit dlg = new StepEdit(sysConfig, chl, StepEdit.type.reset_step, listChl, listChl, false, null);
+            using StepEdit dlg = new StepEdit(sysConfig, chl, StepEdit.type.reset_step, listChl, listChl, false, null);
             dlg.ClientVersion = MainFrame.Title;
             dlg.UserName = iclient.CurrUserName;
             dlg.CurrRange = chl.ChgParalRange;
@@ -447,6 +447,7 @@ namespace BTS
                 dlg.WndViewList = wndViewList;
                 dlg.ShowDialog();
             }            
+            dlg.Dispose();
         }
 
         public static void OnMenuChlCopy(SysConfigParam sysConfig, IClient iclient, Common.Channel chl, List<Common.Channel> listChl, NodeEx currNode)
@@ -472,7 +473,7 @@ namespace BTS
             if (client == null) return;
 
 
-            StepEdit dlg = new StepEdit(sysConfig, chl.DevType, chl.DevID, StepEdit.type.start_copy);
+            using StepEdit dlg = new StepEdit(sysConfig, chl.DevType, chl.DevID, StepEdit.type.start_copy);
             dlg.CurrChl = chl;
             dlg.Client = client;
             dlg.StartDev = client.LookForDev(chl.DevType, chl.DevID);

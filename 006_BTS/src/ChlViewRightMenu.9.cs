@@ -26,7 +26,7 @@ namespace BTS
             {
                 related = Common.BackupManager.GetDefault();
             }
-            Steps.StepEdit edit = new Steps.StepEdit(sysConfig, chl, Steps.StepEdit.type.copyChl, client.LookForChls(currNode.DeviceType, currNode.DevID), listChl, IsSetBackup, related);
+            using Steps.StepEdit edit = new Steps.StepEdit(sysConfig, chl, Steps.StepEdit.type.copyChl, client.LookForChls(currNode.DeviceType, currNode.DevID), listChl, IsSetBackup, related);
             edit.CurrChl = chl;
             edit.StartDev = client.LookForDev(chl.DevType, chl.DevID);
             edit.EnableBackup = Allow(client, UserManager.type.Backup, chl, null);
@@ -344,6 +344,7 @@ namespace BTS
                 wnd.DevTypee = currNode.DeviceType;
                 wnd.DevID = currNode.DevID;
                 OnChlMap9s(client, wnd);
+                wnd.Dispose();
                 return;
             }
             Client client0 = iclient as Client;
@@ -354,6 +355,7 @@ namespace BTS
             if (Common.DevType.IsPlus(currNode.DeviceType))
             {
                 OnChlMapPlus(sysConfig, client0, wnd0);
+                wnd0.Dispose();
                 return;
             }
             // Device types from SIR_3 upward get their mapping from locally held 83 device info;
@@ -363,6 +365,7 @@ namespace BTS
                 // The main grid is set up as 32 units by 32 channels before the dialog is filled.
                 wnd0.InitMainMap(32, 32, 16, 4 );
                 OnChlMap83(wnd0, sysConfig, client0);
+                wnd0.Dispose();
             }
             else
             {

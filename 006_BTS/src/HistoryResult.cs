@@ -1565,6 +1565,7 @@ namespace BTS
 				wnd.SetTask(listTasksSorted, min, max, 1);
 				wnd.IsShowDialog = true;
 				wnd.ShowDialog();
+				wnd.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -2077,6 +2078,7 @@ namespace BTS
 				gfReport.IsCurrTest = false;
 				gfReport.ListChl = listChl;
 				gfReport.ShowDialog();
+				gfReport.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -2109,6 +2111,7 @@ namespace BTS
 			    bcoReport.SvrIP = _cndWnd.Client.SvrIP;
 				bcoReport.SetTask(taskParams, min, max);
 				bcoReport.ShowDialog();
+				bcoReport.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -2245,6 +2248,7 @@ namespace BTS
                     }
                 }
                 wnd.ShowDialog();
+                wnd.Dispose();
             }
 			catch (System.Exception ex)
 			{

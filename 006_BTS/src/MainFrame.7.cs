@@ -1098,6 +1098,7 @@ namespace BTS
                     _updateWin.StartPosition = FormStartPosition.CenterScreen;
                     _updateWin.FormBorderStyle = FormBorderStyle.FixedDialog;
                     _updateWin.ShowDialog();
+                    _updateWin.Dispose();
                 }));
 
                 // When the check returns false the dialog is closed from here, if the queued
