@@ -127,6 +127,10 @@ namespace Common.Ndc
         public string SmbusStingValue(uint nLogCode, uint nRealID) { return string.Empty; }
         #endregion
 
+        // 日志的五个值(Value1..5)所对应的曲线轴; 四个值的轴
+        private static readonly AxisType[] LogValueAxes = { AxisType.Cap1, AxisType.Cap2, AxisType.Cap3, AxisType.Curr, AxisType.Volt };
+        private static readonly AxisType[] LogValueAxes4 = { AxisType.CEng, AxisType.DEng, AxisType.VVV, AxisType.CCC };
+
         /// <summary>
         /// 各日志记录(见 NdcFile.Log)按曲线的数据轴取值加到各曲线的 ListData: 日志码(LogCode、BatCode)、所属主记录序号(LogIndex、SeqID)、
         /// 时间(ATime、Time: 1970年起的秒)、日志的五个值(Cap1、Cap2、Cap3、Curr、Volt; 四个值的轴 CEng、DEng、VVV、CCC 为前四个); 其余轴为0
@@ -144,10 +148,10 @@ namespace Common.Ndc
                 foreach (CurveDatas line in listCurveData)
                 {
                     AxisType t = line.LineParam.AxisType;
-                    int nValue = Array.IndexOf(new[] { AxisType.Cap1, AxisType.Cap2, AxisType.Cap3, AxisType.Curr, AxisType.Volt }, t);
+                    int nValue = Array.IndexOf(LogValueAxes, t);
                     if (nValue < 0)
                     {
-                        nValue = Array.IndexOf(new[] { AxisType.CEng, AxisType.DEng, AxisType.VVV, AxisType.CCC }, t);
+                        nValue = Array.IndexOf(LogValueAxes4, t);
                     }
                     line.ListData.Add(t == AxisType.LogCode || t == AxisType.BatCode ? LogCode()
                         : t == AxisType.LogIndex || t == AxisType.SeqID ? SeqID(true)
