@@ -476,8 +476,11 @@ namespace DorveMex.BLL
 
         /// <summary>
         /// Brings one device online. A failed work-state or occupied query aborts the whole device,
-        /// while a failed connect or base-info read skips only that box.
+        /// while a failed connect or base-info read skips only that box. One device is brought online
+        /// at a time: the window's tree and a calibration task share this instance, and two passes on
+        /// the same box at once take each other's answers.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void Online_Dev(Device dev)
         {
             DevType.type devType = dev.DevType;
