@@ -3,7 +3,8 @@
 // ConfigWnd from the saved file; the History tab's query (HistoryResult) against MariaDB with a finished test, whose row
 // stays selected on a right click;
 // Tools > 下载日志's window (DownloadLogWnd) downloading the stand-in device server's logs; Tools > 中位机列表 (ZwjListWnd)
-// setting the address typed into a unit's IP cell on the stand-in.
+// setting the address typed into a unit's IP cell on the stand-in; a server's remark from Add server, changed in the
+// server node's remark window, shown by the next start.
 using System;
 using System.Data;
 using System.Diagnostics;
@@ -215,6 +216,55 @@ namespace BTS.Tests
             }
             search.Stop();
             server.Stop();
+        }
+
+        /// <summary>answers the dialog of type T when it shows</summary>
+        static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var typer = new Timer { Interval = 100, Enabled = true };
+            typer.Tick += delegate
+            {
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dlg == null)
+                    return;
+                typer.Dispose();
+                answer(dlg);
+            };
+        }
+
+        [Fact]
+        public void ServerRemarkChangedAfterAddServerIsShownByTheNextStart()
+        {
+            // a fresh client with its stand-in server, as ClientStartTests starts it
+            using (var start = new ClientStartTests())
+            {
+                Call(start, "StartFresh");
+                var frame = (MainFrame)Field(start, "_frame");
+                // the server node's Add server: 127.0.0.5:9000 with remark A; then the new node's remark window: B
+                Answer<AddSvr>(dlg =>
+                {
+                    ((Control)Field(dlg, "_txtIP")).Text = "127.0.0.5:9000";
+                    ((Control)Field(dlg, "_txtRemark")).Text = "A";
+                    Call(dlg, "OnOK");
+                });
+                Call(frame, "OnAddSvr");
+                var tree = (DevComponents.AdvTree.AdvTree)Field(frame, "advTree1");
+                tree.SelectedNode = tree.Nodes.OfType<NodeEx>().Single(n => n.SvrIP == "127.0.0.5");
+                Answer<DevTree.ModifyRemark>(dlg => { dlg.Remark = "B"; dlg.DialogResult = DialogResult.OK; });
+                Call(frame, "MenuItemModifyRemark_Click", null, EventArgs.Empty);
+
+                // closed and started again from the saved configuration
+                typeof(MainFrame).GetField("_closeNoTip", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frame, true);
+                frame.Close();
+                foreach (Network.Client client in frame.DicClient.Values)
+                    client.Dispose();
+                frame.Dispose();
+                frame = new MainFrame(false, false);
+                typeof(ClientStartTests).GetField("_frame", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(start, frame);
+                frame.Show();
+                tree = (DevComponents.AdvTree.AdvTree)Field(frame, "advTree1");
+                Assert.Equal("B", tree.Nodes.OfType<NodeEx>().Single(n => n.SvrIP == "127.0.0.5").Remark);
+            }
         }
     }
 }

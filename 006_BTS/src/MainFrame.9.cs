@@ -797,9 +797,10 @@ namespace BTS
                 return;
 
             // The IP is stored in the server list and remark map before the node is added, and the
-            // config is saved last so a failed dialog changes nothing.
+            // config is saved last so a failed dialog changes nothing. The remark is keyed by the IP
+            // alone, as the server node's remark window and the alarm list key it.
             _sysConfig.AllSvrList.Add(addSvr.SvrIP);
-            _sysConfig.DicSvrRemark[addSvr.SvrIP] = addSvr.Remark;
+            _sysConfig.DicSvrRemark[addSvr.SvrIP.Split(':')[0]] = addSvr.Remark;
             AddSvrNode(addSvr.SvrIP);
 
             string user = "";

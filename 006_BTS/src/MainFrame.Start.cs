@@ -416,7 +416,8 @@ namespace BTS
             node.imageList = advTree1.ImageList;
             node.IsOnline = false;
             string remark;
-            if (_sysConfig.DicSvrRemark.TryGetValue(svr, out remark) || _sysConfig.DicSvrRemark.TryGetValue(ip, out remark))
+            // 备注按 IP 保存(添加服务器和备注窗口所写); 以前的配置里添加的服务器备注存在 "IP:端口" 下
+            if (_sysConfig.DicSvrRemark.TryGetValue(ip, out remark) || _sysConfig.DicSvrRemark.TryGetValue(svr, out remark))
             {
                 node.Remark = remark;
             }
