@@ -580,6 +580,16 @@ namespace BTS.Tests
                 Assert.Equal(WorkType.type.Finish, _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status);
                 Assert.True(File.Exists(Path.Combine(cfg.BackUpPath, "ScheduleTable.DBF")));
                 Assert.True(File.Exists(Path.Combine(cfg.BackUpPath, "CellNameTable.DBF")));
+                // both name the test and its step file as the start sent them (the test's note); TESTNAME holds 20 characters
+                foreach (var t in new[] { Tuple.Create("ScheduleTable.DBF", 3, 6), Tuple.Create("CellNameTable.DBF", 7, 5) })
+                {
+                    var dbf = new Common.DBF.DbfFile(System.Text.Encoding.Default);
+                    dbf.Open(Path.Combine(cfg.BackUpPath, t.Item1), FileMode.Open);
+                    Common.DBF.DbfRecord row = dbf.ReadNext();
+                    dbf.Close();
+                    Assert.Equal(fix.FormationName.Substring(0, Math.Min(20, fix.FormationName.Length)), row[t.Item2].Trim());
+                    Assert.Equal("AutoLineForm.xml", row[t.Item3].Trim());
+                }
                 string log = Log();
                 Assert.Contains("BTS判定结果: 1:1,2:1", log);
                 Assert.DoesNotContain("get result timeout", log);

@@ -1,6 +1,7 @@
 // Stand-in for the middle-machine (中位机) device server: its MySQL database bts63 (db/schema.sql) on
 // 127.0.0.1 with the account of its settings: the users and groups it logs clients in with, and the
 // rows of each test it records (test while it runs, and its start day's h_test<yyyyMMdd> from its start, updated when it ends;
+// its note in test_note from its start;
 // the step list it started with in h_bts85_step<yyyyMMdd>; a moved test's row is copied to its new channel).
 using System;
 using System.Collections.Generic;
@@ -147,7 +148,7 @@ namespace DeviceServer
             };
         }
 
-        /// <summary>a started test: its row in test with the start remark, the channel's barcode and the path of its data file</summary>
+        /// <summary>a started test: its row in test with the start remark, the channel's barcode and the path of its data file, and its test_note row</summary>
         public void TestStarted(uint devUid, int unitID, int chlID, uint testID, TestInfo info, string barcode, uint stepID, string testGuid, string ndcPath)
         {
             var p = new List<MySqlParameter>(Key(devUid, unitID, chlID, testID))
@@ -167,6 +168,9 @@ namespace DeviceServer
             Execute("create table if not exists h_test" + suffix + " like h_test");
             Execute("replace into h_test" + suffix + " select * from test where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id = @test",
                 Key(devUid, unitID, chlID, testID));
+            // the test's note (test name, step file, batch, creator, remark): the auto-line's exports read it by the channel and test id
+            Execute("insert into test_note (test_id, dev_uid, unit_id, chl_id, test_name, step_name, step_id, batch_no, creator, info, update_time)"
+                + " values (@test, @uid, @unit, @chl, @name, @step, @stepid, @batch, @creator, @info, now())", p.ToArray());
         }
 
         /// <summary>
