@@ -333,7 +333,7 @@ namespace BTS.Tests
         {
             var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = name, StepFileName = name };
             var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
-            item.Limit.limitCurr = "2000";
+            item.Limit.limitCurr = "2";
             item.Limit.limitTime = ms.ToString();
             step.ListStep.Add(item);
             step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 2 });

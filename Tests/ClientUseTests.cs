@@ -1,7 +1,7 @@
 // The client's jobs after the start, the user's way from a fresh install (no SysConfigParam.iconf):
 // login as the first account of db/schema.sql, then (1) the channel menu's start on two selected
 // channels opens StepEdit, whose Start sends the step list to the stand-in device server (stubs/DeviceServer);
-// the running channel's steps read back for jump/reset; (2) 用户管理 adds a user through the device server, which keeps it in its DB (userinfo).
+// the running channel's steps read back for jump/reset; a step above the channel's 10 A range is refused there; (2) 用户管理 adds a user through the device server, which keeps it in its DB (userinfo).
 // (3) the channel menu's unlock reaches the device server, and the channel then runs a step whose time was typed as hh:mm:ss to that time.
 using System;
 using System.Collections.Generic;
@@ -66,7 +66,7 @@ namespace BTS.Tests
                 File.Delete(_netIniPath);
         }
 
-        /// <summary>closes the message boxes the client shows (Mono's are forms), keeping their texts</summary>
+        /// <summary>closes the message boxes the client shows (Mono's are forms), keeping their texts (Mono keeps the message in msgbox_text)</summary>
         static Timer CloseMessageBoxes(List<string> texts)
         {
             var timer = new Timer { Interval = 100 };
@@ -74,7 +74,7 @@ namespace BTS.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
                 {
-                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text);
+                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text + " " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
                     f.Close();
                 }
             };
@@ -122,12 +122,10 @@ namespace BTS.Tests
             return view;
         }
 
-        [Fact]
-        public void Start_through_StepEdit_on_two_channels_reaches_the_server()
+        /// <summary>the channel menu's start on the selected channels, in its StepEdit a charge step of the given current (A), then Start; true when the window's checks let it start</summary>
+        bool StartSingle(ChlView.PanelChlView view, int[] chlIDs, string curr, List<string> shown)
         {
-            Network.Client client;
-            ChlView.PanelChlView view = StartAndLogin(out client);
-            ChlView.BatteryCellBase[] cells = view.Cells.Where(c => c.ChlItem.ChlID == 2 || c.ChlItem.ChlID == 5).ToArray();
+            ChlView.BatteryCellBase[] cells = view.Cells.Where(c => chlIDs.Contains(c.ChlItem.ChlID)).ToArray();
             foreach (ChlView.BatteryCellBase c in view.Cells)
                 c.ChlItem.IsSelect = cells.Contains(c);
             view.SetMouseInCell(cells[0], true);
@@ -147,7 +145,7 @@ namespace BTS.Tests
                     return;
                 timer.Stop();
                 var item = new StepItem(StepType.type.CCChg) { StepID = 1 };
-                item.Limit.limitCurr = "2000";
+                item.Limit.limitCurr = curr;
                 item.Limit.limitTime = "600000";
                 var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, TestName = "ClientUseTests", StepFileName = "ClientUseTests" };
                 step.ListStep.Add(item);
@@ -159,21 +157,42 @@ namespace BTS.Tests
                     wnd.Close();
             };
             timer.Start();
-            var shown = new List<string>();
             Timer closer = CloseMessageBoxes(shown);
             typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(start) });
             LogFile.GetInstance().Flush();
             closer.Stop();
+            return started;
+        }
+
+        [Fact]
+        public void Start_through_StepEdit_on_two_channels_reaches_the_server()
+        {
+            Network.Client client;
+            ChlView.PanelChlView view = StartAndLogin(out client);
+            var shown = new List<string>();
+            bool started = StartSingle(view, new[] { 2, 5 }, "2", shown);
             Assert.True(started, "StepEdit's start went through its checks; shown: " + string.Join("\n", shown) + "; log: " + string.Join("\n",
                 Directory.GetFiles(_logDir, "*.log", SearchOption.AllDirectories).SelectMany(f => File.ReadAllLines(f, System.Text.Encoding.Unicode))));
             WaitFor(() => _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Status == WorkType.type.START
                 && _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(5).Status == WorkType.type.START, "the server's channels 2 and 5 started");
             // the running channel's steps read back as the jump/reset windows read them (saved with the start)
-            Channel chl5 = cells[1].ChlItem;
+            Channel chl5 = view.Cells.Single(c => c.ChlItem.ChlID == 5).ChlItem;
             Step saved = null;
             WaitFor(() => (saved = BTSDALib.StepHelper.GetStep(chl5, "127.0.0.1", false)).ListStep.Count == 2, "the started steps saved");
             Assert.Equal(StepType.type.CCChg, saved.ListStep[0].StepTypee);
+        }
+
+        [Fact]
+        public void A_step_above_the_channels_current_range_is_refused_by_the_start_window()
+        {
+            Network.Client client;
+            ChlView.PanelChlView view = StartAndLogin(out client);
+            var shown = new List<string>();
+            // the stand-in's channels report a 10 A charge range at online
+            Assert.False(StartSingle(view, new[] { 4 }, "12", shown));
+            Assert.Contains(shown, t => t.Contains(Common.Resource.Resource.currRange + ": 10A"));
+            Assert.Equal(WorkType.type.Idle, _server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(4).Status);
         }
 
         [Fact]

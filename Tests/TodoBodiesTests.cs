@@ -74,7 +74,7 @@ namespace BTS.Tests
         {
             var manager = FormatterServices.GetUninitializedObject(typeof(DownloadStepGuidFileManager));
             typeof(DownloadStepGuidFileManager).GetField("_chl", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(manager, new Channel { DevType = DevType.type.None, ChgParalRange = 10 });
+                .SetValue(manager, new Channel { DevType = DevType.type.None, ChgCurrRange = 10 });
             var data = new List<byte>();
             foreach (ConditionStep.type t in new[] { ConditionStep.type.can5, ConditionStep.type.env, ConditionStep.type.VALUE, ConditionStep.type.smbuscheck })
             {

@@ -189,8 +189,17 @@ namespace Common
         public string Barcode = string.Empty;
         public string StartRemark = string.Empty;
         public string BdmsBarcode = string.Empty;
-        public float ChgParalRange;
-        public List<float> ListParalRange = new List<float>();
+        /// <summary>并联组的充电电流量程: 主通道(副通道取其 ParallMainChl)与各副通道的 ChgCurrRange 之和; 没并联时为本通道的</summary>
+        public float ChgParalRange { get { Channel main = ParallMainChl ?? this; return main.ChgCurrRange + main.ParallChls.Sum(c => c.ChgCurrRange); } }
+        /// <summary>并联组的各档电流量程: 主通道的每档 ListStepRange 加上各副通道的同一档</summary>
+        public List<float> ListParalRange
+        {
+            get
+            {
+                Channel main = ParallMainChl ?? this;
+                return main.ListStepRange.Select((r, i) => r + main.ParallChls.Sum(c => i < c.ListStepRange.Count ? c.ListStepRange[i] : 0)).ToList();
+            }
+        }
         public bool IsCaling;
         public uint PrtCode;
         public bool IsUploadingDF;
