@@ -124,7 +124,7 @@ namespace BTS.Tests
                 server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Start(new List<SELNEVEX.TStepInfo> { SELNEVEX.TStepInfo.CreateBuilder().SetStepID(1).Build() }, 1, 7);
                 Channel chl2 = frame.DicClient["127.0.0.1"].LookForChl(DevType.type.SELNEVEXMini, 1, 0, 2);
                 WaitFor(() => chl2.IsRunning);
-                Assert.Contains("chlid=\"2\" reservepause=\"1\">working</status>", api("<cmd>getchlstatus</cmd><list><status ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"2\">true</status></list>"));
+                Assert.Contains("chlid=\"2\" reservepause=\"0\">working</status>", api("<cmd>getchlstatus</cmd><list><status ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"2\">true</status></list>"));
             });
         }
 

@@ -109,9 +109,9 @@ namespace BTS.PipeAPI
                             SetAttribute(_xmlDoc, nodeLight, "devid", data.Item1.DevID.ToString());
                             SetAttribute(_xmlDoc, nodeLight, "subdevid", data.Item1.UnitIDDisplay.ToString());
                             SetAttribute(_xmlDoc, nodeLight, "chlid", data.Item1.ChlIDDisplay.ToString());
-                            // The same flag drives both the reservepause attribute and whether the
-                            // state word is sent.
-                            SetAttribute(_xmlDoc, nodeLight, "reservepause" , data.Item3 ? "1" : "0");
+                            // reservepause is the channel's reserve-pause flag (Item4); the channel's
+                            // existence (Item3) decides whether the state word is sent.
+                            SetAttribute(_xmlDoc, nodeLight, "reservepause" , data.Item4 ? "1" : "0");
                             // When the flag is false the text is "false" whatever the work state;
                             // e.g. working with flag false sends "false", with flag true sends
                             // "working".
