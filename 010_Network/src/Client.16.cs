@@ -90,6 +90,7 @@ namespace Network
                     }
                     chl.ReservePauseTime = main.ReserveTime;
                     chl.ReservePauseTimeOut = main.ReserveTimeOut;
+                    SetReservePauseFlags(chl);
                     chl.VoiceLightState = main.VoiceLightState;
 					chl.ForbidResume = main.ForbidResume != 0;
                     chl.IsCaling = main.IsCali != 0;
@@ -109,6 +110,7 @@ namespace Network
                     }
                     // Only channels that carried main data are reported as received and get a
                     // curve point, all stamped with the single time taken before the loop.
+                    chl.DtRecTime = now;
                     listChlData.Add(chl);
 
                     AddCurveData(chl, now);
@@ -124,6 +126,7 @@ namespace Network
                     if (auxChl != null)
                     {
                         auxChl.Value = item.Value;
+                        auxChl.DtRecTime = now;
                     }
 					else
 					{
@@ -141,6 +144,7 @@ namespace Network
 							auxChl.ChlType = type;
 							auxChl.TypeID = item.TypeID;
 							auxChl.Value = item.Value;
+							auxChl.DtRecTime = now;
 							IEnumerable<Common.AuxChl> auxChlItrator =chl.ListAuxChl.Where(table => table.ChlType == type);
 							// PlusAuxMap numbers new channels per type starting at 1: if two
 							// channels of this type already exist, the new one gets 3.
@@ -235,6 +239,17 @@ namespace Network
                 SendMsgToParent(null, packet, NetEvent.type.Pan_Exception,0);
             }
 		
+        }
+
+        /// <summary>
+        /// 由设备报告的预约暂停设置通道的标记: 预约类型(0xFF已存为0)位0为有未到的预约暂停点(循环/工步),
+        /// 位1为预设时间暂停; 超时时间大于0为暂停正在计时
+        /// </summary>
+        private static void SetReservePauseFlags(Common.Channel chl)
+        {
+            chl.HaveReservePause = (chl.ReservePauseType & 1) != 0;
+            chl.HaveReservePausePreTime = (chl.ReservePauseType & 2) != 0;
+            chl.IsReservePauseTimeOut = chl.ReservePauseTimeOut > 0;
         }
 
         //-- 发送启动命令

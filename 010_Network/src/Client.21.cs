@@ -299,6 +299,7 @@ namespace Network
                             {
                                 chl.ReservePauseType = RtData.ReserveStopType;
                             }
+                            SetReservePauseFlags(chl);
 
                             listRtChls.Add(chl);
                             AddCurveData(chl, dtNow);
@@ -422,6 +423,7 @@ namespace Network
                             {
                                 chl.ReservePauseType = RtData.ReserveStopType;
                             }
+                            SetReservePauseFlags(chl);
                             
                             // These fields are optional. When one is absent, the channel keeps the
                             // value from an earlier record instead of being reset.
