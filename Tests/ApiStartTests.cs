@@ -153,6 +153,30 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void A_reserve_pause_set_through_the_client_is_listed_by_getpause_and_getchlstatus_until_cancelpause()
+        {
+            WithClient((frame, server, api) =>
+            {
+                var steps = new List<SELNEVEX.TStepInfo> { SELNEVEX.TStepInfo.CreateBuilder().SetStepID(1).Build(), SELNEVEX.TStepInfo.CreateBuilder().SetStepID(2).Build() };
+                server.Dev((byte)DevType.type.SELNEVEXMini, 1).Chl(2).Start(steps, 1, 7);
+                Channel chl2 = frame.DicClient["127.0.0.1"].LookForChl(DevType.type.SELNEVEXMini, 1, 0, 2);
+                WaitFor(() => chl2.IsRunning);
+                string chl = " ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"{0}\"";
+                string point = string.Format(chl, 2) + " cycleid=\"-1\" stepid=\"2\"";
+                Assert.Contains(">ok</setpause>", api("<cmd>setpause</cmd><list count=\"1\"><setpause" + point + " timeout=\"\">true</setpause></list>"));
+                // the device reports the point in the channel's live data until the run reaches it
+                WaitFor(() => chl2.HaveReservePause);
+                string status = api("<cmd>getchlstatus</cmd><list><status" + string.Format(chl, 1) + ">true</status><status" + string.Format(chl, 2) + ">true</status></list>");
+                Assert.Contains("chlid=\"1\" reservepause=\"0\"", status);
+                Assert.Contains("chlid=\"2\" reservepause=\"1\"", status);
+                Assert.Contains("cycleid=\"-1\" stepid=\"2\"", api("<cmd>getpause</cmd><list count=\"1\"><getpause" + string.Format(chl, 2) + ">true</getpause></list>"));
+                Assert.Contains(">ok</cancelpause>", api("<cmd>cancelpause</cmd><list count=\"1\"><cancelpause" + point + ">true</cancelpause></list>"));
+                WaitFor(() => !chl2.HaveReservePause);
+                Assert.False(chl2.HaveReservePause);
+            });
+        }
+
+        [Fact]
         public void Inquire_on_a_running_cc_step_gives_its_step_number_and_cc()
         {
             WithClient((frame, server, api) =>

@@ -348,6 +348,11 @@ namespace BTS
 
         private void OnGetReservePausePlus(NetEvent e)
         {
+            // 接口的查询(请求者为Msg2): 交给它通道(Msg4)和设备回应的预约暂停(Msg5)
+            if (e.Msg2 is BTS.PipeAPI.ApiManagerBase)
+            {
+                ((BTS.PipeAPI.ApiManagerBase)e.Msg2).OnActionResultObject(e.Msg4, e.Msg5);
+            }
             OnGetReservePause(e);
         }
         #endregion

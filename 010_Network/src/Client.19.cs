@@ -393,7 +393,12 @@ namespace Network
         }
 
 
-        private void SendGetReservePausePlus(Channel chl)
+        /// <summary>
+        /// 获取预约暂停的请求者(如接口), 按设备-通道, 回应时带回
+        /// </summary>
+        private readonly ConcurrentDictionary<string, object> _dicGetReservePauseParent = new ConcurrentDictionary<string, object>();
+
+        private void SendGetReservePausePlus(Channel chl, object parent)
         {
             PacketPlus packet = new PacketPlus(533, TPacketReserveGet.DefaultInstance);
             TPacketReserveGet.Builder tPack = ((TPacketReserveGet)packet.Proto).ToBuilder();
@@ -402,6 +407,7 @@ namespace Network
             tPack.ChNo = (uint)chl.ChlID;
             packet.Proto = tPack.Build();
             LogHit(string.Format("通道{0}获取预约暂停信息",chl.ToString()));
+            _dicGetReservePauseParent[string.Format("{0}-{1}-{2}", packet.DevType, packet.DevID, tPack.ChNo)] = parent;
             SendCmd(packet);
         }
         private void OnRespGetReservePausePlus(List<byte> data)
@@ -422,7 +428,23 @@ namespace Network
                 LogErr(string.Format("获取预约暂停指令回应失败，{0}-{1}，result:{2}", (DevType.type)packet.DevType, packet.DevID, packet.ResultStr));
                 return;
             }
-            SendMsgToParent(null, packet, NetEvent.type.GetReservePausePlus, packet.ResultEx, null, resp);
+            // 回应带回通道的预约暂停点(循环/工步)和超时时间: 通道按它标记, 连同请求者交给上层
+            ReservePause reservePause = new ReservePause();
+            reservePause.TimeOut = resp.TimeOut;
+            if (resp.HasStepReserve)
+            {
+                reservePause.ListReserveStepOrCycle.Add(new ReservePause.ReservePauseStepOrCycle { CycleID = resp.StepReserve.CycleNo, StepID = resp.StepReserve.StepNo });
+            }
+            List<Channel> listChl = new List<Channel>();
+            Channel chl = LookForChl((DevType.type)packet.DevType, packet.DevID, 0, (int)resp.ChNo);
+            if (chl != null)
+            {
+                chl.HaveReservePause = resp.HasStepReserve;
+                listChl.Add(chl);
+            }
+            object parent;
+            _dicGetReservePauseParent.TryRemove(string.Format("{0}-{1}-{2}", packet.DevType, packet.DevID, resp.ChNo), out parent);
+            SendMsgToParent(null, packet, NetEvent.type.GetReservePausePlus, packet.ResultEx, parent, resp, listChl, reservePause);
         }
 
 

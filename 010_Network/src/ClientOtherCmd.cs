@@ -261,10 +261,10 @@ namespace Network
         /// <param name="parent"></param>
         public void SendGetReservePause(Channel chl, object parent = null)
         {
-            // Plus channels use their own request, and parent is not passed on for them.
+            // Plus channels use their own request; parent comes back with its answer.
             if (DevType.IsPlus(chl.DevType))
             {
-                SendGetReservePausePlus(chl);
+                SendGetReservePausePlus(chl, parent);
                 return;
             }
             CmdGetReservePause cmd = new CmdGetReservePause(this);

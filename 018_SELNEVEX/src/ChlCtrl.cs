@@ -92,25 +92,28 @@ namespace SELNEVEX {
             "c2VydmUYBCABKAsyGi5CVFNQTFVTLlRQcm90b1N0ZXBSZXNlcnZlUgtTdGVw", 
             "UmVzZXJ2ZRIYCgdUaW1lT3V0GAUgASgNUgdUaW1lT3V0Ii8KD1RSZXNwUmVz", 
             "ZXJ2ZVNldBIcCglPcGVyYXRpb24YASABKA1SCU9wZXJhdGlvbiInChFUUGFj", 
-            "a2V0UmVzZXJ2ZUdldBISCgRDaE5vGAEgASgNUgRDaE5vIhEKD1RSZXNwUmVz", 
-            "ZXJ2ZUdldCJiCg9UUGFja2V0UGFyYWxsZWwSHAoJT3BlcmF0aW9uGAEgASgN", 
-            "UglPcGVyYXRpb24SMQoIUGFyYWxsZWwYAiABKAsyFS5CVFNQTFVTLlRQYXJh", 
-            "bGxlbE1hcFIIUGFyYWxsZWwiYAoNVFJlc3BQYXJhbGxlbBIcCglPcGVyYXRp", 
-            "b24YASABKA1SCU9wZXJhdGlvbhIxCghQYXJhbGxlbBgCIAEoCzIVLkJUU1BM", 
-            "VVMuVFBhcmFsbGVsTWFwUghQYXJhbGxlbCI8ChBUUHJvdG9MaWdodGVuT25l", 
-            "EhIKBENoTm8YASABKA1SBENoTm8SFAoFU3RhdGUYAiABKA1SBVN0YXRlIkEK", 
-            "DlRQYWNrZXRMaWdodGVuEi8KBUxpZ2h0GAEgAygLMhkuQlRTUExVUy5UUHJv", 
-            "dG9MaWdodGVuT25lUgVMaWdodCIOCgxUUmVzcExpZ2h0ZW4iPAoQVFByb3Rv", 
-            "VldSZXNldE9uZRISCgRDaE5vGAEgASgNUgRDaE5vEhQKBVN0YXRlGAIgASgN", 
-            "UgVTdGF0ZSJIChVUUGFja2V0Vm9pY2VXYXJtUmVzZXQSLwoFVldTZXQYASAD", 
-            "KAsyGS5CVFNQTFVTLlRQcm90b1ZXUmVzZXRPbmVSBVZXU2V0IhUKE1RSZXNw", 
-            "Vm9pY2VXYXJtUmVzZXQieAoWVFByb3RvUmVzZXRCYXJjb2RlSXRlbRIWCgZV", 
-            "bml0SUQYASABKA1SBlVuaXRJRBIUCgVDaGxJRBgCIAEoDVIFQ2hsSUQSFgoG", 
-            "VGVzdElEGAMgASgNUgZUZXN0SUQSGAoHQmFyY29kZRgEIAEoCVIHQmFyY29k", 
-            "ZSJQChNUUGFja2V0UmVzZXRCYXJjb2RlEjkKB0JhcmNvZGUYASADKAsyHy5C", 
-            "VFNQTFVTLlRQcm90b1Jlc2V0QmFyY29kZUl0ZW1SB0JhcmNvZGUiTgoRVFJl", 
-            "c3BSZXNldEJhcmNvZGUSOQoHQmFyY29kZRgBIAMoCzIfLkJUU1BMVVMuVFBy", 
-            "b3RvUmVzZXRCYXJjb2RlSXRlbVIHQmFyY29kZWIGcHJvdG8z"));
+            "a2V0UmVzZXJ2ZUdldBISCgRDaE5vGAEgASgNUgRDaE5vIn0KD1RSZXNwUmVz", 
+            "ZXJ2ZUdldBISCgRDaE5vGAEgASgNUgRDaE5vEjwKC1N0ZXBSZXNlcnZlGAIg", 
+            "ASgLMhouQlRTUExVUy5UUHJvdG9TdGVwUmVzZXJ2ZVILU3RlcFJlc2VydmUS", 
+            "GAoHVGltZU91dBgDIAEoDVIHVGltZU91dCJiCg9UUGFja2V0UGFyYWxsZWwS", 
+            "HAoJT3BlcmF0aW9uGAEgASgNUglPcGVyYXRpb24SMQoIUGFyYWxsZWwYAiAB", 
+            "KAsyFS5CVFNQTFVTLlRQYXJhbGxlbE1hcFIIUGFyYWxsZWwiYAoNVFJlc3BQ", 
+            "YXJhbGxlbBIcCglPcGVyYXRpb24YASABKA1SCU9wZXJhdGlvbhIxCghQYXJh", 
+            "bGxlbBgCIAEoCzIVLkJUU1BMVVMuVFBhcmFsbGVsTWFwUghQYXJhbGxlbCI8", 
+            "ChBUUHJvdG9MaWdodGVuT25lEhIKBENoTm8YASABKA1SBENoTm8SFAoFU3Rh", 
+            "dGUYAiABKA1SBVN0YXRlIkEKDlRQYWNrZXRMaWdodGVuEi8KBUxpZ2h0GAEg", 
+            "AygLMhkuQlRTUExVUy5UUHJvdG9MaWdodGVuT25lUgVMaWdodCIOCgxUUmVz", 
+            "cExpZ2h0ZW4iPAoQVFByb3RvVldSZXNldE9uZRISCgRDaE5vGAEgASgNUgRD", 
+            "aE5vEhQKBVN0YXRlGAIgASgNUgVTdGF0ZSJIChVUUGFja2V0Vm9pY2VXYXJt", 
+            "UmVzZXQSLwoFVldTZXQYASADKAsyGS5CVFNQTFVTLlRQcm90b1ZXUmVzZXRP", 
+            "bmVSBVZXU2V0IhUKE1RSZXNwVm9pY2VXYXJtUmVzZXQieAoWVFByb3RvUmVz", 
+            "ZXRCYXJjb2RlSXRlbRIWCgZVbml0SUQYASABKA1SBlVuaXRJRBIUCgVDaGxJ", 
+            "RBgCIAEoDVIFQ2hsSUQSFgoGVGVzdElEGAMgASgNUgZUZXN0SUQSGAoHQmFy", 
+            "Y29kZRgEIAEoCVIHQmFyY29kZSJQChNUUGFja2V0UmVzZXRCYXJjb2RlEjkK", 
+            "B0JhcmNvZGUYASADKAsyHy5CVFNQTFVTLlRQcm90b1Jlc2V0QmFyY29kZUl0", 
+            "ZW1SB0JhcmNvZGUiTgoRVFJlc3BSZXNldEJhcmNvZGUSOQoHQmFyY29kZRgB", 
+            "IAMoCzIfLkJUU1BMVVMuVFByb3RvUmVzZXRCYXJjb2RlSXRlbVIHQmFyY29k", 
+            "ZWIGcHJvdG8z"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_SELNEVEX_TPacketStop__Descriptor = Descriptor.MessageTypes[0];
@@ -172,7 +175,7 @@ namespace SELNEVEX {
         internal__static_SELNEVEX_TRespReserveGet__Descriptor = Descriptor.MessageTypes[14];
         internal__static_SELNEVEX_TRespReserveGet__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespReserveGet, global::SELNEVEX.TRespReserveGet.Builder>(internal__static_SELNEVEX_TRespReserveGet__Descriptor,
-                new string[] {  });
+                new string[] { "ChNo", "StepReserve", "TimeOut",  });
         internal__static_SELNEVEX_TPacketParallel__Descriptor = Descriptor.MessageTypes[15];
         internal__static_SELNEVEX_TPacketParallel__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketParallel, global::SELNEVEX.TPacketParallel.Builder>(internal__static_SELNEVEX_TPacketParallel__Descriptor,

@@ -11,8 +11,8 @@ namespace SELNEVEX {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class TRespReserveGet : pb::GeneratedMessage<TRespReserveGet, TRespReserveGet.Builder>, global::SELNEVEX.ProtoInterface {
     private static readonly TRespReserveGet defaultInstance = new TRespReserveGet().MakeReadOnly();
-    private static readonly string[] _tRespReserveGetFieldNames = new string[] {  };
-    private static readonly uint[] _tRespReserveGetFieldTags = new uint[] {  };
+    private static readonly string[] _tRespReserveGetFieldNames = new string[] { "ChNo", "StepReserve", "TimeOut" };
+    private static readonly uint[] _tRespReserveGetFieldTags = new uint[] { 8, 18, 24 };
     public static TRespReserveGet DefaultInstance {
       get { return defaultInstance; }
     }
@@ -33,6 +33,38 @@ namespace SELNEVEX {
       get { return global::SELNEVEX.ChlCtrl.internal__static_SELNEVEX_TRespReserveGet__FieldAccessorTable; }
     }
 
+    public const int ChNoFieldNumber = 1;
+    private bool hasChNo;
+    private uint chNo_;
+    public bool HasChNo {
+      get { return hasChNo; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint ChNo {
+      get { return chNo_; }
+    }
+
+    public const int StepReserveFieldNumber = 2;
+    private bool hasStepReserve;
+    private global::SELNEVEX.TProtoStepReserve stepReserve_;
+    public bool HasStepReserve {
+      get { return hasStepReserve; }
+    }
+    public global::SELNEVEX.TProtoStepReserve StepReserve {
+      get { return stepReserve_ ?? global::SELNEVEX.TProtoStepReserve.DefaultInstance; }
+    }
+
+    public const int TimeOutFieldNumber = 3;
+    private bool hasTimeOut;
+    private uint timeOut_;
+    public bool HasTimeOut {
+      get { return hasTimeOut; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint TimeOut {
+      get { return timeOut_; }
+    }
+
     public override bool IsInitialized {
       get {
         return true;
@@ -42,6 +74,15 @@ namespace SELNEVEX {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tRespReserveGetFieldNames;
+      if (hasChNo) {
+        output.WriteUInt32(1, field_names[0], ChNo);
+      }
+      if (hasStepReserve) {
+        output.WriteMessage(2, field_names[1], StepReserve);
+      }
+      if (hasTimeOut) {
+        output.WriteUInt32(3, field_names[2], TimeOut);
+      }
       UnknownFields.WriteTo(output);
     }
 
@@ -59,6 +100,15 @@ namespace SELNEVEX {
       if (size != -1) return size;
 
       size = 0;
+      if (hasChNo) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, ChNo);
+      }
+      if (hasStepReserve) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, StepReserve);
+      }
+      if (hasTimeOut) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(3, TimeOut);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -186,6 +236,15 @@ namespace SELNEVEX {
       public override Builder MergeFrom(TRespReserveGet other) {
         if (other == TRespReserveGet.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasChNo) {
+          ChNo = other.ChNo;
+        }
+        if (other.HasStepReserve) {
+          MergeStepReserve(other.StepReserve);
+        }
+        if (other.HasTimeOut) {
+          TimeOut = other.TimeOut;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -229,12 +288,113 @@ namespace SELNEVEX {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasChNo = input.ReadUInt32(ref result.chNo_);
+              break;
+            }
+            case 18: {
+              global::SELNEVEX.TProtoStepReserve.Builder subBuilder = global::SELNEVEX.TProtoStepReserve.CreateBuilder();
+              if (result.hasStepReserve) {
+                subBuilder.MergeFrom(StepReserve);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              StepReserve = subBuilder.BuildPartial();
+              break;
+            }
+            case 24: {
+              result.hasTimeOut = input.ReadUInt32(ref result.timeOut_);
+              break;
+            }
           }
         }
 
         if (unknownFields != null) {
           this.UnknownFields = unknownFields.Build();
         }
+        return this;
+      }
+
+      public bool HasChNo {
+        get { return result.hasChNo; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint ChNo {
+        get { return result.ChNo; }
+        set { SetChNo(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetChNo(uint value) {
+        PrepareBuilder();
+        result.hasChNo = true;
+        result.chNo_ = value;
+        return this;
+      }
+      public Builder ClearChNo() {
+        PrepareBuilder();
+        result.hasChNo = false;
+        result.chNo_ = 0;
+        return this;
+      }
+
+      public bool HasStepReserve {
+       get { return result.hasStepReserve; }
+      }
+      public global::SELNEVEX.TProtoStepReserve StepReserve {
+        get { return result.StepReserve; }
+        set { SetStepReserve(value); }
+      }
+      public Builder SetStepReserve(global::SELNEVEX.TProtoStepReserve value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasStepReserve = true;
+        result.stepReserve_ = value;
+        return this;
+      }
+      public Builder SetStepReserve(global::SELNEVEX.TProtoStepReserve.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasStepReserve = true;
+        result.stepReserve_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeStepReserve(global::SELNEVEX.TProtoStepReserve value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasStepReserve &&
+            result.stepReserve_ != global::SELNEVEX.TProtoStepReserve.DefaultInstance) {
+            result.stepReserve_ = global::SELNEVEX.TProtoStepReserve.CreateBuilder(result.stepReserve_).MergeFrom(value).BuildPartial();
+        } else {
+          result.stepReserve_ = value;
+        }
+        result.hasStepReserve = true;
+        return this;
+      }
+      public Builder ClearStepReserve() {
+        PrepareBuilder();
+        result.hasStepReserve = false;
+        result.stepReserve_ = null;
+        return this;
+      }
+
+      public bool HasTimeOut {
+        get { return result.hasTimeOut; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint TimeOut {
+        get { return result.TimeOut; }
+        set { SetTimeOut(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetTimeOut(uint value) {
+        PrepareBuilder();
+        result.hasTimeOut = true;
+        result.timeOut_ = value;
+        return this;
+      }
+      public Builder ClearTimeOut() {
+        PrepareBuilder();
+        result.hasTimeOut = false;
+        result.timeOut_ = 0;
         return this;
       }
 

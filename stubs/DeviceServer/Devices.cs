@@ -29,6 +29,13 @@ namespace DeviceServer
         public uint PrtCode;
         /// <summary>sound/light alarm state (the live data's VoiceLightState): on with a protection, off by the alarm reset</summary>
         public int VoiceLight;
+        /// <summary>
+        /// the reserve pause point (预约暂停) until the run reaches it: cycle as the client shows it (Cycle + 1)
+        /// and step, ReservePause.INVALID_CYCLE / INVALID_STEP for the one not given; null: none
+        /// </summary>
+        public TProtoStepReserve Reserve;
+        /// <summary>the reserve pause's time-out as the client set it</summary>
+        public uint ReserveTimeOut;
         int _loopCount;
         bool _tripReported;
 
@@ -48,10 +55,11 @@ namespace DeviceServer
             _loopCount = 0;
             ChgCap = DchgCap = ChgEng = DchgEng = 0;
             StepTime = TotalTime = 0;
+            Reserve = null;
             Status = steps.Count > 0 ? WorkType.type.START : WorkType.type.Finish;
         }
 
-        public void Stop() { if (Running || Status == WorkType.type.Pause) { Status = WorkType.type.Stop; Current = 0; } }
+        public void Stop() { if (Running || Status == WorkType.type.Pause) { Status = WorkType.type.Stop; Current = 0; Reserve = null; } }
 
         public void Pause() { if (Running) { Status = WorkType.type.Pause; Current = 0; } }
 
@@ -110,6 +118,7 @@ namespace DeviceServer
                 if (++_loopCount < loops && Jump(step.StepSet.CycleStartNo))
                 {
                     Cycle++;
+                    StepBegins();
                     return;
                 }
                 _loopCount = 0;
@@ -166,12 +175,25 @@ namespace DeviceServer
             StepTime = 0;
             if (StepIndex >= Steps.Count)
                 Finish();
+            else
+                StepBegins();
+        }
+
+        /// <summary>a step begins: at the reserve point (its step, in its cycle) the channel pauses and the point is dropped</summary>
+        void StepBegins()
+        {
+            if (Reserve == null || (Reserve.StepNo != ReservePause.INVALID_STEP && Reserve.StepNo != StepID)
+                || (Reserve.CycleNo != ReservePause.INVALID_CYCLE && Reserve.CycleNo != Cycle + 1))
+                return;
+            Reserve = null;
+            Pause();
         }
 
         void Finish()
         {
             Status = WorkType.type.Finish;
             Current = 0;
+            Reserve = null;
         }
 
         public TProtoOneRt ToRt()
@@ -190,6 +212,13 @@ namespace DeviceServer
             main.StepType = CurStepType;
             main.StepNoList.Add(StepID);
             main.CycleNo = Cycle;
+            if (Reserve != null)
+            {
+                // a reserve point to come: type 1, the step or cycle not given as 0xFFFF / 0xFFFFFFFF
+                main.ReserveType = 1;
+                main.ReserveStepNo = Reserve.StepNo == ReservePause.INVALID_STEP ? 0xFFFF : (int)Reserve.StepNo;
+                main.ReserveCycle = Reserve.CycleNo == ReservePause.INVALID_CYCLE ? uint.MaxValue : Reserve.CycleNo;
+            }
             main.StepRunTime = StepTime;
             main.TotolRunTime = TotalTime;
             main.Voltage = Voltage;

@@ -1,8 +1,9 @@
 // Stand-in for the middle-machine (中位机) device server: one client connection. It cuts frames out
 // of the TCP stream with the client's own frame classes (Network.Packet, SELNEVEX.PacketPlus) and
 // answers login, version push, heartbeat, device list/info, the start sequence, stop, continue,
-// jump, (reserve) pause and channel lock from the server's state (the older commands: Session.Legacy.cs); it packs its
-// log folder for the client's log download and serves the packed file by GUID.
+// jump, reserve pause (kept per channel until its run reaches the point) and channel lock from the
+// server's state (the older commands: Session.Legacy.cs); it packs its log folder for the client's
+// log download and serves the packed file by GUID.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -295,9 +296,24 @@ namespace DeviceServer
                     var reserve = TPacketReserveSet.ParseFrom(data);
                     Console.WriteLine("reserve pause (operation {0}) chl {1}: cycle {2}, step {3}, timeout {4}", reserve.Operation,
                         string.Join(",", reserve.ChNoList), reserve.StepReserve.CycleNo, reserve.StepReserve.StepNo, reserve.TimeOut);
-                    if (reserve.Operation == 1)
-                        ForChls(dev, reserve.ChNoList, c => c.Pause());
+                    // operation 1 keeps the point on each channel until its run reaches it, another drops it;
+                    // a preset-time pause (IsPresetTimeReserve) is only acknowledged
+                    if (reserve.IsPresetTimeReserve == 0)
+                        ForChls(dev, reserve.ChNoList, c =>
+                        {
+                            c.Reserve = reserve.Operation == 1 ? reserve.StepReserve : null;
+                            c.ReserveTimeOut = reserve.TimeOut;
+                        });
                     Reply(req, TRespReserveSet.CreateBuilder().SetOperation(reserve.Operation).Build());
+                    break;
+                case Cmd.CMD_GET_RESERVE_PAUSE:
+                    // the channel's reserve point and time-out (none: the channel alone)
+                    SimChannel reserved = dev == null ? null : dev.Chl(TPacketReserveGet.ParseFrom(data).ChNo);
+                    if (reserved == null) { Reply(req, null, 1); break; }
+                    var got = TRespReserveGet.CreateBuilder().SetChNo((uint)reserved.ChlID);
+                    if (reserved.Reserve != null)
+                        got.SetStepReserve(reserved.Reserve).SetTimeOut(reserved.ReserveTimeOut);
+                    Reply(req, got.Build());
                     break;
                 case Cmd.CMD_CHL_LOCK:
                     var lockReq = TPacketChlLock.ParseFrom(data);
