@@ -24,12 +24,13 @@ namespace Common
             return 254;
         }
 
-        /// <summary>工步文件名(可带目录) → 所在的化成/工艺目录名, 没有目录时为空</summary>
+        /// <summary>工步文件名(可带目录) → 文件名第一个 '-' 前的工艺类型(如 "FORM-1.xml" → "FORM"), 没有 '-' 时为空</summary>
         public static string GetFormationByStepName(string stepFileName)
         {
             if (string.IsNullOrWhiteSpace(stepFileName)) return string.Empty;
-            string dir = System.IO.Path.GetDirectoryName(stepFileName.Replace('/', '\\').Replace('\\', System.IO.Path.DirectorySeparatorChar));
-            return string.IsNullOrEmpty(dir) ? string.Empty : System.IO.Path.GetFileName(dir);
+            string name = stepFileName.Substring(stepFileName.LastIndexOfAny(new[] { '/', '\\' }) + 1);
+            int i = name.IndexOf('-');
+            return i < 0 ? string.Empty : name.Substring(0, i);
         }
 
         /// <summary>工步是否带启动时保存的 xml(StepStartXmlInfo)</summary>
