@@ -510,7 +510,8 @@ namespace BTS.Tests
         {
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "Fixture1.Ini"), "[Barcode]\r\n1=FORM0001\r\n2=FORM0002\r\n");
-            SaveLineStep(dir, "AutoLineForm", stepTime);
+            // the step file's name carries its process type: the test is named FORM-...
+            SaveLineStep(dir, "FORM-1", stepTime);
             var cfg = new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 1, DevCountEachFixture = 1, DevType = "SELNEVEXMini", FloorCountEachFix = 1, FloorChlCount = 2,
                 IsBarcodeCustom = true, BarcodeFolder = dir, IsStepCustom = true, StepFolder = dir };
             for (int c = 1; c <= 2; c++)
@@ -588,7 +589,8 @@ namespace BTS.Tests
                     Common.DBF.DbfRecord row = dbf.ReadNext();
                     dbf.Close();
                     Assert.Equal(fix.FormationName.Substring(0, Math.Min(20, fix.FormationName.Length)), row[t.Item2].Trim());
-                    Assert.Equal("AutoLineForm.xml", row[t.Item3].Trim());
+                    Assert.StartsWith("FORM-", row[t.Item2]);
+                    Assert.Equal("FORM-1.xml", row[t.Item3].Trim());
                 }
                 string log = Log();
                 Assert.Contains("BTS判定结果: 1:1,2:1", log);
