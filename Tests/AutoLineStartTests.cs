@@ -349,9 +349,13 @@ namespace BTS.Tests
             string dir = Path.Combine(_logDir, "line");
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "Fixture1.csv"), "No,Barcode,Retest,DevID,UnitID,ChlID\r\n1,PLC0001,0,1,1,1\r\n2,PLC0002,0,1,1,2\r\n");
-            SaveLineStep(dir, "AutoLinePlc");
+            // the process-type check is on: device 1's saved protection has the flow FORM, so FORM-1 is taken and OCV-1 skipped
+            SaveLineStep(dir, "FORM-1");
+            SaveLineStep(dir, "OCV-1");
+            string prtPath = Path.Combine(_dir, "AdvancedProtect", "BramedorProtectFiles" + ValueValidate.MakeDevUid((byte)DevType.type.SELNEVEXMini, 1) + ".xml");
+            Assert.True(new XmlProtect().SaveFile(prtPath, new StepAtlPrt { ListFlow = { "FORM" } }, new StepAtlPrt(), null, null));
             AutoLine.AutoLineSysConfig.SaveConfig(new AutoLine.AutoLineSysConfig { PlcCount = 1, FixCountEachPlc = 2, DevCountEachFixture = 1, DevType = "SELNEVEXMini" }, "CG");
-            var plus = new AutoLinePlusConfig.AutoLineConfigPlus { DevType = "SELNEVEXMini", devPlcType = Device.PlcType._MiniCell, anti_IsProcessTypeDefensive = true, anti_IsCheckNumberSteps = true, currChlStates = AutoLinePlusConfig.MethodOfObta.ChlStates.None, LocalbarcodePath = dir, LocalStepPath = dir };
+            var plus = new AutoLinePlusConfig.AutoLineConfigPlus { DevType = "SELNEVEXMini", devPlcType = Device.PlcType._MiniCell, anti_IsCheckNumberSteps = true, currChlStates = AutoLinePlusConfig.MethodOfObta.ChlStates.None, LocalbarcodePath = dir, LocalStepPath = dir };
             plus.listalStatusProgress = new[] { Progress.WaitStart, Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting }.ToList();
             for (int i = 1; i <= 2; i++)
                 plus.listFixDeviceMapping.Add(new AutoLinePlusConfig.ConfigInterface.FixDeviceMapping { FixID = i, DevID = i, ExtensionName = 1, nIndex = i - 1, Type = DevType.type.SELNEVEXMini });
@@ -384,12 +388,15 @@ namespace BTS.Tests
                 string log = Log();
                 foreach (Progress p in new[] { Progress.GetBarcode, Progress.GetStep, Progress.CheckCanStart, Progress.Starting })
                     Assert.Contains("Fixture1 【Begin " + p + "】", log);
+                Assert.Contains(string.Format(Common.Resource.Resource2.ProcTypeNotExistSavedType, "OCV", "FORM"), log);
+                Assert.StartsWith("FORM-", ConfigVariable.Instance.ListFixStatusPlus[0].FormationName);
             }
             finally
             {
                 mini?.AutoLinePlus.StopThread();
                 Close(frame);
                 foreach (string f in files) File.Delete(Path.Combine(_dir, f));
+                File.Delete(prtPath);
             }
         }
 
