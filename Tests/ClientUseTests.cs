@@ -3,6 +3,7 @@
 // channels opens StepEdit, whose Start sends the step list to the stand-in device server (stubs/DeviceServer);
 // the running channel's steps read back for jump/reset; a step above the channel's 10 A range is refused there; (2) 用户管理 adds a user through the device server, which keeps it in its DB (userinfo).
 // (3) the channel menu's unlock reaches the device server, and the channel then runs a step whose time was typed as hh:mm:ss to that time.
+// (4) the MB multi-channel start window takes a step file whose name carries its process type (FORM-1.xml) and refuses one without.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -269,6 +270,39 @@ namespace BTS.Tests
                     _server.Db.DelUser(name);
                 }
             }
+        }
+
+        [Fact]
+        public void Multi_channel_start_window_takes_a_step_file_whose_name_carries_its_type()
+        {
+            // the window that the channel menu's MB start opens in mode 万润使用MB启动保证前一步简单工步 (which the licence
+            // refuses to an unregistered client), given the auto-line settings it reads: grading, barcode and backup folders
+            Network.Client client;
+            StartAndLogin(out client);
+            string dir = Path.Combine(_logDir, "mb");
+            var step = new Step { GUID = Guid.NewGuid(), StartStepID = 1, Remark = "", Creator = "", BatteryMass = "0" };
+            step.ListStep.Add(new StepItem(StepType.type.StepEnd) { StepID = 1 });
+            XmlStep.SaveStepFile(Path.Combine(dir, "FORM1.xml"), step, "t");
+            XmlStep.SaveStepFile(Path.Combine(dir, "FORM-1.xml"), step, "t");
+            File.WriteAllText(Path.Combine(dir, "Fixture1.csv"), "chl,barcode,x\r\n1,B001,\r\n");
+            var cfg = new AutoLine.AutoLineSysConfig { BarcodeFolder = dir, BackUpPath = dir, BarcodeCntDetect = true, FloorCountEachFix = 8 };
+            cfg.CheckValid();
+            foreach (Common.BTSJudgOKNG.BTSJudgOKNG.type t in Enum.GetValues(typeof(Common.BTSJudgOKNG.BTSJudgOKNG.type)))
+                cfg.BTSjudg[t] = new[] { "0", "9" };
+            _frame.SysConfig.sysSet.DefaultFormPath = dir + "/";
+            var shown = new List<string>();
+            Timer closer = CloseMessageBoxes(shown);
+            foreach (string name in new[] { "FORM1.xml", "FORM-1.xml" })
+                using (var wnd = new RigthMenuView.StepEditAndView.MBMultiChannelStartupWnd { AutolineConfig = cfg, Node = (NodeEx)((DevComponents.AdvTree.AdvTree)Field(_frame, "advTree1")).SelectedNode, SysConfig = _frame.SysConfig, Client = client })
+                {
+                    wnd.Show();
+                    ((Control)Field(wnd, "ltbStepFileDir")).Text = Path.Combine(dir, name);
+                    typeof(RigthMenuView.StepEditAndView.MBMultiChannelStartupWnd).GetMethod("btnStartTest_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { null, EventArgs.Empty });
+                }
+            closer.Stop();
+            // FORM1.xml carries no type: refused; FORM-1.xml (type FORM) goes on to the start, which saves the step under the test's name
+            Assert.Contains(Common.Resource.Resource.typeStepIsEmpty, Assert.Single(shown));
+            Assert.Single(Directory.GetFiles(dir, "FORM-1.xml", SearchOption.AllDirectories).Where(f => Path.GetDirectoryName(f) != dir));
         }
     }
 }
