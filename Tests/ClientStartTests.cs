@@ -212,6 +212,9 @@ namespace BTS.Tests
             ViewList.ListChlItem item = null;
             WaitFor(() => (item = ((List<ViewList.ListChlItem>)rows.GetValue(list)).Single(i => i.Chl.ChlID == 3)).StartTime != string.Empty
                 && item.StepName != string.Empty, "channel 3's start time and step name in the list");
+            // 电流量程 of every channel, working or idle: the stand-in's 10 A from the live data
+            var grid = (DataGridView)typeof(ViewList).GetField("dataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+            Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("10.000", r.Cells[ListParam.Text(ListParam.type.CURR_RANGE, _frame.SysConfig.sysSet.StartModee)].Value));
         }
 
         [Fact]

@@ -11,6 +11,8 @@ namespace DeviceServer
     public class SimChannel
     {
         public int ChlID;
+        /// <summary>the channel's current range in A: the device info's charge/discharge range, in the live data as mA</summary>
+        public const float CurRangeA = 10f;
         public WorkType.type Status = WorkType.type.Idle;
         public List<TStepInfo> Steps = new List<TStepInfo>();
         public int StepIndex;
@@ -200,6 +202,7 @@ namespace DeviceServer
         {
             var main = TProtoMainRt.CreateBuilder();
             main.ChStatus = (uint)Status;
+            main.CurRange = SystemUnit.GetZwjCurrRange(CurRangeA);
             main.LogInfo = PrtCode;
             main.VoiceLightState = VoiceLight;
             if (PrtCode != 0 && !_tripReported)

@@ -397,8 +397,8 @@ namespace DeviceServer
                     .SetGuidNo(ByteString.CopyFrom(Guid.Empty.ToByteArray()))
                     .SetSoftVersion(ByteString.CopyFromUtf8("1.0"));
                 x.DataTypeList.Add(TAuxData.CreateBuilder().SetDataType(TDataType.kMain).Build());
-                x.ChgCurRangeList.Add(10f);
-                x.DchgCurRangeList.Add(10f);
+                x.ChgCurRangeList.Add(SimChannel.CurRangeA);
+                x.DchgCurRangeList.Add(SimChannel.CurRangeA);
                 info.XwjInfoList.Add(x.Build());
             }
             return TRespGetDeviceInfo.CreateBuilder()
