@@ -187,6 +187,8 @@ namespace BTS.Tests
                 WaitFor(() => chl2.IsRunning);
                 string reply = api("<cmd>inquire</cmd><list count=\"1\"><inquire ip=\"127.0.0.1\" devtype=\"154\" devid=\"1\" subdevid=\"1\" chlid=\"2\" auxid=\"0\" barcode=\"0\">true</inquire></list>");
                 Assert.Contains("step_id=\"1\" step_type=\"cc\"", reply);
+                // the voltage with the list view's 4 decimals, whatever the channel's current range (10 A)
+                Assert.Matches("voltage=\"-?\\d+\\.\\d{4}\"", reply);
             });
         }
     }

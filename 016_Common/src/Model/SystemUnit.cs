@@ -161,7 +161,8 @@ namespace Common
             int digits;
             switch (GetUnitType(index))
             {
-                case type.Voltage: case type.Current: case type.Capacity: case type.Energy: case type.Power:
+                case type.Voltage: digits = 4; break; // 电压不看量程
+                case type.Current: case type.Capacity: case type.Energy: case type.Power:
                     digits = 4;
                     double r = Math.Abs(range);
                     if (r > 0) digits = r >= 10 ? 3 : (r >= 1 ? 4 : 5);
