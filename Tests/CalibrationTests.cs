@@ -89,7 +89,7 @@ namespace BTS.Tests
 
             float after = (float)Call(m => _client.SendCaliXWJGetSampleInfo(Plus, 1, 2, 3, 0, m), "sample after K/B").VolValue;
             // reported = K * raw + B, with the raw value the first sample showed (K = 1, B = 0)
-            Assert.Equal(before * 1.01 - 0.012, after, 4);
+            Assert.Equal(before * 1.01 - 0.012, after, 1e-6);
 
             // another channel keeps its own (unwritten) sampling
             Call(m => _client.SendCaliXWJBeginCali(Plus, 1, 2, 4, m), "enter calibration, channel 4");

@@ -126,7 +126,7 @@ namespace BTS.Tests
             reset.XmlInfo = null;
             _client.SendResetStep(chl, reset, new SysConfigParam());
             WaitFor(() => chl.WorkTypee == WorkType.type.START && chl.Curr > 0, "channel 6 running on after the reset");
-            Assert.Equal(curr / 4, chl.Curr, 6);
+            Assert.Equal(curr / 4, chl.Curr, 1e-6);
             // saved with the test, as jump reads a running channel's steps back
             WaitFor(() => BTSDALib.StepHelper.GetStep(chl, "127.0.0.1", false).ListStep.Count == 1, "the reset's steps saved with the test");
             WaitFor(() => chl.WorkTypee == WorkType.type.Finish, "channel 6 finished by the new 5 s");
