@@ -172,16 +172,16 @@ namespace BTS.Tests
                 for (int i = 0; i < 6; i++)
                 {
                     Assert.True(ndc.Seek(0, (uint)(i + 1)));
-                    Assert.Equal(Sql_(dv, i, "test_vol"), ndc.Volt(), 5);
-                    Assert.Equal(Sql_(dv, i, "test_cur"), ndc.Curr(), 5);
+                    Assert.Equal(Sql_(dv, i, "test_vol"), ndc.Volt(), 1e-5);
+                    Assert.Equal(Sql_(dv, i, "test_cur"), ndc.Curr(), 1e-5);
                     Assert.Equal(Common.Sql.ParseUInt32(dv, i, "step_id"), ndc.StepID());
                     Assert.Equal(Common.Sql.ParseInt32(dv, i, "step_type"), ndc.StepType());
                     Assert.Equal(1u, ndc.CycleID());
                     Assert.Equal(Common.Sql.ParseUInt64(dv, i, "test_time"), ndc.TestTime());
                     Assert.Equal(Common.Sql.ParseUInt64(dv, i, "total_time"), ndc.TotalTime());
-                    Assert.Equal(Sql_(dv, i, "test_capchg"), ndc.CCap(), 5);
-                    Assert.Equal(Sql_(dv, i, "test_capdchg"), ndc.DCap(), 5);
-                    Assert.Equal(Sql_(dv, i, "test_engdchg"), ndc.DEng(), 5);
+                    Assert.Equal(Sql_(dv, i, "test_capchg"), ndc.CCap(), 1e-5);
+                    Assert.Equal(Sql_(dv, i, "test_capdchg"), ndc.DCap(), 1e-5);
+                    Assert.Equal(Sql_(dv, i, "test_engdchg"), ndc.DEng(), 1e-5);
                     Assert.Equal(Common.Sql.ParseDateTime(dv, i, "test_atime"), ndc.ATime());
                     Assert.Equal(1u, ndc.WorkType());
                     Assert.Equal((uint)(i + 1), ndc.RunIndex());
@@ -236,7 +236,7 @@ namespace BTS.Tests
                 }
                 foreach (string col in new[] { "test_vol", "test_cur", "test_capchg", "test_capdchg", "test_engchg", "test_engdchg", "cur_step_range" })
                 {
-                    Assert.Equal(Sql_(src, i, col), Sql_(dst, i, col), 4);
+                    Assert.Equal(Sql_(src, i, col), Sql_(dst, i, col), 1e-4);
                 }
                 Assert.Equal(Common.Sql.ParseDateTime(src, i, "test_atime"), Common.Sql.ParseDateTime(dst, i, "test_atime"));
             }

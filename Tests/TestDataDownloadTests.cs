@@ -115,7 +115,7 @@ namespace BTS.Tests
                 List<double> chg = voltOfStep[1], dchg = voltOfStep[2];
                 Assert.True(chg[chg.Count - 1] > chg[0] && dchg[dchg.Count - 1] < dchg[0]);
                 Assert.True(chgStepTime >= 2000, "the charge's last record at its 2 s cut-off: " + chgStepTime);
-                Assert.Equal(chgOfTotal, chgCap, 5); // the device keeps capacities as float
+                Assert.Equal(chgOfTotal, chgCap, 1e-6); // the device keeps capacities as float: equal within its precision, a record adds ~0.1
             }
         }
     }
