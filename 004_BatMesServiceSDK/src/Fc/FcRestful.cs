@@ -282,9 +282,9 @@ namespace BatMes.Service.SDK.Fc
         {
             var parameter = new Dictionary<string, string>();
             parameter.Add("cellID", cellID.ToString());
-            // decimal.ToString() uses the current culture, so 36.5 may be sent as "36,5" on
-            // machines with a comma decimal separator.
-            parameter.Add("temp", temp.ToString());
+            // The invariant culture is used, so 36.5 is always sent as "36.5" whatever the
+            // machine's decimal separator.
+            parameter.Add("temp", temp.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return GetServiceResult<DeviceFireMode>("fc/FireTemp", HttpMethod.Get, parameter, false);
         }
 
