@@ -884,7 +884,7 @@ namespace TestCSharp
             data.aTime.btMinute = (byte)dtATime.Minute;
             data.aTime.btSecond = (byte)dtATime.Second;
             data.fCurStepRange = (float)Sql.ParseDouble(dt, i, "cur_step_range");
-            data.nTotalTime = Sql.ParseUInt64(dt, i, "log_seq_id");
+            data.nTotalTime = Sql.ParseUInt64(dt, i, "total_time");
 
             return data;
         }
