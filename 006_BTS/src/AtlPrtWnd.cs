@@ -323,25 +323,21 @@ namespace BTS
             changeInfo.devID = _devID;
             List<ChangeInfoPrt> formDifPrt = new List<ChangeInfoPrt>();
             List<KafkaHelper.ToTOMData> listsendKafkaData = new List<KafkaHelper.ToTOMData>();
-            // Changes are published here, before the password check and the file write, so they go
-            // out even if a later step stops the save.
+            // Changes are collected here and published only after the file write succeeds.
             lastPrt.FindDifference(prt,_sysConfig, ref formDifPrt, ref listsendKafkaData);
             changeInfo.listChangeInfoPrtForm = formDifPrt;
-            SendPrtDataToTom(listsendKafkaData,false);
             List<ChangeInfoPrt> capDifPrt = new List<ChangeInfoPrt>();
             List<KafkaHelper.ToTOMData> listsendCapKafkaData = new List<KafkaHelper.ToTOMData>();
             
             lastPrtAll.FindDifference(prtAll,_sysConfig , ref capDifPrt, ref listsendCapKafkaData);
             changeInfo.listChangeInfoPrtCap = capDifPrt;
-            SendPrtDataToTom(listsendCapKafkaData, false);
             //------------------------------------------------
             string strUser = string.Empty;
             if (PwdWhenSave)
             {
-                // The password is asked on only one pass per Save click: the retest pass when
-                // RetestPrt is set, otherwise the normal pass. On a pass without the check, the
-                // log user is empty.
-                if ((bRetestPrt&&_RetestPrt)||(!_RetestPrt))
+                // The password is asked on only one pass per Save click: the normal pass, which
+                // runs first. On a pass without the check, the log user is empty.
+                if (!bRetestPrt)
                 {
                     if (!UserLogin.CheckPwd(_client, _sysConfig, UserLogin.type.CheckPwd, UserManager.type.PrtSet))
                     {
@@ -365,6 +361,8 @@ namespace BTS
             {
                 string strInfo = Newtonsoft.Json.JsonConvert.SerializeObject(changeInfo);
                 LogAction.WriteLine(LogAction.LogType.highSet, strUser, strInfo);
+                SendPrtDataToTom(listsendKafkaData, false);
+                SendPrtDataToTom(listsendCapKafkaData, false);
                 // Shows the success message once per click, on the last pass that runs.
                 if ((bRetestPrt && _RetestPrt) || (!_RetestPrt && !bRetestPrt))
                 {
