@@ -1132,7 +1132,7 @@ namespace BTS.BTS9s.TempBox9s
             this.colVarDefaultVaule.FillWeight = 200F;
             this.colVarDefaultVaule.HeaderText = "默认值";
             this.colVarDefaultVaule.Name = "colVarDefaultVaule";
-            this.colVarDefaultVaule.RegexValue = "012346789ABCDEFabcdef";
+            this.colVarDefaultVaule.RegexValue = "0123456789ABCDEFabcdef";
             this.colVarDefaultVaule.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.colVarDefaultVaule.TextInputType = CommonCtrl.LimitTextBox.InputType.Regex;
             // 
