@@ -578,20 +578,22 @@ namespace BTS.BTS9s.TempBox9s
             List<BTS9.TempBoxSendReceiveSegment> sendList = configItem.SendSegmentList;
             List<BTS9.TempBoxSendReceiveSegment> receiveList = configItem.ReceiveSegmentList;
 
-            // Only the grids for the directions the mode uses are refilled and enabled. For any
-            // other mode both grids are disabled.
+            // Both grids are refilled from this message. Only the grids for the directions the
+            // mode uses are enabled. For any other mode both grids are disabled.
             if (configItem.SendReceiveMode == BTS9.TempBoxEnum.TempBoxSendReceiveType.SendOnly)
             {
                 dataGridSend.Enabled = true;
                 dataGridReceive.Enabled = false;
 
                 SetSendList(sendList);
+                SetReceiveList(receiveList);
             }
             else if (configItem.SendReceiveMode == BTS9.TempBoxEnum.TempBoxSendReceiveType.ReceiveOnly)
             {
                 dataGridSend.Enabled = false;
                 dataGridReceive.Enabled = true;
 
+                SetSendList(sendList);
                 SetReceiveList(receiveList);
             }
             else if (configItem.SendReceiveMode == BTS9.TempBoxEnum.TempBoxSendReceiveType.SendAndReceive)
@@ -606,6 +608,9 @@ namespace BTS.BTS9s.TempBox9s
             {
                 dataGridSend.Enabled = false;
                 dataGridReceive.Enabled = false;
+
+                SetSendList(sendList);
+                SetReceiveList(receiveList);
             }
         }
 
@@ -1054,6 +1059,7 @@ namespace BTS.BTS9s.TempBox9s
                     if (ushort.TryParse(row.Cells[colSendLength.Index].Value?.ToString(), out len))
                     {
                         item.VarLen = len; // 长度
+                        item.LenVarID = 0;
                     }
                     else
                     {
@@ -1348,6 +1354,7 @@ namespace BTS.BTS9s.TempBox9s
                     if (ushort.TryParse(row.Cells[colReceiveLength.Index].Value?.ToString(), out len))
                     {
                         item.VarLen = len;
+                        item.LenVarID = 0;
                     }
                     else
                     {
@@ -2588,9 +2595,32 @@ namespace BTS.BTS9s.TempBox9s
         /// </summary>
         private void ApplyVarList()
         {
+            // Each variable's previous VarID is kept, so length references follow their variable
+            // when the IDs are renumbered.
+            var oldIds = _tempBoxConfig.VarList.Select(v => new { Var = v, ID = v.VarID }).ToList();
+
             List<BTS9.TempBoxVar> varlist = GetVarList();
 
             _tempBoxConfig.VarList = varlist;
+
+            foreach (BTS9.TempBoxMsg config in _tempBoxConfig.MsgList)
+            {
+                foreach (BTS9.TempBoxSendReceiveSegment item in config.SendSegmentList.Concat(config.ReceiveSegmentList))
+                {
+                    var old = oldIds.FirstOrDefault(o => item.LenVarID > 0 && o.ID == item.LenVarID);
+                    if (old != null)
+                    {
+                        if (varlist.Contains(old.Var))
+                        {
+                            item.LenVarID = old.Var.VarID;
+                        }
+                        else
+                        {
+                            item.LenVarID = 0;
+                        }
+                    }
+                }
+            }
 
             UpDateSendReceiveFieldComboBox();
 
