@@ -436,6 +436,10 @@ namespace BTS.BTS9s.TempBox9s
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     Common.IniFile.WriteDocuments("BTS.ini", "DefaultDir", "TempBox9sInfo", Path.GetDirectoryName(dlg.FileName));
+                    if (!CheckSave())
+                    {
+                        return;
+                    }
                     // The extension decides the reader. JSON goes through Newtonsoft, and anything
                     // else goes through the XML loader. A null result counts as a failed load.
                     if (Path.GetExtension(dlg.FileName).ToLower().Equals(".json"))
