@@ -391,6 +391,8 @@ namespace BTS.BTS9s.TempBox9s
                 txtCtrlSn.Text = string.Empty;
                 txtTempBoxIP1.Text = string.Empty;
                 txtTempBoxIP2.Text = string.Empty;
+                tempBoxAreaManagementCtrl1_1.TempBoxAreaItem = tempBoxAreaManagementCtrl1_2.TempBoxAreaItem = tempBoxAreaManagementCtrl1_3.TempBoxAreaItem = tempBoxAreaManagementCtrl1_4.TempBoxAreaItem = null;
+                tempBoxAreaManagementCtrl2_1.TempBoxAreaItem = tempBoxAreaManagementCtrl2_2.TempBoxAreaItem = tempBoxAreaManagementCtrl2_3.TempBoxAreaItem = tempBoxAreaManagementCtrl2_4.TempBoxAreaItem = null;
                 if (_currentController != null)
                 {
                     txtCtrlName.Text = _currentController.Name;
