@@ -27,27 +27,27 @@ namespace BTS.CalveBex.Config
         /// </summary>
         public override bool OnApply()
         {
-            if (string.IsNullOrWhiteSpace(txtDplIP.Text))
+            if (checkBoxSQL.Checked && string.IsNullOrWhiteSpace(txtDplIP.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam1, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(txtDplDbName.Text))
+            if (checkBoxSQL.Checked && string.IsNullOrWhiteSpace(txtDplDbName.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam3, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(txtDplDbUserName.Text))
+            if (checkBoxSQL.Checked && string.IsNullOrWhiteSpace(txtDplDbUserName.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam4, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(txtDplDbPwd.Text))
+            if (checkBoxSQL.Checked && string.IsNullOrWhiteSpace(txtDplDbPwd.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam5, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(txb_SqlPort.Text))
+            if (checkBoxSQL.Checked && string.IsNullOrWhiteSpace(txb_SqlPort.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam8, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -55,7 +55,7 @@ namespace BTS.CalveBex.Config
             // The port is parsed only to prove it is an integer; it is stored as text. For
             // example, "1433" passes and "14a3" fails.
             int port = 0;
-            if (!int.TryParse(txb_SqlPort.Text, out port))
+            if (checkBoxSQL.Checked && !int.TryParse(txb_SqlPort.Text, out port))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam9, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;

@@ -18,30 +18,30 @@ namespace BTS.MiniCell352.Config
 
         public override bool OnApply()
         {
-            if (string.IsNullOrWhiteSpace(this.txtDplIP.Text))
+            if (this.checkBoxSQLServer.Checked && string.IsNullOrWhiteSpace(this.txtDplIP.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam1,
                     Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
-            if (string.IsNullOrWhiteSpace(this.txtDplDbName.Text))
+            if (this.checkBoxSQLServer.Checked && string.IsNullOrWhiteSpace(this.txtDplDbName.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam3,
                     Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
-            if (string.IsNullOrWhiteSpace(this.txtDplDbUserName.Text))
+            if (this.checkBoxSQLServer.Checked && string.IsNullOrWhiteSpace(this.txtDplDbUserName.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam4,
                    Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
-            // A whitespace-only password is rejected, so an empty database password cannot be
-            // saved from this page.
-            if (string.IsNullOrWhiteSpace(this.txtDplDbPwd.Text))
+            // With SQL Server upload checked, a whitespace-only password is rejected, so an empty
+            // database password cannot be saved from this page.
+            if (this.checkBoxSQLServer.Checked && string.IsNullOrWhiteSpace(this.txtDplDbPwd.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam5,
                     Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -50,7 +50,7 @@ namespace BTS.MiniCell352.Config
 
             // The emptiness check comes before parsing so that a blank port gets its own message,
             // SchedParam8, instead of SchedParam9.
-            if (string.IsNullOrWhiteSpace(this.txb_SqlPort.Text))
+            if (this.checkBoxSQLServer.Checked && string.IsNullOrWhiteSpace(this.txb_SqlPort.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam8,
                     Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -61,7 +61,7 @@ namespace BTS.MiniCell352.Config
             // txb_SqlPort is limited to 5 digits by the designer, so any accepted text parses, but
             // the value is not range-checked. For example, 99999 passes although it is above
             // 65535.
-            if (!int.TryParse(this.txb_SqlPort.Text, out port))
+            if (this.checkBoxSQLServer.Checked && !int.TryParse(this.txb_SqlPort.Text, out port))
             {
                 MessageBox.Show(Common.Resource.Resource.SchedParam9,
                    Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
