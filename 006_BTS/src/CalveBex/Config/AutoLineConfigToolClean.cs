@@ -81,8 +81,8 @@ namespace BTS.CalveBex.Config
             this.lblFlowValue.Text = Common.Resource.Resource.singleNozzleLoopFlowVal;
             this.lblWorkCount.Text = Common.Resource.Resource.workCountVal;
             this.lblResidueTime.Text = Common.Resource.Resource.residualLiquidCircuitOpen1;
-            this.lblResidueTime3.Text = Common.Resource.Resource.residualLiquidCircuitOpen2;
-            this.lblResidueTime2.Text = Common.Resource.Resource.residualLiquidCircuitOpen3;
+            this.lblResidueTime3.Text = Common.Resource.Resource.residualLiquidCircuitOpen3;
+            this.lblResidueTime2.Text = Common.Resource.Resource.residualLiquidCircuitOpen2;
 
             this.lblPort.Text = Common.Resource.Resource.localPort;
 
@@ -112,7 +112,8 @@ namespace BTS.CalveBex.Config
                     string.IsNullOrWhiteSpace(txtResidueTime.Text) ||
                     string.IsNullOrWhiteSpace(txtResidueTime2.Text) ||
                     string.IsNullOrWhiteSpace(txtResidueTime3.Text) ||
-                    string.IsNullOrWhiteSpace(txtClearBack.Text)
+                    string.IsNullOrWhiteSpace(txtClearBack.Text) ||
+                    string.IsNullOrWhiteSpace(txtPort.Text)
                     || string.IsNullOrWhiteSpace(txtFRSavePath.Text))
                 {
                     MessageBox.Show(Common.Resource.Resource.toolingClean + ":  " + Common.Resource.Resource.paramEmpty, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
