@@ -666,7 +666,7 @@ namespace BTS.ChlMap
             {
                 panelMap.OnMenuAuxAvg9s(ListChlNode);
             }
-            else
+            else if (!Common.DevType.IsPlus(_devType))
             {
                 panelMap.OnMenuAuxAvg(_listChlNode);
             }
