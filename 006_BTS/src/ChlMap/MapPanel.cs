@@ -1118,13 +1118,13 @@ namespace BTS.ChlMap
         public void OnMenuAuxAvg9s(List<MapNodeChl> listChls)
         {
             // Groups nodes by MapMainUnit and spreads each group over the mapped mains of that
-            // unit. An empty group, a unit with no mains, or a No answer returns at once, so later
-            // units stay unmapped and there is no repaint.
+            // unit. An empty group or a unit with no mains is skipped; a No answer returns at
+            // once, so later units stay unmapped and there is no repaint.
             foreach (var AuxChlgroup in listChls.GroupBy(MapNodeChl => MapNodeChl.MapMainUnit))
             {
-                List<MapNodeChl> listNodeChl = AuxChlgroup.ToList().Where(table => !table.IsMaped && table.ChannelType != ChlType.type.BMU).ToList(); if (listNodeChl == null || listNodeChl.Count == 0) return;
+                List<MapNodeChl> listNodeChl = AuxChlgroup.ToList().Where(table => !table.IsMaped && table.ChannelType != ChlType.type.BMU).ToList(); if (listNodeChl == null || listNodeChl.Count == 0) continue;
                 List<PanelChl> chlPanels = _listChlPanel.Where(table => table.MainPanel != null && table.MainPanel.IsMaped && table.MainPanel.AllowMap && table.MapUnitID == AuxChlgroup.Key).ToList();
-                if (chlPanels == null || chlPanels.Count == 0) return;
+                if (chlPanels == null || chlPanels.Count == 0) continue;
                 if (listNodeChl.Count % chlPanels.Count != 0 && MessageBox.Show(Resource.auxCanNotAvg, Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     return;
