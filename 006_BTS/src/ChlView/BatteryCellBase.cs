@@ -755,11 +755,11 @@ namespace BTS.ChlView
                         {
                             color = _panelChlView.AutoLineConfig.SetStartColor[3];
                         }
-                        else if (cResult.captype == 1 && cResult.restype == 0)
+                        else if (cResult.captype == 0 && cResult.restype == 1)
                         {
                             color = _panelChlView.AutoLineConfig.SetStartColor[2];
                         }
-                        else if (cResult.captype == 1 && cResult.restype == 0)
+                        else if (cResult.captype == 0 && cResult.restype == 0)
                         {
                             color = _panelChlView.AutoLineConfig.SetStartColor[1];
                         }
@@ -1848,8 +1848,8 @@ namespace BTS.ChlView
                 // Threshold colouring applies only to channels in the DeltaV work type.
                 if (_panelChlView.AutoLineConfig.IsSetColor && _channel.WorkTypee == Common.WorkType.type.DeltaV)
                 {
-                    // The VoltLess check runs after VoltMore and always overwrites its colour, so
-                    // when bVoltLess is set its outcome decides. Thresholds are multiplied by 10
+                    // The VoltLess check runs after VoltMore and overwrites its colour only on an
+                    // under-voltage match. Thresholds are multiplied by 10
                     // before comparing with Volt; for example, "4200" becomes 42000. A non-numeric
                     // threshold makes double.Parse throw.
                     if (_panelChlView.AutoLineConfig.bVoltMore)
@@ -1873,7 +1873,7 @@ namespace BTS.ChlView
                         {
                             color = _panelChlView.AutoLineConfig.SetBeginColor[0];
                         }
-                        else
+                        else if (color.IsEmpty)
                         {
                             color = _systemConfig.sysSet.ChlColorInfo.GetBlackColor(_channel);
                         }
