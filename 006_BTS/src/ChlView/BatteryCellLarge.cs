@@ -660,10 +660,12 @@ namespace BTS.ChlView
             curverswap.ValmeDexControl.ResizeMasterPane();
             // The shared graph control is rendered off-screen to a bitmap, which is then copied
             // into the cell.
-            Bitmap bitmap = new Bitmap(num2, num3);
-            curverswap.ValmeDexControl.DrawToBitmap(bitmap, new Rectangle(0, 0, num2, num3));
-            Rectangle rectangle = new Rectangle(rtBrond.X + _panelChlView.BlankWidth + 5, rect.Y, num2, num3);
-            g.DrawImage(bitmap, rectangle, 0, 0, num2, num3, GraphicsUnit.Pixel);
+            using (Bitmap bitmap = new Bitmap(num2, num3))
+            {
+                curverswap.ValmeDexControl.DrawToBitmap(bitmap, new Rectangle(0, 0, num2, num3));
+                Rectangle rectangle = new Rectangle(rtBrond.X + _panelChlView.BlankWidth + 5, rect.Y, num2, num3);
+                g.DrawImage(bitmap, rectangle, 0, 0, num2, num3, GraphicsUnit.Pixel);
+            }
         }
         // InitCurve
         private void InitCurve(int nWidth, int nHeight, out Curve.CurverItem curverItem, out Curve.MultiYDemo curve)
