@@ -379,9 +379,8 @@ namespace BTS.ChlView
         private void DrawEng(Graphics g, Rectangle rect, SolidBrush brush)
         {
             double dScale = Unit.GetCurrScale((float)GetCurrRange(), this._channel.DevType);
-            // Energy shows 0 while the channel is idle and also while it is paused, unlike
-            // capacity, which is zeroed only when idle.
-            if (_channel.WorkTypee == WorkType.type.Idle || _channel.WorkTypee == WorkType.type.Pause)
+            // Energy shows 0 only while the channel is idle, the same as capacity.
+            if (_channel.WorkTypee == WorkType.type.Idle)
             {
                 DrawSingleValue(g, rect, brush, 0, Unit.type.E, false, 0, dScale);
             }
