@@ -510,7 +510,7 @@ namespace BTS
         public static void OnMenuViewData(Common.SysConfigParam sysConfig, Network.IClient iclient, Common.Channel chl, List<Common.Channel> listChl, BTS.DownLoad.DownLoadWnd downLoadWnd, string strPrtVer)
         {
             Network.Client client = iclient as Network.Client;
-            if (!Common.DevType.Is9S(chl.DevType))
+            if (chl == null || !Common.DevType.Is9S(chl.DevType))
             {
                 if (client == null)
                 {
