@@ -506,7 +506,7 @@ namespace BTS
 
             // A current test id of 0 means no earlier test is on record, so there is nothing to
             // resume.
-            if (Common.MySql.GetCurrTestID(chl) == 0)
+            if (Common.MySql.GetCurrTestID(chl) == 0 || stepData == null)
             {
                 MessageBox.Show(Common.Resource.Resource.noHisTestCycleStart);
                 return;
@@ -525,8 +525,8 @@ namespace BTS
             client.SendFlushDf(chl.DevType, chl.DevID);//先刷新数据, 再联动启动
 
 
-            // stepData is dereferenced here and below without the null check used above, so this
-            // path expects GetStep to return a step.
+            // stepData is dereferenced here and below; a null step has already ended the cycle
+            // start with a message above.
             LogAction.WriteLine(LogAction.LogType.CylcleStart, client.CurrUserName, " ", listChl, stepData.StartStepID.ToString());
 
             // Without xml info the step files are downloaded first and the start is sent from the
