@@ -832,10 +832,10 @@ namespace BTS
                 }
                 else
                 {
-                    // Non-plus devices jump to the clicked channel's step plus one. For example,
+                    // Non-plus devices jump to each channel's own step plus one. For example,
                     // step 4 becomes 5.
-                    listStepID.Add((int)chl.StepID + 1);
-                    Common.LogAction.WriteLine(Common.LogAction.LogType._1个步骤, client.CurrUserName, " ", temPList, (chl.StepID + 1).ToString());
+                    listStepID.Add((int)listChl[i].StepID + 1);
+                    Common.LogAction.WriteLine(Common.LogAction.LogType._1个步骤, client.CurrUserName, " ", temPList, (listChl[i].StepID + 1).ToString());
                 }
                 client.SendJump(temPList, listStepID);
             }
