@@ -326,9 +326,9 @@ namespace BTS
                         fixtureConfig.FixID = fixid;
                         autoLineSysConfig.ListFixtureConfig.Add(fixtureConfig);
                         cellIndex++;
-                        // A fixture holds 2 * 16 = 32 cells. Two devices * 3 units * 16 channels
-                        // give at most 96 slots, or three fixtures of 32.
-                        if (2 * 16 == cellIndex)
+                        // A fixture holds 2 * 8 = 16 cells. Two devices * 3 units * 16 channels
+                        // give at most 96 slots, or six fixtures of 16.
+                        if (2 * 8 == cellIndex)
                         {
                             cellIndex = 0;
                             fixid++;
