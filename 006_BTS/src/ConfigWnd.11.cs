@@ -727,7 +727,7 @@ namespace BTS
             _autoLineCfg.MaxProtectChlCount = 10; // 10条
             _autoLineCfg.MatchBarcodeAndStepName = true;
             //具体配置写入
-            int fixID = 1;
+            int fixID = 0;
             // 2 PLCs x 16 fixtures gives 32 fixtures of 80 channels each, 2560 entries in all.
             for (int PlcIdx = 0; PlcIdx < _autoLineCfg.PlcCount; PlcIdx++)
             {
