@@ -510,7 +510,7 @@ namespace BTS
             int nDefaultFixIndex = 0;
             int nDefulatFix = 0;
             // Eight units are paired into fixtures, giving FixID 1 to 4. Index restarts at each
-            // pair and runs 0 to 31 over the 2 × 16 channels.
+            // pair and runs 0 to 27 over the 2 × 14 channels.
             for (int i = 0; i < 8; i++)
             {
                 if (i % 2 == 0)
@@ -518,7 +518,7 @@ namespace BTS
                     nDefaultFixIndex = 0;
                     nDefulatFix++;
                 }
-                for (int j = 0; j < 16; j++)
+                for (int j = 0; j < 14; j++)
                 {
                     FixtureConfig fixConfig = new FixtureConfig();
                     fixConfig.DevID = 0;
