@@ -100,16 +100,17 @@ namespace BTS
             autoLineSysconfig.PlcCount = 4;
             autoLineSysconfig.FloorCountEachFix = 2;
             autoLineSysconfig.FloorChlCount = 16;
+            autoLineSysconfig.ListFixtureConfig.Clear();
 
-            // Builds 6 units × 16 channels = 96 entries. i % 1 is 0 for every i, so each unit
-            // starts a new fixture: FixID runs 1..6, and Index restarts at 0, giving Index 0..15
-            // and Remark "1".."16" in each fixture.
+            // Builds 6 units × 16 channels = 96 entries, two units per fixture (i % 2): FixID runs
+            // 1,1,2,2,3,3, and Index restarts at 0 every second unit, giving Index 0..31
+            // and Remark "1".."32" in each fixture.
             int count = 0;
             int id = 0;
             // 创建夹具配置
             for (int i= 0;i<6;i++)
             {
-                if (i%1 == 0 )
+                if (i%2 == 0 )
                 {
                     count = 0;
                     id++;
