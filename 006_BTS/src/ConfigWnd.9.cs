@@ -715,6 +715,11 @@ namespace BTS
             jq_dcir.DcrI1.T = SysSet.DcrCndParam.type.StepEndTime;
             jq_dcir.DcrI2.T = SysSet.DcrCndParam.type.StepEndDCV;
 
+            if (string.IsNullOrWhiteSpace(jq_dcir.TrayIDAndRetestPath))
+            {
+                jq_dcir.TrayIDAndRetestPath = "D:\\ScanBarcode";
+            }
+
             // 设置默认 1个PLC、1个设备、1匣、4块母板、32通道
             int iFixIndex = 0;
             int iFixID = 1;
@@ -846,7 +851,8 @@ namespace BTS
                     {
                         // Once every fixture is filled, this exits only the channel loop. Each
                         // later unit and device hits the same check at once and adds nothing.
-                        if (iFixID > pief2_6_MES.RealTotalFixCount)
+                        // A device also stops adding channels once its own fixtures are filled.
+                        if (iFixID > pief2_6_MES.RealTotalFixCount || iFixID > (dev + 1) * pief2_6_MES.FixCountEachDev)
                         {
                             break;
                         }
