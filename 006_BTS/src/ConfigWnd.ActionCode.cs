@@ -498,12 +498,12 @@ namespace BTS
             // fixed here and does not read PlcCount or DevCountEachPlc.
             for (int devID = 0; devID < 18; devID++)
             {
-                // index is reset per device, not per station. So a device's second station gets
-                // index 64–127 and Remark 65–128.
+                // index is reset per station, so each station gets index 0–63 and Remark 1–64.
                 index = 0;  //工站通道ID
                 for (int j = 0; j < 2; j++) //一个partID 2个工站
                 {
                     fid = fid + 1;
+                    index = 0;
                     for (int k = 0; k < 64; k++)
                     {
                         AutoLine.FixtureConfig fixtureConfig = new AutoLine.FixtureConfig(); // 工站与通道对应
@@ -538,8 +538,8 @@ namespace BTS
 
 
         /// <summary>
-        /// Sets the JS_WLD line defaults. It loads the AHLSSoftFormFlag settings but saves them
-        /// under JSWLDFlag, and writes the display file with the AHLS shell formation status list.
+        /// Sets the JS_WLD line defaults. It loads and saves the JSWLDFlag settings, and writes
+        /// the display file with the AHLS shell formation status list.
         /// </summary>
         private void SetDefaultJS_WLDConfig(Common.SystemSet sysSet)
         {
@@ -560,7 +560,7 @@ namespace BTS
 
             //autoline必须设置 start
 
-            AutoLineSysConfig autoLineSysConfig = AutoLineSysConfig.LoadConfig(Common.PlcStatus.AHLSSoftFormFlag);
+            AutoLineSysConfig autoLineSysConfig = AutoLineSysConfig.LoadConfig(Common.PlcStatus.JSWLDFlag);
             autoLineSysConfig.DevType = "BTS82";//设备类型: BTS82 BTS 52/AT
             autoLineSysConfig.OneZwjSomeFix = true;//软件模式即一个zwj对应多个fixture时，必须为true
             autoLineSysConfig.FixCountEachDev = 1;//一个zwj下挂载的工站个数
@@ -902,13 +902,13 @@ namespace BTS
 
             autoLineSysConfig.FloorChlCount = 1;//一台设备多少行
             autoLineSysConfig.FloorCountEachFix = 80;//一个设备多少列=一个ZWJ物理通道数
-            // This value is replaced by the later assignment below, so the saved value is true.
+            // The later assignment below sets the same value, so the saved value is false.
             autoLineSysConfig.BarcodeCntDetect = false; // JMYW 的格式不符合该选项开启的通道条码种类个数判断条件，故关闭！！
             autoLineSysConfig.ListFixtureConfig.Clear();//不使用配置文件了
             autoLineSysConfig.IsStepCustom = true;
             autoLineSysConfig.IsBarcodeCustom = true;
             //dataConfig
-            autoLineSysConfig.BarcodeCntDetect = true; // 盖任务条码与最后一个工步cycle条码数量不一致进入安全卡控
+            autoLineSysConfig.BarcodeCntDetect = false; // 盖任务条码与最后一个工步cycle条码数量不一致进入安全卡控
             //无exportData
             autoLineSysConfig.KeepBarcode = true; // 重启时保留条码数据
             // These flags are only stored in the settings file here; what they start is decided
