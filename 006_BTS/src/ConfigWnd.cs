@@ -760,6 +760,7 @@ namespace BTS
 			autoLineSysConfig.DevType = "BTS82";
 			autoLineSysConfig.OneZwjSomeFix = false;
 			autoLineSysConfig.DevCountEachFixture = 3;
+			autoLineSysConfig.FloorChlCount = 16;
 			autoLineSysConfig.FixCountEachPlc = 3;
 			autoLineSysConfig.PlcCount = 1;
 			// The list is cleared so the rebuilt map replaces the stored one rather than extending
