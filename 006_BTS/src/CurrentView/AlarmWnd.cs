@@ -222,7 +222,7 @@ namespace BTS.CurrentView
                 if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.login_cyvonorMySQL)
                 {
                     string strJson = string.Empty;
-                    if (Common.MySql.GetRemark(strSvrIP, (byte)(chl.DevType), (Int32)(chl.DevID), (Int32)(chl.UnitID), chl.ChlID, nTestID, out strJson))
+                    if (chl != null && Common.MySql.GetRemark(strSvrIP, (byte)(chl.DevType), (Int32)(chl.DevID), (Int32)(chl.UnitID), chl.ChlID, nTestID, out strJson))
                     {
                         // This version is the fallback when no client is registered for the
                         // server. It is handed to Utf8ToUnicode to pick the decoding.
