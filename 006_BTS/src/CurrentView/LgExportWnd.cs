@@ -1682,13 +1682,17 @@ namespace BTS.CurrentView
                 CT_Cell cell = _btsExcel.GetCellValue(strCycleIndex);
                 _btsExcel.AddCell(sw, nRowIndex, nColIndex++, cell.v, cell.t, cell.s);
 
-                // Channels without an open file get no header columns here. The data rows still
-                // leave room for them.
+                // Channels without an open file get no header text here, but their columns are
+                // skipped so the headings stay over the data rows.
                 foreach (var task in _listTask)
                 {
                     if (dicNdcFile.ContainsKey(task.Key))
                     {
                         WriteSheetCycleTitle(sw, ref nRowIndex, ref nColIndex, sheet, _config.ListLgExportCycle, dicNdcFile[task.Key].Item2.Step);
+                    }
+                    else
+                    {
+                        nColIndex += nColCountEachChl;
                     }
 
                 }
@@ -2582,6 +2586,10 @@ namespace BTS.CurrentView
                     {
                         WriteSheetCycleTitle(sw, ref nRowIndex, ref nColIndex, sheet, _config.ListLgExportStep, dicNdcFile[task.Key].Item2.Step);
                     }
+                    else
+                    {
+                        nColIndex += nColCountEachChl;
+                    }
 
                 }
             }
@@ -3218,14 +3226,15 @@ namespace BTS.CurrentView
                     }
                 }
             }
-            // When the interval is above 1, only cycles whose id leaves remainder 1 are kept.
-            // Example: with interval 3, cycles 1, 4 and 7 pass and every other cycle returns 0.
+            // When the interval is above 1, only cycles counted from _cycleFrom in steps of the
+            // interval are kept. Example: with start 1 and interval 3, cycles 1, 4 and 7 pass and
+            // every other cycle returns 0.
             // The caller rejects 0 because it is below _cycleFrom.
             if (_interval <= 1)//一次不跳过循环，直接返回
             {
                 return nCycleID;
             }
-            if (nCycleID % _interval == 1)
+            if ((nCycleID - _cycleFrom) % _interval == 0)
             {
                 return nCycleID;
             }
