@@ -271,6 +271,7 @@ namespace BTS.CurrentView
 			catch (Exception ex)
 			{
 				LogFile.LogErr(string.Format("ResetBarcode.UpdateBarcode {0}", ex.ToString()));
+				throw;
 			}
 		}
 
@@ -351,7 +352,8 @@ namespace BTS.CurrentView
 			}
 			catch (Exception ex)
 			{
-				LogFile.LogErr(string.Format("ResetBarcode.UpdateBarcode {0}", ex.ToString()));
+				LogFile.LogErr(string.Format("ResetBarcode.UpdateBarcode9 {0}", ex.ToString()));
+				throw;
 			}
 		}
 
@@ -460,14 +462,48 @@ namespace BTS.CurrentView
 				}
                 // 批量修改
                 int nCount = 0;
+				List<string> listNew = new List<string>();
 				foreach (string barCode in listBarcode)
 				{
 					if(nCount >= dataGridView1.RowCount)
 					{
 						break;
 					}
-					dataGridView1.Rows[nCount].Cells[2].Value = barCode.Trim();
+					string value = barCode.Trim();
+					if (!string.IsNullOrWhiteSpace(value))
+					{
+						if (_client9 == null && _sysConfig.sysSet.BarcodeLength != 0
+							&& value.Length != (int)_sysConfig.sysSet.BarcodeLength)
+						{
+							ShowTip(string.Format(Resource.Resource2.barcodeLengthErr, _sysConfig.sysSet.BarcodeLength, value.Length));
+							return;
+						}
+						if (_client9 == null && !_sysConfig.sysSet.AllowSmallLetterBarcode && value != value.ToUpper())
+						{
+							MessageBox.Show(string.Format("{0}:\n{1}", Resource.Resource.ExceptionChar, value));
+							return;
+						}
+						if (listNew.Contains(value))
+						{
+							ShowTip(Resource.Resource.barcodeExist);
+							return;
+						}
+					}
+					listNew.Add(value);
 					nCount++;
+				}
+				for (int i = nCount; i < dataGridView1.RowCount; i++)
+				{
+					object old = dataGridView1.Rows[i].Cells[2].Value;
+					if (old != null && !string.IsNullOrWhiteSpace(old.ToString().Trim()) && listNew.Contains(old.ToString().Trim()))
+					{
+						ShowTip(Resource.Resource.barcodeExist);
+						return;
+					}
+				}
+				for (int i = 0; i < listNew.Count; i++)
+				{
+					dataGridView1.Rows[i].Cells[2].Value = listNew[i];
 				}
             }
 			catch (Exception ex)
