@@ -656,7 +656,7 @@ namespace BTS.DownLoad
                             // is shown instead of a ratio.
                             strFileSize = string.Format("0KB/未知");
                         }
-                        else if (length > fileMs)
+                        else if (Task.ExistSize > Task.FileSize)
                         {
                             // Downloaded bytes already past the reported total are shown as both
                             // sides of the ratio, so the label never reads more than 100%.
