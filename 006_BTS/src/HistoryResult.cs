@@ -645,6 +645,10 @@ namespace BTS
 
             //拼接 条码表
             string tableName2 = "(";
+            if (listBarcodeTableNames.Count == 0)
+            {
+                tableName2 += " SELECT NULL as mid_nuid,NULL as unit_id,NULL as chl_phyid,NULL as test_id,NULL as barcode LIMIT 0\r\n";
+            }
             for (int i = 0; i < listBarcodeTableNames.Count; i++)
             {
                 var sonStr = " SELECT mid_nuid,unit_id,chl_phyid,test_id,barcode FROM `" + listBarcodeTableNames[i] + "`\r\n";
@@ -943,7 +947,7 @@ namespace BTS
 		private void UpdateListView(object obj, object objClient)
 		{
 			DataSet dgv = obj as DataSet;
-			if ((dgv != null) && (dgv.Tables.Count > 0))
+			if (dgv != null)
 			{
 				if (dgv.Tables.Count > 0)
 				{
