@@ -296,7 +296,7 @@ namespace BTS.HistoryView
                             {
                                 // This is the remaining budget for the next table. With a limit of
                                 // 100 and 30 merged rows, the next table is queried with limit 70.
-                                Limt1 = Limt1 - dgv.Tables[0].DefaultView.Count;
+                                Limt1 = Limt - dgv.Tables[0].DefaultView.Count;
                                 if (Limt1 <= 0)
                                     break;
 
