@@ -288,10 +288,10 @@ namespace BTS
             {
                 return;
             }
-            // Alarms are cleared per device, since each send addresses a single device type and id
-            // taken from the first channel of its group.
-            IEnumerable<IGrouping<ushort, Common.Channel>> llTest = listChl.GroupBy(table => table.DevID).Select(newTable => newTable);
-            foreach (IGrouping<ushort, Common.Channel> temp in llTest)
+            // Alarms are cleared per device, grouped by device type and id, since each send
+            // addresses a single device type and id taken from the first channel of its group.
+            var llTest = listChl.GroupBy(table => new { table.DevType, table.DevID }).Select(newTable => newTable);
+            foreach (var temp in llTest)
             {
                 List<Common.Channel> listTemp = temp.ToList();
                 // Plus devices take a dedicated alarm-set packet and need the connection to be a

@@ -546,10 +546,10 @@ namespace BTS
             }
 
             // A node of type ALL holds channels from several devices. They are grouped by device
-            // ID, and each group uses the clear call that fits its own device type.
+            // type and ID, and each group uses the clear call that fits its own device type.
             if (DevType.type.ALL == _currNode.DeviceType)
             {
-                foreach (var table in _currNode.ListChl.GroupBy(table => table.DevID).Select(newTable => newTable))
+                foreach (var table in _currNode.ListChl.GroupBy(table => new { table.DevType, table.DevID }).Select(newTable => newTable))
                 {
                     List<Channel> list = table.ToList();
                     // A group made by GroupBy always has at least one item, so list[0] stands for
