@@ -350,6 +350,8 @@ namespace BTS
             {
                 for (int k = 0; k < split.Count; k++)
                 {
+                    if (m >= split[k].Count)
+                        continue;
                     for (int n = 0; n < split[k][m].Count(); n++)
                     {
                         // Block slots that run past the end of listChl stay null, and the
