@@ -760,8 +760,8 @@ namespace BTS
                 }
 
                 string result = HttpPostToJsWeb(_config.strChlStatus, info);
-                // HttpPostToJsWeb returns exception text on errors and "" on a non-success status.
-                // Only a body containing "failed" is treated as an error here.
+                // HttpPostToJsWeb returns text starting with "failed" on a non-success status or
+                // an exception. A body containing "failed" is treated as an error here.
                 if (result.Contains("failed"))
                 {
                     LogFile.LogErr("PostChlStatus()" + result);
@@ -781,8 +781,8 @@ namespace BTS
         private bool PostData(string info)
         {
             string result = HttpPostToJsWeb(_config.strTestData, info);
-            // Returns false only when the response contains "failed". A non-success HTTP status
-            // gives "" and counts as sent.
+            // Returns false when the response contains "failed", which HttpPostToJsWeb also gives
+            // for a non-success HTTP status or an exception.
             if (result.Contains("failed"))
             {
                 LogFile.LogErr("PostData()" + result);
@@ -842,11 +842,11 @@ namespace BTS
                     return strResult;
                 }
 
-                return strResult;
+                return "failed " + (int)response.StatusCode;
             }
             catch (System.Exception ex)
             {
-                return ex.ToString();
+                return "failed " + ex.ToString();
             }
         }
 
