@@ -752,7 +752,7 @@ namespace BTS
                     uint strNdcSeek = 1;
                     if (chlStatus1.DicSeek != null && chlStatus1.DicSeek.ContainsKey(_dicdateInfo.Key) && chlStatus1.DicSeek[_dicdateInfo.Key].Item2 > 0)
                     {
-                        strNdcSeek = chlStatus1.DicSeek[_dicdateInfo.Key].Item2;
+                        strNdcSeek = chlStatus1.DicSeek[_dicdateInfo.Key].Item2 + 1;
                     }
                     SendData info = new SendData();
                     info.STATE = _dicdateInfo.Value.strRemark;
