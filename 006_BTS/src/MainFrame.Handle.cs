@@ -695,15 +695,15 @@ namespace BTS
                 // 通讯盒
                     #region 发送数据帧 + 脱机数据 + 通用
                 case SysConfigParam.RightMenuType.BmsFrame:
-                    // The count of this menu item's drop-down entries is passed on, so this path
-                    // needs a real menu item.
-                    ChlViewRightMenu.OnSendBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, ((ToolStripDropDownItem)menuItem).DropDownItems.Count);
+                    // The count of this menu item's drop-down entries is passed on. A shortcut has
+                    // no menu item and passes 0.
+                    ChlViewRightMenu.OnSendBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, null == menuItem ? 0 : ((ToolStripDropDownItem)menuItem).DropDownItems.Count);
                     break;
                 case SysConfigParam.RightMenuType.BmsFrameAllSend:
                     ChlViewRightMenu.OnAllSendBin(_sysConfig, _currentClient, currChl, listChl);
                     break;
                 case SysConfigParam.RightMenuType.StopBmsFrame:
-                    ChlViewRightMenu.OnStopBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, ((ToolStripDropDownItem)menuItem).DropDownItems.Count);
+                    ChlViewRightMenu.OnStopBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, null == menuItem ? 0 : ((ToolStripDropDownItem)menuItem).DropDownItems.Count);
                     break;
                 case SysConfigParam.RightMenuType.StopBmsFrameAll:
                     ChlViewRightMenu.OnAllStopBms(_sysConfig, _currentClient, currChl, listChl);

@@ -211,8 +211,8 @@ namespace BTS
         }
 
         /// <summary>
-        /// menuItem is null when the call comes from a shortcut key. Cases that use
-        /// menuItem.DropDownItems throw in that case, and the exception is logged by the caller.
+        /// menuItem is null when the call comes from a shortcut key. The BMS frame cases then
+        /// pass a drop-down count of 0.
         /// </summary>
         private void OnRigthMenu(SysConfigParam.RightMenuType t, Channel currChl, List<Channel> listChl, SysConfigParam.ToolStripRightMenuItem menuItem)
 		{
@@ -457,7 +457,7 @@ namespace BTS
                     break;
                 // 增加发送bms数据帧
                 case SysConfigParam.RightMenuType.SendBmsData:
-                    ChlViewRightMenu.OnSendBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, menuItem.DropDownItems.Count);
+                    ChlViewRightMenu.OnSendBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, null == menuItem ? 0 : menuItem.DropDownItems.Count);
                     break;
                 // 增加全部发送bms数据帧 
                 case SysConfigParam.RightMenuType.AllSendBmsData:
@@ -469,7 +469,7 @@ namespace BTS
                     break;
                 // 增加停止发送bms数据帧
                 case SysConfigParam.RightMenuType.StopSendBmsData:
-                    ChlViewRightMenu.OnStopBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, menuItem.DropDownItems.Count);
+                    ChlViewRightMenu.OnStopBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, null == menuItem ? 0 : menuItem.DropDownItems.Count);
                     break;
                 // 增加全部停止发送bms数据帧
                 case SysConfigParam.RightMenuType.AllStopSendBmsData:
