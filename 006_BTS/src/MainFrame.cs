@@ -571,11 +571,17 @@ namespace BTS
         }
 
         /// <summary>
-        /// Unlike start, the reset log is written without checking Result first.
+        /// Unlike start, the reset log is written without checking Result first; the step XML is
+        /// only updated on success.
         /// </summary>
         private void OnRespResetStep9(NetEvent e)
         {
             this.SaveLogToSql(e, 0xFFF0002Cu);
+
+            if (e.Result != 0)
+            {
+                return;
+            }
 
             if (!(e.Msg1 is System.Collections.Generic.List<BTS9.PackHeadChl>)) { return; }
 
