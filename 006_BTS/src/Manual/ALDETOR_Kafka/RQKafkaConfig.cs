@@ -89,7 +89,7 @@ namespace BTS.Manual.ALDETOR_Kafka
             // is the empty new-row entry and not a saved mapping.
             for(int i = 0; i< dataGridViewDevRemark.Rows.Count - 1; i++)
             {
-                // ConfigCheck rejects only blank cells, so this conversion needs numeric text
+                // ConfigCheck rejects blank cells and device numbers that are not numeric text
                 // within the UInt32 range.
                 UInt32 devid = Convert.ToUInt32(dataGridViewDevRemark.Rows[i].Cells[DeviceID.Index].Value);
                 string resnor = dataGridViewDevRemark.Rows[i].Cells[ResNo.Index].Value.ToString();
@@ -134,7 +134,8 @@ namespace BTS.Manual.ALDETOR_Kafka
             // This skips the empty new-row entry at the end, like the copy loop in btnOK_Click.
             for (int i = 0; i < dataGridViewDevRemark.Rows.Count - 1; i++)
             {
-                if (dataGridViewDevRemark.Rows[i].Cells[DeviceID.Index].Value == null || string.IsNullOrWhiteSpace(dataGridViewDevRemark.Rows[i].Cells[DeviceID.Index].Value.ToString()))
+                if (dataGridViewDevRemark.Rows[i].Cells[DeviceID.Index].Value == null || string.IsNullOrWhiteSpace(dataGridViewDevRemark.Rows[i].Cells[DeviceID.Index].Value.ToString())
+                    || !UInt32.TryParse(dataGridViewDevRemark.Rows[i].Cells[DeviceID.Index].Value.ToString(), out _))
                 {
                     MessageBox.Show(string.Format(Common.Resource.Resource1.empty, Common.Resource.Resource.devID), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
