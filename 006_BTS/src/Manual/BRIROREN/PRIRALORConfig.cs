@@ -103,8 +103,8 @@ namespace BTS.Manual.BRIROREN
             }
 
             int iTemp = 0;
-            // TryParse sets iTemp to 0 when parsing fails. CheckApp only rejects blank text, so
-            // "12a" becomes 0 in config, while SaveConfif stores "12a" as typed.
+            // TryParse sets iTemp to 0 when parsing fails. CheckApp rejects text that is not a
+            // whole number, so both intervals parse here.
             int.TryParse(this.txtTime.Text, out iTemp);
             this.config.nTime = iTemp;
 
@@ -180,7 +180,8 @@ namespace BTS.Manual.BRIROREN
         {
             // Only the two intervals and the four interface addresses are required. User, station
             // code, computer number and backup path may be left empty.
-            if (string.IsNullOrWhiteSpace(this.txtTime.Text))
+            int iParsed;
+            if (string.IsNullOrWhiteSpace(this.txtTime.Text) || !int.TryParse(this.txtTime.Text, out iParsed))
             {
                 //参数上抛时间间隔为空
                 MessageBox.Show(Common.Resource.Resource.paraUploadIntervalNull,
@@ -190,7 +191,7 @@ namespace BTS.Manual.BRIROREN
                 return false;
             }
 
-            if (string.IsNullOrWhiteSpace(this.txtTimeInterval.Text))
+            if (string.IsNullOrWhiteSpace(this.txtTimeInterval.Text) || !int.TryParse(this.txtTimeInterval.Text, out iParsed))
             {
                 //测试数据上传时间间隔为空
                 MessageBox.Show(Common.Resource.Resource.testDataUploadIntervalNull,
