@@ -44,7 +44,7 @@ namespace BTS.Manual.HC
         }
 
         /// <summary>
-        /// Closing is always cancelled, so this instance stays alive. After the first show, the
+        /// Closing by the user is cancelled, so this instance stays alive. After the first show, the
         /// fields keep their edited text rather than being reloaded from the file.
         /// </summary>
         private void HCConfig_Load(object sender, EventArgs e)
@@ -213,9 +213,12 @@ namespace BTS.Manual.HC
 
         private void HCConfig_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close request is cancelled whatever its reason, so this form instance is never
-            // closed or disposed this way. The OK button minimizes it instead.
-            e.Cancel = true;
+            // A close requested by the user is cancelled, so this form instance is not closed or
+            // disposed that way. The OK button minimizes it instead.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
