@@ -103,6 +103,14 @@ namespace BTS.Manual.HC
 
         private void _upChlData_RefreshDataGetStatusEvent(object sender, EventArgs e)
         {
+            if (InvokeRequired)
+            {
+                if (!IsDisposed && IsHandleCreated)
+                {
+                    BeginInvoke(new EventHandler(_upChlData_RefreshDataGetStatusEvent), sender, e);
+                }
+                return;
+            }
             // Only resizes and repaints from the cached list without refetching. A hidden window
             // catches up through VisibleChanged, which reloads both lists.
             if (Visible)
