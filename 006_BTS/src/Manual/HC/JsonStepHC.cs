@@ -112,6 +112,7 @@ namespace BTS.Manual.HC
 
             string strMsg = string.Empty;
             _iInedx = 0;
+            _dicNameToVarible.Clear();
             HC_JsonStep hC_JsonStep = new HC_JsonStep();
 
             errorInfo_HCJson = new ErrorInfo_HCJson();
@@ -901,7 +902,7 @@ namespace BTS.Manual.HC
             for (int iCount = 0; iCount < arrStrPara.Count(); iCount++)
             {
                 double dataPara = 0;
-                if (double.TryParse(arrStrPara[iCount], out dataPara))
+                if (string.IsNullOrWhiteSpace(arrStrPara[iCount]) || double.TryParse(arrStrPara[iCount], out dataPara))
                 {
                     strExpresstion = strExpresstion + arrStrPara[iCount];
                 }
@@ -960,7 +961,7 @@ namespace BTS.Manual.HC
             for (int iCount = 0; iCount < arrStrPara.Count(); iCount++)
             {
                 double dataPara = 0;
-                if (double.TryParse(arrStrPara[iCount], out dataPara))
+                if (string.IsNullOrWhiteSpace(arrStrPara[iCount]) || double.TryParse(arrStrPara[iCount], out dataPara))
                 {
                     strExpresstion = strExpresstion + arrStrPara[iCount];
                 }
