@@ -645,11 +645,11 @@ namespace BTS.Manual.HC
             // maximum rises above 0 only if a reading is positive.
             max = 0;
             min = 0;
-            if (startSeqID < endSeqID)
+            if (startSeqID > endSeqID)
             {
                 return;
             }
-            for (uint record = startSeqID; record <= startSeqID; record++)
+            for (uint record = startSeqID; record <= endSeqID; record++)
             {
                 double tempMax = ndcFile.MaxAuxPress(record);
                 double tempMin = ndcFile.MinAuxPress(record);
