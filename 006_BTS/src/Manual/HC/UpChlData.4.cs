@@ -207,7 +207,7 @@ namespace BTS.Manual.HC
                     return false;
                 }
             }
-            return false;
+            return true;
         }
 
         /// <summary>
