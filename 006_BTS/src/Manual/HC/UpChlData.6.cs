@@ -921,8 +921,8 @@ COMMENT ON COLUMN """ + DBname + @""".""" + tablename + @""".""BASE_INFO_ID"" 		
                     Common.EncodeDecodeBase.EncodeValue(tempBytes, lineCap2.ListData[i], false);
                     data.DEng = Common.EncodeDecodeBase.DecodeUInt64(tempBytes, ref nDataIndex, false);
 
-                    data.Volt = (int)lineCap1.ListData[i];
-                    data.Curr = (int)lineCap1.ListData[i];
+                    data.Volt = (int)lineCurr.ListData[i];
+                    data.Curr = (int)lineVolt.ListData[i];
                 }
 
                 listData.Add(data);
