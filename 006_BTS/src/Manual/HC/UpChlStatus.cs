@@ -244,11 +244,11 @@ namespace BTS.Manual.HC
                             {
                                 if (dicDevOnline == null || dicDevOnline.Count == 0)
                                 {
-                                    listAlarmChl.Add(chl);
+                                    lock (listAlarmChl) listAlarmChl.Add(chl);
                                 }
                                 else if (!dicDevOnline.ContainsKey(devKey) || dicDevOnline[devKey])
                                 {
-                                    listAlarmChl.Add(chl);
+                                    lock (listAlarmChl) listAlarmChl.Add(chl);
                                 }
                             }
                             else
@@ -260,7 +260,12 @@ namespace BTS.Manual.HC
                         }
                     }
                 }
-                foreach (Channel chl in listAlarmChl)
+                List<Channel> listAlarm;
+                lock (listAlarmChl)
+                {
+                    listAlarm = new List<Channel>(listAlarmChl);
+                }
+                foreach (Channel chl in listAlarm)
                 {
                     string chlKey = $"{chl.DevID}_{chl.UnitID}_{chl.ChlID}";
                     string devKey = $"{chl.SvrIP}_{chl.DevType}_{chl.DevID}";
@@ -301,7 +306,7 @@ namespace BTS.Manual.HC
                     HttpPostToJsWeb(urlDevAlarm, strMsg);
                 }
 
-                listAlarmChl.Clear();
+                lock (listAlarmChl) listAlarmChl.RemoveRange(0, listAlarm.Count);
 
             }
             catch (Exception ex)
@@ -324,7 +329,7 @@ namespace BTS.Manual.HC
                 {
                     if (Status.Equals("保护"))
                     {
-                        listAlarmChl.Add(chl);
+                        lock (listAlarmChl) listAlarmChl.Add(chl);
                     }
                 }
             }
@@ -413,7 +418,7 @@ namespace BTS.Manual.HC
                 string result = string.Empty;
                 if (url.StartsWith("https"))
                 {
-                    System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls;
+                    System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls12 | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls;
                 }
                 HttpContent httpContent = new StringContent(postData);
                 httpContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
@@ -715,6 +720,7 @@ namespace BTS.Manual.HC
                         continue;
                     }
 
+                    strDevRemark = string.Empty;
                     foreach (var remark in dicRemark)
                     {
                         ushort dev = ushort.Parse(remark.Split('_')[2]);
@@ -741,7 +747,7 @@ namespace BTS.Manual.HC
                     SaveInfo saveInfo = new SaveInfo();
 
                     barcode.Barcode = item.barcode;
-                    barcode.DevID = ushort.Parse(dicRemark[0].Split('_')[2]);
+                    barcode.DevID = ushort.Parse(strDevRemark.Split('_')[2]);
                     barcode.DevType = (byte)devType1;
                     barcode.UnitID = byte.Parse(item.alleyway.Split('-')[0]);
                     barcode.ChlID = byte.Parse(item.alleyway.Split('-')[1]);
@@ -832,7 +838,9 @@ namespace BTS.Manual.HC
                         lstStartInfo.Add(GetResInfo(item, "没有对应的备注", false));
                         continue;
                     }
-                    ushort dev = ushort.Parse(dicRemark[0].Split('_')[2]);
+                    // The remark whose device has channels here is used, as SendStart matches it; else the first.
+                    string strRemark = dicRemark.FirstOrDefault(r => listChlTemp.Any(p => p.DevID == ushort.Parse(r.Split('_')[2]) && p.DevType == DevType.TextToType(r.Split('_')[1]))) ?? dicRemark[0];
+                    ushort dev = ushort.Parse(strRemark.Split('_')[2]);
                     byte unitID = byte.Parse(item.alleyway.Split('-')[0]);
                     int chlID = int.Parse(item.alleyway.Split('-')[1]);
                     listChl.AddRange(listChlTemp.Where(p => p.DevID == dev && p.UnitID == unitID && p.ChlID == chlID).ToList());
@@ -871,7 +879,9 @@ namespace BTS.Manual.HC
                         continue;
                     }
 
-                    ushort dev = ushort.Parse(dicRemark[0].Split('_')[2]);
+                    // The remark whose device has channels here is used, as SendStart matches it; else the first.
+                    string strRemark = dicRemark.FirstOrDefault(r => listChlTemp.Any(p => p.DevID == ushort.Parse(r.Split('_')[2]) && p.DevType == DevType.TextToType(r.Split('_')[1]))) ?? dicRemark[0];
+                    ushort dev = ushort.Parse(strRemark.Split('_')[2]);
                     byte unitID = byte.Parse(item.alleyway.Split('-')[0]);
                     int chlID = int.Parse(item.alleyway.Split('-')[1]);
                     listChl.AddRange(listChlTemp.Where(p => p.DevID == dev && p.UnitID == unitID && p.ChlID == chlID).ToList());
@@ -921,7 +931,9 @@ namespace BTS.Manual.HC
                         LogFile.LogErr($"没有设置对应的设备备注{item.eleEquipmentCode}无法停止该通道{item.alleyway}");
                         continue;
                     }
-                    ushort dev = ushort.Parse(dicRemark[0].Split('_')[2]);
+                    // The remark whose device has channels here is used, as SendStart matches it; else the first.
+                    string strRemark = dicRemark.FirstOrDefault(r => listChlTemp.Any(p => p.DevID == ushort.Parse(r.Split('_')[2]) && p.DevType == DevType.TextToType(r.Split('_')[1]))) ?? dicRemark[0];
+                    ushort dev = ushort.Parse(strRemark.Split('_')[2]);
                     byte unitID = byte.Parse(item.alleyway.Split('-')[0]);
                     int chlID = int.Parse(item.alleyway.Split('-')[1]);
                     listChl.AddRange(listChlTemp.Where(p => p.DevID == dev && p.UnitID == unitID && p.ChlID == chlID).ToList());
@@ -967,7 +979,7 @@ namespace BTS.Manual.HC
                             continue;
                         }
                         nCount++;
-                        Step step = stepHC.Load(strJson, out res_ErrorInfo, _sysConfig);
+                        Step step = stepHC.Load(item, out res_ErrorInfo, _sysConfig);
                     }
                 }
                 else if (stepInfo == StepInfo.StepStart)
