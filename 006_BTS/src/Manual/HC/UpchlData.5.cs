@@ -767,17 +767,17 @@ namespace BTS.Manual.HC
                 // Up to 10 attempts, retried only on -2, which is the value the ExecuteNonQuery
                 // wrapper returns after logging an exception. Any other result, including 0 rows
                 // affected, stops the loop.
+                int result = -2;
                 for (int i = 0; i < 10; i++)
                 {
-                    int result = ExecuteNonQuery(sqlText);
+                    result = ExecuteNonQuery(sqlText);
                     if (result != -2)
                     {
                         break;
                     }
                 }
-                // Returns true even when all 10 attempts failed; only an exception while building
-                // the statement yields false.
-                return true;
+                // Returns false when all 10 attempts failed or when building the statement threw.
+                return result != -2;
             }
             catch (Exception ex)
             {
@@ -805,16 +805,17 @@ namespace BTS.Manual.HC
                 var sqlText = sql.ToString();
                 sql.Clear();
                 // Same retry rule as the single insert: up to 10 tries, stopping on any result
-                // other than -2, and returning true whether or not the update succeeded.
+                // other than -2, and returning false when all attempts failed.
+                int result = -2;
                 for (int i = 0; i < 10; i++)
                 {
-                    int result = ExecuteNonQuery(sqlText);
+                    result = ExecuteNonQuery(sqlText);
                     if (result != -2)
                     {
                         break;
                     }
                 }
-                return true;
+                return result != -2;
             }
             catch (Exception ex)
             {
@@ -1062,9 +1063,9 @@ namespace BTS.Manual.HC
         {
             try
             {
-                // The device filter here uses chl.DevID, while GetHCStartData matches dev_uid
+                // The device filter here uses chl.DevUid, as GetHCStartData matches dev_uid
                 // against chl.DevUid.
-                string sql = "delete from hc_Start where dev_uid = " + chl.DevID + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_id = " + chl.TestID;
+                string sql = "delete from hc_Start where dev_uid = " + chl.DevUid + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_id = " + chl.TestID;
                 MySqlHelper.ExecuteNonQuery("127.0.0.1", sql);
             }
             catch (Exception ex)
