@@ -19,6 +19,7 @@ namespace BTS.Manual.PIEF
         private Common.DevType.type DeviceType;
         private List<string> listLastGuid = new List<string>();
         private List<string> listGuid = new List<string>();
+        private bool guidRead = false;
         private List<AutoLine.FixtureConfig> FixtureConfig = new List<AutoLine.FixtureConfig>();
         private AutoLine.FixtureStatus Fixture = new AutoLine.FixtureStatus();
         #endregion
@@ -65,6 +66,10 @@ namespace BTS.Manual.PIEF
         /// </summary>
         private void RefreshData()
         {
+            if (!guidRead)
+            {
+                return;
+            }
             // Creating the table first lets the first save on a fresh database succeed.
             CreateDatabase();
             string strGuid = string.Join(",", listGuid);
@@ -110,6 +115,7 @@ namespace BTS.Manual.PIEF
             // Distinct drops GUIDs reported more than once and keeps first-seen order, which the
             // row-by-row comparison depends on.
             listGuid = list.Distinct().ToList();
+            guidRead = true;
         }
 
         /// <summary>
