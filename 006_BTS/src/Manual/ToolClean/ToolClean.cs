@@ -114,6 +114,8 @@ namespace BTS.Manual.ToolClean
                     _threadStop.Abort();
                     _threadStop = null;
                 }
+                bStartStopL = false;
+                bStartStopR = false;
             }
         }
 
@@ -268,6 +270,8 @@ namespace BTS.Manual.ToolClean
             }
             catch (Exception ex)
             {
+                bStartStopL = false;
+                bStartStopR = false;
                 LogFile.LogErr(ex.ToString());
             }
         }
@@ -319,6 +323,8 @@ namespace BTS.Manual.ToolClean
             }
             catch (Exception ex)
             {
+                bStartStopL = false;
+                bStartStopR = false;
                 LogFile.LogErr(ex.ToString());
             }
         }
@@ -844,9 +850,9 @@ namespace BTS.Manual.ToolClean
         private void SaveToolIPPort()
         {
             _autoLine.WriteIni("ToolCleanIpLeft", toolIP);
-            _autoLine.WriteIni("ToolCleanPortLeft", nPort.ToString());
+            _autoLine.WriteIni("ToolCleanPortLeft", txtPort.Text);
             _autoLine.WriteIni("ToolCleanIpRight", toolIPR);
-            _autoLine.WriteIni("ToolCleanPortRight", nPortR.ToString());
+            _autoLine.WriteIni("ToolCleanPortRight", txtRightPort.Text);
         }
 
         /// <summary>
