@@ -137,6 +137,12 @@ namespace BTS.MenuBarView
 
                 if (MessageBox.Show(Common.Resource.Resource.makeSureDelete, Common.Resource.Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 Dictionary<int, DataGridViewRow> Rows = Steps.NetCommWnd.GetSelectRow(dgv, false);
+                // listData is refreshed from the grid so rows typed in since loading are kept.
+                listData.Clear();
+                for (int r = 0; r < dgv.Rows.Count; r++)
+                {
+                    if (!dgv.Rows[r].IsNewRow) listData.Add(Convert.ToString(dgv.Rows[r].Cells[1].Value));
+                }
                 foreach (KeyValuePair<int, DataGridViewRow> e1 in Rows)
                 {
                     // listData and the grid rows share indexes.
