@@ -77,8 +77,17 @@ namespace BTS.MenuBarView.Config
             // blocks applying.
             if (!string.IsNullOrWhiteSpace(txtXiaLiao.Text) && !string.IsNullOrWhiteSpace(txtShangLiao.Text))
             {
-                double a = double.Parse(txtXiaLiao.Text);
-                double b = double.Parse(txtShangLiao.Text);
+                double a, b;
+                try
+                {
+                    a = double.Parse(txtXiaLiao.Text);
+                    b = double.Parse(txtShangLiao.Text);
+                }
+                catch (FormatException ex)
+                {
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
+                    return false;
+                }
                 // The loading notice time must be strictly greater than the unloading notice time.
                 // For example, 2 and 2 is rejected, while 2 and 3 passes.
                 if (b <= a)
