@@ -108,10 +108,22 @@ namespace BTS.MenuBarView
     {
         private static LaunchPreWnd launchPreWnd;
         static Thread StartLaunchPreWndThread;
+        private static readonly object syncRoot = new object();
         static void ShowThread()
         {
-            launchPreWnd = new LaunchPreWnd();
-            Application.Run(launchPreWnd);
+            LaunchPreWnd wnd = new LaunchPreWnd();
+            // The handle is created before the form is published, so Close can always marshal to it.
+            IntPtr handle = wnd.Handle;
+            lock (syncRoot)
+            {
+                if (StartLaunchPreWndThread != Thread.CurrentThread)
+                {
+                    wnd.Dispose();
+                    return;
+                }
+                launchPreWnd = wnd;
+            }
+            Application.Run(wnd);
         }
         public static void Show()
         {            
@@ -128,22 +140,31 @@ namespace BTS.MenuBarView
         }
         public static void Close()
         {
-            if (StartLaunchPreWndThread == null)
+            LaunchPreWnd wnd;
+            lock (syncRoot)
             {
-                return;
+                if (StartLaunchPreWndThread == null)
+                {
+                    return;
+                }
+                wnd = launchPreWnd;
+                // Both fields are cleared even if closing failed, so a later Show starts a new splash.
+                StartLaunchPreWndThread = null;
+                launchPreWnd = null;
             }
-            if (launchPreWnd == null)
+            // A splash thread that has not yet published its form sees it is no longer current and exits.
+            if (wnd == null)
             {
                 return;
             }
             try
             {
                 // Closing on the splash thread ends Application.Run, and that thread then exits.
-                if (!launchPreWnd.IsDisposed && launchPreWnd.IsHandleCreated)
+                if (!wnd.IsDisposed && wnd.IsHandleCreated)
                 {
-                    launchPreWnd.Invoke(new Action(() =>
+                    wnd.Invoke(new Action(() =>
                     {
-                        launchPreWnd.Close();
+                        wnd.Close();
                     }));
                 }
             }
@@ -151,9 +172,6 @@ namespace BTS.MenuBarView
             {
                 LogFile.LogErr("关闭启动界面时异常:" + ex.ToString());
             }
-            // Both fields are cleared even if closing failed, so a later Show starts a new splash.
-            StartLaunchPreWndThread = null;
-            launchPreWnd = null;
         }
 
         public static int progressValues
