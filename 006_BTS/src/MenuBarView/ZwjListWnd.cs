@@ -308,8 +308,8 @@ namespace BTS.MenuBarView
         {
             List<byte> bufs = new List<byte>();
             com.EncodeModify(bufs, locatIP, serverIP);
-            // The modify command goes to the newly entered IP, not to node.IP.
-            this._udp.Send(bufs.ToArray(), locatIP);
+            // The modify command goes to the address the selected unit replied from (node.IP).
+            this._udp.Send(bufs.ToArray(), ((NodeEx)treeViewZWJList.SelectedNode).IP);
             MessageBox.Show(Resource.ModifSentRestartZwj, Resource.tip, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
