@@ -423,9 +423,12 @@ namespace BTS.MiniCell352.Config
 					bool flag10 = dataGridViewRow != null && dataGridViewRow.Cells[0].Value != null && dataGridViewRow.Cells[1].Value != null && !string.IsNullOrWhiteSpace(dataGridViewRow.Cells[0].Value.ToString()) && !string.IsNullOrWhiteSpace(dataGridViewRow.Cells[1].Value.ToString());
 					if (flag10)
 					{
-						// int.Parse throws on a non-numeric index. The outer catch then stops the
-						// save for this field and every field after it.
-						AutoLineConfigBISParam._sysConfig.DicCapMarking[int.Parse(dataGridViewRow.Cells[0].Value.ToString())] = dataGridViewRow.Cells[1].Value.ToString();
+						// A row whose index is not numeric is skipped.
+						int capIndex;
+						if (int.TryParse(dataGridViewRow.Cells[0].Value.ToString(), out capIndex))
+						{
+							AutoLineConfigBISParam._sysConfig.DicCapMarking[capIndex] = dataGridViewRow.Cells[1].Value.ToString();
+						}
 					}
 				}
 				AutoLineConfigBISParam._sysConfig.IsSendpMarking = this.checkBoxPrt.Checked;
@@ -518,6 +521,7 @@ namespace BTS.MiniCell352.Config
 					this.checkBoxIsCoerceRetest.Checked = false;
 					AutoLineConfigBISParam._sysConfig.IsCoerceRetest = false;
 					AutoLineConfigBISParam._sysConfig.NoExportDataChannel = false;
+					this.checkBoxNoExportData.Checked = false;
 					this.NoExportDataChlVisible(false);
 					this.ExportChlSelectVisible(true);
 					this.groupPanelParameter.Visible = true;
@@ -1060,7 +1064,7 @@ namespace BTS.MiniCell352.Config
 					bool flag = dataGridViewRow.Cells[this.PrtCode.Name].Value != null && dataGridViewRow.Cells[this.PrtMarking.Name].Value != null;
 					if (flag)
 					{
-						int key = int.Parse(dataGridViewRow.Cells[this.colFixtrueID.Name].Value.ToString());
+						int key = dataGridViewRow.Index;
 						AutoLine.AutoLine.FORM_TYPE value = AutoLine.AutoLine.FORM_TYPE.CH_FORM;
 						bool flag2 = string.Equals(dataGridViewRow.Cells[this.PrtCode.Name].Value.ToString(), this.PrtCodeText[1]);
 						if (flag2)
@@ -1086,8 +1090,8 @@ namespace BTS.MiniCell352.Config
 		}
 
 		/// <summary>
-		/// Applies only while no-export-data is checked. A hidden box still counts if its config
-		/// flag was loaded as checked.
+		/// Applies only while no-export-data is checked. The box is hidden only in the modes where
+		/// SetConfig also unticks it.
 		/// </summary>
 		private bool CheckNoExportDataVoltageH()
 		{
