@@ -92,9 +92,9 @@ namespace BTS.MiniCell352.Config
                     locRequestInfo.RowNo = int.Parse(strs[2]);
                     locRequestInfo.ColNo = int.Parse(strs[3]);
                     locRequestInfo.LayerNo = int.Parse(strs[4]);
-                    // Add throws on a repeated fixture number; the catch then logs and returns
-                    // before any field below is written, so a duplicate or non-numeric cell leaves
-                    // the whole saved configuration unchanged.
+                    // Add throws on a repeated fixture number; the catch then logs, shows the error
+                    // and returns before any field below is written, so a duplicate or non-numeric
+                    // cell leaves the whole saved configuration unchanged.
                     dictLoc.Add(int.Parse(strs[0]), locRequestInfo);
                 }                
                 _sysConfig.DictFixtureLocation = dictLoc;
@@ -123,6 +123,7 @@ namespace BTS.MiniCell352.Config
             catch (Exception exp)
             {
                 Common.LogFile.LogErr(exp.ToString());
+                MessageBox.Show(exp.Message);
             }
         }
 
