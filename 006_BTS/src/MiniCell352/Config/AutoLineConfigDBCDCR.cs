@@ -189,17 +189,19 @@ namespace BTS.MiniCell352.Config
                         SysConfigParam.sysSet.ListProcessName.Add(processname);
 
 
-                        // A V1 parameter is built only when both the mode and its number exist;
-                        // seq and time modes get a number only after the text box has been typed
-                        // in.
-                        if (SysConfigParam.sysSet.DicProcessV1_type.ContainsKey(processname) && SysConfigParam.sysSet.DicProcessV1_num.ContainsKey(processname)) //V1模式存在
+                        // A V1 parameter is built only when the mode, its number and a numeric step
+                        // exist; seq and time modes get a number only after the text box has been
+                        // typed in.
+                        int stepId;
+                        if (SysConfigParam.sysSet.DicProcessV1_type.ContainsKey(processname) && SysConfigParam.sysSet.DicProcessV1_num.ContainsKey(processname)
+                            && SysConfigParam.sysSet.DicStepV1_DCIR.ContainsKey(processname) && int.TryParse(SysConfigParam.sysSet.DicStepV1_DCIR[processname], out stepId)) //V1模式存在
                         {
                             DcrCndParam param = new DcrCndParam();
                             param.T = SysConfigParam.sysSet.DicProcessV1_type[processname];
                             param.N = SysConfigParam.sysSet.DicProcessV1_num[processname];
-                            // int.Parse throws when the step text is missing or empty, which skips
-                            // every remaining row, because the catch sits outside the loop.
-                            param.StepID = int.Parse(SysConfigParam.sysSet.DicStepV1_DCIR[processname]);
+                            // A process whose step text is missing or not a number gets no
+                            // parameter, and the remaining rows are still processed.
+                            param.StepID = stepId;
 
                             if (!SysConfigParam.sysSet.DicProcessV1_DCIR.ContainsKey(processname))
                             {
@@ -211,13 +213,14 @@ namespace BTS.MiniCell352.Config
                             }
                         }
 
-                        // Same rule as V1: a V2 entry needs both its mode and its number.
-                        if (SysConfigParam.sysSet.DicProcessV2_type.ContainsKey(processname) && SysConfigParam.sysSet.DicProcessV2_num.ContainsKey(processname)) //V2模式存在
+                        // Same rule as V1: a V2 entry needs its mode, its number and a numeric step.
+                        if (SysConfigParam.sysSet.DicProcessV2_type.ContainsKey(processname) && SysConfigParam.sysSet.DicProcessV2_num.ContainsKey(processname)
+                            && SysConfigParam.sysSet.DicStepV2_DCIR.ContainsKey(processname) && int.TryParse(SysConfigParam.sysSet.DicStepV2_DCIR[processname], out stepId)) //V2模式存在
                         {
                             DcrCndParam param = new DcrCndParam();
                             param.T = SysConfigParam.sysSet.DicProcessV2_type[processname];
                             param.N = SysConfigParam.sysSet.DicProcessV2_num[processname];
-                            param.StepID = int.Parse(SysConfigParam.sysSet.DicStepV2_DCIR[processname]);
+                            param.StepID = stepId;
 
                             if (!SysConfigParam.sysSet.DicProcessV2_DCIR.ContainsKey(processname))
                             {
@@ -507,17 +510,26 @@ namespace BTS.MiniCell352.Config
                             break;
                         case DcrCndParam.type.seq:
                             rbV1Seq.Checked = true;
-                            txtV1Seq.Text = SysConfigParam.sysSet.DicProcessV1_num[processname].ToString();
+                            if (SysConfigParam.sysSet.DicProcessV1_num.ContainsKey(processname))
+                            {
+                                txtV1Seq.Text = SysConfigParam.sysSet.DicProcessV1_num[processname].ToString();
+                            }
                             break;
                         case DcrCndParam.type.time:
                             rbV1Time.Checked = true;
-                            txtV1Time.Text = SysConfigParam.sysSet.DicProcessV1_num[processname].ToString();
+                            if (SysConfigParam.sysSet.DicProcessV1_num.ContainsKey(processname))
+                            {
+                                txtV1Time.Text = SysConfigParam.sysSet.DicProcessV1_num[processname].ToString();
+                            }
                             break;
                         case DcrCndParam.type.curr:
                             rbV1Curr.Checked = true;
                             // Curr mode stores the value scaled by 1,000,000, so divide back for
                             // display; e.g. a stored 50000000 shows as 50.
-                            txtV1Curr.Text = ((double)SysConfigParam.sysSet.DicProcessV1_num[processname] / 1000000).ToString();
+                            if (SysConfigParam.sysSet.DicProcessV1_num.ContainsKey(processname))
+                            {
+                                txtV1Curr.Text = ((double)SysConfigParam.sysSet.DicProcessV1_num[processname] / 1000000).ToString();
+                            }
                             break;
                         case DcrCndParam.type.last:
                             rbV1LastRecord.Checked = true;
