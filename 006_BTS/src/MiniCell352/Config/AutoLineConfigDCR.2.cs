@@ -412,7 +412,7 @@ namespace BTS.MiniCell352.Config
                     //单体电压2
                     TextBoxCycleV2.Text = _sysConfig.DcrV2.CycleID.ToString();
                     //电流1
-                    TextBoxCycle1.Text = _sysConfig.DcrI2.CycleID.ToString();  //com用的1
+                    TextBoxCycle1.Text = _sysConfig.DcrI1.CycleID.ToString();  //com用的1
                     //输入
                     TextBoxDcrinputstep.Text = _sysConfig.DcrInput.StepID.ToString();
                     TextBoxDcrinputCycle.Text = _sysConfig.DcrInput.CycleID.ToString();
