@@ -18,9 +18,9 @@ namespace BTS.MiniCell352.Config
 				// twice.
 				comboBoxDcirOffsetFileChange.Items.Clear();
 				// DirectoryInfo does not check that the folder exists, so a typed path that is
-				// missing makes GetFiles throw.
+				// missing is skipped here before GetFiles is called.
 				DirectoryInfo directoryInfo = new DirectoryInfo(TextBoxDcirOffsetFilePath.Text);
-				if (directoryInfo != null)
+				if (directoryInfo.Exists)
 				{
 					// Only files directly in the folder are listed, not those in subfolders.
 					FileInfo[] files = directoryInfo.GetFiles();
