@@ -27,6 +27,7 @@ namespace BTS.MiniCell352.Config
         {
             // Count - 1 skips the trailing new-row placeholder. This grid still allows users to
             // add rows, so its last row is always that placeholder.
+            HashSet<int> devIds = new HashSet<int>();
             for(int i = 0; i < dataGridViewDevRemark.Rows.Count - 1; i++)
             {
 
@@ -35,6 +36,14 @@ namespace BTS.MiniCell352.Config
                 if (string.IsNullOrWhiteSpace(Convert.ToString(dataGridViewDevRemark.Rows[i].Cells[1].Value)))
                 {
                     MessageBox.Show(Common.Resource.Resource.interfaceAddrEmpty);
+                    return false;
+                }
+                // A device number must fit in int and appear only once, as GetConfig requires.
+                string devKey = Convert.ToString(dataGridViewDevRemark.Rows[i].Cells[0].Value);
+                int devId;
+                if (!string.IsNullOrWhiteSpace(devKey) && (!int.TryParse(devKey, out devId) || !devIds.Add(devId)))
+                {
+                    MessageBox.Show(Common.Resource.Resource.inputFormatErr);
                     return false;
                 }
             }
