@@ -144,6 +144,7 @@ namespace BTS.MiniCell352.Config
             if (_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.PRIVIVEL)
             {
                // GetConfig depends on the order of these two rows, so keep it.
+               dataGridViewAdder.Rows.Clear();
                dataGridViewAdder.Rows.Add("getHcStep",_sysConfig.MesAddress);
                dataGridViewAdder.Rows.Add("hc_fr_dataupload", _sysConfig.UrlConfig);
                ckbPrintThrowMsg.Checked = _sysConfig.IsPrintThrowMsg;
