@@ -148,10 +148,9 @@ namespace BTS.MiniCell352.Config
                         break;
                     }
 
-                    // ColumnCount - 1 limits the check to the fixture and aux-count columns; the
-                    // cell-count column is not read in this loop, and its value reaches
-                    // Convert.ToInt32 below unchecked.
-                    for (int j = 0; j < DataGridViewCellCount.ColumnCount - 1; j++)
+                    // The check covers the fixture, aux-count and cell-count columns, so every
+                    // value is an integer before it reaches Convert.ToInt32 below.
+                    for (int j = 0; j < DataGridViewCellCount.ColumnCount; j++)
                     {
                         //判断投入辅助数量、模组电芯个数是否为空
                         validAuxCount = DataGridViewCellCount.Rows[i].Cells[j].EditedFormattedValue.ToString();
@@ -207,6 +206,7 @@ namespace BTS.MiniCell352.Config
             _sysConfig.strTableName = txtTableName.Text;
             _sysConfig.strDCIRTableName = txtDCIRTable.Text;
 
+            _sysConfig.DicEffectAux = new Dictionary<int, Tuple<int, int>>();
             for (int i = 0; i < DataGridViewCellCount.RowCount - 1; i++)
             {
                 int fixIdx = Convert.ToInt32(DataGridViewCellCount.Rows[i].Cells[ColFixID.Index].EditedFormattedValue);
@@ -214,11 +214,12 @@ namespace BTS.MiniCell352.Config
                 int cellCount = Convert.ToInt32(DataGridViewCellCount.Rows[i].Cells[ColCellCount.Index].EditedFormattedValue);
 
                 // Fixture number is the key, so a repeated fixture in the grid keeps only the last
-                // row; keys already in the map and not in the grid are left as they were.
+                // row; the map is made new first, so it holds only the fixtures in the grid.
                 _sysConfig.DicEffectAux[fixIdx] = new Tuple<int, int>(auxCount, cellCount);
             }
-            // Blank grade cells are dropped, and grades are appended to listGear without clearing
-            // it first, so a second call adds the same grades again.
+            // Blank grade cells are dropped, and listGear is made new first so it holds only the
+            // grades in the grid.
+            _sysConfig.listGear = new List<string>();
             for (int i = 0; i < DataGridViewGearSet.RowCount - 1; i++)
             {
                 string gear = DataGridViewGearSet.Rows[i].Cells[colGear.Index].EditedFormattedValue.ToString();
@@ -325,6 +326,11 @@ namespace BTS.MiniCell352.Config
 
                 // Each selected row's index is used to remove from both listData and the grid, in
                 // the order GetSelectRow returns them.
+                listData.Clear();
+                for (int i = 0; i < DataGridViewGearSet.RowCount - 1; i++)
+                {
+                    listData.Add(Convert.ToString(DataGridViewGearSet.Rows[i].Cells[colGear.Index].EditedFormattedValue));
+                }
                 Dictionary<int, DataGridViewRow> delRows = Steps.NetCommWnd.GetSelectRow(grid, false);
                 foreach (var item in delRows)
                 {
