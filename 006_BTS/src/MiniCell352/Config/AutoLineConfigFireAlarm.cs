@@ -79,13 +79,13 @@ namespace BTS.MiniCell352.Config
                     }
                 }
             }
-            // The loop variable col counts rows here. This grid has three columns and ColumnCount
-            // - 1 is 2, so only the location and spray valve cells are checked.
+            // The loop variable col counts rows here. This grid has three columns, and all of
+            // them, location, spray valve and air valve, are checked.
             for (int col = 0; col < dataGridViewLocationValveTable.RowCount - 1; col++)
             {
                 if (!dataGridViewLocationValveTable.Visible)
                     break;
-                for (int j = 0; j < dataGridViewLocationValveTable.ColumnCount - 1; j++)
+                for (int j = 0; j < dataGridViewLocationValveTable.ColumnCount; j++)
                 {
                     if (!dataGridViewLocationValveTable.Visible)
                         break;
@@ -117,6 +117,12 @@ namespace BTS.MiniCell352.Config
                     {
                         MessageBox.Show(string.Format(Common.Resource.Resource2.autolineFireAlarmTipFormat3, i + 1, j + 1), Common.Resource.Resource.error,
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
+                    else if (j == colFixID.Index && !ValueValidate.IsInt(strValue))
+                    {
+                        MessageBox.Show(string.Format(Common.Resource.Resource2.autolineFireAlarmTipFormat4, i + 1, j + 1), Common.Resource.Resource.error,
+                               MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }
