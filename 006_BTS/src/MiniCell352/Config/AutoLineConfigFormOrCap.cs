@@ -41,14 +41,15 @@ namespace BTS.MiniCell352.Config
         }
 
         /// <summary>
-        /// Returning false keeps the page from being applied. An empty threshold is rejected only
-        /// while the polarity check is ticked, and whitespace counts as empty.
+        /// Returning false keeps the page from being applied. An empty or non-numeric threshold is
+        /// rejected only while the polarity check is ticked, and whitespace counts as empty.
         /// </summary>
         public override bool OnApply()
         {
             if (ckBoxgpPolarityJud.Checked)
             {
-                if (string.IsNullOrWhiteSpace(txtEnd.Text))
+                double dEndVolt;
+                if (string.IsNullOrWhiteSpace(txtEnd.Text) || !double.TryParse(txtEnd.Text, out dEndVolt))
                 {
                     MessageBox.Show(Common.Resource.Resource.polarityVoltEmpty,
                                        Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -65,9 +66,8 @@ namespace BTS.MiniCell352.Config
         /// </summary>
         public override void GetConfig()
         {
-            // Each step runs in order inside one try. If double.Parse throws on the threshold
-            // text, the catch logs the error, the steps after it are skipped, and the grid is not
-            // written back.
+            // Each step runs in order inside one try. If the threshold text does not parse, the
+            // stored value is kept and the grid is still written back.
             try
             {
                 _sysConfig.IsFixFormOrCap = checkBoxIsFixFormOrCap.Checked;
@@ -75,9 +75,13 @@ namespace BTS.MiniCell352.Config
                 _sysConfig.IsExectueReq1 = checkBoxReq1.Checked;
 
                 _sysConfig.bPolaritJudgment = ckBoxgpPolarityJud.Checked;
-                // double.Parse uses the current culture, so the decimal separator follows the
+                // double.TryParse uses the current culture, so the decimal separator follows the
                 // operator's locale.
-                _sysConfig.uEndVolt = double.Parse(txtEnd.Text);
+                double dEndVolt;
+                if (double.TryParse(txtEnd.Text, out dEndVolt))
+                {
+                    _sysConfig.uEndVolt = dEndVolt;
+                }
 
                 // 获取化成/容量配置
                 SaveDataGridView();
@@ -224,12 +228,13 @@ namespace BTS.MiniCell352.Config
                     dataGridViewRow.Cells[colFixtrueID.Name].Value = i;
                     if (_sysConfig.DicFixFormOrCap.ContainsKey(i))
                     {
-                        // An enum value minus one selects the display text, so FORM_TYPE values
-                        // line up with FixFormOrCapText indexes starting at 1.
-                        dataGridViewRow.Cells[colFormOrCap.Name].Value = FixFormOrCapText[(int)_sysConfig.DicFixFormOrCap[i] - 1];
+                        // The enum value selects the display text: FORM (0) the formation text at
+                        // index 0, CAP (1) the capacity text at index 1.
+                        dataGridViewRow.Cells[colFormOrCap.Name].Value = FixFormOrCapText[(int)_sysConfig.DicFixFormOrCap[i]];
                     }
                     else
                     {
+                        // CAP (1) minus one is index 0, the formation text.
                         dataGridViewRow.Cells[colFormOrCap.Name].Value = FixFormOrCapText[(int)AutoLine.AutoLine.FORM_TYPE.CAP - 1];
                         // Fixtures missing from the map are added to it here, so loading also
                         // fills gaps in the config.
