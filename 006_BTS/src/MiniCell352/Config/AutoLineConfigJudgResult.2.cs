@@ -28,10 +28,15 @@ namespace BTS.MiniCell352.Config
                     _sysConfig.DicJudgResults.Clear();
                     foreach (DataGridViewRow row in dataGridViewCustomResults.Rows)
                     {
-                        // Every result row must hold a known type text and an integer value. An
-                        // empty or non-integer cell throws, and the catch below only logs it.
+                        // A row with a blank value is skipped, so its type keeps no stored code.
+                        // Every other result row must hold a known type text and an integer value.
+                        // A non-integer cell throws, and the catch below only logs it.
                         // Codes from earlier rows stay saved and the criteria tables are left as
                         // they were.
+                        if (row.Cells[colCustomValue.Name].Value == null || String.IsNullOrWhiteSpace(row.Cells[colCustomValue.Name].Value.ToString()))
+                        {
+                            continue;
+                        }
                         BTSJudgOKNGResult.type tp = BTSJudgOKNGResult.TextToType(row.Cells[colCustomType.Name].Value.ToString());
                         int value = int.Parse(row.Cells[colCustomValue.Name].Value.ToString());
                         // The indexer is used rather than Add, so a type listed twice keeps the
@@ -659,8 +664,8 @@ namespace BTS.MiniCell352.Config
                     {
                         val = cell.Value.ToString();
                     }
-                    // A blank value passes here. GetConfig still needs an integer in every result
-                    // row when it saves.
+                    // A blank value passes here. GetConfig skips a blank result row when it
+                    // saves.
                     if (String.IsNullOrWhiteSpace(val))
                     {
                         return;
