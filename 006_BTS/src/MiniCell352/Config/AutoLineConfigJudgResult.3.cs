@@ -18,9 +18,9 @@ namespace BTS.MiniCell352.Config
             // Header cells report index -1 and are skipped.
             if (e.RowIndex < 0 || e.ColumnIndex < 0) { return; }
             DataGridViewCell cell = dataGridViewJudgCnd.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            // A cell whose committed Value is still null is skipped, even if text has been typed
-            // into it. Such a cell is only checked on a later edit.
-            if (cell.Value == null) { return; }
+            // A cell with no edited value is skipped. Text typed into an empty cell is checked
+            // on its first commit.
+            if (cell.EditedFormattedValue == null) { return; }
             string enterText = cell.EditedFormattedValue.ToString();
             if (string.IsNullOrWhiteSpace(enterText))
             {
