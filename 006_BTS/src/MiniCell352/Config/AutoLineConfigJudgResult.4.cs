@@ -24,12 +24,14 @@ namespace BTS.MiniCell352.Config
 				{
 					return;
 				}
-				for (int i = 0; i < dataGridViewDcrJudgCndSelect.SelectedCells.Count; i++)
+				DataGridViewCell[] dcrSelectedCells = new DataGridViewCell[dataGridViewDcrJudgCndSelect.SelectedCells.Count];
+				dataGridViewDcrJudgCndSelect.SelectedCells.CopyTo(dcrSelectedCells, 0);
+				for (int i = 0; i < dcrSelectedCells.Length; i++)
 				{
 					// The last row is the grid's new-row placeholder, which cannot be removed.
-					if (dataGridViewDcrJudgCndSelect.SelectedCells[i].RowIndex != dataGridViewDcrJudgCndSelect.RowCount - 1)
+					if (dcrSelectedCells[i].RowIndex >= 0 && dcrSelectedCells[i].RowIndex != dataGridViewDcrJudgCndSelect.RowCount - 1)
 					{
-						dataGridViewDcrJudgCndSelect.Rows.RemoveAt(dataGridViewDcrJudgCndSelect.SelectedCells[i].RowIndex);
+						dataGridViewDcrJudgCndSelect.Rows.RemoveAt(dcrSelectedCells[i].RowIndex);
 					}
 				}
 			}
@@ -40,11 +42,13 @@ namespace BTS.MiniCell352.Config
 				{
 					return;
 				}
-				for (int i = 0; i < dataGridViewJudgCndWH_LT_Auto.SelectedCells.Count; i++)
+				DataGridViewCell[] whSelectedCells = new DataGridViewCell[dataGridViewJudgCndWH_LT_Auto.SelectedCells.Count];
+				dataGridViewJudgCndWH_LT_Auto.SelectedCells.CopyTo(whSelectedCells, 0);
+				for (int i = 0; i < whSelectedCells.Length; i++)
 				{
-					if (dataGridViewJudgCndWH_LT_Auto.SelectedCells[i].RowIndex != dataGridViewJudgCndWH_LT_Auto.RowCount - 1)
+					if (whSelectedCells[i].RowIndex >= 0 && whSelectedCells[i].RowIndex != dataGridViewJudgCndWH_LT_Auto.RowCount - 1)
 					{
-						dataGridViewJudgCndWH_LT_Auto.Rows.RemoveAt(dataGridViewJudgCndWH_LT_Auto.SelectedCells[i].RowIndex);
+						dataGridViewJudgCndWH_LT_Auto.Rows.RemoveAt(whSelectedCells[i].RowIndex);
 					}
 				}
 			}
