@@ -112,8 +112,11 @@ namespace BTS.MiniCell352.Config {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
-                        double num2 = double.Parse(row.Cells[this.xjtnColValue2.Name].Value.ToString());
-                        double num3 = double.Parse(row.Cells[this.xjtnColValue4.Name].Value.ToString());
+                        double num2, num3;
+                        if(!double.TryParse(row.Cells[this.xjtnColValue2.Name].Value.ToString(), out num2) || !double.TryParse(row.Cells[this.xjtnColValue4.Name].Value.ToString(), out num3)) {
+                            MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return false;
+                        }
                         // The lower bound must be strictly below the upper bound. For example, 2.5
                         // and 4.2 pass, while 3.0 and 3.0 are rejected.
                         if(num2 >= num3) {
@@ -200,8 +203,11 @@ namespace BTS.MiniCell352.Config {
                             return false;
                         }
                         // The bounds are parsed only after both cells are confirmed non-blank.
-                        double num2 = double.Parse(row.Cells[this.ColValue1.Name].Value.ToString());
-                        double num3 = double.Parse(row.Cells[this.ColValue2.Name].Value.ToString());
+                        double num2, num3;
+                        if(!double.TryParse(row.Cells[this.ColValue1.Name].Value.ToString(), out num2) || !double.TryParse(row.Cells[this.ColValue2.Name].Value.ToString(), out num3)) {
+                            MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return false;
+                        }
                         // Equal bounds count as invalid, so the range must have a width greater
                         // than zero.
                         if(num2 >= num3) {
@@ -300,8 +306,11 @@ namespace BTS.MiniCell352.Config {
                         }
                         // Min is read first and Max second. Min must be strictly below Max, so Min
                         // 10 and Max 10 fails.
-                        double num2 = double.Parse(row.Cells[this.collimitMinWH_LT_Auto.Name].Value.ToString());
-                        double num3 = double.Parse(row.Cells[this.collimitMaxWH_LT_Auto.Name].Value.ToString());
+                        double num2, num3;
+                        if(!double.TryParse(row.Cells[this.collimitMinWH_LT_Auto.Name].Value.ToString(), out num2) || !double.TryParse(row.Cells[this.collimitMaxWH_LT_Auto.Name].Value.ToString(), out num3)) {
+                            MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return false;
+                        }
                         if(num2 >= num3) {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage3, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
