@@ -47,6 +47,7 @@ namespace BTS.MiniCell352.Config
             {
                 if (_sysConfigParam.sysSet.StartModee == AutoLineMode.WcfUpgrade)
                 {
+                    Uri parsedUrl;
                     if (string.IsNullOrWhiteSpace(tbUserName.Text))
                     {
                         MessageBox.Show(string.Format(Common.Resource.Resource1.canNotEmpty, Common.Resource.Resource.userName), Common.Resource.Resource.error);
@@ -60,6 +61,11 @@ namespace BTS.MiniCell352.Config
                     else if (string.IsNullOrWhiteSpace(tbUrl.Text))
                     {
                         MessageBox.Show(string.Format(Common.Resource.Resource1.canNotEmpty, Common.Resource.Resource.UrlSetting), Common.Resource.Resource.error);
+                        return false;
+                    }
+                    else if (!Uri.TryCreate(tbUrl.Text.Trim(), UriKind.Absolute, out parsedUrl))
+                    {
+                        MessageBox.Show(Common.Resource.Resource.UrlSetting, Common.Resource.Resource.error);
                         return false;
                     }
                     else if (string.IsNullOrWhiteSpace(ltbDefaultTopic.Text))
@@ -96,8 +102,8 @@ namespace BTS.MiniCell352.Config
                 _sysConfig.CustomUploadSettings = otherUploadSettingDic;
 
                 // new Uri throws UriFormatException for text without a scheme (for example
-                // "host:5672"); OnApply only checks the URL is non-blank, so a bad address
-                // surfaces here. Only Host and Port are kept, so any path or query in the URL is
+                // "host:5672"); OnApply rejects such text before the page is saved. Only Host and
+                // Port are kept, so any path or query in the URL is
                 // dropped.
                 Uri uri = new Uri(tbUrl.Text.Trim());
 
