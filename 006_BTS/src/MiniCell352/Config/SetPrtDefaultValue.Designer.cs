@@ -127,7 +127,15 @@ namespace BTS.MiniCell352.Config
             {
                 return;
             }
-            GetConfig();
+            try
+            {
+                GetConfig();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
