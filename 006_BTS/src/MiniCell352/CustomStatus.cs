@@ -340,8 +340,8 @@ namespace BTS.MiniCell352
                     try
                     {
                         string err;
-                        // An exception thrown inside the check is only logged, and the stage
-                        // change then goes on as if the check had passed.
+                        // An exception thrown inside the check is logged and rejects the stage
+                        // change, the same as a failed check.
                         if (!CheckCustomStatus(out err))
                         {
                             MessageBox.Show(err, Common.Resource.Resource.error,
@@ -355,6 +355,10 @@ namespace BTS.MiniCell352
                     catch (System.Exception ex)
                     {
                         LogFile.LogErr(ex.Message);
+                        MessageBox.Show(ex.Message, Common.Resource.Resource.error,
+                            MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        comboBoxStatus.Text = FixtureStatus.Text(_LastProgress);
+                        return;
                     }
                 }
 
