@@ -328,27 +328,40 @@ namespace BTS.MiniCell352
                 SOLDENEXData m_data = new SOLDENEXData();
                 m_data.BURNINLIST = new List<SOLDENEXDataItem>();
                 m_data.CMDID = Convert.ToInt32(_config.InterfaceIndex);
-                m_data.DEVICE_CODE = _sysConfig.DicDevRemark[strDeviceCode];
+                string strDevRemark;
+                if (!_sysConfig.DicDevRemark.TryGetValue(strDeviceCode, out strDevRemark))
+                {
+                    LogFile.LogErr("RunDataReProssToMes() " + strDeviceCode);
+                    continue;
+                }
+                m_data.DEVICE_CODE = strDevRemark;
                 m_data.PRODUCT_CODE = row.Cells[4].Value.ToString();
 
                 // The extension match is case-sensitive. Files that are neither ".csv" nor ".7z"
                 // are still uploaded, with an empty BURNINLIST.
                 if (FileType == ".csv")
                 {
-                    m_data.BURNINLIST.AddRange(GetUpdata(sPath));
+                    m_data.BURNINLIST.AddRange(GetUpdata(sPath) ?? new List<SOLDENEXDataItem>());
                 }
                 // Extracts only the first archive entry into the archive's own folder. It expects
                 // that entry to be named <archive name>.csv, reads it, then deletes the extracted
-                // copy.
+                // copy. An archive that cannot be read is logged and uploaded with what was read.
                 if(FileType == ".7z")
                 {
-                    using (BTSZip.SevenZipExtractor extractor = new BTSZip.SevenZipExtractor(sPath))
-                    {                     
-                        string str = Path.GetDirectoryName(sPath);                   
-                        string strFolder = str + string.Format("\\{0}.csv", FileName);
-                        extractor.ExtractFiles(str, extractor.ArchiveFileData[0].Index);
-                        m_data.BURNINLIST.AddRange(GetUpdata(strFolder));
-                        File.Delete(strFolder);
+                    try
+                    {
+                        using (BTSZip.SevenZipExtractor extractor = new BTSZip.SevenZipExtractor(sPath))
+                        {                     
+                            string str = Path.GetDirectoryName(sPath);                   
+                            string strFolder = str + string.Format("\\{0}.csv", FileName);
+                            extractor.ExtractFiles(str, extractor.ArchiveFileData[0].Index);
+                            m_data.BURNINLIST.AddRange(GetUpdata(strFolder) ?? new List<SOLDENEXDataItem>());
+                            File.Delete(strFolder);
+                        }
+                    }
+                    catch (Exception exp)
+                    {
+                        LogFile.LogErr("RunDataReProssToMes() " + exp.ToString());
                     }
 
                 }
