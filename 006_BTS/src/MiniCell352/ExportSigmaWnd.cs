@@ -314,7 +314,7 @@ namespace BTS.MiniCell352
                 {
                     // Only test-name mode sets nStep. The other modes leave it at 0, which exports
                     // every step.
-                    if (!TestNameExport(lstExport, ref nStep))
+                    if (!(bool)this.Invoke(new Func<bool>(() => TestNameExport(lstExport, ref nStep))))
                     {
                         return;
                     }
@@ -322,14 +322,14 @@ namespace BTS.MiniCell352
                 }
                 else if (radioButtonChannelExport.Checked)//通道号导出
                 {
-                    if (!ChannelExport(lstExport))
+                    if (!(bool)this.Invoke(new Func<bool>(() => ChannelExport(lstExport))))
                     {
                         return;
                     }
                 }
                 else if (radioButtonBarcodeExport.Checked)//电芯名导出
                 {
-                    if (!BarcodeExport(lstExport))
+                    if (!(bool)this.Invoke(new Func<bool>(() => BarcodeExport(lstExport))))
                     {
                         return;
                     }
@@ -599,6 +599,14 @@ namespace BTS.MiniCell352
                                 }
 
                             }
+                        }
+
+                        if (nFirstStep != 0)
+                        {
+                            SigmaAndMean tmpSigma;
+                            tmpSigma.lstIR = lstIR;
+                            tmpSigma.Mean = dAverageValues;
+                            dicIR[nFirstStep] = tmpSigma;
                         }
 
                         if(lstLostData.Count > 0)
