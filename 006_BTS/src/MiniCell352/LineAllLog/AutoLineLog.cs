@@ -688,7 +688,7 @@ namespace BTS.MiniCell352.LineAllLog
                 foreach (var ii in listtxt)
                 {
                     // Suffix tables are named with yyyyMMdd in their first eight characters.
-                    // Tables whose day at midnight falls before StartTime are skipped, so this
+                    // Tables whose day falls before the day of StartTime are skipped, so this
                     // check runs only for named tables and a set start time.
                     if (cnd.StartTime != DateTime.MinValue && !string.IsNullOrWhiteSpace(ii))
                     {
@@ -698,7 +698,7 @@ namespace BTS.MiniCell352.LineAllLog
                         int nYear = int.Parse(ii.Substring(0, 4));
                         int nMonth = int.Parse(ii.Substring(4, 2));
                         int nDay = int.Parse(ii.Substring(6, 2));
-                        if ((new DateTime(nYear, nMonth, nDay) - cnd.StartTime).TotalDays < 0) //以每一天为基数,有日志的日期相减如果小于0的舍弃
+                        if ((new DateTime(nYear, nMonth, nDay) - cnd.StartTime.Date).TotalDays < 0) //以每一天为基数,有日志的日期相减如果小于0的舍弃
                         {
                             continue;
                         }
@@ -721,9 +721,9 @@ namespace BTS.MiniCell352.LineAllLog
                     {
                         strSql += " and " + "chl_id = " + cnd.ChlID;
                     }
-                    // The dates are formatted with the current culture, unlike the server-log
-                    // query, which spells out the format.
-                    strSql += string.Format(" and dataupdate between '{0}' AND  '{1}' ", cnd.StartTime, cnd.EndTime);
+                    // The dates are formatted with the same explicit format as the server-log
+                    // query.
+                    strSql += string.Format(" and dataupdate between '{0}' AND  '{1}' ", cnd.StartTime.ToString("yyyy-MM-dd HH:mm:ss"), cnd.EndTime.ToString("yyyy-MM-dd HH:mm:ss"));
                     // The grouping collapses rows that repeat the same device, layer, channel,
                     // test, sequence, time and code.
                     strSql += " group by dev_uid,unit_id,chl_id,test_id,seq_id,dataupdate,test_ir";
@@ -1085,8 +1085,8 @@ namespace BTS.MiniCell352.LineAllLog
                     string strOutputStatistics = "DevUtilizationRate" + dt.ToString("_yyyyMM");
                     string strSql = "select * from " + strOutputStatistics + " where ";
 
-                    // A row matches if its start or its end falls inside the range. A run that
-                    // starts before the range and ends after it matches neither condition.
+                    // A row matches if its start or its end falls inside the range, or if it
+                    // starts before the range and ends after it.
                     strSql +=
                         " (" + " start_time >= " + string.Format
                                         ("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", dtStart.Year, dtStart.Month, dtStart.Day, dtStart.Hour, dtStart.Minute, dtStart.Second)
@@ -1096,6 +1096,11 @@ namespace BTS.MiniCell352.LineAllLog
                     strSql += " (" + " end_time >= " + string.Format
                                         ("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", dtStart.Year, dtStart.Month, dtStart.Day, dtStart.Hour, dtStart.Minute, dtStart.Second)
                                 + " and end_time <= "
+                                + string.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}') or ", dtEnd.Year, dtEnd.Month, dtEnd.Day, dtEnd.Hour, dtEnd.Minute, dtEnd.Second);
+
+                    strSql += " (" + " start_time < " + string.Format
+                                        ("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", dtStart.Year, dtStart.Month, dtStart.Day, dtStart.Hour, dtStart.Minute, dtStart.Second)
+                                + " and end_time > "
                                 + string.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}')", dtEnd.Year, dtEnd.Month, dtEnd.Day, dtEnd.Hour, dtEnd.Minute, dtEnd.Second);
                     strSql += " order by upd_dt desc";
 
@@ -1118,10 +1123,11 @@ namespace BTS.MiniCell352.LineAllLog
                                 startTime = dtStart;
                             }
                             // An end time before 1970 or after the range end is replaced by the
-                            // current time, so a run that is still open counts up to now.
+                            // current time or the range end, whichever is earlier, so a run that
+                            // is still open counts up to now but never past the range.
                             if (endTime < new DateTime(1970, 1, 1, 0, 0, 0, 0) || endTime > dtEnd)
                             {
-                                endTime = dtNow;
+                                endTime = dtNow < dtEnd ? dtNow : dtEnd;
                             }
                             item.startTime = startTime;
                             item.endTime = endTime;
