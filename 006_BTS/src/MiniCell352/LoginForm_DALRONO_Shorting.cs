@@ -587,7 +587,9 @@ namespace BTS.MiniCell352
                     request.Method = "Post";// GET	POST
                     request.ContentType = "application/x-www-form-urlencoded";
                     byte[] payload;
-                    payload = System.Text.Encoding.UTF8.GetBytes(strPostData + body);
+                    // Only %, & and +, which form decoding changes, are escaped; the rest of the
+                    // JSON is sent as it is.
+                    payload = System.Text.Encoding.UTF8.GetBytes(strPostData + body.Replace("%", "%25").Replace("&", "%26").Replace("+", "%2B"));
                     request.ContentLength = payload.Length;
                     System.IO.Stream writer = request.GetRequestStream();
                     writer.Write(payload, 0, payload.Length);
