@@ -138,7 +138,7 @@ namespace BTS.MiniCell352
                         )
                     {
                         bFindTFE = true;
-                        MenuItemManualSpray.Visible = true;
+                        MenuItemManualSprayTFE.Visible = true;
                     }
                     else
                     {
@@ -173,7 +173,7 @@ namespace BTS.MiniCell352
                         )
                     {
                         bFindTFE = true;
-                        MenuItemManualSpray.Visible = true;
+                        MenuItemManualSprayTFE.Visible = true;
                         return;
                     }
                 }
