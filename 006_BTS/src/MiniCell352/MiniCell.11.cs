@@ -238,9 +238,9 @@ namespace BTS.MiniCell352
                                 // short.
                                 return;
                             }
-                            // This lookup passes the 0-based nDevIndex, while LookForDev above was
-                            // given nDevIndex + 1.
-                            Common.Channel chl = _autoLine.Client.LookForChl(DeviceType, nDevIndex,
+                            // This lookup passes the 1-based device number, the same as LookForDev
+                            // above.
+                            Common.Channel chl = _autoLine.Client.LookForChl(DeviceType, (ushort)(nDevIndex + 1),
                                 list[nRow].UnitID, list[nRow].ChlID);
                             if (chl == null || !chl.IsOnline || chl.ListAuxChl.Count <= 0)
                             {
@@ -344,7 +344,7 @@ namespace BTS.MiniCell352
                             {
                                 return;
                             }
-                            Common.Channel chl = _autoLine.Client.LookForChl(DeviceType, nDevIndex,
+                            Common.Channel chl = _autoLine.Client.LookForChl(DeviceType, (ushort)(nDevIndex + 1),
                                 list[nRow].UnitID, list[nRow].ChlID);
                             if (chl == null || !chl.IsOnline || chl.ListAuxChl.Count <= 0)
                             {
