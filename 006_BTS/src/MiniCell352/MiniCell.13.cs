@@ -371,7 +371,7 @@ namespace BTS.MiniCell352
 
         private void OnFTWSmog(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
         {
-            SetHotStatusCell(plc, cell, fix, e, Device.PlcM2AU.type.Smog, Resource.NoAlarm, _styleWarning, Resource.HaveAlarm, _styleNormal);
+            SetHotStatusCell(plc, cell, fix, e, Device.PlcM2AU.type.Smog, Resource.HaveAlarm, _styleWarning, Resource.NoAlarm, _styleNormal);
         }
 
         /// <summary>
