@@ -512,23 +512,6 @@ namespace BTS.MiniCell352
                     _autoLine.Config.GetChlConfig(fixId);
 
                 int localRow = e.RowIndex;
-                int devId = 0;
-                // When the last PLC carries extra devices, each earlier PLC adds one device to the
-                // numbering. That is why fixId / FixCountEachPlc is added. Example: 2 devices per
-                // fixture and 4 fixtures per PLC, fixId 5 with config DevID 1 gives 5*2 + 1 + 1 =
-                // 12.
-                if (_autoLine.Config.LastFixZwjCountInPlc != 0)
-                {
-                    // This indexes listConfig with the raw row before the bounds check further
-                    // down. The extra bottom row can therefore go past the list here.
-                    devId = fixId * _autoLine.Config.DevCountEachFixture + 
-                    listConfig[localRow].DevID + fixId / _autoLine.Config.FixCountEachPlc;
-                }
-                else
-                {
-                    devId = fixId * _autoLine.Config.DevCountEachFixture + listConfig[localRow].DevID;
-                }
-
                 // The grid has one extra row below the floors. That row reuses the last floor's
                 // channel config to find the channel.
                 if (e.RowIndex == _autoLine.Config.FloorCountEachFix)
@@ -538,6 +521,22 @@ namespace BTS.MiniCell352
                 if (localRow < 0 || localRow >= listConfig.Count)
                 {
                     return;
+                }
+                int devId = 0;
+                // When the last PLC carries extra devices, each earlier PLC adds one device to the
+                // numbering. That is why fixId / FixCountEachPlc is added. Example: 2 devices per
+                // fixture and 4 fixtures per PLC, fixId 5 with config DevID 1 gives 5*2 + 1 + 1 =
+                // 12.
+                if (_autoLine.Config.LastFixZwjCountInPlc != 0)
+                {
+                    // This indexes listConfig with the adjusted row, after the bounds check
+                    // above.
+                    devId = fixId * _autoLine.Config.DevCountEachFixture + 
+                    listConfig[localRow].DevID + fixId / _autoLine.Config.FixCountEachPlc;
+                }
+                else
+                {
+                    devId = fixId * _autoLine.Config.DevCountEachFixture + listConfig[localRow].DevID;
                 }
 
                 Channel chl = _autoLine.Client.LookForChl(DeviceType, 
@@ -833,7 +832,7 @@ namespace BTS.MiniCell352
                 status = false;
                 errMsg = Resource.DisconServer;
             }
-            else if (e.RowIndex >= _autoLine.Config.TotalDevCount)
+            else if (e.RowIndex >= _autoLine.Config.TotalFixCount)
             {
                 status = false;
                 errMsg = Resource.FixNotConfig;
