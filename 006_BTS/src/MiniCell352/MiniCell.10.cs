@@ -108,6 +108,11 @@ namespace BTS.MiniCell352
             // fixture are on line.
             if (dataGridViewFixtureStatus.SelectedCells.Count == 1)//单选
             {
+                if (listSelected.Count == 0)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 FixtureStatus fix = listSelected[0];
                 // The device ID is 1-based from the fixture ID. For example, with 3 fixtures per
                 // device, FixtureID 7 gives (6 / 3) + 1 = 3.

@@ -41,6 +41,11 @@ namespace BTS.MiniCell352
             // the column type decides which items appear.
             if (dataGridViewFixtureStatus.SelectedCells.Count == 1)
             {
+                if (ListFix.Count == 0)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 FixtureStatus fix = ListFix[0];
                 // The slot index is the position of the fixture within its device. For example,
                 // with FixCountEachDev = 6, FixtureID 9 gives (9-1)%6 = 2. Only slots 0-3 have N2

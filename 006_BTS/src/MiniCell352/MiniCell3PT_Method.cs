@@ -353,8 +353,13 @@ namespace BTS.MiniCell352
             bool bMenuItemMatch = false;//菜单选中结果
             if (dataGridViewFixtureStatus.SelectedCells.Count == 1)
             {
-                // A single selected cell is taken to yield exactly one fixture here. An empty list
-                // would throw.
+                // A single selected cell yields at most one fixture here. A hidden cell or one
+                // whose row maps to no fixture yields none, and the menu is not shown.
+                if (listFix.Count == 0)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 AutoLine.FixtureStatus fix = listFix[0];
                 // Maps the 1-based fixture to its 1-based device. With 4 fixtures per device,
                 // fixture 6 gives (5 / 4) + 1 = 2.
