@@ -520,10 +520,12 @@ namespace BTS.MiniCell352
         {
             int iStart = -1;
             // This maps the channel's device to the first fixture on that device. For example,
-            // with FixCountEachDev = 8, DevID 2 gives fixture 9. The dictionary indexer throws if
-            // that fixture's clamp state was never recorded.
+            // with FixCountEachDev = 8, DevID 2 gives fixture 9. If that fixture's clamp state was
+            // never recorded, the fixture is treated as not clamped.
             iStart = (chl.DevID - 1) * _autoLine.Config.FixCountEachDev + 1;
-            return _dictFixtureClampStatus[iStart];
+            bool bClamp;
+            if (!_dictFixtureClampStatus.TryGetValue(iStart, out bClamp)) return false;
+            return bClamp;
         }
         private void dataGridViewFloorTemp_StfValueNeeded(DataGridViewCellValueEventArgs e)
         {
