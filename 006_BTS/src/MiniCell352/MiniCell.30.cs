@@ -144,7 +144,7 @@ namespace BTS.MiniCell352
                 {
                     return;
                 }
-                AutoLine.FixtureStatus fixture = _autoLine.ListFixStatus[nRowIndex - 1];
+                AutoLine.FixtureStatus fixture = _autoLine.ListFixStatus[nRowIndex];
                 LogFile.LogHit(string.Format(Resource1.MiniShow18, AutoLine.FixtureStatus.Text(fixture.Progres)));
                 // Only the two waiting states have timers. Setting their start time to now
                 // restarts the wait, so the timeout alarm does not fire again at once. Other
