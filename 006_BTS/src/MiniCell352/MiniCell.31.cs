@@ -606,8 +606,9 @@ namespace BTS.MiniCell352
         {
             string loginUser = string.Empty;
             // Any current user is logged out first, so this dialog always asks for a fresh login.
-            // The null check comes after the call and so does not guard it.
-            Client.LoginOut();
+            // The logout is skipped when there is no client.
+            if (Client != null)
+                Client.LoginOut();
             if (Client != null && !Client.IsUserLogin)  //  客户端未登录
             {
                 if (!UserLogin.CheckPwd(Client, _sysConfig, UserLogin.type.Login, UserManager.type.undefine))
@@ -754,7 +755,7 @@ namespace BTS.MiniCell352
                         _autoLine.FTSApplyToolsByLocation(fix, methodDlg.CaliChlInfoList.PowerCaliRight.toolType);
                     }
                     // 扔铁饼：非料仓产线可以提前写入，高精度工步会被过滤掉（以当前工步为依据查找待测工步表）
-                    if (methodDlg.CaliChlInfoList.PowerCaliLeft.bReserveCali || methodDlg.CaliChlInfoList.PowerCaliRight.bReserveCali)
+                    if ((methodDlg.CaliChlInfoList.PowerCaliLeft != null && methodDlg.CaliChlInfoList.PowerCaliLeft.bReserveCali) || (methodDlg.CaliChlInfoList.PowerCaliRight != null && methodDlg.CaliChlInfoList.PowerCaliRight.bReserveCali))
                         _autoLine.WriteIni(string.Format("bReserveCali{0}", fix.FixtureID), "1");
                 }
             }
