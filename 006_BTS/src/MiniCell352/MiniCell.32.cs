@@ -34,6 +34,8 @@ namespace BTS.MiniCell352
 
                 if (_listRealTimeData.Count > 0)
                 {
+                    lock (lockRealTimeData)
+                    {
                     foreach (var no in _listRealTimeData.GroupBy(f => f.Resources).Select(newtable => newtable))        //将数据按照资源号分组
                     {
                         //查找创建文件文件名时间
@@ -95,17 +97,16 @@ namespace BTS.MiniCell352
                         //导出所有电压电流数据
                         ExportRealTimeDataCsv(listRealTime, path);
                     }
-                    // The buffer is cleared under the lock, but it was enumerated above without
-                    // it. Rows added by another thread between the GroupBy and this Clear are
-                    // dropped without being written.
-                    lock (lockRealTimeData)
-                    {
+                    // The buffer is enumerated and cleared under the same lock, so no row can be
+                    // added by another thread between the GroupBy and this Clear.
                         _listRealTimeData.Clear();
                     }
                 }
 
                 if (_listDisengageSampleData.Count > 0)
                 {
+                    lock (lockDisengageSampleData)
+                    {
                     foreach (var no in _listDisengageSampleData.GroupBy(f => f.Resources).Select(newtable => newtable))        //将数据按照资源号分组
                     {
                         //查找创建文件文件名时间
@@ -148,10 +149,8 @@ namespace BTS.MiniCell352
                         //导出所有电压电流数据
                         ExportRealTimeDataCsv(listRealTime, path);
                     }
-                    // As with the real-time buffer, rows appended after the grouping started are
-                    // lost by this Clear.
-                    lock (lockDisengageSampleData)
-                    {
+                    // As with the real-time buffer, the buffer is enumerated and cleared under
+                    // the same lock, so no row appended meanwhile is lost by this Clear.
                         _listDisengageSampleData.Clear();
                     }
                 }
@@ -159,6 +158,8 @@ namespace BTS.MiniCell352
                 #region 启动前站数据采样
                 if (_listBeforeStartSampleData.Count > 0)
                 {
+                    lock (lockBeforeStartSampleData)
+                    {
                     foreach (var no in _listBeforeStartSampleData.GroupBy(f => f.Resources).Select(newtable => newtable))        //将数据按照资源号分组
                     {
                         //查找创建文件文件名时间
@@ -198,10 +199,8 @@ namespace BTS.MiniCell352
                         //导出所有电压电流数据
                         ExportRealTimeDataCsv(listRealTime, path);
                     }
-                    // Same clear-after-write pattern; the lock only covers the Clear, not the
-                    // enumeration.
-                    lock (lockBeforeStartSampleData)
-                    {
+                    // Same clear-after-write pattern; the lock covers both the enumeration and
+                    // the Clear.
                         _listBeforeStartSampleData.Clear();
                     }
                 }
