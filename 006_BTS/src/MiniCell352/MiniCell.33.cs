@@ -26,9 +26,9 @@ namespace BTS.MiniCell352
                 // window may then open regardless of level.
                 if (dalroNoFireAlarm != null && dalroNoFireAlarm.CanFocus)  //dalroNoFireAlarmShow (鼠标焦点是否能再次设置给窗体) 同时该实例不为null
                 {
-                    // A level-2 alarm is never below the existing window's level, so here an open
+                    // A level-2 alarm is never above the existing window's level, so here an open
                     // alarm window always suppresses the new level-2 alarm.
-                    if (nLevel < dalroNoFireAlarm.nLevel)   //nLevel(告警等级)
+                    if (nLevel > dalroNoFireAlarm.nLevel)   //nLevel(告警等级)
                     {
                         dalroNoFireAlarm.Close();
                     }
