@@ -153,10 +153,10 @@ namespace BTS.MiniCell352
                 {
                     floorNo = _autoLine.GetFTSFloorID(fixtureStatus.FixtureID);
                 }
-                // The path is built from the process's current directory, one folder per device
+                // The path is built from the program's startup folder, one folder per device
                 // and floor number, then one per day in yyyy.MM.dd form. CHLID (device_floor)
                 // selects the writer for that file.
-                string LogPath = string.Format(@"{0}\{1}\{2}\{3}\{4}\{5}", Environment.CurrentDirectory, "LogData\\SplitLog", devID, floorNo, dayStr, "LOG.txt");
+                string LogPath = string.Format(@"{0}\{1}\{2}\{3}\{4}\{5}", Application.StartupPath, "LogData\\SplitLog", devID, floorNo, dayStr, "LOG.txt");
                 string CHLID = string.Format("{0}_{1}", devID, floorNo);
                 multiLog.CreatFixIDStreamWriter(CHLID, LogPath);
                 // Each line gets a millisecond timestamp and the level's type text ahead of the
