@@ -536,7 +536,7 @@ namespace BTS.MiniCell352
             if (n <= _autoLine.Config.TotalFixCount)
             {
                 // 每个夹具的层相关配置
-                List<FixtureConfig> fixConfig = _autoLine.Config.GetChlConfig(n);
+                List<FixtureConfig> fixConfig = _autoLine.Config.GetChlConfig(n - 1);
 
                 int index = 0;
                 if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.FourFloorZ || _sysConfig.sysSet.StartModee == SystemSet.StartMode.MTW_One20)
