@@ -514,8 +514,8 @@ namespace BTS.MiniCell352
         }
         /// <summary>
         /// Marks the device whose ID is row + 1 as connected or disconnected. A disconnected device
-        /// is shown as a warning with a tooltip, not in the offline style. Client is dereferenced
-        /// without a null check, so this runs only while a client exists.
+        /// is shown as a warning with a tooltip, not in the offline style. A missing client is
+        /// shown as disconnected.
         /// </summary>
         private void OnJQDcirFixOnlineCellValueNeed(DataGridViewCell cell, DataGridViewCellValueEventArgs e)
         {
@@ -526,7 +526,7 @@ namespace BTS.MiniCell352
             int nDevID = -1;
             Device dev = null;
             nDevID = e.RowIndex + 1;
-            dev = Client.LookForDev(DeviceType, (ushort)nDevID);
+            dev = Client?.LookForDev(DeviceType, (ushort)nDevID);
             if (dev == null || !dev.IsOnline)
             {
                 bOnline = false;
@@ -577,7 +577,7 @@ namespace BTS.MiniCell352
                     return;
                 }
 
-                nFix = e.RowIndex / _autoLine.Config.DevCountEachPlc;
+                nFix = e.RowIndex / _autoLine.Config.DevCountEachFixture;
             }
 
             // Second bound check. It protects ListFixStatus when the configured totals and the
