@@ -536,7 +536,7 @@ namespace BTS.MiniCell352
                 else
                 {
                     //夹具条码信息
-                    e.Value = string.Format("{0}", plc.GetBarcodeIndex(GetFixinDev(fix.FixtureID - 1, null)));
+                    e.Value = string.Format("{0}", plc.GetBarcodeIndex(GetFixinDev(fix.FixtureID - 1, plc)));
                 }
             }
 
