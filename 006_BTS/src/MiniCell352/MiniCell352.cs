@@ -810,8 +810,8 @@ namespace BTS.MiniCell352
 			DataGridViewCellStyle style = _styleOffline;
 			if (plc != null)
 			{
-				// This column reads the PressurePump bit; a set bit shows Abnormal.
-				if (plc.GetStatus(PlcStatusshortingM.StatusType.PressurePump))
+				// This column reads the CoolingFanStatus bit; a set bit shows Abnormal.
+				if (plc.GetStatus(PlcStatusshortingM.StatusType.CoolingFanStatus))
 				{
 					e.Value = Resource.Abnormal;
 					style = _styleWarning;
