@@ -700,8 +700,11 @@ namespace BTS.MiniCell352
                     continue;
                 }
                 int nIndex = _autoLine.Get3PTTrayIndexInDev(fix.FixtureID, nID);
-                // Unlike the open path, nIndex is not range-checked here before indexing
-                // ListStatus.
+                // As in the open path, nIndex is range-checked before indexing ListStatus.
+                if (nIndex >= dev.Plc3PT.ListStatus.Count)
+                {
+                    continue;
+                }
                 if (!dev.Plc3PT.ListStatus[nIndex].Enable(Common.Device.PlcLY3PTItem.type.CmdStart) && dev.Plc3PT.ListStatus[nIndex].Enable(Common.Device.PlcLY3PTItem.type.CmdClose))
                 {
                     if (SystemSet.IsLY3PtProj(_sysConfig.sysSet.StartModee))
