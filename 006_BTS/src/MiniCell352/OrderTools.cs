@@ -275,7 +275,7 @@ namespace BTS.MiniCell352
             // present, then ticks their channels.
             PowerCaliInfo pci = new PowerCaliInfo();
             List<int> listChl = new List<int>();
-            if (_caliChlInfo.PowerCaliLeft != null)
+            if (_caliChlInfo != null && _caliChlInfo.PowerCaliLeft != null)
             {
                 pci = _caliChlInfo.PowerCaliLeft;
                 lmtxtMeterNo.Text = pci.calMeterXWJNo.ToString();
@@ -297,7 +297,7 @@ namespace BTS.MiniCell352
                 // together.
                 listChl.AddRange(pci.ChlList);
             }
-            if (_caliChlInfo.PowerCaliRight != null)
+            if (_caliChlInfo != null && _caliChlInfo.PowerCaliRight != null)
             {
                 pci = _caliChlInfo.PowerCaliRight;
                 lmtxtMeterNoRight.Text = pci.calMeterXWJNo.ToString();
@@ -371,8 +371,8 @@ namespace BTS.MiniCell352
                 PowerCaliInfo pci, pciRight;
                 //判断参数有效性决定是否应用_caliChlInfo。
                 bool bRet = CheckValid(out pci, out pciRight);
-                // _caliChlInfo is replaced only when validation passes, but the dialog still
-                // closes with OK below either way.
+                // _caliChlInfo is replaced only when validation passes, and the dialog stays
+                // open otherwise.
                 if (bRet)
                 {
                     _caliChlInfo.PowerCaliLeft = new PowerCaliInfo();
@@ -380,7 +380,8 @@ namespace BTS.MiniCell352
                     _caliChlInfo.PowerCaliLeft = pci;
                     _caliChlInfo.PowerCaliRight = pciRight;
                 }
-                // Callers checking for OK cannot tell from it whether the booking was applied.
+                // OK is returned only after the booking was applied.
+                if (!bRet) return;
                 DialogResult = DialogResult.OK;
                 Close();
             }
