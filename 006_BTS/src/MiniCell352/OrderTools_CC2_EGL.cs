@@ -413,7 +413,7 @@ namespace BTS.MiniCell352
             List<int> chlList = new List<int>();
 
             //工作区1
-            if (_caliChlInfo.PowerCaliLeft != null)
+            if (_caliChlInfo?.PowerCaliLeft != null)
             {
                 caliInfo = _caliChlInfo.PowerCaliLeft;
                 if (caliInfo.calToolXWJNo != null && caliInfo.calToolXWJNo.Count > 0)
@@ -431,7 +431,7 @@ namespace BTS.MiniCell352
             // channels out of the right grid.
             chlList.Clear();
             //工作区2
-            if (_caliChlInfo.PowerCaliRight != null)
+            if (_caliChlInfo?.PowerCaliRight != null)
             {
                 caliInfo = _caliChlInfo.PowerCaliRight;
                 if (caliInfo.calToolXWJNo != null && caliInfo.calToolXWJNo.Count > 0)
