@@ -96,6 +96,7 @@ namespace BTS.MiniCell352.OutputStatistical
         {
             if (_client == null || !_client.Connected)
             {
+                OnEndSelect(new List<OutPutResult>());
                 return;
             }
             List<OutPutResult> listOutPutResult = new List<OutPutResult>();
@@ -767,7 +768,13 @@ namespace BTS.MiniCell352.OutputStatistical
                 MessageBox.Show(Resource.Resource.OKValueNull, Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            _Config.nResultOk = int.Parse(txtResultOK.Text) ;
+            int nResultOk;
+            if (!int.TryParse(txtResultOK.Text, out nResultOk))
+            {
+                MessageBox.Show(Resource.Resource.OKValueNull, Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            _Config.nResultOk = nResultOk;
             return true;
         }
     }
