@@ -109,6 +109,7 @@ namespace BTS.MiniCell352.OutputStatistical
             // Needs a connected client, because its SvrIP is the server for every monthly query.
             if (null == _client || !_client.Connected)
             {
+                OnEndSelect(new List<OutPutResult>());
                 return;
             }
 
