@@ -219,6 +219,10 @@ namespace BTS.MiniCell352.OutputStatistical
 			catch (Exception ex)
 			{
 				LogFile.LogErr("DoSelect()" + ex.ToString());
+
+				OnEnabHideProgress();
+
+				MessageBox.Show(ex.Message, Resource.tip, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 
