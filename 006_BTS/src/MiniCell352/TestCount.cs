@@ -43,6 +43,8 @@ namespace BTS.MiniCell352
 
         private string _configFileName = "MiniCell";
 
+        private bool _countsCleared;
+
         /// <summary>
         /// File name without extension under the config directory; the default gives
         /// "&lt;ConfigDir&gt;\MiniCell.ini". Set it before the form loads.
@@ -113,6 +115,7 @@ namespace BTS.MiniCell352
                 txtNGCount.Text = "0";
                 txtTestCount.Text = "0";
                 txtOKCount.Text = "0";
+                _countsCleared = true;
             }
             else
             {
@@ -130,9 +133,12 @@ namespace BTS.MiniCell352
                 IniFile.Write(configFile, "BTS", "TestCount", txtTestCount.Text);
                 IniFile.Write(configFile, "BTS", "NGCount", txtNGCount.Text);
                 IniFile.Write(configFile, "BTS", "OKCount", txtOKCount.Text);
-                // Runs on every OK in FlexCell mode and dereferences autoLine, which must be
-                // assigned first.
-                ClearDateBase();
+                // Runs on OK in FlexCell mode only after the counters were reset, and dereferences
+                // autoLine, which must be assigned first.
+                if (_countsCleared)
+                {
+                    ClearDateBase();
+                }
             }
             else
             {
