@@ -351,6 +351,8 @@ namespace BTS.RigthMenuView.StepEditAndView
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
+                Common.FunctionalFormula.CrossThreadAccess.ControlInvoke(this, () => HideProgress());
+                MessageBox.Show(ex.Message, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -706,8 +708,8 @@ namespace BTS.RigthMenuView.StepEditAndView
                         }
                         GroupprocessParam.productSn = item.Barcode;
                         GroupprocessParam.queryType = 5;
-                        this.dataGridViewMBStartMessage.Rows[item.ChlID - 1].Cells["colChlCode"].Value = item.Barcode;
-                        if (!CTEgetStepDirToBIS(GroupprocessParam, item.ChlID))
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(item)].Cells["colChlCode"].Value = item.Barcode;
+                        if (!CTEgetStepDirToBIS(GroupprocessParam, listChl.IndexOf(item) + 1))
                         {
                             return false;
                         }
@@ -788,7 +790,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                     {
                         GroupprocessParam.productSn = item.Barcode;
                         GroupprocessParam.queryType = 4;
-                        if (!CTEgetSortDirToBIS(GroupprocessParam, item.ChlID))
+                        if (!CTEgetSortDirToBIS(GroupprocessParam, listChl.IndexOf(item) + 1))
                         {
                             return false;
                         }
@@ -1042,14 +1044,13 @@ namespace BTS.RigthMenuView.StepEditAndView
                 {
                     if (!string.IsNullOrWhiteSpace(item.Barcode))
                     {
-                        int de = (item.DevID - 1) * config.FixCountEachDev + item.ChlID;
                         string codeStr = FilterChar_JALDELIN(item.Barcode);
                         item.Barcode = codeStr;
                         verifyapi.Data = item.Barcode;
                         if (listChl.Count() > config.FixCountEachDev)
-                            this.dataGridViewMBStartMessage.Rows[de - 1].Cells["colChlCode"].Value = item.Barcode;
+                            this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(item)].Cells["colChlCode"].Value = item.Barcode;
                         else
-                            this.dataGridViewMBStartMessage.Rows[item.ChlID - 1].Cells["colChlCode"].Value = item.Barcode;
+                            this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(item)].Cells["colChlCode"].Value = item.Barcode;
 
                         verifyapi.Module = "TestRange.HWES_getcatacityfile";
 
@@ -1128,17 +1129,17 @@ namespace BTS.RigthMenuView.StepEditAndView
                 int de = (chl.DevID - 1) * config.FixCountEachDev + chl.ChlID;
                 if (listChl.Count() > config.FixCountEachDev)
                 {
-                    this.dataGridViewMBStartMessage.Rows[de - 1].Cells["colStepFileDir"].Value = response.Data.FilePath;//返回的格式可能是网站文件夹图片绝对路径格式 也有可能是c+Bin的方式
-                    this.dataGridViewMBStartMessage.Rows[de - 1].Cells["colStepFileName"].Value = response.Data.WorkStepFile;
-                    this.dataGridViewMBStartMessage.Rows[de - 1].Cells["colSortFileDir"].Value = response.Data.FilePath;
-                    this.dataGridViewMBStartMessage.Rows[de - 1].Cells["colSortFileName"].Value = response.Data.SortFile;
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileDir"].Value = response.Data.FilePath;//返回的格式可能是网站文件夹图片绝对路径格式 也有可能是c+Bin的方式
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileName"].Value = response.Data.WorkStepFile;
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortFileDir"].Value = response.Data.FilePath;
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortFileName"].Value = response.Data.SortFile;
                 }
                 else
                 {
-                    this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colStepFileDir"].Value = response.Data.FilePath;//返回的格式可能是网站文件夹图片绝对路径格式 也有可能是c+Bin的方式
-                    this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colStepFileName"].Value = response.Data.WorkStepFile;
-                    this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colSortFileDir"].Value = response.Data.FilePath;
-                    this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colSortFileName"].Value = response.Data.SortFile;
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileDir"].Value = response.Data.FilePath;//返回的格式可能是网站文件夹图片绝对路径格式 也有可能是c+Bin的方式
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileName"].Value = response.Data.WorkStepFile;
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortFileDir"].Value = response.Data.FilePath;
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortFileName"].Value = response.Data.SortFile;
                 }
                 this.txtStepDirJALDELIN.Text = response.Data.FilePath;//返回的格式可能是网站文件夹图片绝对路径格式 也有可能是c+Bin的方式
                 this.txtStepNameJALDELIN.Text = response.Data.WorkStepFile;
