@@ -633,16 +633,16 @@ namespace BTS.RigthMenuView.StepEditAndView
                     //记录工步信息  由于总通道数不确定之前直接获取工步信息进行剔除
                     if (listChl.Count() > config.FixCountEachDev)
                     {
-                        this.dataGridViewMBStartMessage.Rows[uidChannel - 1].Cells["colChlCode"].Value = chl.Barcode;
-                        this.dataGridViewMBStartMessage.Rows[uidChannel - 1].Cells["colStepFileName"].Value = config.GARDELIX_Stepinfo[uidChannel].WorkStepFile;
-                        this.dataGridViewMBStartMessage.Rows[uidChannel - 1].Cells["colStepFileDir"].Value = config.GARDELIX_Stepinfo[uidChannel].StepFilePath;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colChlCode"].Value = chl.Barcode;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileName"].Value = config.GARDELIX_Stepinfo[uidChannel].WorkStepFile;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileDir"].Value = config.GARDELIX_Stepinfo[uidChannel].StepFilePath;
 
                     }
                     else
                     {
-                        this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colChlCode"].Value = chl.Barcode;
-                        this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colStepFileName"].Value = config.GARDELIX_Stepinfo[uidChannel].WorkStepFile;
-                        this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colStepFileDir"].Value = config.GARDELIX_Stepinfo[uidChannel].StepFilePath;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colChlCode"].Value = chl.Barcode;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileName"].Value = config.GARDELIX_Stepinfo[uidChannel].WorkStepFile;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileDir"].Value = config.GARDELIX_Stepinfo[uidChannel].StepFilePath;
                     }
                     // One request object is reused. Data is overwritten per channel, and File and
                     // VerifyCode stay null, which Json.NET serializes as null.
@@ -732,12 +732,12 @@ namespace BTS.RigthMenuView.StepEditAndView
                 //记录修改过的工步信息  由于总通道数不确定之前直接获取工步信息进行剔除
                 if (listChl.Count() > config.FixCountEachDev)
                 {
-                    this.dataGridViewMBStartMessage.Rows[uidChannel - 1].Cells["colSortInfo"].Value = "CapMin:" + jsonReturn.Data.CapMin + ", " +
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortInfo"].Value = "CapMin:" + jsonReturn.Data.CapMin + ", " +
                             "EngeryMin:" + jsonReturn.Data.EngeryMin;
                 }
                 else
                 {
-                    this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colSortInfo"].Value = "CapMin:" + jsonReturn.Data.CapMin + ", " +
+                    this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortInfo"].Value = "CapMin:" + jsonReturn.Data.CapMin + ", " +
                             "EngeryMin:" + jsonReturn.Data.EngeryMin;
                 }
 
@@ -859,20 +859,20 @@ namespace BTS.RigthMenuView.StepEditAndView
                     if (listChl.Count() > config.FixCountEachDev)
                     {
                         //记录修改过的工步信息  由于总通道数不确定之前直接获取工步信息进行剔除
-                        this.dataGridViewMBStartMessage.Rows[uidChannel - 1].Cells["colChlCode"].Value = chl.Barcode;
-                        this.dataGridViewMBStartMessage.Rows[uidChannel - 1].Cells["colStepFileName"].Value = config.GARDELIX_Stepinfo[uidChannel].WorkStepFile;
-                        this.dataGridViewMBStartMessage.Rows[uidChannel - 1].Cells["colStepFileDir"].Value = config.GARDELIX_Stepinfo[uidChannel].StepFilePath;
-                        this.dataGridViewMBStartMessage.Rows[uidChannel - 1].Cells["colSortInfo"].Value =
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colChlCode"].Value = chl.Barcode;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileName"].Value = config.GARDELIX_Stepinfo[uidChannel].WorkStepFile;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileDir"].Value = config.GARDELIX_Stepinfo[uidChannel].StepFilePath;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortInfo"].Value =
                             "CapMin:" + data.CapMin + ", " +
                             "EngeryMin:" + data.EngeryMin;
                     }
                     else
                     {
                         //记录修改过的工步信息  由于总通道数不确定之前直接获取工步信息进行剔除
-                        this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colChlCode"].Value = chl.Barcode;
-                        this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colStepFileName"].Value = config.GARDELIX_Stepinfo[uidChannel].WorkStepFile;
-                        this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colStepFileDir"].Value = config.GARDELIX_Stepinfo[uidChannel].StepFilePath;
-                        this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colSortInfo"].Value =
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colChlCode"].Value = chl.Barcode;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileName"].Value = config.GARDELIX_Stepinfo[uidChannel].WorkStepFile;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileDir"].Value = config.GARDELIX_Stepinfo[uidChannel].StepFilePath;
+                        this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortInfo"].Value =
                             "CapMin:" + data.CapMin + ", " +
                             "EngeryMin:" + data.EngeryMin;
                     }

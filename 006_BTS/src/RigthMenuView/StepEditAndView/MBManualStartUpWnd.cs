@@ -195,9 +195,9 @@ namespace BTS.RigthMenuView.StepEditAndView
                     {
                         string strBtBarCOde = FilterChar(chl.Barcode);
                         chl.Barcode = strBtBarCOde;
-                        // Assumes the row for a channel sits at index ChlID - 1, as added in
+                        // The row for a channel sits at its index in listChl, as added in
                         // SetConfig.
-                        dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colChlCode"].Value = chl.Barcode;
+                        dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colChlCode"].Value = chl.Barcode;
                         BarCodeContent barCodeContent = new BarCodeContent();
                         barCodeContent.DevNumbel = chl.DevID.ToString();
                         barCodeContent.Unit = chl.UnitID.ToString();
@@ -468,9 +468,8 @@ namespace BTS.RigthMenuView.StepEditAndView
                     Step stepData = null;
                     if (SysConfig.sysSet.StartModee == SystemSet.StartMode.Modee106)
                     {
-                        // Grid rows are read by list index i here but by ChlID - 1 in LoadBarcode
-                        // and startJudge. Both point at the same row only while listChl is ordered
-                        // by ChlID starting at 1.
+                        // Grid rows are read by list index i, the same row that LoadBarcode and
+                        // startJudge use for this channel.
                         string sortFileName = this.dataGridViewMBStartMessage.Rows[i].Cells["colSortFileName"].Value.ToString();
                         string sortFileDir = this.dataGridViewMBStartMessage.Rows[i].Cells["colSortFileDir"].Value.ToString();
                         SortData_JALDELIN _sortFile_JALDELIN = new SortData_JALDELIN();
@@ -650,14 +649,14 @@ namespace BTS.RigthMenuView.StepEditAndView
                 {
                     // Only the file-name cells are checked. OpenStepFileDir and OpenSortFileDir
                     // always fill the name and folder cells together.
-                    if (this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colStepFileName"].Value == null)
+                    if (this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colStepFileName"].Value == null)
                     {
                         MessageBox.Show(Resource.Resource.stepFileName + " " + Resource.Resource.cannotBeEmpty, Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
                     if (SysConfig.sysSet.StartModee == SystemSet.StartMode.Modee106)
                         {
-                            if (this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colSortFileName"].Value == null)
+                            if (this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colSortFileName"].Value == null)
                             {
                                 MessageBox.Show(Resource.Resource.SortingFileName + " " + Resource.Resource.cannotBeEmpty, Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 return false;

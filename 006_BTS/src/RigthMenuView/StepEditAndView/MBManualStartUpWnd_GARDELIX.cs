@@ -348,11 +348,11 @@ namespace BTS.RigthMenuView.StepEditAndView
                             // 软连接通道校验   兼容旧版本
                             if (listChl.Count() > config.FixCountEachDev)  // 如果配置了软连接通道
                             {
-                                this.dataGridViewMBStartMessage.Rows[chlFix-1].Cells["colChlCode"].Value = chl.Barcode;                                
+                                this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colChlCode"].Value = chl.Barcode;                                
                             }
                             else
                             {
-                                this.dataGridViewMBStartMessage.Rows[chl.ChlID - 1].Cells["colChlCode"].Value = chl.Barcode;
+                                this.dataGridViewMBStartMessage.Rows[listChl.IndexOf(chl)].Cells["colChlCode"].Value = chl.Barcode;
                             }
 
                             
