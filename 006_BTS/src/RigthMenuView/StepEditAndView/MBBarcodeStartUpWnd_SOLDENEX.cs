@@ -411,9 +411,11 @@ namespace BTS.RigthMenuView.StepEditAndView
             int endNumber = 1;
             // Six digits: the year minus 2000, then month and day, each padded to two digits.
             string date = string.Format("{0}{1:00}{2:00}", DateTime.Now.Year - 2000, DateTime.Now.Month, DateTime.Now.Day);
-            // The previous name is looked up under "FormationName" plus the channel number. The
-            // keys written below use fileStep instead.
-            string ini = ReadIniStr("FormationName" + chl.ChlID, "");
+            // Global slot number for the INI keys. With DevID 2, FixCountEachDev 8 and ChlID 3 it
+            // is (2 - 1) * 8 + 3 = 11. DevID is taken as starting at 1.
+            int fileStep = (chl.DevID - 1) * config.FixCountEachDev+chl.ChlID;
+            // The previous name is looked up under the same key that is written below.
+            string ini = ReadIniStr("FormationName" + fileStep, "");
             if (!string.IsNullOrWhiteSpace(ini))
             {
                 var parts = ini.Split('-');
@@ -428,9 +430,6 @@ namespace BTS.RigthMenuView.StepEditAndView
                     endNumber = Convert.ToInt32(parts[parts.Count() - 1]) + 1;
                 }
             }
-            // Global slot number for the INI keys. With DevID 2, FixCountEachDev 8 and ChlID 3 it
-            // is (2 - 1) * 8 + 3 = 11. DevID is taken as starting at 1.
-            int fileStep = (chl.DevID - 1) * config.FixCountEachDev+chl.ChlID;
             ini = string.Format("{0}{1}-{2}-{3}", Common.ComputerName.GetAtlName(false, false), fileStep, date, endNumber);
             WriteIni("FormationName" + fileStep,ini);
             WriteIni("FixMBStart" + fileStep, "1");
