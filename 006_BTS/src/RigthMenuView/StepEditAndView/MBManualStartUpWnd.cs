@@ -293,6 +293,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                 && dataGridViewMBStartMessage.Rows[e.RowIndex].Cells["colChlCode"].Value != null)
             {
 
+                this.dataGridViewMBStartMessage.CurrentCell = this.dataGridViewMBStartMessage.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 if (e.ColumnIndex == colStepFileDir.Index || e.ColumnIndex == colStepFileName.Index)
                 {
                     this.contextMenuStripStepDir.Show(MousePosition.X, MousePosition.Y);
@@ -552,10 +553,16 @@ namespace BTS.RigthMenuView.StepEditAndView
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                Common.FunctionalFormula.CrossThreadAccess.ControlInvoke(this, () =>
+                {
+                    HideProgress();
 
+                });
+                MessageBox.Show(ex.Message, Resource.Resource.error);
+                return;
             }
-            // Reached after the loop finishes or after an exception is logged. In both cases the
-            // progress indicator is hidden and the dialog closes.
+            // Reached after the loop finishes. The progress indicator is hidden and the dialog
+            // closes.
             Common.FunctionalFormula.CrossThreadAccess.ControlInvoke(this, () =>
             {
                 HideProgress();
