@@ -146,8 +146,7 @@ namespace BTS.RigthMenuView.StepEditAndView
             try
             {
                 // 获取工序
-                LoadBarCodeFile();
-                if (!StartJudge())
+                if (!LoadBarCodeFile() || !StartJudge())
                 {
                     return;
                 }
