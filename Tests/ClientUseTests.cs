@@ -4,6 +4,7 @@
 // the running channel's steps read back for jump/reset; a step above the channel's 10 A range is refused there; (2) 用户管理 adds a user through the device server, which keeps it in its DB (userinfo).
 // (3) the channel menu's unlock reaches the device server, and the channel then runs a step whose time was typed as hh:mm:ss to that time.
 // (4) the MB multi-channel start window takes a step file whose name carries its process type (FORM-1.xml) and refuses one without.
+// (5) the MB scan start's fixture code window refuses a fixture code whose part after the last '-' is not a channel number.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -303,6 +304,27 @@ namespace BTS.Tests
             // FORM1.xml carries no type: refused; FORM-1.xml (type FORM) goes on to the start, which saves the step under the test's name
             Assert.Contains(Common.Resource.Resource.typeStepIsEmpty, Assert.Single(shown));
             Assert.Single(Directory.GetFiles(dir, "FORM-1.xml", SearchOption.AllDirectories).Where(f => Path.GetDirectoryName(f) != dir));
+        }
+
+        [Fact]
+        public void Fixture_code_window_refuses_a_code_without_a_channel_number()
+        {
+            // the window that the channel menu's MB start opens first in mode MB_ScanBarcodeStart_HW_DS: fixture code and battery barcode per channel
+            var cfg = new AutoLine.AutoLineSysConfig { FixCountEachDev = 8, ListChlCodeConfig = new List<AutoLine.ChlCodeConfig> { new AutoLine.ChlCodeConfig { ChlCode = "FX-A", DevID = 1, ChlID = 1 } } };
+            var shown = new List<string>();
+            Timer closer = CloseMessageBoxes(shown);
+            using (var wnd = new RigthMenuView.StepEditAndView.ScanFixCodeWnd { config = cfg, listChl = new List<Channel> { new Channel { DevID = 1, ChlID = 1 } } })
+            {
+                wnd.Show();
+                var grid = (DataGridView)Field(wnd, "dataGridViewChlCodeMapping");
+                grid.Rows[0].Cells["colChlCode"].Value = "FX-A";
+                grid.Rows[0].Cells["colBarcode"].Value = "B001";
+                typeof(RigthMenuView.StepEditAndView.ScanFixCodeWnd).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { null, EventArgs.Empty });
+                closer.Stop();
+                // the operator is told, and the start does not go on
+                Assert.Contains("FX-A", Assert.Single(shown));
+                Assert.False(wnd.IsTrueBarcode);
+            }
         }
     }
 }

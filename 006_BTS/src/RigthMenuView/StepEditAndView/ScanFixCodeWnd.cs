@@ -93,6 +93,7 @@ namespace BTS.RigthMenuView.StepEditAndView
             {
                 MessageBox.Show(ex.Message);
                 Common.LogFile.LogErr("获取夹具和电池条码配置异常: " + ex.ToString());
+                _isTrueBarcode = false;
             }
         }
 
@@ -145,9 +146,14 @@ namespace BTS.RigthMenuView.StepEditAndView
                         }
                         string[] array = text.Split('-');
                         // The number after the last '-' is the channel's global number, e.g.
-                        // "X-Y-12" gives 12. If that part is not numeric, int.Parse throws
-                        // FormatException.
-                        int num = int.Parse(array[array.Count() - 1]);
+                        // "X-Y-12" gives 12. If that part is not numeric, the row is rejected.
+                        int num;
+                        if (!int.TryParse(array[array.Count() - 1], out num))
+                        {
+                            _isTrueBarcode = false;
+                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat2, text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            break;
+                        }
                         foreach (AutoLine.ChlCodeConfig chlCodeConfig in config.ListChlCodeConfig)
                         {
                             if (chlCodeConfig.ChlCode == text)
@@ -200,7 +206,10 @@ namespace BTS.RigthMenuView.StepEditAndView
             {
                 // Barcodes are written to the channels only after every row has passed.
                 GetConfig();
-                Close();
+                if (_isTrueBarcode)
+                {
+                    Close();
+                }
             }
         }
 
