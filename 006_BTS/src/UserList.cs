@@ -59,17 +59,9 @@ namespace BTS
                 .Select(newTable => newTable);
             // The delete runs only after both web calls have succeeded, so a failed fetch leaves
             // the existing accounts in place.
-            string strSql = "DELETE FROM userinfo";
-            // Both helpers get the same SQL; the client type alone picks which one runs.
-            if (_client is Client9)
-            {
-                MySqlHelper9.ExecuteNonQuery(_client.SvrIP, strSql);
-            }
-            else
-            {
-                MySqlHelper.ExecuteNonQuery(_client.SvrIP, strSql);
-            }
-            strSql = "insert into `userinfo` (`user_name`,`pass_word`,`email`,`groupname`,`remark`) values";
+            // The delete and the insert run as one transaction, so a failed insert keeps the old rows.
+            string strSql = "START TRANSACTION;DELETE FROM userinfo;";
+            strSql += "insert into `userinfo` (`user_name`,`pass_word`,`email`,`groupname`,`remark`) values";
             // These three fixed accounts are written on every rebuild, so the table still holds
             // them when no worker maps to a group.
             strSql += "('admin','bramedor','','admin',''),('bramedor','123456','','bramedor',''),('dalbenor','123456','','dalbenor',''),";
@@ -95,6 +87,8 @@ namespace BTS
             // Removes the comma after the last tuple. For example, "...('a','b','','g',''),"
             // becomes "...('a','b','','g','')".
             strSql = strSql.TrimEnd(',');
+            strSql += ";COMMIT;";
+            // Both helpers get the same SQL; the client type alone picks which one runs.
             if (_client is Client9)
             {
                 MySqlHelper9.ExecuteNonQuery(_client.SvrIP, strSql);
