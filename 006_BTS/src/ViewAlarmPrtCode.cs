@@ -447,8 +447,8 @@ namespace BTS
                     // nested calls from raising OnPrtCodeChanged.
                     _bClickAll = true;
                     int rowCount = this.gridViewFilterPrtCode.Rows.Count;
-                    // The list is cleared first so the per-row callbacks can rebuild it. Rows left
-                    // checked add nothing, and each row set to unchecked adds its own code back.
+                    // The list is cleared first and rebuilt below. Rows left checked add nothing,
+                    // and each unchecked row adds its own code back.
                     _sysConfig.ListPrtCode.Clear();
                     this.gridViewFilterPrtCode.BeginInit();
                     for (int i = 1; i < rowCount; ++i) // 添加所有日志类型
@@ -458,21 +458,23 @@ namespace BTS
                         // so their rows keep their current check state.
                         if (AllowCancelFilterPrtCode(log))
                             this.gridViewFilterPrtCode.Rows[i].Cells[this.colIsSelect.Index].Value = bIsChecked;
+                        if (!Convert.ToBoolean(this.gridViewFilterPrtCode.Rows[i].Cells[this.colIsSelect.Index].Value) && !_sysConfig.ListPrtCode.Contains(log))
+                            _sysConfig.ListPrtCode.Add(log);
                     }
                     this.gridViewFilterPrtCode.EndInit();
-                    // bOnCheck is never set on this path, so the select-all path itself never
-                    // raises the event. Notice comes only from the nested per-row calls, and those
-                    // are suppressed while _bClickAll is set.
-                    if (this.OnPrtCodeChanged != null && bOnCheck)
-                    {
-                        EventArgs ee = new EventArgs();
-                        this.OnPrtCodeChanged(this, ee);
-                    }
+                    // The select-all path raises the event once itself, because the nested
+                    // per-row calls are suppressed while _bClickAll is set.
+                    bOnCheck = true;
                     // Unchecking select-all also stores code 0. Rows whose value cannot change
                     // fire no nested call, so a protected code that was not in the list before
                     // Clear stays out of it.
                     if (!bIsChecked) // 全选不选中则添加全选字段
                         _sysConfig.ListPrtCode.Add(0);
+                    if (this.OnPrtCodeChanged != null && bOnCheck)
+                    {
+                        EventArgs ee = new EventArgs();
+                        this.OnPrtCodeChanged(this, ee);
+                    }
                     _bClickAll = false;
                 }
                 else if (e.ColumnIndex == 0 && e.RowIndex != -1)  //保护码选择
