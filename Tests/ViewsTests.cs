@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using Common;
 using Xunit;
@@ -58,6 +60,29 @@ namespace BTS.Tests
             // the matching window's names are the grading window's criteria
             Assert.Equal(CapSort.type.CapacityDchg, CapSort.type.DchgCap);
             Assert.Equal(CapSort.Text(CapSort.type.VoltMid), CapSort.Text(CapSort.type.MidVolt));
+        }
+
+        [Fact]
+        public void MidVoltageIsSoughtAroundHalfTheRisingDischargeCapacity()
+        {
+            // a discharge whose capacity rises to 1000 in the test DB (db/schema.sql): half (500) lies between the samples at 400 and 600
+            const string Ip = "127.0.0.1", Table = "viewstests_midcap";
+            MySqlHelper.DbName = "bts63";
+            MySqlHelper.SetUserInfo(Ip, "BtsClient", "BtsClient63");
+            MySqlHelper.ExecuteNonQuery(Ip, "create table if not exists " + Table + " (unit_id int, chl_id int, test_id int, seq_id int, test_capdchg double, test_vol int)");
+            try
+            {
+                MySqlHelper.ExecuteNonQuery(Ip, "delete from " + Table + ";insert into " + Table + " values (1,1,7,1,0,4200),(1,1,7,2,200,4000),(1,1,7,3,400,3800),(1,1,7,4,600,3600),(1,1,7,5,1000,3000)");
+                var data = new SortData(new Channel { UnitID = 1, ChlID = 1, SvrIP = Ip }) { TestID = 7 };
+                object[] args = { data, Table, 0u, 5u, 500.0, 0.0, 0, 0.0, 0 };
+                using (var view = new ViewBatteryMatch())
+                    Assert.True((bool)typeof(ViewBatteryMatch).GetMethod("QueryNearestCap", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, args));
+                Assert.Equal(new object[] { 400.0, 3800, 600.0, 3600 }, args.Skip(5));
+            }
+            finally
+            {
+                MySqlHelper.ExecuteNonQuery(Ip, "drop table if exists " + Table);
+            }
         }
 
         [Fact]

@@ -675,7 +675,7 @@ namespace BTS
                 {
                     double absValue1 = Math.Abs(middleCap - firstCap1);
                     double absValue2 = Math.Abs(middleCap - firstCap2);
-                    // On a tie the earlier sample, the one at or above the midpoint, wins.
+                    // On a tie the earlier sample, the one at or below the midpoint, wins.
                     if (absValue1 <= absValue2)
                         sortData.MidVolt = firstVolt1;
                     else
@@ -729,11 +729,11 @@ namespace BTS
                 uint nCap1SeqID = 0;
                
                 // Finds the last sample, within this test's seq_id window, whose discharge
-                // capacity is still at or above the midpoint. The capacity is written with the
+                // capacity is still at or below the midpoint. The capacity is written with the
                 // invariant culture so a comma decimal separator never reaches the SQL text.
                 string sqlCmd = "select test_capdchg,test_vol,seq_id from " + strTableName + " where unit_id = " + sortData.UnitID.ToString() + " and chl_id = "
                     + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString() + " and seq_id >= " + nFirstSeqID.ToString() + " and seq_id <= "
-                    + nLastSeqID.ToString() + " and test_capdchg >= " + dMidCap.ToString(System.Globalization.CultureInfo.InvariantCulture) + " order by seq_id desc limit 1";
+                    + nLastSeqID.ToString() + " and test_capdchg <= " + dMidCap.ToString(System.Globalization.CultureInfo.InvariantCulture) + " order by seq_id desc limit 1";
                 DataView dv = MySqlHelper.Execute(sortData.SvrIP, sqlCmd);
                 if (dv == null || dv.Count <= 0)
                 {
@@ -753,9 +753,9 @@ namespace BTS
                     return true;
                 }
 
-                // The next sample after the match is the first one below the midpoint. Together
+                // The next sample after the match is the first one above the midpoint. Together
                 // the two samples bracket the midpoint capacity. For a midpoint of 500, samples at
-                // 502 and 498 would be returned as cap1 and cap2.
+                // 498 and 502 would be returned as cap1 and cap2.
                 uint seqID = nCap1SeqID + 1;
                 sqlCmd = "select test_capdchg,test_vol from " + strTableName + " where unit_id = " + sortData.UnitID.ToString() + " and chl_id = "
                      + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString() + " and seq_id >= " + seqID.ToString() + " and seq_id <= "
