@@ -237,7 +237,7 @@ namespace BTS
                     }
 
                     this.listBoxAdv1.Items.Add(Common.ChlViewDisplay.Text(type));
-                    if (_sysConfig.ListLargeChlViewDisplay.Contains(type))
+                    if (_sysConfig.ListSmallChlViewDisplay.Contains(type))
                     {
                         this.listBoxAdv1.SetItemChecked(i, true);
                     }
