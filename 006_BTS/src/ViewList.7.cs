@@ -545,19 +545,22 @@ namespace BTS
                     int i = 0;
                     string invalidChar = "^\\/:*?\"<>|";
                     List<string> listBarcode = new List<string>();
-                    while ((str = sr.ReadLine()) != null)
+                    using (sr)
                     {
-                        for (int j = 0; j < str.Length; j++)
+                        while ((str = sr.ReadLine()) != null)
                         {
-                            // A single forbidden character anywhere in the file aborts the whole
-                            // import before any row is changed.
-                            if (invalidChar.Contains(str.Substring(j, 1)))
+                            for (int j = 0; j < str.Length; j++)
                             {
-                                MessageBox.Show(string.Format("{0}:\n{1}", Resource.ExceptionChar, invalidChar));
-                                return;
+                                // A single forbidden character anywhere in the file aborts the whole
+                                // import before any row is changed.
+                                if (invalidChar.Contains(str.Substring(j, 1)))
+                                {
+                                    MessageBox.Show(string.Format("{0}:\n{1}", Resource.ExceptionChar, invalidChar));
+                                    return;
+                                }
                             }
+                            listBarcode.Add(str);
                         }
-                        listBarcode.Add(str);
                     }
 
                     foreach (string barcode in listBarcode)
