@@ -1802,7 +1802,7 @@ namespace BTS
                             this._listLightedChl.AddRange(result.ListSortData);
                         }
                     }
-                    this.panelLight.Invalidate();
+                    this.panelLightDisplay.Invalidate();
                 }
             }
         }
