@@ -88,7 +88,7 @@ namespace Updater.Helpers
                     var dirPath = Path.GetDirectoryName(zipEntry.Name);
                     var destDir = Path.Combine(strPath, dirPath);
                     var destFile = Path.Combine(destDir, fileName);
-                    if (!IsInsideDirectory(strPath, destDir) || !IsInsideDirectory(strPath, destFile))
+                    if (!IsInsideDirectory(strPath, destDir + Path.DirectorySeparatorChar) || !IsInsideDirectory(strPath, destFile))
                     {
                         Log.Warn("解压文件路径无效：" + zipEntry.Name);
                         continue;
@@ -171,6 +171,7 @@ namespace Updater.Helpers
                 catch (Exception ex)
                 {
                     Log.Error("解压文件异常：" + ex.Message, ex);
+                    throw;
                 }
                 finally
                 {
@@ -203,6 +204,10 @@ namespace Updater.Helpers
                 p.StartInfo.CreateNoWindow = true;
                 p.Start();
                 p.WaitForExit();
+                // 7za exits with 2 or above on a fatal error (corrupt archive, file not written,
+                // disk full); the caller must not go on with a partly extracted update.
+                if (p.ExitCode > 1)
+                    throw new IOException("7za解压失败，退出码：" + p.ExitCode);
             }
         }
 
