@@ -419,6 +419,7 @@ namespace Updater
                                 var recoverResult = FileHelper.Instance.RecoverDirectory(backupCatalog, btsServerPath);
                                 if (recoverResult)
                                 {
+                                    OperateBTSService(true);
                                     throw new Exception("BTSServer替换新文件失败，已恢复到原有版本");
                                 }
                                 else
@@ -929,8 +930,9 @@ namespace Updater
                     ProcessHelper.KillProcess("VirtualMiddleBgs");
                 }
 
-                Process.Start(info).WaitForExit();
-                return true;
+                var process = Process.Start(info);
+                process.WaitForExit();
+                return process.ExitCode == 0;
             }
             catch (Exception e)
             {
@@ -962,7 +964,7 @@ namespace Updater
             }
             var _major = (int)key.GetValue("Major");
             var _minor = (int)key.GetValue("Minor");
-            if (_major == major && _minor == minor)
+            if (_major > major || (_major == major && _minor >= minor))
             {
                 return true;
             }
@@ -978,7 +980,7 @@ namespace Updater
             }
             var _major = (int)key.GetValue("Major");
             var _minor = (int)key.GetValue("Minor");
-            if (_major == major && _minor == minor)
+            if (_major > major || (_major == major && _minor >= minor))
             {
                 return true;
             }

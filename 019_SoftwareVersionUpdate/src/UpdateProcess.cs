@@ -1922,6 +1922,7 @@ namespace SoftwareVersionUpdate
                         string backupCatalog = Path.Combine(_updateReqInfo.BackupCatalog, prefix);
                         if (FileHelper.Instance.RecoverDirectory(backupCatalog, destDir))
                         {
+                            OperateBTSService(true);      //恢复旧版本时开启服务
                             Common.LogFile.LogErr("BTSServer替换新文件失败，已恢复到原有版本");
                             resultInfo.IsSuccess = false;
                             resultInfo.Message = string.Format("升级{0}失败，已恢复到原版本", Common.Resource.Resource.service);
@@ -1998,8 +1999,9 @@ namespace SoftwareVersionUpdate
                     psi.Arguments = "-u";
                     ProcessHelper.KillProcess("VirtualMiddleBgs");
                 }
-                Process.Start(psi).WaitForExit();
-                return true;
+                var process = Process.Start(psi);
+                process.WaitForExit();
+                return process.ExitCode == 0;
             }
             catch (Exception ex)
             {
