@@ -1,6 +1,8 @@
 using System;
 using System.Text;
 using System.Collections;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Data;
 using System.Windows.Forms;
 
@@ -44,8 +46,7 @@ namespace PridaLix
 
         /// <summary>
         /// Some keys overlap ('&gt;' inside '&gt;=', '&amp;' inside '&amp;&amp;'), and Hashtable
-        /// enumeration order is not defined, so the order in which GetConVarFunExp wraps them is
-        /// not fixed.
+        /// enumeration order is not defined, so GetConVarFunExp wraps them in one pass, longest first.
         /// </summary>
         public static Hashtable SysOp2HtAdd = new Hashtable
                             { {"+" , "+"},
@@ -160,6 +161,17 @@ namespace PridaLix
                                        };
         #endregion
 
+        private static string WrapLongestFirst(string _text, List<string> _names, MatchEvaluator _wrap)
+        {
+            if (0 == _names.Count)
+            {
+                return _text;
+            }
+            _names.Sort((a, b) => b.Length.CompareTo(a.Length));
+            List<string> escaped = _names.ConvertAll(n => Regex.Escape(n));
+            return Regex.Replace(_text, string.Join("|", escaped.ToArray()), _wrap);
+        }
+
         /// <summary>
         /// 自定义函数的表达式合法化
         /// </summary>
@@ -171,6 +183,7 @@ namespace PridaLix
             // This runs before any marker is inserted, so only a '#' typed by the user is escaped.
             sbTemp = sbTemp.Replace("#", "\\#");
             //线性函数增参
+            List<string> funNames = new List<string>();
             foreach (DictionaryEntry de in ConstomVarClass.SysFun2IhtAll)
             {
                 if (null == de.Value)
@@ -178,16 +191,18 @@ namespace PridaLix
                     continue;
                 }
                 // A plain, case-sensitive substring match with no word boundaries, so "MAX" also
-                // matches inside "MODMAX" or a name like "MAXV".
+                // matches inside a name like "MAXV"; a longer name such as "MODMAX" is taken whole.
                 if (sbTemp.IndexOf(de.Key.ToString()) >= 0)
                 {
                     // "MAX(a,b)" becomes UnknownFunNameHead + "MAX" + UnknownFunNameTail +
-                    // "(a,b)". Later keys scan the rewritten text.
-                    sbTemp = sbTemp.Replace(de.Key.ToString(), RegularClass.UnknownFunNameHead + de.Key.ToString() + RegularClass.UnknownFunNameTail);
+                    // "(a,b)". All names are wrapped in one pass over the original text.
+                    funNames.Add(de.Key.ToString());
                 }
             }
+            sbTemp = WrapLongestFirst(sbTemp, funNames, m => RegularClass.UnknownFunNameHead + m.Value + RegularClass.UnknownFunNameTail);
 
             //非线性操作符增参
+            List<string> opNames = new List<string>();
             foreach (DictionaryEntry de in ConstomVarClass.SysOp2HtAdd)
             {
                 if (null == de.Value)
@@ -195,8 +210,9 @@ namespace PridaLix
                     continue;
                 }
                 // Every occurrence is wrapped, including the unary minus in "-5".
-                sbTemp = sbTemp.Replace(de.Value.ToString(), RegularClass.Op_DIV_Head + de.Value.ToString() + RegularClass.Op_DIV_Tail);
+                opNames.Add(de.Value.ToString());
             }
+            sbTemp = WrapLongestFirst(sbTemp, opNames, m => RegularClass.Op_DIV_Head + m.Value + RegularClass.Op_DIV_Tail);
 
             return sbTemp;
         }
