@@ -761,6 +761,7 @@ namespace PridaLix
 
                     }
 
+                    dwNameID_x = m_hFunDemo.dwDstVarID;
                     if (bNeedUseLater(mExcuteCodeS, nLoopIndex, dwNameID_x))
                     {
                     }
@@ -861,13 +862,13 @@ namespace PridaLix
                     }
                     instCount = 0xA0000000;
 
-                    // Types not listed here, U4 among them, leave the width field at bits 24-25 at
-                    // 0.
+                    // Types not listed here leave the width field at bits 24-25 at 0.
                     if (btValueTypex == (byte)TagValueType.eTagI1 ||
                         btValueTypex == (byte)TagValueType.eTagI2 ||
                         btValueTypex == (byte)TagValueType.eTagB1 ||
                         btValueTypex == (byte)TagValueType.eTagI4 ||
                         btValueTypex == (byte)TagValueType.eTagU2 ||
+                        btValueTypex == (byte)TagValueType.eTagU4 ||
                         btValueTypex == (byte)TagValueType.eTagFloat)
                     {
                         instCount |= 2 << 24;
@@ -894,7 +895,7 @@ namespace PridaLix
                     }
                     else
                     {
-                        btValueTypey = (byte)varIDRefRegs.GetIDRefValueTypeByID(dwNameID_y);
+                        btValueTypez = (byte)varIDRefRegs.GetIDRefValueTypeByID(dwNameID_z);
                     }
 
 
@@ -913,6 +914,7 @@ namespace PridaLix
                         btValueTypex == (byte)TagValueType.eTagB1 ||
                         btValueTypex == (byte)TagValueType.eTagI4 ||
                         btValueTypex == (byte)TagValueType.eTagU2 ||
+                        btValueTypex == (byte)TagValueType.eTagU4 ||
                         btValueTypex == (byte)TagValueType.eTagFloat)
                     {
                         instCount |= 2 << 24;
@@ -952,8 +954,8 @@ namespace PridaLix
                         tmpVarIDReg.dwRegID = iRegIndex_y;
                         tmpVarIDReg.btvalType = (TagValueType)btValueTypex;
                         tmpVarIDReg.bNeedStm = false;
-                        // From here on dwNameID_x holds only its top byte, and every later use
-                        // sees the masked value until it is reloaded from parameter 0.
+                        // From here on dwNameID_x holds only its top byte until the destination ID
+                        // is restored for the liveness test.
                         dwNameID_x &= 0xFF000000; ;
                         if (0x05000000 != dwNameID_x &&
                             0x0B000000 != dwNameID_x &&
@@ -980,6 +982,7 @@ namespace PridaLix
 
                     }
 
+                    dwNameID_x = m_hFunDemo.dwDstVarID;
                     if (bNeedUseLater(mExcuteCodeS, nLoopIndex, dwNameID_x))
                     {
                     }
@@ -1065,7 +1068,7 @@ namespace PridaLix
                             VarIDRegID tmpVarIDReg = new VarIDRegID(0);
                             tmpVarIDReg.dwVarID = dwNameID_x;
                             tmpVarIDReg.dwRegID = iRegIndex_cond;
-                            tmpVarIDReg.btvalType = (TagValueType)btValueTypex;
+                            tmpVarIDReg.btvalType = (TagValueType)((dwNameID_x & 0x00F00000) >> 20);
                             tmpVarIDReg.bNeedStm = false;
                             dwNameID_x &= 0xFF000000;
                             if (0x05000000 != dwNameID_x &&
@@ -1080,7 +1083,7 @@ namespace PridaLix
                         else
                         {
                             varIDRefReg1.dwRegID = iRegIndex_cond;
-                            varIDRefReg1.btvalType = (TagValueType)btValueTypex;
+                            varIDRefReg1.btvalType = (TagValueType)((dwNameID_x & 0x00F00000) >> 20);
                             varIDRefReg1.bNeedStm = false;
                             dwNameID_x &= 0xFF000000;
                             if (0x05000000 != dwNameID_x &&
@@ -1422,6 +1425,7 @@ namespace PridaLix
                 }
                 #endregion
                 //不再使用的寄存器释放掉
+                dwNameIDTemp = m_hFunDemo.dwDstVarID;
                 if (bNeedUseLater(mExcuteCodeS, nLoopIndex, dwNameIDTemp))
                 {
                 }
