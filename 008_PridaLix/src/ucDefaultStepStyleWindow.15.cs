@@ -298,6 +298,9 @@ namespace PridaLix
                     //post cmp
                     if (dwOpt == 0x07000012)
                     {
+                        // The compare result overwrites nReg2, so operand 2's mapping is dropped
+                        // first, with any pending store emitted.
+                        ReMoveIDRefRegsByIDNoFreeReg(dwVarID2, m_excuteCodeS, i + 1, ref mvcExcution);
                         uint dwJustEqual = 0x07000004;
                         if (dwCmp1 != dwCmp2)
                         {
@@ -662,7 +665,7 @@ namespace PridaLix
 
             // Every mapping left at the end is flushed: pending stores are written back and the
             // mapping is removed.
-            for (int i = 0; i < varIDRefRegs.m_vcIDRefReg.Count; i++)
+            for (int i = varIDRefRegs.m_vcIDRefReg.Count - 1; i >= 0; i--)
             {
                 if (varIDRefRegs.m_vcIDRefReg[i].bNeedStm)
                 {
