@@ -300,7 +300,7 @@ namespace PridaLix
                     return false;
                 }
             }
-            else
+
             {
                 uint dwInstruction = 0;
 
@@ -1064,6 +1064,8 @@ namespace PridaLix
             dwInstruction |= 2 * 0x1000000;
             dwInstruction |= 1024;
             mvcExcution.Add(dwInstruction);
+            iRegAddr[26] = -1;
+            dwRegx = 0;
         }
 
         /// <summary>
@@ -1238,6 +1240,12 @@ namespace PridaLix
                         SetFreeReg(1, ref mvcExcution);
                     }
 
+                    if ((nSrcRegIndex == 26) || (nSrcRegIndex == 27))
+                    {
+                        int nBaseAddr = (int)((dwVarID & 0x000FFFFF) * 4) - nOffset;
+                        mvcExcution.Add(LoadAddressToRReg(nSrcRegIndex, (uint)nBaseAddr));
+                    }
+
                     if (bDouble)
                     {
                         nDstReg = GetFreeRegIndex(true);
@@ -1316,8 +1324,11 @@ namespace PridaLix
                 {
                     StmReg(varIDRefRegs.m_vcIDRefReg[i].dwVarID, varIDRefRegs.m_vcIDRefReg[i].dwRegID, ref mvcExcution);
                     nRegUsedCount++;
+                    var nRegID = varIDRefRegs.m_vcIDRefReg[i].dwRegID;
                     varIDRefRegs.RemoveAtIDRef(varIDRefRegs.m_vcIDRefReg[i].dwVarID);
-                    ClearReg(varIDRefRegs.m_vcIDRefReg[i].dwRegID);
+                    ClearReg(nRegID);
+                    i--;
+                    nIDRefRegCount = varIDRefRegs.m_vcIDRefReg.Count();
                     if (nRegUsedCount == nFreeCount)
                     {
                         break;
