@@ -357,7 +357,7 @@ namespace PridaLix
             // Adding a trailing backslash keeps the comparison with m_strRootPath stable and lets
             // getRootProjectPath append the project name without a separator.
             string strPath = txtRootPathInput.Text.Trim();
-            if (!strPath.EndsWith("\\"))
+            if (strPath != "" && !strPath.EndsWith("\\"))
             {
                 strPath += "\\";
             }
@@ -719,7 +719,7 @@ namespace PridaLix
             {
                 strTemp = itxtStartStepIdx.Text;
                 int nTemp = int.Parse(strTemp);
-                if (nTemp > 0 && nTemp <= m_dataAdv[m_stepTCfg.Count - 1].dwStepID)
+                if (nTemp > 0 && m_stepTCfg.Count > 0 && nTemp <= m_dataAdv[m_stepTCfg.Count - 1].dwStepID)
                 {
                     m_nJumpStepLineID = nTemp;
                 }
