@@ -162,7 +162,7 @@ namespace PridaLix
                         if (m_nDBCFileListCurrRow >= 0 && m_nDBCFileListCurrRow < listView_DBCFileList.Items.Count)
                         {
                             listView_DBCFileList.Items[m_nDBCFileListCurrRow].BackColor = m_clkRowBackColor;
-                            if (m_nDBCFileListLastRow >= 0 && m_nDBCFileListLastRow != m_nDBCFileListCurrRow && m_nDBCFileListCurrRow < listView_DBCFileList.Items.Count)
+                            if (m_nDBCFileListLastRow >= 0 && m_nDBCFileListLastRow != m_nDBCFileListCurrRow && m_nDBCFileListLastRow < listView_DBCFileList.Items.Count)
                             {
                                 listView_DBCFileList.Items[m_nDBCFileListLastRow].BackColor = m_defRowBackColor;
                             }
