@@ -567,7 +567,7 @@ namespace PridaLix
                         else if (stepInfo.IsEnableCtrlPrmBit(8))
                         {//IR
                             itemInfo.bitMap |= bts_single_new.pos_modePara;
-                            itemInfo.modeArg = EnumUnitType.eUnit_Curr;//电流
+                            itemInfo.modeArg = EnumUnitType.eUnit_IR;//IR
                             itemInfo.m_bModeArgValueSetVar = stepInfo.boCtlParamValType;
 
                             itemInfo.bitMap |= bts_single_new.pos_modeParaValue;//2015/06/03
