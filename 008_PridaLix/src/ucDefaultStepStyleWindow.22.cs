@@ -374,10 +374,11 @@
 
              // Walks the selection from last to first. With rows selected in ascending order,
              // removing a later group leaves the indices of earlier ones unchanged.
+             int nLastRemovedTag = m_dataAdv.Count;
              for (int i = m_vcRowCtrl.Count() - 1; i >= 0; i-- )
              {
                  nRow = m_vcRowCtrl[i];
-                 if (nRow >= 0 && nRow < m_dataAdv.Count - 1)
+                 if (nRow >= 0 && nRow < m_dataAdv.Count - 1 && nRow < nLastRemovedTag)
                  {
                      int stepID2 = m_dataAdv[nRow].dwStepID;
                      m_vcMainStepIDCtrl.Add(stepID2);        // 存下第一个Step的序号
@@ -398,6 +399,7 @@
 
                      m_stepTCfg.RemoveRange(tagTemp, nRealTag - tagTemp);
                      m_dataAdv.RemoveRange(tagTemp, nRealTag - tagTemp);
+                     nLastRemovedTag = tagTemp;
                  }
              }
 
@@ -598,6 +600,7 @@
                  ITEM_VALUE_SINGLE itemTmp = new ITEM_VALUE_SINGLE();
                  item.DeepCloneBySelf(ref itemTmp);
                  m_dataAdv.Insert(iStartTagTemp, itemTmp);
+                 iStartTagTemp++;
              }
  
              Adv_SortStepIDAndLineID();
@@ -779,6 +782,7 @@
                      // A condition row goes alone, and a main row takes all rows of its step with
                      // it. data_DeleteItem is called at the same index because each removal moves
                      // the next row up.
+                     int nRowStepId = m_dataAdv[row].dwStepID;
                      if (m_dataAdv[row].dwStepType == EnumStepType.stCondition)
                      {
                          data_DeleteItem(row);
@@ -799,7 +803,7 @@
                      {
                          RestAction restTemp = new RestAction();
                          restTemp.btAction = 2;
-                         restTemp.nStepID = m_dataAdv[row].dwStepID;
+                         restTemp.nStepID = nRowStepId;
                          m_vRest.Add(restTemp);
                      }
 
@@ -809,7 +813,7 @@
                      {
                          // A target below 2 is never lowered, so it stays at least 1.
                          if (m_stepTCfg[j].btStepType == EnumStepType.stCycle
-                             && false == m_stepTCfg[j].boCtlParamValType && m_stepTCfg[j].dCtlParamValue >= m_dataAdv[row].dwStepID
+                             && false == m_stepTCfg[j].boCtlParamValType && m_stepTCfg[j].dCtlParamValue >= nRowStepId
                              && m_stepTCfg[j].dCtlParamValue >= 2)      // 循环步的循环步骤
                          {
                              m_stepTCfg[j].dCtlParamValue--;
@@ -817,7 +821,7 @@
  
                          if ((m_stepTCfg[j].IsEnableStopCondPrmBit(0))
                              && (TagCondActType.ENUM_COND_ACT_JUMP == m_stepTCfg[j].m_vcStopParamS.m_vcStopCondParam[0].dwJumpType)
-                             && (m_stepTCfg[j].m_vcStopParamS.m_vcStopCondParam[0].dwJumpNo >= m_dataAdv[row].dwStepID)
+                             && (m_stepTCfg[j].m_vcStopParamS.m_vcStopCondParam[0].dwJumpNo >= nRowStepId)
                              && (m_stepTCfg[j].m_vcStopParamS.m_vcStopCondParam[0].dwJumpNo >= 2))  // 截止类型0的某项也有此，目标序号>=stepID
                          {
                              m_stepTCfg[j].m_vcStopParamS.m_vcStopCondParam[0].dwJumpNo--;
