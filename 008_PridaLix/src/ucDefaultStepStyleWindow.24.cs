@@ -363,6 +363,7 @@ namespace PridaLix
                 {
                     cbxStopOpr.SelectedIndex = 0;
                     data.endCondOp = listStopOpr[0];
+                    data.bitMap |= bts_single_new.pos_endCondOp;
                 }
                 else
                 {
