@@ -360,9 +360,9 @@ namespace PridaLix
                     {
                         uv.bitMap |= bts_single_new.pos_endCond;
 
-                        // This tests the end condition stored before this selection, because
-                        // endCond is only given the new choice a few lines below.
-                        if (uv.endCond == EnumUnitType.eUnit_Time)
+                        // This tests the newly selected end condition, because endCond is only
+                        // given the new choice a few lines below.
+                        if (listStopCond[nCond] == EnumUnitType.eUnit_Time)
                         {
                             //when only display Time condition value, operator be hide in default with <=
                             uv.bitMap |= bts_single_new.pos_endCondOp;
@@ -648,7 +648,7 @@ namespace PridaLix
             {
                 // The barcode comes from m_barcode, not from mTestInfo, and is decoded as ASCII.
                 // Only NULs are stripped from it.
-                string strTmp = new ASCIIEncoding().GetString(m_barcode.m_vcbtBarcode);
+                string strTmp = m_barcode != null ? new ASCIIEncoding().GetString(m_barcode.m_vcbtBarcode) : "";
                 strTmp = strTmp.Trim();
                 strTmp = strTmp.Replace("\0", "");
                 if (strTmp != "")
