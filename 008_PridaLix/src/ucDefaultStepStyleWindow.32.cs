@@ -90,6 +90,7 @@ namespace PridaLix
             }
             if (nClmIndex == listDftStyleStepCfg.Columns.Count)
             {
+                m_bInitStep = true;
                 return;
             }
 
@@ -160,6 +161,7 @@ namespace PridaLix
                 if (m_currRow < m_nRowCnt && m_dataAdv[m_currRow].dwStepID >= 255)
                 {
                     //1. 第255步以上，值固定为0号辅助方式和0号SMB操作的步次，一行不能插入任何一个工步，所以直接返回
+                    m_bInitStep = true;
                     return;
                 }
                 //2. 在表格最前面插入Cycle后插入一行步次（或文件已有的首行）
@@ -281,7 +283,7 @@ namespace PridaLix
                 {
                     // In mode 2, the clicked row's step ID is kept for the jump dialog and shown
                     // when positive. Any other mode sets -1.
-                    m_nJumpStepLineID = (int)m_dataAdv[m_currRow].dwStepID;
+                    m_nJumpStepLineID = m_currRow < m_dataAdv.Count ? (int)m_dataAdv[m_currRow].dwStepID : -1;
                     if (m_nJumpStepLineID > 0)
                     {
                         itxtStartStepIdx.Text = m_nJumpStepLineID.ToString();
