@@ -231,6 +231,7 @@ namespace PridaLix
                     // Rows whose step ID is 255 or higher cannot be edited from here.
                     if (m_dataAdv[m_currRow].dwStepID >= 255)
                     {
+                        m_bInitStep = true;
                         return;
                     }
                 }
@@ -358,11 +359,14 @@ namespace PridaLix
                 // means no jump step.
                 if (2 == mainForm.m_mode)
                 {
-                    m_nJumpStepLineID = m_dataAdv[m_currRow].dwStepID;
-
-                    if (m_nJumpStepLineID > 0)
+                    if (m_currRow < m_dataAdv.Count)
                     {
-                        this.itxtStartStepIdx.Text = m_nJumpStepLineID.ToString();
+                        m_nJumpStepLineID = m_dataAdv[m_currRow].dwStepID;
+
+                        if (m_nJumpStepLineID > 0)
+                        {
+                            this.itxtStartStepIdx.Text = m_nJumpStepLineID.ToString();
+                        }
                     }
                 }
                 else
@@ -1053,6 +1057,11 @@ namespace PridaLix
             if (_sBatteryBatch.Length >= 32)
             {
                 _sBatteryBatch = _sBatteryBatch.Substring(0, 31);
+            }
+
+            while (Encoding.Default.GetByteCount(_sBatteryBatch) >= m_testInfo.szBatch.Length)
+            {
+                _sBatteryBatch = _sBatteryBatch.Substring(0, _sBatteryBatch.Length - 1);
             }
 
             bBatteryBatch = Encoding.Default.GetBytes(_sBatteryBatch);
