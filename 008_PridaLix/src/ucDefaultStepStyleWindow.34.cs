@@ -24,7 +24,7 @@ namespace PridaLix
             // The buffer is cleared first so bytes from a longer earlier value don't trail after a
             // shorter copy, and the rest of the buffer stays zero.
             Array.Clear(m_testInfo.szBatteryModel, 0, m_testInfo.szBatteryModel.Length);
-            Array.Copy(bIn, m_testInfo.szBatteryModel, bIn.Length);
+            Array.Copy(bIn, m_testInfo.szBatteryModel, Math.Min(bIn.Length, m_testInfo.szBatteryModel.Length));
 
             // The output path depends on the model, so it is rebuilt on every keystroke.
             string strNDAPath = GetRealNDAPathByTestInfo(this.strNDAPath, tInfo);
@@ -46,7 +46,7 @@ namespace PridaLix
 
             bIn = Encoding.Default.GetBytes(strBatteryModel);
             Array.Clear(m_testInfo.szStepName, 0, m_testInfo.szStepName.Length);
-            Array.Copy(bIn, m_testInfo.szStepName, bIn.Length);
+            Array.Copy(bIn, m_testInfo.szStepName, Math.Min(bIn.Length, m_testInfo.szStepName.Length));
 
             string strNDAPath = GetRealNDAPathByTestInfo(this.strNDAPath, tInfo);
             itxtNDAPath.Text = strNDAPath;
