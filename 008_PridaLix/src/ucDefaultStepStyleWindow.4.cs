@@ -646,9 +646,9 @@ namespace PridaLix
             bool bRet = false;
             string strError = "";
 
-            // FileMode.Open without a FileAccess argument requests read/write access. A read-only
-            // or locked file therefore throws here instead of returning false.
-            FileStream sw_in = new FileStream(strStepFilePath, FileMode.Open);
+            // The file is opened for reading only and allows others to keep it open, so read-only
+            // files and files held open by another program can still be read.
+            FileStream sw_in = new FileStream(strStepFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             BinaryReader binReader = new BinaryReader(sw_in, Encoding.UTF8);
 
             char[] separator = new char[] { '\\' };
@@ -728,8 +728,9 @@ namespace PridaLix
             string strError = "";
 
 
-            // The same access rule applies as in readStepTFile: a read-only or locked file throws.
-            FileStream sw_in = new FileStream(strStepFilePath, FileMode.Open);
+            // Opened for reading only, as in readStepTFile, so read-only files and files held open
+            // by another program can still be read.
+            FileStream sw_in = new FileStream(strStepFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             BinaryReader binReader = new BinaryReader(sw_in, Encoding.UTF8);
 
             char[] separator = new char[] { '\\' };
@@ -774,14 +775,10 @@ namespace PridaLix
 
             if (!bStandardHeader || bRet)
             {
-                // Without a standard header bRet is still false here, so a zero result from Decode
-                // fails the load. When the header was read successfully, bRet is already true and
-                // the Decode result does not change it.
+                // A zero result from Decode fails the load, whether or not a standard header was
+                // read.
                 int res = tempstepInfos.Decode(binReader, ref strError);
-                if (res != 0)
-                {
-                    bRet = true;
-                }
+                bRet = (res != 0);
                 if (!bRet)
                 {
                     binReader.Close();
