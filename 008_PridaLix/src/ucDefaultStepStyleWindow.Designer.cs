@@ -56,8 +56,10 @@ namespace PridaLix {
 							this.txtStepParam.Visible = false;
 							ucDefaultStepStyleWindow.m_btCtrlBindRow = -1;
 						}
-						clickedItem.modeArgValue = Convert.ToSingle(value);
-						bool hasValue = value.Length > 0;
+						float argValue;
+						bool argParsed = float.TryParse(value, out argValue);
+						clickedItem.modeArgValue = argValue;
+						bool hasValue = argParsed && value.Length > 0;
 						if (hasValue) {
 							clickedItem.bitMap |= bts_single_new.pos_modeParaValue;
 						} else {
@@ -362,9 +364,10 @@ namespace PridaLix {
 					this.txtEndTime.Visible = false;
 					ucDefaultStepStyleWindow.m_btCtrlBindRow = -1;
 				}
-				uint delayTime = Convert.ToUInt32(value);
+				uint delayTime;
+				bool timeParsed = uint.TryParse(value, out delayTime);
 				clickedItem.nDelayTime = delayTime;
-				bool hasValue = value.Length > 0;
+				bool hasValue = timeParsed && value.Length > 0;
 				if (hasValue) {
 					clickedItem.bitMap |= bts_single_new.pos_endTime;
 				} else {
@@ -378,8 +381,9 @@ namespace PridaLix {
 			if (isGotoColumn) {
 				bool isJumpAction = clickedItem.dwJumpType == TagCondActType.ENUM_COND_ACT_NEXT_STEP || clickedItem.dwJumpType == TagCondActType.ENUM_COND_ACT_JUMP;
 				if (isJumpAction) {
-					uint jumpNo = Convert.ToUInt32(value);
-					bool isInvalidJump = (long)jumpNo > this.m_dataAdv[this.m_dataAdv.Count - 1].dwStepID || (long)jumpNo == clickedItem.dwStepID;
+					uint jumpNo;
+					bool jumpParsed = uint.TryParse(value, out jumpNo);
+					bool isInvalidJump = !jumpParsed || (long)jumpNo > this.m_dataAdv[this.m_dataAdv.Count - 1].dwStepID || (long)jumpNo == clickedItem.dwStepID;
 					if (isInvalidJump) {
 						MessageBox.Show(multLangMng.GetLangStr(EnumLangID.BuildTest_JumpStepNoErr));
 						int nextIndex = line + 1;
