@@ -343,6 +343,9 @@ namespace PridaLix
             cbxStepName.BackColor = m_clkCbxBackColor;
             // Owner-drawn, so every item is painted by the DrawItem handler wired below.
             cbxStepName.DrawMode = DrawMode.OwnerDrawFixed;
+            cbxStepName.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
+            cbxStepName.DrawItem -= new System.Windows.Forms.DrawItemEventHandler(this.cmboxStepName_DrawItem);
+            cbxStepName.SelectedIndexChanged -= CbxStepName_SelectedIndexChanged;
             cbxStepName.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             cbxStepName.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmboxStepName_DrawItem);
             cbxStepName.SelectedIndexChanged += CbxStepName_SelectedIndexChanged;
@@ -372,6 +375,8 @@ namespace PridaLix
             cbxStepParam.DropDownStyle = ComboBoxStyle.DropDownList;
             cbxStepParam.BackColor = m_clkCbxBackColor;
             cbxStepParam.DrawMode = DrawMode.OwnerDrawFixed;
+            cbxStepParam.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
+            cbxStepParam.DrawItem -= new System.Windows.Forms.DrawItemEventHandler(this.cmboxStepParam_DrawItem);
             cbxStepParam.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             cbxStepParam.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmboxStepParam_DrawItem);
 
@@ -398,6 +403,9 @@ namespace PridaLix
             iCtrlX += listDftStyleStepCfg.Columns[3].Width;
             // Width
             iCtrlWidth = col.Width; ;
+            txtStepParam.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
+            txtStepParam.Click -= new EventHandler(itxtStepParam_Click);
+            txtStepParam.MouseWheel -= new MouseEventHandler(TextBox_MouseWheel);
             txtStepParam.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             txtStepParam.Click += new EventHandler(itxtStepParam_Click);
             txtStepParam.MouseWheel += new MouseEventHandler(TextBox_MouseWheel);
@@ -425,6 +433,10 @@ namespace PridaLix
             cbxStopCond.DropDownStyle = ComboBoxStyle.DropDownList;
             cbxStopCond.BackColor = m_clkCbxBackColor;
             cbxStopCond.DrawMode = DrawMode.OwnerDrawFixed;
+            cbxStopCond.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
+            cbxStopCond.SelectedIndexChanged -= new System.EventHandler(stepInfoCtrl_SelectedIndexChanged);
+            cbxStopCond.DrawItem -= new System.Windows.Forms.DrawItemEventHandler(this.cbxStopCond_DrawItem);
+            cbxStopCond.KeyDown -= new System.Windows.Forms.KeyEventHandler(this.cbxStopCond_KeyDown);
             cbxStopCond.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             // Changing the stop condition raises the shared selection handler, so dependent cells
             // can update at once.
@@ -453,6 +465,7 @@ namespace PridaLix
             iCtrlX += listDftStyleStepCfg.Columns[5].Width;
             // Width
             iCtrlWidth = col.Width; ;
+            txtStopCond.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
             txtStopCond.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             txtStopCond.Multiline = false;
             txtStopCond.BackColor = m_clkTxtBackColor;
@@ -474,9 +487,11 @@ namespace PridaLix
             cbxStopOpr.Text = "";
             cbxStopOpr.BringToFront();
             cbxStopOpr.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbxStopOpr.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
             cbxStopOpr.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             cbxStopOpr.BackColor = m_clkCbxBackColor;
             cbxStopOpr.DrawMode = DrawMode.OwnerDrawFixed;
+            cbxStopOpr.DrawItem -= new System.Windows.Forms.DrawItemEventHandler(this.cbxStopOpr_DrawItem);
             cbxStopOpr.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cbxStopOpr_DrawItem);
             // Col
             col = listDftStyleStepCfg.Columns[6];
@@ -500,6 +515,9 @@ namespace PridaLix
             iCtrlX += listDftStyleStepCfg.Columns[6].Width;
             // Width
             iCtrlWidth = col.Width; ;
+            txtStopOpr.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
+            txtStopOpr.Click -= new EventHandler(itxtStopOpr_Click);
+            txtStopOpr.MouseWheel -= new MouseEventHandler(TextBox_MouseWheel);
             txtStopOpr.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             txtStopOpr.Click += new EventHandler(itxtStopOpr_Click);
             txtStopOpr.MouseWheel += new MouseEventHandler(TextBox_MouseWheel);
@@ -527,6 +545,9 @@ namespace PridaLix
             // Width
             iCtrlWidth = col.Width;
 
+            txtEndTime.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
+            txtEndTime.MouseWheel -= new MouseEventHandler(TextBox_MouseWheel);
+            txtEndTime.KeyPress -= new KeyPressEventHandler(itxtIntegerControlHotKey_KeyPress);
             txtEndTime.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             txtEndTime.MouseWheel += new MouseEventHandler(TextBox_MouseWheel);
             // The integer hot-key filter limits the delay time to whole-number input.
@@ -549,6 +570,8 @@ namespace PridaLix
             cbxJumpTo.Items.Clear();
             listJumpTo.Clear();
             cbxJumpTo.Text = "";
+            cbxJumpTo.Leave -= new System.EventHandler(this.stepInfoCtrl_Leave);
+            cbxJumpTo.KeyPress -= new KeyPressEventHandler(itxtIntegerControl_KeyPress);
             cbxJumpTo.Leave += new System.EventHandler(this.stepInfoCtrl_Leave);
             // The jump target uses an integer key filter and, unlike the other combos, keeps its
             // default drop-down style, so a step number can be typed as well as picked.
@@ -558,6 +581,7 @@ namespace PridaLix
 
             cbxJumpTo.BackColor = m_clkCbxBackColor;
             cbxJumpTo.DrawMode = DrawMode.OwnerDrawFixed;
+            cbxJumpTo.DrawItem -= new System.Windows.Forms.DrawItemEventHandler(this.cmboxJumpTo_DrawItem);
             cbxJumpTo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmboxJumpTo_DrawItem);
             // Col
             col = listDftStyleStepCfg.Columns[9];
@@ -578,9 +602,11 @@ namespace PridaLix
             cbxUpdateVar.Text = "";
             cbxUpdateVar.DropDownStyle = ComboBoxStyle.DropDownList;
             // The flag-step editor reacts to the selected value rather than the index.
+            cbxUpdateVar.SelectedValueChanged -= new EventHandler(cmb_UpdateVar_SelectedValueChanged);
             cbxUpdateVar.SelectedValueChanged += new EventHandler(cmb_UpdateVar_SelectedValueChanged);
             cbxUpdateVar.BackColor = m_clkCbxBackColor;
             cbxUpdateVar.DrawMode = DrawMode.OwnerDrawFixed;
+            cbxUpdateVar.DrawItem -= new System.Windows.Forms.DrawItemEventHandler(this.cmboxUpdateVar_DrawItem);
             cbxUpdateVar.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmboxUpdateVar_DrawItem);
             // Col
             col = listDftStyleStepCfg.Columns[NEW_COL_SET_VALUE];
