@@ -473,11 +473,11 @@ namespace PridaLix
             // read as text in the system default code page.
             if(msgSubPack.m_btToWrite == 1)
             {
-                if((byte)msgSubPack.m_btDataType == 0 || msgSubPack.m_btDataType == DBCValueType.eDBCValType_Signed)
+                if((byte)msgSubPack.m_btDataType == 0)
                 {
                     strTmp = BitConverter.ToUInt32(msgSubPack.m_vcbtWriteMsg, 0).ToString();
                 }
-                else if((byte)msgSubPack.m_btDataType == 0)
+                else if(msgSubPack.m_btDataType == DBCValueType.eDBCValType_Signed)
                 {
                     strTmp = BitConverter.ToInt32(msgSubPack.m_vcbtWriteMsg, 0).ToString();
                 }
