@@ -344,7 +344,7 @@ namespace PridaLix
             // the edit must be saved first.
             if (m_bExpressionEdit)
             {
-                string strCur = dataGridView[m_nCol, m_nRow].Value.ToString();
+                string strCur = Convert.ToString(dataGridView[m_nCol, m_nRow].Value);
                 string strOp = textBox_SetVarName.Text;
                 // m_btCurEditVarType picks which name box to compare with: 1 is the variable
                 // editor, 2 is the function editor.
@@ -643,7 +643,7 @@ namespace PridaLix
                 // first selects the cell as a left click would, then opens the context menu.
                 if (this.m_MouseButton == System.Windows.Forms.MouseButtons.Right && this.m_nRow < m_nRealRowCount)
                 {
-                    if (dataGridView[m_nCol, m_nRow].Value.ToString() == "")
+                    if (Convert.ToString(dataGridView[m_nCol, m_nRow].Value) == "")
                     {
                         return;
                     }
@@ -804,7 +804,7 @@ namespace PridaLix
             btn_Save.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_ConstomUpdateExpr);
             btn_SaveConstomFun.Text = multLangMng.GetLangStr(EnumLangID.BuildTest_ConstomFunUpdate);
             string  strInsert = "";
-            strInsert = dataGridView[m_nCol, m_nRow].Value.ToString();
+            strInsert = Convert.ToString(dataGridView[m_nCol, m_nRow].Value);
             if (!strInsert.Equals(""))
             {
                 if (m_nCol < 4)
