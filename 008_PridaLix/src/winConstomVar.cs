@@ -694,7 +694,7 @@ namespace PridaLix
             char[] oneChar = new char[2];
             oneChar[1] = '\0';
             int nFunNameLen = 0;//function name
-            char[] funC = new char[400];//最长400  function name
+            char[] funC = new char[Math.Max(400, strTemp.Length)];//至少400  function name
             funC.Initialize();
             List<char> CharStack = new List<char>();
             bool bFun = false;
