@@ -77,6 +77,7 @@ namespace PridaLix
         private Point m_LastPoint = new Point(0, 0);
         private Boolean m_bFirstDraw;
         private ChlParamUnitVal mParamUnit;
+        private float[] m_fOrigData;
 
         /// <summary>
         /// Opens the dialog on the caller's point buffer. m_fData refers to the same array as
@@ -105,6 +106,9 @@ namespace PridaLix
             mParamUnit = unitVal;
             m_fMaxVolt = fMaxVolt;
             m_fMaxCurr = fMaxCurr;
+            m_fOrigData = new float[m_nTransCnt];
+            Array.Copy(m_fData, m_fOrigData, m_nTransCnt);
+            FormClosed += winFormAddSIMLoad_FormClosed;
 
             // Converts the incoming points into the unit shown in the grid. It divides by 1000 for
             // PARAM_CURUNIT_A, multiplies by 1000 for PARAM_CURUNIT_MA, and divides by 1000 for
@@ -270,7 +274,7 @@ namespace PridaLix
                                         List<object> row = data[i].ToList();
                                         if (row.Count >= 2 && nStartRow == 1)
                                         {
-                                            string strTime = row[0].ToString();
+                                            string strTime = Convert.ToString(row[0]);
                                             strTime = strTime.Trim();
                                             // In a header row, the column-B caption picks the
                                             // mode: text containing Curr or the other current
@@ -279,7 +283,7 @@ namespace PridaLix
                                             // skip it.
                                             if (i == 0 && !Misc.IsNumber(strTime))
                                             {
-                                                string strIndx = row[1].ToString();
+                                                string strIndx = Convert.ToString(row[1]);
                                                 if (strIndx.Contains("Curr") || strIndx.Contains("电流"))
                                                 {
                                                     stSIMPros.nMode = 0;
@@ -370,7 +374,7 @@ namespace PridaLix
                                     List<object> row = data[i].ToList();
                                     if ((row.Count >= 2 && nStartRow == 1) || (row.Count == 1 && nStartRow == 0))
                                     {
-                                        string strTime = row[0].ToString();
+                                        string strTime = Convert.ToString(row[0]);
                                         strTime = strTime.Trim();
                                         if (i == 0 && !Misc.IsNumber(strTime))
                                         {
@@ -402,6 +406,11 @@ namespace PridaLix
                                                         dCalcTime = Math.Round(dCalcTime, 3, MidpointRounding.AwayFromZero);
                                                         fTransData[nSize] = fTransData[nSize - 1];
                                                         nSize++;
+                                                        if (nSize >= nMaxSize - 1)
+                                                        {
+                                                            MessageBox.Show("File too Large, load failed!");
+                                                            return false;
+                                                        }
                                                     } while (dCalcTime > 0.001);
                                                 }
                                             }
@@ -410,7 +419,7 @@ namespace PridaLix
 
                                         if (i >= nClos)
                                         {
-                                            string strData = row[nStartRow].ToString();
+                                            string strData = Convert.ToString(row[nStartRow]);
                                             strData = strData.Trim();
                                             // A value must pass Misc.IsMinusNumber or contain an
                                             // exponent. A row whose value fails both is dropped
@@ -686,6 +695,11 @@ namespace PridaLix
                                         dCalcTime = Math.Round(dCalcTime, 3, MidpointRounding.AwayFromZero);
                                         fTransData[nSize] = fTransData[nSize - 1];
                                         nSize++;
+                                        if (nSize >= nMaxSize - 1)
+                                        {
+                                            MessageBox.Show("File too Large, load failed!");
+                                            return false;
+                                        }
                                     } while (dCalcTime > 0.001);
                                 }
                             }
@@ -784,7 +798,7 @@ namespace PridaLix
         /// Cell (row, column) maps to point row * 10 + column - 1, so row 3, column 4 is point 33.
         /// Typing past the end raises m_nTransCnt to that index + 1, and any skipped indexes count
         /// as points with whatever m_fData holds there. Text that does not parse is replaced by the
-        /// stored value.
+        /// stored value, or cleared in a cell past the points.
         /// </summary>
         private void dataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -811,10 +825,10 @@ namespace PridaLix
                             m_fData[nIndex] = (float)dVale;
                         }
                     }
-                    else
+                    else if (strVale.Length > 0 || nIndex < m_nTransCnt)
                     {
                         MessageBox.Show("data format error!");
-                        dataGridView_SIM.Rows[nRow].Cells[nColumn].Value = m_fData[nIndex].ToString();
+                        dataGridView_SIM.Rows[nRow].Cells[nColumn].Value = nIndex < m_nTransCnt ? m_fData[nIndex].ToString() : "";
                     }
                 }
             }
@@ -928,6 +942,7 @@ namespace PridaLix
             // points from an earlier file.
             m_nTransCnt = 0;
             Array.Clear(m_fData, 0, nMaxPointCnt);
+            UpdateDataAndWave(false);
             m_strFile = m_strFile.Trim("\0".ToCharArray());
             Boolean bFreshProces = false;
             if (m_strFile.EndsWith(".xls") || m_strFile.EndsWith(".xlsx"))
@@ -960,10 +975,20 @@ namespace PridaLix
                     m_strFile = textBox_SIMLoadFileDir.Text;
                     UpdateDataAndWave(bFreshProces);
                 }
+                else
+                {
+                    m_nTransCnt = 0;
+                    Array.Clear(m_fData, 0, nMaxPointCnt);
+                }
             }
             else if (LoadSIM(m_strFile, ref m_fData, ref m_nTransCnt, ref bFreshProces, nMaxPointCnt))
             {
                 UpdateDataAndWave(bFreshProces);
+            }
+            else
+            {
+                m_nTransCnt = 0;
+                Array.Clear(m_fData, 0, nMaxPointCnt);
             }
         }
 
@@ -1400,7 +1425,7 @@ namespace PridaLix
                         dRangeMin = m_VecWaveMsg[i].NumSwgK;
                     if (m_VecWaveMsg[i].NumSwgK > 0.00f && m_VecWaveMsg[i].NumSwgK > dRangeMax)
                         dRangeMax = m_VecWaveMsg[i].NumSwgK;
-                    if (m_VecWaveMsg[i].NumSwgK > -0.000001 && m_VecWaveMsg[i].NumSwgK < 0.000001)
+                    if (m_VecWaveMsg[i].NumSwgK > -0.000001 && m_VecWaveMsg[i].NumSwgK < 0.000001 && dRangeMax < 10f)
                         dRangeMax = 10f;
                 }
             }
@@ -1525,7 +1550,7 @@ namespace PridaLix
                 if (m_VecWaveMsg[i].bValid)
                 {
                     nCurrTime += m_VecWaveMsg[i].time;
-                    DrawPulse(m_VecWaveMsg[i], nCurrTime, rc, (UInt64)(m_nVNumInc * m_nVLineNum), dRangeMin);
+                    DrawPulse(m_VecWaveMsg[i], nCurrTime, rc, m_nVNumInc * m_nVLineNum, dRangeMin);
                 }
             }
         }
@@ -1577,6 +1602,10 @@ namespace PridaLix
                     rc.Right, (((rc.Bottom - rc.Top) / 2) + rc.Top));
                 formGraphics.DrawString(strHorizonNum, objFont, fontBrush,
                    rc.Left - 7, ((rc.Bottom - rc.Top) / 2) + rc.Top - 4);
+                formGraphics.Dispose();
+                pen.Dispose();
+                fontBrush.Dispose();
+                objFont.Dispose();
                 return;
             }
             strHorizonNum = string.Format("{0}", num);
@@ -1645,9 +1674,13 @@ namespace PridaLix
                     nOffset++;
                 }
                 formGraphics.DrawString(strHorizonNum, objFont, fontBrush, rc.Left - 5 - 4 * nOffset, nRealHeight - 4);
-                num += (UInt64)nVNumInc;
+                num += nVNumInc;
                 nRealHeight -= WebPartHeight;
             }
+            formGraphics.Dispose();
+            pen.Dispose();
+            fontBrush.Dispose();
+            objFont.Dispose();
         }
         /// <summary>
         /// Counts decimal digits, with 0 counted as one digit; 1234 gives 4.
@@ -1700,11 +1733,11 @@ namespace PridaLix
             int y1 = 0;
             if (interValue > 0)
             {
-                y1 = (int)(m_BasePoint.Y - ((0 - dYMins) + interValue) * (nHeight / m_nVLineNum * m_nVLineNum) / (nWebScale * (int)range));
+                y1 = (int)(m_BasePoint.Y - ((0 - dYMins) + interValue) * (nHeight / m_nVLineNum * m_nVLineNum) / (nWebScale * range));
             }
             else
             {
-                y1 = (int)(m_BasePoint.Y - (interValue - dYMins) * (nHeight / m_nVLineNum * m_nVLineNum) / (nWebScale * (int)range));
+                y1 = (int)(m_BasePoint.Y - (interValue - dYMins) * (nHeight / m_nVLineNum * m_nVLineNum) / (nWebScale * range));
             }
             // The first point of a curve starts at the left edge, with no vertical line into it.
             if (!m_bFirstDraw)
@@ -1728,6 +1761,8 @@ namespace PridaLix
                 m_LastPoint.X = (int)(m_BasePoint.X + value * (uint)nWidth);
             }
             formGraphics.DrawLine(pen, x1, y1, m_LastPoint.X, m_LastPoint.Y);
+            formGraphics.Dispose();
+            pen.Dispose();
         }
 
         /// <summary>
@@ -1762,6 +1797,14 @@ namespace PridaLix
         private void winFormAddSIMLoad_Shown(object sender, EventArgs e)
         {
             Fresh();
+        }
+
+        private void winFormAddSIMLoad_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK)
+            {
+                Array.Copy(m_fOrigData, m_fData, m_fOrigData.Length);
+            }
         }
     }
 }
