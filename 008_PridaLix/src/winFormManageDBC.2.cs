@@ -163,7 +163,7 @@ namespace PridaLix
                     {
                         Int32 StartRow = m_vcRowCtrl[m_vcRowCtrl.Count - 1];
                         m_vcRowCtrl.Clear();
-                        for (int i = StartRow; i <= nCurrRow; i++)
+                        for (int i = Math.Min(StartRow, nCurrRow); i <= Math.Max(StartRow, nCurrRow); i++)
                             m_vcRowCtrl.Add(i);
                     }
                 }
@@ -336,6 +336,8 @@ namespace PridaLix
         /// </summary>
         private void menuItemInsert_Click(System.Object sender, System.EventArgs e)
         {
+            if (m_currRow < 0)
+                return;
             m_vcMsgSubPackTrans.Clear();
             if (!(m_currRow >= m_vcMsgSubPack.Count()))
             {
