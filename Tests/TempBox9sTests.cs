@@ -118,5 +118,40 @@ namespace BTS.Tests
                 client.Dispose();
             }
         }
+
+        [Fact]
+        public void Editor_keeps_a_send_only_message_without_the_receive_rows_of_the_message_shown_before()
+        {
+            var v = new TempBoxVar { VarID = 1, VarName = "v", VarType = TempBoxVarType.value, VarLen = 2 };
+            var config = new TempBoxConfig();
+            config.VarList.Add(v);
+            config.MsgList.Add(new TempBoxMsg
+            {
+                CmdName = "both",
+                SendReceiveMode = TempBoxSendReceiveType.SendAndReceive,
+                SendSegmentList = { new TempBoxSendReceiveSegment { Var = v, VarLen = 2 } },
+                ReceiveSegmentList = { new TempBoxSendReceiveSegment { Var = v, VarLen = 2 } },
+            });
+            config.MsgList.Add(new TempBoxMsg
+            {
+                CmdName = "send",
+                SendReceiveMode = TempBoxSendReceiveType.SendOnly,
+                SendSegmentList = { new TempBoxSendReceiveSegment { Var = v, VarLen = 2 } },
+            });
+            using (var wnd = new BTS9s.TempBox9s.TempBoxConfigTabWnd9s(null))
+            {
+                wnd.Show();
+                wnd.SetConfig(config);
+                var grid = (System.Windows.Forms.DataGridView)typeof(BTS9s.TempBox9s.TempBoxConfigTabWnd9s)
+                    .GetField("dataGridMsgConfig", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wnd);
+                // the user clicks the send-and-receive message, then the send-only one
+                grid.CurrentCell = grid.Rows[0].Cells.Cast<System.Windows.Forms.DataGridViewCell>().First(c => c.Visible);
+                grid.CurrentCell = grid.Rows[1].Cells.Cast<System.Windows.Forms.DataGridViewCell>().First(c => c.Visible);
+
+                TempBoxMsg send = wnd.GetConfig().MsgList.Single(m => m.CmdName == "send");
+                Assert.Single(send.SendSegmentList);
+                Assert.Empty(send.ReceiveSegmentList);
+            }
+        }
     }
 }
