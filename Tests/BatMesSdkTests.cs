@@ -42,6 +42,41 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void FireTempSendsAPointDecimalUnderACommaCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            using (var listener = new HttpListener())
+            {
+                int port = new System.Random().Next(20000, 40000);
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                string seenUrl = null;
+                Task server = Task.Run(() =>
+                {
+                    HttpListenerContext ctx = listener.GetContext();
+                    seenUrl = ctx.Request.Url.PathAndQuery;
+                    byte[] body = Encoding.UTF8.GetBytes("{\"Code\":0,\"Message\":\"ok\",\"Data\":0}");
+                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                    ctx.Response.Close();
+                });
+                Tools.ServiceUrl = "http://127.0.0.1:" + port + "/";
+                try
+                {
+                    // a client machine whose decimal separator is a comma
+                    System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    new FcRestful().FireTemp(5, 36.5m);
+                }
+                finally
+                {
+                    System.Globalization.CultureInfo.CurrentCulture = culture;
+                }
+
+                server.Wait(5000);
+                Assert.Equal("/fc/FireTemp?cellID=5&temp=36.5", seenUrl);
+            }
+        }
+
+        [Fact]
         public void UnreachableServiceGivesClientException()
         {
             Tools.ServiceUrl = "http://127.0.0.1:1/";
