@@ -4,7 +4,8 @@
 // stays selected on a right click;
 // Tools > 下载日志's window (DownloadLogWnd) downloading the stand-in device server's logs; Tools > 中位机列表 (ZwjListWnd)
 // setting the address typed into a unit's IP cell on the stand-in; a server's remark from Add server, changed in the
-// server node's remark window, shown by the next start.
+// server node's remark window, shown by the next start; line presets of the settings window (MiniCell 352 after 440,
+// PIEF_2+6_MES, Shorting_TFE twice) saving a fixture map that matches their line.
 using System;
 using System.Data;
 using System.Diagnostics;
@@ -109,6 +110,53 @@ namespace BTS.Tests
                 Assert.True(((CheckBox)Field(Field(wnd, "_displayWnd"), "checkBoxShowInTaskBarWhenMin")).Checked);
             }
             client.Dispose();
+        }
+
+        /// <summary>a new settings window's line preset (a private SetDefault... of ConfigWnd) applied one after another, each saving its line configuration; the saved configuration of the last name</summary>
+        static AutoLine.AutoLineSysConfig ApplyPresets(string name, params string[] presets)
+        {
+            var files = new[] { name + "AutoLineSysConfig.iconf", name + "PlcDisplay.config" }.Select(f => Path.Combine(Common.BTS.ConfigDir(), f)).ToArray();
+            var cfg = new SysConfigParam();
+            cfg.Init();
+            var client = new Network.Client(Ip, null, Common.Version.ClientVersion.V513, false);
+            try
+            {
+                using (ConfigWnd wnd = ShowConfigWnd(client, cfg))
+                    foreach (string preset in presets)
+                        Call(wnd, preset, cfg.sysSet);
+                return AutoLine.AutoLineSysConfig.LoadConfig(name);
+            }
+            finally
+            {
+                client.Dispose();
+                foreach (string f in files)
+                    File.Delete(f);
+            }
+        }
+
+        [Fact]
+        public void MiniCell352ModeChosenAfterThe440ModeSavesRowsOf16()
+        {
+            AutoLine.AutoLineSysConfig line = ApplyPresets("MiniCell", "SetDefaultMiniCell440Config", "SetDefaultMiniCellConfig");
+            Assert.Equal(16, line.FloorChlCount);
+            Assert.Equal(352, line.FloorChlCount * line.FloorCountEachFix);
+        }
+
+        [Fact]
+        public void Pief2_6_MesFixturesEachHoldTheChannelsOfTheirOwnDevice()
+        {
+            AutoLine.AutoLineSysConfig line = ApplyPresets("PIEF_2+6_MES", "SetDefaultPief2_6_MESConfig");
+            // one fixture of 72 channels on each device (DevID 0-based)
+            Assert.All(line.ListFixtureConfig, f => Assert.Equal(f.FixID - 1, f.DevID));
+            Assert.Equal(8 * 72, line.ListFixtureConfig.Count);
+        }
+
+        [Fact]
+        public void ShortingTfePresetAppliedTwiceKeepsThreeFixturesOfTwoRowsOf16()
+        {
+            AutoLine.AutoLineSysConfig line = ApplyPresets("Shorting_TFE", "SetDefaultShortingTFE", "SetDefaultShortingTFE");
+            Assert.Equal(96, line.ListFixtureConfig.Count);
+            Assert.All(line.ListFixtureConfig.GroupBy(f => f.FixID), g => Assert.Equal(Enumerable.Range(0, 32), g.Select(f => f.Index)));
         }
 
         [Fact]
