@@ -206,6 +206,33 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void HistoryQuery9WithoutBarcodeTableInTheRangeListsTheTest()
+        {
+            // a 9-series test table, and no barcode table of the query's months
+            string table = "bts902_testinfo_h_mc000001_2";
+            Sql("create table if not exists `" + table + "` (mid_nuid int, mid_dev_id int, unit_id int, chl_phyid int, test_datasn int, test_id int,"
+                + " bgn_time bigint, end_time bigint, creator varchar(32), batch varchar(32), description varchar(32), data_type int)");
+            try
+            {
+                long start = (long)(new DateTime(2026, 1, 2) - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1))).TotalMilliseconds * 1000;
+                Sql("insert into `" + table + "` values (1, 93, 1, 2, 360, 7, @start, @end, 'tester', 'batch', 'remark', 0)",
+                    new MySqlParameter("@start", start), new MySqlParameter("@end", start + 3600000000L));
+                var cnd = new HistoryResult.QueryCondition { DateTimeStartFrom = new DateTime(2026, 1, 1), DateTimeStartTo = new DateTime(2026, 2, 1) };
+                using (var result = new HistoryResult())
+                {
+                    string sql = (string)Call(result, "GetSql9", Ip, cnd, new System.Collections.Generic.List<string> { table }, new System.Collections.Generic.List<string>(), -1);
+                    DataSet ds = MySqlHelper.GetDataSet(Ip, sql, true);
+                    Assert.True(ds != null && ds.Tables.Count > 0, "the query failed: " + sql);
+                    Assert.Equal("batch", ds.Tables[0].Rows.Cast<DataRow>().Single()["test_name"].ToString());
+                }
+            }
+            finally
+            {
+                Sql("drop table if exists `" + table + "`");
+            }
+        }
+
+        [Fact]
         public void DownloadLogWindowDownloadsTheServersLogsOfItsDateRange()
         {
             string log = Path.Combine(_dir, "Log", "svr.log");
