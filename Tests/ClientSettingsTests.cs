@@ -1,7 +1,7 @@
 // The client's settings and history jobs as a user reaches them: system settings (设置 > 系统设置) changed on
 // several pages, applied and saved the way ConfigWnd and MainFrame save them, and shown again by a new
-// ConfigWnd from the saved file; the History tab's query (HistoryResult) against MariaDB with a finished test, whose row
-// stays selected on a right click;
+// ConfigWnd from the saved file, and a notice time typed as text refused by apply; the History tab's query
+// (HistoryResult) against MariaDB with a finished test, whose row stays selected on a right click;
 // Tools > 下载日志's window (DownloadLogWnd) downloading the stand-in device server's logs; Tools > 中位机列表 (ZwjListWnd)
 // setting the address typed into a unit's IP cell on the stand-in; a server's remark from Add server, changed in the
 // server node's remark window, shown by the next start; line presets of the settings window (MiniCell 352 after 440,
@@ -157,6 +157,24 @@ namespace BTS.Tests
             AutoLine.AutoLineSysConfig line = ApplyPresets("Shorting_TFE", "SetDefaultShortingTFE", "SetDefaultShortingTFE");
             Assert.Equal(96, line.ListFixtureConfig.Count);
             Assert.All(line.ListFixtureConfig.GroupBy(f => f.FixID), g => Assert.Equal(Enumerable.Range(0, 32), g.Select(f => f.Index)));
+        }
+
+        [Fact]
+        public void NoticeTimeTypedAsTextIsRefusedByApply()
+        {
+            var cfg = new SysConfigParam();
+            cfg.Init();
+            // the dwell page with the loading and unloading notice times shows in this start mode
+            cfg.sysSet.StartModee = SystemSet.StartMode.FATP;
+            var client = new Network.Client(Ip, null, Common.Version.ClientVersion.V513, false);
+            using (ConfigWnd wnd = ShowConfigWnd(client, cfg))
+            using (var boxes = new Timer { Interval = 200, Enabled = true })
+            {
+                boxes.Tick += (s, e) => Array.ForEach(Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray(), f => f.Close());
+                ((Control)Field(Field(wnd, "_stayWnd3"), "txtXiaLiao")).Text = "2a";
+                Assert.False((bool)Call(wnd, "OnApplay"));
+            }
+            client.Dispose();
         }
 
         [Fact]
