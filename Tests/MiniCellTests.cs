@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Common;
@@ -68,6 +69,28 @@ namespace BTS.Tests
                 text = reader.ReadToEnd();
             Assert.Contains("dpl refused", text);
             Assert.DoesNotContain("hidden", text);
+        }
+
+        [Fact]
+        public void LevelTwoFireAlarmLeavesAnOpenLevelThreeWindowInPlace()
+        {
+            var mini = (MiniCell352.MiniCell)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MiniCell352.MiniCell));
+            GC.SuppressFinalize(mini);
+            MethodInfo show = typeof(MiniCell352.MiniCell).GetMethod("ShowFireAlarm", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo window = typeof(MiniCell352.MiniCell).GetField("dalroNoFireAlarm", BindingFlags.NonPublic | BindingFlags.Instance);
+            show.Invoke(mini, new object[] { "fire", 3 });
+            var urgent = (MiniCell352.DALRONOFireAlarm)window.GetValue(mini);
+            try
+            {
+                show.Invoke(mini, new object[] { "smoke", 2 });
+                Assert.Same(urgent, window.GetValue(mini));
+                Assert.False(urgent.IsDisposed);
+            }
+            finally
+            {
+                ((Form)window.GetValue(mini)).Close();
+                urgent.Close();
+            }
         }
     }
 }
