@@ -92,5 +92,21 @@ namespace BTS.Tests
                 urgent.Close();
             }
         }
+
+        [Fact]
+        public void BookingToolsWithNoChannelTickedKeepsTheDialogOpenOnOk()
+        {
+            using (var dlg = new MiniCell352.OrderTools(MiniCell352.OrderTools.eToolType.eCaliTool))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                dlg.Show();
+                // the error box is closed as soon as it shows
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.Close());
+                timer.Start();
+                typeof(MiniCell352.OrderTools).GetMethod("btnSaveOrderMsg_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+                Assert.True(dlg.Visible);
+            }
+        }
     }
 }
