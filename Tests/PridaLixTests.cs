@@ -185,6 +185,32 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void ChineseTestInfoTextIsCutToItsField()
+        {
+            var uc = OpenEditor();
+            // 31 wide characters, within the character limit of each box
+            string name = new string('\u7535', 31);
+            foreach (string box in new[] { "itxtBatteryModel", "itxtBatteryBatch", "itxtTestName" })
+                ((TextBox)typeof(ucDefaultStepStyleWindow).GetField(box, All).GetValue(uc)).Text = name;
+            TestInfo info = (TestInfo)typeof(ucDefaultStepStyleWindow).GetField("m_testInfo", All).GetValue(uc);
+            Assert.StartsWith("\u7535", System.Text.Encoding.Default.GetString(info.szBatch));
+        }
+
+        [Fact]
+        public void ASimProfileWithALongPauseIsRefusedNotOverrun()
+        {
+            string file = Path.Combine(_dir, "pause.txt");
+            // 0.1 s steps, then nothing until 60 s: the gap needs 599 repeated points
+            File.WriteAllText(file, "0,1\n0.1,2\n60,3\n");
+            float[] data = new float[100];
+            int count = 0;
+            var win = new winFormAddSIMLoad("", new SIMFile(), ref data, ref count, new ChlParamUnitVal(), 5, 10);
+            object[] args = { file, data, 0, false, data.Length };
+            Assert.False((bool)typeof(winFormAddSIMLoad).GetMethod("LoadSIM", All).Invoke(win, args));
+            win.Dispose();
+        }
+
+        [Fact]
         public void CheckRejectsACurrentOverTheChannelRange()
         {
             var uc = OpenEditor();
