@@ -108,5 +108,23 @@ namespace BTS.Tests
                 Assert.True(dlg.Visible);
             }
         }
+
+        [Fact]
+        public void FormOrCapPageKeepsAFixtureMissingFromTheMapAsFormationWhenItLoadsAndSaves()
+        {
+            var form = global::AutoLine.AutoLine.FORM_TYPE.FORM;
+            var cap = global::AutoLine.AutoLine.FORM_TYPE.CAP;
+            var config = new global::AutoLine.AutoLineSysConfig();
+            config.DicFixFormOrCap = new System.Collections.Generic.Dictionary<int, global::AutoLine.AutoLine.FORM_TYPE> { { 1, cap }, { 3, cap } };
+            using (var page = new MiniCell352.Config.AutoLineConfigFormOrCap())
+            {
+                page.SysConfig = config;
+                page.LoadDataGridView();
+                page.SaveDataGridView();
+            }
+            Assert.Equal(cap, config.DicFixFormOrCap[1]);
+            Assert.Equal(form, config.DicFixFormOrCap[2]);
+            Assert.Equal(cap, config.DicFixFormOrCap[3]);
+        }
     }
 }
