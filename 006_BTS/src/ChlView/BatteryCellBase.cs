@@ -1873,10 +1873,6 @@ namespace BTS.ChlView
                         {
                             color = _panelChlView.AutoLineConfig.SetBeginColor[0];
                         }
-                        else if (color.IsEmpty)
-                        {
-                            color = _systemConfig.sysSet.ChlColorInfo.GetBlackColor(_channel);
-                        }
                     }
                 }
                 else

@@ -823,6 +823,14 @@ namespace BTS.Manual.HC
             }
         }
 
+        /// <summary>
+        /// Picks the remark whose device has channels here, as SendStart matches it; else the first.
+        /// </summary>
+        private static string MatchRemark(List<string> dicRemark, List<Channel> listChl)
+        {
+            return dicRemark.FirstOrDefault(r => listChl.Any(p => p.DevID == ushort.Parse(r.Split('_')[2]) && p.DevType == DevType.TextToType(r.Split('_')[1]))) ?? dicRemark[0];
+        }
+
         private void SendContinue(IGrouping<string, Info> infos, string busNo, List<Res> lstStartInfo)
         {
             try
@@ -838,8 +846,7 @@ namespace BTS.Manual.HC
                         lstStartInfo.Add(GetResInfo(item, "没有对应的备注", false));
                         continue;
                     }
-                    // The remark whose device has channels here is used, as SendStart matches it; else the first.
-                    string strRemark = dicRemark.FirstOrDefault(r => listChlTemp.Any(p => p.DevID == ushort.Parse(r.Split('_')[2]) && p.DevType == DevType.TextToType(r.Split('_')[1]))) ?? dicRemark[0];
+                    string strRemark = MatchRemark(dicRemark, listChlTemp);
                     ushort dev = ushort.Parse(strRemark.Split('_')[2]);
                     byte unitID = byte.Parse(item.alleyway.Split('-')[0]);
                     int chlID = int.Parse(item.alleyway.Split('-')[1]);
@@ -879,8 +886,7 @@ namespace BTS.Manual.HC
                         continue;
                     }
 
-                    // The remark whose device has channels here is used, as SendStart matches it; else the first.
-                    string strRemark = dicRemark.FirstOrDefault(r => listChlTemp.Any(p => p.DevID == ushort.Parse(r.Split('_')[2]) && p.DevType == DevType.TextToType(r.Split('_')[1]))) ?? dicRemark[0];
+                    string strRemark = MatchRemark(dicRemark, listChlTemp);
                     ushort dev = ushort.Parse(strRemark.Split('_')[2]);
                     byte unitID = byte.Parse(item.alleyway.Split('-')[0]);
                     int chlID = int.Parse(item.alleyway.Split('-')[1]);
@@ -931,8 +937,7 @@ namespace BTS.Manual.HC
                         LogFile.LogErr($"没有设置对应的设备备注{item.eleEquipmentCode}无法停止该通道{item.alleyway}");
                         continue;
                     }
-                    // The remark whose device has channels here is used, as SendStart matches it; else the first.
-                    string strRemark = dicRemark.FirstOrDefault(r => listChlTemp.Any(p => p.DevID == ushort.Parse(r.Split('_')[2]) && p.DevType == DevType.TextToType(r.Split('_')[1]))) ?? dicRemark[0];
+                    string strRemark = MatchRemark(dicRemark, listChlTemp);
                     ushort dev = ushort.Parse(strRemark.Split('_')[2]);
                     byte unitID = byte.Parse(item.alleyway.Split('-')[0]);
                     int chlID = int.Parse(item.alleyway.Split('-')[1]);
