@@ -4,15 +4,16 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 namespace PridaLix
 {
 	public partial class winFormManageDBC : System.Windows.Forms.Form
 	{
         /// <summary>
         /// Saves the grid rows as a .dbc file. btSaveModel only picks the dialog title: 1 save, 2
-        /// save as, 3 copy. Any other value leaves the default title. Returns false only when the
-        /// user cancels the dialog. Otherwise it writes the file and clears m_bDBCFileEdit, even if
-        /// a row check below stopped the rebuild early.
+        /// save as, 3 copy. Any other value leaves the default title. Returns false when the
+        /// user cancels the dialog or a row check below stops the rebuild. Otherwise it writes the
+        /// file and clears m_bDBCFileEdit.
         /// </summary>
         public bool SaveDBCFile(byte btSaveModel, bool bShowfileDialog, string strName, string strFullPath)
         {
@@ -108,16 +109,15 @@ namespace PridaLix
                     if (strMsgName.Equals(""))
                     {
                         MessageBox.Show("MsgName Empty!");
-                        // break ends the whole rebuild, not just this row. Rows before it stay in
-                        // the pack and rows after it are dropped, yet the file is still written
-                        // from that partial pack.
-                        break;
+                        // Returning ends the whole rebuild, not just this row. No file is written
+                        // and m_bDBCFileEdit stays set.
+                        return false;
                     }
                     string strVarName = new string(m_vcMsgSubPack[i].m_vcchName);
                     if (strVarName.Equals(""))
                     {
                         MessageBox.Show("VarName Empty!");
-                        break;
+                        return false;
                     }
                     m_MsgPackSTmp.AddOneSubPack(m_vcMsgSubPack[i]);
                 }
@@ -158,8 +158,9 @@ namespace PridaLix
             return false;
         }
         /// <summary>
-        /// Offers to save the current list and then clears it. Returns false only when the user
-        /// chose to save but is not allowed to, and in that case the list is kept.
+        /// Offers to save the current list and then clears it. Returns false when the user
+        /// chose to save but is not allowed to or the save did not complete, and in that case the
+        /// list is kept.
         /// </summary>
         public bool CreateNewDBCFile(string strDefaultPath, bool bPoem)
         {
@@ -184,9 +185,11 @@ namespace PridaLix
                 //没有激活状态的时候不让保存
                 if (bPoem || (m_eShowMode == EnumShowMode.eShowMode_BuildTest && !m_bGetBTSCPopedomCode))
                 {
-                    // The result is ignored. If the user cancels the save dialog, the list is
-                    // still cleared below.
-                    SaveDBCFile(1, true, "", strDefaultPath);
+                    // If the user cancels the save dialog, the list is kept.
+                    if (!SaveDBCFile(1, true, "", strDefaultPath))
+                    {
+                        return false;
+                    }
                 }
                 else
                 {
@@ -395,17 +398,17 @@ namespace PridaLix
                         bAttribute = true;
                     }
                     strSubMsg += "(";
-                    // Doubles are written with the current culture. On a locale that uses a comma
-                    // as decimal point, "0,1" would collide with the "," separator in
-                    // (factor,offset).
-                    strSubMsg += m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_dFactor.ToString();
+                    // Factor, offset, min and max are written with the invariant culture, so the
+                    // decimal point never collides with the "," separator in (factor,offset) and
+                    // the file reads back the same.
+                    strSubMsg += m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_dFactor.ToString(CultureInfo.InvariantCulture);
                     strSubMsg += ",";
-                    strSubMsg += m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_dOffset.ToString();
+                    strSubMsg += m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_dOffset.ToString(CultureInfo.InvariantCulture);
                     strSubMsg += ") ";
                     strSubMsg += "[";
-                    strSubMsg += m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_dMin.ToString();
+                    strSubMsg += m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_dMin.ToString(CultureInfo.InvariantCulture);
                     strSubMsg += "|";
-                    strSubMsg += m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_dMax.ToString();
+                    strSubMsg += m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_dMax.ToString(CultureInfo.InvariantCulture);
                     strSubMsg += "] ";
                     strSubMsg += "\"";
                     string chSubUnit = new string(m_MsgPackSTmp.m_vcMsgPack[i].m_vcMsgSubPack[j].m_vcchUnitName);
