@@ -324,6 +324,20 @@ namespace PridaLix
         }
 
         /////////////////////////////////////////
+        private bool bHexFitsUInt32(string strHex)
+        {
+            try
+            {
+                Convert.ToUInt32(strHex, 16);
+                return true;
+            }
+            catch (OverflowException)
+            {
+                return false;
+            }
+        }
+
+        /////////////////////////////////////////
         private bool bCheckFullNameUnique(string msgName, int nRow)
         {
             // Only the custom variable names are compared. nRow is not used, so other rows with
@@ -375,7 +389,10 @@ namespace PridaLix
                     // example, "1FF" is stored as 0xFF, while the cell shows "1ff".
                     if (Misc.IsHexNumNonLen(strCtrlTmp))
                     {
-                        nCheckTmp = Convert.ToUInt32(strCtrlTmp, 16);
+                        string strHex = strCtrlTmp.StartsWith("0x") || strCtrlTmp.StartsWith("0X") ?
+                            strCtrlTmp.Substring(2) : strCtrlTmp;
+                        nCheckTmp = Convert.ToUInt32(strHex.Length > 8 ?
+                            strHex.Substring(strHex.Length - 8) : strHex, 16);
                         strCtrlTmp =
                             Convert.ToString(nCheckTmp, 16).PadLeft(2, '0');
                     }
@@ -408,7 +425,7 @@ namespace PridaLix
                     }
 
                     uint nCheckTmp = 0;
-                    if (Misc.IsHexNumNonLen(strCtrlTmp))
+                    if (Misc.IsHexNumNonLen(strCtrlTmp) && bHexFitsUInt32(strCtrlTmp))
                     {
                         nCheckTmp = Convert.ToUInt32(strCtrlTmp, 16);
                         strCtrlTmp =
@@ -569,13 +586,11 @@ namespace PridaLix
                     }
                     string strNameOrg = new string(stMsgSubPackCurr.m_vcchName);
                     // A name already used by a custom variable is rejected. The original name is
-                    // put back and the edit flag is cleared, although the following comparison
-                    // then finds no change anyway.
+                    // put back, so the following comparison then finds no change.
                     if (!bCheckFullNameUnique(strCtrlTmp, nCurrRow))
                     {
                         stMsgSubPackCurr.m_vcchName = strNameOrg.ToArray();
                         strCtrlTmp = strNameOrg;
-                        m_bDBCFileEdit = false;
                     }
                     if (!strNameOrg.Equals(strCtrlTmp))
                     {
@@ -602,7 +617,10 @@ namespace PridaLix
                     uint strCheckTmp = 0;
                     if (Misc.IsNumber(strCtrlTmp))
                     {
-                        strCheckTmp = Convert.ToUInt32(strCtrlTmp);
+                        if (!uint.TryParse(strCtrlTmp, out strCheckTmp))
+                        {
+                            strCheckTmp = uint.MaxValue;
+                        }
                         // The byte count is capped at 64. Typing 100 stores 64 and shows "64".
                         if (strCheckTmp > 64)
                         {
@@ -646,7 +664,7 @@ namespace PridaLix
                 else if (nCurrClm == 8)
                 {
                     uint dwCheckTmp = 0;
-                    if (Misc.IsHexNumNonLen(strCtrlTmp))
+                    if (Misc.IsHexNumNonLen(strCtrlTmp) && bHexFitsUInt32(strCtrlTmp))
                     {
                         // A multiplex value is kept only for rows that are a switch or that have
                         // one. All other rows are forced back to "00000000" and 0.
