@@ -253,6 +253,7 @@ namespace PridaLix
 
         private void dataGridView_EditingControlShowing(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
         {
+            e.Control.KeyPress -= new KeyPressEventHandler(itxtHexstringControl_KeyPress);
             if (dataGridView.CurrentCell.ColumnIndex == 1||dataGridView.CurrentCell.ColumnIndex ==2)
             {
                 // The grid reuses one editing control across columns, so the other key filters are
@@ -632,6 +633,12 @@ namespace PridaLix
  
 
                         dataGridView.Rows[i].Cells[NEW_COL_ENDIAN].Style.ForeColor = dataGridView.Rows[i].Cells[0].Style.ForeColor;
+
+                        dataGridView.Rows[i].Cells[NEW_COL_DATA_TYPE].ReadOnly = false;
+                        dataGridView.Rows[i].Cells[NEW_COL_DATA_TYPE].Style.ForeColor = dataGridView.Rows[i].Cells[0].Style.ForeColor;
+
+                        dataGridView.Rows[i].Cells[NEW_COL_SHOW_TYPE].ReadOnly = false;
+                        dataGridView.Rows[i].Cells[NEW_COL_SHOW_TYPE].Style.ForeColor = dataGridView.Rows[i].Cells[0].Style.ForeColor;
  
                         dataGridView.Rows[i].Cells[NEW_COL_START_BIT].ReadOnly = false;
                         dataGridView.Rows[i].Cells[NEW_COL_START_BIT].Style.ForeColor = dataGridView.Rows[i].Cells[0].Style.ForeColor;
