@@ -247,7 +247,7 @@ namespace PridaLix
                 return;
             }
             // A row index equal to Count means an empty area was hit; nothing is edited then.
-            if (m_currRow < this.listViewCheckMsg.Items.Count)
+            if (m_currRow < this.listViewCheckMsg.Items.Count && m_currClm < this.listViewCheckMsg.Items[m_currRow].SubItems.Count)
             {
                 ListViewItem.ListViewSubItem subItem = this.listViewCheckMsg.Items[m_currRow].SubItems[m_currClm];
                 m_btCtrlBindRow = m_currRow;
@@ -312,7 +312,10 @@ namespace PridaLix
                     // m_MsgBarcodeSubPackT as it was.
                     if (cbxCtrl.Checked)
                     {
-                        m_MsgBarcodeSubPackT.Copy(mMsgSubPackT);
+                        if (m_MsgBarcodeSubPackT != null)
+                        {
+                            m_MsgBarcodeSubPackT.Copy(mMsgSubPackT);
+                        }
 
                         tag = "√";
                     }
