@@ -1011,6 +1011,7 @@ namespace Network
                             continue;
                         }
 
+                        strGuid = string.Empty;
                         // DicXwjInfo keys are one above XwjID. For example, XwjID 0 is looked up
                         // under key 1.
                         if (dev.DicXwjInfo.ContainsKey(ch.XwjID + 1))
