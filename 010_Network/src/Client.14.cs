@@ -180,11 +180,11 @@ namespace Network
 
                     for (var k = 0; k < proto.PLCStatusM2AU.CoolStatusList[i].TempCount; k++)
                     {
-                        if (k >= dev.PlcM2AUStatus.ListCoolStatus[i].ListTemp.Count)
-                            dev.PlcM2AUStatus.ListCoolStatus[i].ListTemp.Add(
+                        if (k >= dev.PlcM2AUStatus_Plus.ListCoolStatus[i].ListTemp.Count)
+                            dev.PlcM2AUStatus_Plus.ListCoolStatus[i].ListTemp.Add(
                                 proto.PLCStatusM2AU.CoolStatusList[i].TempList[k]);
                         else
-                            dev.PlcM2AUStatus.ListCoolStatus[i].ListTemp[k] =
+                            dev.PlcM2AUStatus_Plus.ListCoolStatus[i].ListTemp[k] =
                                 proto.PLCStatusM2AU.CoolStatusList[i].TempList[k];
                     }
 
