@@ -78,9 +78,9 @@ namespace Network
             var bulderN112 = new TProtoPlcResult_N112.Builder();
             bulderN112.LevelNo = (uint)btFloorID;
             bulderN112.AllNG = (uint)(bAllNG ? 1 : 0);
-            // The array is sized by the element count, and BlockCopy copies exactly that many
+            // The array is sized at 4 bytes per element, and BlockCopy copies exactly that many
             // bytes from the int array.
-            byte[] bytes = new byte[nResults.Length];
+            byte[] bytes = new byte[nResults.Length * 4];
             Buffer.BlockCopy(nResults, 0, bytes, 0, bytes.Length);
             bulderN112.SetResult(Google.ProtocolBuffers.ByteString.Unsafe.FromBytes(bytes));
 
