@@ -329,7 +329,7 @@ namespace Network
             {
                 LogErr(string.Format("{0}-{1}重置工步回应:{2}", (Common.DevType.type)respReset.DevType, respReset.DevID, respReset.ResultStr));
                 // 发送重置工步失败，校准存在重置工步失败可以忽略
-                SendEventResetStep(GetResetParent(cmdResp), respReset.DevType, respReset.DevID, respReset.UnitID, (int)(((CmdResetStep85)cmdResp).ChlID), respReset.ResultEx);
+                SendEventResetStep(GetResetParent(cmdResp), respReset.DevType, respReset.DevID, respReset.UnitID, (int)((cmdResp as CmdResetStep85)?.ChlID ?? 0), respReset.ResultEx);
                 return;
             }
         }
