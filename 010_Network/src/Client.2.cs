@@ -524,9 +524,9 @@ namespace Network
 
                 if (!_dicRealCailChl[sTemp].ContainsKey(nChlRealIndex))
                 {
-                    // Eight channels per box. For example, real index 19 looks up box key 19 / 8 =
-                    // 2.
-                    CaliXwjBox xw = LookForCaliXwjBox(devType, sDevID, nChlRealIndex / 8);
+                    // Eight channels per box. For example, real index 19 looks up box key 19 / 8 +
+                    // 1 = 3, whose index is 2.
+                    CaliXwjBox xw = LookForCaliXwjBox(devType, sDevID, nChlRealIndex / 8 + 1);
                     if (xw == null)
                     {
                         return null;

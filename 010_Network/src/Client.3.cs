@@ -598,9 +598,9 @@ namespace Network
                 CaliXWJSetChgCurrMaxMinLimit xwjPack = CaliCmdPacketFactory.CreateXwjPacketInfo(CaliEnum.CaliXwjPacketTypes.ChgCurrMaxLimitSet, boxID - 1, 0) as CaliXWJSetChgCurrMaxMinLimit;
                 if (null != xwjPack)
                 {
-                    // The box is looked up with the 0-based index, unlike the 1-based boxID passed
-                    // on to SendCaliXwjPacket.
-                    CaliXwjBox box = LookForCaliXwjBox(devType, sDevID, boxID - 1);
+                    // The box is looked up by the same 1-based boxID that is passed on to
+                    // SendCaliXwjPacket.
+                    CaliXwjBox box = LookForCaliXwjBox(devType, sDevID, boxID);
 
                     // High-precision version-24 boxes, and boxes of type XXWJ24, get limits mapped
                     // through GetZwjCurrRange. All other boxes get the plain truncated display
@@ -644,9 +644,9 @@ namespace Network
                 CaliXWJSetDisChgCurrMaxMinLimit xwjPack = CaliCmdPacketFactory.CreateXwjPacketInfo(CaliEnum.CaliXwjPacketTypes.DisChgCurrMaxLimitSet, boxID - 1, 0) as CaliXWJSetDisChgCurrMaxMinLimit;
                 if (null != xwjPack)
                 {
-                    // This uses the same 0-based lookup and the same precision split as the
+                    // This uses the same 1-based lookup and the same precision split as the
                     // charge-current setter.
-                    CaliXwjBox box = LookForCaliXwjBox(devType, sDevID, boxID - 1);
+                    CaliXwjBox box = LookForCaliXwjBox(devType, sDevID, boxID);
 
                     if ((null != box.SpecialFun
                             && (box.SpecialFun.IsHighPrecVer24 || box.SpecialFun.IsCompatibilityHighPrecVer24))
