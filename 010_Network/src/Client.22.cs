@@ -17,7 +17,7 @@ namespace Network
             if (devType == Common.DevType.type.ALLDEV)
             {
 
-                var newList = listBarcode.GroupBy(table => table.DevID).Select(newtable => newtable);
+                var newList = listBarcode.GroupBy(table => new { table.DevType, table.DevID }).Select(newtable => newtable);
 
                 foreach (var item in newList)
                 {
