@@ -287,6 +287,7 @@ namespace Network
             if (respMain.cailResult)
             {
                 CailMessage message = (CailMessage)this.GetCailMessage(respMain);
+                if (message == null) return;
                 message.VolValue = SystemUnit.ToBaseValue((float)respCmd.VolValue, Unit.UnitIndex.V);
                 message.TempValue = respCmd.TempValue;
             }
@@ -319,6 +320,7 @@ namespace Network
             if (respMain.cailResult)
             {
                 CailMessage message = (CailMessage)this.GetCailMessage(respMain);
+                if (message == null) return;
                 message.VolValue = SystemUnit.ToBaseValue((float)respCmd.VolValue, Unit.UnitIndex.V);
                 message.CurrValue = SystemUnit.ToBaseValue((float)respCmd.CurrValue, Unit.UnitIndex.A);
             }

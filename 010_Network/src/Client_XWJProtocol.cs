@@ -641,6 +641,7 @@ namespace Network
             if (respMain.cailResult)
             {
                 CailMessage message = GetCailMessage(respMain);
+                if (message == null) return;
 
                 // The same RealValue is stored as both voltage in centivolts and current in
                 // centiamperes, so a reading of 1234 gives 12.34 in the base unit for each field.
