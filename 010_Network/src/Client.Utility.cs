@@ -48,7 +48,7 @@ namespace Network
                 // failed to convert. In both cases the whole list is sent with the original step.
                 if (listStepDef.Count > 0)
                 {
-                    if (listStepDef.Count == 1)
+                    if (listStepDef.Count == 1 && listChl.Count == 1)
                     {
                         listSendStart.Add(
                             new Tuple<List<Channel>, Step, List<BarcodeDefine>>(listChl, listStepDef[0].ChlStep, listBarcode));
