@@ -522,7 +522,12 @@ namespace Network
                 startChl.nChlID = (uint)GetModifyChl(cmd.ListChl);
                 cmd.ListStartChl.Add(startChl);
 
-                cmd.SetStep(step, dev) ;
+                if (!cmd.SetStep(step, dev))
+                {
+                    LogErr(string.Format("设备{0}-{1} 设置工步数据包失败", chl.DevType, chl.DevID));
+                    SendMsgToParent(NetEvent.type.EncodeStepFailed, (byte)chl.DevType, chl.DevID, (byte)0, cmd.ErrCode);
+                    return;
+                }
                 cmd.SetSmbusAndDBC(step);   //设置辅助通道和busIndex
 
                 SaveCmd(chl.DevType, (int)chl.DevID, cmd);
