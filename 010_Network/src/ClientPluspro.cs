@@ -117,7 +117,7 @@ namespace Network
                 // The failure notice is chosen by which part of the reply is filled: the
                 // thermostat, or else the device kind of the first entry. A kind other than the
                 // four handled here sends no failure notice.
-                if (proto.Thermostat != null)
+                if (proto.HasThermostat)
                 {
                     SendMsgToParent(null, pkt, NetEvent.type.SetTempMap_Failed, pkt.Result);
                 }
@@ -510,9 +510,10 @@ namespace Network
             }
             else
             {
-                // Failure paths return before SendNextCmd, so only a successful search reply that
-                // also decodes moves the queue on.
+                // Failure paths also move the queue on, so a failed search does not hold up later
+                // commands.
                 this.SendMsgToParent(null, pkt, NetEvent.type.SearchBmsIdFail);
+                SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, CmdToSvr.CmdType.BmsIdSearch, pkt.ResultEx);
                 return;
             }
             PacketSearchBmsIdResp idpkt = new PacketSearchBmsIdResp((DevType.type)pkt.DevType, pkt.DevID, pkt.UnitID);
@@ -522,6 +523,7 @@ namespace Network
             {
                 LogErr("解包probuf失败!");
                 this.SendMsgToParent(null, pkt, NetEvent.type.SearchBmsIdFail);
+                SendNextCmd((DevType.type)pkt.DevType, pkt.DevID, CmdToSvr.CmdType.BmsIdSearch, pkt.ResultEx);
                 return;
             }
             this.SendMsgToParent(null, pkt, NetEvent.type.SearchBmsIdSuccess, idpkt);
