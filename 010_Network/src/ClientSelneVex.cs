@@ -59,7 +59,8 @@ namespace Network
                     ++nIndex;
                 }
                 // n is the position inside one barcode list. It restarts at 0 for every fixture,
-                // while nIndex keeps the value the status loop left.
+                // while nIndex goes back to the fixture's first slot.
+                nIndex = (int)lift.FixLevel - 1;
                 int n = 0;
                 foreach (var barcode in lift.BarCodeList)
                 {
@@ -94,6 +95,7 @@ namespace Network
                     }
                         
                     dev.PlcM2AUStatus.listBatteryLoc[nIndex] = (int)loc;
+                    ++nIndex;
                 }
             }
             
@@ -124,6 +126,7 @@ namespace Network
                     ++nIndex;
                 }
 
+                nIndex = (int)lift.FixLevel - 1;
                 foreach (var val in lift.SetPressList)
                 {
                     if (nIndex > dev.PlcM2AUStatus.ListCoolStatus.Count)
@@ -138,9 +141,11 @@ namespace Network
                     // Pressures are stored as tenths in an int, and the cast truncates: 1.26
                     // becomes 12.
                     dev.PlcM2AUStatus.ListCoolStatus[nIndex].PressSet = (int)(val * 10);
+                    ++nIndex;
                     
                 }
 
+                nIndex = (int)lift.FixLevel - 1;
                 foreach (var val in lift.RealPressList)
                 {
                     if (nIndex > dev.PlcM2AUStatus.ListCoolStatus.Count)
@@ -153,10 +158,12 @@ namespace Network
                     }
 
                     dev.PlcM2AUStatus.ListCoolStatus[nIndex].Press = (int)(val * 10);
+                    ++nIndex;
 
 
                 }
 
+                nIndex = (int)lift.FixLevel - 1;
                 foreach (var val in lift.FixComeFromList)
                 {
                     if (nIndex > dev.PlcM2AUStatus.ListCoolStatus.Count)
@@ -169,11 +176,13 @@ namespace Network
                     }
 
                     dev.PlcM2AUStatus.ListCoolStatus[nIndex].ComeFrom = (int)val;
+                    ++nIndex;
 
                 }
 
-                // Temperatures are written only into a slot that already exists. No cooling entry
-                // is created for them.
+                // Temperatures go into the fixture's first slot, and only when it already
+                // exists. No cooling entry is created for them.
+                nIndex = (int)lift.FixLevel - 1;
                 if (nIndex < dev.PlcM2AUStatus.ListCoolStatus.Count)
                 {
                     int n = 0;
