@@ -760,6 +760,7 @@ namespace Network
                 if (zwjResp.Result != 0)
                 {
                     LogErr(String.Format("查询被占用下位机回应 失败：{0}", zwjResp.Result));
+                    respMain.cailResult = false;
                     return;
                 }
 
