@@ -346,7 +346,8 @@ namespace Network
             SendMsgToParent(null, resp, NetEvent.type.UpdateParall, null, null, null, null, null);  // 通知界面更新
             // The result is reported with the first listed channel's IDs.
             SendMsgToParent(null, resp, NetEvent.type.DelParalToDb, (uint)resp.Result
-                , (int)resp.ListParalChl[0].UnitID, (int)resp.ListParalChl[0].ChlID
+                , resp.ListParalChl.Count > 0 ? (int?)resp.ListParalChl[0].UnitID : null
+                , resp.ListParalChl.Count > 0 ? (int?)resp.ListParalChl[0].ChlID : null
                 , null, null);// 通知界面并联设置结果
         }
 
