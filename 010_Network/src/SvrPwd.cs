@@ -31,7 +31,7 @@ namespace Network
         public bool InitPwd(String strIP)
         {
             // A key only exists with the value true, so this test and ContainsKey below agree.
-            if (_dicPwd.ContainsKey(strIP) && _dicPwd[strIP])
+            if (HasSvrPwd(strIP))
             {
                 return true;
             }
@@ -51,9 +51,12 @@ namespace Network
             for (int i = 0; i < 1000; i++)
             {
                 Thread.Sleep(100);
-                if (_dicPwd.ContainsKey(strIP))
+                lock (_dicPwd)
                 {
-                    return true;
+                    if (_dicPwd.ContainsKey(strIP))
+                    {
+                        return true;
+                    }
                 }
             }
             LogFile.LogErr(string.Format("获取服务密码失败：{0}", strIP));
@@ -71,7 +74,10 @@ namespace Network
                 if (e.MsgType == NetEvent.type.UpdateDBPwd)
                 {
                     e.Client.Dispose();
-                    _dicPwd[e.SvrIP] = true;
+                    lock (_dicPwd)
+                    {
+                        _dicPwd[e.SvrIP] = true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -86,7 +92,7 @@ namespace Network
         /// </summary>
         public void InitPwdNoWait(String strIP)
         {
-            if (_dicPwd.ContainsKey(strIP) && _dicPwd[strIP])
+            if (HasSvrPwd(strIP))
             {
                 return;
             }
@@ -104,9 +110,12 @@ namespace Network
 
         public bool HasSvrPwd(String strIP)
         {
-            if (_dicPwd.ContainsKey(strIP) && _dicPwd[strIP])
+            lock (_dicPwd)
             {
-                return true;
+                if (_dicPwd.ContainsKey(strIP) && _dicPwd[strIP])
+                {
+                    return true;
+                }
             }
 
             return false;
