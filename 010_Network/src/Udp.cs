@@ -11,6 +11,7 @@ namespace Network
     public class Udp : IDisposable
     {
         Dictionary<string, UdpClient> _dicClient = new Dictionary<string, UdpClient>();
+        readonly object _dicLock = new object();
         IPEndPoint _remoteIpep;
         List<Thread> _listThreadRecv = new List<Thread>();
         public delegate void appMsg(byte[] msg, string strIp);
@@ -82,7 +83,7 @@ namespace Network
                     UdpClient uc = new UdpClient(new IPEndPoint(IPAddress.Parse(sIP), _port));
                     if (uc != null)
                     {
-                        _dicClient[sIP] = uc;
+                        lock (_dicLock) { _dicClient[sIP] = uc; }
                     }
                     else
                     {
@@ -131,36 +132,40 @@ namespace Network
         public void Send(byte[] msg)
         {
             CheckLocalIP();
-            // _remoteIpep is a shared field read later by the send thread, so overlapping Send
-            // calls can send to the last target set.
-            _remoteIpep = new IPEndPoint(IPAddress.Broadcast, 9999);
+            // Each send thread is given its own target, so overlapping Send calls keep their
+            // targets.
+            IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, 9999);
+            _remoteIpep = ep;
             Thread thrSend = new Thread(new ParameterizedThreadStart(SendMessage));
-            thrSend.Start(msg);
+            thrSend.Start(new object[] { msg, ep });
         }
         public void Send(byte[] msg, int nPort)
         {
             CheckLocalIP();
-            _remoteIpep = new IPEndPoint(IPAddress.Broadcast, nPort);
+            IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, nPort);
+            _remoteIpep = ep;
             Thread thrSend = new Thread(new ParameterizedThreadStart(SendMessage));
-            thrSend.Start(msg);
+            thrSend.Start(new object[] { msg, ep });
         }
         /// 发到指定的IP地址 端口为9999
         public void Send(byte[] msg, string _strIp)
         {
             CheckLocalIP();
-            _remoteIpep = new IPEndPoint(IPAddress.Parse(_strIp), 9999);
+            IPEndPoint ep = new IPEndPoint(IPAddress.Parse(_strIp), 9999);
+            _remoteIpep = ep;
             Thread thrSend = new Thread(new ParameterizedThreadStart(SendMessage));
             thrSend.IsBackground = true;
-            thrSend.Start(msg);
+            thrSend.Start(new object[] { msg, ep });
         }
         //发到指定的IP地址 端口为指定端口
         public void Send(byte[] msg, string _strIp, int _nProt)
         {
             CheckLocalIP();
-            _remoteIpep = new IPEndPoint(IPAddress.Parse(_strIp), _nProt);
+            IPEndPoint ep = new IPEndPoint(IPAddress.Parse(_strIp), _nProt);
+            _remoteIpep = ep;
             Thread thrSend = new Thread(new ParameterizedThreadStart(SendMessage));
             thrSend.IsBackground = true;
-            thrSend.Start(msg);
+            thrSend.Start(new object[] { msg, ep });
         }
         void CheckLocalIP()
         {
@@ -193,13 +198,17 @@ namespace Network
         void SendMessage(object obj)
         {
             Common.BTS.RefreshLanguage(Common.BTS.Language);
-            byte[] msg = (byte[])obj;
+            object[] args = (object[])obj;
+            byte[] msg = (byte[])args[0];
+            IPEndPoint ep = (IPEndPoint)args[1];
+            List<UdpClient> clients;
+            lock (_dicLock) { clients = new List<UdpClient>(_dicClient.Values); }
             // The same datagram goes out through every bound socket, one for each local address.
-            foreach (var item in _dicClient)
+            foreach (var client in clients)
             {
                 try
                 {
-                    item.Value.Send(msg, msg.Length, _remoteIpep);
+                    client.Send(msg, msg.Length, ep);
                 }
                 catch (SocketException ex)
                 {
@@ -280,7 +289,7 @@ namespace Network
                 ///关闭UDP客户端
                 item.Value.Close();
             }
-            _dicClient.Clear();
+            lock (_dicLock) { _dicClient.Clear(); }
             foreach (Thread thr in _listThreadRecv)
             {
                 if (thr.IsAlive && !thr.Join(1000))
