@@ -13,6 +13,7 @@ namespace BTS.PipeAPI
         private Dictionary<string, bool> _dicActionResult = new Dictionary<string, bool>();
         private Dictionary<string, bool> _dicActionFinished = new Dictionary<string, bool>();
         private Dictionary<string, Dictionary<string, object>> _dicActionResultObject = new Dictionary<string, Dictionary<string, object>>();
+        private readonly object _resultObjectLock = new object();
 
         public Dictionary<string, bool> DicActionResult
         {
@@ -84,11 +85,14 @@ namespace BTS.PipeAPI
 
                 // Result objects are nested by server IP and then by devUidUnitChl_ID_ToString(),
                 // not by the flat key used for the finished and result maps.
-                if (_dicActionResultObject.ContainsKey(chl.SvrIP))
+                lock (_resultObjectLock)
                 {
-                    if (_dicActionResultObject[chl.SvrIP].ContainsKey(chl.devUidUnitChl_ID_ToString()))
+                    if (_dicActionResultObject.ContainsKey(chl.SvrIP))
                     {
-                        _dicActionResultObject[chl.SvrIP][chl.devUidUnitChl_ID_ToString()] = bResultObj;
+                        if (_dicActionResultObject[chl.SvrIP].ContainsKey(chl.devUidUnitChl_ID_ToString()))
+                        {
+                            _dicActionResultObject[chl.SvrIP][chl.devUidUnitChl_ID_ToString()] = bResultObj;
+                        }
                     }
                 }
 
@@ -142,14 +146,17 @@ namespace BTS.PipeAPI
 
             // With no entry for this server, only the finished flag is set and the object is
             // dropped.
-            if (!_dicActionResultObject.ContainsKey(chl.SvrIP))
+            lock (_resultObjectLock)
             {
-                return;
-            }
+                if (!_dicActionResultObject.ContainsKey(chl.SvrIP))
+                {
+                    return;
+                }
 
-            if (_dicActionResultObject[chl.SvrIP].ContainsKey(chl.devUidUnitChl_ID_ToString()))
-            {
-                _dicActionResultObject[chl.SvrIP][chl.devUidUnitChl_ID_ToString()] = bResultObj;
+                if (_dicActionResultObject[chl.SvrIP].ContainsKey(chl.devUidUnitChl_ID_ToString()))
+                {
+                    _dicActionResultObject[chl.SvrIP][chl.devUidUnitChl_ID_ToString()] = bResultObj;
+                }
             }
         }
 
@@ -166,16 +173,19 @@ namespace BTS.PipeAPI
 
                 bool bAllFinished = true;//是否所有设备都完成了
 
-                foreach (KeyValuePair<string, Dictionary<string, object>> kv in DicActionResultObject)
+                lock (_resultObjectLock)
                 {
-                    foreach (KeyValuePair<string, object> kvDevUnitID in kv.Value)
+                    foreach (KeyValuePair<string, Dictionary<string, object>> kv in DicActionResultObject)
                     {
-                        if (kvDevUnitID.Value == null)
+                        foreach (KeyValuePair<string, object> kvDevUnitID in kv.Value)
                         {
-                            bAllFinished = false;
-                            // Leaves only the inner loop; the outer loop keeps scanning, but the
-                            // result is already false.
-                            break;
+                            if (kvDevUnitID.Value == null)
+                            {
+                                bAllFinished = false;
+                                // Leaves only the inner loop; the outer loop keeps scanning, but the
+                                // result is already false.
+                                break;
+                            }
                         }
                     }
                 }
