@@ -756,7 +756,7 @@ namespace BTS.PipeAPI
                 Client client = LookForClient(item.Item1.SvrIP);
                 if (client != null)
                 {
-                    string strKey = client.SvrIP + item.Item1.StepID.ToString();
+                    string strKey = client.SvrIP + item.Item1.StepID.ToString() + "|" + item.Item2.ToString();
                     if (!dicCmd.ContainsKey(strKey))
                     {
                         dicCmd[strKey] = new Tuple<Client, List<Channel>, int>(client, new List<Channel>(), item.Item2);
@@ -2537,6 +2537,12 @@ namespace BTS.PipeAPI
             if (!uint.TryParse(item.Item3, out tmp2) && !item.Item3.Equals("-1"))
             {
                 LogFile.LogErr(string.Format("服务器{0}通道{1}stepid输入错误{2},不允许设置预约暂停", item.Item1.SvrIP, item.Item1.ToString(), item.Item3));
+                return false;
+            }
+            uint tmp3;
+            if (!string.IsNullOrWhiteSpace(item.Item4) && !uint.TryParse(item.Item4, out tmp3))
+            {
+                LogFile.LogErr(string.Format("服务器{0}通道{1}timeout输入错误{2},不允许设置预约暂停", item.Item1.SvrIP, item.Item1.ToString(), item.Item4));
                 return false;
             }
             if (chl.Locked)
