@@ -159,6 +159,7 @@ namespace BTS.PipeAPI
         public static Dictionary<int, Data_EISR_R> _dicEISRSeqRes = new Dictionary<int, Data_EISR_R>();
         public static Dictionary<int, Data_CCMR_R> _dicCCMRSeqRes = new Dictionary<int, Data_CCMR_R>();
         public static Dictionary<int, Data_EAPD_R> _dicEAPDSeqRes = new Dictionary<int, Data_EAPD_R>();
+        private static object _lockEAPDSeqRes = new object();
         public static Dictionary<int, int> _dicEIIRChlSeq = new Dictionary<int, int>();
         public static Dictionary<int, int> _dicEISRChlSeq = new Dictionary<int, int>();
         public static Dictionary<int, int> _dicCCMRChlSeq = new Dictionary<int, int>();
@@ -854,6 +855,7 @@ namespace BTS.PipeAPI
                         {
                             LogFile.LogErr("Solace session Send TimeOut");
                             session = null;
+                            IsSolaceConnected = false;
                         }
                     }
                     // Becomes true whenever this block completes without an exception.
@@ -882,6 +884,7 @@ namespace BTS.PipeAPI
                         {
                             LogFile.LogErr("Solace session2 Send TimeOut");
                             session2 = null;
+                            IsSolaceConnected = false;
                         }
                     }
                     ret = true;
@@ -1318,6 +1321,22 @@ namespace BTS.PipeAPI
             }
         }
 
+        private static bool ContainsEAPDRes(int nSeq)
+        {
+            lock (_lockEAPDSeqRes)
+            {
+                return _dicEAPDSeqRes.ContainsKey(nSeq);
+            }
+        }
+
+        private static Data_EAPD_R GetEAPDRes(int nSeq)
+        {
+            lock (_lockEAPDSeqRes)
+            {
+                return _dicEAPDSeqRes[nSeq];
+            }
+        }
+
         public static bool ReceiveEAPD_R(string strReply)
         {
             try
@@ -1327,7 +1346,10 @@ namespace BTS.PipeAPI
                 packet.Decode(data);
 
                 Data_EAPD_R dataRes = packet.LGRes_EAPD_R.EAPD_R;
-                _dicEAPDSeqRes[packet.Sequence_No] = dataRes;
+                lock (_lockEAPDSeqRes)
+                {
+                    _dicEAPDSeqRes[packet.Sequence_No] = dataRes;
+                }
 
                 if (dataRes.ACK != "0")
                 {
@@ -2532,12 +2554,18 @@ namespace BTS.PipeAPI
                                             continue;
                                         }
 
-                                        // On a failed send, the message is queued for retry, and
+                                        // On a failed send of a built message, it is queued for retry, and
                                         // the reply is still awaited below under the same
                                         // sequence.
                                         if (!SendMessage_EAPD(_chl, strDevName,cycledata,stepdata, out strSendMsg))
                                         {
                                             LogFile.LogErr(string.Format("channal {0} EAPD:Send Message Failed!", _chl.devUnitChl_ID_ToString()));
+                                            if (string.IsNullOrEmpty(strSendMsg))
+                                            {
+                                                listCollectedCycleData.RemoveAt(i);
+                                                i--;
+                                                continue;
+                                            }
                                             string strDevUidUnitID_ID = _chl.devUidUnitChl_ID_ToString();
                                             int nEAPDSeq = _dicEAPDChlSeq[_chl.RealChlID + 1];
 
@@ -2558,7 +2586,7 @@ namespace BTS.PipeAPI
                                         double timeinterval = 0.0;
                                         while (timeinterval < 10000)
                                         {
-                                            if (_dicEAPDSeqRes.ContainsKey(nSeq))
+                                            if (ContainsEAPDRes(nSeq))
                                             {
                                                 break;
                                             }
@@ -2569,7 +2597,7 @@ namespace BTS.PipeAPI
                                             Thread.Sleep(50);
                                         }
 
-                                        if (!_dicEAPDSeqRes.ContainsKey(nSeq))
+                                        if (!ContainsEAPDRes(nSeq))
                                         {
                                             LogFile.LogErr(string.Format("channal {0} EAPD_R: Response TimeOut!", _chl.devUnitChl_ID_ToString()));
                                             SendMessage_ECTO(strDevName, "EAPD_R", nSeq);
@@ -2584,7 +2612,7 @@ namespace BTS.PipeAPI
                                         }
                                         else
                                         {
-                                            Data_EAPD_R dataEAPD = _dicEAPDSeqRes[nSeq];
+                                            Data_EAPD_R dataEAPD = GetEAPDRes(nSeq);
                                             if (dataEAPD.ACK != "0")
                                             {
                                                 LogFile.LogErr(string.Format("channal {0} EAPD_R: HOSTMSG = {1}", _chl.devUnitChl_ID_ToString(), dataEAPD.HOSTMSG));
@@ -2726,7 +2754,7 @@ namespace BTS.PipeAPI
                                 double timeinterval = 0.0;
                                 while (timeinterval < 10000)
                                 {
-                                    if (_dicEAPDSeqRes.ContainsKey(nSeq))
+                                    if (ContainsEAPDRes(nSeq))
                                     {
                                         break;
                                     }
@@ -2737,7 +2765,7 @@ namespace BTS.PipeAPI
                                     Thread.Sleep(50);
                                 }
 
-                                if (!_dicEAPDSeqRes.ContainsKey(nSeq))
+                                if (!ContainsEAPDRes(nSeq))
                                 {
                                     LogFile.LogErr(string.Format("Sequence_No {0} EAPD_R: Response TimeOut!", nSeq));
                                     SendMessage_ECTO(strDevName, "EAPD_R", nSeq);
@@ -2763,7 +2791,7 @@ namespace BTS.PipeAPI
                                 }
                                 else
                                 {
-                                    Data_EAPD_R dataEAPD = _dicEAPDSeqRes[nSeq];
+                                    Data_EAPD_R dataEAPD = GetEAPDRes(nSeq);
                                     if (dataEAPD.ACK != "0")
                                     {
                                         string strErr = string.Format("Sequence_No {0} EAPD_R: HOSTMSG = {1}", nSeq, dataEAPD.HOSTMSG);
