@@ -218,10 +218,14 @@ namespace BTS.PipeAPI
                     // Custom data types number from 1, so slot i maps to data type i + 1.
                     string text = DataFlag.Text(type, aux.AuxID, (Ndc.NdcDefine.NDC_DATA_TYPE)(i + 1));
                     double value = aux.ListCustomData[i];
-                    if (type == DataFlag.Custom.CUSTOM_SHORT
-                        || type == DataFlag.Custom.CUSTOM_USHORT)
+                    if (type == DataFlag.Custom.CUSTOM_SHORT)
                     {
-                        // Short types are reread as unsigned 16-bit, so a stored -1 becomes 65535.
+                        // Signed short types are reread as signed 16-bit, so 0xFFFF becomes -1.
+                        value = (Int16)aux.ListCustomData[i];
+                    }
+                    else if (type == DataFlag.Custom.CUSTOM_USHORT)
+                    {
+                        // Unsigned short types are reread as unsigned 16-bit.
                         value = (UInt16)aux.ListCustomData[i];
                     }
                     Unit.UnitIndex ui = Unit.GetPlusDefaultIndex(DataFlag.GetUnitType(type));
