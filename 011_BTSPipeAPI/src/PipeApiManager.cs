@@ -693,12 +693,17 @@ namespace BTS.PipeAPI
                     default:
                         LogFile.LogErr(string.Format("管道{0}收到不支持命令:{1}",
                             pipe.PipeIndex, pktRcv.Cmd));
+                        pipe.CurrStatus = PipeStremManager.Status.Failed;
                         break;
                 }
             }
             catch (Exception exp)
             {
                 LogFile.LogErr(string.Format("API管道{0}解压失败:{1} {2}", pipe.PipeIndex, str, exp.ToString()));
+                if (pipe.CurrStatus == PipeStremManager.Status.Write)
+                {
+                    pipe.CurrStatus = PipeStremManager.Status.Failed;
+                }
             }
         }
 
