@@ -502,8 +502,8 @@ namespace BTS.PipeAPI
                         var chl = client.LookForChl(dev.DevType, dev.DevID, nUnitTemp, nChannelTemp + 1);
                         if (chl == null)
                         {
-                            MessageBox.Show(Common.Resource.Resource.canotFindChlID);
-                            throw new Exception(Common.Resource.Resource.canotFindChlID);
+                            LogFile.LogErr(Common.Resource.Resource.canotFindChlID);
+                            continue;
                         }
                         if (chl.IsOnline && chl.IsAuxOnline)
                         {
@@ -687,7 +687,7 @@ namespace BTS.PipeAPI
                     int nChannel = chnl % 1000;
                     int nUnit = chnl / 1000;
                     var chl = client.LookForChl(dev.DevType, dev.DevID, nUnit, nChannel + 1);
-                    if (chl.IsOnline && chl.IsAuxOnline && WorkType.AllowJump(chl.WorkTypee))
+                    if (chl != null && chl.IsOnline && chl.IsAuxOnline && WorkType.AllowJump(chl.WorkTypee))
                     {
                         listDevStop.Add(chl);
                     }
@@ -715,7 +715,7 @@ namespace BTS.PipeAPI
                     int nChannel = chnl % 1000;
                     int nUnit = chnl / 1000;
                     var chl = client.LookForChl(dev.DevType, dev.DevID, nUnit, nChannel + 1);
-                    if (chl.IsOnline && chl.IsAuxOnline)
+                    if (chl != null && chl.IsOnline && chl.IsAuxOnline)
                     {
                         if (iType == 0)
                             listDevStop.Add(chl);
@@ -1222,7 +1222,7 @@ namespace BTS.PipeAPI
             {
                 int len = ((length - 1) / 8) + 1;
                 ulong temp = 0;
-                if (iDataStart + len < listData.Count)
+                if (iDataStart + len <= listData.Count)
                 {
                     for (int iIndex = len; iIndex > 0; iIndex--)
                     {
