@@ -465,24 +465,24 @@ namespace BTS.PipeAPI
             {
                 string str = Encoding.UTF8.GetString(eventArgs.Data);
                 Common.TClient tClient = eventArgs.TClient;
-                if (this._dicMsg.ContainsKey(tClient.Ip))
+                lock (this._dicMsg)
                 {
-                    str = this._dicMsg[tClient.Ip] + str;
-                }
-                this._dicMsg[tClient.Ip] = str;
-                while ((!string.IsNullOrWhiteSpace(this._dicMsg[tClient.Ip]) && this._dicMsg[tClient.Ip].Contains(this.strEnd)))
-                {
-                    int num = this._dicMsg[tClient.Ip].IndexOf(this.strEnd);
-                    string str2 = this._dicMsg[tClient.Ip].Substring(0, num);
-                    this.Decode(tClient, str2);
-                    string str3 = this._dicMsg[tClient.Ip].Remove(0, num + this.strEnd.Length);
-                    if (!string.IsNullOrWhiteSpace(str3))
+                    if (this._dicMsg.ContainsKey(tClient.Ip))
                     {
-                        this._dicMsg[tClient.Ip] = str3;
+                        str = this._dicMsg[tClient.Ip] + str;
                     }
-                    else
+                    this._dicMsg[tClient.Ip] = str;
+                }
+                while ((!string.IsNullOrWhiteSpace(str) && str.Contains(this.strEnd)))
+                {
+                    int num = str.IndexOf(this.strEnd);
+                    string str2 = str.Substring(0, num);
+                    this.Decode(tClient, str2);
+                    string str3 = str.Remove(0, num + this.strEnd.Length);
+                    str = !string.IsNullOrWhiteSpace(str3) ? str3 : string.Empty;
+                    lock (this._dicMsg)
                     {
-                        this._dicMsg[tClient.Ip] = string.Empty;
+                        this._dicMsg[tClient.Ip] = str;
                     }
                 }
             }
