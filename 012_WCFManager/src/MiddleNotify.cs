@@ -48,8 +48,7 @@ namespace WCFManager
         {
             try
             {
-                OpenWcfService(typeof(IBTSInterface), typeof(Bramedor.BTS.Service.IBTSService), typeof(IFcService), WCFBatteryBaseAddress, WCFBatteryServiceAddress, nTransferMode);
-                return true;
+                return OpenWcfService(typeof(IBTSInterface), typeof(Bramedor.BTS.Service.IBTSService), typeof(IFcService), WCFBatteryBaseAddress, WCFBatteryServiceAddress, nTransferMode);
             }
             catch (Exception ex)
             {
