@@ -263,8 +263,12 @@ namespace AutoLine
                     tempStep.ListStep[0].Limit.CapEngStartValue = new CapEngStart();
                     // The start capacity is multiplied by 3600, which converts per-hour units to
                     // per-second units. A MES value of 5000 becomes 18,000,000. A barcode skipped
-                    // in GetCapStartValue (value "22652") has no key here, so the indexer throws
-                    // and the remaining barcodes get no step.
+                    // in GetCapStartValue (value "22652") has no key here, so it gets no step and
+                    // the remaining barcodes carry on.
+                    if (!dicStartValue.ContainsKey(b.Barcode))
+                    {
+                        continue;
+                    }
                     tempStep.ListStep[0].Limit.CapEngStartValue.Cap = dicStartValue[b.Barcode] * 3600; ;
                     tempStep.ListStep[0].Limit.CapEngStartValue.Eng = 0;
                     tempStep.ListStep[0].Limit.CapEngStartValue.ClearValue = 0;
