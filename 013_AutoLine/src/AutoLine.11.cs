@@ -100,7 +100,7 @@ namespace AutoLine
                             {
                                 // Cleared before the progress switch, so CheckStopLineVacuum
                                 // cannot return the fixture to Free until StopLineVaccum sets the
-                                // flag again at the end of a completed cycle.
+                                // flag again at the end of a cycle.
                                 fix.bStopLineVacuum = false;
                                 // Progress and mode are checked again just before the switch,
                                 // since another thread may have started the fixture since the
@@ -252,7 +252,7 @@ namespace AutoLine
                 Device device = this._client.LookForDev(this.DeviceType, (ushort)(byte)devId);
                 // Only ICT PLC devices get the vacuum sequence. The finally block still runs on
                 // this return: it clears the busy flag and records a new last-vacuum time.
-                // bStopLineVacuum stays false, so the fixture stays in StopLineVacuum progress.
+                // It also sets bStopLineVacuum, so the fixture returns to Free.
                 if (device == null || device.PlcTypee != Common.Device.PlcType.ICTPlc)
                 {
                     return;
@@ -299,8 +299,8 @@ namespace AutoLine
                 }
                 #endregion
                 var closeHighTime = DateTime.Now;
-                // Set only on a completed open-wait-close sequence. CheckStopLineVacuum uses it to
-                // return the fixture to Free.
+                // Set on a completed open-wait-close sequence, and again by the finally block in
+                // every case. CheckStopLineVacuum uses it to return the fixture to Free.
                 fixtureStatus.bStopLineVacuum = true;
 
                 uint devuid = Common.ValueValidate.MakeDevUid((byte)this.DeviceType, devId);
@@ -318,6 +318,7 @@ namespace AutoLine
             finally
             {
                 fixtureStatus.bStopLineVacuuming = false;
+                fixtureStatus.bStopLineVacuum = true;
                 // Runs on success, failure and early return alike. The next automatic cycle is
                 // therefore timed from the end of this attempt, whatever its outcome, and the time
                 // survives a restart through the ini file.
