@@ -637,16 +637,16 @@ namespace AutoLine
                             capData.separateVoltage = SystemUnit.ToDisplayValue(stepPar.EndVolt, Unit.UnitIndex.VV2).ToString("f4");
                             capData.separatestepform = stepInfo.StepFileName;
                             capData.resistance = dcrParam.DCIR.ToString("f4");
-                            // First efficiency is total charge capacity divided by total discharge
-                            // capacity. For example, 2.2 Ah / 2.0 Ah gives "1.1000". A zero
-                            // discharge total is reported as "0" instead of dividing.
-                            if (stepPar.TotalDCap == 0)
+                            // First efficiency is total discharge capacity divided by total charge
+                            // capacity. For example, 2.0 Ah / 2.5 Ah gives "0.8000". A zero
+                            // charge total is reported as "0" instead of dividing.
+                            if (stepPar.TotalCCap == 0)
                             {
                                 capData.effectCalculation = "0";
                             }
                             else
                             {
-                                capData.effectCalculation = ((stepPar.TotalCCap / stepPar.TotalDCap).ToString("f4"));
+                                capData.effectCalculation = ((stepPar.TotalDCap / stepPar.TotalCCap).ToString("f4"));
                             }
                             listCapData.Add(capData);
                         }
