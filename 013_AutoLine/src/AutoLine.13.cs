@@ -512,8 +512,8 @@ namespace AutoLine
                 Channel _chl = new Channel(chl);
                 _chl.TestID = testID;
                 Common.MySql.GetChlRange(_chl.SvrIP, _chl);
-                // Decoding uses the charge current range from chl, which is read before the call.
-                Proto.ProtoStep.Decode(this.listStep, chl.ChgCurrRange, chl.DevType, stepqlchl, false);
+                // Decoding uses the charge current range from _chl, which is read before the call.
+                Proto.ProtoStep.Decode(this.listStep, _chl.ChgCurrRange, chl.DevType, stepqlchl, false);
 
                 //为了使NDC正确解析DBC数据。
                 _ndcFile.ListDbc = stepqlchl.ListDbc;
