@@ -527,12 +527,11 @@ namespace AutoLine
                                     //气阀协议Param中Q/H表示计数，计算时要忽略
                                     double tempVal1 = Convert.ToDouble(SysUnit.ToDisplayTempStr(((long)ndcmain.CCap() & DefaultQH_FORMParam).ToString()));
                                     double tempVal2 = Convert.ToDouble(SysUnit.ToDisplayTempStr((((long)ndcmain.CCap() >> 16) & DefaultQH_FORMParam).ToString()));
-                                    // These are assigned on every record, not accumulated, so
-                                    // LocationTemp_max and LocationTemp_min end up holding the
-                                    // pair from the last record only; with no records they stay at
-                                    // 0 and 999.
-                                    maxTemp = tempVal1 > tempVal2 ? tempVal1 : tempVal2;
-                                    minTemp = tempVal1 < tempVal2 ? tempVal1 : tempVal2;
+                                    // These accumulate over every record, so LocationTemp_max
+                                    // and LocationTemp_min hold the extremes of all records; with
+                                    // no records they stay at 0 and 999.
+                                    maxTemp = Math.Max(maxTemp, tempVal1 > tempVal2 ? tempVal1 : tempVal2);
+                                    minTemp = Math.Min(minTemp, tempVal1 < tempVal2 ? tempVal1 : tempVal2);
 
                                     double Volt_CurStep = ndcmain.Volt(Unit.UnitIndex.V);
 
