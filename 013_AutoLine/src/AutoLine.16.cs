@@ -101,6 +101,7 @@ namespace AutoLine
                     _gardeLixUploadData.FDate = DateTime.Now;
                     _gardeLixUploadData.StepFileName = Common.MySql.GetStepFileName(_chl, _chl.TestID);
                     _gardeLixUploadData.Result = 1;
+                    _gardeLixUploadData.ErrorCode = string.Empty;
                     // Slot numbers are 1-based across devices: (DevID-1)*FixCountEachDev+ChlID.
                     // With 8 fixtures per device, device 2 channel 3 gives slot 11.
                     int index = (_chl.DevID - 1) * _config.FixCountEachDev + _chl.ChlID;
@@ -183,9 +184,9 @@ namespace AutoLine
                         if (ts.TotalSeconds < Convert.ToInt32(_config.TestTime))
                         {
                             SendTip(fix.FixtureID, Common.Log.Leaver.Pass3, string.Format(Common.Resource.Resource2.testTimeToosmall, ts.TotalSeconds, _config.TestTime));
-                            // A protected channel that ran shorter than TestTime seconds ends the
-                            // method with true, so it and any later channels are never inserted.
-                            return true;
+                            // A protected channel that ran shorter than TestTime seconds is not
+                            // inserted; later channels are still processed.
+                            continue;
                         }
                     }
 
@@ -637,7 +638,7 @@ namespace AutoLine
                         testlist.Add(testValue);
                     }
 
-                    var listbarcode = new List<QuabeDorBarCodeList>();
+                    var listbarcode = quabeDorUploadData.barCodeList ?? new List<QuabeDorBarCodeList>();
                     QuabeDorBarCodeList barcodelist = new QuabeDorBarCodeList();
                     barcodelist.Build = Config.QuabeDor_UploadSet[index].Stage;
                     barcodelist.barcode = _chl.Barcode;
@@ -646,7 +647,7 @@ namespace AutoLine
                     listbarcode.Add(barcodelist);
 
                     // These fields are overwritten by every channel, so when there are several
-                    // channels only the last one is kept.
+                    // channels only the last one is kept; the barcode list collects every channel.
                     quabeDorUploadData.Project = Config.QuabeDor_UploadSet[index].Project;
                     quabeDorUploadData.testId = Config.QuabeDor_UploadSet[index].TestId;
                     quabeDorUploadData.software_version = "2025.01.23";
@@ -676,9 +677,11 @@ namespace AutoLine
             try
             {
                 QuabeDorUploadData dsLabups = new QuabeDorUploadData();
-                // The result of the gather step is ignored, so a partly filled object is still
-                // posted.
-                GetQuabeDorUpData(fix, ref dsLabups);
+                // Nothing is posted when the gather step fails.
+                if (!GetQuabeDorUpData(fix, ref dsLabups))
+                {
+                    return false;
+                }
                 var jsonString = Newtonsoft.Json.JsonConvert.SerializeObject(dsLabups);
                 var Client = new RestSharp.RestClient("https://gateway.example/api/Check/Login");
                 // A timeout of -1 means no timeout, so the call can block for as long as the
@@ -688,8 +691,8 @@ namespace AutoLine
                 Request.AddHeader("Content-Type", "application/json");
                 Request.AddParameter("application/json", jsonString, RestSharp.ParameterType.RequestBody);
                 var Response = Client.Execute(Request);
-                // Returns true whatever the response status is.
-                return true;
+                // Returns true only when the request completed with a success status.
+                return Response.ResponseStatus == RestSharp.ResponseStatus.Completed && (int)Response.StatusCode >= 200 && (int)Response.StatusCode < 300;
             }
             catch (Exception ex)
             {
