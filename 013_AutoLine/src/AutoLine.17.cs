@@ -512,9 +512,9 @@ namespace AutoLine
             {
                 // Scans backwards from the last record to find the step ID of the latest readable
                 // record. The result is 0 if none is found or an exception occurs.
-                for (uint num2 = ndc.DataCount(0L, 0U) - 1U; num2 > 0U; num2 -= 1U)
+                for (uint num2 = ndc.DataCount(0L, 0U); num2 > 0U; num2 -= 1U)
                 {
-                    ndc.Seek(0L, num2 + 1U);
+                    ndc.Seek(0L, num2);
                     if (ndc.IsOK())
                     {
                         num = ndc.StepID();
@@ -537,9 +537,9 @@ namespace AutoLine
             uint result;
             try
             {
-                for (uint num2 = ndc.DataCount(0L, 0U) - 1U; num2 > 0U; num2 -= 1U)
+                for (uint num2 = ndc.DataCount(0L, 0U); num2 > 0U; num2 -= 1U)
                 {
-                    ndc.Seek(0L, num2 + 1U);
+                    ndc.Seek(0L, num2);
                     if (ndc.IsOK())
                     {
                         num = ndc.StepID();
@@ -729,7 +729,10 @@ namespace AutoLine
             fix.GetBisTestResultCount++;
             this.SendTip(fix.FixtureID, Leaver.Info, Resource.MinCell3520Send10 + string.Format(Resource1.theTime, fix.GetBisTestResultCount));
             int num = 8;
-            int.TryParse(this._config.BisRequestMaxCnt, out num);
+            if (!int.TryParse(this._config.BisRequestMaxCnt, out num))
+            {
+                num = 8;
+            }
             // After more than the configured number of attempts, the fixture is always finished.
             // If no result was ever stored, all channels are set NG; otherwise the last stored
             // result is used.
