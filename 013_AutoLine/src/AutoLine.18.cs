@@ -1188,9 +1188,9 @@ namespace AutoLine
                 {
                     foreach (var aux in Client.LookForChl(DeviceType, listFix[i].DevID, listFix[i].UnitID, listFix[i].ChlID).ListAuxChl)
                     {
-                        // The first aux channel with IsXwjOnline set stops the check with a tip,
+                        // The first aux channel with IsXwjOnline not set stops the check with a tip,
                         // and the method returns false.
-                        if (aux.IsXwjOnline)
+                        if (!aux.IsXwjOnline)
                         {
                             SendTip(fix.FixtureID, Leaver.CtrlSrv, string.Format(ResourceN.xwjOffline, listFix[i].DevID, listFix[i].UnitID, listFix[i].ChlID));
                             return false;
