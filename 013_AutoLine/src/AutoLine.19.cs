@@ -478,10 +478,6 @@ namespace AutoLine
                     bTitle = true;
                 }
                 CsvStreamWriter CsvOperation = new CsvStreamWriter();
-                // The file is opened in append mode with the system default encoding. One file per
-                // start date collects every fixture's rows, and the header is written only when
-                // the file did not exist beforehand.
-                StreamWriter csvSw = new StreamWriter(datapath, true, Encoding.Default);  //导出数据有做判断,如果原有文件存在,则继续写入
                 int i = 1;
                 if (bTitle)
                 {
@@ -546,8 +542,14 @@ namespace AutoLine
                     CsvOperation[i, j++] = item.Value[PlcStatus.type.VoltAvg].Item1.ToString("f3");
                     i++;
                 }
-                CsvOperation.Save(csvSw);
-                csvSw.Close();
+                // The file is opened in append mode with the system default encoding. One file per
+                // start date collects every fixture's rows, and the header is written only when
+                // the file did not exist beforehand.
+                using (StreamWriter csvSw = new StreamWriter(datapath, true, Encoding.Default))  //导出数据有做判断,如果原有文件存在,则继续写入
+                {
+                    CsvOperation.Save(csvSw);
+                    csvSw.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -613,9 +615,9 @@ namespace AutoLine
                     {
                         Common.PlcStatus.type voltEndType = (Common.PlcStatus.type)(PlcStatus.type.VOLT1 + _config.DicEffectAux[fix.FixtureID].Item2 - 1);
                         Common.PlcStatus.type dcirEndType = (Common.PlcStatus.type)(PlcStatus.type.DCIR1 + _config.DicEffectAux[fix.FixtureID].Item2 - 1);
-                        // Despite the name, this is the sum of the group's voltages, not an
-                        // average. It is stored under VoltAvg.
-                        double DCIRAvg = DicPlcValue.Where(p => p.Key >= PlcStatus.type.VOLT1 && p.Key <= voltEndType).Select(p => p.Value).ToList().Sum();
+                        // Despite the name, this is the average of the group's voltages. It is
+                        // stored under VoltAvg.
+                        double DCIRAvg = DicPlcValue.Where(p => p.Key >= PlcStatus.type.VOLT1 && p.Key <= voltEndType).Select(p => p.Value).ToList().Average();
                         double DCIRMax = DicPlcValue.Where(p => p.Key >= PlcStatus.type.DCIR1 && p.Key <= dcirEndType).Select(p => p.Value).ToList().Max();
                         double DCIRMin = DicPlcValue.Where(p => p.Key >= PlcStatus.type.DCIR1 && p.Key <= dcirEndType).Select(p => p.Value).ToList().Min();
                         double DCIRAvg1 = DicPlcValue.Where(p => p.Key >= PlcStatus.type.DCIR1 && p.Key <= dcirEndType).Select(p => p.Value).ToList().Average();
