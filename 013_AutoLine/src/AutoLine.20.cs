@@ -33,6 +33,7 @@ namespace AutoLine
             try
             {
                 bool bOK = true;
+                bool bFixOK = true;
                 // With no readings nothing is judged, counted or stored, and fix.DicPlcValue keeps
                 // its old content.
                 if(DicFixPlcValue == null || DicFixPlcValue.Count ==0)
@@ -221,11 +222,12 @@ namespace AutoLine
             }
 
             testResult.Add(result);
+            bFixOK = bFixOK && bOK;
         }
 
-        // Called once after the loop, so the counters receive bOK of the last module processed,
-        // not of the fixture as a whole.
-        WriteTestCount(fix, bOK);
+        // Called once after the loop, so the counters receive the result of the fixture as a
+        // whole: it is ok only if every module passed.
+        WriteTestCount(fix, bFixOK);
 
                 WriteResultToDateBase(fix, testResult);
 
@@ -261,9 +263,8 @@ namespace AutoLine
             var tabs = fix.ListBarcode.Where(table=>table.ChlID == nFix);
 
             test.ChlNo = nFix;
-            // Throws when no barcode has this ChlID. The exception ends GetXNZG_DCIRResult before
-            // the counters and the database are written.
-            test.strBarcode = tabs.ToList()[0].Barcode;
+            // Empty when no barcode has this ChlID.
+            test.strBarcode = tabs.Select(p => p.Barcode).FirstOrDefault() ?? string.Empty;
             test.TestResult = result;
             fix.ListTestResult.Add(test);
         }
@@ -799,6 +800,7 @@ namespace AutoLine
 
                 foreach (var item in tmpList)
                 {
+                    ndc.CloseFile();
                     Common.Channel Chl = LookForChl(fix.FixtureID, item, false);
 
 
@@ -875,6 +877,10 @@ namespace AutoLine
             catch (Exception ex)
             {
                 LogFile.LogErr("upDataTestResult()" + ex.ToString());
+            }
+            finally
+            {
+                ndc.CloseFile();
             }
         }
 
