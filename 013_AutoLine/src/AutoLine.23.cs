@@ -589,11 +589,14 @@ namespace AutoLine
         {
             try
             {
-                // Backslashes are doubled and single quotes are doubled so the path survives as an
-                // SQL string literal. For example, the path C:\a'b is written as C:\\a''b.
+                // Single quotes are doubled so the path survives as an SQL string literal, and
+                // backslashes are doubled for MySQL only. For example, the path C:\a'b is written
+                // as C:\\a''b for MySQL and C:\a''b for SQL Server.
                 string strCmd = "update form_status_table set "
                     + "form_result = 1" //化成结果置1
-                    + ",export_path = '" + fix.BaseDataPath.Replace("\\", "\\\\").Replace("'", "''")
+                    + ",export_path = '" + ((_sysConfig.sysSet.StartModee == Common.SystemSet.StartMode.NCWZLAutoline ||
+                        _sysConfig.sysSet.StartModee == Common.SystemSet.StartMode.QHAutoline)
+                        ? fix.BaseDataPath : fix.BaseDataPath.Replace("\\", "\\\\")).Replace("'", "''")
                     + "' where mac_no = '" + GetN2MacID(fix)
                     + "' and floor_no = " + GetN2FloorID(fix);
 
