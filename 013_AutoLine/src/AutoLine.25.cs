@@ -413,7 +413,7 @@ namespace AutoLine
         public bool QT_Manual_GetTestData(FixtureStatus fix, QtUploadData uploadData,
             List<MiniCellConfig.UploadParam> uploadSettings, out string errMsg)
         {
-            var NdcFile = new Common.Ndc.NdcFile();
+            Common.Ndc.NdcFile NdcFile = null;
             try
             {
                 List<FixtureConfig> listFixCfg = GetlistFixtureConfig(fix.FixtureID - 1);
@@ -442,6 +442,9 @@ namespace AutoLine
                         errMsg = "获取通道信息失败!";
                         return false;
                     }
+
+                    NdcFile?.Dispose();
+                    NdcFile = new Common.Ndc.NdcFile();
 
                     // If a main data file path is already recorded for this channel, it is used
                     // with the current test ID from the database. Otherwise the path is looked up
@@ -720,6 +723,10 @@ namespace AutoLine
                 errMsg = ex.Message;
                 LogFile.LogErr(string.Format("乾泰模式(Qt_Manual)生成测试数据{0}异常:{1}", nameof(QT_Manual_GetTestData), ex));
                 return false;
+            }
+            finally
+            {
+                NdcFile?.Dispose();
             }
         }
 
