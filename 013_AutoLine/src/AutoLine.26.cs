@@ -176,7 +176,7 @@ namespace AutoLine
             catch (Exception ex)
             {
                 LogFile.LogErr("GetRequestInfo()" + ex.ToString());
-                return mesRequest;
+                return null;
             }
         }
 
@@ -627,6 +627,8 @@ namespace AutoLine
                 List<string> listTemp = new List<string>();
                 while (true)
                 {
+                    try
+                    {
                     //取出数据
                     if (listStart.Count > 0)
                     {
@@ -646,6 +648,12 @@ namespace AutoLine
                             MySqlHelper.ExecuteNonQuery(_client.SvrIP, strSql);
                         }
                         MySqlHelper.ExecuteNonQuery(_client.SvrIP, "COMMIT;");
+                        listTemp.Clear();
+                    }
+                    }
+                    catch (Exception exSql)
+                    {
+                        Common.LogFile.LogErr(string.Format("RunThreadSaveOutPut {0}", exSql.ToString()));
                         listTemp.Clear();
                     }
 
