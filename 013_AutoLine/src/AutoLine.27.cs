@@ -43,12 +43,15 @@ namespace AutoLine
                 {
                     string tableName = "DevUtilizationRate" + time.ToString("_yyyyMM");
                     string sql = "select * from " + tableName + " where ";
-                    // A row matches if it starts inside the day or ends inside the day. A row that
-                    // starts before the day and ends after it matches neither test.
+                    // A row matches if it starts inside the day or ends inside the day, or if it
+                    // starts before the day and ends after it or is still running.
                     sql += " (start_time >= " + String.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", dataStartTime.Year, dataStartTime.Month, dataStartTime.Day, dataStartTime.Hour, dataStartTime.Minute, dataStartTime.Second) +
                             " and start_time <= " + String.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}') or ", dataEarseTime.Year, dataEarseTime.Month, dataEarseTime.Day, dataEarseTime.Hour, dataEarseTime.Minute, dataEarseTime.Second);
                     sql += " (end_time >= " + String.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", dataStartTime.Year, dataStartTime.Month, dataStartTime.Day, dataStartTime.Hour, dataStartTime.Minute, dataStartTime.Second) +
-                            " and end_time <= " + String.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}')", dataEarseTime.Year, dataEarseTime.Month, dataEarseTime.Day, dataEarseTime.Hour, dataEarseTime.Minute, dataEarseTime.Second);
+                            " and end_time <= " + String.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}') or ", dataEarseTime.Year, dataEarseTime.Month, dataEarseTime.Day, dataEarseTime.Hour, dataEarseTime.Minute, dataEarseTime.Second);
+                    sql += " (start_time < " + String.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", dataStartTime.Year, dataStartTime.Month, dataStartTime.Day, dataStartTime.Hour, dataStartTime.Minute, dataStartTime.Second) +
+                            " and (end_time > " + String.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", dataEarseTime.Year, dataEarseTime.Month, dataEarseTime.Day, dataEarseTime.Hour, dataEarseTime.Minute, dataEarseTime.Second) +
+                            " or end_time < '1970-01-01' or end_time is null))";
                     // Rows come out grouped by device and unit, with the newest update first
                     // within each group. The grouping and the duplicate-start check below depend
                     // on this order.
@@ -887,10 +890,10 @@ namespace AutoLine
                     if (_dictMqttFileDataConfigText.ContainsKey(mqttFileDataConfigFieldText) && !string.IsNullOrWhiteSpace(_dictMqttFileDataConfigText[mqttFileDataConfigFieldText]))
                     {
                         //每次重启软件都会重置为ini设置值
-                        WriteIni(mqttFileDataConfigFieldText, DictMqttFileDataDefaultValue[mqttFileDataConfigFieldText]);
+                        WriteIni(mqttFileDataConfigFieldText, _dictMqttFileDataConfigText[mqttFileDataConfigFieldText]);
                     }
                     else
-                        DictMqttFileDataDefaultValue[mqttFileDataConfigFieldText] = sReadRet;
+                        _dictMqttFileDataConfigText[mqttFileDataConfigFieldText] = sReadRet;
                 }
             }
             // Only the fields that were valid and non-empty are written back as the field list.
