@@ -272,11 +272,11 @@ namespace AutoLine
                     Channel channel = Client.LookForChl(DeviceType, DeviceID, UnitID, ChlID);
                     if (channel == null || !channel.IsOnline)
                     {
-                        return;
+                        continue;
                     }
                     if (channel.ListAuxChl.Count <= 0)
                     {
-                        return;
+                        continue;
                     }
                     if ((short)(channel.ListAuxChl[0].CCap >> 16 & 0xffff) == 1)
                     {
