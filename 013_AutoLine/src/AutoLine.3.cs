@@ -406,7 +406,8 @@ namespace AutoLine
                     ResultCapFile = ResultCapFile + curFileName;
 
                     var item = curFileName.Split('_');
-                    mesInfo.ChannelID = String.Format("{0:00}", item[3]);
+                    int nChlField;
+                    mesInfo.ChannelID = int.TryParse(item[3], out nChlField) ? String.Format("{0:00}", nChlField) : item[3];
 
                     int iChlNo = 0;
                     int.TryParse(mesInfo.ChannelID, out iChlNo);
@@ -793,9 +794,10 @@ namespace AutoLine
                     if (!_config.DicLeakNGLockFinish[fix.FixtureID] && _config.DicLeakNGLock[fix.FixtureID])
                     {
                         this.RunSetLocationLock(fix, eLockStatus.inLock, Resource.leskLock);
-                        // The finish flag is set even if RunSetLocationLock reported a failure,
-                        // because that method returns nothing.
-                        _config.DicLeakNGLockFinish[fix.FixtureID] = true;
+                        // The finish flag is set only when the stored lock state shows the lock
+                        // took effect, so a failed request is sent again on a later call.
+                        if (fix.StorageLockStatus == eLockStatus.inLock)
+                            _config.DicLeakNGLockFinish[fix.FixtureID] = true;
                     }
                 }
                 else
