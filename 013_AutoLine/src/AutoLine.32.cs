@@ -645,9 +645,9 @@ namespace AutoLine
                 // 得到转换结果
                 double dReturn = dValue / dScal;
 
-                // Fahrenheit is applied after scaling, so the 1.8 factor and the +32 offset work
-                // on the scaled value; 25 becomes 77.
-                if (unitIndex == Common.Unit.UnitIndex.TempC)
+                // A Fahrenheit column (UnitIndex.F) is converted after scaling, so the 1.8 factor
+                // and the +32 offset work on the scaled value; 25 becomes 77.
+                if (unitIndex == Common.Unit.UnitIndex.F)
                 {
                     dReturn = dReturn * 1.8 + 32;
                 }
