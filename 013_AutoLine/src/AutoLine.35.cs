@@ -337,8 +337,12 @@ namespace AutoLine
             }
             else if (this.StartModee == SystemSet.StartMode.剑网_214J密封)
             {
-                // This mode reads only the first JN status entry, with no check that the list is
-                // non-empty. The Hipot branch below does perform that check.
+                // This mode reads only the first JN status entry, and returns null while the list
+                // is empty, as the Hipot branch below does.
+                if (device.PlcJN.ListStatus.Count < 1)
+                {
+                    return null;
+                }
                 progressCnd.bReq = device.PlcJN.ListStatus[0].Enable(Device.JNDcrItem.type.KSBZ);
                 progressCnd.codeLocation = device.PlcJN.ListStatus[0].CurrTestChlPosition;
                 // A tray status type of 0 means no material. Any other value counts as material
