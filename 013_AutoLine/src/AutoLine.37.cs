@@ -191,7 +191,7 @@ namespace AutoLine
             catch (Exception ex)
             {
                 LogFile.LogErr("CheckPressCtrlStepConfig() Exception:" + ex.ToString());
-                return strMessage;
+                return ex.Message;
             }
         }
 
@@ -290,9 +290,12 @@ namespace AutoLine
                             {
                                 if (step.ListStep[i].Limit.ctrlValue != null && step.ListStep[i].Limit.ctrlValue.ControlType != ControlStep.CtrlType.ControlTime)
                                 {
-                                    continue;
+                                    isWaitAdd = false;
                                 }
-                                isWaitAdd = true;
+                                else
+                                {
+                                    isWaitAdd = true;
+                                }
                             }
                         }
                         if (nCtrlValue != 0)
@@ -849,7 +852,7 @@ namespace AutoLine
                 string sBarcode = fix.ListBarcode[0].Barcode;
                 // The previous model comes from the database barcode and the current model from
                 // the first new barcode. The variable names are the other way round.
-                newPrtMi = oldBarcode.Substring(start, length);
+                newPrtMi = string.IsNullOrEmpty(oldBarcode) ? sBarcode.Substring(start, length) : oldBarcode.Substring(start, length);
                 oldPrtMi = sBarcode.Substring(start, length);      //有清洗换址的情况需要以条码为准
                 // LastChangePrtMI stores the model that was last restored. If it matches the
                 // current model, the defaults are not reapplied on every run of the same model.
