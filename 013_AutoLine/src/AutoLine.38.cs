@@ -62,13 +62,19 @@ namespace AutoLine
                 if(StepType.IsCharge(subStep.StepTypee))
                 {
                     //获取最大充电电流
-                    listChgCurr.Add(double.Parse(subStep.Limit.limitCurr));
+                    if (!string.IsNullOrWhiteSpace(subStep.Limit.limitCurr))
+                    {
+                        listChgCurr.Add(double.Parse(subStep.Limit.limitCurr));
+                    }
                 }
                 else if(StepType.IsDisCharge(subStep.StepTypee))
                 {
                     //获取最小放电电流
                     bHaveDisChgStep = true;
-                    listDisChgCurr.Add(double.Parse(subStep.Limit.limitCurr));
+                    if (!string.IsNullOrWhiteSpace(subStep.Limit.limitCurr))
+                    {
+                        listDisChgCurr.Add(double.Parse(subStep.Limit.limitCurr));
+                    }
 
                 }
             }
@@ -399,7 +405,7 @@ namespace AutoLine
 
             List<FixtureConfig> listChlCfg = _config.GetChlConfig(fix.FixtureID - 1);
 
-            // OnOffRuning is cleared only on the success path. After a timeout it stays true.
+            // OnOffRuning is cleared once the test finishes or times out.
             fix.OnOffRuning = true;
             fix.IsOnOffTest = true;
 
@@ -467,13 +473,13 @@ namespace AutoLine
 
 			} while (span.TotalSeconds <= 60);
 
-			// Polls every 100 ms for at most about 60 s. On timeout the method returns before the
-			// failure handling below, so no press command is sent.
+			// Polls every 100 ms for at most about 60 s. On timeout the test is treated as
+			// failed, so the failure handling below runs.
 			if(span.TotalSeconds > 60)
 			{
 				SendTip(fix.FixtureID, Log.Leaver.Cfg, Resource.OnOffTestTimeOut);
 
-				return;
+				bResult = false;
 			}
 
 			fix.OnOffRuning = false;
