@@ -685,16 +685,20 @@ namespace AutoLine
                 int fixid = GetFixtureID(fix.FixtureID);
                 SendTip(fix.FixtureID, Leaver.PLC, string.Format(Resource1.RunPreExport, fixid));
 
+                bool needFlush = (DateTime.Now - fix.LastFlushTime).TotalSeconds >= 10;
                 foreach (int devid in fix.ListDevID)
                 {
                     // A data flush is requested only when the last flush is at least 10 s old.
                     // This throttles repeated flush commands.
-                    if ((DateTime.Now - fix.LastFlushTime).TotalSeconds >= 10)
+                    if (needFlush)
                     {
                         SendTip(fix.FixtureID, Leaver.Me, String.Format(Resource2.DataIsNotUploaded, fixid, devid));
                         _client.SendFlushDf(DeviceType, (ushort)(byte)devid);
-                        fix.LastFlushTime = DateTime.Now;
                     }
+                }
+                if (needFlush)
+                {
+                    fix.LastFlushTime = DateTime.Now;
                 }
                 // Waits 1 s so flushed data can be written before it is uploaded.
                 System.Threading.Thread.Sleep(1000);//等下数据保存

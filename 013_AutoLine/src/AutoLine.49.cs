@@ -653,12 +653,12 @@ namespace AutoLine
                 // succeeds.
                 fix.FixErrorCount++;
                 //在中途当有通道没走完导致导出失败则定时发送解锁包，将没走完的通道解锁
+                TimeSpan diff = DateTime.Now - fix.LastFlushTime;
                 foreach (int dev_id in fix.ListDevID)
                 {
-                    TimeSpan diff = DateTime.Now - fix.LastFlushTime;
                     // The flush (unlock) request is sent at most once every 10 seconds per
-                    // fixture. LastFlushTime is shared across devices, so after the first device
-                    // is flushed the others wait for the next attempt.
+                    // fixture. Its age is taken once before the loop, so every device is
+                    // flushed in the same attempt.
                     if (diff.TotalSeconds >= 10)
                     {
                         SendTip(fix.FixtureID, Common.Log.Leaver.Device, string.Format(Resource2.DataIsNotUploaded, fixNo, dev_id));
