@@ -564,7 +564,7 @@ namespace AutoLine
                 {
                     List<Channel> tmpChlList;
                     this.GetCaliChlCC2_EGL(fix, powerCali.PowerCaliLeft, tmpDevLeft, out tmpChlList);
-                    bCaliLeft = true;
+                    bCaliLeft = tmpChlList.Count > 0;
                     totalCali = totalCali + tmpChlList.Count();
                 }
 
@@ -574,7 +574,7 @@ namespace AutoLine
                 {
                     List<Channel> tmpChlList;
                     this.GetCaliChlCC2_EGL(fix, powerCali.PowerCaliRight, tmpDevRight, out tmpChlList);
-                    bCaliRight = true;
+                    bCaliRight = tmpChlList.Count > 0;
                     totalCali = totalCali + tmpChlList.Count();
                 }
 
