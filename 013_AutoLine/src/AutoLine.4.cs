@@ -254,7 +254,8 @@ namespace AutoLine
                     }
                     else
                     {
-                        ExportKXResultData(fix);
+                        if (!ExportKXResultData(fix))
+                            return;
                     }
                 }
                 else if (StartModee == SystemSet.StartMode.新阳光_内阻测试)
@@ -636,7 +637,7 @@ namespace AutoLine
             catch (Exception e)
             {
                 LogFile.LogErr(e.ToString());
-                return;
+                throw;
             }
         }
 
@@ -732,7 +733,7 @@ namespace AutoLine
                 }
                 else
                 {
-                    wcsInterface.TrayInfoResult(strTray, ref trayInfo, _config.WCFDispatchServiceAddress, _config.TransferMode);
+                    result = wcsInterface.TrayInfoResult(strTray, ref trayInfo, _config.WCFDispatchServiceAddress, _config.TransferMode);
                 }
             }
 
