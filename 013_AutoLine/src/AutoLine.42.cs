@@ -423,7 +423,7 @@ namespace AutoLine
                     // CellNum is 1-based, and the barcode at CellNum-1 is compared. The verify
                     // text must equal 5 characters starting at index 9 of that barcode, ignoring
                     // case.
-                    if (chlNum < fix.ListBarcode.Count)
+                    if (chlNum <= fix.ListBarcode.Count)
                     {
                         int iChlNum = int.Parse(fix.TrayCodeWnd.CellVerify.CellNum);
                         //显示配置上的卡位
