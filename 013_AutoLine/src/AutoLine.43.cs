@@ -555,7 +555,7 @@ namespace AutoLine
                     LogMESHit(fix.FixtureID, Leaver.Tester, InterfaceType.Dcr, strLog);
 
                     //本次采集的数据
-                    request.sfcArray = array;
+                    request.sfcArray = new dataCollectSfcParametricData[] { array[i] };
 
                     miDataCollectForProcessLotForEach test = new miDataCollectForProcessLotForEach();
                     test.DataCollectForProcessLotForEachRequest = request;
@@ -601,6 +601,7 @@ namespace AutoLine
                             responseData.StrBarcode = listDataCollectResult[k].sfc;
                             responseData.ResultCode = listDataCollectResult[k].resultCode;
                             responseData.ErrorMessage = listDataCollectResult[k].errorMessage;
+                            listDcrResponseData.Add(responseData);
                             // Only SFCs with result code 0 go into the summary line. Each rejected
                             // SFC is logged on its own with its error message.
                             if (responseData.ResultCode == 0)
