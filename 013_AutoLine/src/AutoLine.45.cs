@@ -42,6 +42,7 @@ namespace AutoLine
                 requestInfo.User = _config.MesUser;
                 requestInfo.ActivityID = _config.MesAtivityID;
                 requestInfo.Resource = _config.MesResource;
+                requestInfo.MesTimeOut = _config.MesTimeout;
 
                 string strUrl = "";
                 // `MesURL` only has to be non-blank to pass the check above. The URL actually used
@@ -340,7 +341,7 @@ namespace AutoLine
                 ncSfcParamt.ncCode = N2NcCode;
                 ncSfcParamt.isNc = true;
                 WebReference_postCoolData.machineIntegrationSfcNcLogRequest ncLogRequest = new WebReference_postCoolData.machineIntegrationSfcNcLogRequest();
-                ncLogRequest.parametricDataArray[0] = ncSfcParamt;
+                ncLogRequest.parametricDataArray = new WebReference_postCoolData.ncSfcParametricData[] { ncSfcParamt };
                 ncLogRequest.activityId = requestInfo.ActivityID;
                 // The request's `ncGroup` is filled from the data-collection group, so a blank
                 // group is sent as "*" here too.
