@@ -542,8 +542,8 @@ namespace AutoLine
 
     public String AndonVersion
     {
-      get { return _clientVersion; }
-      set { _clientVersion = value; }
+      get;
+      set;
     }
 
     /// <summary>
