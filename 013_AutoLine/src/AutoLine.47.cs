@@ -42,7 +42,8 @@ namespace AutoLine
                     return false;
                 }
             }
-            else if (StartModee == SystemSet.StartMode.MES设定MESC3_NginA的AB面启动前轴机重组分Bin启动)
+
+            if (StartModee == SystemSet.StartMode.MES设定MESC3_NginA的AB面启动前轴机重组分Bin启动)
             {
                 //此启动模式因为需要2个夹具，一个放OK品，一个放NG品，因此启动时不需要夹具是否在线
             }
@@ -634,14 +635,18 @@ namespace AutoLine
                 foreach (Device pdev in listDevFor)
                 {
                     // dev is assigned before the null check, so on success it ends up as the last
-                    // bound device. With no bound devices the loop does nothing, and true is
-                    // returned with dev left as it was passed in.
+                    // bound device. With no bound devices the fixture is reported offline below.
                     dev = pdev;
                     if ((pdev == null) || !pdev.IsOnline)
                     {
                         strOfflineType = Resource.zwjOffline;
                         return false;
                     }
+                }
+                if (listDevFor.Count == 0)
+                {
+                    strOfflineType = Resource.zwjOffline;
+                    return false;
                 }
             }
             return true;
