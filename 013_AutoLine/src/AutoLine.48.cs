@@ -509,6 +509,8 @@ namespace AutoLine
                
                 while (true)
                 {
+                  try
+                  {
 
                     // Count is peeked without the lock. A stale read only delays draining to the
                     // next 500 ms pass.
@@ -619,7 +621,12 @@ namespace AutoLine
 
                         listNSqls.Clear();
                     }
-                    // The loop polls every 500 ms. Any exception ends the loop for good.
+                  }
+                  catch (Exception ex)
+                  {
+                      LogFile.LogErr(string.Format("RunThreadSaveOutPut {0}", ex.ToString()));
+                  }
+                    // The loop polls every 500 ms. An exception in one pass is logged and the loop goes on.
                     Thread.Sleep(500);
                 }
             }
