@@ -58,6 +58,10 @@ namespace AutoLine
                         bFrist = false;
                     }
                     var data = GetWTTStepData(fix, item, stepinfo);
+                    if (data == null)
+                    {
+                        continue;
+                    }
                     data.StartTime = startTime;
                     data.EndTime = endTime;
                     DcrParam param = ExportSinglePriralor8Ch(fix, item);
@@ -91,6 +95,10 @@ namespace AutoLine
                                     csv[rowcsv, formStepIndex] = data.dicFrom[formatOStepitem.Key].Item3;
                                     formStepIndex++;
                                 }
+                            }
+                            else
+                            {
+                                formStepIndex += (formatOStepitem.Value.Item1 ? 1 : 0) + (formatOStepitem.Value.Item2 ? 1 : 0) + (formatOStepitem.Value.Item3 ? 1 : 0);
                             }
                         }
                     }
@@ -129,6 +137,10 @@ namespace AutoLine
                                     csv[rowcsv, outputSetpindex] = data.dicCap[outptiOStepitem.Key].Item4;
                                     outputSetpindex++;
                                 }
+                            }
+                            else
+                            {
+                                outputSetpindex += (outptiOStepitem.Value.Item1 ? 1 : 0) + (outptiOStepitem.Value.Item2 ? 1 : 0) + (outptiOStepitem.Value.Item3 ? 1 : 0) + (outptiOStepitem.Value.Item4 ? 1 : 0);
                             }
                         }
                     }
@@ -414,6 +426,7 @@ namespace AutoLine
             catch (Exception ex)
             {
                 LogFile.LogErr("WriteDataToDateBase()" + ex.ToString());
+                throw;
             }
         }
 
@@ -563,6 +576,7 @@ namespace AutoLine
             catch (Exception ex)
             {
                 LogFile.LogErr("UpData()" + ex.ToString());
+                throw;
             }
         }
 
@@ -714,6 +728,7 @@ namespace AutoLine
             catch (Exception ex)
             {
                 LogFile.LogErr("InsertInto()" + ex.ToString());
+                throw;
             }
         }
 
