@@ -89,7 +89,7 @@ namespace AutoLine
                     }
                     else if (_sysConfig.sysSet.StartModee == StartMode.PackEarlyauto && !_config.IsMesReform)
                     {
-                        strStepName = strStepName.Substring(0, 20);
+                        strStepName = strStepName.Substring(0, Math.Min(20, strStepName.Length));
                     }
                 }
                 else
@@ -556,9 +556,13 @@ namespace AutoLine
                             else
                             {
                                 li.Add(scheduleTableData);
-                                // Every batch number maps to the same list li, so each key holds
-                                // all rows collected so far.
-                                dictScheduleInfo[strBatchNo] = li;
+                                // Each batch number maps to its own list, holding only the rows
+                                // of that batch.
+                                if (!dictScheduleInfo.ContainsKey(strBatchNo))
+                                {
+                                    dictScheduleInfo[strBatchNo] = new List<ScheduleTable>();
+                                }
+                                dictScheduleInfo[strBatchNo].Add(scheduleTableData);
                             }
                         }
                     }
@@ -665,8 +669,7 @@ namespace AutoLine
                     }
                     else
                     {
-                        // Each list is deduplicated on its own, and fix.ListScheduleData ends up
-                        // holding the list of the last key.
+                        // Each batch's list is deduplicated and written on its own.
                         foreach (KeyValuePair<string, List<ScheduleTable>> kv in dictScheduleInfo)
                         {
                             List<ScheduleTable> templi = new List<ScheduleTable>();
@@ -690,6 +693,9 @@ namespace AutoLine
                                 odbf.Write(recordTmp, true);
                             }
                         }
+                        // fix.ListScheduleData holds the rows of every batch.
+                        DelRepeatData(ref li);
+                        fix.ListScheduleData = li;
                     }
                 }
             }
