@@ -237,7 +237,8 @@ namespace AutoLine
                 // barcode and field 3 is the channel number. A name with fewer than four fields
                 // throws IndexOutOfRangeException, and nothing in this method catches it.
                 string[] strName = strFileName.Split(new string[] { "_" }, StringSplitOptions.None);
-                mesInfo.ChannelID = string.Format("{0:00}", strName[3]);
+                int nChlField;
+                mesInfo.ChannelID = int.TryParse(strName[3], out nChlField) ? string.Format("{0:00}", nChlField) : strName[3];
                 mesInfo.StrBarcode = strName[0];
                 mesInfo.BackupPath = strbackupPath;
                 mesInfo.CapPath = strPath.Substring(0, strPath.Length - strFileName.Length); 
@@ -691,7 +692,8 @@ namespace AutoLine
 
                 // Aging modes need at least 13 columns and read temperature from column 12. Charge
                 // and rest modes need 11 and read it from column 11.
-                if (StartModee == StartMode.MIAgeAutoLine || StartModee == StartMode.IagingAutoLineNRX)
+                if (StartModee == StartMode.MIAgeAutoLine || StartModee == StartMode.IagingAutoLineNRX
+                    || StartModee == StartMode.MIAgeAutoLineCRX)
                 {
                     if (reader.ColCount < 13)
                     {
@@ -701,6 +703,8 @@ namespace AutoLine
                     colTemp = 12;
                 }
                 else if (StartModee == StartMode.MIChargeDischargeAutoLine
+                    || StartModee == StartMode.MIChargeDischargeAutoLineCRX
+                    || StartModee == StartMode.MIRestAutoLineCRX
                     || StartModee == StartMode.MIRestAutoLine
                     || StartModee == StartMode.NRXChargeDischargeLine
                     || StartModee == StartMode.NRXRestLine
