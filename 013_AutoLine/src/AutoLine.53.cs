@@ -806,7 +806,10 @@ namespace AutoLine
         {
             strBackupFilePath = strBackupPath + "\\";
             //SharedBackupPathSegment 函数需要斜杠结尾
-            SharedBackupPathSegment(fix, ref strBackupFilePath);
+            if (!SharedBackupPathSegment(fix, ref strBackupFilePath))
+            {
+                return false;
+            }
             strBackupFilePath = strBackupFilePath + strFileName;
             return true;
         }

@@ -950,9 +950,12 @@ namespace AutoLine
             protected bool GetBackupFilePath(string strBackupPath, string strFileName, ref string strBackupFilePath)
             {
                 // The path is the root, a backslash, a segment that SharedBackupPathSegment adds
-                // to the ref string, then the file name. The method always returns true.
+                // to the ref string, then the file name. It returns false when that segment fails.
                 strBackupFilePath = strBackupPath + "\\";
-                _AutoLine.SharedBackupPathSegment(fix, ref strBackupFilePath);
+                if (!_AutoLine.SharedBackupPathSegment(fix, ref strBackupFilePath))
+                {
+                    return false;
+                }
                 strBackupFilePath = strBackupFilePath + strFileName;
                 return true;
             }
