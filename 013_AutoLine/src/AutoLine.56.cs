@@ -778,20 +778,28 @@ namespace AutoLine
             else if (StartModee == (Common.SystemSet.StartMode)97 || StartModee == (Common.SystemSet.StartMode)65 || StartModee == (Common.SystemSet.StartMode)147)
             {
                 // MixStart and MixEnd are 1-based and inclusive. For example, 3 and 5 compare a
-                // three-character slice starting at index 2. Barcodes shorter than MixEnd throw.
+                // three-character slice starting at index 2. Barcodes shorter than MixEnd fail the check.
                 int length = _config.MixEnd - _config.MixStart + 1;
                 if (_config.CheckMixStart)
                 {
-                    // The first barcode is the reference. Every barcode, blank ones included, must
-                    // have the same slice.
-                    string strFirst = fix.ListBarcode[0].Barcode.Substring(_config.MixStart - 1, length);
-                    foreach (Common.BarcodeDefine barcodeDefine in fix.ListBarcode)
+                    try
                     {
-                        if (strFirst != barcodeDefine.Barcode.Substring(_config.MixStart - 1, length))
+                        // The first barcode is the reference. Every barcode, blank ones included, must
+                        // have the same slice.
+                        string strFirst = fix.ListBarcode[0].Barcode.Substring(_config.MixStart - 1, length);
+                        foreach (Common.BarcodeDefine barcodeDefine in fix.ListBarcode)
                         {
-                            SendTip(fix.FixtureID, Common.Log.Leaver.ERROR, string.Format(Common.Resource.Resource1.mixingBattery, barcodeDefine.Barcode));
-                            return false;
+                            if (strFirst != barcodeDefine.Barcode.Substring(_config.MixStart - 1, length))
+                            {
+                                SendTip(fix.FixtureID, Common.Log.Leaver.ERROR, string.Format(Common.Resource.Resource1.mixingBattery, barcodeDefine.Barcode));
+                                return false;
+                            }
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        Common.LogFile.LogErr(string.Format("MarkingJudge异常：{0}", ex.ToString()));
+                        return false;
                     }
                 }
             }
