@@ -625,12 +625,15 @@ namespace AutoLine
             {
                 LogFile.LogErr(e.ToString());
             }
-            // The writer is closed on every exit path of the run thread, including abort.
-            if (_swPriralor8Ch != null)
+            finally
             {
-                _swPriralor8Ch.Close();
-                _swPriralor8Ch = null;
-                _csvPriralor8Ch = null;
+                // The writer is closed on every exit path of the run thread, including abort.
+                if (_swPriralor8Ch != null)
+                {
+                    _swPriralor8Ch.Close();
+                    _swPriralor8Ch = null;
+                    _csvPriralor8Ch = null;
+                }
             }
 
         }
