@@ -865,9 +865,9 @@ namespace AutoLine
                 {
                     fix.DicBarcode[sDevID] = new List<BarcodeDefine>();
                 }
-                // A channel is dropped when it has pretest data whose result differs from the
+                // A channel is dropped when it has pretest data whose result equals the
                 // configured NG value; channels with no pretest data are kept.
-                if (fix.DicPretestData.ContainsKey(fixCfg.Index) && fix.DicPretestData[fixCfg.Index].Result != _config.DicJudgResults[Common.BTSJudgOKNG.BTSJudgOKNGResult.type.NG])
+                if (fix.DicPretestData.ContainsKey(fixCfg.Index) && fix.DicPretestData[fixCfg.Index].Result == _config.DicJudgResults[Common.BTSJudgOKNG.BTSJudgOKNGResult.type.NG])
                 {
                     DeleteBarcode(fix, fixCfg);
                     strMsg += (i + 1).ToString() + ",";
