@@ -98,10 +98,6 @@ namespace AutoLine
             {
                 FixtureStatus fix = fixStatus as FixtureStatus;
                 //PLC有返回条码
-                fix.ListAllFormName = new List<string>();
-                // Each new scan starts a fresh tray with an empty formation name list and test
-                // index 0.
-                fix.TrayTestIndex = 0;
                 bool hasBarCode = false;
                 if (fix.DicPlcStatus.ContainsKey(PlcStatus.type.T5_WaitScanCode))
                 {
@@ -118,6 +114,10 @@ namespace AutoLine
                         {
                             this.SendTip(fix.FixtureID, Common.Log.Leaver.HIT, Resource.SacnResetPlcSuccess);
                         }
+                        fix.ListAllFormName = new List<string>();
+                        // Each new scan starts a fresh tray with an empty formation name list and test
+                        // index 0.
+                        fix.TrayTestIndex = 0;
                         if (!this._config.DebugMode)
                         {
                             for (int i = 0; i < this._config.ScanCount; i++)
@@ -785,6 +785,7 @@ namespace AutoLine
                     this.SendTip(fix.FixtureID, Common.Log.Leaver.ERR, Resource.exportFormNameEmpty);
                     return;
                 }
+                IsLastData = false;
                 for (int i = 0; i < fix.ListAllFormName.Count; i++)
                 {
                     // IsLastData is raised before the final formation is exported. HX4_ExportData
