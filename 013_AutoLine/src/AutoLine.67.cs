@@ -201,7 +201,11 @@ namespace AutoLine
                         if (back)
                         {
                             //当前时间和上次提醒时间差为超时时间, 就发送提醒, 并加倍超时时间
-                            if (plcOffLineLastSendTipTime > DateTime.MinValue && DateTime.Now - plcOffLineLastSendTipTime >= waitTimeout)
+                            if (plcOffLineLastSendTipTime == DateTime.MinValue)
+                            {
+                                plcOffLineLastSendTipTime = DateTime.Now;
+                            }
+                            else if (DateTime.Now - plcOffLineLastSendTipTime >= waitTimeout)
                             {
                                 plcOffLineLastSendTipTime = DateTime.Now;
                                 // Each reminder doubles the wait before the next one, giving 4 s,
@@ -219,6 +223,7 @@ namespace AutoLine
                             // A new PLC object is created on every failed pass instead of
                             // reopening the old one. Fixture processing is then skipped for this
                             // pass after a 1 s pause.
+                            siemensS7Plc?.Close();
                             siemensS7Plc = new BatMes.Device.PLC.Siemens.S7.PlcNetBinary(_config.PLCIP, _config.PLCPort, BatMes.Device.PLC.Siemens.S7.Mode.PDU);
                             result = siemensS7Plc.Open();
                             Thread.Sleep(1000);
@@ -229,6 +234,7 @@ namespace AutoLine
                             // Once the link is healthy again, the reminder interval goes back to
                             // its 4 s start.
                             waitTimeout = tryOpenTimeout;
+                            plcOffLineLastSendTipTime = DateTime.MinValue;
                         }
                         //处理PLC信号
 
