@@ -696,6 +696,7 @@ namespace AutoLine
             {
                 connetSQL.ControlSystemID = string.Format("{0:00}", fix.FixtureID); ;
             }
+            connetSQL.FixId = string.Format("{0:00}", fix.FixtureID);//夹具编号
             int count = TheFolder.GetFileSystemInfos().Count();//path文件夹里面的文件总数
             if (count == 0)
             {

@@ -330,7 +330,7 @@ namespace AutoLine
 
 
                 //DGFIXTUREID
-                paramArray[paramIndex] = new MiPostParam(SOCParamList[paramIndex++], string.Format("{0:00}", int.Parse(mesInfo.ControlSystemID)), ParameterDataType.NUMBER);
+                paramArray[paramIndex] = new MiPostParam(SOCParamList[paramIndex++], string.Format("{0:00}", int.Parse(mesInfo.FixId)), ParameterDataType.NUMBER);
 
                 //TEMP
                 paramArray[paramIndex] = new MiPostParam(SOCParamList[paramIndex++], string.Format("{0}", testInfo.TEMP), ParameterDataType.NUMBER);
