@@ -452,7 +452,8 @@ namespace AutoLine
                 // In BRIMEVIK_NEW mode the limits come from DcrCCap as the upper and DcrLowerLimit
                 // as the lower. Configured DCR_CP judge limits, if present, override both, with
                 // index 0 as the lower limit and index 1 as the upper. double.Parse throws on
-                // malformed text, and the catch below then returns the partial result.
+                // malformed text, and the catch below then returns the partial result with the NG
+                // code.
                 if(_sysConfig.sysSet.StartModee == SystemSet.StartMode.BRIMEVIK_NEW)
                 {
                     dUpLimit = double.Parse(_config.DcrCCap);
@@ -613,8 +614,8 @@ namespace AutoLine
 
                 // BRIMEVIK_NEW writes a plain 1 for in range and 2 for out of range. Other modes
                 // map the outcome through the configured codes, and any out-of-range value, high
-                // or low, gets the Ng_Hi code. If OK or NG is not configured, Result is left
-                // unset.
+                // or low, gets the Ng_Hi code, or the NG code if Ng_Hi is not configured. If OK or
+                // NG is not configured, Result is left unset.
                 if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.BRIMEVIK_NEW)
                 {
                     if (rtn.DCIR >= dLowLimit && rtn.DCIR <= dUpLimit)
@@ -629,7 +630,7 @@ namespace AutoLine
                         if (rtn.DCIR >= dLowLimit && rtn.DCIR <= dUpLimit)
                             rtn.Result = _config.DicJudgResults[BTSJudgOKNGResult.type.OK];
                         else
-                            rtn.Result = _config.DicJudgResults[BTSJudgOKNGResult.type.Ng_Hi];
+                            rtn.Result = _config.DicJudgResults.ContainsKey(BTSJudgOKNGResult.type.Ng_Hi) ? _config.DicJudgResults[BTSJudgOKNGResult.type.Ng_Hi] : _config.DicJudgResults[BTSJudgOKNGResult.type.NG];
                     }
                 }
 
@@ -651,6 +652,8 @@ namespace AutoLine
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("ExportSinglePriralor8Ch {0}", ex.ToString()));
+                if (_config.DicJudgResults.ContainsKey(BTSJudgOKNGResult.type.NG))
+                    rtn.Result = _config.DicJudgResults[BTSJudgOKNGResult.type.NG];
             }
             finally
             {
