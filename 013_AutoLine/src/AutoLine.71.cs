@@ -326,8 +326,7 @@ namespace AutoLine
                             bResult = false;
                             listNGChl.Add(chl.Item2.Remark);
                             // The using block still disposes the file on continue. This channel
-                            // then gets no export row, so it is missing from the report and is not
-                            // counted by SendResultToZWJ.
+                            // gets an NG export row after the loop, from listNGChl.
                             continue;
                         }
 
@@ -468,6 +467,13 @@ namespace AutoLine
 
                 }
 
+                foreach (string ngChl in listNGChl)
+                {
+                    if (!listEeport.Exists(x => x.chlId == ngChl))
+                    {
+                        listEeport.Add(new ExportDataCheck() { chlId = ngChl, result = "NG" });
+                    }
+                }
                 ExportFixData(listEeport, autoCheckStartTime, fix.FixtureID);
                 SendResultToZWJ(fix);
             }
