@@ -147,8 +147,8 @@ namespace AutoLine {
                     }
                 }
                 // This if/else is separate from the WX/3PT check above, so in WX and 3PT modes the
-                // else branch also runs. When the fixture is not closed, CaliFinish can overwrite
-                // the CaliAnalyticThrow set just above.
+                // else branch also runs. When the fixture is not closed, CaliFinish is set only if
+                // the progress was not already moved to CaliAnalyticThrow just above.
                 if(StartModee == Common.SystemSet.StartMode.CC2_EGL)
                 {
                     // A side counts as finished unless it was selected for calibration and has not
@@ -171,7 +171,7 @@ namespace AutoLine {
                 }
                 else
                 {
-                    if (!bClose)
+                    if (!bClose && fix.Progres == FixtureStatus.Progress.Caliing)
                     {
                         SaveProgress(fix, FixtureStatus.Progress.CaliFinish);
                         bChanged = true;
