@@ -327,6 +327,8 @@ namespace AutoLine
 
                 while (true)
                 {
+                    try
+                    {
                     // Count is read without the lock only as a quick check. The copy and the Clear
                     // happen together under lockSaveStepVolSql, so an AddRange from
                     // SaveIndeelStatistics_TSC cannot land between them and be lost.
@@ -346,16 +348,26 @@ namespace AutoLine
                         // queue order.
                         Common.MySqlHelper.ExecuteNonQuery(_config.SQLDplIP, _config.SQLDplDbName, _config.SQLDplUserName, _config.SQLDplPwd, _config.nSQLDplPort.ToString(), "START TRANSACTION;");
 
+                        List<string> listFailed = new List<string>();
                         foreach (string strSql in listSql)
                         {
-                            Common.MySqlHelper.ExecuteNonQuery(_config.SQLDplIP, _config.SQLDplDbName, _config.SQLDplUserName, _config.SQLDplPwd, _config.nSQLDplPort.ToString(), strSql);
+                            if (Common.MySqlHelper.ExecuteNonQuery(_config.SQLDplIP, _config.SQLDplDbName, _config.SQLDplUserName, _config.SQLDplPwd, _config.nSQLDplPort.ToString(), strSql) == -1)
+                            {
+                                listFailed.Add(strSql);
+                            }
                         }
                         Common.MySqlHelper.ExecuteNonQuery(_config.SQLDplIP, _config.SQLDplDbName, _config.SQLDplUserName, _config.SQLDplPwd, _config.nSQLDplPort.ToString(), "COMMIT;");
+                        // Failed statements are kept for the next pass.
                         listSql.Clear();
+                        listSql.AddRange(listFailed);
                         LogFile.LogHit(string.Format("保存工步电压数据到数据库"));
                     }
-                    // Polls every 500 ms. The loop leaves only through an exception. After that
-                    // the thread field stays set, so no new writer is started.
+                    }
+                    catch (Exception ex)
+                    {
+                        LogFile.LogErr(string.Format("RunThreadSaveIndeelDataToTable {0}", ex.ToString()));
+                    }
+                    // Polls every 500 ms; an exception in one pass is logged and the loop goes on.
                     Thread.Sleep(500);
                 }
             }

@@ -173,6 +173,8 @@ namespace AutoLine
                 List<string> _listTempSaveData = new List<string>();
                 while (true)
                 {
+                    try
+                    {
                     // Pending statements are moved to a local list under the lock, and the list is
                     // emptied there. The database calls then run outside the lock, so producers
                     // are never blocked by MySQL I/O.
@@ -188,16 +190,30 @@ namespace AutoLine
                     {
                         //这里面只能用ExecuteNonQuery执行，因为我用的是多条SQL语句
                         Common.MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, "START TRANSACTION;");
+                        List<string> listFailed = new List<string>();
                         foreach (string item in _listTempSaveData)
                         {
-                            Common.MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, item);
+                            if (Common.MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, item) == -1)
+                            {
+                                listFailed.Add(item);
+                            }
                         }
 
                         Common.MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, "COMMIT;");// 添加结束
                         // Clearing only after COMMIT means statements queued during the writes
                         // wait for the next pass.
                         _listTempSaveData.Clear();
+                        _listTempSaveData.AddRange(listFailed);
+                        if (listFailed.Count > 0)
+                        {
+                            Common.LogFile.LogErr(string.Format("RunThreadSaveOutPut {0} statements failed, kept for next pass", listFailed.Count));
+                        }
                         Common.LogFile.LogHit(string.Format(string.Format("保存测试数据到数据库")));
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        Common.LogFile.LogErr(string.Format("RunThreadSaveOutPut {0}", ex.ToString()));
                     }
                     // Polls every 500 ms. Data queued just after a pass waits up to that long
                     // before it is written.
