@@ -625,7 +625,7 @@ namespace AutoLine
             // GUIDInfo.IsGUIDFromFile is set.
             if (GUIDInfo.IsGUIDFromFile)
             {
-                if (!string.IsNullOrWhiteSpace(sysConfig.AutoLineGUID))
+                if (!string.IsNullOrWhiteSpace(sysConfig?.AutoLineGUID))
                 {
                     if (sysConfig.AutoLineGUID != GUIDInfo.AutoLineGUID)
                     {
