@@ -758,9 +758,9 @@ namespace AutoLine
                     }
                     else
                     {
-                        // With a last-fixture count set, this adds exactly one device per PLC,
-                        // whatever LastFixZwjCountInPlc holds. For example, 2 * (8 * 2 + 1) = 34.
-                        return PlcCount * (FixCountEachPlc * DevCountEachFixture + 1);
+                        // With a last-fixture count set, each PLC adds the last fixture's extra
+                        // devices. For example, 2 * (8 * 2 + (3 - 2)) = 34.
+                        return PlcCount * (FixCountEachPlc * DevCountEachFixture + (LastFixZwjCountInPlc - DevCountEachFixture));
                     }
                 }
             }
