@@ -27,7 +27,7 @@ namespace AutoLine
         {
             if (data.Length != 13)
                 return -1;
-            if (data[0] != 0x88 || data[12] != 0xAA)
+            if (data[0] != 0x88 || data[12] != 0x55)
                 return -2;
             // The payload starts at byte 5: main pressure in bytes 5-6, auxiliary pressure in 7-8,
             // status bits in 9.
