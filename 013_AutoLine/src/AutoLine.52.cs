@@ -548,9 +548,13 @@ namespace AutoLine
 
                     string[] strName = strFileName.Split(new string[] { "_" }, StringSplitOptions.None);
                     // The channel field is parsed first so that "{0:00}" can pad it, for example
-                    // "3" becomes "03". A field that is not a number throws FormatException, which
-                    // the outer catch turns into a tip and a false result.
-                    mesInfo.ChannelID = string.Format("{0:00}", int.Parse(strName[3]));
+                    // "3" becomes "03". A name without a numeric channel field is skipped.
+                    int nChlField;
+                    if (strName.Length < 4 || !int.TryParse(strName[3], out nChlField))
+                    {
+                        continue;
+                    }
+                    mesInfo.ChannelID = string.Format("{0:00}", nChlField);
                     mesInfo.StrBarcode = strName[0];
                     mesInfo.BackupPath = strbackupPath;
                     mesInfo.CapPath = strPath.Substring(0, strPath.Length - strFileName.Length);

@@ -727,8 +727,13 @@ namespace AutoLine
 
                 string[] strarr2 = strarr[len - 1].Split(new String[] { "_" }, StringSplitOptions.None);
                 // The same underscore layout applies: field 0 is the barcode and field 3 the
-                // channel. A malformed name throws out of this method.
-                connetSQL.ChannelID = string.Format("{0:00}", int.Parse(strarr2[3]));
+                // channel. A name without a numeric channel field is skipped.
+                int nChlField;
+                if (strarr2.Length < 4 || !int.TryParse(strarr2[3], out nChlField))
+                {
+                    continue;
+                }
+                connetSQL.ChannelID = string.Format("{0:00}", nChlField);
                 connetSQL.StrBarcode = strarr2[0];
                 connetSQL.BackupPath = strBackupPath;
                 connetSQL.SocDataPath = strFileName.Substring(0, strFileName.Length - strarr[len - 1].Length);//文件目录

@@ -129,10 +129,14 @@ namespace AutoLine
                 // -----封装 Channel
                 string[] strArrayTem = strFileName.Split(new string[] { "_" }, System.StringSplitOptions.None);
                 // Field 3 of the underscore-split file name is the channel, zero-padded to two
-                // digits: "004" becomes "04". A name with fewer than four fields throws
-                // IndexOutOfRangeException, and a non-numeric field throws FormatException;
-                // neither is caught here.
-                string chlnumberTmp = string.Format("{0:00}", int.Parse(strArrayTem[3]));
+                // digits: "004" becomes "04". A name with fewer than four fields or a
+                // non-numeric field returns false, so that entry is skipped.
+                int chlnumberVal;
+                if (strArrayTem.Length < 4 || !int.TryParse(strArrayTem[3], out chlnumberVal))
+                {
+                    return false;
+                }
+                string chlnumberTmp = string.Format("{0:00}", chlnumberVal);
                 if (!AddAttributes(GetMemberName(() => _mesInfo.ChannelID), chlnumberTmp))
                 {
                     return false;
@@ -236,7 +240,7 @@ namespace AutoLine
                 }
                 // -----封装 TrayCode (processLot)
                 if (!AddAttributes(GetMemberName(() => _mesInfo.TrayCode),
-                        fix.ListSortingData.Find(p => p.sfc == strArrayTem[0]).processLot))
+                        fix.ListSortingData.Where(p => p.sfc == strArrayTem[0]).Select(p => p.processLot).FirstOrDefault()))
                 {
                     return false;
                 }
@@ -761,15 +765,23 @@ namespace AutoLine
                             // DictDVCurr and DictTotalCap. A failed parse leaves 0.
                             int iChannel;
                             int.TryParse(_mesInfo.ChannelID, out iChannel);
-                            // When the channel has no entry, DVCurr and TotalCap keep whatever
-                            // value the previous file left in _mesInfo.
+                            // When the channel has no entry, DVCurr and TotalCap are reset to the
+                            // defaults of a new request.
                             if (fix.DictDVCurr.ContainsKey(string.Format("{0}", iChannel)))
                             {
                                 _mesInfo.DVCurr = fix.DictDVCurr[string.Format("{0}", iChannel)];
                             }
+                            else
+                            {
+                                _mesInfo.DVCurr = new MesRequestInfo().DVCurr;
+                            }
                             if (fix.DictTotalCap.ContainsKey(string.Format("{0}", iChannel)))
                             {
                                 _mesInfo.TotalCap = fix.DictTotalCap[string.Format("{0}", iChannel)];
+                            }
+                            else
+                            {
+                                _mesInfo.TotalCap = new MesRequestInfo().TotalCap;
                             }
 
                             //添加解析到的结果到一个列表中
