@@ -26,8 +26,8 @@ namespace AutoLine.NegativePressCali
         private string[] strDirs = new string[] { };//根目录下的的文件集
 
         /// <summary>
-        /// Maps file name to full path. A second file with the same name in another folder makes
-        /// Add throw, and the refresh stops at that point.
+        /// Maps file name to full path. A second file with the same name in another folder is
+        /// skipped, so only the first one found is listed.
         /// </summary>
         Dictionary<string, string> dicNePCFile;
 
@@ -99,7 +99,8 @@ namespace AutoLine.NegativePressCali
                     foreach (string strNePCFile in strNePCFiles)//只取负压标定文件，一个文件夹一个*.NePC
                     {
                         string strTemp = Path.GetFileName(strNePCFile);
-                        dicNePCFile.Add(strTemp, strNePCFile);
+                        if (!dicNePCFile.ContainsKey(strTemp))
+                            dicNePCFile.Add(strTemp, strNePCFile);
                     }
                 }
 
