@@ -111,6 +111,7 @@ namespace AutoLine.PowerCalibration
             return true;
         }
         List<NamedPipeServerStream> _listPiepServer = new List<NamedPipeServerStream>();
+        readonly object _pipeLock = new object();
         /// <summary>
         /// 校准监听管道线程列表
         /// </summary>
@@ -155,9 +156,12 @@ namespace AutoLine.PowerCalibration
                     Thread thrd = new Thread(new ParameterizedThreadStart(RunMutexRecThread));
                     thrd.IsBackground = true;
                     thrd.Start(pipeServer);
-                    // The list is read and cleared by receive threads without a lock, so entries
-                    // can be added while another thread clears it.
-                    _listPiepServer.Add(pipeServer);
+                    // The list is shared with the receive threads, so it is changed only under
+                    // the lock.
+                    lock (_pipeLock)
+                    {
+                        _listPiepServer.Add(pipeServer);
+                    }
                 }
             }
             catch (ThreadAbortException)
@@ -224,6 +228,8 @@ namespace AutoLine.PowerCalibration
                     // empty, a result has already closed the pipes, so the break is not reported.
                     if (strData == null)
                     {
+                        lock (_pipeLock)
+                        {
                         if (_listPiepServer == null || _listPiepServer.Count <= 0)
                         {
                             break;
@@ -238,6 +244,7 @@ namespace AutoLine.PowerCalibration
                                 piepServer.Close();
                             }
                             _listPiepServer.Clear();
+                        }
                         }
                         CaliPipeBreak();
                         break;
@@ -286,6 +293,13 @@ namespace AutoLine.PowerCalibration
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                lock (_pipeLock)
+                {
+                    if (_listPiepServer != null)
+                    {
+                        _listPiepServer.Remove(pipeServer);
+                    }
+                }
             }
 
             try
@@ -416,6 +430,8 @@ namespace AutoLine.PowerCalibration
 
             // The pipes are closed before reporting completion, so the null read that follows in
             // the receive thread sees an empty list and does not report a break.
+            lock (_pipeLock)
+            {
             if (_listPiepServer != null)
             {
                 foreach (var piepServer in _listPiepServer)
@@ -423,6 +439,7 @@ namespace AutoLine.PowerCalibration
                     piepServer.Close();
                 }
                 _listPiepServer.Clear();
+            }
             }
 
             int iCaliErrCode;
