@@ -59,8 +59,9 @@ namespace AutoLine
                 }
                 else if (cool.ListBarcode.Count > 0)
                 {
-                    // 有条码但无可上传数据: 保留采样, 下次再试 (同 COOLING 分支)
+                    // 有条码但无可上传数据: 清空采样, 不备份, 不再重复导出 (同 COOLING 分支)
                     SendTip(0, Common.Log.Leaver.ERR, string.Format(Common.Resource.Resource2.CAtlMes2Send3, cool.FixID, status.ComeFrom));
+                    cool.ListCoolData.Clear();
                     continue;
                 }
                 cool.ListCoolData.Clear();

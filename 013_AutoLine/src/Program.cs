@@ -252,6 +252,13 @@ namespace AutoLine
 
                     if (_config.IsDcrUseGen3)//新采用公式上抛温补值
                     {
+                        if (dTempCompResult == 0)
+                        {
+                            fix.Errorr = "计算DCR温补值时没有取到有效的温度值，无法获取DCR值直接返回";
+                            Common.LogFile.LogErr(fix.Errorr);
+                            SendTip(fix.FixtureID, Common.Log.Leaver.ERR, fix.Errorr);
+                            return false;
+                        }
                         if (!string.IsNullOrWhiteSpace(_config.DcrAValue) && !string.IsNullOrWhiteSpace(_config.DcrBValue) && !string.IsNullOrWhiteSpace(_config.DcrCValue))
                         {
                             double dAValue, dBValue, dCValue;
@@ -260,8 +267,8 @@ namespace AutoLine
                             if (double.TryParse(_config.DcrAValue, out dAValue) && double.TryParse(_config.DcrBValue, out dBValue) && double.TryParse(_config.DcrCValue, out dCValue))
                             {
                                 // Example: R = 0.005, A = 2, T = 25, B = 0.1, C = 0.3 gives 0.005
-                                // + 2 × (0.04 + 0.1) + 0.3 = 0.585. A temperature of 0 gives 1/0 =
-                                // infinity, which carries into the result.
+                                // + 2 × (0.04 + 0.1) + 0.3 = 0.585. A temperature of 0 is
+                                // rejected above.
                                 dTempCompResult1 = dcrResultOne + dAValue * (1 / dTempCompResult + dBValue) + dCValue;
                                 dTempCompResultLoad = true;
                             }
@@ -572,8 +579,8 @@ namespace AutoLine
                     reqInfo.Site = _config.MesSite;
                     reqInfo.OperatRevision = _config.MesOperVersion;
                     reqInfo.MesTimeOut = _config.MesTimeout;
-                    // This runs after the operation was chosen, so a retest flag restored here
-                    // affects DcGroup but not Operation. Any stored value other than "No" counts
+                    // A retest flag restored here also selects the formation operation again and
+                    // decides DcGroup. Any stored value other than "No" counts
                     // as a retest.
                     if (string.IsNullOrWhiteSpace(fix.TrayCode))//如果目前记录的上下载的Tray信息为空，则读取系统启动设置的Tray信息
                     {
@@ -588,6 +595,10 @@ namespace AutoLine
                             fix.Retest = true;
                         }
                         fix.TrayCode = strTrayCode;
+                        if (StartModee == Common.SystemSet.StartMode.CATL_CHARGING || StartModee == Common.SystemSet.StartMode.CATL_DISCHARGING)
+                        {
+                            reqInfo.Operation = (fix.Retest && _config.bMesOperation3 && !string.IsNullOrWhiteSpace(_config.MesOperation3)) ? _config.MesOperation3 : _config.MesOperation2;
+                        }
                     }
                     // Without a configured group, "*B" is sent for a retest and "*A" otherwise.
                     if (StartModee == Common.SystemSet.StartMode.CATL_CHARGING || StartModee == Common.SystemSet.StartMode.CATL_DISCHARGING)//如果是化成工站
@@ -782,9 +793,10 @@ namespace AutoLine
                                     else
                                     {
                                         SendTip(0, Common.Log.Leaver.ERR, string.Format(Common.Resource.Resource2.CAtlMes2Send3, _list10PPMCoolData[i].FixID, plc.ListCoolStatus[i].ComeFrom));
-                                        // continue skips the clearing below. The samples stay and
-                                        // the export is tried again on the next pass while the
+                                        // The samples are cleared here and continue skips the
+                                        // backup below, so the export is not repeated while the
                                         // press stays stopped.
+                                        _list10PPMCoolData[i].ListCoolData.Clear();
                                         continue;
                                     }
                                 }
