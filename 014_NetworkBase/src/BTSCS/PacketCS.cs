@@ -148,7 +148,7 @@ namespace BTSCS
         public const ushort RESP_BON_CTRL74 = (ushort)(0x8000 | CMD_BON_CTRL74);
 
         public const ushort CMD_SEND_BON_LAYER_STATUS74 = (ushort)127;    //终端机上传层板状态到服务端
-        public const ushort RESP_SEND_BON_LAYER_STATUS74 = (ushort)(0x8000 | CMD_SEND_BON_CTRL_STATUS74); 
+        public const ushort RESP_SEND_BON_LAYER_STATUS74 = (ushort)(0x8000 | CMD_SEND_BON_LAYER_STATUS74); 
 
         public const ushort CMD_SEND_BON_DISC_STATUS74 = (ushort)128;     //终端机上传圆盘状态到服务端
         public const ushort RESP_SEND_BON_DISC_STATUS74 = (ushort)(0x8000 | CMD_SEND_BON_DISC_STATUS74);
