@@ -542,14 +542,14 @@ namespace Network
                     subBuilder.StartStepID = (uint)oneItem.SubStep.StartStepID;
                     stepInfo.SubStepRemark = oneItem.SubStep.Remark;
 
-                    StepToProt(oneItem.SubStep, subBuilder);
-
-                    // The rate mode and capacities are copied onto the child before its record is
-                    // encoded, which happens after the recursion. This step changes the caller's
+                    // The rate mode and capacities are copied onto the child before the recursion
+                    // encodes it. This step changes the caller's
                     // Step object in place.
                     oneItem.SubStep.RateTypee = step.RateTypee;
                     oneItem.SubStep.MultCap = step.MultCap;
                     oneItem.SubStep.SpecificCap = step.SpecificCap;
+
+                    StepToProt(oneItem.SubStep, subBuilder);
                     subBuilder.GlobalRecord = Proto.ProtoStep.EncodeStepRecord(oneItem.SubStep.WholePrt);
 
                     stepInfo.SubStep = subBuilder.Build();
@@ -609,7 +609,7 @@ namespace Network
                 {
                     SetSingleSimFile(item);
                 }
-                else if (item.StepTypee == StepType.type.sub)
+                else if (item.StepTypee == StepType.type.sub && null != item.SubStep)
                 {
                     // This recurses into the sub-steps so that SIM steps nested inside loops get
                     // packed too. The walk is depth-first in list order, which fixes the order of
