@@ -369,17 +369,21 @@ namespace NetworkBase
             EncodeHead(data);
                 Network.Packet.EncodeValue(data,_result);
                 Network.Packet.EncodeValue(data,infoType); 
-            // Each branch calls its Init method first, so the body always encodes as zeros of the
-            // right length.
+            // Each branch allocates zeroed arrays of the right length only for body fields the
+            // caller left unset.
             if(infoType == CaliDefine.DefCaliGet_guid)
             {
-                InitGuid();
+                GuidCode = GuidCode ?? new byte[16];
+                GUIDDate = GUIDDate ?? new byte[NetworkBase.CaliDefine.DefCaliEffectiveDateLen];
                 Network.Packet.EncodeValue(data, GuidCode, false);
                 Network.Packet.EncodeValue(data, GUIDDate, false);
             }
             else if(infoType == CaliDefine.DefCaliGet_Version)
             {
-                InitPSN();
+                PSN = PSN ?? new byte[NetworkBase.CaliDefine.DefCaliPsnLen];
+                PSNDate = PSNDate ?? new byte[NetworkBase.CaliDefine.DefCaliEffectiveDateLen];
+                efectiveDate = efectiveDate ?? new byte[NetworkBase.CaliDefine.DefCaliEffectiveDateLen];
+                funcSet = funcSet ?? new byte[NetworkBase.CaliDefine.DefCaliFuncSetLen];
                 Network.Packet.EncodeValue(data, PSN, false);
                 Network.Packet.EncodeValue(data, PSNDate, false);
                 Network.Packet.EncodeValue(data, efectiveDate, false);
@@ -388,14 +392,17 @@ namespace NetworkBase
             }
             else if (infoType == CaliDefine.DefCaliGet_Excel)
             {
-                InitCPN();
+                CPN = CPN ?? new byte[NetworkBase.CaliDefine.DefCaliCPNLen];
+                CPN_PSN_Date = CPN_PSN_Date ?? new byte[NetworkBase.CaliDefine.DefCaliEffectiveDateLen];
+                firstCaliTime = firstCaliTime ?? new byte[NetworkBase.CaliDefine.DefCaliEffectiveDateLen];
                 Network.Packet.EncodeValue(data, CPN, false);
                 Network.Packet.EncodeValue(data, CPN_PSN_Date,false);
                 Network.Packet.EncodeValue(data, firstCaliTime, false);
             }
             else if (infoType == CaliDefine.DefCaliGet_MutiMeter)
             {
-                InitMutiMeterSn();
+                BindMutiMeterSn = BindMutiMeterSn ?? new byte[24];
+                BindTime = BindTime ?? new byte[NetworkBase.CaliDefine.DefCaliEffectiveDateLen];
                 Network.Packet.EncodeValue(data, BindMutiMeterSn, false);
                 Network.Packet.EncodeValue(data, BindTime, false);
             }
@@ -405,7 +412,8 @@ namespace NetworkBase
                 // body.
                 if (boxType == Common.Cail.CailEnum.BoxType.ControlBox)
                 {
-                    InitBorrowInfo();
+                    BorrowPerson = BorrowPerson ?? new byte[8];
+                    BorrowTime = BorrowTime ?? new byte[NetworkBase.CaliDefine.DefCaliEffectiveDateLen];
                     Network.Packet.EncodeValue(data, BorrowPerson, false);
                     Network.Packet.EncodeValue(data, BorrowTime, false);                    
                 }
