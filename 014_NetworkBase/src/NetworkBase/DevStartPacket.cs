@@ -116,9 +116,9 @@ namespace NetworkBase
             EncodeDecodeBase.EncodeValue(data, this._code, false);
             EncodeDecodeBase.EncodeValue(data, this._ip, true);
             EncodeDecodeBase.EncodeValue(data, this._chnlNums, false);
-            // Only the count is added to data, and the per-channel entries built in l2 are not
-            // appended here.
+            // The count is added to data, followed by the per-channel entries built in l2.
             EncodeDecodeBase.EncodeValue(data, count, false);
+            data.AddRange(l2);
         }
 
     }
