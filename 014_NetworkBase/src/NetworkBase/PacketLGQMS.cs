@@ -1233,10 +1233,12 @@ namespace NetworkBase
         //===================================
         public override void Encode(List<byte> data)
         {
-            // The reply carries only the 33-character header and no JSON body, not even "{}".
+            // The reply carries the 33-character header and an empty JSON body "{}".
             EncodeHead(data);
-            // UTF-16, so the reply is exactly 66 bytes when Object_ID is 20 characters.
-            byte[] array = Encoding.Unicode.GetBytes(head);
+            string strBody = "{}";      //报文体为空
+            string strSend = head + strBody;
+            // UTF-16, so the reply is exactly 70 bytes when Object_ID is 20 characters.
+            byte[] array = Encoding.Unicode.GetBytes(strSend);
             EncodeDecodeBase.EncodeValue(data, array, 0);
         }
         public override void Decode(byte[] data)
