@@ -215,18 +215,18 @@ namespace AutoLineLogistics.Offer.Plc
                 Leaver level = Leaver._3;
                 if (conStatus.ConnectStatus == PlcBase.ConnectType.Normal)
                 {
-                    coolfix.PlcState.bPlcConnection[dev.DevID] = true;
+                    coolfix.PlcState.bPlcConnection[coolfix.FixtureID] = true;
                     level = Leaver._1;
                 }
                 else
                 {
-                    coolfix.PlcState.bPlcConnection[dev.DevID] = false;
+                    coolfix.PlcState.bPlcConnection[coolfix.FixtureID] = false;
                 }
 
                 // Cold-press messages are sent with fixture id 0, and the cold-press id goes into
                 // the text instead.
                 ConfigVariable.Instance.logInfo.SendDpl(0, level, string.Format("冷压:{0},{1}", coolfix.FixtureID, conStatus.ConnectStatusStr));
-                coolfix.PlcState.dicDisconnectionReason[dev.DevID] = conStatus.ConnectStatusStr;
+                coolfix.PlcState.dicDisconnectionReason[coolfix.FixtureID] = conStatus.ConnectStatusStr;
             }
         }
 
@@ -754,7 +754,7 @@ namespace AutoLineLogistics.Offer.Plc
                         ConfigVariable.Instance.dicCoolFixIndex_dicPlcStatus_Cool[i][PlcStatus.type.PressureLevels] = (int)dev.PlcM2AUStatus_Plus.ListCoolStatus[i].PressSet;
                         ConfigVariable.Instance.dicCoolFixIndex_dicPlcStatus_Cool[i][PlcStatus.type.PressureSetting] = (int)dev.PlcM2AUStatus_Plus.ListCoolStatus[i].Press;
 
-                        if (dev.PlcM2AUBackup_Plus.ListHotStatus.Count <= i ||
+                        if (dev.PlcM2AUBackup_Plus.ListCoolStatus.Count <= i ||
                             !dev.PlcM2AUBackup_Plus.ListCoolStatus[i].Equal(dev.PlcM2AUStatus_Plus.ListCoolStatus[i]))
                         {
                             PrintLog(i, string.Format("{0}{1}", Resource.ColdPress, i), 0, false);
@@ -859,7 +859,7 @@ namespace AutoLineLogistics.Offer.Plc
 
                 ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[deviceMapping.nIndex][PlcStatus.type.LMissingmaterial] = (leftMissMaterial ? 1 : 0);
                 ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[deviceMapping.nIndex][PlcStatus.type.RMissingmaterial] = (rightMissMaterial ? 1 : 0);
-                ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[deviceMapping.nIndex][PlcStatus.type.LAndRMissingmaterial] = (leftMissMaterial && !rightMissMaterial ? 1 : 0);
+                ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[deviceMapping.nIndex][PlcStatus.type.LAndRMissingmaterial] = (leftMissMaterial && rightMissMaterial ? 1 : 0);
                 ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[deviceMapping.nIndex][PlcStatus.type.SingalPreArmBlocking] = dev.Plc3PT.ListStatus[index].Enable(PlcLY3PTItem.type.SingalPreArmBlocking) ? 1 : 0;
                 ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[deviceMapping.nIndex][PlcStatus.type.WeightingRecovery] = dev.Plc3PT.ListStatus[index].Enable(PlcLY3PTItem.type.CntWeightingRecovery) ? 1 : 0;
                 ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[deviceMapping.nIndex][PlcStatus.type.WeightingReject] = dev.Plc3PT.ListStatus[index].Enable(PlcLY3PTItem.type.CntWeightingReject) ? 1 : 0;
