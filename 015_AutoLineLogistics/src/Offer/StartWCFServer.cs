@@ -347,12 +347,14 @@ namespace AutoLineLogistics.Offer
                 // Fixture IDs come from the device mapping, so a fixture mapped to several devices
                 // is reported once per mapping entry.
                 var devIDList = ConfigVariable.Instance.ConfigPlus.listFixDeviceMapping.Select(f => f.FixID);
-                // These pressures are declared outside the loop and are not reset, so a fixture
-                // with no readable auxiliary channel reports the previous fixture's pressures.
+                // These pressures are declared outside the loop and reset for each fixture, so a
+                // fixture with no readable auxiliary channel reports zero pressures.
                 int nsetPress = 0;
                 int nratedPress = 0;
                 foreach (var nFix in devIDList)
                 {
+                    nsetPress = 0;
+                    nratedPress = 0;
                     DevProInfos data = new DevProInfos();
                     var fixConfig = ConfigVariable.Instance.ConfigPlus.GetChlConfig(nFix - 1);
                     if (fixConfig.Count <= 0)
