@@ -274,11 +274,12 @@ namespace AutoLineLogistics.Process.Export.Customize
                         }
                     }
                     // Only this branch adds exactly one sample per record. In the other branch a
-                    // record can add zero samples, or several copies of the same object.
+                    // record can add several copies of the same object.
                     listTP.Add(result);
                 }
                 else
                 {
+                    int countBefore = listTP.Count;
                     foreach (Common.DataFlag.AuxTypeItem t in ndc.GetAllAuxTypeItem())
                     {
                         // This auxiliary entry carries no temperature or pressure and is skipped.
@@ -340,6 +341,10 @@ namespace AutoLineLogistics.Process.Export.Customize
                                 listTP.Add(result);
                             }
                         }
+                    }
+                    if (listTP.Count == countBefore)
+                    {
+                        listTP.Add(result);
                     }
                 }
             }
