@@ -935,7 +935,7 @@ namespace Common
 
             public bool bCheckStep { get; set; }
 
-            public bool bCloseCheckStep { get; set; }
+            public bool bCloseCheckStep { get; set; } = true;
 
             public bool IsPredictionState { get; set; }
 

@@ -487,8 +487,8 @@ namespace AutoLineLogistics.Process.GetStep
         {
             if (ConfigVariable.Instance.ConfigPlus.IsCheckStep)
             {
-                // When bCloseCheckStep is false this returns false at once, so the flow stops
-                // without any check.
+                // bCloseCheckStep is false only while a step-check window is open; the flow waits
+                // until the window is closed.
                 if (!fix.bCloseCheckStep)//强制关闭工步校验,则流程往下
                     return false;
 
