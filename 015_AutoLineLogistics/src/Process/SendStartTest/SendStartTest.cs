@@ -55,9 +55,8 @@ namespace AutoLineLogistics.Process.SendStartTest
                 if (ListBarcode.Count == 0)
                 {
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.Local, string.Format(Resource.Resource1.Thread1Send8, usDev));
-                    // An empty barcode list stops the whole pass; later devices wait for the next
-                    // call.
-                    break;
+                    // An empty barcode list skips this device; later devices are still considered.
+                    continue;
                 }
 
                 //获取单炉参数
@@ -67,7 +66,10 @@ namespace AutoLineLogistics.Process.SendStartTest
                 }
 
                 //发送之前检查仪器的ZWJ版本
-                CheckZwjVer(fix.FixtureID, send.devType, usDev, send.step);
+                if (!CheckZwjVer(fix.FixtureID, send.devType, usDev, send.step))
+                {
+                    continue;
+                }
 
                 ConfigVariable.Instance.Client.SendStartStep(send.devType, usDev, send.step, ListBarcode, sysConfig, listStepDefine);
                 break;
