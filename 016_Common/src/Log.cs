@@ -102,15 +102,15 @@ namespace Common
                         LogFileStream.Close();
                         LogFileStream = null;
                     }
-                    LogPath = strLogPath;
                     // OpenOrCreate followed by a seek to the end appends to an existing file for
                     // the same day instead of overwriting it. FileShare.ReadWrite lets other
                     // processes read the file while it is held open.
-                    LogFileStream = new FileStream(LogPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+                    LogFileStream = new FileStream(strLogPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
                     LogFileStream.Seek(0, System.IO.SeekOrigin.End);
                     // Entries are written as UTF-16 (Encoding.Unicode), so readers of the file
                     // must use the same encoding.
                     LogFileWriter = new StreamWriter(LogFileStream, System.Text.Encoding.Unicode);
+                    LogPath = strLogPath;
                 }
             }
         }
