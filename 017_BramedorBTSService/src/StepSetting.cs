@@ -46,6 +46,7 @@ namespace Bramedor.BTS.Service
         /// <summary>
         /// 最大工步时间
         /// </summary>
+        [DataMember()]
         public Decimal? MaxDuration { get; set; }
         /// <summary>
         /// 停止电流
