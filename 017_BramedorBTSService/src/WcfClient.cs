@@ -54,21 +54,40 @@ namespace Bramedor.BTS.Service
 
             TService channel = factory.CreateChannel();
             IClientChannel proxy = (IClientChannel)channel;
-            proxy.Open();
-
-            var func = operation.Compile();
-            var result = func(channel);
-
+            TReturn result;
             try
             {
-                if (proxy.State != CommunicationState.Faulted)
-                {
-                    proxy.Close();
-                }
+                proxy.Open();
+
+                var func = operation.Compile();
+                result = func(channel);
             }
-            catch
+            finally
             {
-                proxy.Abort();
+                try
+                {
+                    if (proxy.State != CommunicationState.Faulted)
+                    {
+                        proxy.Close();
+                    }
+                    else
+                    {
+                        proxy.Abort();
+                    }
+                }
+                catch
+                {
+                    proxy.Abort();
+                }
+
+                try
+                {
+                    factory.Close();
+                }
+                catch
+                {
+                    factory.Abort();
+                }
             }
             return result;
         }
