@@ -213,7 +213,7 @@ namespace SELNEVEX {
           TCANSerachResult original = result;
           result = new TCANSerachResult();
           resultIsReadOnly = false;
-          base.MergeFrom(original);
+          MergeFrom(original);
         }
         return result;
       }
