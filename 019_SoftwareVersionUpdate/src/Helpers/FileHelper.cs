@@ -177,6 +177,7 @@ namespace SoftwareVersionUpdate.Helpers
                 catch (Exception ex)
                 {
                     LogFile.LogErr($"解压文件异常:{ex.Message}");
+                    throw;
                 }
                 finally
                 {
@@ -280,11 +281,7 @@ namespace SoftwareVersionUpdate.Helpers
                     str1 = destDir + Path.GetFileName(file);
                     str2 = GetFileHashValue(file);
                     str3 = GetFileHashValue(str1);
-                    if (string.IsNullOrEmpty(str2) || string.IsNullOrEmpty(str3))
-                    {
-                        continue;
-                    }
-                    if (str2.Equals(str3))
+                    if (!string.IsNullOrEmpty(str2) && !string.IsNullOrEmpty(str3) && str2.Equals(str3))
                     {
                         continue;
                     }
