@@ -1100,7 +1100,7 @@ namespace SoftwareVersionUpdate
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
-                return true;
+                return false;
             }
         }
 
@@ -1851,7 +1851,7 @@ namespace SoftwareVersionUpdate
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
-                return true;
+                return false;
             }
         }
 
