@@ -58,10 +58,11 @@ namespace ZwjList
             var datas = new System.Collections.Generic.List<byte>();
             com2net _com = new com2net();
             _com.EncodeSearch(datas);
+            _manualEvent.Reset();
             udp.Send(datas.ToArray(), zwjIP);
-           // The wait begins only after the send, so a reply that arrives earlier is cleared by
-           // Reset and the call reports a timeout.
-           return StartLock(millisecondsTimeout);
+           // The event is cleared before the send, so a reply that arrives early is still seen
+           // by the wait.
+           return _manualEvent.WaitOne(millisecondsTimeout);
         }
 
         private string _zwjIP;  //远程设备IP
