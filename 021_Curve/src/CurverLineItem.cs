@@ -211,7 +211,7 @@ namespace Curve
                     }
                     else
                     {
-                        return "Var" + (_paramType - Common.Nda.Curve.AxisType.Var1);
+                        return "Var" + (_paramType - Common.Nda.Curve.AxisType.Var1 + 1);
                     }
                 }
                 else if (_paramType >= Common.Nda.Curve.AxisType.VarParam1 && _paramType < Common.Nda.Curve.AxisType.VarParam99)

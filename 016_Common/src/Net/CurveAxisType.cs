@@ -2,7 +2,7 @@ namespace Common.Nda.Curve
 {
     /// <summary>
     /// 曲线的数据轴(X/Y): 测试数据的各列. Dbc1..Dbc100, Smbus1..Smbus100, Var1..Var100, VarParam1..VarParam99,
-    /// Adapter..Adapter100 是连续的编号段, 调用处按段的起点算序号(如 Dbc1+2 显示为 DBC2).
+    /// Adapter..Adapter100 是连续的编号段, 调用处按段的起点算序号(如 Dbc1+2 显示为 DBC2), Var 段从 1 起算(Var1+1 显示为 Var2).
     /// </summary>
     public enum AxisType
     {
