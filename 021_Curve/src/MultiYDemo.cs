@@ -465,9 +465,9 @@ namespace Curve
             else
             {
                 yAxis = new YAxis(yName.YTextWithUnit());
+                // Only a newly created axis is appended; an existing slot 1 is reused.
+                pane.YAxisList.Add(yAxis);
             }
-            // The axis is appended even when it was taken from an existing slot 1.
-            pane.YAxisList.Add(yAxis);
             InitY(yAxis, yName, axisColor, bVisable, bMajorGridVisible);
         }
 
@@ -482,8 +482,8 @@ namespace Curve
             else
             {
                 y2Axis = new Y2Axis(yName.YTextWithUnit());
+                pane.Y2AxisList.Add(y2Axis);
             }
-            pane.Y2AxisList.Add(y2Axis);
             InitY(y2Axis, yName, axisColor, bVisable, bMajorGridVisible);
         }
         #endregion Init
@@ -645,9 +645,12 @@ namespace Curve
             }
 
             LineItem myCurve = this.AddLineItem(yItem.YAxisType, yItem.YLabel, xList, yList, foreColor, strLineName);
-            myCurve.UnitIndex = (int)yItem.UnitIndex;
-            myCurve.UnitMag = dUnitMag;
-            myCurve.Range = dYRange;
+            if (myCurve != null)
+            {
+                myCurve.UnitIndex = (int)yItem.UnitIndex;
+                myCurve.UnitMag = dUnitMag;
+                myCurve.Range = dYRange;
+            }
 
             return myCurve ;
         }
@@ -1568,21 +1571,21 @@ namespace Curve
                             dValueX = myline.Points[index].X;
                         }
                     }
-                    else if (myline.AllSubPointX != null && myline.AllSubPointX.Count > 0)
+                    else if (line.AllSubPointX != null && line.AllSubPointX.Count > 0)
                     {
                         double dx = ValmeDexControl.GraphPane.XAxis.Scale.ReverseTransform(mousePt.X);
-                        Axis yAxis = myline.GetYAxis(pane);
+                        Axis yAxis = line.GetYAxis(pane);
                         dValueX = dx;
                         // Sub-point lists are searched piecewise, capped at 20 segments, to limit
                         // the work done on each mouse move.
-                        for (int j = 0; j < Math.Min(myline.AllSubPointX.Count, myline.AllSubPointY.Count); j++)
+                        for (int j = 0; j < Math.Min(line.AllSubPointX.Count, line.AllSubPointY.Count); j++)
                         {
                             if (j >= 20)
                             {
                                 break;
                             }
                             double dyTemp = yAxis.Scale.ReverseTransform(mousePt.Y);
-                            if (line.FindY(myline.AllSubPointX[j], myline.AllSubPointY[j], dx, ref dyTemp, ValmeDexControl.GraphPane.IsXAxisOrder))
+                            if (line.FindY(line.AllSubPointX[j], line.AllSubPointY[j], dx, ref dyTemp, ValmeDexControl.GraphPane.IsXAxisOrder))
                             {
                                 AddendY(line, dyTemp, strYValue);
                             }
@@ -1692,12 +1695,12 @@ namespace Curve
             {
                 if (_isCheckmodule)
                 {
-                    myCurve.IsSelected = true;
-
                     if (bRecovery)
                     {
                         RecoverySelectCurver();
                     }
+
+                    myCurve.IsSelected = true;
 
                     if (!_selectList.Contains(myCurve))
                     {
