@@ -127,6 +127,9 @@ namespace DorveMex.BLL
                     else
                     {
                         LogNC.LogErr("电流表获取值异常");
+                        is_serial_closing = true;
+                        serialPort.DataReceived -= serialPort_DataReceived;
+                        serialPort.Close();
                         return false;
                     }
                 }
