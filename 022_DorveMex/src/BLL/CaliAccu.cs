@@ -699,7 +699,7 @@ namespace DorveMex.BLL
                 // Saves the list that belongs to the current test type, matching how
                 // UpdatelistCaliGridDate filled it.
                 var listcaligride = _listCaliGridDate;
-                if (_currAccuTestType == CailEnum.AutoCaliType.eACTRepeatClear_ALDETOR)
+                if (_currAccuTestType != CailEnum.AutoCaliType.eACTFirstCaliErrPass)
                 {
                     listcaligride = _listSecondCaliGridDate;
                 }
@@ -1019,7 +1019,11 @@ namespace DorveMex.BLL
             _logInfo.SendTip(Leaver.X, string.Format(Resource2.SetChannelWorkingStatus, CaliCallMethod.CaliAccuPrint(caliChl, byCaliType, (Byte)nRangeIndex, precIndex), caliDate.cmdMode.ToString()));
             if (byCaliType == CaliType.CV)
             {
-                if (!_toolOperation.SetToolStatusDisChargeCurMode(_ToolTCPMaster, caliChl, caliDate)) return;
+                if (!_toolOperation.SetToolStatusDisChargeCurMode(_ToolTCPMaster, caliChl, caliDate))
+                {
+                    strError = string.Format(Resource2.ToolingFailedToSetCalibrationMode, toolBox, "DisChargeCurMode");
+                    return;
+                }
             }
             #endregion
 
@@ -1690,7 +1694,7 @@ namespace DorveMex.BLL
             }
             #region 辅助通道校准
             // Auxiliary voltage comes from the fixture, or from the paired main channel charging
-            // to the setpoint. If no main channel is found, the method returns without an error
+            // to the setpoint. If no main channel is found, the point is recorded with an error
             // text.
             if (byCaliType == CaliType.AuxDV)
             {
@@ -1718,6 +1722,8 @@ namespace DorveMex.BLL
                                                              caliChl, _logInfo);
                         if (cstChl == null)
                         {
+                            strError = Resource.Resource.FailedSetTheToolVoltageValueCorrespondMainChlCharging;
+                            caliDate.err_code = 14;
                             return;
                         }
                         if (!_doSetChlWorkPro.DoSetChl(CaliWorkType.WorkProcessType.CVCharge, cstChl.Box, cstChl.ChlID, 0,
@@ -1735,6 +1741,8 @@ namespace DorveMex.BLL
                                                          caliChl, _logInfo);
                     if (cstChl == null)
                     {
+                        strError = Resource.Resource.FailedSetTheToolVoltageValueCorrespondMainChlCharging;
+                        caliDate.err_code = 14;
                         return;
                     }
                     if (!_doSetChlWorkPro.DoSetChl(CaliWorkType.WorkProcessType.CVCharge, cstChl.Box, cstChl.ChlID, 0,
@@ -1971,10 +1979,10 @@ namespace DorveMex.BLL
             {
                 if (_configCali.IsTCPConnect_DLB)
                 {
-                    _Ammeter_TCP.StartMeasurement();
+                    _Ammeter_TCP?.StartMeasurement();
                 }
                 else
-                    _Ammeter.StartMeasurement();
+                    _Ammeter?.StartMeasurement();
             }
 
             Int32 nThreadCount = ToolWaitTime.GetVoltOutputWait(_configCali);
@@ -2008,10 +2016,10 @@ namespace DorveMex.BLL
             {
                 if (_configCali.IsTCPConnect_DLB)
                 {
-                    _Ammeter_TCP.StopMeasurement();
+                    _Ammeter_TCP?.StopMeasurement();
                 }
                 else
-                    _Ammeter.StopMeasurement();
+                    _Ammeter?.StopMeasurement();
             }
             if (_configCali.autoCaliMode == NwCaliEnum.AutoCaliMode.PullCali)
             {
@@ -2399,6 +2407,8 @@ namespace DorveMex.BLL
                                                              caliChl, _logInfo);
                         if (cstChl == null)
                         {
+                            strError = Resource.Resource.FailedSetTheToolVoltageValueCorrespondMainChlCharging;
+                            caliDate.err_code = 14;
                             return;
                         }
                         if (!_doSetChlWorkPro.DoSetChl(CaliWorkType.WorkProcessType.CVCharge, cstChl.Box, cstChl.ChlID, 0,
@@ -2416,6 +2426,8 @@ namespace DorveMex.BLL
                                                          caliChl, _logInfo);
                     if (cstChl == null)
                     {
+                        strError = Resource.Resource.FailedSetTheToolVoltageValueCorrespondMainChlCharging;
+                        caliDate.err_code = 14;
                         return;
                     }
                     if (!_doSetChlWorkPro.DoSetChl(CaliWorkType.WorkProcessType.CVCharge, cstChl.Box, cstChl.ChlID, 0,
