@@ -92,7 +92,7 @@ namespace DorveMex.BLL
         }
         /// <summary>
         /// Uploads one request per device (grouped by Devid) to sample_kb. A failed group is saved
-        /// for offline retry and ends the loop, so later groups in the same batch are not sent. The
+        /// for offline retry and the loop goes on with the next group in the same batch. The
         /// return value is false only when an exception escapes the per-group handling.
         /// </summary>
         public bool KBValue_Upload(List<Common.Cail.Calculate.KBValue> listOutPutData)
@@ -178,10 +178,8 @@ namespace DorveMex.BLL
                         IRestResponse response = client.Execute(request);
                         //反序列化json字符串
                         GetKBValueRes getKBValueRes = JsonConvert.DeserializeObject<GetKBValueRes>(response.Content.ToString());
-                        // On a 401 the token is renewed and the whole original list is uploaded
-                        // again by a recursive call, not only this group. The nested call's
-                        // finally then clears listOutPutData while this foreach is still
-                        // enumerating it.
+                        // On a 401 the token is renewed and this group is saved for the offline
+                        // retry, which sends it again with the new token.
                         if (response.StatusCode == HttpStatusCode.Unauthorized)//状态码401
                         {
                             if (GetToken_login() == false)
@@ -189,13 +187,13 @@ namespace DorveMex.BLL
                                 string err = string.Format(Common.Resource.Resource.getTokenFailErpLoginFail);
                                 _logInfo.SendTip(Leaver.Error, err);
                                 SaveCaliUpFailedKBData(strUploadJson);
-                                break;
+                                continue;
                             }
                             else
                             {
                                 //获取成功
                                 //从新上传
-                                KBValue_Upload(listOutPutData);
+                                SaveCaliUpFailedKBData(strUploadJson);
                             }
                         }
                         else
@@ -214,7 +212,7 @@ namespace DorveMex.BLL
                                     string strLog = string.Format(Common.Resource.Resource1.caliCmdTipFormat9, getKBValueRes.message);
                                     _logInfo.SendTip(Leaver.Error, strLog);
                                     SaveCaliUpFailedKBData(strUploadJson);
-                                    break;
+                                    continue;
                                 }
                             }
                             else
@@ -222,7 +220,7 @@ namespace DorveMex.BLL
                                 string err = string.Format(Common.Resource.Resource1.caliCmdTipFormat10 ,response.StatusCode);
                                 _logInfo.SendTip(Leaver.Error, err);
                                 SaveCaliUpFailedKBData(strUploadJson);
-                                break;
+                                continue;
                             }
                         }
                     }
@@ -231,7 +229,7 @@ namespace DorveMex.BLL
                         string err = string.Format(Common.Resource.Resource1.caliCmdTipFormat11, ex.ToString());
                         _logInfo.SendTip(Leaver.Error, err);
                         SaveCaliUpFailedKBData(strUploadJson);
-                        break;
+                        continue;
                     }
                 }
                 return true;
@@ -307,8 +305,9 @@ namespace DorveMex.BLL
         #region 上传离线数据
         /// <summary>
         /// Adds the payload to the shared failed list and rewrites the file for the current
-        /// KBValueTime stamp. If KBValueTime is missing or unparsable, Convert.ToDateTime throws,
-        /// only the log entry is written, and the payload is not saved.
+        /// KBValueTime stamp. If KBValueTime is missing, the current time is stored there first. If
+        /// it is unparsable, Convert.ToDateTime throws, only the log entry is written, and the
+        /// payload is not saved.
         /// </summary>
         public static void SaveCaliUpFailedKBData(string calidata)
         {
@@ -325,7 +324,13 @@ namespace DorveMex.BLL
                     }
                     // The file name is derived from KBValueTime. For example, 2024-03-05 14:07:09
                     // becomes CaliKBData20240305140709.ini.
-                    DateTime time = Convert.ToDateTime(CaliKBValue_Upload.ReadIni_GetCaliTaskID("KBValueTime", ""));
+                    string strTime = CaliKBValue_Upload.ReadIni_GetCaliTaskID("KBValueTime", "");
+                    if (string.IsNullOrEmpty(strTime))
+                    {
+                        strTime = DateTime.Now.ToString();
+                        WriteIni_GetCaliTaskID("KBValueTime", strTime);
+                    }
+                    DateTime time = Convert.ToDateTime(strTime);
                     string strFileName = CaliKBDataDir + string.Format(@"\CaliKBData{0}.ini", time.ToString("yyyyMMddHHmmss"));
                     _listUpFailedKBData.Add(calidata);
                     Serializer.SerializeBinary<List<string>>(_listUpFailedKBData, strFileName, Encoding.UTF8);
@@ -396,7 +401,10 @@ namespace DorveMex.BLL
                                                     // A sent item is removed from the shared list by
                                                     // value. Items with the same JSON are removed one at
                                                     // a time.
-                                                    _listUpFailedKBData.Remove(item);
+                                                    lock (_lockSaveFailedKBData)
+                                                    {
+                                                        _listUpFailedKBData.Remove(item);
+                                                    }
                                                 }
                                                 else
                                                 {
@@ -406,9 +414,17 @@ namespace DorveMex.BLL
                                                     // when the payload is still in the in-memory list.
                                                     // After a restart the list starts empty, so failed
                                                     // items are saved again into the current file.
-                                                    if (_listUpFailedKBData.Contains(item) == false)
+                                                    lock (_lockSaveFailedKBData)
                                                     {
-                                                        SaveCaliUpFailedKBData(item);
+                                                        if (_listUpFailedKBData.Contains(item) == false)
+                                                        {
+                                                            SaveCaliUpFailedKBData(item);
+                                                        }
+                                                        else
+                                                        {
+                                                            _listUpFailedKBData.Remove(item);
+                                                            SaveCaliUpFailedKBData(item);
+                                                        }
                                                     }
                                                 }
                                             }
@@ -416,9 +432,17 @@ namespace DorveMex.BLL
                                             {
                                                 string strLog = string.Format(Common.Resource.Resource1.caliCmdTipFormat13, response.StatusCode);
                                                 _logInfo.SendTip(Leaver.Error, strLog);
-                                                if (_listUpFailedKBData.Contains(item) == false)
+                                                lock (_lockSaveFailedKBData)
                                                 {
-                                                    SaveCaliUpFailedKBData(item);
+                                                    if (_listUpFailedKBData.Contains(item) == false)
+                                                    {
+                                                        SaveCaliUpFailedKBData(item);
+                                                    }
+                                                    else
+                                                    {
+                                                        _listUpFailedKBData.Remove(item);
+                                                        SaveCaliUpFailedKBData(item);
+                                                    }
                                                 }
                                             }
                                         }
@@ -426,9 +450,17 @@ namespace DorveMex.BLL
                                         {
                                             string strLog = string.Format(Common.Resource.Resource1.caliCmdTipFormat14, ex.ToString());
                                             _logInfo.SendTip(Common.Log.Leaver.Error, strLog);
-                                            if (_listUpFailedKBData.Contains(item) == false)
+                                            lock (_lockSaveFailedKBData)
                                             {
-                                                SaveCaliUpFailedKBData(item);
+                                                if (_listUpFailedKBData.Contains(item) == false)
+                                                {
+                                                    SaveCaliUpFailedKBData(item);
+                                                }
+                                                else
+                                                {
+                                                    _listUpFailedKBData.Remove(item);
+                                                    SaveCaliUpFailedKBData(item);
+                                                }
                                             }
                                         }
                                     }
