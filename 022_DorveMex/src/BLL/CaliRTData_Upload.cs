@@ -156,8 +156,7 @@ namespace DorveMex.BLL
             {
                 //先按照设备类型分组
                 var byEquipments = listOutPutData.GroupBy(a => a.Dev.ToString());
-                // The token is read once per call. After a 401 and a fresh login, the new token is
-                // picked up by the recursive call below, not by this one.
+                // The token is read once per call and read again after a 401 and a fresh login.
                 string strToken = ReadIni_GetCaliTaskID("Token", "");
                 //先按照设备分开
                 foreach (var equipment in byEquipments)
@@ -378,21 +377,22 @@ namespace DorveMex.BLL
                         // to a login attempt whatever the body holds.
                         if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                         {
-                            // If login fails, this device's payload is kept for later resend. The
-                            // break also stops the remaining device groups in this batch from
-                            // being sent.
+                            // This device's payload is kept for later resend, and the remaining
+                            // device groups are still sent.
                             if (GetToken_login() == false)
                             {
                                 string strLog = string.Format(Resource.getTokenFailErpLoginFail);
                                 _logInfo.SendTip(Leaver.获取ERP权限, strLog);
                                 SaveCaliUpFailedData(strPostData);
-                                break;
+                                continue;
                             }
                             else
                             {
-                                // The retry rebuilds the rows from the same list. They get new
-                                // guids and further seq_id values from the shared dicSeqId.
-                                RTData_Upload(listOutPutData, ref dicSeqId);
+                                // The offline retry resends this payload; the remaining device
+                                // groups are sent with the new token.
+                                strToken = ReadIni_GetCaliTaskID("Token", "");
+                                SaveCaliUpFailedData(strPostData);
+                                continue;
                             }
                         }
                         else if (result != null)
@@ -410,7 +410,7 @@ namespace DorveMex.BLL
                                 string strLog = string.Format(Resource1.caliCmdTipFormat2, result.message);
                                 _logInfo.SendTip(Leaver.获取ERP权限, strLog);
                                 SaveCaliUpFailedData(strPostData);
-                                break;
+                                continue;
                             }
                         }
                         else
@@ -420,7 +420,7 @@ namespace DorveMex.BLL
                             string strLog = string.Format(Resource1.caliCmdTipFormat3, response.StatusCode);
                             _logInfo.SendTip(Leaver.获取ERP权限, strLog);
                             SaveCaliUpFailedData(strPostData);
-                            break;
+                            continue;
                         }
                     }
                     catch (Exception ex)
@@ -428,7 +428,7 @@ namespace DorveMex.BLL
                         string strLog = string.Format(Resource1.caliCmdTipFormat4, ex.ToString());
                         _logInfo.SendTip(Leaver.获取ERP权限, strLog);
                         SaveCaliUpFailedData(strPostData);
-                        break;
+                        continue;
                     }
                 }
                 // Returns true even when a device upload failed and was stored for resend. Only an
@@ -897,9 +897,10 @@ namespace DorveMex.BLL
                     }
 
                     string strLastCaliTime = ReadIni_GetCaliTaskID("RTDataTime", "");
-                    // If RTDataTime cannot be parsed, this throws before the payload is added. The
-                    // catch only logs it, so that payload is not kept.
-                    DateTime dtLastCaliTime = Convert.ToDateTime(strLastCaliTime);
+                    // If RTDataTime cannot be parsed, such as before the first successful upload,
+                    // the minimum date names the file, so the payload is still kept.
+                    DateTime dtLastCaliTime;
+                    DateTime.TryParse(strLastCaliTime, out dtLastCaliTime);
 
                     string strFileName = CaliDataDir + string.Format("\\CaliRTData{0}.ini", dtLastCaliTime.ToString("yyyyMMddHHmmss"));
 
@@ -966,7 +967,8 @@ namespace DorveMex.BLL
                                 List<string> listUploadData = new List<string>();
 
                                 string strCaliDataTime = ReadIni_GetCaliTaskID("RTDataTime", "");
-                                DateTime dtLastCaliTime = Convert.ToDateTime(strCaliDataTime);
+                                DateTime dtLastCaliTime;
+                                DateTime.TryParse(strCaliDataTime, out dtLastCaliTime);
                                 string strCaliFileName = string.Format("CaliRTData{0}.ini", dtLastCaliTime.ToString("yyyyMMddHHmmss"));
                                 // The file named after the current RTDataTime is skipped because
                                 // failed uploads are still being appended to it. It is only resent
@@ -1009,17 +1011,20 @@ namespace DorveMex.BLL
                                                     _logInfo.SendTip(Leaver.用于定制结果信息处理程序, strLog);
                                                     // Removing the payload from the static list keeps it
                                                     // out of files written by later saves.
-                                                    _listUpFailedData.Remove(data);
+                                                    lock (_lockSaveFailedData)
+                                                    {
+                                                        _listUpFailedData.Remove(data);
+                                                    }
                                                 }
                                                 else
                                                 {
                                                     string strLog = string.Format(Resource1.caliCmdTipFormat5, result.message);
                                                     _logInfo.SendTip(Leaver.获取ERP权限, strLog);
-                                                    // A payload still held in memory will be written
-                                                    // again by the next save, so it is only saved here
-                                                    // when it is not already in the list.
-                                                    if (!_listUpFailedData.Contains(data))
+                                                    // The payload is saved again into the current file,
+                                                    // without a second copy in memory.
+                                                    lock (_lockSaveFailedData)
                                                     {
+                                                        _listUpFailedData.Remove(data);
                                                         SaveCaliUpFailedData(data);
                                                     }
                                                 }
@@ -1028,8 +1033,9 @@ namespace DorveMex.BLL
                                             {
                                                 string strLog = string.Format(Resource1.caliCmdTipFormat6, response.StatusCode);
                                                 _logInfo.SendTip(Leaver.获取ERP权限, strLog);
-                                                if (!_listUpFailedData.Contains(data))
+                                                lock (_lockSaveFailedData)
                                                 {
+                                                    _listUpFailedData.Remove(data);
                                                     SaveCaliUpFailedData(data);
                                                 }
                                             }
@@ -1038,8 +1044,9 @@ namespace DorveMex.BLL
                                         {
                                             string strLog = string.Format(Resource1.caliCmdTipFormat7, ex.ToString());
                                             _logInfo.SendTip(Leaver.获取ERP权限, strLog);
-                                            if (!_listUpFailedData.Contains(data))
+                                            lock (_lockSaveFailedData)
                                             {
+                                                _listUpFailedData.Remove(data);
                                                 SaveCaliUpFailedData(data);
                                             }
                                         }
