@@ -78,8 +78,8 @@ namespace DorveMex.BLL
         }
         /// <summary>
         /// Sends all task IDs as one JSON array. On failure the whole array is stored as a single
-        /// offline payload. An exception, including a non-JSON body, is only logged and the batch
-        /// is not saved.
+        /// offline payload. A non-JSON body is logged and the batch is stored offline; other
+        /// exceptions are only logged.
         /// </summary>
         public bool TaskFinished_Upload(List<long> listtaskid)
         {
@@ -103,7 +103,15 @@ namespace DorveMex.BLL
                 request.AddParameter("application/json", strUploadJson, ParameterType.RequestBody);
                 IRestResponse response = client.Execute(request);
                 //反序列化json字符串
-                CaliTaskFinishedRes getKBValueRes = JsonConvert.DeserializeObject<CaliTaskFinishedRes>(response.Content.ToString());
+                CaliTaskFinishedRes getKBValueRes = null;
+                try
+                {
+                    getKBValueRes = JsonConvert.DeserializeObject<CaliTaskFinishedRes>(response.Content.ToString());
+                }
+                catch (Exception ex)
+                {
+                    LogNC.LogErr("上传校准任务ID完成标志失败" + ex.ToString());
+                }
                 if (getKBValueRes != null)
                 {
                     if (getKBValueRes.success)
@@ -145,8 +153,8 @@ namespace DorveMex.BLL
         #region 上传离线数据
         /// <summary>
         /// Same scheme as the KB failures: the whole failed list is rewritten into a file named by
-        /// the CaliTaskFinishedTime stamp. If that key cannot be parsed, the payload is lost and
-        /// only logged.
+        /// the CaliTaskFinishedTime stamp. If that key cannot be parsed, the earliest date is used
+        /// as the stamp.
         /// </summary>
         public static void SaveCaliUpFailedCaliFinished(string calidata)
         {
@@ -161,7 +169,7 @@ namespace DorveMex.BLL
                         DirectoryInfo directoryInfo = new DirectoryInfo(CaliFinishedDir);
                         directoryInfo.Create();
                     }
-                    DateTime time = Convert.ToDateTime(ReadIni_GetCaliTaskID("CaliTaskFinishedTime", ""));
+                    DateTime time = ReadCaliTaskFinishedTime();
                     string strFileName = CaliFinishedDir + string.Format(@"\CaliTaskFinished{0}.ini", time.ToString("yyyyMMddHHmmss"));
                     _listUpFailedCaliFinished.Add(calidata);
                     Serializer.SerializeBinary<List<string>>(_listUpFailedCaliFinished, strFileName, Encoding.UTF8);
@@ -175,8 +183,8 @@ namespace DorveMex.BLL
 
         /// <summary>
         /// Resends stored completion batches from every file except the current-stamp one, then
-        /// deletes each file. Unlike the KB retry, there is no per-item catch here: one exception
-        /// ends the whole loop for good.
+        /// deletes each file. A non-JSON reply re-saves the item; any other exception ends the
+        /// whole loop for good.
         /// </summary>
         public void RunThreadUpFailedTaskFinished()
         {
@@ -197,7 +205,7 @@ namespace DorveMex.BLL
                             {
                                 List<string> list1 = new List<string>();
                                 //获取前一个文件保存的时间
-                                DateTime time = Convert.ToDateTime(ReadIni_GetCaliTaskID("CaliTaskFinishedTime", ""));
+                                DateTime time = ReadCaliTaskFinishedTime();
                                 string strFileName = string.Format("CaliTaskFinished{0}.ini", time.ToString("yyyyMMddHHmmss"));
                                 // The current-stamp file is skipped because
                                 // SaveCaliUpFailedCaliFinished may still be appending to it.
@@ -216,7 +224,15 @@ namespace DorveMex.BLL
                                         request.AddParameter("application/json", item, ParameterType.RequestBody);
                                         IRestResponse response = client.Execute(request);
                                         //反序列化json字符串
-                                        CaliTaskFinishedRes getKBValueRes = JsonConvert.DeserializeObject<CaliTaskFinishedRes>(response.Content.ToString());
+                                        CaliTaskFinishedRes getKBValueRes = null;
+                                        try
+                                        {
+                                            getKBValueRes = JsonConvert.DeserializeObject<CaliTaskFinishedRes>(response.Content.ToString());
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            LogNC.LogErr(ex.ToString());
+                                        }
                                         if (getKBValueRes != null)
                                         {
                                             if (getKBValueRes.success)
@@ -232,7 +248,10 @@ namespace DorveMex.BLL
                                                 }
 
 
-                                                _listUpFailedCaliFinished.Remove(item);
+                                                lock (_lockSaveFailedCaliFinished)
+                                                {
+                                                    _listUpFailedCaliFinished.Remove(item);
+                                                }
                                             }
                                             else
                                             {
@@ -247,11 +266,12 @@ namespace DorveMex.BLL
                                                 }
 
 
-                                                // A failed item is re-saved into the current file
-                                                // unless it is still held in memory. The file is
+                                                // A failed item is re-saved into the current file,
+                                                // without a second copy in memory. The file is
                                                 // deleted right after the loop either way.
-                                                if (_listUpFailedCaliFinished.Contains(item) == false)
+                                                lock (_lockSaveFailedCaliFinished)
                                                 {
+                                                    _listUpFailedCaliFinished.Remove(item);
                                                     SaveCaliUpFailedCaliFinished(item);
                                                 }
                                             }
@@ -268,8 +288,9 @@ namespace DorveMex.BLL
                                                 LogNC.LogErr(strLog);
                                             }
 
-                                            if (_listUpFailedCaliFinished.Contains(item) == false)
+                                            lock (_lockSaveFailedCaliFinished)
                                             {
+                                                _listUpFailedCaliFinished.Remove(item);
                                                 SaveCaliUpFailedCaliFinished(item);
                                             }
                                         }
@@ -337,6 +358,16 @@ namespace DorveMex.BLL
         public static void WriteIni_GetCaliTaskID(string strKey, string strValue)
         {
             IniFile.Write(Common.BTS.ConfigDir() + @"\GetCaliTaskID.ini", "BTS", strKey, strValue);
+        }
+
+        private static DateTime ReadCaliTaskFinishedTime()
+        {
+            DateTime time;
+            if (!DateTime.TryParse(ReadIni_GetCaliTaskID("CaliTaskFinishedTime", ""), out time))
+            {
+                time = DateTime.MinValue;
+            }
+            return time;
         }
         #endregion
     }
