@@ -21,8 +21,9 @@ namespace DorveMex.BLL
         private void EquipAdjustAllChl(List<CaliChannel> listCaliChl, CailBox toolBox, CailBox multiBox)
         {
             // Every channel must be occupied and put into calibration mode before any range is
-            // calibrated. The first failure returns at once and leaves channels already occupied
-            // in this loop unreleased.
+            // calibrated. The first failure ends and releases the channels already occupied in
+            // this loop and returns.
+            List<CaliChannel> listStartedChl = new List<CaliChannel>();
             foreach (var temp in listCaliChl)
             {
                 toolBox.toolTempChlID = _configCali.dicDevChlAndToolChlMap[temp.ToString()];
@@ -30,19 +31,23 @@ namespace DorveMex.BLL
                 if (!_chlQccupy.Qccupy(temp))
                 {
                     _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ChlFailedOccupyEndAdjustment, temp.ToString()));
+                    ReleaseStartedChls(listStartedChl, toolBox);
                     return;
                 }
+                listStartedChl.Add(temp);
                 if (_configCali.autoCaliMode == TorsaLixEnum.AutoCaliMode.AuxCali || _configCali.autoCaliMode == TorsaLixEnum.AutoCaliMode.MainAuxCali)
                 {
                     if (!_toolOperation.ToolChlStartCali(toolBox))
                     {
                         _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ToolEnterAdjustFailEndAdjust, toolBox.ToString()));
+                        ReleaseStartedChls(listStartedChl, toolBox);
                         return;
                     }
                 }
                 if (!_caliFunction.ChlStartCali(temp.Box, temp.ChlID))
                 {
                     _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ChlFailedEnterEndAdjustment, temp.ToString()));
+                    ReleaseStartedChls(listStartedChl, toolBox);
                     return;
                 }
                 // A shutdown failure here is only logged, and setup continues.
@@ -144,6 +149,29 @@ namespace DorveMex.BLL
                 }
                 toolBox.toolTempChlID = _configCali.dicDevChlAndToolChlMap[temp.ToString()];
 
+                if (_configCali.autoCaliMode == TorsaLixEnum.AutoCaliMode.AuxCali || _configCali.autoCaliMode == TorsaLixEnum.AutoCaliMode.MainAuxCali)
+                {
+                    if (!_toolOperation.ToolChlEndCali(toolBox))
+                    {
+                        _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ToolExitAdjusFailEndAdjust, toolBox.ToString()));
+                    }
+                }
+                if (!_chlQccupy.Release(temp))
+                {
+                    _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.QccupyReleaseFailedEndAdjus, temp.ToString()));
+                }
+            }
+        }
+
+        private void ReleaseStartedChls(List<CaliChannel> listStartedChl, CailBox toolBox)
+        {
+            foreach (var temp in listStartedChl)
+            {
+                if (!_caliFunction.ChlEndCali(temp.Box, temp.ChlID))
+                {
+                    _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ChlEndCaliEndAdjus, temp.ToString()));
+                }
+                toolBox.toolTempChlID = _configCali.dicDevChlAndToolChlMap[temp.ToString()];
                 if (_configCali.autoCaliMode == TorsaLixEnum.AutoCaliMode.AuxCali || _configCali.autoCaliMode == TorsaLixEnum.AutoCaliMode.MainAuxCali)
                 {
                     if (!_toolOperation.ToolChlEndCali(toolBox))
@@ -388,6 +416,7 @@ namespace DorveMex.BLL
                                          listCaliChl[0], byCaliType, (byte)nRangeIndex, (byte)segmID),
                                          voltOutputWait));
                             Thread.Sleep(voltOutputWait);
+                            bool bAnyFailed = false;
                             //5切档校准
                             foreach (var chlTemp in listCaliChl)
                             {
@@ -398,9 +427,10 @@ namespace DorveMex.BLL
                                     _logInfo.SendTip(Leaver.Sys, strError);
                                     string idStrlow = CaliCallMethod.EquiAdjustPrint(chlTemp, byCaliType, (byte)nRangeIndex, (byte)(segmID + 1));
                                     // Even when the channel switch fails, the unsampled high
-                                    // record is stored under the next segment's ID so the next
-                                    // high-only pass can still find a low point for this channel.
+                                    // record is stored under the next segment's ID, and the next
+                                    // segment measures both ends again.
                                     mapTemp[idStrlow] = mapMeter[chlTemp];
+                                    bAnyFailed = true;
                                     continue;
                                 }
                                 else
@@ -432,6 +462,7 @@ namespace DorveMex.BLL
                                     // the KB calculation can see both ends.
                                     highCaliDate.SetValue_Low = releaseLow;
                                     AutoAdjustOneMultMr_MultiChl(ref lowCaliDate, ref highCaliDate, ref bCaliLowPoint, ref CaliDateTemp, out strError);
+                                    bAnyFailed |= bCaliLowPoint;
 
                                     if (!string.IsNullOrWhiteSpace(strError))
                                     {
@@ -444,6 +475,7 @@ namespace DorveMex.BLL
                                     Thread.Sleep(wait);
                                 }
                             }
+                            bCaliLowPoint = bAnyFailed;
                         }
                     }
                     #endregion
@@ -490,6 +522,7 @@ namespace DorveMex.BLL
                             EndCaliDateResult(cgdLow, cgdHigh, strError, false);
                         }
                         _logInfo.SendTip(Leaver.Sys, strError);
+                        bCaliLowPoint = true;
                         continue;
                     }
                     else
@@ -519,6 +552,7 @@ namespace DorveMex.BLL
                                     listCaliChl[0], byCaliType, (byte)nRangeIndex, (byte)segmID),
                                     voltOutputWait));
                         Thread.Sleep(voltOutputWait);
+                        bool bAnyFailed = false;
                         //3切档校准
                         foreach (var chlTemp in listCaliChl)
                         {
@@ -529,6 +563,7 @@ namespace DorveMex.BLL
                                 _logInfo.SendTip(Leaver.Sys, strError);
                                 string idStrHigh = CaliCallMethod.EquiAdjustPrint(chlTemp, byCaliType, (byte)nRangeIndex, (byte)(segmID + 1));
                                 mapTemp[idStrHigh] = mapMeter[chlTemp];
+                                bAnyFailed = true;
                                 continue;
                             }
                             else
@@ -540,9 +575,8 @@ namespace DorveMex.BLL
                                 string idStrLow = CaliCallMethod.EquiAdjustPrint(chlTemp, byCaliType, (byte)nRangeIndex, (byte)segmID);
                                 // On a high-only pass the low reading comes from mapTemp under
                                 // this segment's ID, which is the previous segment's high reading
-                                // stored under segmID + 1. This indexer throws if that key was
-                                // never stored for the channel, for example when the previous
-                                // segment ended in a continue before storing.
+                                // stored under segmID + 1. A segment that was skipped or failed
+                                // sends the next segment down the full pass instead.
                                 CaliGridDate cgdLow = CaliCallMethod.GetInitCaliDate(chlTemp, toolBox, multiBox, nRangeIndex, segmID, byCaliType, CailEnum.PointLoc.Low, releaseLow, mapTemp[idStrLow].ShowValue, mapTemp[idStrLow].MeterValue);  _lowCaliDate = cgdLow;
                                 CaliGridDate cgdHigh = CaliCallMethod.GetInitCaliDate(chlTemp, toolBox, multiBox, nRangeIndex, segmID, byCaliType, CailEnum.PointLoc.High, releaseHigh, mapMeter[chlTemp].ShowValue, mapMeter[chlTemp].MeterValue); _highCaliDate = cgdHigh;
                                 CaliGridDate cgdHighMeter = mapMeter[chlTemp]; _cgdTemp = cgdHighMeter;
@@ -559,6 +593,7 @@ namespace DorveMex.BLL
                                 CaliGridDate highCaliDate = mapMeter[chlTemp];
                                 highCaliDate.SetValue_Low = releaseLow;
                                 AutoAdjustOneMultMr_MultiChl(ref lowCaliDate, ref highCaliDate, ref bCaliLowPoint, ref CaliDateTemp, out strError);
+                                bAnyFailed |= bCaliLowPoint;
 
                                 if (!string.IsNullOrWhiteSpace(strError))
                                 {
@@ -571,6 +606,7 @@ namespace DorveMex.BLL
                                 Thread.Sleep(wait);
                             }
                         }
+                        bCaliLowPoint = bAnyFailed;
                     }
                     #endregion
                 }
