@@ -115,8 +115,9 @@ namespace DorveMex.BLL
 
                 // bReSetTool starts true, which selects the full path: switch tool, set low,
                 // sample every channel, switch again, set high, sample.
-                // AutoAdjustOneMultMr_MultiChl can clear it through ref. Later segments then take
-                // the shorter path, which reuses low readings already stored in dic_DealCaliDate.
+                // It is cleared when every channel of a segment computed its KB. Later segments
+                // then take the shorter path, which reuses low readings already stored in
+                // dic_DealCaliDate.
                 if (bReSetTool)
                 {
                     // On a failed tool switch, every channel gets a result record for both points
@@ -290,13 +291,14 @@ namespace DorveMex.BLL
                         _logInfo.SendTip(Common.Log.Leaver.Send, String.Format(Resource2.VoltageStabilizationTimeMs,
                                 CaliCallMethod.EquiAdjustPrint(listCaliChl[0], byCaliType, (Byte)nRangeIndex, (byte)nCurSegmIndex), iWait));
                         Thread.Sleep(iWait);
+                        Boolean bAnyFailed = false;
 
                         foreach (CaliChannel caliChl in listCaliChl)
                         {
 
                             // Even when calibration mode fails, the unsampled high record is
-                            // stored under the segm+1 key. The short path looks up low values
-                            // under that key on the next segment, so the entry must exist.
+                            // stored under the segm+1 key, and the next segment takes the full
+                            // path again.
                             toolBox.toolTempChlID = _configCali.dicDevChlAndToolChlMap[caliChl.ToString()];
                             if (!_caliFunction.SetToolCaliModel(toolBox, toolBox.toolTempChlID, (Byte)CailEnum.ToolFunModel.Cali, (Byte)nRangeIndex, 0, 0))
                             {
@@ -307,6 +309,7 @@ namespace DorveMex.BLL
                                 // index, so the shared boundary point gets read only once.
                                 String strHigh = CaliCallMethod.EquiAdjustPrint(caliChl, byCaliType, (Byte)nRangeIndex, (Byte)(nCurSegmIndex + 1));
                                 dic_DealCaliDate[strHigh] = dicCaliDateHigh[caliChl];
+                                bAnyFailed = true;
                             }
                             else
                             {
@@ -337,6 +340,7 @@ namespace DorveMex.BLL
                                 // clear bReSetTool and returns an error text, which is empty on
                                 // success.
                                 AutoAdjustOneMultMr_MultiChl(ref TempDate, ref TempDate2, ref bReSetTool, ref cgdEnd, out stTemp);
+                                bAnyFailed |= bReSetTool;
                                 if (!String.IsNullOrWhiteSpace(stTemp))
                                 {
                                     _logInfo.SendTip(Common.Log.Leaver.Prompt, stTemp);
@@ -348,6 +352,7 @@ namespace DorveMex.BLL
                                 Thread.Sleep(iChlSwitchWait);
                             }
                         }
+                        bReSetTool = bAnyFailed;
                     }
                 }
                 else  //同一系列工具类（如同一台工具延长模块可能存在多个工具，只有一次切换工具过程，所以只有12只通道调整完后才调整相应的供电点的状态）
@@ -386,6 +391,7 @@ namespace DorveMex.BLL
                             EndCaliDateResult(TempDate, TempDate2, stTemp);
                         }
                         _logInfo.SendTip(Common.Log.Leaver.Prompt, stTemp);
+                        bReSetTool = true;
                         continue;
                     }
 
@@ -412,6 +418,7 @@ namespace DorveMex.BLL
                     _logInfo.SendTip(Common.Log.Leaver.Send, String.Format(Resource2.VoltageStabilizationTimeMs,
                             CaliCallMethod.EquiAdjustPrint(listCaliChl[0], byCaliType, (Byte)nRangeIndex, (byte)nCurSegmIndex), iWait));
                     Thread.Sleep(iWait);
+                    Boolean bAnyFailed = false;
 
                     foreach (CaliChannel caliChl in listCaliChl)
                     {
@@ -423,6 +430,7 @@ namespace DorveMex.BLL
                             _logInfo.SendTip(Common.Log.Leaver.Prompt, stTemp);
                             String strHigh = CaliCallMethod.EquiAdjustPrint(caliChl, byCaliType, (Byte)nRangeIndex, (Byte)(nCurSegmIndex + 1));
                             dic_DealCaliDate[strHigh] = dicCaliDateHigh[caliChl];
+                            bAnyFailed = true;
                         }
                         else
                         {
@@ -436,8 +444,8 @@ namespace DorveMex.BLL
                             //取出低点的值,衰减器校验时通道切换要把所有值都取出
                             String strLow = CaliCallMethod.EquiAdjustPrint(caliChl, byCaliType, (Byte)nRangeIndex, (Byte)nCurSegmIndex);
                             // Throws KeyNotFoundException if the previous segment left no entry
-                            // under this key. That happens when the previous segment was skipped
-                            // through continue after a failed tool switch.
+                            // under this key. A segment skipped after a failed tool switch sends
+                            // the next segment down the full path instead.
                             CaliGridDate LowDate = CaliCallMethod.GetInitCaliDate(caliChl, toolBox, multiBox, nRangeIndex, nCurSegmIndex, byCaliType, CailEnum.PointLoc.Low, Low, dic_DealCaliDate[strLow].ShowValue, dic_DealCaliDate[strLow].MeterValue);
                             _lowCaliDate = LowDate;
                             CaliGridDate HighDate = CaliCallMethod.GetInitCaliDate(caliChl, toolBox, multiBox, nRangeIndex, nCurSegmIndex, byCaliType, CailEnum.PointLoc.High, High, dicCaliDateHigh[caliChl].ShowValue, dicCaliDateHigh[caliChl].MeterValue);
@@ -458,6 +466,7 @@ namespace DorveMex.BLL
                             TempDate2.SetValue_Low = Low;
                             stTemp = "";
                             AutoAdjustOneMultMr_MultiChl(ref TempDate, ref TempDate2, ref bReSetTool, ref cgdEnd, out stTemp);
+                            bAnyFailed |= bReSetTool;
                             if (!String.IsNullOrWhiteSpace(stTemp))
                             {
                                 _logInfo.SendTip(Common.Log.Leaver.Prompt, stTemp);
@@ -469,6 +478,7 @@ namespace DorveMex.BLL
                             Thread.Sleep(iChlSwitchWait);
                         }
                     }
+                    bReSetTool = bAnyFailed;
                 }
                 // Stops the meter after each segment that completes. Segments skipped through
                 // continue leave it running.
