@@ -507,8 +507,7 @@ namespace DorveMex.BLL
             UpdatelistCaliGridDate(highCaliDate);
 
             // Queues the segment for the background writer. The writer consumes entries from index
-            // 0. The list is added to here and removed from on the writer thread with no lock in
-            // this code.
+            // 0. The list is locked while it is added to here and drained on the writer thread.
             ThredWriteKbClass tempThredWriteKbClass = new ThredWriteKbClass();
             tempThredWriteKbClass.caliChl = lowCaliDate.caliChl;
             tempThredWriteKbClass.byCaliType = lowCaliDate.byCaliType;
@@ -517,7 +516,10 @@ namespace DorveMex.BLL
             tempThredWriteKbClass.strError = strError;
             tempThredWriteKbClass.toolBox = lowCaliDate.toolBox;
             tempThredWriteKbClass.IsWriteKbToAllSeg = IsWriteKbToAllSeg;
-            _listThredWriteKbClass.Add(tempThredWriteKbClass);
+            lock (_listThredWriteKbClass)
+            {
+                _listThredWriteKbClass.Add(tempThredWriteKbClass);
+            }
         }
 
         /// <summary>
@@ -634,8 +636,11 @@ namespace DorveMex.BLL
                 UpdateCaliGridDateResult(caliChl, byCaliType, (byte)nRangeIndex, (byte)segIndex, strError);
                 // The entry is removed only after its slope and grid result are written. If an
                 // exception is thrown first, it stays queued.
-                if (_listThredWriteKbClass.Count > 0)
-                    _listThredWriteKbClass.RemoveAt(0);
+                lock (_listThredWriteKbClass)
+                {
+                    if (_listThredWriteKbClass.Count > 0)
+                        _listThredWriteKbClass.RemoveAt(0);
+                }
                 if (UpdateEvent != null)
                 {
                     // UpdateEvent is raised asynchronously so the writer does not wait on the

@@ -27,7 +27,7 @@ namespace DorveMex.BLL
             BTS.RefreshLanguage(_configCali.Language);
             #endregion
 
-            var lockObj = new object();
+            var lockObj = _listThredWriteKbClass;
             try
             {
                 List<ThredWriteKbClass> listWriteKb = new List<ThredWriteKbClass>();
@@ -155,8 +155,11 @@ namespace DorveMex.BLL
         private void EndWriteKb()
         {
             List<ThredWriteKbClass> listWriteKb = new List<ThredWriteKbClass>();
-            listWriteKb.AddRange(_listThredWriteKbClass);
-            _listThredWriteKbClass.Clear();
+            lock (_listThredWriteKbClass)
+            {
+                listWriteKb.AddRange(_listThredWriteKbClass);
+                _listThredWriteKbClass.Clear();
+            }
             foreach (ThredWriteKbClass threadParams in listWriteKb)
             {
                 CaliChannel chl = threadParams.caliChl;
@@ -591,9 +594,11 @@ namespace DorveMex.BLL
                                          || _configCali.autoCaliMode == NwCaliEnum.AutoCaliMode.Linux单机版)
                                     {
                                         // Same parity rule as the online selection above. In Linux
-                                        // standalone mode it differs from the earlier pairing rule
-                                        // and replaces it for the measurement.
-                                        var listMutual = _currListMutualCaliChl.Where(f => f.ChlID == 1 && caliChl.ChlID % 2 == 0 || f.ChlID == 2 && caliChl.ChlID % 2 == 1).ToList();
+                                        // standalone mode the earlier Linux pairing rule is kept
+                                        // for the measurement.
+                                        var listMutual = _currListMutualCaliChl.Where(f => _configCali.autoCaliMode == NwCaliEnum.AutoCaliMode.Linux单机版
+                                            ? (f.ChlID == 1 && caliChl.ChlID != 1 || f.ChlID == 2 && caliChl.ChlID == 1)
+                                            : (f.ChlID == 1 && caliChl.ChlID % 2 == 0 || f.ChlID == 2 && caliChl.ChlID % 2 == 1)).ToList();
                                         if (listMutual.Count > 0)
                                         {
                                             _currMutualCaliChl = listMutual[0];
