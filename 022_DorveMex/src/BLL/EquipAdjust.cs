@@ -638,11 +638,13 @@ namespace DorveMex.BLL
                 //主通道电压、辅通道电压
                 if (_configCali.CalTypeDefault || _configCali.CaliTypeSel.bCV)
                 {
-                        // Voltage is calibrated before the current ranges. Any failing type aborts
-                        // the rest of this channel and also skips EndWriteKb and the release
-                        // below.
+                        // Voltage is calibrated before the current ranges. A failing type aborts
+                        // the rest of this channel and skips EndWriteKb, but still ends
+                        // calibration and releases the channel.
                         if (!AdiustCaliType_IGBT(caliChl, toolBox, multiBox, 0, Common.Cail.CaliType.TYPE_CV))
                     {
+                        _caliFunction.ChlEndCali(caliChl.Box, caliChl.ChlID);
+                        _chlQccupy.Release(caliChl);
                         return;
                     }
                 }
@@ -660,7 +662,11 @@ namespace DorveMex.BLL
                         {
                             if (!AdiustCaliType_IGBT(caliChl, toolBox, multiBox, nRangeIndex,
                                 Common.Cail.CaliType.TYPE_CC))
+                            {
+                                _caliFunction.ChlEndCali(caliChl.Box, caliChl.ChlID);
+                                _chlQccupy.Release(caliChl);
                                 return;
+                            }
                         }
                         if (_configCali.CalTypeDefault || _configCali.CaliTypeSel.bDC)
                         {
@@ -671,7 +677,11 @@ namespace DorveMex.BLL
                             }
                             else if (!AdiustCaliType_IGBT(caliChl, toolBox, multiBox, nRangeIndex,
                                 Common.Cail.CaliType.TYPE_CCDC))
+                            {
+                                _caliFunction.ChlEndCali(caliChl.Box, caliChl.ChlID);
+                                _chlQccupy.Release(caliChl);
                                 return;
+                            }
                         }
                     }
                 }
