@@ -13,11 +13,13 @@ namespace DorveMex.BLL
     {
         /// <summary>
         /// Calibrates each channel together with its paired channel, then writes results and tears
-        /// down. Any failed setup or calibration step returns at once, skipping EndWriteKb and both
-        /// teardown loops.
+        /// down. Any failed setup or calibration step skips EndWriteKb and goes straight to the
+        /// teardown of the channels occupied so far.
         /// </summary>
         private void EquipAdjustAllChl_Mutual(List<CaliChannel> listCaliChl, List<CaliChannel> listMutualCaliChl, CailBox toolBox, CailBox multiBox)
         {
+            List<CaliChannel> occupiedCaliChl = new List<CaliChannel>();
+            List<CaliChannel> occupiedMutualChl = new List<CaliChannel>();
             foreach (CaliChannel caliChl in listCaliChl)
             {
                 // toolBox is shared by all channels, so its target channel must be set from the
@@ -29,10 +31,11 @@ namespace DorveMex.BLL
                 if (!this._chlQccupy.Qccupy(caliChl))
                 {
                     this._logInfo.SendTip(Leaver.Main, string.Format(Resource1.ChlFailedOccupyEndAdjustment, caliChl.ToString()));
-                    // Returns before later channels are occupied. Channels already handled in this
-                    // loop stay occupied and in calibration mode.
-                    return;
+                    // Stops before later channels are occupied. Channels already handled in this
+                    // loop are torn down below.
+                    goto Teardown;
                 }
+                occupiedCaliChl.Add(caliChl);
 
                 //工装进入（到指定工位，进入电压电流校准模式）
                 if (this._configCali.autoCaliMode == NwCaliEnum.AutoCaliMode.Normal || this._configCali.autoCaliMode == NwCaliEnum.AutoCaliMode.NoSway)
@@ -40,7 +43,7 @@ namespace DorveMex.BLL
                     if (!this._toolOperation.ToolChlStartCali(toolBox))
                     {
                         this._logInfo.SendTip(Leaver.Main, string.Format(Resource1.ToolEnterAdjustFailEndAdjust, toolBox.ToString()));
-                        return;
+                        goto Teardown;
                     }
                 }
 
@@ -48,7 +51,7 @@ namespace DorveMex.BLL
                 if (!this._caliFunction.ChlStartCali(caliChl.Box, caliChl.ChlID))//模块进入校准模式
                 {
                     this._logInfo.SendTip(Leaver.Main, string.Format(Resource1.ChlFailedEnterEndAdjustment, caliChl.ToString()));
-                    return;
+                    goto Teardown;
                 }
 
                 //关闭通道
@@ -70,14 +73,15 @@ namespace DorveMex.BLL
                 if (!this._chlQccupy.Qccupy(caliChl))
                 {
                     this._logInfo.SendTip(Leaver.Main, string.Format(Resource1.ChlFailedOccupyEndAdjustment, caliChl.ToString()));
-                    return;
+                    goto Teardown;
                 }
+                occupiedMutualChl.Add(caliChl);
 
                 //待测试品进入校准模式
                 if (!this._caliFunction.ChlStartCali(caliChl.Box, caliChl.ChlID))//模块进入校准模式
                 {
                     this._logInfo.SendTip(Leaver.Main, string.Format(Resource1.ChlFailedEnterEndAdjustment, caliChl.ToString()));
-                    return;
+                    goto Teardown;
                 }
 
                 //关闭通道
@@ -99,7 +103,7 @@ namespace DorveMex.BLL
                     {
                         // A failed voltage calibration stops the whole pass, so no readback or
                         // current range runs.
-                        return;
+                        goto Teardown;
                     }
                 }
 
@@ -117,7 +121,7 @@ namespace DorveMex.BLL
                     {
                         if (!this.AdiustCaliType_MutualCali(listCaliChl, listMutualCaliChl, toolBox, multiBox, 0, 19))
                         {
-                            return;
+                            goto Teardown;
                         }
                     }
                 }
@@ -137,7 +141,7 @@ namespace DorveMex.BLL
                         {
                             if (!this.AdiustCaliType_MutualCali(listCaliChl, listMutualCaliChl, toolBox, multiBox, caliRangeindex, 18))
                             {
-                                return;
+                                goto Teardown;
                             }
                         }
 
@@ -155,7 +159,7 @@ namespace DorveMex.BLL
                             {
                                 if (!this.AdiustCaliType_MutualCali(listCaliChl, listMutualCaliChl, toolBox, multiBox, caliRangeindex, 20))
                                 {
-                                    return;
+                                    goto Teardown;
                                 }
                             }
                         }
@@ -169,7 +173,7 @@ namespace DorveMex.BLL
                 {
                     if (!this.AdiustCaliType_MutualCali(listCaliChl, listMutualCaliChl, toolBox, multiBox, 0, 33))
                     {
-                        return;
+                        goto Teardown;
                     }
                 }
             }
@@ -181,8 +185,9 @@ namespace DorveMex.BLL
 
 
             // Teardown order per channel is shut, exit calibration mode, move the fixture out,
-            // release. Failures are only logged so that every channel still gets released.
-            foreach (CaliChannel caliChl in listCaliChl)
+            // release. Failures are only logged so that every occupied channel still gets released.
+            Teardown:
+            foreach (CaliChannel caliChl in occupiedCaliChl)
             {
                 //关闭通道
                 if (!this._chlQccupy.ChlShut(caliChl))
@@ -219,7 +224,7 @@ namespace DorveMex.BLL
 
             // Paired channels follow the same order without the fixture step, matching their
             // setup.
-            foreach (CaliChannel caliChl in listMutualCaliChl)
+            foreach (CaliChannel caliChl in occupiedMutualChl)
             {
                 //关闭通道
                 if (!this._chlQccupy.ChlShut(caliChl))
