@@ -127,6 +127,7 @@ namespace DorveMex.BLL
                 foreach (Common.Cail.CaliChannel caliChl in caliChlListDV)
                 {
                     string strErrTemp = string.Empty;
+                    _caliDateTemp = null;
                     if (_configCali.CheckWireSeqTestByCC)
                     {
                         setValue = _configCali.WireSeqCurSetValue;
@@ -144,9 +145,8 @@ namespace DorveMex.BLL
                         //第二步，设置线序1 - 同名通道，线序2通道。
                         CaliOneChnl(caliChlListDI[index], dicToolBox, setValue, (byte)Common.Cail.CaliType.VOLT_DC_WIRE_SEQUENCE2, index, listCaliMainChlUncheck);
                     }
-                    // _caliDateTemp is a field, not a local, so it keeps the last record created
-                    // by any channel method. It is null only until the first record is built in
-                    // this instance.
+                    // _caliDateTemp is a field, not a local. It is cleared before each pair, so it
+                    // holds only a record built for the current pair.
                     if (_caliDateTemp != null)
                     {
                         // When a record exists, the limit verdict replaces any error text the
@@ -221,6 +221,7 @@ namespace DorveMex.BLL
                     setValue = _configCali.WireSeqCurSetValue;
 
                     string strErrTemp = string.Empty;
+                    _caliDateTemp = null;
                     if (caliChlListDI.Count == 0)
                     {
                         // Only the no-aux path is used when there are no DI channels. The choice
@@ -273,6 +274,11 @@ namespace DorveMex.BLL
         /// <param name="precIndex"></param>
         private void CaliOneChnl(Common.Cail.CaliChannel caliChl, Dictionary<string, Common.Cail.CailBox> dicToolBox, double setValue, byte caliType, int precIndex, List<Common.Cail.CaliChannel> listCaliMainChlUncheck)
         {
+            // Step 2 works on the record built by step 1 of the same pair.
+            if (caliType == (byte)Common.Cail.CaliType.VOLT_DC_WIRE_SEQUENCE2 && _caliDateTemp == null)
+            {
+                return;
+            }
             //获取通道对应的量程索引
             int range = Common.Cail.Calculate.BoxCalc.GetUserRange(caliChl.Box, caliType, setValue);
             // A range of -1 means no user range fits setValue for this caliType. The channel is
@@ -300,6 +306,8 @@ namespace DorveMex.BLL
                 _logInfo.SendTip(Common.Log.Leaver.ERROR, string.Format(Common.Resource.Resource1.FailToOccupyChannelEndTypeOfCalibration, caliChl.ToString()));
                 return;
             }
+            try
+            {
 
             //退出自动校准,即解锁通道  通道结束校准
             if (!_caliFunction.ChlEndCali(caliChl.Box, caliChl.ChlID))
@@ -468,13 +476,17 @@ namespace DorveMex.BLL
                 }
             }
 
-            //通道关闭
-            _chlQccupy.ChlShut(caliChl);
-
-            //通道释放
-            if (!_chlQccupy.Release(caliChl))
+            }
+            finally
             {
-                _logInfo.SendTip(Common.Log.Leaver.ERROR, string.Format(Common.Resource.Resource1.QccupyReleaseFailedEndAdjus, caliChl.ToString()));
+                //通道关闭
+                _chlQccupy.ChlShut(caliChl);
+
+                //通道释放
+                if (!_chlQccupy.Release(caliChl))
+                {
+                    _logInfo.SendTip(Common.Log.Leaver.ERROR, string.Format(Common.Resource.Resource1.QccupyReleaseFailedEndAdjus, caliChl.ToString()));
+                }
             }
 
             //获取进行电压设置时的  通道之间等待时间
@@ -516,12 +528,20 @@ namespace DorveMex.BLL
             Common.Cail.CailBox toolToChl = dicToolBox[caliChl.ToString()];
             toolToChl.toolTempChlID = configCali.dicDevChlAndToolChlMap[caliChl.ToString()];
             //通道占用
-            if (!_chlQccupy.Qccupy(caliChl) || !_chlQccupy.Qccupy(caliChlAux))
+            bool bMainOccupied = _chlQccupy.Qccupy(caliChl);
+            if (!bMainOccupied || !_chlQccupy.Qccupy(caliChlAux))
             {
+                if (bMainOccupied)
+                {
+                    _chlQccupy.Release(caliChl);
+                }
                 strErr = string.Format(Common.Resource.Resource1.FailToOccupyChannelEndTypeOfCalibration, caliChl.ToString());
                 _logInfo.SendTip(Common.Log.Leaver.ERROR, strErr);
                 return;
             }
+            bool bSampled = false;
+            try
+            {
 
             //退出自动校准,即解锁通道  通道结束校准
             if (!_caliFunction.ChlEndCali(caliChl.Box, caliChl.ChlID) || !_caliFunction.ChlEndCali(caliChlAux.Box, caliChlAux.ChlID))
@@ -560,7 +580,7 @@ namespace DorveMex.BLL
             }
             //单盒1.6ACMA
             else if (_configCali.autoCaliMode == Common.Cail.NwCaliEnum.AutoCaliMode.CaliModeXwj_8800 &&
-                toolToChl.RangeType == Common.Cail.CailEnum.eToolRangeType.TOOL_RANGE_1_6ACXZDC)
+                toolToChl.RangeType == Common.Cail.CailEnum.eToolRangeType.TOOL_RANGE_1_6ACXZDC && listMutualCaliChl != null)
             {
                 // The partner channel comes from listMutualCaliChl by matching ChlID, not from the
                 // main list.
@@ -701,6 +721,15 @@ namespace DorveMex.BLL
 
             //采集值 并设置
             _sample.DlgSampleMr_LineSequence2CC(ref _caliDateTemp, caliChlAux, range);
+            bSampled = true;
+            }
+            finally
+            {
+                if (!bSampled)
+                {
+                    ShutAndReleaseChls(caliChl, caliChlAux, toolToChl, listMutualCaliChl);
+                }
+            }
 
             //通道关闭
             _chlQccupy.ChlShut(caliChl);
@@ -835,6 +864,9 @@ namespace DorveMex.BLL
                 _logInfo.SendTip(Common.Log.Leaver.ERROR, strErr);
                 return;
             }
+            bool bSampled = false;
+            try
+            {
 
             //退出自动校准,即解锁通道  通道结束校准
             if (!_caliFunction.ChlEndCali(caliChl.Box, caliChl.ChlID))
@@ -871,7 +903,7 @@ namespace DorveMex.BLL
             }
             //单盒1.6ACMA
             else if (_configCali.autoCaliMode == Common.Cail.NwCaliEnum.AutoCaliMode.CaliModeXwj_8800 &&
-                toolToChl.RangeType == Common.Cail.CailEnum.eToolRangeType.TOOL_RANGE_1_6ACXZDC)
+                toolToChl.RangeType == Common.Cail.CailEnum.eToolRangeType.TOOL_RANGE_1_6ACXZDC && listMutualCaliChl != null)
             {
                 List<Common.Cail.CaliChannel> caliChlList = listMutualCaliChl.Where(f => f.ChlID == caliChl.ChlID).ToList();
                 if (caliChlList.Count > 0)
@@ -989,6 +1021,15 @@ namespace DorveMex.BLL
             //采集值
             Common.Cail.CaliChannel caliChlAux = null;
             _sample.DlgSampleMr_LineSequence2CC(ref _caliDateTemp, caliChlAux, range);
+            bSampled = true;
+            }
+            finally
+            {
+                if (!bSampled)
+                {
+                    ShutAndReleaseChls(caliChl, null, toolToChl, listMutualCaliChl);
+                }
+            }
 
             //通道关闭
             _chlQccupy.ChlShut(caliChl);
@@ -1078,6 +1119,49 @@ namespace DorveMex.BLL
             _logInfo.SendTip(Common.Log.Leaver.INFO, string.Format(Common.Resource.Resource2.ChannelSwitchingWaitingTimeBetweenChannelsMs, caliChl.ToString(), iWaitVal));
             System.Threading.Thread.Sleep(iWaitVal);
 
+        }
+
+        /// <summary>
+        /// 中途退出时关闭并释放已占用的通道
+        /// </summary>
+        private void ShutAndReleaseChls(Common.Cail.CaliChannel caliChl, Common.Cail.CaliChannel caliChlAux, Common.Cail.CailBox toolToChl, List<Common.Cail.CaliChannel> listMutualCaliChl)
+        {
+            _chlQccupy.ChlShut(caliChl);
+            _chlQccupy.Release(caliChl);
+            if (caliChlAux != null)
+            {
+                _chlQccupy.ChlShut(caliChlAux);
+                _chlQccupy.Release(caliChlAux);
+            }
+            if (caliChl.Box.boxType != Common.Cail.CailEnum.BoxType.VOLT)
+            {
+                return;
+            }
+            if (toolToChl.RangeType == Common.Cail.CailEnum.eToolRangeType.TOOL_RANGE_1_6ACXZ)
+            {
+                if (caliChl.ChlID == 2)
+                {
+                    _chlQccupy.MutualChlShut(caliChl, 1);
+                    _caliFunction.ChlEndCali(caliChl.Box, 1);
+                    _chlQccupy.Release_caliMutualChl(caliChl, 1);
+                }
+                else
+                {
+                    _chlQccupy.MutualChlShut(caliChl, 2);
+                    _caliFunction.ChlEndCali(caliChl.Box, 2);
+                    _chlQccupy.Release_caliMutualChl(caliChl, 2);
+                }
+            }
+            else if (toolToChl.RangeType == Common.Cail.CailEnum.eToolRangeType.TOOL_RANGE_1_6ACXZDC && listMutualCaliChl != null)
+            {
+                List<Common.Cail.CaliChannel> caliChlList = listMutualCaliChl.Where(f => f.ChlID == caliChl.ChlID).ToList();
+                if (caliChlList.Count > 0)
+                {
+                    _chlQccupy.ChlShut(caliChlList[0]);
+                    _caliFunction.ChlEndCali(caliChlList[0].Box, caliChlList[0].ChlID);
+                    _chlQccupy.Release(caliChlList[0]);
+                }
+            }
         }
 
         /// <summary>
