@@ -347,10 +347,16 @@ namespace DorveMex.BLL
                 while (true)
                 {
                     double dMeterValue;
-                    // The return value is ignored, so after a failed read dValue is 0 and that 0
-                    // is stored as the current meter value.
-                    GetMultValue(out dMeterValue);
-                    _dActualMultValue = dMeterValue;
+                    // Only a successful read updates the current meter value; after a failed
+                    // read the loop waits briefly before trying again.
+                    if (GetMultValue(out dMeterValue))
+                    {
+                        _dActualMultValue = dMeterValue;
+                    }
+                    else
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
                 }
             }
             catch (System.Threading.ThreadAbortException)
