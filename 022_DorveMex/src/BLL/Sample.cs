@@ -668,10 +668,10 @@ namespace DorveMex.BLL
                 {
                     return false;
                 }
-                // Both conversions take their range from the same byCaliType and nRangeIndex.
-                double volRangVal = BoxCalc.GetRangeVal(caliChl.Box, nRangeIndex, byCaliType);
+                // The quantity matching byCaliType uses nRangeIndex; the other uses its box maximum range.
+                double volRangVal = CaliType.GetMultType(byCaliType) == CailEnum.MultType.current ? BoxCalc.GetBoxMaxVoltRangeVal(caliChl.Box) : BoxCalc.GetRangeVal(caliChl.Box, nRangeIndex, byCaliType);
                 fVoltValue = BoxKBCalc.VoltageLongToFloat(caliChl.Box, sampMessage.VolValue, volRangVal, CailEnum.DA_ADType.AD1);
-                double currRangVal = BoxCalc.GetRangeVal(caliChl.Box, nRangeIndex, byCaliType);
+                double currRangVal = CaliType.GetMultType(byCaliType) == CailEnum.MultType.current ? BoxCalc.GetRangeVal(caliChl.Box, nRangeIndex, byCaliType) : BoxCalc.GetBoxMaxCurrRangeVal(caliChl.Box);
                 fCurValue = BoxKBCalc.CurrentLongToFloat(caliChl.Box, sampMessage.CurrValue, currRangVal, CailEnum.DA_ADType.AD1);
             }
             else//辅助型
