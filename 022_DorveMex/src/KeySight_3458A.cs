@@ -254,9 +254,14 @@ namespace DorveMex
                 str += "MFORMAT DINT;";		// Reading memory format
                 str += "OFORMAT ASCII;";		// Set output in ASCII format
 
-                // Send checks IsConnected, which is still false at this point, so this call
-                // returns false and no setup string is written.
+                // Send checks IsConnected, so the flag is set first; if the setup write fails the
+                // session is closed again.
+                _isConnected = true;
                 _isConnected = Send(str);
+                if (!IsConnected)
+                {
+                    Disconnect();
+                }
                 return IsConnected;
             }
             catch (Exception ex)
@@ -483,6 +488,7 @@ namespace DorveMex
                 // call.
                 _multimeterImp = null;
                 _resourceManager = null;
+                _isConnected = false;
             }
         }
 
