@@ -568,6 +568,10 @@ namespace DorveMex.Methods
                 {
                     List<Device> listDev = client.LookForAllDev();
                     LogNC.LogHit(Resource.QueryAllDevicesOnlineStart);
+                    if (listDev == null)
+                    {
+                        continue;
+                    }
                     // Box and channel info is cleared before the devices are walked. Devices
                     // already in the tree are skipped below and are not rebuilt.
                     client.RemoveCaliBoxChlInfo();
