@@ -290,5 +290,34 @@ namespace BTS.Tests
             Assert.True(after.Length > before.Length);
             Assert.Equal(before.Count(IsAdd) + 1, after.Count(IsAdd));
         }
+
+        [Fact]
+        public void DbcSavedUnderACommaCultureReadsBackItsScaling()
+        {
+            MsgSubPackTAddS adds = new MsgSubPackTAddS();
+            DBCFilePros pros = new DBCFilePros();
+            TagBusType bus = TagBusType.eModeCanBus;
+            VirtualDBCSwitchVarS sw = new VirtualDBCSwitchVarS();
+            winFormManageDBC dbc = new winFormManageDBC(new ConstomVarS(), ref adds, ref pros, EnumShowMode.eShowMode_Normal, true, "", "", false, false, ref bus, ref sw);
+            MsgSubPack sig = new MsgSubPack { m_dwMsgID = 256, m_vcchMsgName = "Bat".ToCharArray(), m_vcchName = "Volt".ToCharArray(),
+                m_vcchUniqueName = "Volt".ToCharArray(), m_dwBisCount = 16, m_dFactor = 0.1, m_dOffset = -0.5, m_dMin = 0, m_dMax = 6553.5 };
+            dbc.m_vcMsgSubPack.Add(sig);
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.True(dbc.SaveDBCFile(1, false, "Bat.dbc", _dir));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+                dbc.Dispose();
+            }
+            MsgPackS read = new MsgPackS();
+            string file = Path.Combine(_dir, "Bat.dbc");
+            Assert.True(read.LoadFromDBCFile(ref file));
+            MsgSubPack back = Assert.Single(Assert.Single(read.m_vcMsgPack).m_vcMsgSubPack);
+            Assert.Equal(new[] { 0.1, -0.5, 0, 6553.5 }, new[] { back.m_dFactor, back.m_dOffset, back.m_dMin, back.m_dMax });
+        }
     }
 }
