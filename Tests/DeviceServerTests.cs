@@ -131,5 +131,17 @@ namespace BTS.Tests
             WaitFor(() => BTSDALib.StepHelper.GetStep(chl, "127.0.0.1", false).ListStep.Count == 1, "the reset's steps saved with the test");
             WaitFor(() => chl.WorkTypee == WorkType.type.Finish, "channel 6 finished by the new 5 s");
         }
+
+        [Fact]
+        public void Formation_results_reach_the_lines_plc_whole()
+        {
+            WaitFor(() => _client.LookForChls(Plus, 1).Count == 8, "channels of device 1");
+            // fixture 2's results of three channels: OK, NG, OK
+            _client.SendFormationResult(Plus, 1, 2, (byte)Device.PlcType.N112, false, new[] { 1, 0, 1 });
+            Plc plc = _server.Dev((byte)Plus, 1).Plc;
+            WaitFor(() => { lock (plc) return plc.Results.ContainsKey(2); }, "the results on the PLC");
+            byte[] bytes = plc.Results[2].Item2;
+            Assert.Equal(new[] { 1, 0, 1 }, Enumerable.Range(0, bytes.Length / 4).Select(i => BitConverter.ToInt32(bytes, i * 4)));
+        }
     }
 }
