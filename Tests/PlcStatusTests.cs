@@ -91,5 +91,23 @@ namespace BTS.Tests
             Assert.Equal(2, backup.GetPlcStatus(Device.PLCWholeStatus.type.WHOLE_PLC_TYPE_BYTE, 1));
             Assert.Equal(-1, backup.GetPlcStatus(Device.PLCWholeStatus.type.Blower, 3));
         }
+
+        [Fact]
+        public void Au80CoolingFixturesKeepTheirOwnPressuresAndTemperatures()
+        {
+            var dev = new Device();
+            var au = SELNEVEX.TProtoPlcStatus_AU.CreateBuilder();
+            for (uint level = 1; level <= 2; level++)
+                au.AddColdFix(SELNEVEX.TProtoAUStatus.CreateBuilder().SetFixLevel(level).AddStatus(SELNEVEX.TProtoAUStatusItem.DefaultInstance)
+                    .AddSetPress(level * 1.5f).AddRealPress(level * 0.5f).AddFixComeFrom(level).AddTemp(20 + level));
+            var proto = SELNEVEX.TPacketPlcStatus.CreateBuilder().SetPlcType(3).SetAU(au).BuildPartial();
+            var client = (Client)FormatterServices.GetUninitializedObject(typeof(Client));
+            typeof(Client).GetMethod("SetPlcStatusAU80", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(client, new object[] { dev, proto });
+
+            Assert.Equal(2, dev.PlcM2AUStatus.ListCoolStatus.Count);
+            var cool = dev.PlcM2AUStatus.ListCoolStatus;
+            Assert.Equal(new object[] { 15f, 5f, 1, 210f, 30f, 10f, 2, 220f },
+                new object[] { cool[0].PressSet, cool[0].Press, cool[0].ComeFrom, cool[0].ListTemp[0], cool[1].PressSet, cool[1].Press, cool[1].ComeFrom, cool[1].ListTemp[0] });
+        }
     }
 }
