@@ -191,5 +191,18 @@ namespace BTS.Tests
                 Assert.Matches("voltage=\"-?\\d+\\.\\d{4}\"", reply);
             });
         }
+
+        [Fact]
+        public void Inquire_reports_a_signed_custom_short_of_minus_one_as_minus_one()
+        {
+            var chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS82, DevID = 1, ChlID = 1 };
+            var aux = new AuxChl { AuxID = 1, ChlType = ChlType.type.NDC_KEY_INDEX };
+            aux.ListCustomDataType.Add((int)DataFlag.Custom.CUSTOM_SHORT);
+            aux.ListCustomData.Add(-1);
+            chl.ListAuxChl.Add(aux);
+            var resp = new BTS.PipeAPI.PacketInquireResp();
+            resp.ListChl.Add(new Tuple<Channel, int, string>(chl, 1, ""));
+            Assert.Contains("CUSTOM_SHORT1_1=\"-1\"", resp.Encode());
+        }
     }
 }
