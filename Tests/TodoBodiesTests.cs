@@ -151,5 +151,20 @@ namespace BTS.Tests
             map.ListSignalItem.Add(new AdapterReadElement { GloIndex = 7 });
             Assert.True(map.JudgeMapSigChange(config));
         }
+
+        /// <summary>A loop's sub-steps are sent with the parent's rate mode and nominal capacity.</summary>
+        [Fact]
+        public void StartSendsTheSubStepWithTheParentsRateModeAndCapacity()
+        {
+            var sub = new Step();
+            sub.ListStep.Add(new StepItem(StepType.type.rest) { StepID = 1 });
+            var step = new Step { RateTypee = Step.RateType.Value_5mAh_Per_g, SpecificCap = "2.5" };
+            step.ListStep.Add(new StepItem(StepType.type.sub) { StepID = 1, SubStep = sub });
+
+            var proto = (TPacketStepData)Call(new CmdStart85(null, 0, 1), "GetStepToProto", step);
+            TPacketStepData sent = proto.StepInfoList[0].SubStep;
+            Assert.Equal((uint)Step.RateType.Value_5mAh_Per_g, sent.RateMode);
+            Assert.Equal(2.5f, sent.NominalCap.Value);
+        }
     }
 }
