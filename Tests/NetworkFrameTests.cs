@@ -122,5 +122,18 @@ namespace BTS.Tests
             Assert.Equal(-5, Packet.CheckPacket(buf));
             Assert.True(new PacketLogin().Decode(buf.ToArray()) < 0);
         }
+
+        /// <summary>The start reply lists each channel that did not start after the count (channel, status).</summary>
+        [Fact]
+        public void DevStartReplyCarriesTheEntryOfAChannelThatDidNotStart()
+        {
+            var none = new List<byte>();
+            new NetworkBase.DevStartPacket().Encode(none);
+            var rsp = new NetworkBase.DevStartPacket();
+            rsp.ListChnlmes.Add(new NetworkBase.DevStartPacket.ChnlMesStruct { ChnlIndex = 2, Finished = true, Result = false });
+            var one = new List<byte>();
+            rsp.Encode(one);
+            Assert.Equal(none.Count + 4, one.Count);
+        }
     }
 }
