@@ -32,5 +32,30 @@ namespace BTS.Tests
             Assert.Contains("错误", lines[1]);
             Assert.EndsWith("failed", lines[1]);
         }
+
+        private class PathLog : Log
+        {
+            public StreamWriter Open(string path)
+            {
+                try { CreateLog(path); } catch (Exception) { }
+                return LogFileWriter;
+            }
+        }
+
+        [Fact]
+        public void ALogFileThatCouldNotBeOpenedIsOpenedOnTheNextWrite()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "btslog" + Guid.NewGuid().ToString("N"));
+            string file = Path.Combine(dir, "Test.log");
+            PathLog log = new PathLog();
+            Directory.CreateDirectory(file);
+            Assert.Null(log.Open(file));
+
+            Directory.Delete(file);
+            StreamWriter writer = log.Open(file);
+            Assert.NotNull(writer);
+            writer.Close();
+            Directory.Delete(dir, true);
+        }
     }
 }
