@@ -1,4 +1,8 @@
+using System;
 using System.IO;
+using System.Reflection;
+using AutoLineLogistics.Process.GetStep;
+using AutoLineLogistics.Static;
 using Common;
 using Common.IoDirFile;
 using Common.Merge;
@@ -49,6 +53,38 @@ namespace BTS.Tests
 
             live.ListStatus[0].AirPressure = -60;
             Assert.False(backup.ListStatus[0].Equal(live.ListStatus[0]));
+        }
+
+        [Fact]
+        public void StepCheckOpensOneCheckWindowAndACancelledCheckDoesNotGoOn()
+        {
+            FieldInfo config = typeof(ConfigVariable).GetField("_configPlus", BindingFlags.NonPublic | BindingFlags.Instance);
+            object oldConfig = config.GetValue(ConfigVariable.Instance);
+            int shown = 0;
+            // the check window as MiniCell shows it: both flags cleared while it is open
+            Action<AutoLinePlusConfig.FixStatusPlus> window = f => { shown++; f.bCheckStep = false; f.bCloseCheckStep = false; };
+            config.SetValue(ConfigVariable.Instance, new AutoLinePlusConfig.AutoLineConfigPlus { IsCheckStep = true });
+            LocalStep.AutoLineStepCheck += window;
+            try
+            {
+                AutoLinePlusConfig.FixStatusPlus fix = new AutoLinePlusConfig.FixStatusPlus { FixtureID = 1 };
+                Assert.False(LocalStep.StepCheck(fix));
+                Assert.False(LocalStep.StepCheck(fix));
+                Assert.Equal(1, shown);
+
+                fix.bCloseCheckStep = true; // cancelled
+                Assert.False(LocalStep.StepCheck(fix));
+                Assert.Equal(2, shown);
+
+                fix.bCheckStep = true; // confirmed
+                fix.bCloseCheckStep = true;
+                Assert.True(LocalStep.StepCheck(fix));
+            }
+            finally
+            {
+                LocalStep.AutoLineStepCheck -= window;
+                config.SetValue(ConfigVariable.Instance, oldConfig);
+            }
         }
     }
 }
