@@ -146,5 +146,22 @@ namespace BTS.Tests
                 client.Dispose();
             frame.Dispose();
         }
+
+        [Fact]
+        public void RecoveryCopiesBackAFileMissingFromTheInstallFolder()
+        {
+            string backup = Path.Combine(_folder, "backup"), dest = Path.Combine(_folder, "client");
+            Directory.CreateDirectory(backup);
+            Directory.CreateDirectory(dest);
+            File.WriteAllText(Path.Combine(backup, "BTS.exe"), "old exe");
+            File.WriteAllText(Path.Combine(backup, "Common.dll"), "old dll");
+            File.WriteAllText(Path.Combine(dest, "BTS.exe"), "new exe");
+
+            Type helper = typeof(UpdateProcess).Assembly.GetType("SoftwareVersionUpdate.Helpers.FileHelper");
+            object instance = helper.GetProperty("Instance").GetValue(null);
+            Assert.True((bool)helper.GetMethod("RecoverDirectory").Invoke(instance, new object[] { backup, dest }));
+            Assert.Equal("old exe", File.ReadAllText(Path.Combine(dest, "BTS.exe")));
+            Assert.Equal("old dll", File.ReadAllText(Path.Combine(dest, "Common.dll")));
+        }
     }
 }
