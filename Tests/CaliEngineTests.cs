@@ -279,5 +279,23 @@ namespace BTS.Tests
         {
             return DorveMex.TempmeterEnum.GetCmd(DorveMex.TempmeterEnum.TempComponentTypes.ThermalResistor_Pt100);
         }
+
+        [Fact]
+        public void KB_upload_with_no_server_keeps_every_devices_values_offline()
+        {
+            CaliKBValue_Upload.WriteIni_GetCaliTaskID("KBValueTime", new DateTime(2026, 1, 2, 3, 4, 6).ToString());
+            string file = Path.Combine(Common.BTS.ConfigDir(), "CaliUpFailedKBValue", "CaliKBData20260102030406.ini");
+            if (File.Exists(file)) File.Delete(file);
+            var batch = new List<Common.Cail.Calculate.KBValue>();
+            foreach (ushort dev in new ushort[] { 1, 2 })
+            {
+                var kb = new Common.Cail.Calculate.KBValue { ZwjIP = "127.0.0.1", Devid = dev, Chlid = 1, byCaliType = CaliType.CV };
+                kb.dicCaliTaskID["127.0.0.1_" + dev] = 80 + dev;
+                batch.Add(kb);
+            }
+            new CaliKBValue_Upload(_log).KBValue_Upload(batch);
+            List<string> queued = Serializer.DeserializeBinary<List<string>>(file, System.Text.Encoding.UTF8, "test") ?? new List<string>();
+            Assert.True(queued.Any(q => q.Contains("\"task_id\":81")) && queued.Any(q => q.Contains("\"task_id\":82")), string.Join("\n", queued) + "\n" + _log);
+        }
     }
 }
