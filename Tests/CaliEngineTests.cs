@@ -297,5 +297,24 @@ namespace BTS.Tests
             List<string> queued = Serializer.DeserializeBinary<List<string>>(file, System.Text.Encoding.UTF8, "test") ?? new List<string>();
             Assert.True(queued.Any(q => q.Contains("\"task_id\":81")) && queued.Any(q => q.Contains("\"task_id\":82")), string.Join("\n", queued) + "\n" + _log);
         }
+
+        [Fact]
+        public void RT_data_upload_with_no_server_keeps_every_devices_rows_offline()
+        {
+            CaliRTData_Upload.WriteIni_GetCaliTaskID("RTDataTime", new DateTime(2026, 1, 2, 3, 4, 7).ToString());
+            string file = Path.Combine(Common.BTS.ConfigDir(), "CaliUpFailedData", "CaliRTData20260102030407.ini");
+            if (File.Exists(file)) File.Delete(file);
+            var batch = new List<CaliGridDate>();
+            foreach (ushort dev in new ushort[] { 1, 2 })
+            {
+                var box = new CailBox(Plus, dev, 0, new Device());
+                box.dicCaliTaskID["_" + dev] = 90 + dev;
+                batch.Add(new CaliGridDate { caliChl = new CaliChannel(box, 0), byCaliType = CaliType.CV, SetValue = 3.5, dRangeVal = 5 });
+            }
+            var dicSeqId = new Dictionary<long, short>();
+            new CaliRTData_Upload(_log).RTData_Upload(batch, ref dicSeqId);
+            List<string> queued = Serializer.DeserializeBinary<List<string>>(file, System.Text.Encoding.UTF8, "test") ?? new List<string>();
+            Assert.True(queued.Any(q => q.Contains("\"task_id\":91")) && queued.Any(q => q.Contains("\"task_id\":92")), string.Join("\n", queued) + "\n" + _log);
+        }
     }
 }
