@@ -316,5 +316,21 @@ namespace BTS.Tests
             List<string> queued = Serializer.DeserializeBinary<List<string>>(file, System.Text.Encoding.UTF8, "test") ?? new List<string>();
             Assert.True(queued.Any(q => q.Contains("\"task_id\":91")) && queued.Any(q => q.Contains("\"task_id\":92")), string.Join("\n", queued) + "\n" + _log);
         }
+
+        [Fact]
+        public void RT_data_upload_before_any_success_keeps_its_rows_offline()
+        {
+            // no upload has succeeded yet, so no time of the last success is recorded
+            CaliRTData_Upload.WriteIni_GetCaliTaskID("RTDataTime", "");
+            string file = Path.Combine(Common.BTS.ConfigDir(), "CaliUpFailedData", "CaliRTData00010101000000.ini");
+            if (File.Exists(file)) File.Delete(file);
+            var box = new CailBox(Plus, 3, 0, new Device());
+            box.dicCaliTaskID["_3"] = 93;
+            var batch = new List<CaliGridDate> { new CaliGridDate { caliChl = new CaliChannel(box, 0), byCaliType = CaliType.CV, SetValue = 3.5, dRangeVal = 5 } };
+            var dicSeqId = new Dictionary<long, short>();
+            new CaliRTData_Upload(_log).RTData_Upload(batch, ref dicSeqId);
+            List<string> queued = Serializer.DeserializeBinary<List<string>>(file, System.Text.Encoding.UTF8, "test") ?? new List<string>();
+            Assert.True(queued.Any(q => q.Contains("\"task_id\":93")), string.Join("\n", queued) + "\n" + _log);
+        }
     }
 }
