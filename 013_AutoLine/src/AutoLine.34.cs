@@ -161,7 +161,7 @@ namespace AutoLine
 
                         // The step list must be decoded before the BackCharging branch reads step
                         // limits from MainStep.ListStep.
-                        ProtoStep.Decode(listStep, chl.ChgCurrRange, chl.DevType, MainStep, false);
+                        ProtoStep.Decode(listStep, curr_chl.ChgCurrRange, chl.DevType, MainStep, false);
                         ndcFilePath.ListDbc = MainStep.ListDbc;
                         ndcFilePath.Smbus = MainStep.Smbus;
                         ndcFilePath.CusVarGroup = MainStep.CusVarGroup;
