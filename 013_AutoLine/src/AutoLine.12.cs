@@ -377,6 +377,10 @@ namespace AutoLine
                 LogFile.LogErr("ExoprtELTENOFormData" + e.ToString());
                 return false;
             }
+            finally
+            {
+                ndcFile.CloseFile();
+            }
         }
 
         private bool SetDataToELTENO(FixtureStatus fix, FormData formData, string barCode, string startTime)
@@ -662,6 +666,10 @@ namespace AutoLine
             {
                 LogFile.LogErr("ExoprtELTENOCapData" + e.ToString());
                 return false;
+            }
+            finally
+            {
+                ndcFile.CloseFile();
             }
         }
 

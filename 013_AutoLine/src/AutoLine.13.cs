@@ -370,6 +370,7 @@ namespace AutoLine
         bool GetN4C2ExcelBackupData(FixtureStatus fix, FixtureConfig fixConfig, DateTime exportTime, out string fileName)
         {
             fileName = string.Empty;
+            NdcFile _ndcFile = new NdcFile();
             try
             {
                 // A new data object is created on every call, so a failed call leaves a partly
@@ -444,7 +445,6 @@ namespace AutoLine
                 _currN4C2ExcelData.StartTime = sTime.ToString("yyyy-MM-dd HH:mm:ss");
                 _currN4C2ExcelData.EndTime = endTime.ToString("yyyy-MM-dd HH:mm:ss");
                     
-                NdcFile _ndcFile = new NdcFile();
                 // A local data file path recorded on the fixture is used first. The database
                 // lookup runs only when no path is stored for this index.
                 if (!fix.DicMainNdcPath.ContainsKey(fixConfig.Index))//存放的是本地散盘路径，为减少服务器压力而设计的一套流程
@@ -633,6 +633,10 @@ namespace AutoLine
                 // export.
                 LogFile.LogErr(ex.ToString());
                 return false;
+            }
+            finally
+            {
+                _ndcFile.CloseFile();
             }
         }
 

@@ -256,9 +256,9 @@ namespace AutoLine
 
         public bool UploadMes_DALRONO_Shorting(FixtureStatus fix)
         {
+            NdcFile ndcmain = new NdcFile();
             try
             {
-                NdcFile ndcmain = new NdcFile();
                 List<FixtureConfig> lstFixCfg = GetlistFixtureConfig(fix.FixtureID - 1);
 
                 if (lstFixCfg == null)
@@ -703,6 +703,10 @@ namespace AutoLine
             {
                 LogFile.LogErr("UploadMes_DALRONO_Shorting()" + ex.ToString());
                 return false;
+            }
+            finally
+            {
+                ndcmain.CloseFile();
             }
         }
 

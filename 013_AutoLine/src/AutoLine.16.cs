@@ -665,6 +665,10 @@ namespace AutoLine
             {
                 Common.LogFile.LogErr("GetQuabeDorUpData()" + ex.ToString());
             }
+            finally
+            {
+                ndc.CloseFile();
+            }
 
             return false;
         }

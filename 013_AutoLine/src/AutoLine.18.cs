@@ -449,6 +449,10 @@ namespace AutoLine
             {
                 Common.LogFile.LogErr("GetPrtChl()" + err.ToString());
             }
+            finally
+            {
+                ndc.CloseFile();
+            }
         }
 
         /// <summary>
