@@ -73,5 +73,49 @@ namespace BTS.Tests
             byte[] frame = { 0x01, 0x03, 0x00, 0x00, 0x00, 0x01 };
             Assert.Equal(new byte[] { 0x84, 0x0A }, ModbusCRC16.CRC16(frame, frame.Length));
         }
+
+        [Fact]
+        public void LastStepIdIsReadFromAFileWithOneRecord()
+        {
+            // NDC1 with one record of step 3
+            string path = Path.Combine(Path.GetTempPath(), UniqueName() + ".ndc");
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(System.Text.Encoding.ASCII.GetBytes("NDC1"));
+                w.Write(Common.Ndc.NdcFile.RECORD_LEN);
+                w.Write(1u); w.Write(0u); w.Write(3u); w.Write(0u); w.Write((int)StepType.type.shelve);
+                w.Write((byte)0);
+                for (int k = 0; k < Common.Ndc.NdcFile.MAX_SUB_STEP; k++) w.Write(0u);
+                w.Write(DateTimeOffset.Now.ToUnixTimeMilliseconds()); w.Write(1000ul); w.Write(1000ul);
+                for (int k = 0; k < 8; k++) w.Write(0.0);
+            }
+            var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
+            using (var ndc = new Common.Ndc.NdcFile { FilePathMain = path })
+            {
+                Assert.True(ndc.OpenFile(true));
+                Assert.Equal(3u, line.GetLastStepID(ndc));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void DcirModuleKeepsTheAverageOfItsVoltages()
+        {
+            var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
+            line.Config.DicEffectAux = new System.Collections.Generic.Dictionary<int, Tuple<int, int>> { { 1, Tuple.Create(8, 8) } };
+            var fix = new AutoLine.FixtureStatus { FixtureID = 1 };
+            var dicParam = new System.Collections.Generic.Dictionary<int, AutoLine.DcrParam>();
+            for (int i = 1; i <= 8; i++)
+            {
+                dicParam[i] = new AutoLine.DcrParam { V4 = 3700 + i - 1, TempDCIR = 1.0 };
+            }
+            var values = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<PlcStatus.type, double>>();
+            object[] args = { fix, dicParam, new System.Collections.Generic.List<double> { 25.0 }, values };
+            typeof(AutoLine.AutoLine).GetMethod("GetPlcVaue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(line, args);
+
+            // 3.700 .. 3.707 V
+            Assert.Equal(3.7035, values[1][PlcStatus.type.VoltAvg], 4);
+        }
     }
 }
