@@ -117,5 +117,37 @@ namespace BTS.Tests
             // 3.700 .. 3.707 V
             Assert.Equal(3.7035, values[1][PlcStatus.type.VoltAvg], 4);
         }
+
+        [Fact]
+        public void SynchronousWaitsKeepAStepThatCarriesAPressureControlValue()
+        {
+            var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
+            line.Config.IsSynchronousWaitDelay = true;
+            line.Config.IsSyncWaitSet = true;
+            line.Config.CtrlDelayTime = "30";
+            Step step = new Step();
+            step.ListStep.Add(new StepItem(StepType.type.CC));
+            StepItem press = new StepItem(StepType.type.DC);
+            press.Limit.ctrlValue = new ControlStep { ControlType = ControlStep.CtrlType.PressControl };
+            step.ListStep.Add(press);
+            step.ListStep.Add(new StepItem(StepType.type.Rest));
+
+            Assert.True(line.AutoAddControlStepWait(new AutoLine.FixtureStatus(), step));
+            Assert.Contains(press, step.ListStep);
+            Assert.Equal(3, step.ListStep.Count);
+        }
+
+        [Fact]
+        public void TrayBarcodesFromAnUnreachableDispatchServiceAreAFailedFetch()
+        {
+            var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
+            line.Config.DebugMode = false;
+            line.Config.WCFBatteryServiceAddress = "net.tcp://127.0.0.1:1/WCSService";
+            line.Config.WCFDispatchServiceAddress = "net.tcp://127.0.0.1:1/WCSService";
+            var list = new System.Collections.Generic.List<BarcodeDefine>();
+
+            Assert.False(line.Tj_Space_MesInterFace(new AutoLine.FixtureStatus(), ref list, "TRAY-01"));
+            Assert.Empty(list);
+        }
     }
 }
