@@ -48,7 +48,7 @@ namespace AutoLine
             {
                 throw new Exception(string.Format(Common.Resource.Resource2.LoadFormTestDataCsvColLess, strFile, 11));
             }
-            int colTemp = (StartModee == StartMode.MIAgeAutoLine || StartModee == StartMode.IagingAutoLineNRX) && reader.ColCount >= 12 ? 12 : 11;
+            int colTemp = (StartModee == StartMode.MIAgeAutoLine || StartModee == StartMode.IagingAutoLineNRX || StartModee == StartMode.MIAgeAutoLineCRX) && reader.ColCount >= 12 ? 12 : 11;
             List<CellLogRow> rows = new List<CellLogRow>();
             for (int i = 2; i <= reader.RowCount; i++)
             {
