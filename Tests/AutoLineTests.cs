@@ -149,5 +149,34 @@ namespace BTS.Tests
             Assert.False(line.Tj_Space_MesInterFace(new AutoLine.FixtureStatus(), ref list, "TRAY-01"));
             Assert.Empty(list);
         }
+
+        [Fact]
+        public void PretestNgChannelIsLeftOutOfTheStartAndThePassingOneStays()
+        {
+            string name = UniqueName();
+            var cfg = new AutoLine.AutoLineSysConfig { OneZwjSomeFix = false, PlcCount = 1, FixCountEachPlc = 1, DevCountEachFixture = 1 };
+            for (int c = 1; c <= 2; c++)
+                cfg.ListFixtureConfig.Add(new AutoLine.FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = c, Index = c - 1 });
+            cfg.DicJudgResults = new System.Collections.Generic.Dictionary<Common.BTSJudgOKNG.BTSJudgOKNGResult.type, int> { { Common.BTSJudgOKNG.BTSJudgOKNGResult.type.NG, 2 } };
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, name);
+            var sys = new SysConfigParam();
+            sys.Init();
+            sys.sysSet.StartModee = SystemSet.StartMode.预加载;
+            var line = new AutoLine.AutoLine(name, sys);
+            var fix = line.ListFixStatus[0];
+            fix.DicBarcode[1] = new System.Collections.Generic.List<BarcodeDefine>
+            {
+                new BarcodeDefine { DevID = 1, UnitID = 1, ChlID = 1, Barcode = "NG0001" },
+                new BarcodeDefine { DevID = 1, UnitID = 1, ChlID = 2, Barcode = "OK0002" },
+            };
+            // pretest result 2 is the configured NG value, 1 a pass
+            fix.DicPretestData[0] = new AutoLine.DcrParam { Result = 2 };
+            fix.DicPretestData[1] = new AutoLine.DcrParam { Result = 1 };
+
+            typeof(AutoLine.AutoLine).GetMethod("DeletePretestFailChl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(line, new object[] { fix });
+
+            Assert.Equal(new[] { "OK0002" }, fix.DicBarcode[1].ConvertAll(b => b.Barcode).ToArray());
+            Assert.Equal("NG0001", Assert.Single(fix.LockBarcode).Barcode);
+        }
     }
 }
