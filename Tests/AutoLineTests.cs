@@ -178,5 +178,34 @@ namespace BTS.Tests
             Assert.Equal(new[] { "OK0002" }, fix.DicBarcode[1].ConvertAll(b => b.Barcode).ToArray());
             Assert.Equal("NG0001", Assert.Single(fix.LockBarcode).Barcode);
         }
+
+        [Fact]
+        public void DcrFileWithoutTemperatureIsRefusedInsteadOfGivingAnInfiniteTempCompensatedDcr()
+        {
+            string name = UniqueName();
+            var cfg = new AutoLine.AutoLineSysConfig { OneZwjSomeFix = false, PlcCount = 1, FixCountEachPlc = 1 };
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, name);
+            var line = new AutoLine.AutoLine(name, new SysConfigParam());
+            line.Config.DcrV1 = new SysSet.DcrCndParam { StepID = 1 };
+            line.Config.DcrV2 = new SysSet.DcrCndParam { StepID = 2 };
+            line.Config.DcrI1 = new SysSet.DcrCndParam { StepID = 2 };
+            line.Config.DcrUseTempCompen = true;
+            line.Config.IsDcrUseGen3 = true;
+            // Columns: barcode, type, -, step, current, voltage, capacity, -, time, -, temperature (left empty)
+            string dir = Path.Combine(Path.GetTempPath(), UniqueName());
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "BC1-0-1_0_1_5_x.csv");
+            File.WriteAllText(file, "a,b,c,d,e,f,g,h,i,j,k\n"
+                + "BC1,DC,,1,-10,3.80,1,,2024-01-01 08:00:00,,\n"
+                + "BC1,DC,,2,-10,3.75,1,,2024-01-01 08:00:10,,\n");
+            var dcr = new AutoLine.DcrCalcResult();
+            object[] args = { line.ListFixStatus[0], file, dcr };
+
+            bool ok = (bool)typeof(AutoLine.AutoLine).GetMethod("LoadDcrTestData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(line, args);
+
+            Assert.False(ok);
+            Assert.Null(((AutoLine.DcrCalcResult)args[2]).CalcResult);
+        }
+
     }
 }
