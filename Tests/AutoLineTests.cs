@@ -207,5 +207,20 @@ namespace BTS.Tests
             Assert.Null(((AutoLine.DcrCalcResult)args[2]).CalcResult);
         }
 
+        [Fact]
+        public void DcirChannelWhoseJudgingFailsIsExportedAsNg()
+        {
+            var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
+            line.Config.BTSjudg = new System.Collections.Generic.Dictionary<Common.BTSJudgOKNG.BTSJudgOKNG.type, string[]>
+                { { Common.BTSJudgOKNG.BTSJudgOKNG.type.DCR_CP, new[] { "", "" } } };
+            line.Config.DicJudgResults = new System.Collections.Generic.Dictionary<Common.BTSJudgOKNG.BTSJudgOKNGResult.type, int>
+                { { Common.BTSJudgOKNG.BTSJudgOKNGResult.type.OK, 1 }, { Common.BTSJudgOKNG.BTSJudgOKNGResult.type.NG, 2 } };
+            var fix = new AutoLine.FixtureStatus();
+
+            var parm = (AutoLine.DcrParam)typeof(AutoLine.AutoLine).GetMethod("ExportSinglePriralor8Ch", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(line, new object[] { fix, new AutoLine.FixtureConfig { ChlID = 1 }, false });
+
+            Assert.Equal(2, parm.Result);
+        }
     }
 }
