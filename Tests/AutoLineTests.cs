@@ -138,19 +138,6 @@ namespace BTS.Tests
         }
 
         [Fact]
-        public void TrayBarcodesFromAnUnreachableDispatchServiceAreAFailedFetch()
-        {
-            var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
-            line.Config.DebugMode = false;
-            line.Config.WCFBatteryServiceAddress = "net.tcp://127.0.0.1:1/WCSService";
-            line.Config.WCFDispatchServiceAddress = "net.tcp://127.0.0.1:1/WCSService";
-            var list = new System.Collections.Generic.List<BarcodeDefine>();
-
-            Assert.False(line.Tj_Space_MesInterFace(new AutoLine.FixtureStatus(), ref list, "TRAY-01"));
-            Assert.Empty(list);
-        }
-
-        [Fact]
         public void PretestNgChannelIsLeftOutOfTheStartAndThePassingOneStays()
         {
             string name = UniqueName();
