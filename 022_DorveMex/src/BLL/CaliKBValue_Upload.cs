@@ -410,21 +410,12 @@ namespace DorveMex.BLL
                                                 {
                                                     string strLog = String.Format(Common.Resource.Resource1.caliCmdTipFormat12, getKBValueRes.message);
                                                     _logInfo.SendTip(Common.Log.Leaver.Error, strLog);
-                                                    // The Contains check avoids appending a duplicate
-                                                    // when the payload is still in the in-memory list.
-                                                    // After a restart the list starts empty, so failed
-                                                    // items are saved again into the current file.
+                                                    // The payload is saved again into the current file,
+                                                    // without a second copy in memory.
                                                     lock (_lockSaveFailedKBData)
                                                     {
-                                                        if (_listUpFailedKBData.Contains(item) == false)
-                                                        {
-                                                            SaveCaliUpFailedKBData(item);
-                                                        }
-                                                        else
-                                                        {
-                                                            _listUpFailedKBData.Remove(item);
-                                                            SaveCaliUpFailedKBData(item);
-                                                        }
+                                                        _listUpFailedKBData.Remove(item);
+                                                        SaveCaliUpFailedKBData(item);
                                                     }
                                                 }
                                             }
@@ -434,15 +425,8 @@ namespace DorveMex.BLL
                                                 _logInfo.SendTip(Leaver.Error, strLog);
                                                 lock (_lockSaveFailedKBData)
                                                 {
-                                                    if (_listUpFailedKBData.Contains(item) == false)
-                                                    {
-                                                        SaveCaliUpFailedKBData(item);
-                                                    }
-                                                    else
-                                                    {
-                                                        _listUpFailedKBData.Remove(item);
-                                                        SaveCaliUpFailedKBData(item);
-                                                    }
+                                                    _listUpFailedKBData.Remove(item);
+                                                    SaveCaliUpFailedKBData(item);
                                                 }
                                             }
                                         }
@@ -452,15 +436,8 @@ namespace DorveMex.BLL
                                             _logInfo.SendTip(Common.Log.Leaver.Error, strLog);
                                             lock (_lockSaveFailedKBData)
                                             {
-                                                if (_listUpFailedKBData.Contains(item) == false)
-                                                {
-                                                    SaveCaliUpFailedKBData(item);
-                                                }
-                                                else
-                                                {
-                                                    _listUpFailedKBData.Remove(item);
-                                                    SaveCaliUpFailedKBData(item);
-                                                }
+                                                _listUpFailedKBData.Remove(item);
+                                                SaveCaliUpFailedKBData(item);
                                             }
                                         }
                                     }
