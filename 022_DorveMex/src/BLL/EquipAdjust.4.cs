@@ -31,7 +31,7 @@ namespace DorveMex.BLL
                 if (!_chlQccupy.Qccupy(temp))
                 {
                     _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ChlFailedOccupyEndAdjustment, temp.ToString()));
-                    ReleaseStartedChls(listStartedChl, toolBox);
+                    ReleaseStartedChls(listStartedChl, toolBox, false);
                     return;
                 }
                 listStartedChl.Add(temp);
@@ -40,14 +40,14 @@ namespace DorveMex.BLL
                     if (!_toolOperation.ToolChlStartCali(toolBox))
                     {
                         _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ToolEnterAdjustFailEndAdjust, toolBox.ToString()));
-                        ReleaseStartedChls(listStartedChl, toolBox);
+                        ReleaseStartedChls(listStartedChl, toolBox, false);
                         return;
                     }
                 }
                 if (!_caliFunction.ChlStartCali(temp.Box, temp.ChlID))
                 {
                     _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ChlFailedEnterEndAdjustment, temp.ToString()));
-                    ReleaseStartedChls(listStartedChl, toolBox);
+                    ReleaseStartedChls(listStartedChl, toolBox, false);
                     return;
                 }
                 // A shutdown failure here is only logged, and setup continues.
@@ -136,37 +136,22 @@ namespace DorveMex.BLL
             // finish while the channels are still in calibration mode.
             EndWriteKb();
 
-            foreach (var temp in listCaliChl)
+            ReleaseStartedChls(listCaliChl, toolBox, true);
+        }
+
+        /// <summary>
+        /// Per channel: shut it when asked, end calibration mode, take the tool out of calibration
+        /// in the aux modes, and release it. Failures are only logged.
+        /// </summary>
+        private void ReleaseStartedChls(List<CaliChannel> listStartedChl, CailBox toolBox, bool bShut)
+        {
+            foreach (var temp in listStartedChl)
             {
-                if (!_chlQccupy.ChlShut(temp))
+                if (bShut && !_chlQccupy.ChlShut(temp))
                 {
                     _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ChlShutEndAdjust, temp.ToString()));
                 }
 
-                if (!_caliFunction.ChlEndCali(temp.Box, temp.ChlID))
-                {
-                    _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ChlEndCaliEndAdjus, temp.ToString()));
-                }
-                toolBox.toolTempChlID = _configCali.dicDevChlAndToolChlMap[temp.ToString()];
-
-                if (_configCali.autoCaliMode == TorsaLixEnum.AutoCaliMode.AuxCali || _configCali.autoCaliMode == TorsaLixEnum.AutoCaliMode.MainAuxCali)
-                {
-                    if (!_toolOperation.ToolChlEndCali(toolBox))
-                    {
-                        _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ToolExitAdjusFailEndAdjust, toolBox.ToString()));
-                    }
-                }
-                if (!_chlQccupy.Release(temp))
-                {
-                    _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.QccupyReleaseFailedEndAdjus, temp.ToString()));
-                }
-            }
-        }
-
-        private void ReleaseStartedChls(List<CaliChannel> listStartedChl, CailBox toolBox)
-        {
-            foreach (var temp in listStartedChl)
-            {
                 if (!_caliFunction.ChlEndCali(temp.Box, temp.ChlID))
                 {
                     _logInfo.SendTip(Leaver.Sys, string.Format(Resource1.ChlEndCaliEndAdjus, temp.ToString()));
