@@ -12,7 +12,6 @@ namespace Network
     {
         Dictionary<string, UdpClient> _dicClient = new Dictionary<string, UdpClient>();
         readonly object _dicLock = new object();
-        IPEndPoint _remoteIpep;
         List<Thread> _listThreadRecv = new List<Thread>();
         public delegate void appMsg(byte[] msg, string strIp);
         public event appMsg ClientAppEvent;
@@ -135,7 +134,6 @@ namespace Network
             // Each send thread is given its own target, so overlapping Send calls keep their
             // targets.
             IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, 9999);
-            _remoteIpep = ep;
             Thread thrSend = new Thread(new ParameterizedThreadStart(SendMessage));
             thrSend.Start(new object[] { msg, ep });
         }
@@ -143,7 +141,6 @@ namespace Network
         {
             CheckLocalIP();
             IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, nPort);
-            _remoteIpep = ep;
             Thread thrSend = new Thread(new ParameterizedThreadStart(SendMessage));
             thrSend.Start(new object[] { msg, ep });
         }
@@ -152,7 +149,6 @@ namespace Network
         {
             CheckLocalIP();
             IPEndPoint ep = new IPEndPoint(IPAddress.Parse(_strIp), 9999);
-            _remoteIpep = ep;
             Thread thrSend = new Thread(new ParameterizedThreadStart(SendMessage));
             thrSend.IsBackground = true;
             thrSend.Start(new object[] { msg, ep });
@@ -162,7 +158,6 @@ namespace Network
         {
             CheckLocalIP();
             IPEndPoint ep = new IPEndPoint(IPAddress.Parse(_strIp), _nProt);
-            _remoteIpep = ep;
             Thread thrSend = new Thread(new ParameterizedThreadStart(SendMessage));
             thrSend.IsBackground = true;
             thrSend.Start(new object[] { msg, ep });
