@@ -290,8 +290,8 @@ namespace DorveMex
 
             /// <summary>
             /// The frame is board id, 0x03, output type, probe code, then the value in hundredths;
-            /// zeros pad it to 10 bytes. For 123.45 the value becomes 12345, and the cast drops any
-            /// fraction past two places.
+            /// zeros pad it to 10 bytes. For 123.45 the value becomes 12345, and any fraction past
+            /// two places is rounded to the nearest hundredth.
             /// </summary>
             public bool SetTempValue(double dValue, TempmeterEnum.OutputTypes ot, TempmeterEnum.TempComponentTypes t, byte bBoardId, bool bTempCompensation)
             {
@@ -303,8 +303,8 @@ namespace DorveMex
                     Common.EncodeDecodeBase.EncodeValue(cmd, TempmeterEnum.GetCmd(ot)); //输出类类型命令
                     Common.EncodeDecodeBase.EncodeValue(cmd, TempmeterEnum.GetCmd(t, bTempCompensation));  // 探头命令
 
-                    // The cast to int truncates toward zero, so -0.005 gives 0.
-                    Common.EncodeDecodeBase.EncodeValue(cmd, (int) (dValue*100),false);     //值的大端转换
+                    // The value is rounded to the nearest hundredth before the cast to int.
+                    Common.EncodeDecodeBase.EncodeValue(cmd, (int) Math.Round(dValue*100),false);     //值的大端转换
                     CmdFill(cmd);                                                           //10字节补位
 
                     // Only sends the frame; no reply is read or checked.
