@@ -264,11 +264,14 @@ namespace ValmeDex
         /// <param name="rhs">The <see cref="Line" /> object from which to copy</param>
         public Line(Line rhs) : base(rhs)
         {
-            // Only the colour, draw mode and curve type are copied here; every other field keeps
-            // its initializer value in the new object.
+            // The colour, draw mode, curve type and dot settings are copied here.
             _color = rhs._color;
             _isOptimizedDraw = rhs._isOptimizedDraw;
             _curveType = rhs.CurveTypee;
+            _dotType = rhs._dotType;
+            _dotSize = rhs._dotSize;
+            _dotColor = rhs._dotColor;
+            _dotAlpha = rhs._dotAlpha;
         }
 
         /// <summary>
