@@ -160,12 +160,13 @@ namespace Common
                 {
 
                     // Only an object-not-found result means false; any other AggregateException
-                    // falls through and reports true.
+                    // is rethrown to the caller.
                     if (innerEx is ObjectNotFoundException)
                     {
                         return false;
                     }
                 }
+                throw;
             }
             return true;
         }
