@@ -129,9 +129,9 @@ namespace Common
 
                 int nKeyCount = listKey.Count;
                 var filterAnd = new List<FilterDefinition<T>>();
-                // Starts at 1, so the first entry of listKey never contributes. Fields missing
+                // Every entry of listKey is used. Indexes whose fields are missing
                 // from obj are skipped.
-                for (int i = 1; i < nKeyCount; i++)
+                for (int i = 0; i < nKeyCount; i++)
                 {
                     var dicData_Sub = listKey[i].ToDictionary();
                     if (dicData_Sub.ContainsKey("key"))
@@ -147,7 +147,10 @@ namespace Common
                                     filterOr.Add(filter.Eq(p.Key, dicData[p.Key]));
                                 }
                             }
-                            filterAnd.Add(filter.And(filterOr));
+                            if (filterOr.Count == dicData_Sub_Sub.Count)
+                            {
+                                filterAnd.Add(filter.And(filterOr));
+                            }
                             continue;
                         }
                         var p1 = dicData_Sub_Sub.ElementAt(0);
@@ -268,6 +271,7 @@ namespace Common
                     var mCollection = dataBase.GetCollection<T>(strTable);
                     var filterFin = GetAndFilter<T>(dicCnd);
                     var listSortKey = new List<string>();
+                    var listSortDef = new List<SortDefinition<T>>();
 
                     IFindFluent<T, T> mFindService = null;
                     // Chinese collation with numericOrdering compares digit runs as numbers, so
@@ -288,8 +292,8 @@ namespace Common
                         return null;
                     }
                     // Only the int in each tuple is read: 1 ascending, -1 descending, anything
-                    // else ignored. The bool is never used. When several keys pass, Sort is called
-                    // once per key.
+                    // else ignored. The bool is never used. When several keys pass, they are
+                    // combined in order into one sort.
                     foreach (var pSort in dicSort ?? new Dictionary<string, Tuple<bool, int>>())
                     {
                         if (listSortKey.Contains(pSort.Key))
@@ -303,15 +307,19 @@ namespace Common
                         if (1 == pSort.Value.Item2)
                         {
                             var mFieldSort = Builders<T>.Sort.Ascending(pSort.Key);
-                            mFindService = mFindService.Sort(mFieldSort);
+                            listSortDef.Add(mFieldSort);
                             continue;
                         }
                         if (-1 == pSort.Value.Item2)
                         {
                             var mFieldSort = Builders<T>.Sort.Descending(pSort.Key);
-                            mFindService = mFindService.Sort(mFieldSort);
+                            listSortDef.Add(mFieldSort);
                             continue;
                         }
+                    }
+                    if (listSortDef.Count > 0)
+                    {
+                        mFindService = mFindService.Sort(Builders<T>.Sort.Combine(listSortDef));
                     }
                     // Zero or a negative value leaves the result unlimited.
                     if (nLimit > 0)
