@@ -92,9 +92,9 @@ namespace Common
                             ushort nDevID = ValueValidate.GetDevIDFromDevUid(nDevUid);
                             byte nUnitId = (byte)nUnitID;
                             int nId = nChlID;
-                            // Only DevID is taken from the stored dev_uid. Two device types with
-                            // the same DevID could match the same channel.
-                            Channel existChl = listChl.Find((Channel p) => p.DevID == nDevID && p.UnitID == nUnitId && p.ChlID == nId);
+                            // The channel must match the stored dev_uid, so both device type and
+                            // DevID are compared.
+                            Channel existChl = listChl.Find((Channel p) => p.DevID == nDevID && ValueValidate.MakeDevUid((byte)p.DevType, p.DevID) == nDevUid && p.UnitID == nUnitId && p.ChlID == nId);
                             if (existChl != null)
                             {
                                 string[] sMac = Sql.ParseStr(dataView, i, "box_mac").Split(new string[]
@@ -620,7 +620,7 @@ namespace Common
                         }
                         // Older tables may lack the msgchl column, and the REPLACE below names it.
                         // The column is added first when the count says it is absent.
-                        string text2 = "SELECT COUNT(*) FROM information_schema.columns WHERE table_name = 'bus_index_map' AND column_name = 'msgchl'";
+                        string text2 = "SELECT COUNT(*) FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = 'bus_index_map' AND column_name = 'msgchl'";
                         DataView dataView = null;
                         for (int j = 0; j < 10; j++)
                         {
