@@ -81,7 +81,7 @@ namespace Common
                 //查询库中最后一条修改记录。
                 string strSql = "select xwj_guid, modify_id from " + strTableName + " where dev_uid = " + nDevUid + " and unit_id = " + btUnitID + " and chl_id = " + nChlID + " and test_id = " + nTestID
                 + " order by modify_id desc limit 1";
-                string strDbXwjGuid = strXwjGuid;
+                string strDbXwjGuid = string.Empty;
                 DataView dvFind = MySqlHelper.Execute(strIP, strSql);
                 if (dvFind != null && dvFind.Count > 0)
                 {
@@ -90,7 +90,7 @@ namespace Common
                 }
 
                 //库记录与当前GUID一致则说明已同步过该GUID到库里, 无需同步
-                if (strDbXwjGuid.Equals(strXwjGuid))
+                if (string.Equals(strDbXwjGuid, strXwjGuid))
                 {
                     return;
                 }
@@ -420,7 +420,7 @@ namespace Common
                     return false;
                 }
 
-                nSize = Sql.ParseInt64(dv, 0, "max_allowed_packet");
+                nSize = Sql.ParseInt64(dv, 0, "Value");
 
                 return true;
             }
