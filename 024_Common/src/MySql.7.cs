@@ -271,7 +271,7 @@ namespace Common
                 DataView dt = MySqlHelper.Execute(strSvrIP, strSql, false);
                 if (dt == null || dt.Count <= 0)
                 {
-                    return new List<string>();
+                    return listData;
                 }
 
                 StringBuilder strInsert = new StringBuilder("insert ignore into " + strTable + " (");
