@@ -692,9 +692,9 @@ namespace Common
             DataView dv = MySqlHelper.Execute(strSvrIP, SelectCommand);
             if (dv != null && dv.Count > 0)
             {
-                // The info column is returned without conversion, unlike the other text fields
+                // The info column is converted for older servers, like the other text fields
                 // here.
-                strTestName = Sql.ParseStr(dv, 0, "info");
+                strTestName = Utf8ToUnicode(Sql.ParseStr(dv, 0, "info"), svrVer);
                 return true;
             }
 
@@ -752,7 +752,7 @@ namespace Common
             DataView dv = MySqlHelper.Execute(strSvrIP, SelectCommand);
             if (dv != null && dv.Count > 0)
             {
-                // The remark column is converted for older servers, unlike info in GetRemark.
+                // The remark column is converted for older servers, like info in GetRemark.
                 strTestName = Utf8ToUnicode(Sql.ParseStr(dv, 0, "remark"), svrVer);
                 return true;
             }
