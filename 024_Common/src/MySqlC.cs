@@ -123,7 +123,7 @@ namespace Common
                     {
                         // Recovers the unit from a flat chl_id with integer division: chl_id 11
                         // gives (11-1)/8+1 = 2.
-                        conditionStr += " and (chl_id - 1) / 8 + 1 = " + nUnitID;
+                        conditionStr += " and (chl_id - 1) DIV 8 + 1 = " + nUnitID;
                     }
                     else if (nChlID != 0)
                     {
