@@ -477,8 +477,8 @@ namespace Common
                 if (list.Count > 1)
                 {
                     // Each table's query is wrapped in parentheses so that its own ORDER BY and
-                    // LIMIT apply before UNION ALL. The outer row order is not defined, so row 0
-                    // is the first table's best row, not the overall maximum.
+                    // LIMIT apply before UNION ALL. The outer row order is not defined, so the
+                    // maximum is taken over all returned rows.
                     cmdText = string.Format("({0})", string.Join(") UNION ALL (", list));
                 }
                 else
@@ -490,7 +490,12 @@ namespace Common
                 {
                     return 0;
                 }
-                return Sql.ParseInt32(dataView, 0, "test_datasn_max");
+                int nSnMax = Sql.ParseInt32(dataView, 0, "test_datasn_max");
+                for (int j = 1; j < dataView.Count; j++)
+                {
+                    nSnMax = Math.Max(nSnMax, Sql.ParseInt32(dataView, j, "test_datasn_max"));
+                }
+                return nSnMax;
             }
             catch (System.Exception ex)
             {
@@ -545,9 +550,13 @@ namespace Common
                 {
                     return 0;
                 }
-                // Only the first table's count is returned, because each table's count comes back
-                // as a separate row.
-                return Sql.ParseInt32(dataView, 0, "Count(*)");
+                // Each table's count comes back as a separate row, so the rows are summed.
+                int nTotal = 0;
+                for (int j = 0; j < dataView.Count; j++)
+                {
+                    nTotal += Sql.ParseInt32(dataView, j, "Count(*)");
+                }
+                return nTotal;
             }
             catch (System.Exception ex)
             {
