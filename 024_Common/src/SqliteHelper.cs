@@ -79,10 +79,11 @@ namespace Common
                 SQLiteCommand cmd = new SQLiteCommand();
                 cmd.CommandTimeout = _CommandTimeout;
                 _errorCode = String.Empty;
-                using (SQLiteConnection conn = new SQLiteConnection(Conn(strPath)))
+                using (SQLiteConnection conn = new SQLiteConnection())
                 {
                     try
                     {
+                        conn.ConnectionString = Conn(strPath);
                         // No parameters are ever passed here, so cmdText must carry its values
                         // inline.
                         PrepareCommand(cmd, conn, null, cmdText, commandParameters);
