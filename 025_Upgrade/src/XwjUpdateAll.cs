@@ -323,6 +323,10 @@ namespace Upgrade
             }
             if (tag == 200)
             {
+                if (index >= curr.Count)
+                {
+                    return;
+                }
                 UpdateXwjStatus row = curr[(int)index];
                 _upgrade.SendUpgradeResult(false, string.Format("设备类型:{0},设备号:{1},下位机号:{2},通道类型:{3},当前状态{4},中位机返回升级失败", row.DevType, row.DevID, row.XwjID, row.ChlTypeStr, row.UpdateStatus));
 
@@ -707,12 +711,12 @@ namespace Upgrade
             }
 
             // The first row's channel type applies to all rows, because the loop above requires
-            // every selected row to share one channel type. A null buffer returns without an
-            // error, and the rows keep their status.
+            // every selected row to share one channel type. A null buffer throws, and the rows
+            // keep their status.
             _xwjBuf = _upgrade.LoadXwjFile(ls[0].ChlType, txtXwjFile.Text);
             if (_xwjBuf == null)
             {
-                return;
+                throw new Exception(string.Format(Resource1.loadFileFailed, txtXwjFile.Text));
             }
             foreach (UpdateXwjStatus row in ls)
             {
