@@ -222,8 +222,9 @@ namespace Interface.EntryInterface
             DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
             col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             col.ReadOnly = false;
-            if (chkLengthJudgment.Checked == true)
-                col.MaxInputLength = int.Parse(txtLengthJudgment.Text);
+            int maxLength;
+            if (chkLengthJudgment.Checked == true && int.TryParse(txtLengthJudgment.Text, out maxLength))
+                col.MaxInputLength = maxLength;
             col.Name = "colcode" + num.ToString();
             col.HeaderText = Resource.Resource.barcode;
             col.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -614,12 +615,9 @@ namespace Interface.EntryInterface
                     //不得为excel,当输入的值为网址时，无效
                     if (dgvc.EditedFormattedValue.ToString().ToLower().IndexOf("www.") != -1)
                     {
-                        // The commit, restore and reselect steps run before e.Cancel, so the cell
-                        // keeps its old value rather than the rejected text.
-                        dataGridViewBarcodeGeneration.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                        dgvc.Value = oldValue;
-                        dataGridViewBarcodeGeneration.CurrentCell = null;
-                        dataGridViewBarcodeGeneration.CurrentCell = dgvc;
+                        // The edit is cancelled before e.Cancel, so the cell keeps its old value
+                        // rather than the rejected text.
+                        dataGridViewBarcodeGeneration.CancelEdit();
                         e.Cancel = true;
                         return;
                     }
