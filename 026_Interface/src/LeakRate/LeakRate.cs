@@ -867,7 +867,7 @@ namespace Interface.LeakRate
                     SendTip(Resource.Resource.LeakRate0Send2, false);
                     InitNewProgress(LeakRateProgress.Progress.SteadyPressure);
                 }
-                else if (dCurrTime > Common.SystemUnit.ToDisplayValue(_leakRateConfig.LeakRateVacuumTime, Common.Unit.UnitIndex.时间_min))
+                else if (dCurrTime > dVacuumTime)
                 {
                     ProgressFailed(
                         string.Format(Resource.Resource2.LeakRate2Send1,
@@ -1612,7 +1612,7 @@ namespace Interface.LeakRate
                     SendTip(Resource.Resource.LeakRate0Send2, false);
                     InitNewProgress(LeakRateProgress.Progress.SteadyPressure);
                 }
-                else if (dCurrTime > Common.SystemUnit.ToDisplayValue(_leakRateConfig.LeakRateVacuumTime, Common.Unit.UnitIndex.时间_min))
+                else if (dCurrTime > dVacuumTime)
                 {
                     ProgressFailed(
                         string.Format(Resource.Resource2.LeakRate2Send1,
