@@ -578,8 +578,9 @@ namespace GARRAVEX.Net
                         }
                         else
                         {
-                            // Names that were already added in the first pass are added again
-                            // here, so ListSignalStr can hold duplicates.
+                            // ListSignalStr is rebuilt here in reference order from every name
+                            // that now falls inside the list.
+                            cusVar.ListSignalStr.Clear();
                             for (int j = 0; j < cusVar.ListSignalGlobal.Count; ++j)
                             {
                                 uint globalVal = cusVar.ListSignalGlobal[j];
