@@ -890,6 +890,7 @@ namespace Steps
                         {
                             _listUsedDev[flagIndex] = false;
                         }
+                        ReleaseBindDevFlags(deleteItem);
                         _listItem.RemoveAt(item.Key);
                         dataGridViewConvertDev.Rows.RemoveAt(item.Key);
                     }
@@ -955,6 +956,7 @@ namespace Steps
                         {
                             _listUsedDev[flagIndex] = false;
                         }
+                        ReleaseBindDevFlags(deleteItem);
                         _listItem.RemoveAt(i);
                         // Steps back so the row that slid into index i is checked too.
                         i--;
@@ -992,6 +994,22 @@ namespace Steps
         }
 
         #endregion
+
+        private void ReleaseBindDevFlags(AdapterDeployItemView convertItem)
+        {
+            if (convertItem.ListBindDev == null)
+            {
+                return;
+            }
+            foreach (Tuple<string, DevType.type, ushort, DevType.AdapterTypes> bindDev in convertItem.ListBindDev)
+            {
+                int flagIndex = _listNormalDev.FindIndex(p => p.SvrIP.Equals(bindDev.Item1) && p.DevTypee == bindDev.Item2 && p.DevID == bindDev.Item3);
+                if (flagIndex != -1 && _listUsedDev.Count > flagIndex)
+                {
+                    _listUsedDev[flagIndex] = false;
+                }
+            }
+        }
 
         #region 通讯参数事件
         private void dataGridViewPlcComm_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
