@@ -726,8 +726,8 @@ namespace Steps
         /// Used when the list is still empty. Creates entries for all rows above the clicked row
         /// with default report settings, then opens the export dialog for the clicked row, then
         /// adds the filled rows below it up to the first row without a path. If the dialog is
-        /// cancelled, the clicked row gets no entry, so the later entries sit one index lower than
-        /// their rows.
+        /// cancelled, the clicked row gets an entry with default report settings, so the later
+        /// entries stay at the index of their rows.
         /// </summary>
         private void CellClickSave(string fileTypee, DataGridViewCellEventArgs e)
         {
@@ -778,6 +778,15 @@ namespace Steps
                             Default = (item.Cells[this.colFileTypee.Index].Value?.ToString() == Resources.Default ? true : false)
                         });
                     }
+                    else
+                    {
+                        this._backupParam.BackupFileInfos.Add(new BackupFileInfo()
+                        {
+                            Path = item.Cells[this.colBackupDir.Index].Value?.ToString() ?? string.Empty,
+                            FileType = (Enum.TryParse<BackupParam.FileType>(item.Cells[this.colFileTypee.Index].Value?.ToString(), out BackupParam.FileType fileType3) ? fileType3 : this._backupParam.FileTypee),
+                            Default = (item.Cells[this.colFileTypee.Index].Value?.ToString() == Resources.Default ? true : false)
+                        });
+                    }
                 }
             }
             // Stops before the trailing blank row and at the first row without a path.
@@ -816,8 +825,16 @@ namespace Steps
             {
                 exportSetWnd.ExportTypee = SystemDA.ExportType.EACHCHANNEL;
             }
-            exportSetWnd.ExportAux = this._backupParam.ExportAux;
-            exportSetWnd.ExportMainAuxMerge = this._backupParam.ExportMainAuxMerge;
+            if (this._backupParam.BackupFileInfos[index].CustomReport == null || this._backupParam.BackupFileInfos[index].CustomReport.ListChlInfo.Count == 0)
+            {
+                exportSetWnd.ExportAux = this._backupParam.ExportAux;
+                exportSetWnd.ExportMainAuxMerge = this._backupParam.ExportMainAuxMerge;
+            }
+            else
+            {
+                exportSetWnd.ExportAux = this._backupParam.BackupFileInfos[index].ExportAux;
+                exportSetWnd.ExportMainAuxMerge = this._backupParam.BackupFileInfos[index].ExportMainAuxMerge;
+            }
             exportSetWnd.StartMode = this._sysConfig.sysSet.StartModee;
             if (fileTypee == "CSV")
             {
