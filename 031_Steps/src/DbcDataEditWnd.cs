@@ -178,11 +178,15 @@ namespace Steps
                         }
                         DbcEdit = _wnd.DbcEdit;
                         // IsChanged is only ever raised here, never cleared. A change to the
-                        // auxiliary flag alone does not raise it.
+                        // auxiliary flag alone also raises it.
                         if (_wnd.IsChanged)
                         {
                             IsChanged = true;
                         }
+                    }
+                    if (DbcEdit.IsAuxChl != _isAuxChl)
+                    {
+                        IsChanged = true;
                     }
                     DbcEdit.IsAuxChl = _isAuxChl;
                 }
