@@ -58,7 +58,7 @@ namespace Steps
         {
             try
             {
-                // Skips header cells (index -1) and the new-row placeholder, which sits one past
+                // Skips header cells (index -1) and any row index past the end of
                 // the list.
                 if ((e.RowIndex < 0) || (e.ColumnIndex < 0) || (e.RowIndex >= DBC.DefaultEscapeChar.Count()))
                 {
@@ -129,6 +129,7 @@ namespace Steps
             // 
             // dataGridViewEscapeChar
             // 
+            this.dataGridViewEscapeChar.AllowUserToAddRows = false;
             this.dataGridViewEscapeChar.AllowUserToDeleteRows = false;
             this.dataGridViewEscapeChar.AllowUserToResizeRows = false;
             this.dataGridViewEscapeChar.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
