@@ -433,7 +433,7 @@ namespace Steps
                 }
                 // Compare against the previous format before replacing it, so IsChanged reports
                 // whether the accepted settings differ from what the dialog was opened with.
-                _isChanged = !_insertFormat.Equals(insertFormat);
+                _isChanged = _insertFormat == null || !_insertFormat.Equals(insertFormat);
                 _insertFormat = insertFormat;
                 return true;
             }
