@@ -106,7 +106,7 @@ namespace Steps
 
                     // Only these window types and SubStep store dock layout, each under its own
                     // keys, so the two layouts do not overwrite each other. Other types store
-                    // nothing here.
+                    // no dock layout here.
                     if (_wndType == type.stepCopy || _wndType == type.stepMaintain)
                     {
                         BTSAuto.Write("AutoHideStepEditManager", barLeft.AutoHide ? "1" : "0");
@@ -116,11 +116,6 @@ namespace Steps
 
                         BTSAuto.WriteSize("StepLeftSize", barLeftDockSite.Size);
                         BTSAuto.WriteSize("StepRightSize", barRightDockSite.Size);
-
-                        if (_wndType == type.BuildTest)
-                        {
-                            SaveConfig();
-                        }
                     }
                     else if (_wndType == type.SubStep)
                     {
@@ -131,6 +126,10 @@ namespace Steps
 
                         BTSAuto.WriteSize("SubStepLeftSize", barLeftDockSite.Size);
                         BTSAuto.WriteSize("SubStepRightSize", barRightDockSite.Size);
+                    }
+                    else if (_wndType == type.BuildTest)
+                    {
+                        SaveConfig();
                     }
                 }
                 else
