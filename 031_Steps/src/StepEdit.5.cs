@@ -882,19 +882,19 @@ namespace Steps
             #region 修改电压上限
             if (listVolt != null && listVolt.Count > 0 && !string.IsNullOrWhiteSpace(wholePrt.Whole.prtDeviationVoltH))
             {
-                wholePrt.Whole.prtVoltH = CombPrt(listVolt.Max(), wholePrt.Whole.prtDeviationVoltH, true);
+                wholePrt.Whole.prtVoltH = CombPrt(listVolt.Max(s => PrtValue(s)).ToString(), wholePrt.Whole.prtDeviationVoltH, true);
             }
             #endregion
             #region 修改电压下限
             if (listVolt != null && listVolt.Count > 0 && !string.IsNullOrWhiteSpace(wholePrt.Whole.PrtDeviationVoltL))
             {
-                wholePrt.Whole.prtVoltL = CombPrt(listVolt.Min(), wholePrt.Whole.PrtDeviationVoltL, false);
+                wholePrt.Whole.prtVoltL = CombPrt(listVolt.Min(s => PrtValue(s)).ToString(), wholePrt.Whole.PrtDeviationVoltL, false);
             }
             #endregion
             #region 修改充电电流上限
             if (listCurrC != null && listCurrC.Count > 0 && !string.IsNullOrWhiteSpace(wholePrt.Whole.prtDeviationCurrH))
             {
-                wholePrt.Whole.prtCurrH = CombPrt(listCurrC.Max(), wholePrt.Whole.prtDeviationCurrH, true);
+                wholePrt.Whole.prtCurrH = CombPrt(listCurrC.Max(s => PrtValue(s)).ToString(), wholePrt.Whole.prtDeviationCurrH, true);
             }
             #endregion
             #region 修改放电电流下限
@@ -902,7 +902,7 @@ namespace Steps
             {
                 // Discharge limits are stored as positive numbers, so the lower current bound is
                 // the largest one plus the deviation, negated. Example: 100 and 10 give "-110".
-                wholePrt.Whole.prtCurrL = "-" + CombPrt(listCurrDC.Max(), wholePrt.Whole.PrtDeviationCurrL, true);
+                wholePrt.Whole.prtCurrL = "-" + CombPrt(listCurrDC.Max(s => PrtValue(s)).ToString(), wholePrt.Whole.PrtDeviationCurrL, true);
             }
             #endregion
         }
@@ -935,6 +935,12 @@ namespace Steps
                 Common.LogFile.LogErr("CombPrt" + ex.ToString());
                 return strRet;
             }
+        }
+        private static int PrtValue(string str)
+        {
+            int value = 0;
+            int.TryParse(str, out value);
+            return value;
         }
         private bool MergePopUpPrt(Common.Step step)
         {
