@@ -209,7 +209,7 @@ namespace Steps
                                     // preset. The lower one is checked only when no upper value is
                                     // stored.
                                     string strPopTempEnd = (dTempCtrl + dTempEnd).ToString();
-                                    if (stepItem.Prt.TempBoxTempH == strPopTempEnd)
+                                    if (stepItem.Prt.TempBoxTempH != strPopTempEnd)
                                         eErrPop = SysStepLimit.type.STEP_CONFLICT_PRT_POPUP_TEMPEND;
                                 }
 
@@ -218,7 +218,7 @@ namespace Steps
                                     double dTempCtrl = double.Parse(strTempCtrl);
                                     double dTempEnd = double.Parse(strPopUpValue);
                                     string strPopTempEnd = (dTempCtrl - dTempEnd).ToString();
-                                    if (stepItem.Prt.TempBoxTempL == strPopTempEnd)
+                                    if (stepItem.Prt.TempBoxTempL != strPopTempEnd)
                                         eErrPop = SysStepLimit.type.STEP_CONFLICT_PRT_POPUP_TEMPEND_L;
                                 }
                             }
@@ -334,7 +334,7 @@ namespace Steps
                     if (stepItem.StepTypee == StepType.type.chg_cc || stepItem.StepTypee == StepType.type.chg_cccv || stepItem.StepTypee == StepType.type.dchg_cc)
                     {
                         string strCurrH = string.Empty;
-                        if (bCheck)
+                        if (bCheck && !string.IsNullOrWhiteSpace(stepItem.Limit.limitCurr))
                         {
                             // limitCurr is parsed only when the preset is checked. For example, 10
                             // + 5 gives "15".
