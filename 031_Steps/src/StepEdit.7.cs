@@ -74,10 +74,11 @@ namespace Steps
                         dv.RowFilter = string.Format("unit_id={0} and chl_id={1}",
                             chl.UnitID, chl.ChlID);
 
-                        // A channel with no row at all is not reported; only a row whose lot_id is
-                        // blank counts as unbound. Names are 1-based with a trailing comma, e.g.
+                        // A channel on the queried device with no row, or with a row whose lot_id
+                        // is blank, counts as unbound. Names are 1-based with a trailing comma, e.g.
                         // Index 0 and 2 give "1,3,".
-                        if (dv.Count > 0 && string.IsNullOrWhiteSpace(Sql.ParseStr(dv, 0, "lot_id")))
+                        if ((dv.Count == 0 && chl.DevType == listChl[0].DevType && chl.DevID == listChl[0].DevID) ||
+                            (dv.Count > 0 && string.IsNullOrWhiteSpace(Sql.ParseStr(dv, 0, "lot_id"))))
                         {
                             strShow = strShow + ((int)(chl.Index + 1)).ToString() + ",";
                         }
