@@ -247,7 +247,7 @@ namespace Steps
         /// A value range like "1mA-10mA" is split here into two separate tokens. '或' is also a
         /// separator, so "或电压4.25V" loses the '或' and reaches the value parser as "电压4.25V".
         /// </summary>
-        private static readonly char[] _splitCharArry = new char[] { '-','/',' ',',','，', '或' };
+        private static readonly char[] _splitCharArry = new char[] { '-','/',' ',',','，', '或', ';', '；' };
         /// <summary>
         /// These characters count as unit text together with ASCII and other cased letters. '.' is
         /// included so that a second decimal point ends up in the unit instead of the number.
@@ -276,6 +276,10 @@ namespace Steps
                     if (char.IsDigit(strRow[i]) && !bEnd)
                     {
                         strStepID += strRow[i];
+                    }
+                    else if (i == 0 && (strRow[i] == '(' || strRow[i] == '（'))
+                    {
+                        continue;
                     }
                     else if (strRow[i]==')'|| strRow[i] == '）')
                     {
@@ -353,7 +357,7 @@ namespace Steps
 
                     continue;
                 }
-                else if (strTxt.StartsWith("截止"))
+                else if (strTxt.StartsWith("截止") && !strTxt.Any(char.IsDigit))
                 {
                     //截止参数
                 }
