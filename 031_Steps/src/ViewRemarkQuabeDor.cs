@@ -85,11 +85,8 @@ namespace Steps
         {
             // Without a custom remark the value column stays read-only and OK stays hidden, so the
             // dialog only shows values.
-            if (CustomRemark)
-            {
-                this.ColValue.ReadOnly = false;
-                this.btOK.Visible = true;
-            }
+            this.ColValue.ReadOnly = !CustomRemark;
+            this.btOK.Visible = CustomRemark;
             InitCustomRemark();
             // The drop-down is built only in secondary-capacity mode; in other modes the field
             // keeps the empty ComboBox that is never added to the grid.
@@ -254,8 +251,11 @@ namespace Steps
                 // matching the order InitCustomRemark adds them; outside secondary-capacity mode
                 // only the remark row is added.
                 AllRemarkValue = dataGridViewRemark.Rows[0].Cells[ColValue.Index].EditedFormattedValue.ToString();
-                Testname = dataGridViewRemark.Rows[1].Cells[ColValue.Index].EditedFormattedValue.ToString();
-                WorkstationNum = dataGridViewRemark.Rows[2].Cells[ColValue.Index].EditedFormattedValue.ToString();
+                if (_sysConfig.sysSet.StartModee == StartMode.SecondCapacity)
+                {
+                    Testname = dataGridViewRemark.Rows[1].Cells[ColValue.Index].EditedFormattedValue.ToString();
+                    WorkstationNum = dataGridViewRemark.Rows[2].Cells[ColValue.Index].EditedFormattedValue.ToString();
+                }
                 if (string.IsNullOrWhiteSpace(Testname))
                 {
                     MessageBox.Show(string.Format(string.Format(Resource1.canNotEmpty,Resource.testName)), Resource.error,
