@@ -123,10 +123,11 @@ namespace Common
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.CommandTimeout = _CommandTimeout;
             _errorCode = String.Empty;
-            using (SQLiteConnection conn = new SQLiteConnection(Conn(strPath)))
+            using (SQLiteConnection conn = new SQLiteConnection())
             {
                 try
                 {
+                    conn.ConnectionString = Conn(strPath);
                     PrepareCommand(cmd, conn, null, cmdText, commandParameters);
                     SQLiteDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                     cmd.Parameters.Clear();
@@ -203,12 +204,13 @@ namespace Common
                 SQLiteCommand cmd = new SQLiteCommand();
                 cmd.CommandTimeout = _CommandTimeout;
                 _errorCode = String.Empty;
-                using (SQLiteConnection conn = new SQLiteConnection(Conn(strPath)))
+                using (SQLiteConnection conn = new SQLiteConnection())
                 {
                     // Returns null on failure, after setting ErrorCode and, unless bNoLog is true,
                     // logging.
                     try
                     {
+                        conn.ConnectionString = Conn(strPath);
                         PrepareCommand(cmd, conn, null, cmdText, commandParameters);
                         SQLiteDataAdapter adapter = new SQLiteDataAdapter();
 
