@@ -332,5 +332,27 @@ namespace BTS.Tests
             List<string> queued = Serializer.DeserializeBinary<List<string>>(file, System.Text.Encoding.UTF8, "test") ?? new List<string>();
             Assert.True(queued.Any(q => q.Contains("\"task_id\":93")), string.Join("\n", queued) + "\n" + _log);
         }
+
+        [Fact]
+        public void Temp_calibrator_gets_the_set_value_in_hundredths()
+        {
+            var calibrator = new TempCalibrator(_server);
+            calibrator.Start(0);
+            var meter = new DorveMex.TempCalibratorJY_951("127.0.0.1", calibrator.Port);
+            try
+            {
+                Assert.True(meter.Connect());
+                Assert.True(meter.SetTempValue(37.8, DorveMex.TempmeterEnum.OutputTypes.RTD, DorveMex.TempmeterEnum.TempComponentTypes.ThermalResistor_Pt100, 1, false));
+                var watch = Stopwatch.StartNew();
+                while (Calibration.AuxTemperature == 25 && watch.ElapsedMilliseconds < 5000)
+                    Thread.Sleep(10);
+                Assert.Equal(37.8, Calibration.AuxTemperature, 6);
+            }
+            finally
+            {
+                meter.Disconnect();
+                calibrator.Stop();
+            }
+        }
     }
 }
