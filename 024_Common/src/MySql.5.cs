@@ -793,9 +793,8 @@ namespace Common
         {
             try
             {
-                // No TABLE_SCHEMA filter is used. A table with the same name in another database
-                // on that server also counts.
-                string strSql = "SELECT COUNT(*) FROM information_schema.columns WHERE table_name = '" + SpecialCharConvert(strTableSchema) + "' AND column_name = '" + SpecialCharConvert(strColumn)  + "'";
+                // Only the table of the connection's database counts.
+                string strSql = "SELECT COUNT(*) FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = '" + SpecialCharConvert(strTableSchema) + "' AND column_name = '" + SpecialCharConvert(strColumn)  + "'";
                 DataView dv = MySqlHelper.Execute(strIp, strSql, false);
                 if (dv == null || dv.Count <= 0)
                 {
@@ -828,9 +827,8 @@ namespace Common
         {
             try
             {
-                // No schema filter is used either. When several databases hold the table, the
-                // first returned row's type is used.
-                string strSql = "SELECT DATA_TYPE FROM information_schema.columns WHERE table_name = '" + SpecialCharConvert(strTableSchema) + "' AND column_name = '" + SpecialCharConvert(strColumn) + "'";
+                // The type is read from the table of the connection's database.
+                string strSql = "SELECT DATA_TYPE FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = '" + SpecialCharConvert(strTableSchema) + "' AND column_name = '" + SpecialCharConvert(strColumn) + "'";
                 DataView dv = MySqlHelper.Execute(strIp, strSql, false);
                 if (dv == null || dv.Count <= 0)
                 {

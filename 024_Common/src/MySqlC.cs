@@ -813,7 +813,7 @@ namespace Common
                 }
             }
 
-            strCmd = "SELECT COUNT(*) FROM information_schema.columns WHERE table_name = 'ChlBoxMacBind' AND column_name = 'box_ip'";
+            strCmd = "SELECT COUNT(*) FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = 'ChlBoxMacBind' AND column_name = 'box_ip'";
             DataView dv = null;
             for (int i = 0; i < 10; i++)
             {
@@ -845,7 +845,7 @@ namespace Common
             }
 
             //判断是否已经添加can和rs485
-            strCmd = "SELECT COUNT(*) FROM information_schema.columns WHERE table_name = 'ChlBoxMacBind' AND column_name = 'can'";
+            strCmd = "SELECT COUNT(*) FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = 'ChlBoxMacBind' AND column_name = 'can'";
             dv = null;
             for (int i = 0; i < 10; i++)
             {
