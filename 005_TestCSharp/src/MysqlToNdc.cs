@@ -414,7 +414,7 @@ namespace TestCSharp
                     strCnd += "(";
                     // Gets the unit back from a flat channel number. Example: chl_id 11 gives
                     // (11-1)/8+1 = 2.
-                    strCnd += "( t.dev_uid > 270000 and (t.chl_id - 1) / 8 + 1 = " + cnd.UnitID.ToString() + ")";
+                    strCnd += "( t.dev_uid > 270000 and (t.chl_id - 1) DIV 8 + 1 = " + cnd.UnitID.ToString() + ")";
                     strCnd += " or (t.dev_uid < 270000 and t.unit_id = " + cnd.UnitID.ToString() + ")";
                     strCnd += ")";
                 }
@@ -462,7 +462,7 @@ namespace TestCSharp
                     {
                         strCnd += " and ";
                     }
-                    strCnd += " (t.chl_id - 1) / 8 + 1 = " + cnd.UnitID.ToString();
+                    strCnd += " (t.chl_id - 1) DIV 8 + 1 = " + cnd.UnitID.ToString();
                 }
                 else if (cnd.ChlID != 0)
                 {
