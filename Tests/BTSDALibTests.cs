@@ -216,5 +216,25 @@ namespace BTS.Tests
             param.SelectCustomFileNameType.Add(SystemSet.CustomFileNameType.CH);
             Assert.Equal("X-127.0.0.1-3-1-4", new SaveAsPath().GetCustomFileName(chl, param));
         }
+
+        [Fact]
+        public void Backup_of_a_unit_lists_each_of_its_channels()
+        {
+            // a plus device keeps its channels flat in the DB: unit 2 is chl_id 9..16
+            uint uid = ValueValidate.MakeDevUid((byte)Dev, DevID);
+            try
+            {
+                foreach (byte chl in new byte[] { 9, 10 })
+                {
+                    Sql("insert into channel (dev_uid, unit_id, chl_id) values (@uid, 0, @chl)", new MySqlParameter("@uid", uid), new MySqlParameter("@chl", chl));
+                    AddTest(chl, "x.ndc");
+                }
+                Assert.Equal(2, Common.MySql.GetCurrChl(Ip, Dev, DevID, 2, 0).Count);
+            }
+            finally
+            {
+                Sql("delete from channel where dev_uid = @uid", new MySqlParameter("@uid", uid));
+            }
+        }
     }
 }
