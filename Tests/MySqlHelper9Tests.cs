@@ -176,5 +176,18 @@ namespace BTS.Tests
             Assert.Equal("box'A", read.ConfigName);
             Assert.Equal("8.0", read.ClientVer);
         }
+
+        [Fact]
+        public void DfRowsOfEveryTableAreCounted()
+        {
+            string t = CreateDf();
+            string t1 = t.Substring(0, t.Length - 1) + "1";
+            _tables.Add(t1);
+            Sql("create table " + t1 + " like " + t);
+            Sql("insert into " + t + " values (7, 1, 3, 40, 3, @a)", new MySqlParameter("@a", Df(1, 2, 3)));
+            Sql("insert into " + t1 + " values (7, 4, 5, 40, 2, @b)", new MySqlParameter("@b", Df(4, 5)));
+
+            Assert.Equal(2, MySqlHelper9.GetChlDfTableDataCount(Ip, Nuid, Chl, 7, 0));
+        }
     }
 }
