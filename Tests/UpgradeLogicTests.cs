@@ -48,5 +48,16 @@ namespace BTS.Tests
             logic.ClearUpgrade(ref list);
             Assert.Equal(new List<Form> { running }, list);
         }
+
+        [Fact]
+        public void FailureReportForBoardPastTheListIsIgnored()
+        {
+            XwjUpdateAll w = Task(3, true);
+            UpdateXwjStatus row = w.Upgrade.ListXwjInfo[0];
+            row.IsCheck = true;
+            row.UpdateStatus = UpdateXwjStatus.type.SendFile;
+            w.OnUpdateXwjProgress(new Network.NetEvent { DevID = 3, Msg1 = 2u, Msg2 = 1u, Msg3 = 200u });
+            Assert.Equal(UpdateXwjStatus.type.SendFile, row.UpdateStatus);
+        }
     }
 }
