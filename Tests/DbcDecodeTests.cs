@@ -137,5 +137,22 @@ namespace BTS.Tests
             Assert.True(Grouping.QueryDecodeDbcSmbus(new List<DBC>(), new SMBUS()));
             Assert.False(Grouping.QueryDecodeDbcSmbus(new List<DBC> { new DBC() }, new SMBUS()));
         }
+
+        [Fact]
+        public void DecodeCustomVarGroup_RetryKeepsReferenceOrderWithoutDuplicates()
+        {
+            ProtocSetDBC.Builder b = ProtocSetDBC.CreateBuilder().SetCanDbcCount(1);
+            b.AddDBCData(Sig(1, 1, 0x100, "Soc", 0));
+            // global numbers: 0 = CAN1_Soc, 1 = G (refers to 2, then 0), 2 = H (defined after G)
+            List<byte> param = new List<byte>(BitConverter.GetBytes(2u));
+            param.AddRange(BitConverter.GetBytes(0u));
+            b.AddCustomVarGroup(Group("G", 1, param.ToArray(), 1));
+            b.AddCustomVarGroup(Group("H", 1, BitConverter.GetBytes(0u), 2));
+            Grouping group = new Grouping();
+
+            Assert.True(Decode(b, new List<DBC>(), group));
+
+            Assert.Equal(new[] { "H", "CAN1_Soc" }, group.ListCusGroup.Single(p => p.Name == "G").ListSignalStr);
+        }
     }
 }
