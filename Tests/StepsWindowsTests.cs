@@ -65,5 +65,27 @@ namespace BTS.Tests
                 Assert.Contains(shown, p => p.Contains(Common.Resource.Resource.CannotSendDBCAndSMBUS));
             }
         }
+
+        [Fact]
+        public void BackupReportSetCancelledStillGivesTheClickedRowItsEntry()
+        {
+            SysConfigParam cfg = new SysConfigParam();
+            cfg.sysSet.AutoBackupMoreFile = true;
+            using (AddBackupDirWnd wnd = new AddBackupDirWnd { BackupParam = new BackupParam(), SysConfigParam = cfg })
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                DataGridView grid = (DataGridView)typeof(AddBackupDirWnd).GetField("dataGridViewBackupDirSet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wnd);
+                foreach (string path in new[] { "/a", "/b", "/c", null })
+                {
+                    grid.Rows[grid.Rows.Add()].SetValues(null, path, path == null ? null : "CSV");
+                }
+                // The report settings of row "/b" are opened and cancelled.
+                timer.Tick += (s, e) => Application.OpenForms.OfType<ExportSet>().ToList().ForEach(f => f.Close());
+                timer.Start();
+                typeof(AddBackupDirWnd).GetMethod("CellClickSave", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(wnd, new object[] { "CSV", new DataGridViewCellEventArgs(3, 1) });
+                Assert.Equal(new[] { "/a", "/b", "/c" }, wnd.BackupParam.BackupFileInfos.Select(p => p.Path));
+            }
+        }
     }
 }
