@@ -87,5 +87,16 @@ namespace BTS.Tests
                 Assert.Equal(new[] { "/a", "/b", "/c" }, wnd.BackupParam.BackupFileInfos.Select(p => p.Path));
             }
         }
+
+        [Fact]
+        public void InsertDataFormatWithoutAFormatIsAccepted()
+        {
+            using (InsertDataFormatWnd wnd = new InsertDataFormatWnd { InsertFormat = null })
+            {
+                wnd.Show();
+                Assert.True(wnd.GetValue(out string err), err);
+                Assert.True(wnd.IsChanged);
+            }
+        }
     }
 }
