@@ -98,5 +98,17 @@ namespace BTS.Tests
                 Assert.True(wnd.IsChanged);
             }
         }
+
+        [Fact]
+        public void EscapeCharacterListShowsEveryEscapeCharacter()
+        {
+            using (EscapeCharacterWnd wnd = new EscapeCharacterWnd())
+            {
+                wnd.Show();
+                DataGridView grid = (DataGridView)wnd.Controls[0].Controls[0];
+                Assert.Equal(DBC.DefaultEscapeChar.Count, grid.Rows.Count);
+                Assert.Equal("5C", grid.Rows[grid.Rows.Count - 1].Cells[2].Value);
+            }
+        }
     }
 }
