@@ -110,5 +110,20 @@ namespace BTS.Tests
                 Assert.Equal("5C", grid.Rows[grid.Rows.Count - 1].Cells[2].Value);
             }
         }
+
+        [Fact]
+        public void DbcAuxFlagChangeAloneCountsAsAChange()
+        {
+            SysConfigParam cfg = new SysConfigParam();
+            cfg.sysSet.AllowEidtXWdbc = true;
+            using (DbcDataEditWnd wnd = new DbcDataEditWnd { DbcEdit = new DBC(), SysConfParam = cfg })
+            {
+                wnd.Show();
+                ((CheckBox)wnd.Controls.Find("checkBoxAux", true)[0]).Checked = true;
+                typeof(DbcDataEditWnd).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { null, EventArgs.Empty });
+                Assert.True(wnd.DbcEdit.IsAuxChl);
+                Assert.True(wnd.IsChanged);
+            }
+        }
     }
 }
