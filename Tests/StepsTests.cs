@@ -77,5 +77,17 @@ namespace BTS.Tests
             Assert.Equal(Step.RateType.SX, Step.GetRateType(Unit.UnitIndex.kg, true, false));
             Assert.Equal(Step.RateType.Value_5W_Per_kg, Step.GetRateType(Unit.UnitIndex.kg, true, true));
         }
+
+        [Fact]
+        public void TxtImportReadsABracketedStepWithSemicolonsAndACutoff()
+        {
+            bool success;
+            Dictionary<int, List<string>> errMsg;
+            Step step = TxtStepConverter.PriralorTxtToStep(new List<string> { "(1) 恒流充电;3600uA;截止电压4.2V" }, out success, out errMsg);
+            StepItem item = Assert.Single(step.ListStep);
+            Assert.Equal(1, item.StepID);
+            Assert.Equal(0.0036, double.Parse(item.Limit.limitCurr), 6);
+            Assert.Equal("4.2", item.Limit.cutoffVolt);
+        }
     }
 }
