@@ -125,5 +125,24 @@ namespace BTS.Tests
                 Assert.True(wnd.IsChanged);
             }
         }
+
+        [Fact]
+        public void PopupBoxTempCheckPassesTheMergedLimitAndFlagsAnother()
+        {
+            PopupParam popup = new PopupParam();
+            popup.ListChecked[(int)PopupParam.type.temp_end] = true;
+            popup.ListItems[(int)PopupParam.type.temp_end] = "5";
+            StepItem item = new StepItem(StepType.type.chg_cc);
+            item.Prt.TempBoxTempH = "30";
+            using (StepEdit wnd = new StepEdit(new SysConfigParam(), DevType.type.LX8202_16V100A, 1))
+            {
+                typeof(StepEdit).GetField("_popupParam", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(wnd, popup);
+                MethodInfo check = typeof(StepEdit).GetMethod("CheckPopupConflict", BindingFlags.NonPublic | BindingFlags.Instance);
+                // control 25 plus preset 5 is the stored 30: no conflict; a stored 40 is one
+                Assert.Empty((IEnumerable<object>)check.Invoke(wnd, new object[] { item, 0.0, "25" }));
+                item.Prt.TempBoxTempH = "40";
+                Assert.Single((IEnumerable<object>)check.Invoke(wnd, new object[] { item, 0.0, "25" }));
+            }
+        }
     }
 }
