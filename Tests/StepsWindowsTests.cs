@@ -144,5 +144,26 @@ namespace BTS.Tests
                 Assert.Single((IEnumerable<object>)check.Invoke(wnd, new object[] { item, 0.0, "25" }));
             }
         }
+
+        [Fact]
+        public void PhevWholeChargeCurrentLimitIsBuiltFromTheLargestStepCurrent()
+        {
+            SysConfigParam cfg = new SysConfigParam();
+            cfg.sysSet.StartModee = SystemSet.StartMode.PHEV;
+            Step step = new Step();
+            foreach (string curr in new[] { "20", "5" })
+            {
+                StepItem item = new StepItem(StepType.type.CCChg);
+                item.Limit.limitCurr = curr;
+                step.ListStep.Add(item);
+            }
+            StepAtlPrtItem prt = new StepAtlPrtItem();
+            prt.Whole.prtDeviationCurrH = "2";
+            using (StepEdit wnd = new StepEdit(cfg, DevType.type.LX8202_16V100A, 1))
+            {
+                typeof(StepEdit).GetMethod("SetStepLimit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { step, prt });
+            }
+            Assert.Equal("22", prt.Whole.prtCurrH);
+        }
     }
 }
