@@ -400,7 +400,10 @@ INSERT IGNORE INTO user_info (user_name, password, group_name, remark) VALUES ('
 
 CREATE TABLE IF NOT EXISTS quavilormesbindinfo (
   test_id INT UNSIGNED NOT NULL DEFAULT 0,
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0
+  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
+  unit_id INT NOT NULL DEFAULT 0,
+  chl_id INT NOT NULL DEFAULT 0,
+  lot_id VARCHAR(64) NOT NULL DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS xnzd_dcir_testcount (
   id INT NOT NULL,
