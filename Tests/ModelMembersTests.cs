@@ -15,8 +15,8 @@ using PacketPlus = Network.PacketPlus;
 
 namespace BTS.Tests
 {
-    /// <summary>Common model members whose bodies were written from their callers (issue 23).</summary>
-    public class TodoBodiesTests
+    /// <summary>Members of the common model, the network client and the step model that the client's jobs call.</summary>
+    public class ModelMembersTests
     {
         static object Call(object target, string method, params object[] args)
         {

@@ -12,7 +12,7 @@ namespace BTS.Tests
     /// Library pieces the auto-line window (006 MiniCell352) uses: the Plus view items kept in the
     /// line config, the split of a lower-unit upgrade task per fixture, the Plus status header.
     /// </summary>
-    public class MiniCellGapsTests
+    public class MiniCellLibraryPartsTests
     {
         [Fact]
         public void LinePlusViewItemsSaveAndLoad_AndStayUnsetWhenNotStored()
