@@ -28,94 +28,94 @@ namespace BTS.MiniCell352
 			}
 			// Every case reads this one bit, and type alone decides how the bit is labelled and
 			// coloured.
-			bool flag = plc.ListStatus[0].Enable(type);
+			bool bEnable = plc.ListStatus[0].Enable(type);
 			switch (type)
 			{
 			case Common.Device.JNDcrItem.type.ReqStatus:
-				e.Value = (flag ? Resource.HaveRequest : Resource.NoRequest);
-				cell.Style = (flag ? _styleNormal : _styleWarning);
+				e.Value = (bEnable ? Resource.HaveRequest : Resource.NoRequest);
+				cell.Style = (bEnable ? _styleNormal : _styleWarning);
 				break;
 			case Common.Device.JNDcrItem.type.IsFinish:
-				e.Value = (flag ? Resource.finish : Resource.Testing);
-				cell.Style = (flag ? _styleNormal : _styleWarning);
+				e.Value = (bEnable ? Resource.finish : Resource.Testing);
+				cell.Style = (bEnable ? _styleNormal : _styleWarning);
 				break;
 			case Common.Device.JNDcrItem.type.IsFinish_Temp:
 			case Common.Device.JNDcrItem.type.IsFinish_COVer:
 			case Common.Device.JNDcrItem.type.IsFinish_Water:
-				e.Value = (flag ? Resource.finish : Resource.Testing);
-				cell.Style = (flag ? _styleNormal : _styleWarning);
+				e.Value = (bEnable ? Resource.finish : Resource.Testing);
+				cell.Style = (bEnable ? _styleNormal : _styleWarning);
 				break;
 			case Common.Device.JNDcrItem.type.TransplanStatus:
-				e.Value = (flag ? Resource.HaveTransplan : Resource.NoTransplan);
-				cell.Style = (flag ? _styleNormal : _styleWarning);
+				e.Value = (bEnable ? Resource.HaveTransplan : Resource.NoTransplan);
+				cell.Style = (bEnable ? _styleNormal : _styleWarning);
 				break;
 			case Common.Device.JNDcrItem.type.TransplanStatus_Temp:
 			case Common.Device.JNDcrItem.type.TransplanStatus_COVer:
 			case Common.Device.JNDcrItem.type.TransplanStatus_Water:
-				e.Value = (flag ? Resource.HaveTransplan : Resource.NoTransplan);
-				cell.Style = (flag ? _styleNormal : _styleWarning);
+				e.Value = (bEnable ? Resource.HaveTransplan : Resource.NoTransplan);
+				cell.Style = (bEnable ? _styleNormal : _styleWarning);
 				break;
 			// This bit is inverted: true shows Abnormal in the warning style, and false shows
 			// Normal.
 			case Common.Device.JNDcrItem.type.AllowTestReq:
-				e.Value = (flag ? Resource.Abnormal : Resource.Normal);
-				cell.Style = (flag ? _styleWarning : _styleNormal);
+				e.Value = (bEnable ? Resource.Abnormal : Resource.Normal);
+				cell.Style = (bEnable ? _styleWarning : _styleNormal);
 				break;
 			// A running formation is expected, so both Testing and finish use the normal style.
 			case Common.Device.JNDcrItem.type.IsFormationing:
-				e.Value = (flag ? Resource.Testing : Resource.finish);
+				e.Value = (bEnable ? Resource.Testing : Resource.finish);
 				cell.Style = _styleNormal;
 				break;
 			case Common.Device.JNDcrItem.type.IsFormationing_Temp:
 			case Common.Device.JNDcrItem.type.IsFormationing_COVer:
 			case Common.Device.JNDcrItem.type.IsFormationing_Water:
-				e.Value = (flag ? Resource.Testing : Resource.finish);
+				e.Value = (bEnable ? Resource.Testing : Resource.finish);
 				cell.Style = _styleNormal;
 				break;
 			case Common.Device.JNDcrItem.type.CylinderActionIn_Press:
-				e.Value = (flag ? Resource.CylinderExtension : Resource.CylinderRetractedState);
+				e.Value = (bEnable ? Resource.CylinderExtension : Resource.CylinderRetractedState);
 				cell.Style = _styleNormal;
 				break;
 			case Common.Device.JNDcrItem.type.CylinderActionIn_Temp:
 			case Common.Device.JNDcrItem.type.CylinderActionIn_Clear:
 			case Common.Device.JNDcrItem.type.CylinderActionIn_Air:
 			case Common.Device.JNDcrItem.type.CylinderActionIn_CO:
-				e.Value = (flag ? Resource.CylinderExtension : Resource.CylinderRetractedState);
+				e.Value = (bEnable ? Resource.CylinderExtension : Resource.CylinderRetractedState);
 				cell.Style = _styleNormal;
 				break;
 			case Common.Device.JNDcrItem.type.CylinderActionOut_Press:
-				e.Value = (flag ? Resource.CylinderExtension : Resource.CylinderRetractedState);
+				e.Value = (bEnable ? Resource.CylinderExtension : Resource.CylinderRetractedState);
 				cell.Style = _styleNormal;
 				break;
 			case Common.Device.JNDcrItem.type.CylinderActionOut_Temp:
 			case Common.Device.JNDcrItem.type.CylinderActionOut_Clear:
-				e.Value = (flag ? Resource.CylinderExtension : Resource.CylinderRetractedState);
+				e.Value = (bEnable ? Resource.CylinderExtension : Resource.CylinderRetractedState);
 				cell.Style = _styleNormal;
 				break;
 			case Common.Device.JNDcrItem.type.PneumaticCylinderLeakTest:
-				e.Value = (flag ? Resource.CylinderExtension : Resource.CylinderRetractedState);
+				e.Value = (bEnable ? Resource.CylinderExtension : Resource.CylinderRetractedState);
 				cell.Style = _styleNormal;
 				break;
 			// From here down a set bit is a fault, so true switches the cell to the warning style.
 			case Common.Device.JNDcrItem.type.PneumaticCylinderError:
-				e.Value = (flag ? Resource.CylinderIsFaulty : Resource.NoAlarm);
-				cell.Style = (flag ? _styleWarning : _styleNormal);
+				e.Value = (bEnable ? Resource.CylinderIsFaulty : Resource.NoAlarm);
+				cell.Style = (bEnable ? _styleWarning : _styleNormal);
 				break;
 			case Common.Device.JNDcrItem.type.ServoErrorStatus:
-				e.Value = (flag ? Resource.ServoFaulty : Resource.NoAlarm);
-				cell.Style = (flag ? _styleWarning : _styleNormal);
+				e.Value = (bEnable ? Resource.ServoFaulty : Resource.NoAlarm);
+				cell.Style = (bEnable ? _styleWarning : _styleNormal);
 				break;
 			case Common.Device.JNDcrItem.type.CommunicationLineBroken:
-				e.Value = (flag ? Resource.NetWorkMsg0Send55 : Resource.NetWorkMsg0Send56);
-				cell.Style = (flag ? _styleWarning : _styleNormal);
+				e.Value = (bEnable ? Resource.NetWorkMsg0Send55 : Resource.NetWorkMsg0Send56);
+				cell.Style = (bEnable ? _styleWarning : _styleNormal);
 				break;
 			case Common.Device.JNDcrItem.type.ActionTimeOut:
-				e.Value = (flag ? Resource.ActionTimeoutAlarm : Resource.NoAlarm);
-				cell.Style = (flag ? _styleWarning : _styleNormal);
+				e.Value = (bEnable ? Resource.ActionTimeoutAlarm : Resource.NoAlarm);
+				cell.Style = (bEnable ? _styleWarning : _styleNormal);
 				break;
 			case Common.Device.JNDcrItem.type.Emergencystopstatus:
-				e.Value = (flag ? Resource.Emergstopalarm : Resource.NoAlarm);
-				cell.Style = (flag ? _styleWarning : _styleNormal);
+				e.Value = (bEnable ? Resource.Emergstopalarm : Resource.NoAlarm);
+				cell.Style = (bEnable ? _styleWarning : _styleNormal);
 				break;
 			}
 		}
@@ -135,11 +135,11 @@ namespace BTS.MiniCell352
 			{
 				return;
 			}
-			int num = RowIndexToFixIndex(e.RowIndex);
-			FixtureStatus fix = ListFixStatus[num];
+			int nFixIndex = RowIndexToFixIndex(e.RowIndex);
+			FixtureStatus fix = ListFixStatus[nFixIndex];
 			// Position of this row inside its fixture. For example, with DevCountEachFixture = 2,
 			// row 5 gives 1.
-			int num2 = e.RowIndex % _autoLine.Config.DevCountEachFixture;
+			int nDevIndexInFix = e.RowIndex % _autoLine.Config.DevCountEachFixture;
 			PlcMiniCell plcMiniCell = null;
 			Common.Device device = null;
 			if (Client != null && Client.Connected)
@@ -183,10 +183,10 @@ namespace BTS.MiniCell352
 				OnMiniCellFixReq(plcMiniCell, cell, e);
 				break;
 			case PlcStatus.type.MoveInto2_Fixture2_Request:
-				OnMiniCellFixMove2_1(plcMiniCell, cell, e, num2);
+				OnMiniCellFixMove2_1(plcMiniCell, cell, e, nDevIndexInFix);
 				break;
 			case PlcStatus.type.Fixture1_InAgInAndIc_Status:
-				OnDALRONO_256FixFormStatus(plcMiniCell, cell, e, num2);
+				OnDALRONO_256FixFormStatus(plcMiniCell, cell, e, nDevIndexInFix);
 				break;
 			case PlcStatus.type.Basic_Active_Button:
 				OnMiniCellFixAuto(plcMiniCell, cell, e);
@@ -198,15 +198,15 @@ namespace BTS.MiniCell352
 				OnMiniCellFixTemp(plcMiniCell, cell, e);
 				break;
 			case PlcStatus.type.FormationHead1_Press:
-				OnMiniCellFixPress1(plcMiniCell, cell, e, num2);
+				OnMiniCellFixPress1(plcMiniCell, cell, e, nDevIndexInFix);
 				break;
 			case PlcStatus.type.InAg_Finnish:
-				OnMiniCellFixFinish1(plcMiniCell, cell, e, num2);
+				OnMiniCellFixFinish1(plcMiniCell, cell, e, nDevIndexInFix);
 				break;
 			case PlcStatus.type.AgButton_Pressure_or_cylinder_pressure2:
 				// Pressure channel 0 is the water pressure below, so gas pressures start at 1 plus
 				// the row's position in the fixture.
-				OnMiniCellFixPressure(plcMiniCell, cell, e, 1 + num2);
+				OnMiniCellFixPressure(plcMiniCell, cell, e, 1 + nDevIndexInFix);
 				break;
 			case PlcStatus.type.fixture_water_pressure:
 				OnMiniCellFixPressure(plcMiniCell, cell, e, 0);
@@ -298,20 +298,20 @@ namespace BTS.MiniCell352
 				return;
 			}
 			// Skips the fixtures of devices numbered below StartDevID. For example, with
-			// StartDevID = 3, FixCountEachDev = 3 and row 2, num is 8.
-			int num = e.RowIndex + (_autoLine.Config.StartDevID - 1) * _autoLine.Config.FixCountEachDev;
-			if (num >= ListFixStatus.Count)
+			// StartDevID = 3, FixCountEachDev = 3 and row 2, nFixIndex is 8.
+			int nFixIndex = e.RowIndex + (_autoLine.Config.StartDevID - 1) * _autoLine.Config.FixCountEachDev;
+			if (nFixIndex >= ListFixStatus.Count)
 			{
 				return;
 			}
-			FixtureStatus fix = ListFixStatus[num];
+			FixtureStatus fix = ListFixStatus[nFixIndex];
 			Common.Device device = null;
 			PlcStatusshortingM plcStatusshortingM = null;
 			// Device IDs are 1-based. Continuing the example, 8 / 3 + 1 gives device 3.
-			ushort num2 = (ushort)(num / _autoLine.Config.FixCountEachDev + 1);
+			ushort sDevID = (ushort)(nFixIndex / _autoLine.Config.FixCountEachDev + 1);
 			if (Client != null && Client.Connected)
 			{
-				device = Client.LookForDev(DeviceType, num2);
+				device = Client.LookForDev(DeviceType, sDevID);
 			}
 			if (device != null)
 			{
@@ -325,7 +325,7 @@ namespace BTS.MiniCell352
 				OnShortingMFixID(fix, e);
 				break;
 			case PlcStatus.type.DALRONO_256_DevID:
-				OnShortingMDevID(num2, e);
+				OnShortingMDevID(sDevID, e);
 				break;
 			case PlcStatus.type.ShortingM_Floor:
 				OnShortingMFloor(fix, e);
@@ -394,10 +394,10 @@ namespace BTS.MiniCell352
 				OnShortingNeedleBedClose(plcStatusshortingM, cell, fix, e);
 				break;
 			case PlcStatus.type.ShortingM_LibraryTemp_Control:
-				OnShortingLibraryTemp1(plcStatusshortingM, cell, fix, e, num2);
+				OnShortingLibraryTemp1(plcStatusshortingM, cell, fix, e, sDevID);
 				break;
 			case PlcStatus.type.ShortingM_LibraryTemp2_Control:
-				OnShortingLibraryTemp2(plcStatusshortingM, cell, fix, e, num2);
+				OnShortingLibraryTemp2(plcStatusshortingM, cell, fix, e, sDevID);
 				break;
 			}
 		}
@@ -408,17 +408,17 @@ namespace BTS.MiniCell352
 		/// </summary>
 		private void OnShortingMDevID(ushort sDevID, DataGridViewCellValueEventArgs e)
 		{
-			string text = string.Empty;
-			string text2 = string.Empty;
-			if (_autoLine != null && _autoLine.GetResource_AB_DevIdToDevID(sDevID, ref text2))
+			string strDevID = string.Empty;
+			string strAlias = string.Empty;
+			if (_autoLine != null && _autoLine.GetResource_AB_DevIdToDevID(sDevID, ref strAlias))
 			{
-				text += text2;
+				strDevID += strAlias;
 			}
 			else
 			{
-				text += sDevID;
+				strDevID += sDevID;
 			}
-			e.Value = text;
+			e.Value = strDevID;
 		}
 
 		/// <summary>
@@ -428,32 +428,32 @@ namespace BTS.MiniCell352
 		/// </summary>
 		private int FixIndexInDev(FixtureStatus fix)
 		{
-			int num = (fix.FixtureID - 1) % _autoLine.Config.FixCountEachDev;
+			int nIndex = (fix.FixtureID - 1) % _autoLine.Config.FixCountEachDev;
 			if (_autoLine.Config.Is100HZ)
 			{
-				num = (fix.FixtureID - 1) % 3;
+				nIndex = (fix.FixtureID - 1) % 3;
 			}
-			return num;
+			return nIndex;
 		}
 
 		private void OnShortingMFloor(FixtureStatus fix, DataGridViewCellValueEventArgs e)
 		{
 			string value = string.Empty;
-			int num = (fix.FixtureID - 1) % _autoLine.Config.FixCountEachDev;
+			int nIndex = (fix.FixtureID - 1) % _autoLine.Config.FixCountEachDev;
 			if (_autoLine.Config.Is100HZ)
 			{
-				num = (fix.FixtureID - 1) % 3;
-				if (num >= 3)
+				nIndex = (fix.FixtureID - 1) % 3;
+				if (nIndex >= 3)
 				{
 					return;
 				}
 			}
-			else if (num >= 3)
+			else if (nIndex >= 3)
 			{
 				return;
 			}
 			// Positions 0, 1 and 2 are the upper, middle and lower layers.
-			switch (num)
+			switch (nIndex)
 			{
 			case 0:
 				value = Resource.upperLayer;
@@ -478,13 +478,13 @@ namespace BTS.MiniCell352
 			DataGridViewCellStyle style = _styleNormal;
 			if (plc != null)
 			{
-				int num = FixIndexInDev(fix);
-				if (num >= 3)
+				int nIndex = FixIndexInDev(fix);
+				if (nIndex >= 3)
 				{
 					return;
 				}
 				// Pressure-control bits start at status 16, one per fixture position.
-				if (plc.GetStatus((PlcStatusshortingM.StatusType)(16 + num)))
+				if (plc.GetStatus((PlcStatusshortingM.StatusType)(16 + nIndex)))
 				{
 					e.Value = Resource.Testing;
 					style = _styleWarning;
@@ -528,14 +528,14 @@ namespace BTS.MiniCell352
 			DataGridViewCellStyle style = _styleNormal;
 			if (plc != null)
 			{
-				int num = FixIndexInDev(fix);
-				if (num >= 3)
+				int nIndex = FixIndexInDev(fix);
+				if (nIndex >= 3)
 				{
 					return;
 				}
 				// Bed bits start at status 2, one per fixture position; a set bit means the bed is
 				// closed.
-				if (plc.GetStatus((PlcStatusshortingM.StatusType)(2 + num)))
+				if (plc.GetStatus((PlcStatusshortingM.StatusType)(2 + nIndex)))
 				{
 					e.Value = Resource.close;
 					style = _styleNormal;
@@ -562,14 +562,14 @@ namespace BTS.MiniCell352
 				{
 					return;
 				}
-				int num = FixIndexInDev(fix);
-				if (num >= 3)
+				int nIndex = FixIndexInDev(fix);
+				if (nIndex >= 3)
 				{
 					return;
 				}
 				// Each fixture has four tray bits starting at status 32. For example, fixture
 				// position 2 and tray 3 read 32 + 3 + 8 = 43, so the bits span 32 to 43.
-				if (plc.GetStatus((PlcStatusshortingM.StatusType)(32 + nTrayIndex + num * 4)))
+				if (plc.GetStatus((PlcStatusshortingM.StatusType)(32 + nTrayIndex + nIndex * 4)))
 				{
 					e.Value = Resource.Have + Resource.Tray;
 					style = _styleNormal;
@@ -640,13 +640,13 @@ namespace BTS.MiniCell352
 			DataGridViewCellStyle style = _styleOffline;
 			if (plc != null)
 			{
-				int num = FixIndexInDev(fix);
-				if (num >= 3)
+				int nIndex = FixIndexInDev(fix);
+				if (nIndex >= 3)
 				{
 					return;
 				}
 				// Fire-alarm bits start at status 44, one per fixture position.
-				if (plc.GetStatus((PlcStatusshortingM.StatusType)(44 + num)))
+				if (plc.GetStatus((PlcStatusshortingM.StatusType)(44 + nIndex)))
 				{
 					e.Value = Resource.HaveFireAlarm;
 					style = _styleWarning;
@@ -692,13 +692,13 @@ namespace BTS.MiniCell352
 			DataGridViewCellStyle style = _styleOffline;
 			if (plc != null)
 			{
-				int num = FixIndexInDev(fix);
-				if (num >= 3)
+				int nIndex = FixIndexInDev(fix);
+				if (nIndex >= 3)
 				{
 					return;
 				}
 				// Smoke bits start at status 5, one per fixture position.
-				if (plc.GetStatus((PlcStatusshortingM.StatusType)(5 + num)))
+				if (plc.GetStatus((PlcStatusshortingM.StatusType)(5 + nIndex)))
 				{
 					e.Value = Resource.HaveAlarm;
 					style = _styleWarning;
@@ -723,7 +723,7 @@ namespace BTS.MiniCell352
 		private void OnShortingCylinderValue(DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
 		{
 			DataGridViewCellStyle style = _styleOffline;
-			string text = "";
+			string strValues = "";
 			if (_autoLine.ListFireAlarmCylinderPressure.Count == 0)
 			{
 				e.Value = Resource.Air;
@@ -731,37 +731,37 @@ namespace BTS.MiniCell352
 			}
 			else
 			{
-				bool flag = true;
-				int num = 0;
+				bool bInRange = true;
+				int nCount = 0;
 				foreach (int item in _autoLine.ListFireAlarmCylinderPressure)
 				{
-					if (num != 0)
+					if (nCount != 0)
 					{
-						text += ",";
+						strValues += ",";
 					}
-					num++;
+					nCount++;
 					// Both bounds count as abnormal. For example, with a lower bound of 10 and an
 					// upper bound of 90, the values 10 and 90 are flagged, and only 11 to 89 pass.
 					if (_autoLine.Config.CylinderAbnormalityUpper <= item)
 					{
-						flag = false;
+						bInRange = false;
 					}
 					if (_autoLine.Config.CylinderAbnormalityLower >= item)
 					{
-						flag = false;
+						bInRange = false;
 					}
-					text += item.ToString();
+					strValues += item.ToString();
 				}
-				if (flag)
+				if (bInRange)
 				{
-					e.Value = text;
+					e.Value = strValues;
 					style = _styleNormal;
 				}
 				else
 				{
-					e.Value = text;
+					e.Value = strValues;
 					style = _styleWarning;
-					string s = string.Format("气瓶值:{0},不在设定的范围[{1},{2}]内", text, _autoLine.Config.CylinderAbnormalityLower, _autoLine.Config.CylinderAbnormalityUpper);
+					string s = string.Format("气瓶值:{0},不在设定的范围[{1},{2}]内", strValues, _autoLine.Config.CylinderAbnormalityLower, _autoLine.Config.CylinderAbnormalityUpper);
 					// Called on every value request while a reading is out of range, not just once
 					// per change.
 					CylinderAbnormalDisplayWndShow(s);
@@ -781,13 +781,13 @@ namespace BTS.MiniCell352
 			DataGridViewCellStyle style = _styleOffline;
 			if (plc != null)
 			{
-				int num = FixIndexInDev(fix);
-				if (num >= 3)
+				int nIndex = FixIndexInDev(fix);
+				if (nIndex >= 3)
 				{
 					return;
 				}
 				// CO alarm bits start at status 8, one per fixture position.
-				if (plc.GetStatus((PlcStatusshortingM.StatusType)(8 + num)))
+				if (plc.GetStatus((PlcStatusshortingM.StatusType)(8 + nIndex)))
 				{
 					e.Value = Resource.HaveAlarm;
 					style = _styleWarning;
