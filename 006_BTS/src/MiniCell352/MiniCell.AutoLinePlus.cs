@@ -606,10 +606,10 @@ namespace BTS.MiniCell352
                 // The saved configuration text is read before the dialog opens, so the log entry
                 // records the settings as they were before the change.
                 string strPath = (Common.BTS.ConfigDir() + "\\" + ConfigVariable.Instance.ConfigFileName + "AutoLineConfigPlus.iconf");
-                string str1 = string.Empty;
+                string strOldConfig = string.Empty;
                 if (System.IO.File.Exists(strPath))
                 {
-                    str1 = System.IO.File.ReadAllText(strPath, System.Text.Encoding.Default);
+                    strOldConfig = System.IO.File.ReadAllText(strPath, System.Text.Encoding.Default);
                 }
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
@@ -621,8 +621,8 @@ namespace BTS.MiniCell352
                     //PLC的SLaveID
                     ResetFixture();
                     // Line breaks are replaced so the old configuration fits on one log line.
-                    str1 = str1.Replace("\r\n", "%%%%");
-                    LogAction.WriteLine(LogAction.LogType.SysConfigChg, dlg.User, str1);
+                    strOldConfig = strOldConfig.Replace("\r\n", "%%%%");
+                    LogAction.WriteLine(LogAction.LogType.SysConfigChg, dlg.User, strOldConfig);
                 }
             }
         }

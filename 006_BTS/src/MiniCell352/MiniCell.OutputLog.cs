@@ -824,27 +824,27 @@ namespace BTS.MiniCell352
                         if (fix.ListBarcode[j].Barcode.IndexOf(t.Barcode) != -1)
                         {
                             fix.ListBarcode[j].Barcode = string.Empty;
-                            string str = string.Empty;
+                            string strFixID = string.Empty;
                             if (mode == SystemSet.StartMode.TSC_132)
                             {
                                 // Each block of 8 fixture IDs counts as 6 positions. ID 9 gives
-                                // num1 7, shown as "2_1". ID 6 gives "1_6".
-                                int num1 = fix.FixtureID - ((fix.FixtureID - 1) / 8) * 2;
-                                str = string.Format("{0}_{1}", ((num1 - 1) / 6) + 1, ((num1 - 1) % 6) + 1);
+                                // nPosition 7, shown as "2_1". ID 6 gives "1_6".
+                                int nPosition = fix.FixtureID - ((fix.FixtureID - 1) / 8) * 2;
+                                strFixID = string.Format("{0}_{1}", ((nPosition - 1) / 6) + 1, ((nPosition - 1) % 6) + 1);
                             }
                             else if (mode == SystemSet.StartMode.TSC_432)
                             {
                                 // Each block of 40 IDs counts as 36 positions, laid out as 72 per
-                                // first level and 12 per second. ID 41 gives num2 37, shown as
+                                // first level and 12 per second. ID 41 gives nPosition 37, shown as
                                 // "1_4_1".
-                                int num2 = fix.FixtureID - ((fix.FixtureID - 1) / 40) * 4;
-                                str = string.Format("{0}_{1}_{2}", ((num2 - 1) / 72) + 1, ((num2 - 1) % 72) / 12 + 1, ((num2 - 1) % 12) + 1);
+                                int nPosition = fix.FixtureID - ((fix.FixtureID - 1) / 40) * 4;
+                                strFixID = string.Format("{0}_{1}_{2}", ((nPosition - 1) / 72) + 1, ((nPosition - 1) % 72) / 12 + 1, ((nPosition - 1) % 12) + 1);
                             }
                             else 
                             {
-                                str = fix.FixtureID.ToString();
+                                strFixID = fix.FixtureID.ToString();
                             }
-                            LogFile.LogHit(string.Format(ResourceN.DeleteCorrBarcode, str, fix.ListBarcode[j].DevID, fix.ListBarcode[j].UnitID, fix.ListBarcode[j].ChlID, t.Barcode));
+                            LogFile.LogHit(string.Format(ResourceN.DeleteCorrBarcode, strFixID, fix.ListBarcode[j].DevID, fix.ListBarcode[j].UnitID, fix.ListBarcode[j].ChlID, t.Barcode));
                             break;
                         }
                     }

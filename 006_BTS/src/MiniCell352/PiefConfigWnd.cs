@@ -1105,8 +1105,8 @@ namespace BTS.MiniCell352
                                 {
                                     if (c is FlowLayoutPanel)
                                     {
-                                        foreach (object obj1 in c.Controls)
-                                            ((Control)obj1).Enabled = false;
+                                        foreach (object child in c.Controls)
+                                            ((Control)child).Enabled = false;
                                         continue;
                                     }
                                     if (c is GroupBox)
