@@ -110,26 +110,26 @@ namespace BTS.MiniCell352.Config
 		private void PaintingFont(DataGridViewCellPaintingEventArgs e)
 		{
 			SolidBrush solidBrush = null;
-			int num = 0;
-			int num2 = 0;
+			int textX = 0;
+			int textY = 0;
 			solidBrush = new SolidBrush(e.CellStyle.ForeColor);
-			int num3 = (int)e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Height;
-			int num4 = (int)e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Width;
+			int textHeight = (int)e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Height;
+			int textWidth = (int)e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Width;
 			int height = e.CellBounds.Height;
 			if (e.ColumnIndex == ColDcrMax.Index)
 			{
 				// Centering uses the cell height, not its width, so wide text starts left of the
 				// cell's X.
-				num = e.CellBounds.X + (height - num4) / 2;
-				num2 = e.CellBounds.Y + (height - num3) / 2;
+				textX = e.CellBounds.X + (height - textWidth) / 2;
+				textY = e.CellBounds.Y + (height - textHeight) / 2;
 			}
 			else if (e.ColumnIndex == ColDcrMin.Index)
 			{
 				// Adding the cell width places the min column's text past its own right edge.
-				num = e.CellBounds.X + e.CellBounds.Width + (height - num4) / 2;
-				num2 = e.CellBounds.Y + (height - num3) / 2;
+				textX = e.CellBounds.X + e.CellBounds.Width + (height - textWidth) / 2;
+				textY = e.CellBounds.Y + (height - textHeight) / 2;
 			}
-			e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, solidBrush, (float)num, (float)num2);
+			e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, solidBrush, (float)textX, (float)textY);
 		}
 
 		/// <summary>
@@ -139,8 +139,8 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private bool dataGridViewDcrJudgCndSelect_Judg()
 		{
-			int num = 0;
-			bool flag = false;
+			int rowCount = 0;
+			bool anyChecked = false;
 			foreach (DataGridViewRow dataGridViewRow in dataGridViewDcrJudgCndSelect.Rows)
 			{
 				if (dataGridViewRow.Cells[ColType.Name].Value != null)
@@ -157,27 +157,27 @@ namespace BTS.MiniCell352.Config
 						MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
 					}
-					double num2 = double.Parse(dataGridViewRow.Cells[ColDcrMin.Name].Value.ToString());
-					double num3 = double.Parse(dataGridViewRow.Cells[ColDcrMax.Name].Value.ToString());
+					double dcrMin = double.Parse(dataGridViewRow.Cells[ColDcrMin.Name].Value.ToString());
+					double dcrMax = double.Parse(dataGridViewRow.Cells[ColDcrMax.Name].Value.ToString());
 					// Equal bounds are rejected, because the range needs min < max.
-					if (num2 >= num3)
+					if (dcrMin >= dcrMax)
 					{
 						MessageBox.Show(Common.Resource.Resource.JudgMessage3, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
 					}
 					if (Convert.ToBoolean(dataGridViewRow.Cells[ColCheck.Index].Value))
 					{
-						flag = true;
+						anyChecked = true;
 					}
-					num++;
+					rowCount++;
 				}
 			}
-			if (num <= 0)
+			if (rowCount <= 0)
 			{
 				MessageBox.Show(Common.Resource.Resource.JudgMessage6, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
 			}
-			if (!flag)
+			if (!anyChecked)
 			{
 				MessageBox.Show(Common.Resource.Resource.JudgMessage8, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
@@ -222,10 +222,10 @@ namespace BTS.MiniCell352.Config
 					e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				}
 				SolidBrush brush = new SolidBrush(dataGridView.GridColor);
-				SolidBrush brush2 = new SolidBrush(e.CellStyle.SelectionForeColor);
+				SolidBrush backBrush = new SolidBrush(e.CellStyle.SelectionForeColor);
 				Pen pen = new Pen(brush);
 				// Fills the background first, because PaintingFont writes text on top of it.
-				e.Graphics.FillRectangle(brush2, e.CellBounds);
+				e.Graphics.FillRectangle(backBrush, e.CellBounds);
 				PaintingFont(e);
 				e.Graphics.DrawLine(pen, e.CellBounds.Left, e.CellBounds.Y, e.CellBounds.Right - 1, e.CellBounds.Y);
 				e.Graphics.DrawLine(pen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
@@ -241,62 +241,62 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private bool BTSjudg()
 		{
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
-			bool flag4 = false;
+			bool anyVoltageKey = false;
+			bool anyTempKey = false;
+			bool allVoltageKeys = false;
+			bool allTempKeys = false;
 			Dictionary<BTSJudgOKNG.type, string[]> dictionary = new Dictionary<BTSJudgOKNG.type, string[]>();
 			foreach (DataGridViewRow dataGridViewRow in dataGridViewJudgCnd.Rows)
 			{
 				if (dataGridViewRow.Cells[ColParam.Name].Value != null)
 				{
 					BTSJudgOKNG.type key = BTSJudgOKNG.TextToType(dataGridViewRow.Cells[ColParam.Name].Value.ToString());
-					string[] array = new string[4];
-					// Null cells become "", so every stored array has exactly four entries.
-					array[0] = ((dataGridViewRow.Cells[ColValue1.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue1.Name].Value.ToString());
-					array[1] = ((dataGridViewRow.Cells[ColValue2.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue2.Name].Value.ToString());
-					array[2] = ((dataGridViewRow.Cells[ColValue3.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue3.Name].Value.ToString());
-					array[3] = ((dataGridViewRow.Cells[ColValue4.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue4.Name].Value.ToString());
+					string[] values = new string[4];
+					// Null cells become "", so every stored values has exactly four entries.
+					values[0] = ((dataGridViewRow.Cells[ColValue1.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue1.Name].Value.ToString());
+					values[1] = ((dataGridViewRow.Cells[ColValue2.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue2.Name].Value.ToString());
+					values[2] = ((dataGridViewRow.Cells[ColValue3.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue3.Name].Value.ToString());
+					values[3] = ((dataGridViewRow.Cells[ColValue4.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue4.Name].Value.ToString());
 					// Dictionary.Add throws if two rows name the same parameter.
-					dictionary.Add(key, array);
+					dictionary.Add(key, values);
 				}
 			}
 			if (dictionary.ContainsKey(BTSJudgOKNG.type.设置电压) || dictionary.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最大值) || dictionary.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最小值))
 			{
-				flag = true;
+				anyVoltageKey = true;
 			}
 			if (dictionary.ContainsKey(BTSJudgOKNG.type.温度) || dictionary.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值1) || dictionary.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值2))
 			{
-				flag2 = true;
+				anyTempKey = true;
 			}
 			if (dictionary.ContainsKey(BTSJudgOKNG.type.设置电压) && dictionary.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最大值) && dictionary.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最小值))
 			{
-				flag3 = true;
+				allVoltageKeys = true;
 			}
 			if (dictionary.ContainsKey(BTSJudgOKNG.type.温度) && dictionary.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值1) && dictionary.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值2))
 			{
-				flag4 = true;
+				allTempKeys = true;
 			}
 			// Both groups are present, so both must be complete.
-			if (flag && flag2)
+			if (anyVoltageKey && anyTempKey)
 			{
-				if (flag3 && flag4)
+				if (allVoltageKeys && allTempKeys)
 				{
 					return true;
 				}
 				return false;
 			}
-			if (flag)
+			if (anyVoltageKey)
 			{
-				if (flag3)
+				if (allVoltageKeys)
 				{
 					return true;
 				}
 				return false;
 			}
-			if (flag2)
+			if (anyTempKey)
 			{
-				if (flag4)
+				if (allTempKeys)
 				{
 					return true;
 				}
@@ -333,8 +333,8 @@ namespace BTS.MiniCell352.Config
 			// column never triggers them.
 			if (this.colTestType.Index != this.dataGridViewJudgCndWH_LT_Auto.Columns[columnIndex].Index && this.colWH_LT_AutoParam.Index == this.dataGridViewJudgCndWH_LT_Auto.Columns[columnIndex].Index)
 			{
-				string text = comboBox.Text;
-				this.RefreshWH_LT_AutoHeader(text);
+				string paramName = comboBox.Text;
+				this.RefreshWH_LT_AutoHeader(paramName);
 			}
 		}
 

@@ -94,7 +94,7 @@ namespace BTS.MiniCell352.Config {
         /// parameter maps to None is not rejected, but it does not count toward the minimum below.
         /// </summary>
         private bool dataGridViewJudgXJTN_Judg() {
-            int num = 0;
+            int conditionCount = 0;
             Dictionary<BTSJudgOKNG.type, int> dictionary = new Dictionary<BTSJudgOKNG.type, int>();
             foreach(DataGridViewRow row in this.dataGridViewJudgCndXJTN.Rows) {
                 if(row.Cells[this.xjtnColParam.Name].Value != null) {
@@ -112,14 +112,14 @@ namespace BTS.MiniCell352.Config {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
-                        double num2, num3;
-                        if(!double.TryParse(row.Cells[this.xjtnColValue2.Name].Value.ToString(), out num2) || !double.TryParse(row.Cells[this.xjtnColValue4.Name].Value.ToString(), out num3)) {
+                        double lowerBound, upperBound;
+                        if(!double.TryParse(row.Cells[this.xjtnColValue2.Name].Value.ToString(), out lowerBound) || !double.TryParse(row.Cells[this.xjtnColValue4.Name].Value.ToString(), out upperBound)) {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
                         // The lower bound must be strictly below the upper bound. For example, 2.5
                         // and 4.2 pass, while 3.0 and 3.0 are rejected.
-                        if(num2 >= num3) {
+                        if(lowerBound >= upperBound) {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage3, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
@@ -154,7 +154,7 @@ namespace BTS.MiniCell352.Config {
                     // starts at 0 for the first row of a type, so it equals the number of repeats,
                     // not the number of rows.
                     if(type != BTSJudgOKNG.type.None) {
-                        num++;
+                        conditionCount++;
                         if(!dictionary.ContainsKey(type))
                             dictionary.Add(type, 0);
                         else
@@ -164,17 +164,16 @@ namespace BTS.MiniCell352.Config {
             }
             // At least one recognised condition is required. An empty grid, or one holding only
             // None rows, is rejected.
-            if(num <= 0) {
+            if(conditionCount <= 0) {
                 MessageBox.Show(Common.Resource.Resource.JudgMessage6, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             // In this mode, every type in DFDdcrType must appear in at least one row. The message
             // names the first missing type.
             if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.FireDischargeWithDcrType) {
-                BTSJudgOKNG.type[] dFDdcrType = BTSJudgOKNG.DFDdcrType;
-                foreach(BTSJudgOKNG.type type2 in dFDdcrType) {
-                    if(!dictionary.ContainsKey(type2)) {
-                        MessageBox.Show(string.Format(global::Common.Resource.Resource1.JudgMsgCnd, (object)BTSJudgOKNG.Text(type2)), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                foreach(BTSJudgOKNG.type requiredType in BTSJudgOKNG.DFDdcrType) {
+                    if(!dictionary.ContainsKey(requiredType)) {
+                        MessageBox.Show(string.Format(global::Common.Resource.Resource1.JudgMsgCnd, BTSJudgOKNG.Text(requiredType)), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
                 }
@@ -186,7 +185,7 @@ namespace BTS.MiniCell352.Config {
         /// upper bound, unlike the XJTN layout. Rows with an empty parameter are skipped.
         /// </summary>
         private bool dataGridViewJudg_Judg() {
-            int num = 0;
+            int conditionCount = 0;
             Dictionary<BTSJudgOKNG.type, int> dictionary = new Dictionary<BTSJudgOKNG.type, int>();
             foreach(DataGridViewRow row in this.dataGridViewJudgCnd.Rows) {
                 if(row.Cells[this.ColParam.Name].Value != null) {
@@ -203,14 +202,14 @@ namespace BTS.MiniCell352.Config {
                             return false;
                         }
                         // The bounds are parsed only after both cells are confirmed non-blank.
-                        double num2, num3;
-                        if(!double.TryParse(row.Cells[this.ColValue1.Name].Value.ToString(), out num2) || !double.TryParse(row.Cells[this.ColValue2.Name].Value.ToString(), out num3)) {
+                        double lowerBound, upperBound;
+                        if(!double.TryParse(row.Cells[this.ColValue1.Name].Value.ToString(), out lowerBound) || !double.TryParse(row.Cells[this.ColValue2.Name].Value.ToString(), out upperBound)) {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
                         // Equal bounds count as invalid, so the range must have a width greater
                         // than zero.
-                        if(num2 >= num3) {
+                        if(lowerBound >= upperBound) {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage3, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
@@ -240,7 +239,7 @@ namespace BTS.MiniCell352.Config {
                     // A None row passes validation but is left out of both the count and the
                     // required-type lookup.
                     if(type != BTSJudgOKNG.type.None) {
-                        num++;
+                        conditionCount++;
                         if(!dictionary.ContainsKey(type))
                             dictionary.Add(type, 0);
                         else
@@ -248,17 +247,16 @@ namespace BTS.MiniCell352.Config {
                     }
                 }
             }
-            if(num <= 0) {
+            if(conditionCount <= 0) {
                 MessageBox.Show(Common.Resource.Resource.JudgMessage6, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             // Same required-type rule as the XJTN grid: each DFDdcrType entry must be present at
             // least once.
             if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.FireDischargeWithDcrType) {
-                BTSJudgOKNG.type[] dFDdcrType = BTSJudgOKNG.DFDdcrType;
-                foreach(BTSJudgOKNG.type type2 in dFDdcrType) {
-                    if(!dictionary.ContainsKey(type2)) {
-                        MessageBox.Show(string.Format(global::Common.Resource.Resource1.JudgMsgCnd, (object)BTSJudgOKNG.Text(type2)), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                foreach(BTSJudgOKNG.type requiredType in BTSJudgOKNG.DFDdcrType) {
+                    if(!dictionary.ContainsKey(requiredType)) {
+                        MessageBox.Show(string.Format(global::Common.Resource.Resource1.JudgMsgCnd, BTSJudgOKNG.Text(requiredType)), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
                 }
@@ -270,9 +268,9 @@ namespace BTS.MiniCell352.Config {
         /// groups rows by test type so that report names can be checked for repeats.
         /// </summary>
         private bool dataGridViewJudgWH_LT_Auto_Judg() {
-            int num = 0;
+            int conditionCount = 0;
             Dictionary<Tuple<TestType, BTSJudgOKNG.type>, int> dictionary = new Dictionary<Tuple<TestType, BTSJudgOKNG.type>, int>();
-            Dictionary<TestType, List<JudgData_WH_LT_Auto>> dictionary2;
+            Dictionary<TestType, List<JudgData_WH_LT_Auto>> rowsByTestType;
             foreach(DataGridViewRow row in this.dataGridViewJudgCndWH_LT_Auto.Rows) {
                 // A row is considered only when both the test type and the parameter are chosen. A
                 // row with just one of them is ignored, not rejected.
@@ -306,12 +304,12 @@ namespace BTS.MiniCell352.Config {
                         }
                         // Min is read first and Max second. Min must be strictly below Max, so Min
                         // 10 and Max 10 fails.
-                        double num2, num3;
-                        if(!double.TryParse(row.Cells[this.collimitMinWH_LT_Auto.Name].Value.ToString(), out num2) || !double.TryParse(row.Cells[this.collimitMaxWH_LT_Auto.Name].Value.ToString(), out num3)) {
+                        double lowerBound, upperBound;
+                        if(!double.TryParse(row.Cells[this.collimitMinWH_LT_Auto.Name].Value.ToString(), out lowerBound) || !double.TryParse(row.Cells[this.collimitMaxWH_LT_Auto.Name].Value.ToString(), out upperBound)) {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
-                        if(num2 >= num3) {
+                        if(lowerBound >= upperBound) {
                             MessageBox.Show(Common.Resource.Resource.JudgMessage3, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
@@ -321,7 +319,7 @@ namespace BTS.MiniCell352.Config {
                     // Conditions are keyed by test type and type together. The same type under two
                     // test types counts as two separate conditions.
                     if(type != BTSJudgOKNG.type.None) {
-                        num++;
+                        conditionCount++;
                         Tuple<TestType, BTSJudgOKNG.type> key = new Tuple<TestType, BTSJudgOKNG.type>(testTypeFromText, type);
                         if(!dictionary.ContainsKey(key))
                             dictionary.Add(key, 0);
@@ -333,7 +331,7 @@ namespace BTS.MiniCell352.Config {
             // Every row that reaches this pass has already passed the first pass, because any
             // considered row with a null name, flag or step has already returned false. The same
             // rows are therefore collected.
-            dictionary2 = new Dictionary<TestType, List<JudgData_WH_LT_Auto>>();
+            rowsByTestType = new Dictionary<TestType, List<JudgData_WH_LT_Auto>>();
             foreach(DataGridViewRow row2 in this.dataGridViewJudgCndWH_LT_Auto.Rows) {
                 // Cells are read by column index here, while the first pass used the column name.
                 // Both point to the same columns.
@@ -352,16 +350,16 @@ namespace BTS.MiniCell352.Config {
                     };
                     // The list for a test type is created when its first row is seen, so each test
                     // type gets exactly one list.
-                    if(!dictionary2.ContainsKey(testTypeFromText2)) {
-                        dictionary2[testTypeFromText2] = new List<JudgData_WH_LT_Auto>();
+                    if(!rowsByTestType.ContainsKey(testTypeFromText2)) {
+                        rowsByTestType[testTypeFromText2] = new List<JudgData_WH_LT_Auto>();
                     }
-                    dictionary2[testTypeFromText2].Add(item);
+                    rowsByTestType[testTypeFromText2].Add(item);
                 }
             }
             // A report name may be used only once within a test type. The same name under
             // different test types is allowed. Names compare as exact strings, so case and spacing
             // count, and two empty names count as a repeat.
-            foreach(KeyValuePair<TestType, List<JudgData_WH_LT_Auto>> item2 in dictionary2) {
+            foreach(KeyValuePair<TestType, List<JudgData_WH_LT_Auto>> item2 in rowsByTestType) {
                 if(item2.Value.ToList().GroupBy((JudgData_WH_LT_Auto judg) => judg.MesName).ToList().Where((IGrouping<string, JudgData_WH_LT_Auto> mes) => mes.Count() > 1)
                          .Select((IGrouping<string, JudgData_WH_LT_Auto> mes) => mes.Key)
                          .ToList()
