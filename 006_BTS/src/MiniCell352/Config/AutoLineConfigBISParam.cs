@@ -338,8 +338,8 @@ namespace BTS.MiniCell352.Config
 				AutoLineConfigBISParam._sysConfig.NoExportDataChannel = this.checkBoxNoExportData.Checked;
 				// An empty voltage box leaves the stored value as it was. Text that does not parse
 				// stores 0.0, which SetConfig later shows as the 3.6 default.
-				bool flag = !string.IsNullOrWhiteSpace(this.TextBoxNoExportDataVoltageH.Text);
-				if (flag)
+				bool hasVoltageH = !string.IsNullOrWhiteSpace(this.TextBoxNoExportDataVoltageH.Text);
+				if (hasVoltageH)
 				{
 					double noExportDataVoltageH = 0.0;
 					double.TryParse(this.TextBoxNoExportDataVoltageH.Text, out noExportDataVoltageH);
@@ -355,62 +355,62 @@ namespace BTS.MiniCell352.Config
 				AutoLineConfigBISParam._sysConfig.IsBisReslutJudge = this.checkBoxGetReslutJudge.Checked;
 				// Only key 0 of these dictionaries is edited from this page. A non-numeric entry
 				// leaves the stored value unchanged.
-				int num = 0;
-				bool flag2 = int.TryParse(this.limitTextBoxBisReslut.Text, out num);
-				if (flag2)
+				int parsedNumber = 0;
+				bool isBisReslutParsed = int.TryParse(this.limitTextBoxBisReslut.Text, out parsedNumber);
+				if (isBisReslutParsed)
 				{
-					bool flag3 = AutoLineConfigBISParam._sysConfig.dicBisReslut.ContainsKey(0);
-					if (flag3)
+					bool hasBisReslut = AutoLineConfigBISParam._sysConfig.dicBisReslut.ContainsKey(0);
+					if (hasBisReslut)
 					{
-						AutoLineConfigBISParam._sysConfig.dicBisReslut[0] = num;
+						AutoLineConfigBISParam._sysConfig.dicBisReslut[0] = parsedNumber;
 					}
 					else
 					{
-						AutoLineConfigBISParam._sysConfig.dicBisReslut.Add(0, num);
+						AutoLineConfigBISParam._sysConfig.dicBisReslut.Add(0, parsedNumber);
 					}
 				}
-				bool flag4 = int.TryParse(this.limitTextBoxJudgeNumber.Text, out num);
-				if (flag4)
+				bool isJudgeNumberParsed = int.TryParse(this.limitTextBoxJudgeNumber.Text, out parsedNumber);
+				if (isJudgeNumberParsed)
 				{
-					bool flag5 = AutoLineConfigBISParam._sysConfig.dicJudgeNumber.ContainsKey(0);
-					if (flag5)
+					bool hasJudgeNumber = AutoLineConfigBISParam._sysConfig.dicJudgeNumber.ContainsKey(0);
+					if (hasJudgeNumber)
 					{
-						AutoLineConfigBISParam._sysConfig.dicJudgeNumber[0] = num;
+						AutoLineConfigBISParam._sysConfig.dicJudgeNumber[0] = parsedNumber;
 					}
 					else
 					{
-						AutoLineConfigBISParam._sysConfig.dicJudgeNumber[0] = num;
+						AutoLineConfigBISParam._sysConfig.dicJudgeNumber[0] = parsedNumber;
 					}
 				}
 				AutoLineConfigBISParam._sysConfig.IsJudgeFloorPrt = this.checkBoxJudgeFloorPrt.Checked;
-				int num2 = 0;
+				int comboNumber = 0;
 				// A parsed 0 is stored as 16, the first item in every list built by
 				// comboBoxExportChlSelectAdd. SetConfig applies the same rule when loading.
-				bool flag6 = int.TryParse(this.comboBoxExportChlSelect.Text, out num2);
-				if (flag6)
+				bool isExportChlParsed = int.TryParse(this.comboBoxExportChlSelect.Text, out comboNumber);
+				if (isExportChlParsed)
 				{
-					bool flag7 = num2 == 0;
-					if (flag7)
+					bool isExportChlZero = comboNumber == 0;
+					if (isExportChlZero)
 					{
 						AutoLineConfigBISParam._sysConfig.ExportChlSelect = 16;
 					}
 					else
 					{
-						AutoLineConfigBISParam._sysConfig.ExportChlSelect = num2;
+						AutoLineConfigBISParam._sysConfig.ExportChlSelect = comboNumber;
 					}
 				}
 				// A parsed 0 is stored as 512, the first item offered by comboBoxBisDeviceTypeAdd.
-				bool flag8 = int.TryParse(this.comboBoxBisDeviceType.Text, out num2);
-				if (flag8)
+				bool isDevTypeParsed = int.TryParse(this.comboBoxBisDeviceType.Text, out comboNumber);
+				if (isDevTypeParsed)
 				{
-					bool flag9 = num2 == 0;
-					if (flag9)
+					bool isDevTypeZero = comboNumber == 0;
+					if (isDevTypeZero)
 					{
 						AutoLineConfigBISParam._sysConfig.BisDevType = 512;
 					}
 					else
 					{
-						AutoLineConfigBISParam._sysConfig.BisDevType = num2;
+						AutoLineConfigBISParam._sysConfig.BisDevType = comboNumber;
 					}
 				}
 				AutoLineConfigBISParam._sysConfig.IsCapMarking = this.checkBoxCapJudg.Checked;
@@ -420,8 +420,8 @@ namespace BTS.MiniCell352.Config
 				AutoLineConfigBISParam._sysConfig.DicCapMarking.Clear();
 				foreach (DataGridViewRow dataGridViewRow in this.dataGridViewJudgCap.Rows)
 				{
-					bool flag10 = dataGridViewRow != null && dataGridViewRow.Cells[0].Value != null && dataGridViewRow.Cells[1].Value != null && !string.IsNullOrWhiteSpace(dataGridViewRow.Cells[0].Value.ToString()) && !string.IsNullOrWhiteSpace(dataGridViewRow.Cells[1].Value.ToString());
-					if (flag10)
+					bool isCapRowFilled = dataGridViewRow != null && dataGridViewRow.Cells[0].Value != null && dataGridViewRow.Cells[1].Value != null && !string.IsNullOrWhiteSpace(dataGridViewRow.Cells[0].Value.ToString()) && !string.IsNullOrWhiteSpace(dataGridViewRow.Cells[1].Value.ToString());
+					if (isCapRowFilled)
 					{
 						// A row whose index is not numeric is skipped.
 						int capIndex;
@@ -433,22 +433,22 @@ namespace BTS.MiniCell352.Config
 				}
 				AutoLineConfigBISParam._sysConfig.IsSendpMarking = this.checkBoxPrt.Checked;
 				AutoLineConfigBISParam._sysConfig.DicSendMarking.Clear();
-				foreach (DataGridViewRow dataGridViewRow2 in this.dataGridViewPrt.Rows)
+				foreach (DataGridViewRow prtRow in this.dataGridViewPrt.Rows)
 				{
-					bool flag11 = dataGridViewRow2 != null && dataGridViewRow2.Cells[0].Value != null && dataGridViewRow2.Cells[1].Value != null && !string.IsNullOrWhiteSpace(dataGridViewRow2.Cells[0].Value.ToString()) && !string.IsNullOrWhiteSpace(dataGridViewRow2.Cells[1].Value.ToString());
-					if (flag11)
+					bool isPrtRowFilled = prtRow != null && prtRow.Cells[0].Value != null && prtRow.Cells[1].Value != null && !string.IsNullOrWhiteSpace(prtRow.Cells[0].Value.ToString()) && !string.IsNullOrWhiteSpace(prtRow.Cells[1].Value.ToString());
+					if (isPrtRowFilled)
 					{
 						// Each protection-type name is turned back into its numeric code through
 						// GetPrtID. A name with no match becomes key 0, so several unknown rows
 						// would overwrite one another under that key.
-						AutoLineConfigBISParam._sysConfig.DicSendMarking[this.GetPrtID(dataGridViewRow2.Cells[0].Value.ToString())] = dataGridViewRow2.Cells[1].Value.ToString();
+						AutoLineConfigBISParam._sysConfig.DicSendMarking[this.GetPrtID(prtRow.Cells[0].Value.ToString())] = prtRow.Cells[1].Value.ToString();
 					}
 				}
 				AutoLineConfigBISParam._sysConfig.IsMesReform = this.checkBoxMES.Checked;
 				// The two MES flags are always written as opposites, so exactly one is true after
 				// a save, even when checkBoxMES is off.
-				bool @checked = this.radioBtnAli.Checked;
-				if (@checked)
+				bool isAliChecked = this.radioBtnAli.Checked;
+				if (isAliChecked)
 				{
 					AutoLineConfigBISParam._sysConfig.IsMesAli = true;
 					AutoLineConfigBISParam._sysConfig.IsMesLYH = false;
@@ -495,8 +495,8 @@ namespace BTS.MiniCell352.Config
 				this.checkBoxCellResultIsGroup.Checked = AutoLineConfigBISParam._sysConfig.IsGroupCellResult;
 				// A stored voltage within ±1e-6 of zero is treated as unset and replaced with 3.6
 				// V in the config itself, not only in the text box.
-				bool flag = AutoLineConfigBISParam._sysConfig.NoExportDataVoltageH < 1E-06 && AutoLineConfigBISParam._sysConfig.NoExportDataVoltageH > -1E-06;
-				if (flag)
+				bool isVoltageHUnset = AutoLineConfigBISParam._sysConfig.NoExportDataVoltageH < 1E-06 && AutoLineConfigBISParam._sysConfig.NoExportDataVoltageH > -1E-06;
+				if (isVoltageHUnset)
 				{
 					AutoLineConfigBISParam._sysConfig.NoExportDataVoltageH = 3.6;
 				}
@@ -505,8 +505,8 @@ namespace BTS.MiniCell352.Config
 				this.comboBoxBISMode.Text = Common.MiniCellConfig.BISInterfaceTypeText(AutoLineConfigBISParam._sysConfig.BISInterface);
 				this.groupPanelParameter.Visible = false;
 				// 0 is treated as unset and replaced with 16, matching the rule in GetConfig.
-				bool flag2 = AutoLineConfigBISParam._sysConfig.ExportChlSelect == 0;
-				if (flag2)
+				bool isExportChlUnset = AutoLineConfigBISParam._sysConfig.ExportChlSelect == 0;
+				if (isExportChlUnset)
 				{
 					AutoLineConfigBISParam._sysConfig.ExportChlSelect = 16;
 				}
@@ -514,8 +514,8 @@ namespace BTS.MiniCell352.Config
 				this.comboBoxBisDeviceType.Text = AutoLineConfigBISParam._sysConfig.BisDevType.ToString();
 				// In these modes coerce-retest and no-export-data are forced off in the config,
 				// not just hidden. Loading the page changes them before the user applies.
-				bool flag3 = Common.SystemSet.IsFTW(AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee) || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix;
-				if (flag3)
+				bool isFtwEquipHySecMOrSynerix = Common.SystemSet.IsFTW(AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee) || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix;
+				if (isFtwEquipHySecMOrSynerix)
 				{
 					this.checkBoxIsCoerceRetest.Visible = false;
 					this.checkBoxIsCoerceRetest.Checked = false;
@@ -529,8 +529,8 @@ namespace BTS.MiniCell352.Config
 					this.GetReslutJudgeVisible(false);
 					// The inner test drops the IsFTW case, so FTW modes keep the marking and
 					// grouping check boxes hidden.
-					bool flag4 = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix;
-					if (flag4)
+					bool isEquipHySecMOrSynerix = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix;
+					if (isEquipHySecMOrSynerix)
 					{
 						this.checkBoxMarkingJudge.Visible = true;
 						this.checkBoxCellResultIsGroup.Visible = true;
@@ -538,8 +538,8 @@ namespace BTS.MiniCell352.Config
 				}
 				else
 				{
-					bool flag5 = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.DHC;
-					if (flag5)
+					bool isDHC = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.DHC;
+					if (isDHC)
 					{
 						this.groupPanelTimeSet.Visible = false;
 						this.groupPanelParameter.Visible = true;
@@ -547,8 +547,8 @@ namespace BTS.MiniCell352.Config
 					}
 					else
 					{
-						bool flag6 = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.YH_CCCV || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_Shenzhen || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.KYC_XYD_BIS || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Gree || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.JBT_MODEL_SEPERATECTH || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Cylatro || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.SeperateChl_LanbetecLine || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_ESS_Normezo;
-						if (flag6)
+						bool isExportChlMode = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.YH_CCCV || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_Shenzhen || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.KYC_XYD_BIS || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Gree || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.JBT_MODEL_SEPERATECTH || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Cylatro || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.SeperateChl_LanbetecLine || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_ESS_Normezo;
+						if (isExportChlMode)
 						{
 							this.ExportChlSelectVisible(true);
 							this.BisDeviceTypeVisible(true);
@@ -556,8 +556,8 @@ namespace BTS.MiniCell352.Config
 						}
 						else
 						{
-							bool flag7 = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.XUP_GUANGYUAN;
-							if (flag7)
+							bool isXupGuangyuan = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.XUP_GUANGYUAN;
+							if (isXupGuangyuan)
 							{
 								this.ExportChlSelectVisible(true);
 								this.BisDeviceTypeVisible(true);
@@ -570,8 +570,8 @@ namespace BTS.MiniCell352.Config
 				}
 				// Cylatro is checked separately after the mode chain because it also matches the
 				// export-channel branch above. This block only adds to what that branch set.
-				bool flag8 = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Cylatro;
-				if (flag8)
+				bool isCylatro = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Cylatro;
+				if (isCylatro)
 				{
 					this.groupPanelParameter.Visible = true;
 					this.labeltxtBISMiPackageNO.Visible = false;
@@ -589,13 +589,13 @@ namespace BTS.MiniCell352.Config
 				this.ckbPrintThrowMsg.Checked = AutoLineConfigBISParam._sysConfig.IsPrintThrowMsg;
 				this.checkBoxMarkingJudge.Checked = AutoLineConfigBISParam._sysConfig.IsCellMarkingJudge;
 				this.checkBoxGetReslutJudge.Checked = AutoLineConfigBISParam._sysConfig.IsBisReslutJudge;
-				bool flag9 = AutoLineConfigBISParam._sysConfig.dicBisReslut.ContainsKey(0);
-				if (flag9)
+				bool hasBisReslut = AutoLineConfigBISParam._sysConfig.dicBisReslut.ContainsKey(0);
+				if (hasBisReslut)
 				{
 					this.limitTextBoxBisReslut.Text = AutoLineConfigBISParam._sysConfig.dicBisReslut[0].ToString();
 				}
-				bool flag10 = AutoLineConfigBISParam._sysConfig.dicJudgeNumber.ContainsKey(0);
-				if (flag10)
+				bool hasJudgeNumber = AutoLineConfigBISParam._sysConfig.dicJudgeNumber.ContainsKey(0);
+				if (hasJudgeNumber)
 				{
 					this.limitTextBoxJudgeNumber.Text = AutoLineConfigBISParam._sysConfig.dicJudgeNumber[0].ToString();
 				}
@@ -611,25 +611,25 @@ namespace BTS.MiniCell352.Config
 					this.dataGridViewJudgCap.Enabled = false;
 				}
 				this.dataGridViewJudgCap.Rows.Clear();
-				int num = 0;
-				// Row index num follows Rows.Add. It works because the grid is cleared first and
+				int rowIndex = 0;
+				// rowIndex follows Rows.Add. It works because the grid is cleared first and
 				// the user's new row is kept last by the grid.
 				foreach (int current in AutoLineConfigBISParam._sysConfig.DicCapMarking.Keys)
 				{
 					this.dataGridViewJudgCap.Rows.Add();
-					this.dataGridViewJudgCap.Rows[num].Cells[0].Value = current;
-					this.dataGridViewJudgCap.Rows[num].Cells[1].Value = AutoLineConfigBISParam._sysConfig.DicCapMarking[current];
-					num++;
+					this.dataGridViewJudgCap.Rows[rowIndex].Cells[0].Value = current;
+					this.dataGridViewJudgCap.Rows[rowIndex].Cells[1].Value = AutoLineConfigBISParam._sysConfig.DicCapMarking[current];
+					rowIndex++;
 				}
 				this.checkBoxPrt.Checked = AutoLineConfigBISParam._sysConfig.IsSendpMarking;
 				this.dataGridViewPrt.Rows.Clear();
 				// Codes with no name in GetPrtStr load as empty type cells. CheckSendMarking
 				// treats those as missing only when the value is null, not when it is empty.
-				foreach (KeyValuePair<uint, string> current2 in AutoLineConfigBISParam._sysConfig.DicSendMarking)
+				foreach (KeyValuePair<uint, string> prtMarking in AutoLineConfigBISParam._sysConfig.DicSendMarking)
 				{
 					int index = this.dataGridViewPrt.Rows.Add();
-					this.dataGridViewPrt.Rows[index].Cells[this.PrtCode.Name].Value = this.GetPrtStr(current2.Key);
-					this.dataGridViewPrt.Rows[index].Cells[this.PrtMarking.Name].Value = current2.Value;
+					this.dataGridViewPrt.Rows[index].Cells[this.PrtCode.Name].Value = this.GetPrtStr(prtMarking.Key);
+					this.dataGridViewPrt.Rows[index].Cells[this.PrtMarking.Name].Value = prtMarking.Value;
 				}
 				this.checkBoxMES.Checked = AutoLineConfigBISParam._sysConfig.IsMesReform;
 				// Setting both radios from independent flags leaves the last one set checked when
@@ -771,23 +771,23 @@ namespace BTS.MiniCell352.Config
 			try
 			{
 				// Runs only for the protection-type combo column. Other editors and the marking
-				// text column keep their items.
-				bool flag = !(this.dataGridViewPrt.CurrentCell is DataGridViewComboBoxCell) || this.PrtCode.Index != this.dataGridViewPrt.CurrentCell.ColumnIndex;
-				if (!flag)
+				// usedCode column keep their items.
+				bool isNotPrtCodeCombo = !(this.dataGridViewPrt.CurrentCell is DataGridViewComboBoxCell) || this.PrtCode.Index != this.dataGridViewPrt.CurrentCell.ColumnIndex;
+				if (!isNotPrtCodeCombo)
 				{
 					ComboBox comboBox = (ComboBox)e.Control;
 					foreach (DataGridViewRow dataGridViewRow in this.dataGridViewPrt.Rows)
 					{
 						// The row being edited keeps its own value, so the current selection stays
 						// in the list.
-						bool flag2 = dataGridViewRow.Cells[this.PrtCode.Name].Value != null && dataGridViewRow.Index != this.dataGridViewPrt.CurrentCell.RowIndex;
-						if (flag2)
+						bool isOtherRowWithCode = dataGridViewRow.Cells[this.PrtCode.Name].Value != null && dataGridViewRow.Index != this.dataGridViewPrt.CurrentCell.RowIndex;
+						if (isOtherRowWithCode)
 						{
-							string text = dataGridViewRow.Cells[this.PrtCode.Name].Value.ToString();
-							bool flag3 = !string.IsNullOrWhiteSpace(text);
-							if (flag3)
+							string usedCode = dataGridViewRow.Cells[this.PrtCode.Name].Value.ToString();
+							bool hasUsedCode = !string.IsNullOrWhiteSpace(usedCode);
+							if (hasUsedCode)
 							{
-								comboBox.Items.Remove(text);
+								comboBox.Items.Remove(usedCode);
 							}
 						}
 					}
@@ -887,8 +887,8 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private void CapProcessJudg()
 		{
-			bool flag = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix;
-			if (flag)
+			bool isEquipOrSynerix = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix;
+			if (isEquipOrSynerix)
 			{
 				this.groupPanelFixDisable.Visible = true;
 				this.dataGridViewJudgCap.Visible = true;
@@ -901,14 +901,14 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private void PrtCodeSet()
 		{
-			bool flag = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM;
-			if (flag)
+			bool isHySecM = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM;
+			if (isHySecM)
 			{
 				this.groupBoxExBorderPrt.Visible = true;
 				this.groupBoxExBorderPrt.Location = this.groupPanelFixDisable.Location;
 			}
-			bool flag2 = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip;
-			if (flag2)
+			bool isEquip = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip;
+			if (isEquip)
 			{
 				this.groupBoxExBorderPrt.Visible = true;
 			}
@@ -920,8 +920,8 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private void ConnectSet()
 		{
-			bool flag = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.SeperateChl_LanbetecLine;
-			if (flag)
+			bool isLanbetecLine = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.SeperateChl_LanbetecLine;
+			if (isLanbetecLine)
 			{
 				this.gpConnectConfig.Visible = true;
 				this.gpConnectConfig.Location = this.groupPanelParameter.Location;
@@ -934,12 +934,12 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private void MesReform()
 		{
-			bool flag = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_HYDZ_D || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.JBT_MODEL_SEPERATECTH || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Cylatro || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.KYC_XYD || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_Shenzhen || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.DHC || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.KYC_XYD_BIS || Common.SystemSet.IsFTW(AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee);
-			if (flag)
+			bool showsMes = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_HYDZ_D || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.JBT_MODEL_SEPERATECTH || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Cylatro || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.KYC_XYD || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_Shenzhen || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.DHC || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.KYC_XYD_BIS || Common.SystemSet.IsFTW(AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee);
+			if (showsMes)
 			{
 				this.groupBoxExBorderMES.Visible = true;
-				bool flag2 = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Cylatro;
-				if (flag2)
+				bool isCylatro = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Cylatro;
+				if (isCylatro)
 				{
 					this.groupBoxExBorderMES.Location = this.groupPanelFixDisable.Location;
 				}
@@ -949,8 +949,8 @@ namespace BTS.MiniCell352.Config
 				}
 				this.MESEnable();
 			}
-			bool flag3 = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_Shenzhen;
-			if (flag3)
+			bool isBisShenzhen = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_Shenzhen;
+			if (isBisShenzhen)
 			{
 				this.ckBis.Visible = true;
 			}
@@ -958,8 +958,8 @@ namespace BTS.MiniCell352.Config
 
 		private void TestMaterialBarcodePrefixJudgment()
 		{
-			bool flag = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.DHC || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.XUP_GUANGYUAN;
-			if (flag)
+			bool showsTestMaterial = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Equip || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Synerix || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.HySecM || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.DHC || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.XUP_GUANGYUAN;
+			if (showsTestMaterial)
 			{
 				this.checkBoxTestMaterial.Visible = true;
 				this.textBoxTestMaterialMI.Visible = true;
@@ -1006,8 +1006,8 @@ namespace BTS.MiniCell352.Config
 		private void comboBoxExportChlSelectAdd()
 		{
 			this.comboBoxExportChlSelect.Items.Clear();
-			bool flag = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.YH_CCCV || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.JBT_MODEL_SEPERATECTH;
-			if (flag)
+			bool isCcCvOrJbtModel = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.YH_CCCV || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.JBT_MODEL_SEPERATECTH;
+			if (isCcCvOrJbtModel)
 			{
 				this.comboBoxExportChlSelect.Items.Add(16);
 				this.comboBoxExportChlSelect.Items.Add(10);
@@ -1061,18 +1061,18 @@ namespace BTS.MiniCell352.Config
 			{
 				foreach (DataGridViewRow dataGridViewRow in this.dataGridViewPrt.Rows)
 				{
-					bool flag = dataGridViewRow.Cells[this.PrtCode.Name].Value != null && dataGridViewRow.Cells[this.PrtMarking.Name].Value != null;
-					if (flag)
+					bool hasCodeAndMarking = dataGridViewRow.Cells[this.PrtCode.Name].Value != null && dataGridViewRow.Cells[this.PrtMarking.Name].Value != null;
+					if (hasCodeAndMarking)
 					{
 						int key = dataGridViewRow.Index;
 						AutoLine.AutoLine.FORM_TYPE value = AutoLine.AutoLine.FORM_TYPE.CH_FORM;
-						bool flag2 = string.Equals(dataGridViewRow.Cells[this.PrtCode.Name].Value.ToString(), this.PrtCodeText[1]);
-						if (flag2)
+						bool isCapProcessCode = string.Equals(dataGridViewRow.Cells[this.PrtCode.Name].Value.ToString(), this.PrtCodeText[1]);
+						if (isCapProcessCode)
 						{
 							value = AutoLine.AutoLine.FORM_TYPE.CAP_PROCESS;
 						}
-						bool flag3 = AutoLineConfigBISParam._sysConfig.DicFixFormOrCap.ContainsKey(key);
-						if (flag3)
+						bool hasFormOrCap = AutoLineConfigBISParam._sysConfig.DicFixFormOrCap.ContainsKey(key);
+						if (hasFormOrCap)
 						{
 							AutoLineConfigBISParam._sysConfig.DicFixFormOrCap[key] = value;
 						}
@@ -1117,15 +1117,15 @@ namespace BTS.MiniCell352.Config
 			bool result;
 			if (this.checkBoxGetReslutJudge.Checked)
 			{
-				bool flag = string.IsNullOrWhiteSpace(this.limitTextBoxBisReslut.Text);
-				if (flag)
+				bool isBisReslutEmpty = string.IsNullOrWhiteSpace(this.limitTextBoxBisReslut.Text);
+				if (isBisReslutEmpty)
 				{
 					global::System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.GetResultEmpty, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					result = false;
 					return result;
 				}
-				bool flag2 = string.IsNullOrWhiteSpace(this.limitTextBoxJudgeNumber.Text);
-				if (flag2)
+				bool isJudgeNumberEmpty = string.IsNullOrWhiteSpace(this.limitTextBoxJudgeNumber.Text);
+				if (isJudgeNumberEmpty)
 				{
 					global::System.Windows.Forms.MessageBox.Show(string.Format(Common.Resource.Resource1.GetResultNgCountEmpty, this.limitTextBoxBisReslut.Text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					result = false;
@@ -1143,9 +1143,9 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private bool ChecktimeOut()
 		{
-			bool flag = int.Parse(AutoLineConfigBISParam._sysConfig.BisResultTimeInterVal) * int.Parse(AutoLineConfigBISParam._sysConfig.BisRequestMaxCnt) > int.Parse(this.limitTextBoxGetResultBISTimeout.Text);
+			bool isTimeoutTooShort = int.Parse(AutoLineConfigBISParam._sysConfig.BisResultTimeInterVal) * int.Parse(AutoLineConfigBISParam._sysConfig.BisRequestMaxCnt) > int.Parse(this.limitTextBoxGetResultBISTimeout.Text);
 			bool result;
-			if (flag)
+			if (isTimeoutTooShort)
 			{
 				global::System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.OvertimeJudgment, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				result = false;
@@ -1182,24 +1182,24 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private bool CheckMESReform()
 		{
-			bool flag = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Gree || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.SeperateChl_LanbetecLine || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_ESS_Normezo || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.DHC || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.XUP_GUANGYUAN || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.KYC_XYD_BIS;
+			bool isMesCheckSkipped = AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.Gree || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.SeperateChl_LanbetecLine || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.BIS_ESS_Normezo || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.DHC || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.XUP_GUANGYUAN || AutoLineConfigBISParam._sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.KYC_XYD_BIS;
 			bool result;
-			if (flag)
+			if (isMesCheckSkipped)
 			{
 				result = true;
 			}
 			else
 			{
-				bool flag2 = this.checkBoxMES.Checked && Common.MiniCellConfig.BISInterfaceType.DHC_DB != Common.MiniCellConfig.TextBISInterfaceType(this.comboBoxBISMode.Text);
-				if (flag2)
+				bool isMesWithoutDhcDb = this.checkBoxMES.Checked && Common.MiniCellConfig.BISInterfaceType.DHC_DB != Common.MiniCellConfig.TextBISInterfaceType(this.comboBoxBISMode.Text);
+				if (isMesWithoutDhcDb)
 				{
 					global::System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.formCapNotDBScheme, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					result = false;
 				}
 				else
 				{
-					bool flag3 = Common.MiniCellConfig.BISInterfaceType.DHC_DB == Common.MiniCellConfig.TextBISInterfaceType(this.comboBoxBISMode.Text) && !this.checkBoxMES.Checked;
-					if (flag3)
+					bool isDhcDbWithoutMes = Common.MiniCellConfig.BISInterfaceType.DHC_DB == Common.MiniCellConfig.TextBISInterfaceType(this.comboBoxBISMode.Text) && !this.checkBoxMES.Checked;
+					if (isDhcDbWithoutMes)
 					{
 						global::System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.mesSchemeNotSelected, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						result = false;
@@ -1220,24 +1220,24 @@ namespace BTS.MiniCell352.Config
 		/// </summary>
 		private bool CheckSendMarking()
 		{
-			bool @checked = this.checkBoxPrt.Checked;
-			if (@checked)
+			bool isPrtChecked = this.checkBoxPrt.Checked;
+			if (isPrtChecked)
 			{
 				foreach (DataGridViewRow dataGridViewRow in this.dataGridViewPrt.Rows)
 				{
 					// With a single row, that row is validated even though it may be the new-row
 					// placeholder.
-					bool flag = this.dataGridViewPrt.Rows.Count == 1 || dataGridViewRow.Index != this.dataGridViewPrt.Rows.Count - 1;
-					if (flag)
+					bool isRowChecked = this.dataGridViewPrt.Rows.Count == 1 || dataGridViewRow.Index != this.dataGridViewPrt.Rows.Count - 1;
+					if (isRowChecked)
 					{
-						bool flag2 = dataGridViewRow.Cells[this.PrtCode.Name].Value == null;
-						if (flag2)
+						bool isCodeMissing = dataGridViewRow.Cells[this.PrtCode.Name].Value == null;
+						if (isCodeMissing)
 						{
 							global::System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.prtTypeNull, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return false;
 						}
-						bool flag3 = dataGridViewRow.Cells[this.PrtMarking.Name].Value == null;
-						if (flag3)
+						bool isMarkingMissing = dataGridViewRow.Cells[this.PrtMarking.Name].Value == null;
+						if (isMarkingMissing)
 						{
 							// The message takes cell 0, the protection type, which the previous
 							// check has already found not null.
@@ -1252,8 +1252,8 @@ namespace BTS.MiniCell352.Config
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			bool hasComponents = disposing && this.components != null;
+			if (hasComponents)
 			{
 				this.components.Dispose();
 			}
