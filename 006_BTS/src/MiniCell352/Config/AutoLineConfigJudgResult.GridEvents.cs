@@ -129,7 +129,7 @@ namespace BTS.MiniCell352.Config
 				textX = e.CellBounds.X + e.CellBounds.Width + (height - textWidth) / 2;
 				textY = e.CellBounds.Y + (height - textHeight) / 2;
 			}
-			e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, solidBrush, (float)textX, (float)textY);
+			e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, solidBrush, textX, textY);
 		}
 
 		/// <summary>
