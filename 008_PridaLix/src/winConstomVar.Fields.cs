@@ -1,6 +1,6 @@
 namespace PridaLix
 {
-    // the control fields that winConstomVar.2.Designer.cs InitializeComponent creates
+    // the control fields that winConstomVar.Designer.cs InitializeComponent creates
     partial class winConstomVar
     {
         private System.ComponentModel.IContainer components = null;
