@@ -114,13 +114,13 @@ namespace PridaLix
             num = mStepInfos.m_vcStep.Count<StepInfoT>();
             for (int k = 0; k < num; k++)
             {
-                int num6;
+                int nParamIndex;
                 if (mStepInfos.m_vcStep[k].boCtlParamValType)
                 {
-                    num6 = (int) mStepInfos.m_vcStep[k].dwCtlParam;
-                    if (num6 < vcParamNameS.Count<ParamName>())
+                    nParamIndex = (int) mStepInfos.m_vcStep[k].dwCtlParam;
+                    if (nParamIndex < vcParamNameS.Count<ParamName>())
                     {
-                        paramNameID = this.gGetVarIDByParamName(vcParamNameS[num6]);
+                        paramNameID = this.gGetVarIDByParamName(vcParamNameS[nParamIndex]);
                     }
                     else
                     {
@@ -131,10 +131,10 @@ namespace PridaLix
                 }
                 if (mStepInfos.m_vcStep[k].boCtlVoltValType)
                 {
-                    num6 = (int) mStepInfos.m_vcStep[k].dwCtlVolt;
-                    if (num6 < vcParamNameS.Count<ParamName>())
+                    nParamIndex = (int) mStepInfos.m_vcStep[k].dwCtlVolt;
+                    if (nParamIndex < vcParamNameS.Count<ParamName>())
                     {
-                        paramNameID = this.gGetVarIDByParamName(vcParamNameS[num6]);
+                        paramNameID = this.gGetVarIDByParamName(vcParamNameS[nParamIndex]);
                     }
                     else
                     {
@@ -150,10 +150,10 @@ namespace PridaLix
                     {
                         if (mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].m_bEndCondValueType)
                         {
-                            num6 = (int) mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCondValID;
-                            if (num6 < vcParamNameS.Count<ParamName>())
+                            nParamIndex = (int) mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCondValID;
+                            if (nParamIndex < vcParamNameS.Count<ParamName>())
                             {
-                                paramNameID = this.gGetVarIDByParamName(vcParamNameS[num6]);
+                                paramNameID = this.gGetVarIDByParamName(vcParamNameS[nParamIndex]);
                             }
                             else
                             {
@@ -166,10 +166,10 @@ namespace PridaLix
                         // m_bEndCondValueType is.
                         if (mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCond == 0x30)
                         {
-                            num6 = (int) mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCondOtherID;
-                            if (num6 < vcParamNameS.Count<ParamName>())
+                            nParamIndex = (int) mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCondOtherID;
+                            if (nParamIndex < vcParamNameS.Count<ParamName>())
                             {
-                                paramNameID = this.gGetVarIDByParamName(vcParamNameS[num6]);
+                                paramNameID = this.gGetVarIDByParamName(vcParamNameS[nParamIndex]);
                             }
                             else
                             {
@@ -180,10 +180,10 @@ namespace PridaLix
                         }
                         if (mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].m_bCallPrm)
                         {
-                            num6 = (int) mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].dwCallPrm;
-                            if (num6 < vcParamNameS.Count<ParamName>())
+                            nParamIndex = (int) mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].dwCallPrm;
+                            if (nParamIndex < vcParamNameS.Count<ParamName>())
                             {
-                                paramNameID = this.gGetVarIDByParamName(vcParamNameS[num6]);
+                                paramNameID = this.gGetVarIDByParamName(vcParamNameS[nParamIndex]);
                             }
                             else
                             {
@@ -545,21 +545,21 @@ namespace PridaLix
             BinaryWriter wr = new BinaryWriter(output, Encoding.UTF8);
             bool flag = true;
             string strInfo = "";
-            int num2 = 0;
-            string str2 = "";
+            int nCodeLen = 0;
+            string strName = "";
             if (strStepFilePath.EndsWith(".njob"))
             {
-                str2 = strStepFilePath;
-                strArray = str2.Split(new string[] { @"\" }, StringSplitOptions.RemoveEmptyEntries);
+                strName = strStepFilePath;
+                strArray = strName.Split(new string[] { @"\" }, StringSplitOptions.RemoveEmptyEntries);
                 length = strArray.Length;
                 // The stem is taken from the last backslash-separated segment, so "dir\run1.njob"
                 // gives "run1". Its bytes use the system ANSI code page (Encoding.Default).
-                string str3 = strArray[length - 1];
-                if (str3.EndsWith(".njob"))
+                string strFileName = strArray[length - 1];
+                if (strFileName.EndsWith(".njob"))
                 {
                     byte[] bytes = new byte[1];
-                    str2 = str3.Replace(".njob", "");
-                    bytes = Encoding.Default.GetBytes(str2);
+                    strName = strFileName.Replace(".njob", "");
+                    bytes = Encoding.Default.GetBytes(strName);
                     // The name goes into the m_testInfo field, which the encoding passes receive,
                     // while WriteTestInfo writes the m_TestInfo argument. A stem longer than
                     // szFileName in bytes makes Array.Copy throw.
@@ -577,15 +577,15 @@ namespace PridaLix
             }
             else
             {
-                num2 = this.WriteMidCodeData(ref buffer, ref m_StepInfos, m_testInfo, ref strInfo);
+                nCodeLen = this.WriteMidCodeData(ref buffer, ref m_StepInfos, m_testInfo, ref strInfo);
                 // Zero encoded bytes counts as failure.
-                if (num2 == 0)
+                if (nCodeLen == 0)
                 {
                     flag = false;
                 }
                 else
                 {
-                    wr.Write(buffer, 0, num2);
+                    wr.Write(buffer, 0, nCodeLen);
                 }
             }
             wr.Flush();
