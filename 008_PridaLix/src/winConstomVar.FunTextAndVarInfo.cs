@@ -689,19 +689,19 @@ namespace PridaLix
             // Normalises the expression to one statement per line. Newlines are dropped, empty
             // pieces between ';' are skipped and NUL padding is trimmed from each piece. For
             // example, "a=1;\nb=2;\0\0" becomes "a=1;\nb=2;\n".
-            string str1 = strConv.Replace("\n", "");
-            string str2 = "";
+            string strNoNewline = strConv.Replace("\n", "");
+            string strStatement = "";
             string strVar = "";
-            string[] separateStringArray = str1.Split(";".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] separateStringArray = strNoNewline.Split(";".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < separateStringArray.Count(); i++)
             {
-                str2 = separateStringArray[i];
-                str2 = str2.Trim("\0".ToCharArray());
-                if(str2.Length != 0)
+                strStatement = separateStringArray[i];
+                strStatement = strStatement.Trim("\0".ToCharArray());
+                if(strStatement.Length != 0)
                 {
-                    str2 += ";";
+                    strStatement += ";";
 
-                    strVar += str2;
+                    strVar += strStatement;
 
                     strVar += "\n";
                 }
