@@ -803,12 +803,12 @@ namespace PridaLix
             {
                 cmbMove.Visible = true;
                 cmbMove.Items.Clear();
-                string str1 = multLangMng.GetLangStr(EnumLangID.Include_Log_HIS_CONTINUE);
+                string strItemPrefix = multLangMng.GetLangStr(EnumLangID.Include_Log_HIS_CONTINUE);
                 for (int i = 0; i < nMoveCnt; i++)
                 {
-                    string str2 = str1 + (i + 1).ToString();
+                    string strItem = strItemPrefix + (i + 1).ToString();
 
-                    cmbMove.Items.Add(str2);
+                    cmbMove.Items.Add(strItem);
 
                 }
 

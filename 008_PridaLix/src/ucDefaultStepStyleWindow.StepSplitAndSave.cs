@@ -823,10 +823,10 @@ namespace PridaLix
 
             StepInfoTS curStepInfoTs = new StepInfoTS(0);
             TestInfo curTestInfo = new TestInfo();
-            bool flag = false;
-            bool flag2 = false;
+            bool bReadOnly = false;
+            bool bOnlyTable = false;
             string error = "";
-            if (GetStepTS(ref curStepInfoTs, ref curTestInfo, ref flag, ref flag2, ref error))
+            if (GetStepTS(ref curStepInfoTs, ref curTestInfo, ref bReadOnly, ref bOnlyTable, ref error))
             {
                 if (WriteTToNjob(fileName, curStepInfoTs, curTestInfo))
                 {
@@ -874,10 +874,10 @@ namespace PridaLix
             }
             StepInfoTS curStepInfoTs = new StepInfoTS(0);
             TestInfo curTestInfo = new TestInfo();
-            bool flag = false;
-            bool flag2 = false;
+            bool bReadOnly = false;
+            bool bOnlyTable = false;
             string error = "";
-            if (GetStepTS(ref curStepInfoTs, ref curTestInfo, ref flag, ref flag2, ref error))
+            if (GetStepTS(ref curStepInfoTs, ref curTestInfo, ref bReadOnly, ref bOnlyTable, ref error))
             {
                 if (WriteTToCSVNjob(fileName, curStepInfoTs, curTestInfo) == true)
                 {
