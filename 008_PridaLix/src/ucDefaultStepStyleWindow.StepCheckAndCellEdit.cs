@@ -29,55 +29,55 @@ namespace PridaLix
         /// </summary>
         public bool stepsParamsCheck(bool bShowCheckDlg, bool bFromStart, bool bShowButton, bool bShowFlg)
         {
-            bool flag = true;
+            bool bCheckOk = true;
             List<UNIT_INFO> vcUnit = new List<UNIT_INFO>(this.m_vcUnitRng);
             List<Chl> vcChl = new List<Chl>(this.m_vcChl);
-            int num = vcChl.Count;
-            int num2 = vcChl.Count;
-            // Finds the first main channel (aux index 0). If there is none, num stays at
+            int nMainChlIndex = vcChl.Count;
+            int nMatchChlIndex = vcChl.Count;
+            // Finds the first main channel (aux index 0). If there is none, nMainChlIndex stays at
             // vcChl.Count and both copies are left whole.
             for (int i = 0; i < vcChl.Count; i++)
             {
                 if (vcChl[i].m_btChlIDAuxChlIndex == 0)
                 {
-                    num = i;
+                    nMainChlIndex = i;
                     break;
                 }
             }
-            if (num != vcChl.Count)
+            if (nMainChlIndex != vcChl.Count)
             {
                 int j = 0;
                 while (j < vcChl.Count)
                 {
                     // A matching channel must also be a main channel and share device type, mid
                     // nuid, unit ID and physical channel ID with the one found above.
-                    if (vcChl[j].m_btChlIDAuxChlIndex != 0 || vcChl[j].m_btDevType != vcChl[num].m_btDevType || vcChl[j].m_dwMidNuid != vcChl[num].m_dwMidNuid || vcChl[j].m_btUnitID != vcChl[num].m_btUnitID || vcChl[j].m_btPhyChlID != vcChl[num].m_btPhyChlID)
+                    if (vcChl[j].m_btChlIDAuxChlIndex != 0 || vcChl[j].m_btDevType != vcChl[nMainChlIndex].m_btDevType || vcChl[j].m_dwMidNuid != vcChl[nMainChlIndex].m_dwMidNuid || vcChl[j].m_btUnitID != vcChl[nMainChlIndex].m_btUnitID || vcChl[j].m_btPhyChlID != vcChl[nMainChlIndex].m_btPhyChlID)
                     {
                         j++;
                         continue;
                     }
-                    num2 = j;
+                    nMatchChlIndex = j;
                     break;
                 }
                 vcChl.Clear();
                 vcUnit.Clear();
-                vcChl.Add(this.m_vcChl[num]);
+                vcChl.Add(this.m_vcChl[nMainChlIndex]);
                 for (int k = 0; k < this.m_vcUnitRng.Count; k++)
                 {
                     // A unit matches on both unit number and unit nuid; only the first match is
                     // kept.
-                    if (this.m_vcChl[num].m_btUnitID == this.m_vcUnitRng[k].m_btUnitNo && this.m_vcChl[num].m_dwUnitNuid == this.m_vcUnitRng[k].m_dwUnitNuid)
+                    if (this.m_vcChl[nMainChlIndex].m_btUnitID == this.m_vcUnitRng[k].m_btUnitNo && this.m_vcChl[nMainChlIndex].m_dwUnitNuid == this.m_vcUnitRng[k].m_dwUnitNuid)
                     {
                         vcUnit.Add(this.m_vcUnitRng[k]);
                         break;
                     }
                 }
-                if (num2 != this.m_vcChl.Count)
+                if (nMatchChlIndex != this.m_vcChl.Count)
                 {
-                    vcChl.Add(this.m_vcChl[num2]);
+                    vcChl.Add(this.m_vcChl[nMatchChlIndex]);
                     for (int l = 0; l < this.m_vcUnitRng.Count; l++)
                     {
-                        if (this.m_vcChl[num2].m_btUnitID == this.m_vcUnitRng[l].m_btUnitNo && this.m_vcChl[num2].m_dwUnitNuid == this.m_vcUnitRng[l].m_dwUnitNuid)
+                        if (this.m_vcChl[nMatchChlIndex].m_btUnitID == this.m_vcUnitRng[l].m_btUnitNo && this.m_vcChl[nMatchChlIndex].m_dwUnitNuid == this.m_vcUnitRng[l].m_dwUnitNuid)
                         {
                             vcUnit.Add(this.m_vcUnitRng[l]);
                             break;
@@ -92,14 +92,14 @@ namespace PridaLix
             // This writes into the shared static Misc.BTS_vcUnit table. After any check, entry 3
             // stays eUnit_Time_HMSMillS for every other reader of that table.
             Misc.BTS_vcUnit[3] = EnumUnitType.eUnit_Time_HMSMillS;
-            bool flag2 = false;
-            bool flag3 = false;
-            bool flag4 = false;
-            bool flag5 = false;
-            bool flag6 = false;
-            bool flag7 = false;
-            bool flag8 = false;
-            bool flag9 = false;
+            bool bGetStepOk = false;
+            bool bVarNameOk = false;
+            bool bRangeOk = false;
+            bool bTestInfoOk = false;
+            bool bMsgSubPackOk = false;
+            bool bJumpCycleOk = false;
+            bool bPrtValOk = false;
+            bool bExpressionOk = false;
             StepInfoTS stepInfoTS = new StepInfoTS(0u);
             TestInfo testInfo = new TestInfo();
             vcUnit = this.m_vcUnitRng;
@@ -115,21 +115,21 @@ namespace PridaLix
             item.strErrType = 1;
             // GetStepTS builds the step plan and test info from the table. If it fails, none of
             // the checks below run and only its message is reported.
-            flag2 = this.GetStepTS(ref stepInfoTS, ref testInfo, ref bInvalid, ref flg, ref item.strError);
-            if (!flag2)
+            bGetStepOk = this.GetStepTS(ref stepInfoTS, ref testInfo, ref bInvalid, ref flg, ref item.strError);
+            if (!bGetStepOk)
             {
                 v.Add(item);
             }
-            if (flag2)
+            if (bGetStepOk)
             {
-                flag3 = true;
-                flag6 = true;
-                flag5 = testInfo.IsValid(ref item.strError);
-                flag5 = true;
+                bVarNameOk = true;
+                bMsgSubPackOk = true;
+                bTestInfoOk = testInfo.IsValid(ref item.strError);
+                bTestInfoOk = true;
                 // An empty plan is an error on its own; the message shows the count ": 0".
                 if (stepInfoTS.m_vcStep.Count <= 0)
                 {
-                    flag5 = false;
+                    bTestInfoOk = false;
                     item.strError = multLangMng.GetLangStr(EnumLangID.Mac_Error_StepCount) + ": 0";
                     v.Add(item);
                 }
@@ -140,58 +140,58 @@ namespace PridaLix
                 {
                     if (testInfo.dwStartFirstStepID <= 0u || (ulong)testInfo.dwStartFirstStepID > (ulong)((long)stepInfoTS.m_vcStep.Count))
                     {
-                        flag5 = false;
+                        bTestInfoOk = false;
                         item.strError = multLangMng.GetLangStr(EnumLangID.Include_TestInfo_StepID) + multLangMng.GetLangStr(EnumLangID.BuildTest_StepNum);
                         v.Add(item);
                     }
                 }
                 else
                 {
-                    flag5 = false;
+                    bTestInfoOk = false;
                     item.strError = multLangMng.GetLangStr(EnumLangID.Include_TestInfo_StepID) + multLangMng.GetLangStr(EnumLangID.BuildTest_MustSet);
                     v.Add(item);
                 }
                 // Each checker appends its own entries to v and returns false when it found an
                 // error.
-                flag6 = this.bCheckMsgSubPackIsWatched(ref v);
-                flag3 = this.CheckStepParamVarNameIsValid(stepInfoTS, ref v);
-                flag4 = this.CheckRangeIsValid(stepInfoTS, testInfo, ref v);
-                flag7 = this.CheckJumpCycleIsValid(stepInfoTS, ref v);
-                flag8 = this.CheckStepParamValWithPrtVal(stepInfoTS, testInfo, ref v);
+                bMsgSubPackOk = this.bCheckMsgSubPackIsWatched(ref v);
+                bVarNameOk = this.CheckStepParamVarNameIsValid(stepInfoTS, ref v);
+                bRangeOk = this.CheckRangeIsValid(stepInfoTS, testInfo, ref v);
+                bJumpCycleOk = this.CheckJumpCycleIsValid(stepInfoTS, ref v);
+                bPrtValOk = this.CheckStepParamValWithPrtVal(stepInfoTS, testInfo, ref v);
                 // This pass adds warnings to v only; its outcome never changes the result.
                 this.CheckStepParamValWithPrtValForWarning(stepInfoTS, testInfo, ref v);
                 // CheckExpression takes the plan by ref, so any change it makes is not seen by the
                 // checks above. Its single message comes back through item.strError and is added
                 // only on failure.
-                flag9 = this.CheckExpression(ref stepInfoTS, testInfo, ref item.strError);
-                if (!flag9)
+                bExpressionOk = this.CheckExpression(ref stepInfoTS, testInfo, ref item.strError);
+                if (!bExpressionOk)
                 {
                     v.Add(item);
                 }
             }
             // Any failed check makes the overall result false. When GetStepTS fails, the later
             // flags keep their false start values.
-            if (!flag2 || !(flag3 & flag4 & flag5 & flag6 & flag7 & flag8 & flag9))
+            if (!bGetStepOk || !(bVarNameOk & bRangeOk & bTestInfoOk & bMsgSubPackOk & bJumpCycleOk & bPrtValOk & bExpressionOk))
             {
-                flag = false;
+                bCheckOk = false;
             }
             bool result;
             // With bShowCheckDlg set, the dialog appears even when every check passed. The result
             // is true only for OK plus m_bStart plus a passing check.
-            bool flag10 = bShowCheckDlg;
-            if (flag10)
+            bool bShowDialog = bShowCheckDlg;
+            if (bShowDialog)
             {
                 // The dialog gets the GetStepTS result separately from the combined result of the
                 // other checks, plus every collected entry.
-                stepCheckWindow stepCheckWindow = new stepCheckWindow(bFromStart, bShowButton, flag2, flag3 && flag4 && flag5 && flag6 && flag7 && flag8 && flag9, v);
-                bool flag11 = stepCheckWindow.ShowDialog() == DialogResult.OK;
-                if (flag11)
+                stepCheckWindow stepCheckWindow = new stepCheckWindow(bFromStart, bShowButton, bGetStepOk, bVarNameOk && bRangeOk && bTestInfoOk && bMsgSubPackOk && bJumpCycleOk && bPrtValOk && bExpressionOk, v);
+                bool bDialogOk = stepCheckWindow.ShowDialog() == DialogResult.OK;
+                if (bDialogOk)
                 {
                     bool bStart = stepCheckWindow.m_bStart;
                     if (bStart)
                     {
-                        bool flag12 = flag;
-                        if (flag12)
+                        bool bResultOk = bCheckOk;
+                        if (bResultOk)
                         {
                             result = true;
                         }
@@ -211,20 +211,20 @@ namespace PridaLix
             else
             {
                 // Without bShowCheckDlg, the dialog appears only on failure, and the result is
-                // then always false because flag is already false. A passing check returns true
+                // then always false because bCheckOk is already false. A passing check returns true
                 // without any dialog.
-                bool flag13 = !flag;
-                if (flag13)
+                bool bCheckFailed = !bCheckOk;
+                if (bCheckFailed)
                 {
-                    stepCheckWindow stepCheckWindow2 = new stepCheckWindow(bFromStart, bShowButton, flag2, flag3 && flag4 && flag5 && flag6 && flag7 && flag8 && flag9, v);
-                    bool flag14 = stepCheckWindow2.ShowDialog() == DialogResult.OK;
-                    if (flag14)
+                    stepCheckWindow stepCheckWindow2 = new stepCheckWindow(bFromStart, bShowButton, bGetStepOk, bVarNameOk && bRangeOk && bTestInfoOk && bMsgSubPackOk && bJumpCycleOk && bPrtValOk && bExpressionOk, v);
+                    bool bDialogOk2 = stepCheckWindow2.ShowDialog() == DialogResult.OK;
+                    if (bDialogOk2)
                     {
                         bool bStart2 = stepCheckWindow2.m_bStart;
                         if (bStart2)
                         {
-                            bool flag15 = flag;
-                            if (flag15)
+                            bool bResultOk2 = bCheckOk;
+                            if (bResultOk2)
                             {
                                 result = true;
                             }
@@ -243,7 +243,7 @@ namespace PridaLix
                 }
                 else
                 {
-                    result = flag;
+                    result = bCheckOk;
                 }
             }
             return result;
@@ -265,26 +265,26 @@ namespace PridaLix
             {
                 // The row right after m_nCurMaxLine is never editable. The uint sum is widened so
                 // it compares with the int row index.
-                bool flag = clkLine == (long)((ulong)(this.m_nCurMaxLine + 1u));
-                if (flag)
+                bool bPastMaxLine = clkLine == (long)((ulong)(this.m_nCurMaxLine + 1u));
+                if (bPastMaxLine)
                 {
                     result = false;
                 }
                 else
                 {
-                    bool flag2 = 1 == clkColumn;
-                    if (flag2)
+                    bool bStepNoColumn = 1 == clkColumn;
+                    if (bStepNoColumn)
                     {
                         result = false;
                     }
                     else
                     {
-                        bool flag3 = 2 == clkColumn;
-                        if (flag3)
+                        bool bStepNameColumn = 2 == clkColumn;
+                        if (bStepNameColumn)
                         {
                             // Condition rows keep their step name fixed.
-                            bool flag4 = this.m_dataAdv[clkLine].dwStepType == EnumStepType.stCondition || this.m_dataAdv[clkLine].dwStepType == EnumStepType.stConditionAdd;
-                            if (flag4)
+                            bool bConditionRow = this.m_dataAdv[clkLine].dwStepType == EnumStepType.stCondition || this.m_dataAdv[clkLine].dwStepType == EnumStepType.stConditionAdd;
+                            if (bConditionRow)
                             {
                                 result = false;
                             }
@@ -295,8 +295,8 @@ namespace PridaLix
                         }
                         else
                         {
-                            bool flag5 = 3 == clkColumn;
-                            if (flag5)
+                            bool bStepArgColumn = 3 == clkColumn;
+                            if (bStepArgColumn)
                             {
                                 EnumStepType dwStepType = this.m_dataAdv[clkLine].dwStepType;
                                 switch (dwStepType)
@@ -329,22 +329,22 @@ namespace PridaLix
                                                 // step (stConstom two rows up, condition right
                                                 // above). The clkLine <= 0 test keeps clkLine - 1 in
                                                 // range.
-                                                bool flag6 = clkLine <= 0;
-                                                if (flag6)
+                                                bool bFirstLine = clkLine <= 0;
+                                                if (bFirstLine)
                                                 {
                                                     result = false;
                                                 }
                                                 else
                                                 {
-                                                    bool flag7 = this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stChgCurrVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stDChgCurrVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stCycle || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stChgPowerVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stDChgPowerVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stConstom;
-                                                    if (flag7)
+                                                    bool bAboveAllowsParam = this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stChgCurrVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stDChgCurrVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stCycle || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stChgPowerVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stDChgPowerVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stConstom;
+                                                    if (bAboveAllowsParam)
                                                     {
                                                         result = true;
                                                     }
                                                     else
                                                     {
-                                                        bool flag8 = clkLine - 2 >= 0 && this.m_dataAdv[clkLine - 2].dwStepType == EnumStepType.stConstom && this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stCondition;
-                                                        if (flag8)
+                                                        bool bSecondCondUnderConstom = clkLine - 2 >= 0 && this.m_dataAdv[clkLine - 2].dwStepType == EnumStepType.stConstom && this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stCondition;
+                                                        if (bSecondCondUnderConstom)
                                                         {
                                                             result = true;
                                                         }
@@ -360,15 +360,15 @@ namespace PridaLix
                                         {
                                             // A stConditionAdd row may set its parameter only when
                                             // it sits directly under a stConstom step.
-                                            bool flag9 = clkLine <= 0;
-                                            if (flag9)
+                                            bool bFirstLine = clkLine <= 0;
+                                            if (bFirstLine)
                                             {
                                                 result = false;
                                             }
                                             else
                                             {
-                                                bool flag10 = this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stConstom;
-                                                if (flag10)
+                                                bool bAboveIsConstom = this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stConstom;
+                                                if (bAboveIsConstom)
                                                 {
                                                     result = true;
                                                 }
@@ -398,14 +398,14 @@ namespace PridaLix
                             }
                             else
                             {
-                                bool flag11 = 4 == clkColumn;
-                                if (flag11)
+                                bool bArgValueColumn = 4 == clkColumn;
+                                if (bArgValueColumn)
                                 {
                                     // A zero mode argument closes the value column for every step
                                     // type except stCycle. A cycle's value stays editable even
                                     // then.
-                                    bool flag12 = this.m_dataAdv[clkLine].dwStepType != EnumStepType.stCycle && (uint)this.m_dataAdv[clkLine].modeArg == 0u;
-                                    if (flag12)
+                                    bool bNoModeArg = this.m_dataAdv[clkLine].dwStepType != EnumStepType.stCycle && (uint)this.m_dataAdv[clkLine].modeArg == 0u;
+                                    if (bNoModeArg)
                                     {
                                         result = false;
                                     }
@@ -440,25 +440,25 @@ namespace PridaLix
                                                     {
                                                         // Condition rows follow the same neighbour rules as
                                                         // in column 3.
-                                                        bool flag13 = clkLine <= 0;
-                                                        if (flag13)
+                                                        bool bFirstLine = clkLine <= 0;
+                                                        if (bFirstLine)
                                                         {
                                                             result = false;
                                                         }
                                                         else
                                                         {
-                                                            bool flag14 = this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stChgCurrVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stDChgCurrVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stCycle || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stChgPowerVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stDChgPowerVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stConstom;
-                                                            if (flag14)
+                                                            bool bAboveAllowsParam = this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stChgCurrVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stDChgCurrVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stCycle || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stChgPowerVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stDChgPowerVolt || this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stConstom;
+                                                            if (bAboveAllowsParam)
                                                             {
                                                                 result = true;
                                                             }
                                                             else
                                                             {
-                                                                bool flag15 = clkLine - 2 >= 0;
-                                                                if (flag15)
+                                                                bool bHasTwoRowsAbove = clkLine - 2 >= 0;
+                                                                if (bHasTwoRowsAbove)
                                                                 {
-                                                                    bool flag16 = this.m_dataAdv[clkLine - 2].dwStepType == EnumStepType.stConstom && this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stCondition;
-                                                                    if (flag16)
+                                                                    bool bSecondCondUnderConstom = this.m_dataAdv[clkLine - 2].dwStepType == EnumStepType.stConstom && this.m_dataAdv[clkLine - 1].dwStepType == EnumStepType.stCondition;
+                                                                    if (bSecondCondUnderConstom)
                                                                     {
                                                                         result = true;
                                                                     }
@@ -500,8 +500,8 @@ namespace PridaLix
                                 }
                                 else
                                 {
-                                    bool flag17 = 5 == clkColumn;
-                                    if (flag17)
+                                    bool bStopCondColumn = 5 == clkColumn;
+                                    if (bStopCondColumn)
                                     {
                                         EnumStepType dwStepType = this.m_dataAdv[clkLine].dwStepType;
                                         switch (dwStepType)
@@ -560,15 +560,15 @@ namespace PridaLix
                                     }
                                     else
                                     {
-                                        bool flag18 = 6 == clkColumn;
-                                        if (flag18)
+                                        bool bOperationColumn = 6 == clkColumn;
+                                        if (bOperationColumn)
                                         {
                                             // Columns 6 to 9 first need a nonzero endCond. Each
                                             // then needs one more bitMap flag than the column
                                             // before: 6 needs pos_endCond, 7 and 8 also need
                                             // pos_endCondOp, and 9 also needs pos_endCondValue.
-                                            bool flag19 = (uint)this.m_dataAdv[clkLine].endCond == 0u;
-                                            if (flag19)
+                                            bool bNoEndCond = (uint)this.m_dataAdv[clkLine].endCond == 0u;
+                                            if (bNoEndCond)
                                             {
                                                 result = false;
                                             }
@@ -599,8 +599,8 @@ namespace PridaLix
                                                     case EnumStepType.stDChgPowerVolt:
                                                     case EnumStepType.stConstom:
                                                         {
-                                                            bool flag20 = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0;
-                                                            if (flag20)
+                                                            bool bHasEndCond = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0;
+                                                            if (bHasEndCond)
                                                             {
                                                                 result = true;
                                                             }
@@ -625,8 +625,8 @@ namespace PridaLix
                                                             }
                                                             else
                                                             {
-                                                                bool flag21 = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0;
-                                                                if (flag21)
+                                                                bool bCondRowHasEndCond = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0;
+                                                                if (bCondRowHasEndCond)
                                                                 {
                                                                     result = true;
                                                                 }
@@ -646,11 +646,11 @@ namespace PridaLix
                                         }
                                         else
                                         {
-                                            bool flag22 = 7 == clkColumn;
-                                            if (flag22)
+                                            bool bOpValueColumn = 7 == clkColumn;
+                                            if (bOpValueColumn)
                                             {
-                                                bool flag23 = (uint)this.m_dataAdv[clkLine].endCond == 0u;
-                                                if (flag23)
+                                                bool bNoEndCond = (uint)this.m_dataAdv[clkLine].endCond == 0u;
+                                                if (bNoEndCond)
                                                 {
                                                     result = false;
                                                 }
@@ -678,8 +678,8 @@ namespace PridaLix
                                                         case EnumStepType.stDChgPowerVolt:
                                                         case EnumStepType.stConstom:
                                                             {
-                                                                bool flag24 = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0;
-                                                                if (flag24)
+                                                                bool bHasEndCondOp = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0;
+                                                                if (bHasEndCondOp)
                                                                 {
                                                                     result = true;
                                                                 }
@@ -707,8 +707,8 @@ namespace PridaLix
                                                                 }
                                                                 else
                                                                 {
-                                                                    bool flag25 = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0;
-                                                                    if (flag25)
+                                                                    bool bCondRowHasEndCondOp = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0;
+                                                                    if (bCondRowHasEndCondOp)
                                                                     {
                                                                         result = true;
                                                                     }
@@ -728,11 +728,11 @@ namespace PridaLix
                                             }
                                             else
                                             {
-                                                bool flag26 = 8 == clkColumn;
-                                                if (flag26)
+                                                bool bEndTimeColumn = 8 == clkColumn;
+                                                if (bEndTimeColumn)
                                                 {
-                                                    bool flag27 = (uint)this.m_dataAdv[clkLine].endCond == 0u;
-                                                    if (flag27)
+                                                    bool bNoEndCond = (uint)this.m_dataAdv[clkLine].endCond == 0u;
+                                                    if (bNoEndCond)
                                                     {
                                                         result = false;
                                                     }
@@ -759,8 +759,8 @@ namespace PridaLix
                                                             case EnumStepType.stDChgPowerVolt:
                                                             case EnumStepType.stConstom:
                                                                 {
-                                                                    bool flag28 = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0;
-                                                                    if (flag28)
+                                                                    bool bHasEndCondOp = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0;
+                                                                    if (bHasEndCondOp)
                                                                     {
                                                                         result = true;
                                                                     }
@@ -793,8 +793,8 @@ namespace PridaLix
                                                                     }
                                                                     else
                                                                     {
-                                                                        bool flag29 = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0;
-                                                                        if (flag29)
+                                                                        bool bCondRowHasEndCondOp = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0;
+                                                                        if (bCondRowHasEndCondOp)
                                                                         {
                                                                             // As in getStepTypeArg, the returned number minus
                                                                             // one indexes the step's first row. A condition row
@@ -802,12 +802,12 @@ namespace PridaLix
                                                                             // like the cycle row itself. A number outside 1 to
                                                                             // Count - 1 skips this test and leaves the cell
                                                                             // editable.
-                                                                            int num = this.SearchStepLineNo(this.m_dataAdv[clkLine].dwStepID);
-                                                                            bool flag30 = num < this.m_dataAdv.Count && num >= 1;
-                                                                            if (flag30)
+                                                                            int nStepLineNo = this.SearchStepLineNo(this.m_dataAdv[clkLine].dwStepID);
+                                                                            bool bStepLineInRange = nStepLineNo < this.m_dataAdv.Count && nStepLineNo >= 1;
+                                                                            if (bStepLineInRange)
                                                                             {
-                                                                                bool flag31 = this.m_dataAdv[num - 1].dwStepType == EnumStepType.stCycle;
-                                                                                if (flag31)
+                                                                                bool bStepStartsWithCycle = this.m_dataAdv[nStepLineNo - 1].dwStepType == EnumStepType.stCycle;
+                                                                                if (bStepStartsWithCycle)
                                                                                 {
                                                                                     result = false;
                                                                                 }
@@ -840,25 +840,25 @@ namespace PridaLix
                                                     // These two columns are tested before column 9 and
                                                     // are never editable. If either constant equalled 9,
                                                     // the column 9 rules below would never be reached.
-                                                    bool flag32 = NEW_COL_SET_VALUE == clkColumn;
-                                                    if (flag32)
+                                                    bool bSetValueColumn = NEW_COL_SET_VALUE == clkColumn;
+                                                    if (bSetValueColumn)
                                                     {
                                                         result = false;
                                                     }
                                                     else
                                                     {
-                                                        bool flag33 = NEW_COL_INIT_STEP == clkColumn;
-                                                        if (flag33)
+                                                        bool bInitStepColumn = NEW_COL_INIT_STEP == clkColumn;
+                                                        if (bInitStepColumn)
                                                         {
                                                             result = false;
                                                         }
                                                         else
                                                         {
-                                                            bool flag34 = 9 == clkColumn;
-                                                            if (flag34)
+                                                            bool bGotoColumn = 9 == clkColumn;
+                                                            if (bGotoColumn)
                                                             {
-                                                                bool flag35 = (uint)this.m_dataAdv[clkLine].endCond == 0u;
-                                                                if (flag35)
+                                                                bool bNoEndCond = (uint)this.m_dataAdv[clkLine].endCond == 0u;
+                                                                if (bNoEndCond)
                                                                 {
                                                                     result = false;
                                                                 }
@@ -886,8 +886,8 @@ namespace PridaLix
                                                                         case EnumStepType.stDChgPowerVolt:
                                                                         case EnumStepType.stConstom:
                                                                             {
-                                                                                bool flag36 = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondValue) != 0;
-                                                                                if (flag36)
+                                                                                bool bHasEndCondValue = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondValue) != 0;
+                                                                                if (bHasEndCondValue)
                                                                                 {
                                                                                     result = true;
                                                                                 }
@@ -915,8 +915,8 @@ namespace PridaLix
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    bool flag37 = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondValue) != 0;
-                                                                                    if (flag37)
+                                                                                    bool bCondRowHasEndCondValue = (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCond) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondOp) != 0 && (this.m_dataAdv[clkLine].bitMap & bts_single_new.pos_endCondValue) != 0;
+                                                                                    if (bCondRowHasEndCondValue)
                                                                                     {
                                                                                         result = true;
                                                                                     }
@@ -967,23 +967,23 @@ namespace PridaLix
             }
             // The double-click flag is not passed on, so editability is the same for single and
             // double clicks.
-            bool flag = !this.IsEditable(nRow, nCol, false);
+            bool bNotEditable = !this.IsEditable(nRow, nCol, false);
             bool result;
-            if (flag)
+            if (bNotEditable)
             {
                 result = false;
             }
             else
             {
-                bool flag2 = nRow >= this.listDftStyleStepCfg.Items.Count;
-                if (flag2)
+                bool bRowPastList = nRow >= this.listDftStyleStepCfg.Items.Count;
+                if (bRowPastList)
                 {
                     result = false;
                 }
                 else
                 {
-                    bool flag3 = nCol >= this.listDftStyleStepCfg.Items[nRow].SubItems.Count;
-                    if (flag3)
+                    bool bColumnPastRow = nCol >= this.listDftStyleStepCfg.Items[nRow].SubItems.Count;
+                    if (bColumnPastRow)
                     {
                         result = false;
                     }
@@ -1000,8 +1000,8 @@ namespace PridaLix
                                     // A stop row gets the name list built with
                                     // setCbxStepName(true); every other row gets the false
                                     // variant.
-                                    bool flag4 = subItem.Text.Equals(Misc.EnumStepTypeToStr(EnumStepType.stStop));
-                                    if (flag4)
+                                    bool bStopRow = subItem.Text.Equals(Misc.EnumStepTypeToStr(EnumStepType.stStop));
+                                    if (bStopRow)
                                     {
                                         this.setCbxStepName(true);
                                     }
@@ -1023,8 +1023,8 @@ namespace PridaLix
                                 {
                                     // Columns 4, 5 and 7 refuse a double-click and return false
                                     // without opening an editor.
-                                    bool flag5 = bClickDoulbe;
-                                    if (flag5)
+                                    bool bRefuseDoubleClick = bClickDoulbe;
+                                    if (bRefuseDoubleClick)
                                     {
                                         result = false;
                                         return result;
@@ -1034,8 +1034,8 @@ namespace PridaLix
                                 }
                             case 5:
                                 {
-                                    bool flag6 = bClickDoulbe;
-                                    if (flag6)
+                                    bool bRefuseDoubleClick2 = bClickDoulbe;
+                                    if (bRefuseDoubleClick2)
                                     {
                                         result = false;
                                         return result;
@@ -1050,8 +1050,8 @@ namespace PridaLix
                                 break;
                             case 7:
                                 {
-                                    bool flag7 = bClickDoulbe;
-                                    if (flag7)
+                                    bool bRefuseDoubleClick3 = bClickDoulbe;
+                                    if (bRefuseDoubleClick3)
                                     {
                                         result = false;
                                         return result;
@@ -1090,14 +1090,14 @@ namespace PridaLix
         private void getStepTypeArg()
         {
             // SearchStepLineNo returns a number one above the index of the step's first row. After
-            // the decrement, num indexes that first row, and m_currRow - num is the clicked row's
+            // the decrement, nFirstRow indexes that first row, and m_currRow - nFirstRow is the clicked row's
             // offset within the step. This reads m_currRow, not the row EditSubLabel was given, so
             // m_currRow must already point at the clicked row.
-            int num = this.SearchStepLineNo(this.m_dataAdv[this.m_currRow].dwStepID);
-            num--;
-            int num2 = this.Adv_GetStepLineCountByIndex(num);
+            int nFirstRow = this.SearchStepLineNo(this.m_dataAdv[this.m_currRow].dwStepID);
+            nFirstRow--;
+            int nStepLineCount = this.Adv_GetStepLineCountByIndex(nFirstRow);
             this.listStepParam.Clear();
-            EnumStepType dwStepType = this.m_dataAdv[num].dwStepType;
+            EnumStepType dwStepType = this.m_dataAdv[nFirstRow].dwStepType;
             // Step types not listed here add nothing, which leaves the choice box empty.
             switch (dwStepType)
             {
@@ -1120,9 +1120,9 @@ namespace PridaLix
                     break;
                 case EnumStepType.stChgCurrVolt:
                 case EnumStepType.stDChgCurrVolt:
-                    // In these two-stage steps the first row of the step (m_currRow == num) offers
+                    // In these two-stage steps the first row of the step (m_currRow == nFirstRow) offers
                     // the current-type choices. Any later row offers voltage only.
-                    if (this.m_currRow == num)
+                    if (this.m_currRow == nFirstRow)
                     {
                         this.listStepParam.Add(EnumUnitType.eUnit_Curr);
                         this.listStepParam.Add(EnumUnitType.eUnit_RateStatic);
@@ -1136,7 +1136,7 @@ namespace PridaLix
                 case EnumStepType.stChgPowerVolt:
                 case EnumStepType.stDChgPowerVolt:
                     // The first row of a power-volt step offers power; later rows offer voltage.
-                    if (this.m_currRow == num)
+                    if (this.m_currRow == nFirstRow)
                     {
                         this.listStepParam.Add(EnumUnitType.eUnit_Power);
                     }
@@ -1178,21 +1178,21 @@ namespace PridaLix
             {
                 dictionary[this.listStepParam[i]] = this.listStepParam[i];
             }
-            // The bound is inclusive, so rows num through num + num2 are visited; num2 is taken as
+            // The bound is inclusive, so rows nFirstRow through nFirstRow + nStepLineCount are visited; nStepLineCount is taken as
             // the number of rows after the first one.
-            for (int j = 0; j <= num2; j++)
+            for (int j = 0; j <= nStepLineCount; j++)
             {
                 // Units already claimed by other rows of the same step are removed, so two rows of
                 // one step cannot pick the same mode parameter. A row counts only if its bitMap
-                // has pos_modePara set. The clicked row is skipped (j equals m_currRow - num), so
+                // has pos_modePara set. The clicked row is skipped (j equals m_currRow - nFirstRow), so
                 // its own current choice stays on offer.
-                if ((this.m_dataAdv[num + j].bitMap & bts_single_new.pos_modePara) != 0 && j != this.m_currRow - num)
+                if ((this.m_dataAdv[nFirstRow + j].bitMap & bts_single_new.pos_modePara) != 0 && j != this.m_currRow - nFirstRow)
                 {
                     // Current, static rate and dynamic rate count as one group. If any other row
                     // of the step uses one of them, all three are removed. Example: a stConstom
                     // step whose second row uses eUnit_RateStatic leaves only eUnit_Volt and
                     // eUnit_Power for its first row.
-                    if (this.m_dataAdv[num + j].modeArg == EnumUnitType.eUnit_Curr || this.m_dataAdv[num + j].modeArg == EnumUnitType.eUnit_RateStatic || this.m_dataAdv[num + j].modeArg == EnumUnitType.eUnit_RateDynamic)
+                    if (this.m_dataAdv[nFirstRow + j].modeArg == EnumUnitType.eUnit_Curr || this.m_dataAdv[nFirstRow + j].modeArg == EnumUnitType.eUnit_RateStatic || this.m_dataAdv[nFirstRow + j].modeArg == EnumUnitType.eUnit_RateDynamic)
                     {
                         dictionary.Remove(EnumUnitType.eUnit_Curr);
                         dictionary.Remove(EnumUnitType.eUnit_RateStatic);
@@ -1200,7 +1200,7 @@ namespace PridaLix
                     }
                     else
                     {
-                        dictionary.Remove(this.m_dataAdv[num + j].modeArg);
+                        dictionary.Remove(this.m_dataAdv[nFirstRow + j].modeArg);
                     }
                 }
             }
@@ -1212,18 +1212,18 @@ namespace PridaLix
             {
                 string text = Misc.EnumUnitTypeToStr(keyValuePair.Key);
                 // Time and cycle-end entries show the bare name with no unit tag.
-                bool flag2 = EnumUnitType.eUnit_Time != keyValuePair.Key && EnumUnitType.eUnit_CycleEnd != keyValuePair.Key;
-                if (flag2)
+                bool bHasUnitTag = EnumUnitType.eUnit_Time != keyValuePair.Key && EnumUnitType.eUnit_CycleEnd != keyValuePair.Key;
+                if (bHasUnitTag)
                 {
-                    bool flag3 = EnumUnitType.eUnit_Curr == keyValuePair.Key;
-                    if (flag3)
+                    bool bCurrKey = EnumUnitType.eUnit_Curr == keyValuePair.Key;
+                    if (bCurrKey)
                     {
                         // A unit configured above zero in mainForm.m_ParamUnit replaces the
                         // default tag for that quantity. Zero or below falls back to the tag of
                         // the unit type itself. The same rule repeats below for voltage, capacity,
                         // power, IR and energy.
-                        bool flag4 = mParamUnit.CurUnit > 0;
-                        if (flag4)
+                        bool bCurUnitSet = mParamUnit.CurUnit > 0;
+                        if (bCurUnitSet)
                         {
                             text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.CurUnit);
                         }
@@ -1234,11 +1234,11 @@ namespace PridaLix
                     }
                     else
                     {
-                        bool flag5 = EnumUnitType.eUnit_Volt == keyValuePair.Key;
-                        if (flag5)
+                        bool bVoltKey = EnumUnitType.eUnit_Volt == keyValuePair.Key;
+                        if (bVoltKey)
                         {
-                            bool flag6 = mParamUnit.VolUnit > 0;
-                            if (flag6)
+                            bool bVolUnitSet = mParamUnit.VolUnit > 0;
+                            if (bVolUnitSet)
                             {
                                 text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.VolUnit);
                             }
@@ -1249,11 +1249,11 @@ namespace PridaLix
                         }
                         else
                         {
-                            bool flag7 = EnumUnitType.eUnit_Cap == keyValuePair.Key;
-                            if (flag7)
+                            bool bCapKey = EnumUnitType.eUnit_Cap == keyValuePair.Key;
+                            if (bCapKey)
                             {
-                                bool flag8 = mParamUnit.CapUnit > 0;
-                                if (flag8)
+                                bool bCapUnitSet = mParamUnit.CapUnit > 0;
+                                if (bCapUnitSet)
                                 {
                                     text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.CapUnit);
                                 }
@@ -1264,11 +1264,11 @@ namespace PridaLix
                             }
                             else
                             {
-                                bool flag9 = EnumUnitType.eUnit_Power == keyValuePair.Key;
-                                if (flag9)
+                                bool bPowerKey = EnumUnitType.eUnit_Power == keyValuePair.Key;
+                                if (bPowerKey)
                                 {
-                                    bool flag10 = mParamUnit.PowerUnit > 0;
-                                    if (flag10)
+                                    bool bPowerUnitSet = mParamUnit.PowerUnit > 0;
+                                    if (bPowerUnitSet)
                                     {
                                         text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.PowerUnit);
                                     }
@@ -1279,11 +1279,11 @@ namespace PridaLix
                                 }
                                 else
                                 {
-                                    bool flag11 = EnumUnitType.eUnit_IR == keyValuePair.Key;
-                                    if (flag11)
+                                    bool bIRKey = EnumUnitType.eUnit_IR == keyValuePair.Key;
+                                    if (bIRKey)
                                     {
-                                        bool flag12 = mParamUnit.IRUnit > 0;
-                                        if (flag12)
+                                        bool bIRUnitSet = mParamUnit.IRUnit > 0;
+                                        if (bIRUnitSet)
                                         {
                                             text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.IRUnit);
                                         }
@@ -1294,11 +1294,11 @@ namespace PridaLix
                                     }
                                     else
                                     {
-                                        bool flag13 = EnumUnitType.eUnit_Eng == keyValuePair.Key;
-                                        if (flag13)
+                                        bool bEngKey = EnumUnitType.eUnit_Eng == keyValuePair.Key;
+                                        if (bEngKey)
                                         {
-                                            bool flag14 = mParamUnit.EngUnit > 0;
-                                            if (flag14)
+                                            bool bEngUnitSet = mParamUnit.EngUnit > 0;
+                                            if (bEngUnitSet)
                                             {
                                                 text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.EngUnit);
                                             }
@@ -1325,8 +1325,8 @@ namespace PridaLix
             }
             // With no choices left (an unlisted step type, or every unit taken by other rows), the
             // box shows empty text and nothing is selected.
-            bool flag15 = this.listStepParam.Count > 0;
-            if (flag15)
+            bool bHasChoices = this.listStepParam.Count > 0;
+            if (bHasChoices)
             {
                 this.cbxStepParam.SelectedIndex = 0;
             }
