@@ -272,14 +272,14 @@ namespace PridaLix
                 }
                 else
                 {
-                    bool bStepNoColumn = 1 == clkColumn;
+                    bool bStepNoColumn = NEW_COL_STEP_NO == clkColumn;
                     if (bStepNoColumn)
                     {
                         result = false;
                     }
                     else
                     {
-                        bool bStepNameColumn = 2 == clkColumn;
+                        bool bStepNameColumn = NEW_COL_STEP_NAME == clkColumn;
                         if (bStepNameColumn)
                         {
                             // Condition rows keep their step name fixed.
@@ -295,7 +295,7 @@ namespace PridaLix
                         }
                         else
                         {
-                            bool bStepArgColumn = 3 == clkColumn;
+                            bool bStepArgColumn = NEW_COL_STEP_ARG == clkColumn;
                             if (bStepArgColumn)
                             {
                                 EnumStepType dwStepType = this.m_dataAdv[clkLine].dwStepType;
@@ -398,7 +398,7 @@ namespace PridaLix
                             }
                             else
                             {
-                                bool bArgValueColumn = 4 == clkColumn;
+                                bool bArgValueColumn = NEW_COL_ARG_VALUE == clkColumn;
                                 if (bArgValueColumn)
                                 {
                                     // A zero mode argument closes the value column for every step
@@ -500,7 +500,7 @@ namespace PridaLix
                                 }
                                 else
                                 {
-                                    bool bStopCondColumn = 5 == clkColumn;
+                                    bool bStopCondColumn = NEW_COL_STOP_COND == clkColumn;
                                     if (bStopCondColumn)
                                     {
                                         EnumStepType dwStepType = this.m_dataAdv[clkLine].dwStepType;
@@ -560,7 +560,7 @@ namespace PridaLix
                                     }
                                     else
                                     {
-                                        bool bOperationColumn = 6 == clkColumn;
+                                        bool bOperationColumn = NEW_COL_OPERATION == clkColumn;
                                         if (bOperationColumn)
                                         {
                                             // Columns 6 to 9 first need a nonzero endCond. Each
@@ -646,7 +646,7 @@ namespace PridaLix
                                         }
                                         else
                                         {
-                                            bool bOpValueColumn = 7 == clkColumn;
+                                            bool bOpValueColumn = NEW_COL_OP_VALUE == clkColumn;
                                             if (bOpValueColumn)
                                             {
                                                 bool bNoEndCond = (uint)this.m_dataAdv[clkLine].endCond == 0u;
@@ -728,7 +728,7 @@ namespace PridaLix
                                             }
                                             else
                                             {
-                                                bool bEndTimeColumn = 8 == clkColumn;
+                                                bool bEndTimeColumn = NEW_COL_ENDTIME == clkColumn;
                                                 if (bEndTimeColumn)
                                                 {
                                                     bool bNoEndCond = (uint)this.m_dataAdv[clkLine].endCond == 0u;
@@ -854,7 +854,7 @@ namespace PridaLix
                                                         }
                                                         else
                                                         {
-                                                            bool bGotoColumn = 9 == clkColumn;
+                                                            bool bGotoColumn = NEW_COL_GOTO == clkColumn;
                                                             if (bGotoColumn)
                                                             {
                                                                 bool bNoEndCond = (uint)this.m_dataAdv[clkLine].endCond == 0u;
@@ -995,7 +995,7 @@ namespace PridaLix
                         ucDefaultStepStyleWindow.m_btCtrlBindRow = nRow;
                         switch (nCol)
                         {
-                            case 2:
+                            case NEW_COL_STEP_NAME:
                                 {
                                     // A stop row gets the name list built with
                                     // setCbxStepName(true); every other row gets the false
@@ -1012,14 +1012,14 @@ namespace PridaLix
                                     this.editStepNameItem(subItem);
                                     break;
                                 }
-                            case 3:
+                            case NEW_COL_STEP_ARG:
                                 // Each get call fills its choice list before the matching editor
                                 // opens. Swapping them would show choices left over from the
                                 // previous cell.
                                 this.getStepTypeArg();
                                 this.editStepParamItem(subItem);
                                 break;
-                            case 4:
+                            case NEW_COL_ARG_VALUE:
                                 {
                                     // Columns 4, 5 and 7 refuse a double-click and return false
                                     // without opening an editor.
@@ -1032,7 +1032,7 @@ namespace PridaLix
                                     this.editStepParamValueItem(subItem, this.m_clkTxtBackColor);
                                     break;
                                 }
-                            case 5:
+                            case NEW_COL_STOP_COND:
                                 {
                                     bool bRefuseDoubleClick2 = bClickDoulbe;
                                     if (bRefuseDoubleClick2)
@@ -1044,11 +1044,11 @@ namespace PridaLix
                                     this.selectStopCondItem(subItem);
                                     break;
                                 }
-                            case 6:
+                            case NEW_COL_OPERATION:
                                 this.getStopCondOpr();
                                 this.editStopCondOprItem(subItem);
                                 break;
-                            case 7:
+                            case NEW_COL_OP_VALUE:
                                 {
                                     bool bRefuseDoubleClick3 = bClickDoulbe;
                                     if (bRefuseDoubleClick3)
@@ -1059,10 +1059,10 @@ namespace PridaLix
                                     this.editStopCondValueItem(subItem, this.m_clkTxtBackColor);
                                     break;
                                 }
-                            case 8:
+                            case NEW_COL_ENDTIME:
                                 this.editEndTimeValueItem(subItem, this.m_clkTxtBackColor);
                                 break;
-                            case 9:
+                            case NEW_COL_GOTO:
                                 {
                                     this.getJumpTo();
                                     this.editJumpToItem(subItem);
