@@ -178,8 +178,7 @@ namespace PridaLix
             bool result;
             // With bShowCheckDlg set, the dialog appears even when every check passed. The result
             // is true only for OK plus m_bStart plus a passing check.
-            bool bShowDialog = bShowCheckDlg;
-            if (bShowDialog)
+            if (bShowCheckDlg)
             {
                 // The dialog gets the GetStepTS result separately from the combined result of the
                 // other checks, plus every collected entry.
@@ -190,8 +189,7 @@ namespace PridaLix
                     bool bStart = stepCheckWindow.m_bStart;
                     if (bStart)
                     {
-                        bool bResultOk = bCheckOk;
-                        if (bResultOk)
+                        if (bCheckOk)
                         {
                             result = true;
                         }
@@ -223,8 +221,7 @@ namespace PridaLix
                         bool bStart2 = stepCheckWindow2.m_bStart;
                         if (bStart2)
                         {
-                            bool bResultOk2 = bCheckOk;
-                            if (bResultOk2)
+                            if (bCheckOk)
                             {
                                 result = true;
                             }
@@ -1023,8 +1020,7 @@ namespace PridaLix
                                 {
                                     // Columns 4, 5 and 7 refuse a double-click and return false
                                     // without opening an editor.
-                                    bool bRefuseDoubleClick = bClickDoulbe;
-                                    if (bRefuseDoubleClick)
+                                    if (bClickDoulbe)
                                     {
                                         result = false;
                                         return result;
@@ -1034,8 +1030,7 @@ namespace PridaLix
                                 }
                             case NEW_COL_STOP_COND:
                                 {
-                                    bool bRefuseDoubleClick2 = bClickDoulbe;
-                                    if (bRefuseDoubleClick2)
+                                    if (bClickDoulbe)
                                     {
                                         result = false;
                                         return result;
@@ -1050,8 +1045,7 @@ namespace PridaLix
                                 break;
                             case NEW_COL_OP_VALUE:
                                 {
-                                    bool bRefuseDoubleClick3 = bClickDoulbe;
-                                    if (bRefuseDoubleClick3)
+                                    if (bClickDoulbe)
                                     {
                                         result = false;
                                         return result;
