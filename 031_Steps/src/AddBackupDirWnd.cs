@@ -304,19 +304,19 @@ namespace Steps
         private void SaveValues()
         {
             this._strBackupDir = string.Empty;
-            List<string> list = new List<string>();
-            List<string> list1 = new List<string>();
+            List<string> listDir = new List<string>();
+            List<string> listFileType = new List<string>();
             foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewBackupDirSet.Rows)
             {
                 if (row.Cells[colBackupDir.Index].Value != null)
                 {
-                    string str = row.Cells[this.colBackupDir.Index].Value.ToString();
-                    list.Add(str);
+                    string strDir = row.Cells[this.colBackupDir.Index].Value.ToString();
+                    listDir.Add(strDir);
                 }
                 if (row.Cells[colFileTypee.Index].Value != null)
                 {
-                    string str1 = row.Cells[this.colFileTypee.Index].Value.ToString();
-                    list1.Add(str1);
+                    string strFileType = row.Cells[this.colFileTypee.Index].Value.ToString();
+                    listFileType.Add(strFileType);
                 }
             }
             // All ten history slots are blanked first, so entries from a longer earlier list do
@@ -329,22 +329,22 @@ namespace Steps
             // Only the first ten rows are stored in the ini file; the joined string below keeps
             // them all. Example: with 12 rows, HistoryBackupDir1 to 10 are written, and
             // _strBackupDir holds 12 paths.
-            for (int j = 0; j < Math.Min(10, list.Count); j++)
+            for (int j = 0; j < Math.Min(10, listDir.Count); j++)
             {
-                IniFile.WriteDocuments("BTS.ini", "Backup", string.Format("HistoryBackupDir{0}", j + 1), list[j]);
+                IniFile.WriteDocuments("BTS.ini", "Backup", string.Format("HistoryBackupDir{0}", j + 1), listDir[j]);
             }
-            for (int k = 0; k < Math.Min(10, list1.Count); k++)
+            for (int k = 0; k < Math.Min(10, listFileType.Count); k++)
             {
-                IniFile.WriteDocuments("BTS.ini", "FileType", string.Format("FileType{0}", k + 1), list1[k]);
+                IniFile.WriteDocuments("BTS.ini", "FileType", string.Format("FileType{0}", k + 1), listFileType[k]);
             }
-            foreach (string str2 in list)
+            foreach (string strPath in listDir)
             {
                 // Each path gets a trailing ";". Example: "C:\a" and "D:\b" give "C:\a;D:\b;".
-                this._strBackupDir = string.Concat(this._strBackupDir, str2, ";");
+                this._strBackupDir = string.Concat(this._strBackupDir, strPath, ";");
             }
-            foreach (string str3 in list1)
+            foreach (string strType in listFileType)
             {
-                this._strBackupFile = string.Concat(this._strBackupFile, str3, ";");
+                this._strBackupFile = string.Concat(this._strBackupFile, strType, ";");
             }
         }
 
@@ -380,37 +380,37 @@ namespace Steps
             // skipped.
             for (int i = 0; i < 10; i++)
             {
-                string str1 = IniFile.ReadDocuments("BTS.ini", "Backup", string.Format("LatestBackupDir{0}", i + 1), "", 1024);
-                if (!string.IsNullOrWhiteSpace(str1))
+                string strLatestDir = IniFile.ReadDocuments("BTS.ini", "Backup", string.Format("LatestBackupDir{0}", i + 1), "", 1024);
+                if (!string.IsNullOrWhiteSpace(strLatestDir))
                 {
-                    dataGridView.Items.Add(str1);
+                    dataGridView.Items.Add(strLatestDir);
                 }
             }
             if (string.IsNullOrWhiteSpace(str))
             {
                 List<string> strs = new List<string>();
-                List<string> strs1 = new List<string>();
+                List<string> strsRemote = new List<string>();
                 for (int j = 0; j < 5; j++)
                 {
-                    string str2 = IniFile.ReadDocuments("BTS.ini", "Backup", string.Format("dir{0}", j + 1), "", 1024);
-                    if (!string.IsNullOrWhiteSpace(str2))
+                    string strValue = IniFile.ReadDocuments("BTS.ini", "Backup", string.Format("dir{0}", j + 1), "", 1024);
+                    if (!string.IsNullOrWhiteSpace(strValue))
                     {
-                        strs.Add(str2);
+                        strs.Add(strValue);
                     }
-                    str2 = IniFile.ReadDocuments("BTS.ini", "Backup", string.Format("remote{0}", j + 1), "", 1024);
-                    if (!string.IsNullOrWhiteSpace(str2))
+                    strValue = IniFile.ReadDocuments("BTS.ini", "Backup", string.Format("remote{0}", j + 1), "", 1024);
+                    if (!string.IsNullOrWhiteSpace(strValue))
                     {
-                        strs1.Add(str2);
+                        strsRemote.Add(strValue);
                     }
                 }
                 this.strBackupDir.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string str3 in strs)
+                foreach (string strDir in strs)
                 {
-                    dataGridView.Items.Add(str3);
+                    dataGridView.Items.Add(strDir);
                 }
-                foreach (string str4 in strs1)
+                foreach (string strRemote in strsRemote)
                 {
-                    dataGridView.Items.Add(str4);
+                    dataGridView.Items.Add(strRemote);
                 }
             }
         }
@@ -527,10 +527,10 @@ namespace Steps
             string str = string.Empty;
             for (int i = 0; i < 10; i++)
             {
-                string str1 = IniFile.ReadDocuments("BTS.ini", "Backup", string.Format("HistoryBackupDir{0}", i + 1), "", 1024);
-                if (!string.IsNullOrWhiteSpace(str1))
+                string strHistoryDir = IniFile.ReadDocuments("BTS.ini", "Backup", string.Format("HistoryBackupDir{0}", i + 1), "", 1024);
+                if (!string.IsNullOrWhiteSpace(strHistoryDir))
                 {
-                    str = str + str1;
+                    str = str + strHistoryDir;
                     str = str + ";";
                 }
             }
@@ -564,10 +564,10 @@ namespace Steps
             string str = string.Empty;
             for (int i = 0; i < 10; i++)
             {
-                string str1 = IniFile.ReadDocuments("BTS.ini", "FileType", string.Format("FileType{0}", i + 1), "", 1024);
-                if (!string.IsNullOrWhiteSpace(str1))
+                string strFileType = IniFile.ReadDocuments("BTS.ini", "FileType", string.Format("FileType{0}", i + 1), "", 1024);
+                if (!string.IsNullOrWhiteSpace(strFileType))
                 {
-                    str = str + str1;
+                    str = str + strFileType;
                     str = str + ";";
                 }
             }
