@@ -103,14 +103,14 @@ namespace DorveMex.BLL
                 var groups = listOutPutData.GroupBy(f => f.Devid.ToString());
                 foreach (var group in groups)
                 {
-                    List<Common.Cail.Calculate.KBValue> list1 = group.ToList();
+                    List<Common.Cail.Calculate.KBValue> listDevKBValue = group.ToList();
                     GetKBValueUpload getKBValueUpload = new GetKBValueUpload();
                     //从字典中获取任务ID
-                    string strKey = string.Format("{0}_{1}", list1[0].ZwjIP, list1[0].Devid);
+                    string strKey = string.Format("{0}_{1}", listDevKBValue[0].ZwjIP, listDevKBValue[0].Devid);
                     long task_id = 0;
-                    if (list1[0].dicCaliTaskID.ContainsKey(strKey))
+                    if (listDevKBValue[0].dicCaliTaskID.ContainsKey(strKey))
                     {
-                        task_id = list1[0].dicCaliTaskID[strKey];
+                        task_id = listDevKBValue[0].dicCaliTaskID[strKey];
                     }
                     if (task_id == 0)
                     {
@@ -364,7 +364,7 @@ namespace DorveMex.BLL
                             //检查文件
                             foreach (FileInfo f in files)
                             {
-                                List<string> list1 = new List<string>();
+                                List<string> listOfflineData = new List<string>();
                                 //获取前一个文件保存的时间
                                 DateTime time = Convert.ToDateTime(CaliKBValue_Upload.ReadIni_GetCaliTaskID("KBValueTime", ""));
                                 string strFileName = string.Format("CaliKBData{0}.ini", time.ToString("yyyyMMddHHmmss"));
@@ -373,8 +373,8 @@ namespace DorveMex.BLL
                                 // appending to.
                                 if (f.Name != strFileName)
                                 {
-                                    list1 = Serializer.DeserializeBinary<List<string>>(CaliKBDataDir + @"\" + f.Name, Encoding.UTF8, "CaliRTData_Upload.RunThreadUpFailedKBData");
-                                    foreach (var item in list1)
+                                    listOfflineData = Serializer.DeserializeBinary<List<string>>(CaliKBDataDir + @"\" + f.Name, Encoding.UTF8, "CaliRTData_Upload.RunThreadUpFailedKBData");
+                                    foreach (var item in listOfflineData)
                                     {
                                         string url = "https://api.calibration.example/calibration/api/Calibration/sample_kb";
                                         LogNC.LogHit(string.Format("上传离线KB值接口:{0}\n上传参数为:{1}", url, item));

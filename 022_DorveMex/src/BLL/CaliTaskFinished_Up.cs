@@ -203,7 +203,7 @@ namespace DorveMex.BLL
                             //检查文件
                             foreach (FileInfo f in files)
                             {
-                                List<string> list1 = new List<string>();
+                                List<string> listOfflineData = new List<string>();
                                 //获取前一个文件保存的时间
                                 DateTime time = ReadCaliTaskFinishedTime();
                                 string strFileName = string.Format("CaliTaskFinished{0}.ini", time.ToString("yyyyMMddHHmmss"));
@@ -211,8 +211,8 @@ namespace DorveMex.BLL
                                 // SaveCaliUpFailedCaliFinished may still be appending to it.
                                 if (f.Name != strFileName)
                                 {
-                                    list1 = Serializer.DeserializeBinary<List<string>>(CaliFinishedDir + @"\" + f.Name, Encoding.UTF8, "CaliTaskFinished_Upload.RunThreadUpFailedCaliFinished");
-                                    foreach (var item in list1)
+                                    listOfflineData = Serializer.DeserializeBinary<List<string>>(CaliFinishedDir + @"\" + f.Name, Encoding.UTF8, "CaliTaskFinished_Upload.RunThreadUpFailedCaliFinished");
+                                    foreach (var item in listOfflineData)
                                     {
                                         string url = "https://api.calibration.example/calibration/api/Calibration/complete_conclusion_betch";
                                         LogNC.LogHit(string.Format("上传离线校准任务完成标志接口:{0}\n上传参数为:{1}", url, item));
