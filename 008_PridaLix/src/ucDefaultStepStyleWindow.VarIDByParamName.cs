@@ -86,9 +86,9 @@ namespace PridaLix
         /// </summary>
         private bool UpdateConstomStepVarID(ref StepInfoTS mStepInfos)
         {
-            int num = 0;
+            int nStepCount = 0;
             uint paramNameID = 0;
-            bool flag = true;
+            bool bAllIDsFound = true;
             MsgSubPackTS mBusSubPackInfoS = this.mainForm.m_BusSubPackTS;
             ConstomVarS mAddConstomVarS = this.mainForm.m_AddConstomVarS;
             List<ParamName> vcParamNameS = this.mainForm.m_vcParamNameS;
@@ -111,8 +111,8 @@ namespace PridaLix
                 SetSMBSt st3 = mSetSMBStS.m_vcSetSMBStS[j].CopyClone();
                 mStepInfos.m_SetSMBsts.m_vcSetSMBStS.Add(st3);
             }
-            num = mStepInfos.m_vcStep.Count<StepInfoT>();
-            for (int k = 0; k < num; k++)
+            nStepCount = mStepInfos.m_vcStep.Count<StepInfoT>();
+            for (int k = 0; k < nStepCount; k++)
             {
                 int nParamIndex;
                 if (mStepInfos.m_vcStep[k].boCtlParamValType)
@@ -124,7 +124,7 @@ namespace PridaLix
                     }
                     else
                     {
-                        flag = false;
+                        bAllIDsFound = false;
                         paramNameID = mStepInfos.m_vcStep[k].dwCtlParam;
                     }
                     mStepInfos.m_vcStep[k].dwCtlParam = paramNameID;
@@ -138,7 +138,7 @@ namespace PridaLix
                     }
                     else
                     {
-                        flag = false;
+                        bAllIDsFound = false;
                         paramNameID = mStepInfos.m_vcStep[k].dwCtlVolt;
                     }
                     mStepInfos.m_vcStep[k].dwCtlVolt = paramNameID;
@@ -157,7 +157,7 @@ namespace PridaLix
                             }
                             else
                             {
-                                flag = false;
+                                bAllIDsFound = false;
                                 paramNameID = mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCondValID;
                             }
                             mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCondValID = paramNameID;
@@ -173,7 +173,7 @@ namespace PridaLix
                             }
                             else
                             {
-                                flag = false;
+                                bAllIDsFound = false;
                                 paramNameID = mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCondOtherID;
                             }
                             mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].endCondOtherID = paramNameID;
@@ -187,7 +187,7 @@ namespace PridaLix
                             }
                             else
                             {
-                                flag = false;
+                                bAllIDsFound = false;
                                 paramNameID = mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].dwCallPrm;
                             }
                             mStepInfos.m_vcStep[k].m_vcStopParamS.m_vcStopCondParam[m].dwCallPrm = paramNameID;
@@ -195,7 +195,7 @@ namespace PridaLix
                     }
                 }
             }
-            return flag;
+            return bAllIDsFound;
         }
 
         /// <summary>
@@ -350,7 +350,7 @@ namespace PridaLix
         /// </summary>
         private bool bCheckParamNameIsVarByID(uint dwVarID)
         {
-            bool flag = false;
+            bool bIsVar = false;
             string inStr = "";
             List<ParamName> vcParamNameS = this.mainForm.m_vcParamNameS;
             if (dwVarID < 0x10000)
@@ -358,16 +358,16 @@ namespace PridaLix
                 if (dwVarID < vcParamNameS.Count)
                 {
                     inStr = vcParamNameS.ElementAt<ParamName>((int) dwVarID).strName;
-                    int num = 0;
-                    if (this.CheckIsVar(inStr, ref num))
+                    int nType = 0;
+                    if (this.CheckIsVar(inStr, ref nType))
                     {
                         return true;
                     }
                 }
-                return flag;
+                return bIsVar;
             }
-            flag = true;
-            return flag;
+            bIsVar = true;
+            return bIsVar;
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace PridaLix
             byte[] buffer = new byte[nMaxStepBufLen];
             FileStream output = new FileStream(strStepFilePath, FileMode.Create);
             BinaryWriter wr = new BinaryWriter(output, Encoding.UTF8);
-            bool flag = true;
+            bool bWriteOk = true;
             string strInfo = "";
             int nCodeLen = 0;
             string strName = "";
@@ -569,11 +569,11 @@ namespace PridaLix
             }
             if (!this.WriteTestInfo(m_TestInfo, wr))
             {
-                flag = false;
+                bWriteOk = false;
             }
             else if (!this.PreSpecialCodeData(ref m_StepInfos, m_testInfo, ref strInfo))
             {
-                flag = false;
+                bWriteOk = false;
             }
             else
             {
@@ -581,7 +581,7 @@ namespace PridaLix
                 // Zero encoded bytes counts as failure.
                 if (nCodeLen == 0)
                 {
-                    flag = false;
+                    bWriteOk = false;
                 }
                 else
                 {
@@ -592,11 +592,11 @@ namespace PridaLix
             wr.Close();
             output.Close();
             // The streams are closed above so that the partial file can be deleted.
-            if (!flag)
+            if (!bWriteOk)
             {
                 File.Delete(strStepFilePath);
             }
-            return flag;
+            return bWriteOk;
         }
 
         /// <summary>
@@ -606,26 +606,26 @@ namespace PridaLix
         private bool WriteTToCSVNjob(string strStepFilePath, StepInfoTS m_StepInfos, TestInfo m_TestInfo)
         {
             byte[] buffer = new byte[nMaxStepBufLen];
-            bool flag = true;
+            bool bWriteOk = true;
             string strInfo = "";
-            int num = 0;
+            int nCodeLen = 0;
             if (!this.PreSpecialCodeData(ref m_StepInfos, m_testInfo, ref strInfo))
             {
-                flag = false;
+                bWriteOk = false;
             }
             else
             {
-                num = this.WriteMidCodeData(ref buffer, ref m_StepInfos, m_testInfo, ref strInfo);
-                if (num == 0)
+                nCodeLen = this.WriteMidCodeData(ref buffer, ref m_StepInfos, m_testInfo, ref strInfo);
+                if (nCodeLen == 0)
                 {
-                    flag = false;
+                    bWriteOk = false;
                 }
             }
-            if (flag)
+            if (bWriteOk)
             {
-                flag = this.WriteCSVFile(strStepFilePath, m_StepInfos, m_testInfo);
+                bWriteOk = this.WriteCSVFile(strStepFilePath, m_StepInfos, m_testInfo);
             }
-            return flag;
+            return bWriteOk;
         }
     }
 }
