@@ -537,7 +537,7 @@ namespace Steps
             if (!string.IsNullOrWhiteSpace(str))
             {
                 string[] strArrays = str.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                for (int j = 0; j < (int)strArrays.Count<string>(); j++)
+                for (int j = 0; j < strArrays.Count<string>(); j++)
                 {
                     if (!string.IsNullOrWhiteSpace(strArrays[j]))
                     {
@@ -574,7 +574,7 @@ namespace Steps
             if (!string.IsNullOrWhiteSpace(str))
             {
                 string[] strArrays = str.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                for (int j = 0; j < (int)strArrays.Count<string>(); j++)
+                for (int j = 0; j < strArrays.Count<string>(); j++)
                 {
                     if (!string.IsNullOrWhiteSpace(strArrays[j]))
                     {
