@@ -130,13 +130,13 @@ namespace BTS
                     }
                     else
                     {
-                        List<NodeEx> list2 = this.GetSelectDev();
+                        List<NodeEx> listSelectDev = this.GetSelectDev();
                         if (this._client is Network.Client)
                         {
                             Network.Client client = (Network.Client)this._client;
-                            foreach (NodeEx ex in list2)
+                            foreach (NodeEx nodeDev in listSelectDev)
                             {
-                                client.SendFlushDf(ex.DeviceType, ex.DevID);
+                                client.SendFlushDf(nodeDev.DeviceType, nodeDev.DevID);
                             }
                         }
                         this.progressSort.Value = 0;
@@ -166,19 +166,19 @@ namespace BTS
             List<SortResult> list = new List<SortResult>();
             foreach (IGrouping<int, SortRangeItem> grouping in from table in listSortRange select table into newtable group newtable by newtable.SortGrade)
             {
-                List<SortRangeItem> list2 = (from table in grouping select table).ToList<SortRangeItem>();
-                if ((list2 != null) && (list2.Count > 0))
+                List<SortRangeItem> listGradeRange = (from table in grouping select table).ToList<SortRangeItem>();
+                if ((listGradeRange != null) && (listGradeRange.Count > 0))
                 {
                     SortResult item = new SortResult();
-                    item.Grade = list2[0].SortGrade;
-                    item.ListSortRange = list2;
+                    item.Grade = listGradeRange[0].SortGrade;
+                    item.ListSortRange = listGradeRange;
                     list.Add(item);
                 }
             }
             // Catch-all entry for cells that match no grade. SortCapData and InitSortResultData
             // both rely on it being last.
-            SortResult result2 = new SortResult();
-            list.Add(result2);
+            SortResult ungradedResult = new SortResult();
+            list.Add(ungradedResult);
             return list;
         }
 
@@ -256,9 +256,9 @@ namespace BTS
             {
                 // With zero channels this divides by zero and yields infinity. GetAllSortData only
                 // calls it inside its loop, so that needs at least one channel.
-                double num = 1.0 / ((double)this._sortChlCount);
-                double num2 = (1.0 / ((double)this._sortSqlCount)) * num;
-                int iProgress = (int)((((num * this._sortChlIndex) + (num2 * this._sortSqlIndex)) * 1) * 100);
+                double chlShare = 1.0 / ((double)this._sortChlCount);
+                double sqlShare = (1.0 / ((double)this._sortSqlCount)) * chlShare;
+                int iProgress = (int)((((chlShare * this._sortChlIndex) + (sqlShare * this._sortSqlIndex)) * 1) * 100);
                 if (!(this.IsDisposed || !this.IsHandleCreated))
                 {
                     ProgressDelegate method = new ProgressDelegate(this.UpdateProgress);
@@ -302,17 +302,17 @@ namespace BTS
         /// </summary>
         private void SortCapData(List<SortResult> listSortResult, List<SortData> listSortData)
         {
-            List<SortData> list = new List<SortData>();
-            list.AddRange(listSortData);
-            List<SortData> list2 = new List<SortData>();
+            List<SortData> listRemain = new List<SortData>();
+            listRemain.AddRange(listSortData);
+            List<SortData> listTried = new List<SortData>();
             // Stops one short of the end so the catch-all entry is never tried with an empty range
             // list, which ApplaySortRange would accept for every cell.
             for (int i = 0; i < (listSortResult.Count - 1); i++)
             {
-                list2.Clear();
-                list2.AddRange(list);
-                list.Clear();
-                foreach (SortData data in list2)
+                listTried.Clear();
+                listTried.AddRange(listRemain);
+                listRemain.Clear();
+                foreach (SortData data in listTried)
                 {
                     if (this.ApplaySortRange(data, listSortResult[i].ListSortRange))
                     {
@@ -320,13 +320,13 @@ namespace BTS
                     }
                     else
                     {
-                        list.Add(data);
+                        listRemain.Add(data);
                     }
                 }
             }
-            if (list.Count > 0)
+            if (listRemain.Count > 0)
             {
-                listSortResult[listSortResult.Count - 1].ListSortData.AddRange(list);
+                listSortResult[listSortResult.Count - 1].ListSortData.AddRange(listRemain);
             }
         }
 
@@ -636,32 +636,32 @@ namespace BTS
                 DataView view = Common.MySqlHelper.Execute(sortData.SvrIP, sql, false);
                 if ((view != null) && (view.Count > 0))
                 {
-                    int num = -1;
-                    double num2 = 0.0;
+                    int lastCycle = -1;
+                    double chgCapSum = 0.0;
                     for (int i = 0; i < view.Count; i++)
                     {
-                        int num4 = Sql.ParseInt32(view, i, "cycle");
-                        if ((num >= 0) && (num4 != num))
+                        int cycleID = Sql.ParseInt32(view, i, "cycle");
+                        if ((lastCycle >= 0) && (cycleID != lastCycle))
                         {
                             break;
                         }
                         // A zero per-step current range falls back to the test's range. The range
                         // decides the scale that turns raw capacity into display units.
                         float c = sortData.CurrRange;
-                        float num6 = (float)Sql.ParseDouble(view, i, "cur_step_range");
-                        if (!Common.BTS.IsZero(num6))
+                        float stepRange = (float)Sql.ParseDouble(view, i, "cur_step_range");
+                        if (!Common.BTS.IsZero(stepRange))
                         {
-                            c = num6;
+                            c = stepRange;
                         }
                         // Records the range of the last row summed, which is the oldest step in
                         // the cycle. Display uses it to scale the total.
                         sortData.ChgCapRange = c;
                         double currScale = Unit.GetCurrScale(c, sortData.DevType);
-                        double num8 = ((double)Sql.ParseUInt64(view, i, "test_capchg")) / currScale;
-                        num2 += num8;
-                        num = num4;
+                        double stepChgCap = ((double)Sql.ParseUInt64(view, i, "test_capchg")) / currScale;
+                        chgCapSum += stepChgCap;
+                        lastCycle = cycleID;
                     }
-                    sortData.ChgCap = num2;
+                    sortData.ChgCap = chgCapSum;
                 }
             }
             catch (Exception exception)
@@ -694,17 +694,17 @@ namespace BTS
                 if ((view != null) && (view.Count > 0))
                 {
                     float c = sortData.CurrRange;
-                    float num2 = (float)Sql.ParseDouble(view, 0, "cur_step_range");
-                    if (!Common.BTS.IsZero(num2))
+                    float stepRange = (float)Sql.ParseDouble(view, 0, "cur_step_range");
+                    if (!Common.BTS.IsZero(stepRange))
                     {
-                        c = num2;
+                        c = stepRange;
                     }
                     sortData.DchgCapRange = c;
                     double currScale = Unit.GetCurrScale(c, sortData.DevType);
-                    double num3 = ((double)Sql.ParseUInt64(view, 0, "test_capdchg")) / currScale;
-                    sortData.DchgCap = num3;
-                    ulong num4 = Sql.ParseUInt64(view, 0, "test_time");
-                    sortData.DchgTime = (double)num4;
+                    double dchgCap = ((double)Sql.ParseUInt64(view, 0, "test_capdchg")) / currScale;
+                    sortData.DchgCap = dchgCap;
+                    ulong dchgTime = Sql.ParseUInt64(view, 0, "test_time");
+                    sortData.DchgTime = (double)dchgTime;
                     sortData.DchgCapSeqID = Sql.ParseUInt32(view, 0, "seq_id");
                     sortData.DchgCapCycleID = Sql.ParseInt32(view, 0, "cycle");
                     sortData.DchgCapStepID = Sql.ParseInt32(view, 0, "step_id");
@@ -735,46 +735,46 @@ namespace BTS
                     tableList = tableList + "83";
                 }
 
-                string str2 = "select plat1_time,plat1_cap,plat1_range,plat2_time,plat2_cap,plat2_range,plat3_time,plat3_cap,plat3_range from " + tableList + " where dev_uid = " + Common.ValueValidate.MakeDevUid((byte)sortData.DevType, sortData.DevID) + " and unit_id = " + sortData.UnitID.ToString() + " and chl_id = " + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString();
-                DataView view = Common.MySqlHelper.Execute(sortData.SvrIP, str2, false);
+                string sql = "select plat1_time,plat1_cap,plat1_range,plat2_time,plat2_cap,plat2_range,plat3_time,plat3_cap,plat3_range from " + tableList + " where dev_uid = " + Common.ValueValidate.MakeDevUid((byte)sortData.DevType, sortData.DevID) + " and unit_id = " + sortData.UnitID.ToString() + " and chl_id = " + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString();
+                DataView view = Common.MySqlHelper.Execute(sortData.SvrIP, sql, false);
                 if ((view != null) && (view.Count > 0))
                 {
                     float c = sortData.CurrRange;
-                    float num2 = (float)Sql.ParseDouble(view, 0, "plat1_range");
-                    if (!Common.BTS.IsZero(num2))
+                    float platRange1 = (float)Sql.ParseDouble(view, 0, "plat1_range");
+                    if (!Common.BTS.IsZero(platRange1))
                     {
-                        c = num2;
+                        c = platRange1;
                     }
                     sortData.PlatRange1 = c;
                     double currScale = Unit.GetCurrScale(c, sortData.DevType);
-                    ulong num3 = Sql.ParseUInt64(view, 0, "plat1_time");
-                    sortData.PlatTime1 = num3;
-                    double num4 = ((double)Sql.ParseUInt64(view, 0, "plat1_cap")) / currScale;
-                    sortData.PlatCap1 = num4;
+                    ulong platTime = Sql.ParseUInt64(view, 0, "plat1_time");
+                    sortData.PlatTime1 = platTime;
+                    double platCap = ((double)Sql.ParseUInt64(view, 0, "plat1_cap")) / currScale;
+                    sortData.PlatCap1 = platCap;
                     c = sortData.CurrRange;
-                    float num5 = (float)Sql.ParseDouble(view, 0, "plat2_range");
-                    if (!Common.BTS.IsZero(num5))
+                    float platRange2 = (float)Sql.ParseDouble(view, 0, "plat2_range");
+                    if (!Common.BTS.IsZero(platRange2))
                     {
-                        c = num5;
+                        c = platRange2;
                     }
                     sortData.PlatRange2 = c;
                     currScale = Unit.GetCurrScale(c, sortData.DevType);
-                    num3 = Sql.ParseUInt64(view, 0, "plat2_time");
-                    sortData.PlatTime2 = num3;
-                    num4 = ((double)Sql.ParseUInt64(view, 0, "plat2_cap")) / currScale;
-                    sortData.PlatCap2 = num4;
+                    platTime = Sql.ParseUInt64(view, 0, "plat2_time");
+                    sortData.PlatTime2 = platTime;
+                    platCap = ((double)Sql.ParseUInt64(view, 0, "plat2_cap")) / currScale;
+                    sortData.PlatCap2 = platCap;
                     c = sortData.CurrRange;
-                    float num6 = (float)Sql.ParseDouble(view, 0, "plat3_range");
-                    if (!Common.BTS.IsZero(num6))
+                    float platRange3 = (float)Sql.ParseDouble(view, 0, "plat3_range");
+                    if (!Common.BTS.IsZero(platRange3))
                     {
-                        c = num6;
+                        c = platRange3;
                     }
                     sortData.PlatRange3 = c;
                     currScale = Unit.GetCurrScale(c, sortData.DevType);
-                    num3 = Sql.ParseUInt64(view, 0, "plat3_time");
-                    sortData.PlatTime3 = num3;
-                    num4 = ((double)Sql.ParseUInt64(view, 0, "plat3_cap")) / currScale;
-                    sortData.PlatCap3 = num4;
+                    platTime = Sql.ParseUInt64(view, 0, "plat3_time");
+                    sortData.PlatTime3 = platTime;
+                    platCap = ((double)Sql.ParseUInt64(view, 0, "plat3_cap")) / currScale;
+                    sortData.PlatCap3 = platCap;
                 }
             }
             catch (Exception exception)
@@ -846,61 +846,61 @@ namespace BTS
                     // DchgCap is in display units, but the detail tables hold raw capacity, so the
                     // half is scaled back. Example: DchgCap 2000 at scale 10 gives a raw midpoint
                     // of 10000.
-                    double num2 = sortData.DchgCap / 2.0;
-                    num2 *= Unit.GetCurrScale(sortData.DchgCapRange, sortData.DevType);
-                    double num3 = 0.0;
-                    int num4 = 0;
-                    double num5 = 0.0;
-                    int num6 = 0;
+                    double dMidCap = sortData.DchgCap / 2.0;
+                    dMidCap *= Unit.GetCurrScale(sortData.DchgCapRange, sortData.DevType);
+                    double dCap1 = 0.0;
+                    int nVolt1 = 0;
+                    double dCap2 = 0.0;
+                    int nVolt2 = 0;
                     // The second table is searched first. Of the two records around the midpoint,
                     // the one with the capacity closer to it supplies the voltage, and on a tie
                     // the record at or below the midpoint wins.
-                    if (this.QueryNearestCap(sortData, sortData.SecondTable, nFirstSeqID, sortData.DchgCapSeqID, num2, ref num3, ref num4, ref num5, ref num6))
+                    if (this.QueryNearestCap(sortData, sortData.SecondTable, nFirstSeqID, sortData.DchgCapSeqID, dMidCap, ref dCap1, ref nVolt1, ref dCap2, ref nVolt2))
                     {
-                        double num7 = Math.Abs((double)(num2 - num3));
-                        double num8 = Math.Abs((double)(num2 - num5));
-                        if (num7 <= num8)
+                        double dSecondDiff1 = Math.Abs((double)(dMidCap - dCap1));
+                        double dSecondDiff2 = Math.Abs((double)(dMidCap - dCap2));
+                        if (dSecondDiff1 <= dSecondDiff2)
                         {
-                            sortData.MidVolt = num4;
+                            sortData.MidVolt = nVolt1;
                         }
                         else
                         {
-                            sortData.MidVolt = num6;
+                            sortData.MidVolt = nVolt2;
                         }
-                        double num9 = 0.0;
-                        int num10 = 0;
-                        double num11 = 0.0;
-                        int num12 = 0;
+                        double dFirstCap1 = 0.0;
+                        int nFirstVolt1 = 0;
+                        double dFirstCap2 = 0.0;
+                        int nFirstVolt2 = 0;
                         // A first-table record replaces the second-table voltage only when it is
                         // strictly closer than both second-table candidates.
-                        if (this.QueryNearestCap(sortData, sortData.FirstTable, nFirstSeqID, sortData.DchgCapSeqID, num2, ref num9, ref num10, ref num11, ref num12))
+                        if (this.QueryNearestCap(sortData, sortData.FirstTable, nFirstSeqID, sortData.DchgCapSeqID, dMidCap, ref dFirstCap1, ref nFirstVolt1, ref dFirstCap2, ref nFirstVolt2))
                         {
-                            double num13 = Math.Abs((double)(num2 - num9));
-                            double num14 = Math.Abs((double)(num2 - num11));
-                            if (num13 < num14)
+                            double dFirstDiff1 = Math.Abs((double)(dMidCap - dFirstCap1));
+                            double dFirstDiff2 = Math.Abs((double)(dMidCap - dFirstCap2));
+                            if (dFirstDiff1 < dFirstDiff2)
                             {
-                                if ((num13 < num7) && (num13 < num8))
+                                if ((dFirstDiff1 < dSecondDiff1) && (dFirstDiff1 < dSecondDiff2))
                                 {
-                                    sortData.MidVolt = num10;
+                                    sortData.MidVolt = nFirstVolt1;
                                 }
                             }
-                            else if ((num14 < num7) && (num14 < num8))
+                            else if ((dFirstDiff2 < dSecondDiff1) && (dFirstDiff2 < dSecondDiff2))
                             {
-                                sortData.MidVolt = num12;
+                                sortData.MidVolt = nFirstVolt2;
                             }
                         }
                     }
-                    else if (this.QueryNearestCap(sortData, sortData.FirstTable, nFirstSeqID, sortData.DchgCapSeqID, num2, ref num3, ref num4, ref num5, ref num6))
+                    else if (this.QueryNearestCap(sortData, sortData.FirstTable, nFirstSeqID, sortData.DchgCapSeqID, dMidCap, ref dCap1, ref nVolt1, ref dCap2, ref nVolt2))
                     {
-                        double num15 = Math.Abs((double)(num2 - num3));
-                        double num16 = Math.Abs((double)(num2 - num5));
-                        if (num15 <= num16)
+                        double dDiff1 = Math.Abs((double)(dMidCap - dCap1));
+                        double dDiff2 = Math.Abs((double)(dMidCap - dCap2));
+                        if (dDiff1 <= dDiff2)
                         {
-                            sortData.MidVolt = num4;
+                            sortData.MidVolt = nVolt1;
                         }
                         else
                         {
-                            sortData.MidVolt = num6;
+                            sortData.MidVolt = nVolt2;
                         }
                     }
                 }
@@ -1016,44 +1016,44 @@ namespace BTS
 
                 string sql = "select * from cap_step" + tableName + " where dev_uid = " + Common.ValueValidate.MakeDevUid((byte)sortData.DevType, sortData.DevID) + " and unit_id = " + sortData.UnitID.ToString() + " and chl_id = " + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString() + " order by seq_id desc limit 255";
                 DataView view = Common.MySqlHelper.Execute(sortData.SvrIP, sql, false);
-                int num = -1;
-                double num2 = 0.0;
-                double num3 = 0.0;
+                int cycleID = -1;
+                double chgCapSum = 0.0;
+                double dchgCapSum = 0.0;
                 for (int i = 0; i < view.Count; i++)
                 {
-                    int num5 = Sql.ParseInt32(view, i, "cycle");
+                    int stepCycle = Sql.ParseInt32(view, i, "cycle");
                     // Rows are newest first. The first row fixes the cycle, and the loop stops at
                     // the first row from another cycle.
-                    if (num5 != num)
+                    if (stepCycle != cycleID)
                     {
-                        if (num != -1)
+                        if (cycleID != -1)
                         {
                             break;
                         }
-                        num = num5;
+                        cycleID = stepCycle;
                     }
                     float part = sortData.CurrRange;
-                    float num7 = (float)Sql.ParseDouble(view, i, "cur_step_range");
-                    if (!Common.BTS.IsZero(num7))
+                    float stepRange = (float)Sql.ParseDouble(view, i, "cur_step_range");
+                    if (!Common.BTS.IsZero(stepRange))
                     {
-                        part = num7;
+                        part = stepRange;
                     }
                     double currScale = Unit.GetCurrScale(part, sortData.DevType);
                     StepType.type type = (StepType.type)Sql.ParseInt32(view, i, "step_type");
                     if (StepType.IsCharge(type))
                     {
-                        double num9 = ((double)Sql.ParseUInt64(view, i, "test_capchg")) / currScale;
-                        num2 += num9;
+                        double stepChgCap = ((double)Sql.ParseUInt64(view, i, "test_capchg")) / currScale;
+                        chgCapSum += stepChgCap;
                     }
                     else if (StepType.IsDisCharge(type))
                     {
-                        double num10 = ((double)Sql.ParseUInt64(view, i, "test_capdchg")) / currScale;
-                        num3 += num10;
+                        double stepDchgCap = ((double)Sql.ParseUInt64(view, i, "test_capdchg")) / currScale;
+                        dchgCapSum += stepDchgCap;
                     }
                 }
-                if (num2 != 0.0)
+                if (chgCapSum != 0.0)
                 {
-                    sortData.ChgdchgEfficiency = Math.Abs((double)((num3 / num2) * 100.0));
+                    sortData.ChgdchgEfficiency = Math.Abs((double)((dchgCapSum / chgCapSum) * 100.0));
                 }
             }
             catch (Exception exception)
@@ -1531,13 +1531,13 @@ namespace BTS
                 {
                     string text = string.Empty;
                     int alpha = 120;
-                    ArrayList property = new ArrayList();
-                    ArrayList list3 = new ArrayList();
-                    ArrayList list4 = new ArrayList();
-                    ArrayList list5 = new ArrayList();
-                    ArrayList list6 = new ArrayList();
-                    int num3 = 0;
-                    int num4 = 0;
+                    ArrayList listValue = new ArrayList();
+                    ArrayList listDisplacement = new ArrayList();
+                    ArrayList listText = new ArrayList();
+                    ArrayList listColor = new ArrayList();
+                    ArrayList listToolTip = new ArrayList();
+                    int totalCount = 0;
+                    int gradeIndex = 0;
                     this.progressSort.Visible = false;
                     this.tabControlSort.SelectedTabIndex = 1;
                     this.dataGridViewResult.Rows.Clear();
@@ -1551,35 +1551,35 @@ namespace BTS
                         row.Cells[this.colSortResultLigth.Name].Value = false;
                         if (result.ListSortData.Count > 0)
                         {
-                            property.Add((decimal)result.ListSortData.Count);
-                            list3.Add(0.01f);
-                            list4.Add(result.ToString());
-                            list5.Add(Color.FromArgb(alpha, DefaultColor.Colors[num4 % DefaultColor.Colors.Count<Color>()]));
-                            num3 += result.ListSortData.Count;
+                            listValue.Add((decimal)result.ListSortData.Count);
+                            listDisplacement.Add(0.01f);
+                            listText.Add(result.ToString());
+                            listColor.Add(Color.FromArgb(alpha, DefaultColor.Colors[gradeIndex % DefaultColor.Colors.Count<Color>()]));
+                            totalCount += result.ListSortData.Count;
                         }
-                        num4++;
+                        gradeIndex++;
                     }
                     foreach (SortResult result2 in list)
                     {
                         if (result2.ListSortData.Count > 0)
                         {
                             // Share of all sorted cells. Example: 30 cells out of 120 give
-                            // "25.00%". num3 is nonzero here because only non-empty grades reach
+                            // "25.00%". totalCount is nonzero here because only non-empty grades reach
                             // this line.
-                            double num5 = (((double)result2.ListSortData.Count) * 100.0) / ((double)num3);
-                            string item = num5.ToString("f2") + "%";
-                            list6.Add(item);
+                            double percent = (((double)result2.ListSortData.Count) * 100.0) / ((double)totalCount);
+                            string item = percent.ToString("f2") + "%";
+                            listToolTip.Add(item);
                             text = text + string.Format("{0}: {1}\n", result2.ToString(), item);
                         }
                     }
                     // Setting this cell raises CellValueChanged, which fills the detail grid with
                     // the first row's cells.
                     this.dataGridViewResult.Rows[0].Cells[this.colSortResultSelect.Name].Value = true;
-                    this.panelPieChart.Values = (decimal[])property.ToArray(typeof(decimal));
-                    this.panelPieChart.SliceRelativeDisplacements = (float[])list3.ToArray(typeof(float));
-                    this.panelPieChart.Texts = (string[])list4.ToArray(typeof(string));
-                    this.panelPieChart.Colors = (Color[])list5.ToArray(typeof(Color));
-                    this.panelPieChart.ToolTips = (string[])list6.ToArray(typeof(string));
+                    this.panelPieChart.Values = (decimal[])listValue.ToArray(typeof(decimal));
+                    this.panelPieChart.SliceRelativeDisplacements = (float[])listDisplacement.ToArray(typeof(float));
+                    this.panelPieChart.Texts = (string[])listText.ToArray(typeof(string));
+                    this.panelPieChart.Colors = (Color[])listColor.ToArray(typeof(Color));
+                    this.panelPieChart.ToolTips = (string[])listToolTip.ToArray(typeof(string));
                     this.panelPieChart.LeftMargin = 10f;
                     this.panelPieChart.RightMargin = 10f;
                     this.panelPieChart.TopMargin = 10f;
@@ -1617,52 +1617,52 @@ namespace BTS
                                                                where (int)table.ChlType != 0x7fffffff
                                                                group table by (table.DevUid * 100) + table.UnitID into newtable
                                                                select newtable;
-            int num = 0;
+            int maxChlID = 0;
             foreach (IGrouping<uint, Channel> grouping in enumerable)
             {
                 foreach (Channel channel in grouping)
                 {
-                    if (channel.ChlID > num)
+                    if (channel.ChlID > maxChlID)
                     {
-                        num = channel.ChlID;
+                        maxChlID = channel.ChlID;
                     }
                 }
             }
-            if (num <= 0)
+            if (maxChlID <= 0)
             {
-                num = 0x20;
+                maxChlID = 0x20;
             }
-            int num2 = 8;
-            int num3 = (this.panelLight.Width - 50) / num;
-            int num4 = (this.panelLight.Height - 50) / num2;
-            int width = Math.Min(num3 - 1, 0x10);
-            int height = Math.Min(num4 - 2, 0x10);
+            int rowCount = 8;
+            int cellWidth = (this.panelLight.Width - 50) / maxChlID;
+            int cellHeight = (this.panelLight.Height - 50) / rowCount;
+            int width = Math.Min(cellWidth - 1, 0x10);
+            int height = Math.Min(cellHeight - 2, 0x10);
             width = Math.Min(width, height);
             height = width;
-            int num7 = 0;
+            int rowIndex = 0;
             this._listLoction.Clear();
-            int num8 = 0;
-            int num9 = 0;
-            foreach (IGrouping<uint, Channel> grouping2 in enumerable)
+            int maxBottom = 0;
+            int maxRight = 0;
+            foreach (IGrouping<uint, Channel> groupingUnit in enumerable)
             {
-                foreach (Channel channel2 in grouping2)
+                foreach (Channel chl in groupingUnit)
                 {
-                    Rectangle rectangle = new Rectangle((((channel2.ChlID - 1) * num3) + 15), (num7 * num4) + 15, width, height);
-                    this._listLoction.Add(new Tuple<Channel, Rectangle>(channel2, rectangle));
-                    if (rectangle.Right > num9)
+                    Rectangle rectangle = new Rectangle((((chl.ChlID - 1) * cellWidth) + 15), (rowIndex * cellHeight) + 15, width, height);
+                    this._listLoction.Add(new Tuple<Channel, Rectangle>(chl, rectangle));
+                    if (rectangle.Right > maxRight)
                     {
-                        num9 = rectangle.Right;
+                        maxRight = rectangle.Right;
                     }
-                    if (rectangle.Bottom > num8)
+                    if (rectangle.Bottom > maxBottom)
                     {
-                        num8 = rectangle.Bottom;
+                        maxBottom = rectangle.Bottom;
                     }
                 }
-                num7++;
+                rowIndex++;
             }
             // Grows the inner panel to the last lamp plus 25 px so the outer AutoScroll panel can
             // scroll to every row.
-            this.panelLightDisplay.Height = num8 + 0x19;
+            this.panelLightDisplay.Height = maxBottom + 0x19;
         }
 
         private void RefreshLigth(PaintEventArgs e)
@@ -1921,28 +1921,28 @@ namespace BTS
             }
             str = str.TrimEnd(new char[] { '\t' });
             str = str + "\r\n";
-            string str2 = string.Empty;
+            string cellText = string.Empty;
             foreach (DataGridViewRow row in this.dataGridViewResultDetail.Rows)
             {
                 if (row.Selected)
                 {
-                    foreach (DataGridViewColumn column2 in this.dataGridViewResultDetail.Columns)
+                    foreach (DataGridViewColumn col in this.dataGridViewResultDetail.Columns)
                     {
-                        object obj2 = row.Cells[column2.Name].Value;
-                        if (null != obj2)
+                        object cellValue = row.Cells[col.Name].Value;
+                        if (null != cellValue)
                         {
-                            if (obj2.GetType() == typeof(string))
+                            if (cellValue.GetType() == typeof(string))
                             {
-                                str2 = obj2 as string;
-                                str = str + str2;
+                                cellText = cellValue as string;
+                                str = str + cellText;
                             }
                             else
                             {
-                                if (obj2.GetType() != typeof(int))
+                                if (cellValue.GetType() != typeof(int))
                                 {
                                     continue;
                                 }
-                                str = str + obj2.ToString();
+                                str = str + cellValue.ToString();
                             }
                             str = str + "\t";
                         }
@@ -2059,14 +2059,14 @@ namespace BTS
                 double numMax = set.Max;
                 double numMin = set.Min;
                 int gradeCount = set.GradeCount;
-                double num3 = (numMax - numMin) / ((double)set.GradeCount);
-                string str2 = string.Empty;
-                string str3 = string.Empty;
+                double step = (numMax - numMin) / ((double)set.GradeCount);
+                string strMin = string.Empty;
+                string strMax = string.Empty;
                 for (int i = 0; i < gradeCount; i++)
                 {
-                    str2 = string.Format("{0:F3}", numMin + (i * num3));
-                    str3 = string.Format("{0:F3}", numMin + ((i + 1) * num3));
-                    this.dataGridViewSortRange.Rows[i].Cells[valueType].Value = string.Format("{0}-{1}", str2.TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }), str3.TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }));
+                    strMin = string.Format("{0:F3}", numMin + (i * step));
+                    strMax = string.Format("{0:F3}", numMin + ((i + 1) * step));
+                    this.dataGridViewSortRange.Rows[i].Cells[valueType].Value = string.Format("{0}-{1}", strMin.TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }), strMax.TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }));
                 }
             }
         }
@@ -2158,21 +2158,21 @@ namespace BTS
         private List<SortRangeItem> GetSortRange(SystemUnit sysUnit)
         {
             List<SortRangeItem> list = new List<SortRangeItem>();
-            double num = 0.0;
-            double num2 = 0.0;
+            double dMin = 0.0;
+            double dMax = 0.0;
             foreach (DataGridViewRow row in this.dataGridViewSortRange.Rows)
             {
                 foreach (DataGridViewCell cell in row.Cells)
                 {
-                    if ((cell.ColumnIndex != 0) && SortRangeItem.TryParse(cell.Value as string, ref num, ref num2))
+                    if ((cell.ColumnIndex != 0) && SortRangeItem.TryParse(cell.Value as string, ref dMin, ref dMax))
                     {
                         SortCol col = this.dataGridViewSortRange.Columns[cell.ColumnIndex] as SortCol;
                         if ((col != null) && Common.CapSort.CapSortTypes.Contains(col.SortType))
                         {
                             SortRangeItem item = new SortRangeItem();
                             item.SortType = col.SortType;
-                            item.Min = SortRangeItem.GetBaseValue(num, item.SortType, sysUnit);
-                            item.Max = SortRangeItem.GetBaseValue(num2, item.SortType, sysUnit);
+                            item.Min = SortRangeItem.GetBaseValue(dMin, item.SortType, sysUnit);
+                            item.Max = SortRangeItem.GetBaseValue(dMax, item.SortType, sysUnit);
                             item.SortGrade = cell.RowIndex;
                             list.Add(item);
                         }
@@ -2201,18 +2201,18 @@ namespace BTS
                                                                                         select newtable;
             foreach (IGrouping<Common.CapSort.type, SortRangeItem> grouping in enumerable)
             {
-                List<SortRangeItem> list2 = (from table in grouping
+                List<SortRangeItem> listTypeRange = (from table in grouping
                                              select table).ToList<SortRangeItem>();
-                if ((list2 != null) && (list2.Count > 1))
+                if ((listTypeRange != null) && (listTypeRange.Count > 1))
                 {
-                    for (int i = 0; i < (list2.Count - 1); i++)
+                    for (int i = 0; i < (listTypeRange.Count - 1); i++)
                     {
-                        if (list2[i].Max > list2[i + 1].Min)
+                        if (listTypeRange[i].Max > listTypeRange[i + 1].Min)
                         {
                             this.dataGridViewSortRange.ClearSelection();
-                            this.dataGridViewSortRange.Rows[list2[i].SortGrade].Cells[list2[i].SortTypeStr].Selected = true;
-                            this.dataGridViewSortRange.Rows[list2[i + 1].SortGrade].Cells[list2[i + 1].SortTypeStr].Selected = true;
-                            MessageBox.Show(string.Format(ResourceN.gradRangeErr, list2[i].SortTypeStr, CapSort.GradeTable[list2[i].SortGrade], CapSort.GradeTable[list2[i + 1].SortGrade]), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            this.dataGridViewSortRange.Rows[listTypeRange[i].SortGrade].Cells[listTypeRange[i].SortTypeStr].Selected = true;
+                            this.dataGridViewSortRange.Rows[listTypeRange[i + 1].SortGrade].Cells[listTypeRange[i + 1].SortTypeStr].Selected = true;
+                            MessageBox.Show(string.Format(ResourceN.gradRangeErr, listTypeRange[i].SortTypeStr, CapSort.GradeTable[listTypeRange[i].SortGrade], CapSort.GradeTable[listTypeRange[i + 1].SortGrade]), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
                     }
