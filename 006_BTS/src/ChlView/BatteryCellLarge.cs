@@ -99,16 +99,16 @@ namespace BTS.ChlView
                     .Where(f => f.AuxMapChlID == ChlItem.ChlID).ToList();
                 if (list.Count > 0 && ChlItem.ChlRtParam9 != null)
                 {
-                    int num2 = ChlItem.ChlRtParam9.GetAllAuxType().Count;
+                    int auxTypeCount = ChlItem.ChlRtParam9.GetAllAuxType().Count;
                     // With an aux mapping but no aux types, DrawAux9 draws two placeholders, T1
                     // and V1, so two slots are reserved here.
-                    if (num2 == 0)
+                    if (auxTypeCount == 0)
                     {
                         num += 2;
                     }
                     else
                     {
-                        num += num2;
+                        num += auxTypeCount;
                     }
                 }
             }
@@ -238,7 +238,7 @@ namespace BTS.ChlView
             // Value rows start just below the status flash icon.
             rtStatus.Y = _panelChlView.GetCellClientRectangle(GetStatusFlashRect(0)).Bottom + 1;
             List<ChlViewDisplay.type> list = RemoveInvalidType(_systemConfig.ListLargeChlViewDisplay);
-            List<ChlViewDisplay.type> list2 = RemoveInvalidType(_systemConfig.ListBigFinishViewDisplay);
+            List<ChlViewDisplay.type> listFinish = RemoveInvalidType(_systemConfig.ListBigFinishViewDisplay);
             // In the KB fixture test mode only the SupCap and Dcr results are shown. The rows are
             // offset by half of the extra display items so that the results appear roughly
             // centred.
@@ -290,29 +290,29 @@ namespace BTS.ChlView
                 _channel.WorkTypee == WorkType.type.Recover ||
                 _channel.WorkTypee == WorkType.type.PrepareTest)))
             {
-                int num2 = list.Count();
+                int runRows = list.Count();
                 if (list.Contains(ChlViewDisplay.type.Curve))
                 {
-                    num2++;
+                    runRows++;
                 }
-                int num3 = list2.Count();
-                if (list2.Contains(ChlViewDisplay.type.EndTimedPoint))
+                int finishRows = listFinish.Count();
+                if (listFinish.Contains(ChlViewDisplay.type.EndTimedPoint))
                 {
-                    num3++;
+                    finishRows++;
                 }
                 // These start modes add a DCR row, which is counted in the finish rows.
                 if (_systemConfig.sysSet.StartModee == SystemSet.StartMode.CallaVelPatchTyd
                     || _systemConfig.sysSet.StartModee == SystemSet.StartMode.ALBEZOTechToConcentratorCharge)
                 {
-                    num3++;
+                    finishRows++;
                 }
-                int num4 = 0;
-                if (num2 > num3)
+                int offsetRows = 0;
+                if (runRows > finishRows)
                 {
-                    num4 = num2 - num3;
-                    num4 /= 2;
+                    offsetRows = runRows - finishRows;
+                    offsetRows /= 2;
                 }
-                for (int j = 0; j < num4; j++)
+                for (int j = 0; j < offsetRows; j++)
                 {
                     NextMainRect(ref rtStatus);
                 }
@@ -324,21 +324,21 @@ namespace BTS.ChlView
                 int length = ValueValidate.GetLength(text, _panelChlView.CellValueHeight);
                 DrawStatus(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
-                if (list2.Contains(ChlViewDisplay.type.Volt))
+                if (listFinish.Contains(ChlViewDisplay.type.Volt))
                 {
                     DrawVolt(g, rect, rtStatus, brush);
                     NextMainRect(ref rtStatus);
                 }
-                if (list2.Contains(ChlViewDisplay.type.EndTimedPoint))
+                if (listFinish.Contains(ChlViewDisplay.type.EndTimedPoint))
                 {
-                    int num5;
-                    DrawFinishTime(g, rect, rtStatus, brush, out num5);
-                    for (int j = 0; j < num5; j++)
+                    int finishTimeRows;
+                    DrawFinishTime(g, rect, rtStatus, brush, out finishTimeRows);
+                    for (int j = 0; j < finishTimeRows; j++)
                     {
                         NextMainRect(ref rtStatus);
                     }
                 }
-                if (list2.Contains(ChlViewDisplay.type.FreeTimed))
+                if (listFinish.Contains(ChlViewDisplay.type.FreeTimed))
                 {
                     DrawFreeTime(g, rect, rtStatus, brush);
                     NextMainRect(ref rtStatus);
@@ -534,14 +534,14 @@ namespace BTS.ChlView
             }
             else
             {
-                ulong num7 = (ulong)_channel.TotalTime;
+                ulong totalTime = (ulong)_channel.TotalTime;
                 // 9S devices take total time from the real-time parameters rather than the channel
                 // field.
                 if (DevType.Is9S(_channel.DevType))
                 {
-                    num7 = GetChlTotalTime9();
+                    totalTime = GetChlTotalTime9();
                 }
-                text = _systemConfig.SysUnit.ToDisplayValueStr(num7, Unit.type.Time);
+                text = _systemConfig.SysUnit.ToDisplayValueStr(totalTime, Unit.type.Time);
             }
             Rectangle rectangle2 = new Rectangle(rtBrond.X, rect.Y, _ValueWidth + (rtBrond.Width - rect.Width) / 2, rect.Height);
             g.DrawString(text, _panelChlView.CellFont, brush, rectangle2, _panelChlView._stringFormatFar);
@@ -609,25 +609,25 @@ namespace BTS.ChlView
                 {
                     return;
                 }
-                List<double> list = new List<double>();
-                List<double> list2 = new List<double>();
-                List<double> list3 = new List<double>();
+                List<double> listTime = new List<double>();
+                List<double> listVolt = new List<double>();
+                List<double> listCurr = new List<double>();
                 foreach (RtCurveItem rtCurveItem in _channel.ListRtCurveData)
                 {
                     // X values are milliseconds from the first sample. Current is divided by the
                     // scale of the range recorded with each sample, or by the charge range when
                     // the sample has no range.
-                    list.Add((rtCurveItem.AbsTime - _channel.ListRtCurveData[0].AbsTime).TotalMilliseconds);
-                    list2.Add((double)rtCurveItem.Volt);
-                    float num = rtCurveItem.Range;
-                    if (Common.BTS.IsZero((double)num))
+                    listTime.Add((rtCurveItem.AbsTime - _channel.ListRtCurveData[0].AbsTime).TotalMilliseconds);
+                    listVolt.Add((double)rtCurveItem.Volt);
+                    float sampleRange = rtCurveItem.Range;
+                    if (Common.BTS.IsZero((double)sampleRange))
                     {
-                        num = _channel.ChgCurrRange;
+                        sampleRange = _channel.ChgCurrRange;
                     }
-                    double currScale = Unit.GetCurrScale(num, _channel.DevType);
-                    list3.Add((double)rtCurveItem.Curr / currScale);
+                    double currScale = Unit.GetCurrScale(sampleRange, _channel.DevType);
+                    listCurr.Add((double)rtCurveItem.Curr / currScale);
                 }
-                UpdateCurve(g, rtBrond, rect, list, list2, list3);
+                UpdateCurve(g, rtBrond, rect, listTime, listVolt, listCurr);
             }
             catch (Exception ex)
             {
@@ -638,33 +638,33 @@ namespace BTS.ChlView
         private void UpdateCurve(Graphics g, Rectangle rtBrond, Rectangle rect, List<double> xd, List<double> yd1, List<double> yd2)
         {
             // The curve is indented past the margin and one icon width, and spans two value rows.
-            int num = _panelChlView.BlankWidth + 5 + _panelChlView.CellValueHeight;
-            int num2 = rtBrond.Width - num;
-            int num3 = rect.Height * 2;
+            int indent = _panelChlView.BlankWidth + 5 + _panelChlView.CellValueHeight;
+            int curveWidth = rtBrond.Width - indent;
+            int curveHeight = rect.Height * 2;
             Curve.MultiYDemo curverswap;
             Curve.CurverItem curverItem;
-            InitCurve(num2, num3, out curverItem, out curverswap);
+            InitCurve(curveWidth, curveHeight, out curverItem, out curverswap);
             // The visible window is CurveTime seconds, converted here to milliseconds.
-            double num4 = (double)(_systemConfig.sysSet.CurveTime * 1000U);
+            double timeWindow = (double)(_systemConfig.sysSet.CurveTime * 1000U);
             double range = SystemUnit.ToBaseValue((float)_channel.VoltRange, Unit.UnitIndex.V);
             double range2 = SystemUnit.ToBaseValue((float)_channel.VoltRange, Unit.UnitIndex.MA);
             Curve.CurverLineItem curverLineItem = curverItem.YName[0];
             curverswap.RemoveCurver(curverLineItem, "");
             curverswap.SetYScale(curverLineItem, yd1, -1, 1, 1.0, true);
-            curverswap.AddLineItem(curverLineItem, xd, yd1, 1.0, "", num4, range);
+            curverswap.AddLineItem(curverLineItem, xd, yd1, 1.0, "", timeWindow, range);
             curverLineItem = curverItem.YName[1];
             curverswap.RemoveCurver(curverLineItem, "");
             curverswap.SetYScale(curverLineItem, yd2, -1, -1, 1.0, true);
-            curverswap.AddLineItem(curverLineItem, xd, yd2, 1.0, "", num4, range2);
+            curverswap.AddLineItem(curverLineItem, xd, yd2, 1.0, "", timeWindow, range2);
             curverswap.ValmeDexControl.AxisChange();
             curverswap.ValmeDexControl.ResizeMasterPane();
             // The shared graph control is rendered off-screen to a bitmap, which is then copied
             // into the cell.
-            using (Bitmap bitmap = new Bitmap(num2, num3))
+            using (Bitmap bitmap = new Bitmap(curveWidth, curveHeight))
             {
-                curverswap.ValmeDexControl.DrawToBitmap(bitmap, new Rectangle(0, 0, num2, num3));
-                Rectangle rectangle = new Rectangle(rtBrond.X + _panelChlView.BlankWidth + 5, rect.Y, num2, num3);
-                g.DrawImage(bitmap, rectangle, 0, 0, num2, num3, GraphicsUnit.Pixel);
+                curverswap.ValmeDexControl.DrawToBitmap(bitmap, new Rectangle(0, 0, curveWidth, curveHeight));
+                Rectangle rectangle = new Rectangle(rtBrond.X + _panelChlView.BlankWidth + 5, rect.Y, curveWidth, curveHeight);
+                g.DrawImage(bitmap, rectangle, 0, 0, curveWidth, curveHeight, GraphicsUnit.Pixel);
             }
         }
         // InitCurve
@@ -1139,8 +1139,8 @@ namespace BTS.ChlView
                     g.DrawString(itemName, _panelChlView.CellFont, _panelChlView._brushAux, rectangle3, _panelChlView._stringFormatFar);
                     Unit.type type = ChlType.UnitType(item.ChlType);
                     Unit.UnitIndex plusDefaultIndex = Unit.GetPlusDefaultIndex(type);
-                    double num2 = SystemUnit.ToBaseValue((float)item.Value, plusDefaultIndex);
-                    string text = _systemConfig.SysUnit.ToDisplayValueStr(num2, type, GetCurrRange(), false, 0);
+                    double baseValue = SystemUnit.ToBaseValue((float)item.Value, plusDefaultIndex);
+                    string text = _systemConfig.SysUnit.ToDisplayValueStr(baseValue, type, GetCurrRange(), false, 0);
                     Rectangle rectangle4 = new Rectangle(rectangle3.Right - 5, rectangle3.Y, rectangle2.Width - rectangle3.Width + 5, rectangle3.Height);
                     g.DrawString(text, _panelChlView.CellFont, brush2, rectangle4, _panelChlView._stringFormatFar);
                 }
@@ -1171,9 +1171,9 @@ namespace BTS.ChlView
                 list = ChlItem.ChlRtParam9.GetAllAuxType();
             }
             uint zwjNuid = ChlItem.ZwjNuid;
-            List<Channel> list2 = (CurrentClient as Client9).LookForAuxChls(zwjNuid)
+            List<Channel> listAuxChl = (CurrentClient as Client9).LookForAuxChls(zwjNuid)
                 .Where(f => f.AuxMapChlID == ChlItem.ChlID).ToList();
-            if (list2.Count > 0)
+            if (listAuxChl.Count > 0)
             {
                 if (list.Count != 0)
                 {
@@ -1240,46 +1240,46 @@ namespace BTS.ChlView
                 }
                 if (ChlType.CurrAuxType.Contains(auxChl.ChlType))
                 {
-                    string text2 = string.Format("I{0}", auxChl.AuxID);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text2))
+                    string currName = string.Format("I{0}", auxChl.AuxID);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(currName))
                     {
                         // Aux current is divided by the scale for its own step range, not the
                         // channel's range.
                         double currScale = Unit.GetCurrScale((float)auxChl.CurrStepRange, _channel.DevType);
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text2, auxChl.CurrF, Unit.type.Current, 0, currScale);
+                        DrawSingleAux(g, rtValue, brush, currName, auxChl.CurrF, Unit.type.Current, 0, currScale);
                     }
                 }
                 if (ChlType.TempAuxType.Contains(auxChl.ChlType))
                 {
-                    string text3 = string.Format("T{0}", auxChl.AuxID);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text3))
+                    string tempName = string.Format("T{0}", auxChl.AuxID);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(tempName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text3, (double)auxChl.Temp, Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, tempName, (double)auxChl.Temp, Unit.type.Temp, 0);
                     }
                 }
                 if (ChlType.FixTempAuxType.Contains(auxChl.ChlType))
                 {
-                    string text4 = string.Format("FT1", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text4))
+                    string fixTempName = string.Format("FT1", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(fixTempName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
                         // Fixed temperatures FT1 and FT2 are read from the low 16 bits of CCap and
                         // DEng, as signed shorts.
-                        DrawSingleAux(g, rtValue, brush, text4, (double)((short)auxChl.CCap), Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, fixTempName, (double)((short)auxChl.CCap), Unit.type.Temp, 0);
                     }
-                    text4 = string.Format("FT2", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text4))
+                    fixTempName = string.Format("FT2", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(fixTempName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text4, (double)((short)auxChl.DEng), Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, fixTempName, (double)((short)auxChl.DEng), Unit.type.Temp, 0);
                     }
                 }
                 if (ChlType.AirPressureAuxType.Contains(auxChl.ChlType))
                 {
-                    string text5 = string.Format("P{0}", auxChl.AuxID);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text5))
+                    string airPressureName = string.Format("P{0}", auxChl.AuxID);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(airPressureName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
                         double curr = 0.0;
@@ -1293,17 +1293,17 @@ namespace BTS.ChlView
                         {
                             curr = (double)((int)auxChl.DCap) / 1000.0;
                         }
-                        DrawSingleAux(g, rtValue, brush, text5, curr, Unit.type.Pa, 0, 1.0);
+                        DrawSingleAux(g, rtValue, brush, airPressureName, curr, Unit.type.Pa, 0, 1.0);
                     }
                 }
                 if (ChlType.PressureAuxType.Contains(auxChl.ChlType))
                 {
-                    string text6 = string.Format("FP{0}", auxChl.AuxID);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text6))
+                    string pressureName = string.Format("FP{0}", auxChl.AuxID);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(pressureName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
                         Rectangle rectangle2 = new Rectangle(rtValue.X, rtValue.Y, rtValue.Width / 2 - 1, rtValue.Height);
-                        g.DrawString(text6, _panelChlView.CellFont, _panelChlView._brushAux, rectangle2, _panelChlView._stringFormatFar);
+                        g.DrawString(pressureName, _panelChlView.CellFont, _panelChlView._brushAux, rectangle2, _panelChlView._stringFormatFar);
                         // CEng is read as a signed short unless the type is AirPressure1, which is
                         // read from CCap in thousandths.
                         double curr2 = (double)((short)auxChl.CEng);
@@ -1311,26 +1311,26 @@ namespace BTS.ChlView
                         {
                             curr2 = (double)((int)auxChl.CCap) / 1000.0;
                         }
-                        string text7 = _systemConfig.SysUnit.ToDisplayValueStr(curr2, Unit.type.Pressure, 1000f, true, 0);
+                        string pressureText = _systemConfig.SysUnit.ToDisplayValueStr(curr2, Unit.type.Pressure, 1000f, true, 0);
                         Rectangle rectangle3 = new Rectangle(rectangle2.Right - 5, rectangle2.Y, rtValue.Width - rectangle2.Width + 5, rectangle2.Height);
-                        g.DrawString(text7, _panelChlView.CellFont, brush, rectangle3, _panelChlView._stringFormatFar);
+                        g.DrawString(pressureText, _panelChlView.CellFont, brush, rectangle3, _panelChlView._stringFormatFar);
                     }
                 }
                 if (ChlType.FireTemAuxType.Contains(auxChl.ChlType))
                 {
-                    string text8 = string.Format("FT1", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text8))
+                    string fireTempName = string.Format("FT1", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(fireTempName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text8, (double)((int)(uint)auxChl.CEng), Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, fireTempName, (double)((int)(uint)auxChl.CEng), Unit.type.Temp, 0);
                     }
-                    text8 = string.Format("FT2", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text8))
+                    fireTempName = string.Format("FT2", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(fireTempName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
                         // The upper 32 bits of CEng hold FT2 and the lower 32 bits hold FT1. The
                         // cast through uint and then int restores the sign of each half.
-                        DrawSingleAux(g, rtValue, brush, text8, (double)((int)(uint)(auxChl.CEng >> 32)), Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, fireTempName, (double)((int)(uint)(auxChl.CEng >> 32)), Unit.type.Temp, 0);
                     }
                 }
                 if (auxChl.ChlType == ChlType.type.Tap)
@@ -1342,43 +1342,43 @@ namespace BTS.ChlView
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
                     }
-                    string text9 = string.Format("T11", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text9))
+                    string tapName = string.Format("T11", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
                         // Tap packs two signed 32-bit values into each of CCap, DCap and CEng, low
                         // half first, then high half. The int cast keeps the sign of each half.
-                        DrawSingleAux(g, rtValue, brush, text9, (double)((int)(auxChl.CCap & 0xFFFFFFFFUL)), Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.CCap & 0xFFFFFFFFUL)), Unit.type.Temp, 0);
                     }
-                    text9 = string.Format("T12", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text9))
+                    tapName = string.Format("T12", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text9, (double)((int)(auxChl.CCap >> 32)), Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.CCap >> 32)), Unit.type.Temp, 0);
                     }
-                    text9 = string.Format("T21", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text9))
+                    tapName = string.Format("T21", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text9, (double)((int)(auxChl.DCap & 0xFFFFFFFFUL)), Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.DCap & 0xFFFFFFFFUL)), Unit.type.Temp, 0);
                     }
-                    text9 = string.Format("T22", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text9))
+                    tapName = string.Format("T22", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text9, (double)((int)(auxChl.DCap >> 32)), Unit.type.Temp, 0);
+                        DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.DCap >> 32)), Unit.type.Temp, 0);
                     }
-                    text9 = string.Format("TP1", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text9))
+                    tapName = string.Format("TP1", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text9, (double)((int)(auxChl.CEng & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
+                        DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.CEng & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
                     }
-                    text9 = string.Format("TP2", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text9))
+                    tapName = string.Format("TP2", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text9, (double)((int)(auxChl.CEng >> 32)), Unit.type.Pressure, 1, 1.0);
+                        DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.CEng >> 32)), Unit.type.Pressure, 1, 1.0);
                     }
                 }
                 if (auxChl.ChlType == ChlType.type.ELC2Aux)
@@ -1395,20 +1395,20 @@ namespace BTS.ChlView
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
                     }
-                    string text10 = string.Empty;
+                    string aux8TempName = string.Empty;
                     for (int i = 1; i <= 12; i++)
                     {
-                        ulong num2 = auxChl.CCap;
+                        ulong packedTemps = auxChl.CCap;
                         if (i > 8)
                         {
-                            num2 = auxChl.CEng;
+                            packedTemps = auxChl.CEng;
                         }
                         else if (i > 4 && i <= 8)
                         {
-                            num2 = auxChl.DCap;
+                            packedTemps = auxChl.DCap;
                         }
-                        text10 = string.Format("T{0}", i);
-                        if (!_systemConfig.ListHideLargeAuxParam.Contains(text10))
+                        aux8TempName = string.Format("T{0}", i);
+                        if (!_systemConfig.ListHideLargeAuxParam.Contains(aux8TempName))
                         {
                             NextAuxRect(rectangle, ref rtValue, ref num);
                             // Aux8Temp packs four signed 16-bit temperatures into each 64-bit
@@ -1416,20 +1416,20 @@ namespace BTS.ChlView
                             // (i - 1) % 4 * 16 picks the slot within the word, so T6 uses DCap
                             // shifted right by 16. Casting to short keeps negative temperatures;
                             // for example a slot holding 0xFFF6 is shown as -10.
-                            DrawSingleAux(g, rtValue, brush, text10, (double)((short)((num2 >> (i - 1) % 4 * 16 & 65535UL))), Unit.type.Temp, 0);
+                            DrawSingleAux(g, rtValue, brush, aux8TempName, (double)((short)((packedTemps >> (i - 1) % 4 * 16 & 65535UL))), Unit.type.Temp, 0);
                         }
                     }
-                    text10 = string.Format("P1", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text10))
+                    aux8TempName = string.Format("P1", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(aux8TempName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text10, (double)((int)(auxChl.DEng & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
+                        DrawSingleAux(g, rtValue, brush, aux8TempName, (double)((int)(auxChl.DEng & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
                     }
-                    text10 = string.Format("P2", new object[0]);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text10))
+                    aux8TempName = string.Format("P2", new object[0]);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(aux8TempName))
                     {
                         NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text10, (double)((int)(auxChl.DEng >> 32 & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
+                        DrawSingleAux(g, rtValue, brush, aux8TempName, (double)((int)(auxChl.DEng >> 32 & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
                     }
                 }
                 // The next aux channel must start in the left column. AuxRows depends on this
@@ -1732,22 +1732,22 @@ namespace BTS.ChlView
                 {
                     foreach (BitRegister bit in register.listBit)
                     {
-                        VirtualAuxChl virtualAuxChl2 = _channel.ListVirtualAuxChl.Find((VirtualAuxChl p) => p.AuxID == (uint)bit.AuxID);
+                        VirtualAuxChl bitAuxChl = _channel.ListVirtualAuxChl.Find((VirtualAuxChl p) => p.AuxID == (uint)bit.AuxID);
                         // Bits with format 10 are not displayed.
-                        if (virtualAuxChl2 != null && bit.nFormat != 10U)
+                        if (bitAuxChl != null && bit.nFormat != 10U)
                         {
-                            string text2 = bit.Name;
+                            string bitName = bit.Name;
                             if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
                             {
-                                text2 = bit.Comment;
+                                bitName = bit.Comment;
                             }
-                            if (!_systemConfig.ListHideLargeAuxParam.Contains(text2) && bit.AuxID == virtualAuxChl2.AuxID)
+                            if (!_systemConfig.ListHideLargeAuxParam.Contains(bitName) && bit.AuxID == bitAuxChl.AuxID)
                             {
                                 NextDBCAuxRect(rtAux, ref rtValue);
-                                double value = Common.DBC.GetValue(Common.DBC.GetRawValue(virtualAuxChl2.ListData, (int)bit.DataPos, (int)bit.Length), 
+                                double value = Common.DBC.GetValue(Common.DBC.GetRawValue(bitAuxChl.ListData, (int)bit.DataPos, (int)bit.Length), 
                                     bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
-                                string strValue2 = string.Format("{0}{1}", value, bit.Unit);
-                                DrawSingleDBCAux(g, rtValue, brush, text2, strValue2);
+                                string bitValue = string.Format("{0}{1}", value, bit.Unit);
+                                DrawSingleDBCAux(g, rtValue, brush, bitName, bitValue);
                             }
                         }
                     }
