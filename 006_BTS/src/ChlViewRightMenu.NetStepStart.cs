@@ -21,8 +21,8 @@ namespace BTS
             try
             {
                 ChlViewRightMenu.ThermostatInfo thermostatInfo = default(ChlViewRightMenu.ThermostatInfo);
-                int num = 0;
-                int num2 = 0;
+                int sepIndex = 0;
+                int fieldStart = 0;
                 // Brackets are removed anywhere in the string, not only at the ends, so a bracket
                 // inside the alarm text is lost as well.
                 str = str.Replace("[", "");
@@ -35,9 +35,9 @@ namespace BTS
                 }
                 else
                 {
-                    num = str.IndexOf("|", 0);
+                    sepIndex = str.IndexOf("|", 0);
                     // Without a first separator the line is not treated as a status record at all.
-                    if (num < 0)
+                    if (sepIndex < 0)
                     {
                         result = default(ChlViewRightMenu.ThermostatInfo);
                     }
@@ -45,49 +45,49 @@ namespace BTS
                     {
                         // A blank field keeps its default of zero rather than failing, so
                         // "1||24.8|..." leaves SetTemperature at 0.
-                        if (!string.IsNullOrWhiteSpace(str.Substring(num2, num - num2)))
+                        if (!string.IsNullOrWhiteSpace(str.Substring(fieldStart, sepIndex - fieldStart)))
                         {
-                            thermostatInfo.Status = int.Parse(str.Substring(num2, num - num2));
+                            thermostatInfo.Status = int.Parse(str.Substring(fieldStart, sepIndex - fieldStart));
                         }
-                        num2 = num + 1;
+                        fieldStart = sepIndex + 1;
                         // If a later separator is missing, IndexOf returns -1 and Substring
                         // throws. The catch block then discards every field already parsed and
                         // returns defaults.
-                        num = str.IndexOf("|", num2);
-                        if (!string.IsNullOrWhiteSpace(str.Substring(num2, num - num2)))
+                        sepIndex = str.IndexOf("|", fieldStart);
+                        if (!string.IsNullOrWhiteSpace(str.Substring(fieldStart, sepIndex - fieldStart)))
                         {
                             // float.Parse uses the current culture, so the decimal separator in
                             // the line must match the machine's regional settings or the catch
                             // path is taken.
-                            thermostatInfo.SetTemperature = float.Parse(str.Substring(num2, num - num2));
+                            thermostatInfo.SetTemperature = float.Parse(str.Substring(fieldStart, sepIndex - fieldStart));
                         }
-                        num2 = num + 1;
-                        num = str.IndexOf("|", num2);
-                        if (!string.IsNullOrWhiteSpace(str.Substring(num2, num - num2)))
+                        fieldStart = sepIndex + 1;
+                        sepIndex = str.IndexOf("|", fieldStart);
+                        if (!string.IsNullOrWhiteSpace(str.Substring(fieldStart, sepIndex - fieldStart)))
                         {
-                            thermostatInfo.NowTemperature = float.Parse(str.Substring(num2, num - num2));
+                            thermostatInfo.NowTemperature = float.Parse(str.Substring(fieldStart, sepIndex - fieldStart));
                         }
-                        num2 = num + 1;
-                        num = str.IndexOf("|", num2);
-                        if (!string.IsNullOrWhiteSpace(str.Substring(num2, num - num2)))
+                        fieldStart = sepIndex + 1;
+                        sepIndex = str.IndexOf("|", fieldStart);
+                        if (!string.IsNullOrWhiteSpace(str.Substring(fieldStart, sepIndex - fieldStart)))
                         {
-                            thermostatInfo.SetHumidity = float.Parse(str.Substring(num2, num - num2));
+                            thermostatInfo.SetHumidity = float.Parse(str.Substring(fieldStart, sepIndex - fieldStart));
                         }
-                        num2 = num + 1;
-                        num = str.IndexOf("|", num2);
-                        if (!string.IsNullOrWhiteSpace(str.Substring(num2, num - num2)))
+                        fieldStart = sepIndex + 1;
+                        sepIndex = str.IndexOf("|", fieldStart);
+                        if (!string.IsNullOrWhiteSpace(str.Substring(fieldStart, sepIndex - fieldStart)))
                         {
-                            thermostatInfo.NowHumidity = float.Parse(str.Substring(num2, num - num2));
+                            thermostatInfo.NowHumidity = float.Parse(str.Substring(fieldStart, sepIndex - fieldStart));
                         }
-                        num2 = num + 1;
-                        num = str.IndexOf("|", num2);
-                        if (!string.IsNullOrWhiteSpace(str.Substring(num2, num - num2)))
+                        fieldStart = sepIndex + 1;
+                        sepIndex = str.IndexOf("|", fieldStart);
+                        if (!string.IsNullOrWhiteSpace(str.Substring(fieldStart, sepIndex - fieldStart)))
                         {
-                            thermostatInfo.ErrorAlarm = int.Parse(str.Substring(num2, num - num2));
+                            thermostatInfo.ErrorAlarm = int.Parse(str.Substring(fieldStart, sepIndex - fieldStart));
                         }
                         // Everything after the sixth separator becomes the alarm text, so that
                         // text may itself contain '|' characters.
-                        thermostatInfo.AlarmText = str.Substring(num + 1);
+                        thermostatInfo.AlarmText = str.Substring(sepIndex + 1);
                         LogFile.LogHit(string.Format("解析参数: 运行状态值:{0}|温度设定值:{1}|温度当前值:{2}|湿度设定值:{3}|湿度当前值:{4}|故障报警值:{5}|报警文字内容:{6}", new object[]
                         {
                             thermostatInfo.Status,
@@ -205,9 +205,9 @@ namespace BTS
                     DownLoadFile.frmDownloadFile_Lab frmDownloadFile_Lab = new DownLoadFile.frmDownloadFile_Lab(path);
                     if (frmDownloadFile_Lab.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                     {
-                        string text2 = Common.Resource.Resource.downLoadProgressFileFailed;
-                        LogFile.LogErr(text2);
-                        System.Windows.Forms.MessageBox.Show(text2);
+                        string downloadFailMsg = Common.Resource.Resource.downLoadProgressFileFailed;
+                        LogFile.LogErr(downloadFailMsg);
+                        System.Windows.Forms.MessageBox.Show(downloadFailMsg);
                         return;
                     }
                 }
@@ -226,14 +226,14 @@ namespace BTS
                 {
                     if (list.Count == 0)
                     {
-                        string text3 = string.Format(Common.Resource.Resource.IFactory0Send25, new object[0]);
-                        LogFile.LogErr(text3);
-                        System.Windows.Forms.MessageBox.Show(text3);
+                        string noStepMsg = string.Format(Common.Resource.Resource.IFactory0Send25, new object[0]);
+                        LogFile.LogErr(noStepMsg);
+                        System.Windows.Forms.MessageBox.Show(noStepMsg);
                         return;
                     }
-                    string text4 = string.Format(Common.Resource.Resource.GetProcessStepFail + "," + path + Common.Resource.Resource.ExistManyProcessSteps + ":" + string.Join(",", list.Select((FileInfo p) => p.FullName).ToList<string>()), new object[0]);
-                    LogFile.LogErr(text4);
-                    System.Windows.Forms.MessageBox.Show(text4);
+                    string manyStepsMsg = string.Format(Common.Resource.Resource.GetProcessStepFail + "," + path + Common.Resource.Resource.ExistManyProcessSteps + ":" + string.Join(",", list.Select((FileInfo p) => p.FullName).ToList<string>()), new object[0]);
+                    LogFile.LogErr(manyStepsMsg);
+                    System.Windows.Forms.MessageBox.Show(manyStepsMsg);
                     return;
                 }
                 // Filtering happens after the step is loaded, so a download is done even when no
@@ -309,25 +309,25 @@ namespace BTS
                 }
                 // This is a separate temp folder from the cloud action, and it is also cleared so
                 // only the new download is present.
-                string text = Common.BTS.ExePath() + "\\Temp\\NetDownloadStep";
-                if (Directory.Exists(text))
+                string downloadDir = Common.BTS.ExePath() + "\\Temp\\NetDownloadStep";
+                if (Directory.Exists(downloadDir))
                 {
-                    Directory.Delete(text, true);
+                    Directory.Delete(downloadDir, true);
                 }
-                Directory.CreateDirectory(text);
-                bool flag = false;
+                Directory.CreateDirectory(downloadDir);
+                bool isDebug = false;
                 if (Common.IniFile.ReadInt(Common.BTS.ConfigDir() + "\\QuabeDor.ini", "BTS", "DEBUG", "0") == 1)
                 {
-                    flag = true;
+                    isDebug = true;
                 }
-                if (flag)
+                if (isDebug)
                 {
-                    Common.LogFile.LogHit(string.Format("调试模式--模拟接口下载流程文件到{0}", text));
-                    if (System.Windows.Forms.MessageBox.Show(string.Format(Common.Resource.Resource1.simulateDownloadFile, text)) != System.Windows.Forms.DialogResult.OK)
+                    Common.LogFile.LogHit(string.Format("调试模式--模拟接口下载流程文件到{0}", downloadDir));
+                    if (System.Windows.Forms.MessageBox.Show(string.Format(Common.Resource.Resource1.simulateDownloadFile, downloadDir)) != System.Windows.Forms.DialogResult.OK)
                     {
-                        string text2 = Common.Resource.Resource.downLoadProgressFileFailed;
-                        LogFile.LogErr(text2);
-                        System.Windows.Forms.MessageBox.Show(text2);
+                        string downloadFailMsg = Common.Resource.Resource.downLoadProgressFileFailed;
+                        LogFile.LogErr(downloadFailMsg);
+                        System.Windows.Forms.MessageBox.Show(downloadFailMsg);
                         return;
                     }
                 }
@@ -336,21 +336,21 @@ namespace BTS
                     System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.DialogResult.None;
                     try
                     {
-                        DownLoadFile.frmDownloadFile_Lab frmDownloadFile_Lab = new DownLoadFile.frmDownloadFile_Lab(text);
+                        DownLoadFile.frmDownloadFile_Lab frmDownloadFile_Lab = new DownLoadFile.frmDownloadFile_Lab(downloadDir);
                         dialogResult = frmDownloadFile_Lab.ShowDialog();
                     }
                     catch (Exception ex)
                     {
-                        string text3 = "下载流程文件异常:" + ex.Message;
-                        LogFile.LogErr(text3);
-                        System.Windows.Forms.MessageBox.Show(text3);
+                        string downloadErrMsg = "下载流程文件异常:" + ex.Message;
+                        LogFile.LogErr(downloadErrMsg);
+                        System.Windows.Forms.MessageBox.Show(downloadErrMsg);
                         return;
                     }
                     if (dialogResult != System.Windows.Forms.DialogResult.OK)
                     {
-                        string text2 = Common.Resource.Resource.downLoadProgressFileFailed;
-                        LogFile.LogErr(text2);
-                        System.Windows.Forms.MessageBox.Show(text2);
+                        string downloadFailMsg = Common.Resource.Resource.downLoadProgressFileFailed;
+                        LogFile.LogErr(downloadFailMsg);
+                        System.Windows.Forms.MessageBox.Show(downloadFailMsg);
                         return;
                     }
                 }
@@ -398,13 +398,13 @@ namespace BTS
                 stepEdit.EnableNdc = client.AllowDownloadNdc;
                 // First() throws when the folder holds no xml file. With several files, the choice
                 // of which one to use follows enumeration order.
-                string fullName = new DirectoryInfo(text).GetFiles("*.xml").First<FileInfo>().FullName;
+                string fullName = new DirectoryInfo(downloadDir).GetFiles("*.xml").First<FileInfo>().FullName;
                 Common.Step step = XmlStep.LoadStepFile(fullName, string.Empty);
                 if (step == null)
                 {
-                    string text4 = "加载流程文件" + fullName + "失败: 加载结果为空!";
-                    LogFile.LogErr(text4);
-                    System.Windows.Forms.MessageBox.Show(text4);
+                    string loadFailMsg = "加载流程文件" + fullName + "失败: 加载结果为空!";
+                    LogFile.LogErr(loadFailMsg);
+                    System.Windows.Forms.MessageBox.Show(loadFailMsg);
                     return;
                 }
                 stepEdit.SetStep(step, false);
@@ -416,10 +416,10 @@ namespace BTS
                 }
                 Steps.StepEdit stepEdit2 = stepEdit;
                 Common.Step startStep = stepEdit2.StartStep;
-                string text5 = string.Empty;
+                string busIndexMsg = string.Empty;
                 // A failed bus index check still lets the user go on. Only a Yes starts the step,
                 // and channels that fail the check will not start.
-                if (!client.CheckBusIndexMap(listChl, stepEdit2.StartStep, sysConfig.sysSet.IsBusIndexMap, ref text5) && System.Windows.Forms.MessageBox.Show(string.Format("{0}\r\n不符合条件的将无法启动,是否继续?", text5), Common.Resource.Resource.ask, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
+                if (!client.CheckBusIndexMap(listChl, stepEdit2.StartStep, sysConfig.sysSet.IsBusIndexMap, ref busIndexMsg) && System.Windows.Forms.MessageBox.Show(string.Format("{0}\r\n不符合条件的将无法启动,是否继续?", busIndexMsg), Common.Resource.Resource.ask, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
                 {
                     return;
                 }
