@@ -114,7 +114,7 @@ namespace BTS.PipeAPI
                             var dic = new Dictionary<string, float>();
                             string str = string.Empty;
                             var lstStr = new List<string>();
-                            string str2 = string.Empty;
+                            string strThrowParam = string.Empty;
                             foreach (var d in chl.ListCLabVirtualAuxChl)
                             {
                                 if (d.ListData.Count() != 0)
@@ -216,11 +216,11 @@ namespace BTS.PipeAPI
                                     str = string.Format("{0}:{1}", s.Key, s.Value);
                                     lstStr.Add(str);
                                 }
-                                str2 = "{" + string.Join(",", lstStr) + "}";
+                                strThrowParam = "{" + string.Join(",", lstStr) + "}";
                             }
                             else
                             {
-                                str2 = "{}";
+                                strThrowParam = "{}";
                             }
 
                             if (this._sysConfig.sysSet.StartModee == SystemSet.StartMode.ExternalALDETOR)
@@ -228,13 +228,13 @@ namespace BTS.PipeAPI
                                 var guid = new string(lstGuid[chl + ""]);
                                 if (!this._dicChlThrowParam.ContainsKey(chl + ""))
                                 {
-                                    LogFile.LogHit(string.Format("(首次上抛参数)通道{0}上抛参数:{1};FlowGuid:{2}", chl, str2, guid));
-                                    this._dicChlThrowParam.Add(chl + "", str2);
+                                    LogFile.LogHit(string.Format("(首次上抛参数)通道{0}上抛参数:{1};FlowGuid:{2}", chl, strThrowParam, guid));
+                                    this._dicChlThrowParam.Add(chl + "", strThrowParam);
                                 }
-                                else if (str2 != this._dicChlThrowParam[chl + ""])
+                                else if (strThrowParam != this._dicChlThrowParam[chl + ""])
                                 {
-                                    LogFile.LogHit(string.Format("(上抛参数有变化)通道{0}上抛参数:{1};FlowGuid:{2}", chl, str2, guid));
-                                    this._dicChlThrowParam[chl + ""] = str2;
+                                    LogFile.LogHit(string.Format("(上抛参数有变化)通道{0}上抛参数:{1};FlowGuid:{2}", chl, strThrowParam, guid));
+                                    this._dicChlThrowParam[chl + ""] = strThrowParam;
                                 }
 
                             }
@@ -276,7 +276,7 @@ namespace BTS.PipeAPI
                             chnlIndex.CircleDisChargeCap = 0;
                             chnlIndex.CircleDisChargeEnergy = 0;
                             chnlIndex.FlowGuid = lstGuid[chl + ""];
-                            chnlIndex.ParaList = str2.PadRight(1024).ToCharArray();
+                            chnlIndex.ParaList = strThrowParam.PadRight(1024).ToCharArray();
                             packet.ListRetMes.Add(chnlIndex);
                             nCnt++;
                             packet.ChnlNums = 1;
@@ -1116,7 +1116,7 @@ namespace BTS.PipeAPI
                             var dicThrowParam = new Dictionary<string, float>();
                             string str = string.Empty;
                             var lstStr = new List<string>();
-                            string str2 = string.Empty;
+                            string strThrowParam = string.Empty;
                             foreach (var item in chl.ListCLabVirtualAuxChl)
                             {
                                 if (item.ListData.Count() != 0)
@@ -1129,28 +1129,28 @@ namespace BTS.PipeAPI
                                     str = string.Format("{0}:{1}", item.Key, item.Value);
                                     lstStr.Add(str);
                                 }
-                                str2 = "{" + string.Join(",", lstStr) + "}";
+                                strThrowParam = "{" + string.Join(",", lstStr) + "}";
                             }
                             else
                             {
-                                str2 = "{}";
+                                strThrowParam = "{}";
                             }
                             if (this._sysConfig.sysSet.StartModee == SystemSet.StartMode.ExternalALDETOR)
                             {
                                 var guid = new string(lstGuid[chl + ""]);
                                 if (!this._dicChlThrowParam.ContainsKey(chl + ""))
                                 {
-                                    LogFile.LogHit(string.Format("(首次上抛参数)通道{0}上抛参数:{1};FlowGuid:{2}", chl, str2, guid));
-                                    this._dicChlThrowParam.Add(chl + "", str2);
+                                    LogFile.LogHit(string.Format("(首次上抛参数)通道{0}上抛参数:{1};FlowGuid:{2}", chl, strThrowParam, guid));
+                                    this._dicChlThrowParam.Add(chl + "", strThrowParam);
                                 }
-                                else if (str2 != this._dicChlThrowParam[chl + ""])
+                                else if (strThrowParam != this._dicChlThrowParam[chl + ""])
                                 {
-                                    LogFile.LogHit(string.Format("(上抛参数有变化)通道{0}上抛参数:{1};FlowGuid:{2}", chl, str2, guid));
-                                    this._dicChlThrowParam[chl + ""] = str2;
+                                    LogFile.LogHit(string.Format("(上抛参数有变化)通道{0}上抛参数:{1};FlowGuid:{2}", chl, strThrowParam, guid));
+                                    this._dicChlThrowParam[chl + ""] = strThrowParam;
                                 }
                                 else
                                 {
-                                    LogFile.LogHit(string.Format("通道{0}上抛参数:{1};FlowGuid:{2}", chl, str2, guid));
+                                    LogFile.LogHit(string.Format("通道{0}上抛参数:{1};FlowGuid:{2}", chl, strThrowParam, guid));
                                 }
                             }
                             var chnlIndex = new StructRealTimeData();
@@ -1194,7 +1194,7 @@ namespace BTS.PipeAPI
                             chnlIndex.CircleDisChargeCap = 0;
                             chnlIndex.CircleDisChargeEnergy = 0;
                             chnlIndex.FlowGuid = lstGuid[chl + ""];
-                            chnlIndex.ParaList = str2.PadRight(1024).ToCharArray();
+                            chnlIndex.ParaList = strThrowParam.PadRight(1024).ToCharArray();
                             packet.ListRetMes.Add(chnlIndex);
                             nCnt++;
                             packet.ChnlNums = 1;
@@ -1487,16 +1487,16 @@ namespace BTS.PipeAPI
             {
                 string[] search = strZwjVer.Split('.');
                 int index = search[0].IndexOf('S');
-                string str2 = search[0].Substring(0, index);
+                string strNumber = search[0].Substring(0, index);
                 index = search[0].IndexOf('_');
-                string str3 = search[0].Substring(index + 1, 1);
-                byZwjVer[0] = (byte)(int.Parse(str2) * 10 + int.Parse(str3));
+                string strMinor = search[0].Substring(index + 1, 1);
+                byZwjVer[0] = (byte)(int.Parse(strNumber) * 10 + int.Parse(strMinor));
                 byZwjVer[1] = (byte)int.Parse(search[1]);
                 byZwjVer[2] = (byte)int.Parse(search[2]);
                 index = search[3].IndexOf('S');
                 int index2 = search[3].IndexOf('-') - 1;
-                str2 = search[3].Substring(index + 1, index2 - index);
-                byZwjVer[3] = (byte)int.Parse(str2);
+                strNumber = search[3].Substring(index + 1, index2 - index);
+                byZwjVer[3] = (byte)int.Parse(strNumber);
             }
             catch (Exception e)
             {

@@ -475,11 +475,11 @@ namespace BTS.PipeAPI
                 }
                 while ((!string.IsNullOrWhiteSpace(str) && str.Contains(this.strEnd)))
                 {
-                    int num = str.IndexOf(this.strEnd);
-                    string str2 = str.Substring(0, num);
-                    this.Decode(tClient, str2);
-                    string str3 = str.Remove(0, num + this.strEnd.Length);
-                    str = !string.IsNullOrWhiteSpace(str3) ? str3 : string.Empty;
+                    int endIndex = str.IndexOf(this.strEnd);
+                    string strFrame = str.Substring(0, endIndex);
+                    this.Decode(tClient, strFrame);
+                    string strRest = str.Remove(0, endIndex + this.strEnd.Length);
+                    str = !string.IsNullOrWhiteSpace(strRest) ? strRest : string.Empty;
                     lock (this._dicMsg)
                     {
                         this._dicMsg[tClient.Ip] = str;
