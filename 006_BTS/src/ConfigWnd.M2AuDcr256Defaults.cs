@@ -50,8 +50,8 @@ namespace BTS
 			{
 				autoLineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode";
 			}
-			int num = 0;
-			int num2 = 0;
+			int chlIndex = 0;
+			int fixID = 0;
 			// Runs once, so the even check below resets the per-fixture position and gives FixID
 			// 1; the 24 channels get Index 0..23 and Remark "1".."24".
 			for (int i = 0; i < 1; i++)
@@ -60,8 +60,8 @@ namespace BTS
 				// and FixID advances, so FixID starts at 1.
 				if (i % 2 == 0)
 				{
-					num = 0;
-					num2++;
+					chlIndex = 0;
+					fixID++;
 				}
 				for (int j = 0; j < 24; j++)
 				{
@@ -70,11 +70,11 @@ namespace BTS
 						DevID = 0,
 						UnitID = (byte)(i + 1),
 						ChlID = j + 1,
-						Remark = (num + 1).ToString(),
-						Index = num,
-						FixID = num2
+						Remark = (chlIndex + 1).ToString(),
+						Index = chlIndex,
+						FixID = fixID
 					});
-					num++;
+					chlIndex++;
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "10MMMDCRSOCAutoSub");
@@ -190,16 +190,16 @@ namespace BTS
 			{
 				autoLineSysConfig.TrayIDAndRetestPath = "D:\\QHManualCapBackUp";
 			}
-			int num = 0;
-			int num2 = 0;
+			int chlIndex = 0;
+			int fixID = 0;
 			for (int i = 0; i < 3; i++)
 			{
 				// Any int modulo 1 is 0, so each of the 3 units is its own fixture: FixIDs 1, 2,
 				// 3, each with Index 0..15 and Remark "1".."16".
 				if (i % 1 == 0)
 				{
-					num = 0;
-					num2++;
+					chlIndex = 0;
+					fixID++;
 				}
 				for (int j = 0; j < 16; j++)
 				{
@@ -208,11 +208,11 @@ namespace BTS
 						DevID = 0,
 						UnitID = (byte)(i + 1),
 						ChlID = j + 1,
-						Remark = (num + 1).ToString(),
-						Index = num,
-						FixID = num2
+						Remark = (chlIndex + 1).ToString(),
+						Index = chlIndex,
+						FixID = fixID
 					});
-					num++;
+					chlIndex++;
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "QHManualCap");
@@ -249,8 +249,8 @@ namespace BTS
 			{
 				autoLineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode";
 			}
-			int num = 0;
-			int num2 = 0;
+			int chlIndex = 0;
+			int fixID = 0;
 			// Four units of 24 channels pair into two fixtures of 48: units 1-2 give FixID 1 with
 			// Index 0..47, units 3-4 give FixID 2 with Index 0..47, which matches
 			// FloorCountEachFix = 48.
@@ -258,8 +258,8 @@ namespace BTS
 			{
 				if (i % 2 == 0)
 				{
-					num = 0;
-					num2++;
+					chlIndex = 0;
+					fixID++;
 				}
 				for (int j = 0; j < 24; j++)
 				{
@@ -268,11 +268,11 @@ namespace BTS
 						DevID = 0,
 						UnitID = (byte)(i + 1),
 						ChlID = j + 1,
-						Remark = (num + 1).ToString(),
-						Index = num,
-						FixID = num2
+						Remark = (chlIndex + 1).ToString(),
+						Index = chlIndex,
+						FixID = fixID
 					});
-					num++;
+					chlIndex++;
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "M2AuForm");
@@ -309,16 +309,16 @@ namespace BTS
 			{
 				autoLineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode";
 			}
-			int num = 0;
-			int num2 = 0;
+			int chlIndex = 0;
+			int fixID = 0;
 			// Same pairing as the 48-channel layout: two fixtures, each with Index 0..47 across
 			// two units of 24.
 			for (int i = 0; i < 4; i++)
 			{
 				if (i % 2 == 0)
 				{
-					num = 0;
-					num2++;
+					chlIndex = 0;
+					fixID++;
 				}
 				for (int j = 0; j < 24; j++)
 				{
@@ -327,11 +327,11 @@ namespace BTS
 						DevID = 0,
 						UnitID = (byte)(i + 1),
 						ChlID = j + 1,
-						Remark = (num + 1).ToString(),
-						Index = num,
-						FixID = num2
+						Remark = (chlIndex + 1).ToString(),
+						Index = chlIndex,
+						FixID = fixID
 					});
-					num++;
+					chlIndex++;
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "XPForm");
@@ -367,16 +367,16 @@ namespace BTS
 			{
 				autoLineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode";
 			}
-			int num = 0;
-			int num2 = 0;
+			int chlIndex = 0;
+			int fixID = 0;
 			// Six units of 20 channels pair into three fixtures of 40: FixID 1..3, each with Index
 			// 0..39, which matches FloorCountEachFix = 40.
 			for (int i = 0; i < 6; i++)
 			{
 				if (i % 2 == 0)
 				{
-					num = 0;
-					num2++;
+					chlIndex = 0;
+					fixID++;
 				}
 				for (int j = 0; j < 20; j++)
 				{
@@ -385,11 +385,11 @@ namespace BTS
 						DevID = 0,
 						UnitID = (byte)(i + 1),
 						ChlID = j + 1,
-						Remark = (num + 1).ToString(),
-						Index = num,
-						FixID = num2
+						Remark = (chlIndex + 1).ToString(),
+						Index = chlIndex,
+						FixID = fixID
 					});
-					num++;
+					chlIndex++;
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "M2AUCap");
@@ -425,16 +425,16 @@ namespace BTS
 			{
 				autoLineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode";
 			}
-			int num = 0;
-			int num2 = 0;
+			int chlIndex = 0;
+			int fixID = 0;
 			// Two units of 24 make one fixture: FixID 1 with Index 0..47, which matches
 			// FloorCountEachFix = 48.
 			for (int i = 0; i < 2; i++)
 			{
 				if (i % 2 == 0)
 				{
-					num = 0;
-					num2++;
+					chlIndex = 0;
+					fixID++;
 				}
 				for (int j = 0; j < 24; j++)
 				{
@@ -443,11 +443,11 @@ namespace BTS
 						DevID = 0,
 						UnitID = (byte)(i + 1),
 						ChlID = j + 1,
-						Remark = (num + 1).ToString(),
-						Index = num,
-						FixID = num2
+						Remark = (chlIndex + 1).ToString(),
+						Index = chlIndex,
+						FixID = fixID
 					});
-					num++;
+					chlIndex++;
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "M2AuDCR");
@@ -501,7 +501,7 @@ namespace BTS
 			{
 				autoLineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode";
 			}
-			int num = 0;
+			int chlIndex = 0;
 			for (int i = 0; i < 4; i++)
 			{
 				for (int j = 0; j < 4; j++)
@@ -510,7 +510,7 @@ namespace BTS
 					{
 						// This break only leaves the innermost loop; 4 x 4 x 16 is exactly 256, so
 						// the cap never cuts anything here.
-						if (num >= 256)
+						if (chlIndex >= 256)
 						{
 							break;
 						}
@@ -519,10 +519,10 @@ namespace BTS
 							DevID = (ushort)(i + 1),
 							UnitID = (byte)(j + 1),
 							ChlID = k + 1,
-							Remark = $"{num / 16 + 1}-{num % 16 + 1}",
-							Index = num
+							Remark = $"{chlIndex / 16 + 1}-{chlIndex % 16 + 1}",
+							Index = chlIndex
 						});
-						num++;
+						chlIndex++;
 					}
 				}
 			}
@@ -564,7 +564,7 @@ namespace BTS
 			autoLineSysConfig.DcrBValue = "0";
 			autoLineSysConfig.DcrCValue = "0";
 			autoLineSysConfig.ScannerCom = "COM3";
-			int num = 0;
+			int chlIndex = 0;
 			for (int i = 0; i < 4; i++)
 			{
 				for (int j = 0; j < 4; j++)
@@ -573,7 +573,7 @@ namespace BTS
 					{
 						// 4 x 4 x 16 is exactly 256, so this cap never trips here, and the break
 						// only leaves the innermost loop.
-						if (num >= 256)
+						if (chlIndex >= 256)
 						{
 							break;
 						}
@@ -582,10 +582,10 @@ namespace BTS
 							DevID = (ushort)(i + 1),
 							UnitID = (byte)(j + 1),
 							ChlID = k + 1,
-							Remark = $"{num / 16 + 1}-{num % 16 + 1}",
-							Index = num
+							Remark = $"{chlIndex / 16 + 1}-{chlIndex % 16 + 1}",
+							Index = chlIndex
 						});
-						num++;
+						chlIndex++;
 					}
 				}
 			}
@@ -631,7 +631,7 @@ namespace BTS
 			{
 				autoLineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode";
 			}
-			int num = 0;
+			int chlIndex = 0;
 			for (int i = 0; i < 3; i++)
 			{
 				for (int j = 0; j < 8; j++)
@@ -641,7 +641,7 @@ namespace BTS
 						// 3 x 8 x 16 is 384, so the cap keeps 256 entries. Because the break only
 						// leaves the innermost loop, the check fires again on each later unit, and
 						// device 3 gets no channels: devices 1 and 2 give 8 x 16 x 2 = 256.
-						if (num >= 256)
+						if (chlIndex >= 256)
 						{
 							break;
 						}
@@ -650,10 +650,10 @@ namespace BTS
 							DevID = (ushort)(i + 1),
 							UnitID = (byte)(j + 1),
 							ChlID = k + 1,
-							Remark = $"{num / 16 + 1}-{num % 16 + 1}",
-							Index = num
+							Remark = $"{chlIndex / 16 + 1}-{chlIndex % 16 + 1}",
+							Index = chlIndex
 						});
-						num++;
+						chlIndex++;
 					}
 				}
 			}

@@ -649,8 +649,8 @@ namespace BTS
 			// The display list is stored per line, for example
 			// ConfigDir\WXHanFormPlcDisplay.config, next to the line config saved under the same
 			// name.
-			string text1 = string.Concat(Common.BTS.ConfigDir(), "\\", text, "PlcDisplay.config");
-			Serializer.SerializeBinary<List<PlcStatus.type>>(types, text1, Encoding.UTF8);
+			string plcDisplayPath = string.Concat(Common.BTS.ConfigDir(), "\\", text, "PlcDisplay.config");
+			Serializer.SerializeBinary<List<PlcStatus.type>>(types, plcDisplayPath, Encoding.UTF8);
 		}
 
 		/// <summary>
@@ -736,8 +736,8 @@ namespace BTS
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, text);
 			List<PlcStatus.type> types = new List<PlcStatus.type>();
 			types.AddRange(PlcStatus.AllWXStatus);
-			string text1 = string.Concat(Common.BTS.ConfigDir(), "\\", text, "PlcDisplay.config");
-			Serializer.SerializeBinary<List<PlcStatus.type>>(types, text1, Encoding.UTF8);
+			string plcDisplayPath = string.Concat(Common.BTS.ConfigDir(), "\\", text, "PlcDisplay.config");
+			Serializer.SerializeBinary<List<PlcStatus.type>>(types, plcDisplayPath, Encoding.UTF8);
 		}
 
 		/// <summary>
