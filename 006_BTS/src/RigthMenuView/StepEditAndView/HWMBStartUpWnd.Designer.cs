@@ -475,9 +475,9 @@ namespace BTS.RigthMenuView.StepEditAndView
                     MessageBox.Show(string.Format(Common.Resource.Resource1.IFactory1Send25 + ":" + Common.XmlStep.ErrCode, filePath), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return null;
                 }
-                string str3 = System.IO.Path.GetFileName(filePath);
+                string stepFileName = System.IO.Path.GetFileName(filePath);
                 step.TestName = _formationName;
-                step.StepFileName = str3;//这里面包含有工步文件
+                step.StepFileName = stepFileName;//这里面包含有工步文件
                 step.MergeWholePrt(SysConfig.sysSet, false);
 
                 // 并联设置
@@ -491,7 +491,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                     defBackup.BackupDir = dir;
                     defBackup.FileNameTypee = Common.BackupParam.FileNameType.Custom;
 
-                    defBackup.CustomFileName = string.Format("#{0}_{1}-{2}-{3}-{4}-{5}", Chl.DevID, Chl.ChlID, System.Net.Dns.GetHostName(), System.IO.Path.GetFileNameWithoutExtension(str3), Chl.Barcode, DateTime.Now.ToString("yyyyMMddHHmm"));
+                    defBackup.CustomFileName = string.Format("#{0}_{1}-{2}-{3}-{4}-{5}", Chl.DevID, Chl.ChlID, System.Net.Dns.GetHostName(), System.IO.Path.GetFileNameWithoutExtension(stepFileName), Chl.Barcode, DateTime.Now.ToString("yyyyMMddHHmm"));
                     defBackup.AddTimeWhenRepeat = true;
 
                     defBackup.BackupTypee = Common.BackupParam.BackupType.AutoGen;

@@ -131,59 +131,59 @@ namespace BTS.RigthMenuView.StepEditAndView
                 {
                     if (dataGridViewRow.Cells["colChlCode"].Value != null)
                     {
-                        // flag means the code exists in config. flag2 means its channel is one of
+                        // isCodeConfigured means the code exists in config. isChlSelected means its channel is one of
                         // the channels in listChl.
-                        bool flag = false;
-                        bool flag2 = false;
-                        string text = dataGridViewRow.Cells["colChlCode"].Value.ToString();
+                        bool isCodeConfigured = false;
+                        bool isChlSelected = false;
+                        string chlCode = dataGridViewRow.Cells["colChlCode"].Value.ToString();
                         // A fixture code is recorded only once it matches a channel, so a second
                         // scan of the same code is caught here.
-                        if (listFixCode.Contains(text))
+                        if (listFixCode.Contains(chlCode))
                         {
                             _isTrueBarcode = false;
-                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat1, text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat1, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             break;
                         }
-                        string[] array = text.Split('-');
+                        string[] array = chlCode.Split('-');
                         // The number after the last '-' is the channel's global number, e.g.
                         // "X-Y-12" gives 12. If that part is not numeric, the row is rejected.
                         int num;
                         if (!int.TryParse(array[array.Count() - 1], out num))
                         {
                             _isTrueBarcode = false;
-                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat2, text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat2, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             break;
                         }
                         foreach (AutoLine.ChlCodeConfig chlCodeConfig in config.ListChlCodeConfig)
                         {
-                            if (chlCodeConfig.ChlCode == text)
+                            if (chlCodeConfig.ChlCode == chlCode)
                             {
-                                flag = true;
+                                isCodeConfigured = true;
                                 foreach (Common.Channel channel in listChl)
                                 {
                                     // Same numbering as in GetConfig: (DevID - 1) *
                                     // FixCountEachDev + ChlID.
                                     if ((channel.DevID - 1) * config.FixCountEachDev + channel.ChlID == num)
                                     {
-                                        flag2 = true;
-                                        listFixCode.Add(text);
+                                        isChlSelected = true;
+                                        listFixCode.Add(chlCode);
                                         break;
                                     }
                                 }
-                                if (!flag2)
+                                if (!isChlSelected)
                                 {
                                     _isTrueBarcode = false;
-                                    MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat2, text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat2, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     // This break leaves only the config loop. The row loop then
                                     // goes on to the barcode check.
                                     break;
                                 }
                             }
                         }
-                        if (!flag)
+                        if (!isCodeConfigured)
                         {
                             _isTrueBarcode = false;
-                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat3, text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat3, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             break;
                         }
                     }
@@ -191,14 +191,14 @@ namespace BTS.RigthMenuView.StepEditAndView
                     // row's fixture code is empty.
                     if (dataGridViewRow.Cells["colBarCode"].Value != null)
                     {
-                        string text2 = dataGridViewRow.Cells["colBarCode"].Value.ToString();
-                        if (listBatCode.Contains(text2))
+                        string batCode = dataGridViewRow.Cells["colBarCode"].Value.ToString();
+                        if (listBatCode.Contains(batCode))
                         {
                             _isTrueBarcode = false;
-                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat4, text2), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat4, batCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             break;
                         }
-                        listBatCode.Add(text2);
+                        listBatCode.Add(batCode);
                     }
                 }
             }
@@ -253,52 +253,52 @@ namespace BTS.RigthMenuView.StepEditAndView
                         {
                             if (dataGridViewRow.Cells["colChlCode"].Value != null)
                             {
-                                bool flag = false;
-                                bool flag2 = false;
-                                string text = dataGridViewRow.Cells["colChlCode"].Value.ToString();
-                                if (listFixCode.Contains(text))
+                                bool isCodeConfigured = false;
+                                bool isChlSelected = false;
+                                string chlCode = dataGridViewRow.Cells["colChlCode"].Value.ToString();
+                                if (listFixCode.Contains(chlCode))
                                 {
-                                    MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat1, text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat1, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     break;
                                 }
-                                string[] array = text.Split('-');
+                                string[] array = chlCode.Split('-');
                                 int num = int.Parse(array[array.Count() - 1]);
                                 foreach (AutoLine.ChlCodeConfig chlCodeConfig in config.ListChlCodeConfig)
                                 {
-                                    if (chlCodeConfig.ChlCode == text)
+                                    if (chlCodeConfig.ChlCode == chlCode)
                                     {
-                                        flag = true;
+                                        isCodeConfigured = true;
                                         foreach (Common.Channel channel in listChl)
                                         {
                                             if ((channel.DevID - 1) * config.FixCountEachDev + channel.ChlID == num)
                                             {
-                                                flag2 = true;
-                                                listFixCode.Add(text);
+                                                isChlSelected = true;
+                                                listFixCode.Add(chlCode);
                                                 break;
                                             }
                                         }
-                                        if (!flag2)
+                                        if (!isChlSelected)
                                         {
-                                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat2, text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                            MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat2, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                             break;
                                         }
                                     }
                                 }
-                                if (!flag)
+                                if (!isCodeConfigured)
                                 {
-                                    MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat3, text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat3, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     break;
                                 }
                             }
                             if (dataGridViewRow.Cells["colBarCode"].Value != null)
                             {
-                                string text2 = dataGridViewRow.Cells["colBarCode"].Value.ToString();
-                                if (listBatCode.Contains(text2))
+                                string batCode = dataGridViewRow.Cells["colBarCode"].Value.ToString();
+                                if (listBatCode.Contains(batCode))
                                 {
-                                    MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat4, text2), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat4, batCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     break;
                                 }
-                                listBatCode.Add(text2);
+                                listBatCode.Add(batCode);
                             }
                         }
                     }
