@@ -871,13 +871,13 @@ namespace BTS
                 // of calling the service. For example, i = 13 gives key "2-6" with value "13".
                 if (this._sysConfig.sysSet.BarcodeLength == 2)
                 {
-                    int num1 = 0;
-                    int num2 = 0;
+                    int groupNo = 0;
+                    int posNo = 0;
                     for (int i = 0; i < 40; i++)
                     {
-                        num1 = (i / 8) + 1;
-                        num2 = ((i) % 8) + 1;
-                        string strInfo = num1.ToString() + "-" + num2.ToString();
+                        groupNo = (i / 8) + 1;
+                        posNo = ((i) % 8) + 1;
+                        string strInfo = groupNo.ToString() + "-" + posNo.ToString();
                         dicTestID.Add(strInfo, i.ToString());
                     }
                 }

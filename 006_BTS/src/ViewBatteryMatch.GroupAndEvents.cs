@@ -597,17 +597,17 @@ namespace BTS
         {
             try
             {
-                List<MatchingDataRangeItem> list = GetMatchingDataRange();
-                List<MatchingDataRangeItem> list2 = GetMatchingDataIntraGroupRange();
+                List<MatchingDataRangeItem> listSingleRange = GetMatchingDataRange();
+                List<MatchingDataRangeItem> listGroupRange = GetMatchingDataIntraGroupRange();
                 // If either criteria list cannot be built, nothing is saved.
-                if (list == null || list2 == null)
+                if (listSingleRange == null || listGroupRange == null)
                 {
                     return;
                 }
                 List<MatchingDataRangeItem> listSave = new List<MatchingDataRangeItem>();
                 // The file stores the single-cell ranges first, followed by the group ranges.
-                listSave.AddRange(list);
-                listSave.AddRange(list2);
+                listSave.AddRange(listSingleRange);
+                listSave.AddRange(listGroupRange);
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
                 string path = IniFile.ReadDocuments("BTS.ini", "DefaultDir", "MatchMode", "");
                 if (!String.IsNullOrWhiteSpace(path))

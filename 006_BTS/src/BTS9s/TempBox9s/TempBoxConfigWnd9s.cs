@@ -1580,10 +1580,10 @@ namespace BTS.BTS9s.TempBox9s
                 uint.TryParse(txtTimeInterval.Text, out num);
                 _tempBoxConfig.ComCofig.TimeInterval = num;
 
-                int num2 = 0;
+                int serialStop = 0;
                 // The stop bit is an int that comes from the combo with the values 0 and 1.
-                int.TryParse(cbxStop.Text, out num2);
-                _tempBoxConfig.ComCofig.SerialStop = num2;
+                int.TryParse(cbxStop.Text, out serialStop);
+                _tempBoxConfig.ComCofig.SerialStop = serialStop;
             }
             catch (Exception ex)
             {
