@@ -1259,15 +1259,15 @@ namespace BTS
         private List<Channel> GetSelectChl()
         {
             List<Channel> list = new List<Channel>();
-            foreach (NodeEx ex in this.devTree.Nodes)
+            foreach (NodeEx nodeType in this.devTree.Nodes)
             {
-                foreach (NodeEx ex2 in ex.Nodes)
+                foreach (NodeEx nodeDev in nodeType.Nodes)
                 {
-                    foreach (NodeEx ex3 in ex2.Nodes)
+                    foreach (NodeEx nodeChl in nodeDev.Nodes)
                     {
-                        if ((ex3.Checked && (ex3.Chl != null)))
+                        if ((nodeChl.Checked && (nodeChl.Chl != null)))
                         {
-                            list.Add(ex3.Chl);
+                            list.Add(nodeChl.Chl);
                         }
                     }
                 }
@@ -1282,15 +1282,15 @@ namespace BTS
         private List<NodeEx> GetSelectDev()
         {
             List<NodeEx> list = new List<NodeEx>();
-            foreach (NodeEx ex in this.devTree.Nodes)
+            foreach (NodeEx nodeType in this.devTree.Nodes)
             {
-                foreach (NodeEx ex2 in ex.Nodes)
+                foreach (NodeEx nodeDev in nodeType.Nodes)
                 {
-                    foreach (NodeEx ex3 in ex2.Nodes)
+                    foreach (NodeEx nodeChl in nodeDev.Nodes)
                     {
-                        if (ex3.Checked)
+                        if (nodeChl.Checked)
                         {
-                            list.Add(ex2);
+                            list.Add(nodeDev);
                             break;
                         }
                     }
@@ -1374,10 +1374,10 @@ namespace BTS
                 NodeEx oldNode = null;
                 foreach (Node node in this.nodeDevType.Nodes)
                 {
-                    NodeEx ex2 = node as NodeEx;
-                    if (ex2.DevID == devID)
+                    NodeEx nodeDev = node as NodeEx;
+                    if (nodeDev.DevID == devID)
                     {
-                        oldNode = ex2;
+                        oldNode = nodeDev;
                         this.nodeDevType.Nodes.Remove(oldNode);
                         break;
                     }
@@ -1482,13 +1482,13 @@ namespace BTS
                 newColumn.Width = 120;
                 this.dataGridViewResultDetail.Columns.Add(newColumn);
             }
-            DataGridViewTextBoxColumn column2 = new DataGridViewTextBoxColumn();
-            column2.DefaultCellStyle = style;
-            column2.HeaderText = "";
-            column2.Name = "Fill";
-            column2.SortMode = DataGridViewColumnSortMode.NotSortable;
-            column2.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.dataGridViewResultDetail.Columns.Add(column2);
+            DataGridViewTextBoxColumn fillColumn = new DataGridViewTextBoxColumn();
+            fillColumn.DefaultCellStyle = style;
+            fillColumn.HeaderText = "";
+            fillColumn.Name = "Fill";
+            fillColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+            fillColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.dataGridViewResultDetail.Columns.Add(fillColumn);
             ((ISupportInitialize)this.dataGridViewResultDetail).EndInit();
         }
 
@@ -1559,17 +1559,17 @@ namespace BTS
                         }
                         gradeIndex++;
                     }
-                    foreach (SortResult result2 in list)
+                    foreach (SortResult gradeResult in list)
                     {
-                        if (result2.ListSortData.Count > 0)
+                        if (gradeResult.ListSortData.Count > 0)
                         {
                             // Share of all sorted cells. Example: 30 cells out of 120 give
                             // "25.00%". totalCount is nonzero here because only non-empty grades reach
                             // this line.
-                            double percent = (((double)result2.ListSortData.Count) * 100.0) / ((double)totalCount);
+                            double percent = (((double)gradeResult.ListSortData.Count) * 100.0) / ((double)totalCount);
                             string item = percent.ToString("f2") + "%";
                             listToolTip.Add(item);
-                            text = text + string.Format("{0}: {1}\n", result2.ToString(), item);
+                            text = text + string.Format("{0}: {1}\n", gradeResult.ToString(), item);
                         }
                     }
                     // Setting this cell raises CellValueChanged, which fills the detail grid with
