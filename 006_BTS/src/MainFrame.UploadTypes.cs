@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace BTS
 {
-    // 主界面向客户系统上传(推送/Kafka/Web服务)的数据结构; 字段名即上传的 JSON 键名, 按 MainFrame.2-5 的用法
+    // 主界面向客户系统上传(推送/Kafka/Web服务)的数据结构; 字段名即上传的 JSON 键名, 按 MainFrame.StopAndRqStatus/TimingPush/InterfaceSend/DataUpload 的用法
 
     /// <summary>
     /// 一个通道一次上传的信息(RunTimmeSendDataSH 等收集, UpDataChlData 发送)
