@@ -857,8 +857,8 @@ namespace BTS
                     // the record at or below the midpoint wins.
                     if (this.QueryNearestCap(sortData, sortData.SecondTable, nFirstSeqID, sortData.DchgCapSeqID, dMidCap, ref dCap1, ref nVolt1, ref dCap2, ref nVolt2))
                     {
-                        double dSecondDiff1 = Math.Abs((double)(dMidCap - dCap1));
-                        double dSecondDiff2 = Math.Abs((double)(dMidCap - dCap2));
+                        double dSecondDiff1 = Math.Abs(dMidCap - dCap1);
+                        double dSecondDiff2 = Math.Abs(dMidCap - dCap2);
                         if (dSecondDiff1 <= dSecondDiff2)
                         {
                             sortData.MidVolt = nVolt1;
@@ -875,8 +875,8 @@ namespace BTS
                         // strictly closer than both second-table candidates.
                         if (this.QueryNearestCap(sortData, sortData.FirstTable, nFirstSeqID, sortData.DchgCapSeqID, dMidCap, ref dFirstCap1, ref nFirstVolt1, ref dFirstCap2, ref nFirstVolt2))
                         {
-                            double dFirstDiff1 = Math.Abs((double)(dMidCap - dFirstCap1));
-                            double dFirstDiff2 = Math.Abs((double)(dMidCap - dFirstCap2));
+                            double dFirstDiff1 = Math.Abs(dMidCap - dFirstCap1);
+                            double dFirstDiff2 = Math.Abs(dMidCap - dFirstCap2);
                             if (dFirstDiff1 < dFirstDiff2)
                             {
                                 if ((dFirstDiff1 < dSecondDiff1) && (dFirstDiff1 < dSecondDiff2))
@@ -892,8 +892,8 @@ namespace BTS
                     }
                     else if (this.QueryNearestCap(sortData, sortData.FirstTable, nFirstSeqID, sortData.DchgCapSeqID, dMidCap, ref dCap1, ref nVolt1, ref dCap2, ref nVolt2))
                     {
-                        double dDiff1 = Math.Abs((double)(dMidCap - dCap1));
-                        double dDiff2 = Math.Abs((double)(dMidCap - dCap2));
+                        double dDiff1 = Math.Abs(dMidCap - dCap1);
+                        double dDiff2 = Math.Abs(dMidCap - dCap2);
                         if (dDiff1 <= dDiff2)
                         {
                             sortData.MidVolt = nVolt1;
@@ -1053,7 +1053,7 @@ namespace BTS
                 }
                 if (chgCapSum != 0.0)
                 {
-                    sortData.ChgdchgEfficiency = Math.Abs((double)((dchgCapSum / chgCapSum) * 100.0));
+                    sortData.ChgdchgEfficiency = Math.Abs((dchgCapSum / chgCapSum) * 100.0);
                 }
             }
             catch (Exception exception)
