@@ -45,7 +45,7 @@ namespace AutoLine
         /// <summary>
         /// 判断当前状态是否与夹具保存的旧状态相同 (相同返回 true, 不同则调用者输出状态)
         /// </summary>
-        // As JudgeWH_LT_AutoFixStatusChanged (AutoLine.67): an empty stored status counts as changed.
+        // As JudgeWH_LT_AutoFixStatusChanged (AutoLine.WH_LT_AutoPlc): an empty stored status counts as changed.
         private bool JudgHC_PLCStatus(FixtureStatus fix, Dictionary<ALTATORSinalName, List<short>> data)
         {
             if (fix.DicHCPlcStatus == null || fix.DicHCPlcStatus.Count == 0)

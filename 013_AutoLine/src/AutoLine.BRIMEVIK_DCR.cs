@@ -14,7 +14,7 @@ namespace AutoLine
         /// <summary>
         /// 建立本次导出的 CSV (BackUpPath\年月日\夹具号_托盘码_时分秒.csv) 并写表头
         /// </summary>
-        // The BRIMEVIK writer is closed after each export (AutoLine.7), so each export makes its own file; the
+        // The BRIMEVIK writer is closed after each export (AutoLine.Priralor8Ch), so each export makes its own file; the
         // name carries fixture and tray so exports of one day stay apart
         private bool CreateBRIMEVIK_DCRExportFile(FixtureStatus fix, List<FixtureConfig> listFixtureConfig)
         {

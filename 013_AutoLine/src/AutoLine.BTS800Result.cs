@@ -17,7 +17,7 @@ namespace AutoLine
         /// </summary>
         private bool GetTestResultFromBTS800(FixtureStatus fix)
         {
-            // "BTS800": the BTS auto-judge; the rules are the ones ExportKXResultData (AutoLine.4) writes per cell (cutoff voltage, capacity grade, step count), and a failed rule reports its own DicJudgResults code
+            // "BTS800": the BTS auto-judge; the rules are the ones ExportKXResultData (AutoLine.KXAndTJSpaceExport) writes per cell (cutoff voltage, capacity grade, step count), and a failed rule reports its own DicJudgResults code
             List<FormationResult> listResult = new List<FormationResult>();
             List<FixtureConfig> listFix = GetlistFixtureConfig(fix.FixtureID - 1);
             if (listFix == null)

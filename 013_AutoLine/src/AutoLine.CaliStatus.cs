@@ -90,7 +90,7 @@ namespace AutoLine
         /// 托盘号和流程类型 (是否复测: "NO"/"YES")
         /// </summary>
         // Both values come from the DPL form_status_table (GetN2TrayIdAndFlowType); without a DPL
-        // configured, the tray code kept in ini TrayCode{n} and Retest{n} (AutoLine.55 reads it with "No") are used
+        // configured, the tray code kept in ini TrayCode{n} and Retest{n} (AutoLine.CompleteTest reads it with "No") are used
         public bool GetTrayIdAndFlowType(FixtureStatus fix, ref string strTrayId, ref string strFlowType)
         {
             if (!string.IsNullOrWhiteSpace(_config.DplIP))

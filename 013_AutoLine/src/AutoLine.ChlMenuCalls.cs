@@ -15,7 +15,7 @@ namespace AutoLine
         /// <summary>
         /// 通道复位(清除标志)后同步清除产线记下的该通道 NG 标志 (chl.chlNG, 工装的 DictNGChlNo)
         /// </summary>
-        // Called right after the client resets the channel's flag; chlNG/DictNGChlNo are the per-channel error marks AutoLine.57 sets
+        // Called right after the client resets the channel's flag; chlNG/DictNGChlNo are the per-channel error marks AutoLine.JHAndClientEvents sets
         public void SendClearChannelError(Channel chl)
         {
             if (chl == null)
@@ -34,7 +34,7 @@ namespace AutoLine
                 List<int> listNG;
                 if (fix.DictNGChlNo.TryGetValue(fix.FixtureID - 1, out listNG))
                 {
-                    // DictNGChlNo 存的是工装内从 1 起的通道序号 (同 AutoLine.57 的 LookForChannel(fix, chlNo - 1))
+                    // DictNGChlNo 存的是工装内从 1 起的通道序号 (同 AutoLine.JHAndClientEvents 的 LookForChannel(fix, chlNo - 1))
                     listNG.RemoveAll(n => LookForChannel(fix.FixtureID, n - 1) == chl);
                 }
                 SendTip(fix.FixtureID, Leaver.LOG_TXT, string.Format("{0}-{1}-{2} 清除通道异常", chl.DevID, chl.UnitID, chl.ChlID));
@@ -96,7 +96,7 @@ namespace AutoLine
         /// <summary>
         /// 条码与工艺名匹配 (IsStepNameBarJudge): 条码第 MatchStartPos 到 MatchEndPos 位 (从 1 起, 含两端) 须出现在工艺文件名中
         /// </summary>
-        // follows GetStepSearchCnd (AutoLine.42): the same barcode section selects "*{section}.xml" step files there
+        // follows GetStepSearchCnd (AutoLine.MELVOFENBarcode): the same barcode section selects "*{section}.xml" step files there
         public bool IsBarcodeMatchsProcessNamePlus(string strBarCode, string strFileName)
         {
             int iStart = _config.MatchStartPos - 1;

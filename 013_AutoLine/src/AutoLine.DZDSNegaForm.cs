@@ -15,7 +15,7 @@ namespace AutoLine
         /// </summary>
         public int CalcDevIdByFixIdOfDZDSNegaForm(int nFixID, int nFixCountEachDev, int nDefaultDevID, bool bReverse)
         {
-            // Fixtures are numbered device by device (FixCountEachDev per device), as the fixture ranges in AutoLine.59 ((DevID-1)*FixCountEachDev ..); bReverse (always false in the callers) is not used
+            // Fixtures are numbered device by device (FixCountEachDev per device), as the fixture ranges in AutoLine.PlcTFEAndMTW ((DevID-1)*FixCountEachDev ..); bReverse (always false in the callers) is not used
             if (nFixID < 1 || nFixCountEachDev < 1)
             {
                 return nDefaultDevID;

@@ -42,7 +42,7 @@ namespace AutoLine
         /// </summary>
         private bool ExportBYDDCIR_autoline(FixtureStatus fix, List<FixtureConfig> listFixtureConfig)
         {
-            // The DCIR fields DcrParam carries (V1/I1/V2/I2, times, DCIR), laid out like the DCIR CSV of ExportKXDcirData (AutoLine.4)
+            // The DCIR fields DcrParam carries (V1/I1/V2/I2, times, DCIR), laid out like the DCIR CSV of ExportKXDcirData (AutoLine.KXAndTJSpaceExport)
             return WriteDcirParamCsv(fix, listFixtureConfig, "BYDDCIR", BYDDCIRTitle, BYDDCIRRow);
         }
 

@@ -13,7 +13,7 @@ namespace AutoLine
         /// </summary>
         private bool GetExportPath(FixtureStatus fix, List<FixtureConfig> listFixtureConfig, string strType, out string strFilePath)
         {
-            // Laid out as ExportWxDcir25ChDcirResult (AutoLine.40) builds its Result_{tray}_{formation}.xlsx, with strType in place of "Result"
+            // Laid out as ExportWxDcir25ChDcirResult (AutoLine.WXFixtures) builds its Result_{tray}_{formation}.xlsx, with strType in place of "Result"
             strFilePath = string.Empty;
             string strStartDatTime = string.Empty;
             foreach (FixtureConfig fixConfig in listFixtureConfig)

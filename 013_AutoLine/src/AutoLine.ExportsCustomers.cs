@@ -7,7 +7,7 @@ namespace AutoLine
 {
     public partial class AutoLine
     {
-        // 客户专用导出 (AutoLine.49 导出分支按启动模式调用): 调用方只传夹具, 没有各自的字段;
+        // 客户专用导出 (AutoLine.OutputSingleAndPopupTip 导出分支按启动模式调用): 调用方只传夹具, 没有各自的字段;
         // 每个按同类的已有导出执行 (容量/化成类: 旧表 ExportData; 单通道内阻类: ExportWLD 的 DCR 导出流程)
 
         /// <summary>

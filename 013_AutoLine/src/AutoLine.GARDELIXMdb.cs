@@ -16,7 +16,7 @@ namespace AutoLine
         /// <summary>
         /// 解析已打开的 ndc 文件, 在 MDBPath 的 capacity_table 插入该通道一行 (条码、工艺名、容量能量、判定、起止时间、前 10 个工步的起止电压电流与时间)
         /// </summary>
-        // follows AnalyticThrowData_GARDELIX/InsertDataGARDELIX (AutoLine.15/16) for one history channel: same table, step rule and capacity limits; the sort-file grading there needs a live fixture and is not applied
+        // follows AnalyticThrowData_GARDELIX/InsertDataGARDELIX (AutoLine.GARDELIXUpData/GARDELIXAndQuabeDor) for one history channel: same table, step rule and capacity limits; the sort-file grading there needs a live fixture and is not applied
         public bool AnalyticThrowMDBData_GARDELIX(string MDBPath, Client client, NdcFile file, Channel chl, string strStartTime, string strEndTime)
         {
             try

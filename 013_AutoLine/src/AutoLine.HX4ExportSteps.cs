@@ -8,7 +8,7 @@ namespace AutoLine
 {
     public partial class AutoLine
     {
-        // HX4_ExportData (出货机 4 通道) 导出流程中的各步: 基础数据、C 盘/E 盘备份、通道状态统计 (AutoLine.48 产线统计写入后也调用 ChannelState)
+        // HX4_ExportData (出货机 4 通道) 导出流程中的各步: 基础数据、C 盘/E 盘备份、通道状态统计 (AutoLine.SaveToOutput 产线统计写入后也调用 ChannelState)
 
         /// <summary>
         /// 导出基础数据 (MES DBF 文件); 失败时提示并返回 false

@@ -19,7 +19,7 @@ namespace AutoLine
         /// <summary>
         /// 写 PLC 信号 (扫码枪+PLC方式, 整线一个地址)
         /// </summary>
-        // Written through the Siemens S7 helpers that AutoLine.65/66 use for the line PLC.
+        // Written through the Siemens S7 helpers that AutoLine.SiemensS7AndLTMes/HX4DCR use for the line PLC.
         private bool WritePLCData(PlcStatus.type type, int value)
         {
             string strAddress = HX4PlcAddress(type);
@@ -60,7 +60,7 @@ namespace AutoLine
         /// <summary>
         /// 写化成 PLC (汇川 H5U D 寄存器) 的信号 (WCS 方式), 成功后更新夹具缓存的状态
         /// </summary>
-        // DicHCPlcStatus holds the words read from the H5U PLC (AutoLine.12), so the write goes the same way;
+        // DicHCPlcStatus holds the words read from the H5U PLC (AutoLine.VoltCheckAndELTENO), so the write goes the same way;
         // the D register address per fixture comes from the run INI like the S7 addresses above.
         private bool SetHC_PLCStatusValue(FixtureStatus fix, PlcStatus.type type, List<short> lstValue)
         {

@@ -29,7 +29,7 @@ namespace AutoLine
                 {
                     result.strBarcode = GetBarcode(chl, GetTestID(fix, item));
                 }
-                // A channel that ended with a protection code (PrtCode != 0) is NG, as the device-log NG rule in AutoLine.14 marks protected channels
+                // A channel that ended with a protection code (PrtCode != 0) is NG, as the device-log NG rule in AutoLine.N4C2RecordsAndDALRONOShorting marks protected channels
                 result.TestResult = JudgResultCode(chl == null || chl.PrtCode != 0 ? BTSJudgOKNGResult.type.NG : BTSJudgOKNGResult.type.OK);
                 listResult.Add(result);
             }

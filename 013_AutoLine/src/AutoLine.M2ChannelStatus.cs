@@ -11,7 +11,7 @@ namespace AutoLine
         /// M2 流程启动前检查: 从调度 (WCF, ChannelStatusWithBatmes) 取库位各通道状态, 状态不是 OK 的通道不启动;
         /// 接口失败或全部通道都不能启动时启动失败 (false)
         /// </summary>
-        // The same call as 015's GetFixChannelStatus_R7WCF (key = channel number from 1); as in AutoLine.8, the
+        // The same call as 015's GetFixChannelStatus_R7WCF (key = channel number from 1); as in AutoLine.CaliProcess, the
         // fixture's cell is named by DicFixMapCellNew and the dispatch address called; a fixture without a mapped cell uses its ID.
         private bool ChannelStatusFromMes(FixtureStatus fix)
         {

@@ -10,7 +10,7 @@ using static Common.SysSet;
 namespace AutoLine
 {
     /// <summary>
-    /// FormOrCap 的取值 (与 fix.FormOrCap 比较): 1 化成 (IC), 2 分容 (AG); AutoLine.24 按 1 读 IC 列、按 2 读 AG 列
+    /// FormOrCap 的取值 (与 fix.FormOrCap 比较): 1 化成 (IC), 2 分容 (AG); AutoLine.SqlExport 按 1 读 IC 列、按 2 读 AG 列
     /// </summary>
     public enum FixMode
     {
@@ -304,7 +304,7 @@ namespace AutoLine
         /// <summary>
         /// 新建测试名: 保存新的化成/分容、复测、类型名、实验设置, 清掉旧化成名, 下次启动重新取名
         /// </summary>
-        // The start path reads FormationName{id} from the ini when the name is empty (AutoLine.62)
+        // The start path reads FormationName{id} from the ini when the name is empty (AutoLine.SendStartStep)
         public void ResetFormationName(FixtureStatus fix)
         {
             fix.FormationName = string.Empty;

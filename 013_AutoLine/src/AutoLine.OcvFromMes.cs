@@ -10,7 +10,7 @@ namespace AutoLine
         /// <summary>
         /// 从 MES 取各电芯的 OCV (getParametricValue, 每个条码一次); 任一条码失败则整夹具失败
         /// </summary>
-        // Same service and request as the ALLC lookup in AutoLine.10, with the parameter name "OCV"; the caller keys the values by barcode
+        // Same service and request as the ALLC lookup in AutoLine.BedsAndPressPrt, with the parameter name "OCV"; the caller keys the values by barcode
         private bool GetOcvFromMes(FixtureStatus fix, MesRequestInfo mesRequestInfo, ref Dictionary<string, decimal> dicOcv)
         {
             try

@@ -16,7 +16,7 @@ namespace AutoLine
         /// </summary>
         public bool PostShortingAnalyFileResult(FixtureStatus fix, MesRequestInfo mesInfo, object objResult, eMesOpera mesType, ref Collect.miDataCollectForProcessLotForEachResponse postResponse, string strChlNumbel = "")
         {
-            // The parameters are built as PostAnalyFileResult builds them (FactoryMiPost + MiPostParam), sent through the data-collection service that PostDCRCalcResult (AutoLine.43) uses, for the one SFC of this file
+            // The parameters are built as PostAnalyFileResult builds them (FactoryMiPost + MiPostParam), sent through the data-collection service that PostDCRCalcResult (AutoLine.MesWebService) uses, for the one SFC of this file
             try
             {
                 MiPostData objMiPost = new FactoryMiPost().CreatePostData(mesType);

@@ -8,7 +8,7 @@ namespace AutoLine
         /// <summary>
         /// 取结果前确认夹具有条码: 条码丢失 (例如重启后) 时从化成目录的夹具条码文件重新读取; 仍没有条码时返回 false
         /// </summary>
-        // The same reload AutoLine.2 does after a restart (LoadBarcode Ini, DefaultFormPath + FormationName, "Fixture<ID>").
+        // The same reload AutoLine.FTSProcess does after a restart (LoadBarcode Ini, DefaultFormPath + FormationName, "Fixture<ID>").
         private bool RepeatGetBarcode(ref FixtureStatus fix)
         {
             if (fix.ListBarcode == null || fix.ListBarcode.Count == 0)

@@ -15,7 +15,7 @@ namespace AutoLine
         /// </summary>
         private bool GetSortFileContent_CTE(ref List<SortingInfo_CTE> listSorting, string strCsvPath)
         {
-            // The column order follows StepsortInfo_CTE's values, in the way GetSortFileContent (AutoLine.19) reads the ML sorting file (max before min)
+            // The column order follows StepsortInfo_CTE's values, in the way GetSortFileContent (AutoLine.SortingAndXNZDDcir) reads the ML sorting file (max before min)
             try
             {
                 CsvStreamReader rows = new CsvStreamReader(strCsvPath);

@@ -19,7 +19,7 @@ namespace AutoLine
         /// </summary>
         private bool GetBarcodeByWcf(FixtureStatus fix, ref Dictionary<int, string> dicBarcode, string strTrayCode)
         {
-            // The same TrayInfoResult request that GetBarcode for the dispatch WCF uses in AutoLine.4, with the tray code as the key
+            // The same TrayInfoResult request that GetBarcode for the dispatch WCF uses in AutoLine.KXAndTJSpaceExport, with the tray code as the key
             TrayInfo trayInfo = new TrayInfo();
             IWCSInterface.WcfReturnResult result = new IWCSInterface.WcfReturnResult();
             if (_config.DebugMode)

@@ -24,7 +24,7 @@ namespace AutoLine
             /// <summary>
             /// 容量夹具上抛分容数据 (SOC), 其他夹具上抛化成数据 (FORM)
             /// </summary>
-            // As in AutoLine.53: AnalyAndPostSocTestData posts eMesOpera.SOC, AnalyAndPostFormTestData posts the formation (FORM and its per-mode variants).
+            // As in AutoLine.FormSocTestDataPost: AnalyAndPostSocTestData posts eMesOpera.SOC, AnalyAndPostFormTestData posts the formation (FORM and its per-mode variants).
             public eMesOpera GetCurrMesOperaType(StartMode mode, FixtureStatus fix, AutoLine autoLine)
             {
                 return autoLine.IsSoftCapFix(fix) ? eMesOpera.SOC : eMesOpera.FORM;
@@ -40,7 +40,7 @@ namespace AutoLine
         /// 解析夹具的测试数据文件并上抛 MES: 化成文件 (AnalyAndPostFormTestData) 或容量文件 (AnalyAndPostSocTestData),
         /// 两者都在一遍里解析并逐个上抛
         /// </summary>
-        // The factory's products wrap the analyse-and-post routines of AutoLine.53
+        // The factory's products wrap the analyse-and-post routines of AutoLine.FormSocTestDataPost
         public class MesAnalyAndPostTestFile : MesAnalyAndPostBase
         {
             private readonly eMesOpera _mesOpera;

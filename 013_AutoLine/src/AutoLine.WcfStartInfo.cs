@@ -38,7 +38,7 @@ namespace AutoLine
             return false;
         }
 
-        // The handlers attached here are the ones StopThread (AutoLine.61) detaches for the same mode.
+        // The handlers attached here are the ones StopThread (AutoLine.Threads) detaches for the same mode.
         private void JMYW_fnStartWCF()
         {
             if (StartWcfServer())
@@ -173,7 +173,7 @@ namespace AutoLine
         /// <summary>
         /// HZSX: PLC 的化成/容量标志为化成
         /// </summary>
-        // Read from the FormOrCap PLC point; its value compared with FORM_TYPE.FORM (0) as AutoLine.35 casts it to FORM_TYPE
+        // Read from the FormOrCap PLC point; its value compared with FORM_TYPE.FORM (0) as AutoLine.ProgressCnd casts it to FORM_TYPE
         private bool HZSX_GetFormFlag(FixtureStatus fix)
         {
             short value;

@@ -24,7 +24,7 @@ namespace AutoLine
         /// </summary>
         private bool CheckTestSetting(FixtureStatus fix, out string sKey)
         {
-            // the key is the fixture's cell number (DicFixMapCellNew), as AutoLine.8 and .40 look WxStatusInfo up
+            // the key is the fixture's cell number (DicFixMapCellNew), as AutoLine.CaliProcess and AutoLine.WXFixtures look WxStatusInfo up
             sKey = string.Empty;
             if (_config.DicFixMapCellNew == null || !_config.DicFixMapCellNew.TryGetValue(fix.FixtureID, out sKey) || WxStatusInfo == null || !WxStatusInfo.ContainsKey(sKey))
             {

@@ -13,7 +13,7 @@ namespace AutoLine
     /// </summary>
     public partial class AutoLine
     {
-        // The handlers attached here are the ones StopThread (AutoLine.61) detaches for WX.
+        // The handlers attached here are the ones StopThread (AutoLine.Threads) detaches for WX.
         private void StartWCFWX()
         {
             if (StartWcfServer())

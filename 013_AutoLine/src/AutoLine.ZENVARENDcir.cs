@@ -7,7 +7,7 @@ namespace AutoLine
         /// </summary>
         private bool ZENVAREN_DCIRAnalyticThrowSqlserver(FixtureStatus fix)
         {
-            // XNZD (新能中德) is this mode's customer: its DCIR analysis and SqlServer upload (XNZD_DCIRAnalyticThrowSqlserver, AutoLine.19) is otherwise never called
+            // XNZD (新能中德) is this mode's customer: its DCIR analysis and SqlServer upload (XNZD_DCIRAnalyticThrowSqlserver, AutoLine.SortingAndXNZDDcir) is otherwise never called
             return XNZD_DCIRAnalyticThrowSqlserver(fix);
         }
     }

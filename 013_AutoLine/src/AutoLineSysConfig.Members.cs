@@ -10,8 +10,8 @@ namespace AutoLine
     /// <summary>
     /// Members of AutoLineSysConfig that its other pieces read but that no piece declared:
     /// the backing fields of the properties in AutoLineSysConfig.*.cs, the DCR/judge/fire-alarm
-    /// settings that CheckValid (AutoLineSysConfig.6.cs) fills with defaults, and the lists
-    /// behind the congig* INI wrappers of AutoLineSysConfig.2.cs.
+    /// settings that CheckValid (AutoLineSysConfig.ValidateSaveLoad.cs) fills with defaults, and the lists
+    /// behind the congig* INI wrappers of AutoLineSysConfig.FileSettings.cs.
     /// </summary>
     public partial class AutoLineSysConfig
     {

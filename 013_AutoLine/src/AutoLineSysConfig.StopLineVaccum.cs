@@ -3,7 +3,7 @@ using Common;
 namespace AutoLine
 {
     /// <summary>
-    /// 停线定时抽真空设置 (AutoLine.11 RunStopLineAutoVaccum / StopLineVaccum 读取)
+    /// 停线定时抽真空设置 (AutoLine.StopLineVaccumAndPlatform RunStopLineAutoVaccum / StopLineVaccum 读取)
     /// </summary>
     public partial class AutoLineSysConfig
     {

@@ -1745,8 +1745,8 @@ namespace AutoLine
         #endregion
 
         #region 测试模式工作模式
-        // normal/OnLine: other names of the production mode (AutoLine.17/25/66 use them)
-        public enum Mode { production, debug, normal = production, OnLine = production, chl = debug, RUNNING = production, BtsMode = production } // chl: LM 调试设备的通道调试, the debug mode (AutoLine.49 ends it with FINISH_DEBUG)
+        // normal/OnLine: other names of the production mode (AutoLine.BisExport/ZWJSignalAndQtManual/HX4DCR use them)
+        public enum Mode { production, debug, normal = production, OnLine = production, chl = debug, RUNNING = production, BtsMode = production } // chl: LM 调试设备的通道调试, the debug mode (AutoLine.OutputSingleAndPopupTip ends it with FINISH_DEBUG)
         // RUNNING/BtsMode (above): the MiniCell window's names for the production mode (MiniCell.8/.24 mark every other mode "非生产状态")
         // LineMode/TestMode/WorkProgress/Phase/Status: other versions' names of Mode and Progress that the MiniCell window compares against
         public static class LineMode { public const Mode Normal = Mode.normal; }

@@ -5,7 +5,7 @@ namespace AutoLine
     /// <summary>工装测试项 (FixtureStatus.FormOrCap)</summary>
     public static class TestItem
     {
-        // 1 = 化成 (IC 列), 2 = 分容 (AG 列): AutoLine.24/28 read ICSchedulePath/AGSchedulePath by these values; FormOrCapTypeName defaults to "IC"
+        // 1 = 化成 (IC 列), 2 = 分容 (AG 列): AutoLine.SqlExport/STFAndSZHXChlStatus read ICSchedulePath/AGSchedulePath by these values; FormOrCapTypeName defaults to "IC"
         public const int Formation = 1;
         public const int Cap = 2;
     }

@@ -78,7 +78,7 @@ namespace AutoLine.IFactory
         /// 从调度取夹具的托盘条码 (每层一个, 写入 fix.listTrayCode 与 listTrayBarcode)
         /// </summary>
         // sc_barcode_table rows carry the fixture number (FixtureNO) and DataReady = 0 until the data is ready
-        // (AutoLine.25 sets DataReady = 1 after the test), one row per layer in row order.
+        // (AutoLine.ZWJSignalAndQtManual sets DataReady = 1 after the test), one row per layer in row order.
         public bool Mini1200GetTrayBarcodeFromDispatch(FixtureStatus fix, ref List<string> listTrayBarcode, bool isMesLYH)
         {
             if (!isMesLYH)
@@ -215,7 +215,7 @@ namespace AutoLine.IFactory
         /// <summary>
         /// 读各托盘的化成结果 (ICTestResult, 逗号分隔), 按托盘顺序接起来
         /// </summary>
-        // Same reading as the marking code in AutoLine.24: an empty tray pads FloorChlCount "-1", a trailing comma is dropped.
+        // Same reading as the marking code in AutoLine.SqlExport: an empty tray pads FloorChlCount "-1", a trailing comma is dropped.
         private bool ReadFormResult(int nFixtureID, List<string> trays, List<string> listResult)
         {
             foreach (string tray in trays)

@@ -1,4 +1,4 @@
-// 服务引用 WebReference 的 getCellTestResultByTrayId 请求与电芯结果 (写自调用者 AutoLine.55: 按托盘取各电芯的测试结果).
+// 服务引用 WebReference 的 getCellTestResultByTrayId 请求与电芯结果 (写自调用者 AutoLine.CompleteTest: 按托盘取各电芯的测试结果).
 
 namespace AutoLine.WebReference
 {

@@ -1,5 +1,5 @@
 // 服务引用 WebReference: MES 的 CellTestIntegrationService (Java 服务): 通道结果上抛 postICResult, 取通道状态
-// getChannelStatus; 以及取流程文件、取测试结果的应答. 写自调用者 (AutoLine.43/54/55/63, MesAnalyAndPostBase,
+// getChannelStatus; 以及取流程文件、取测试结果的应答. 写自调用者 (AutoLine.MesWebService/ProcessFilePathFromMes/CompleteTest/StartBackupAndChlChecks, MesAnalyAndPostBase,
 // MiPostCAPACData); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference
@@ -162,7 +162,7 @@ namespace AutoLine.WebReference
     {
         public int code { get; set; }
         public string message { get; set; }
-        // The per-cell results (sfc, result) that AutoLine.55 reads into MesCellTestResult
+        // The per-cell results (sfc, result) that AutoLine.CompleteTest reads into MesCellTestResult
         public cellTestResult[] cellTestResultList { get; set; }
     }
 }

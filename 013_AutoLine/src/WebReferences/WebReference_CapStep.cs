@@ -1,5 +1,5 @@
 // 服务引用 WebReference_CapStep: MES 取分容流程文件和工步的应答 (ctiGetProcessFilePathAndStepByTrayId).
-// 写自调用者 (AutoLine.54); 发出该调用的方法不在代码中.
+// 写自调用者 (AutoLine.ProcessFilePathFromMes); 发出该调用的方法不在代码中.
 
 namespace AutoLine.WebReference_CapStep
 {
@@ -18,7 +18,7 @@ namespace AutoLine.WebReference_CapStep
     {
         public int code { get; set; }
         public string message { get; set; }
-        // The reply carries the process file name and the step file path (AutoLine.54 reads both through GetCapStepFileFromMES)
+        // The reply carries the process file name and the step file path (AutoLine.ProcessFilePathFromMes reads both through GetCapStepFileFromMES)
         public string processFilePath { get; set; }
         public string stepFilePath { get; set; }
     }

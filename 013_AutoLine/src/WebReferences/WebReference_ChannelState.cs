@@ -1,5 +1,5 @@
 // 服务引用 WebReference_ChannelState: MES 的 ResourceChannelStateService (Java 服务), 上报通道锁定状态.
-// 写自调用者 (AutoLine.11); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.StopLineVaccumAndPlatform); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_ChannelState
 {

@@ -1,5 +1,5 @@
 // 服务引用 WebReference_GetParametricValue: MES 的 GetParametricValueService (Java 服务), 按电芯条码取参数值 (如 ALLC).
-// 写自调用者 (AutoLine.10); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.BedsAndPressPrt); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_GetParametricValue
 {

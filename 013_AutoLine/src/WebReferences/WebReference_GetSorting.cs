@@ -1,5 +1,5 @@
 // 服务引用 WebReference_GetSorting: MES 分选结果的数据类 (夹具保存的电芯分选数据: 电芯条码, 层, 托盘批次).
-// 写自调用者 (FixtureStatus, AutoLine.26/6, MesAnalyAndPostBase); 服务的调用不在代码中.
+// 写自调用者 (FixtureStatus, AutoLine.ShortingAndUtilizationRate/AnalyticThrow, MesAnalyAndPostBase); 服务的调用不在代码中.
 
 namespace AutoLine.WebReference_GetSorting
 {

@@ -1,5 +1,5 @@
 // 服务引用 WebReference_GetVolumeTime: MES 的 MiDGChargeService (Java 服务), 按电芯 OCV 取补电时间(小时).
-// 写自调用者 (AutoLine.54); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.ProcessFilePathFromMes); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_GetVolumeTime
 {

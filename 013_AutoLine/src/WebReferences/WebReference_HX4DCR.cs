@@ -1,5 +1,5 @@
 // 服务引用 WebReference_HX4DCR: HX4 则定架的 DCRService (.NET asmx 服务), 取托盘当前工序.
-// 写自调用者 (AutoLine.66); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.HX4DCR); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_HX4DCR
 {

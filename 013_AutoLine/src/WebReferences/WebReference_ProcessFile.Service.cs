@@ -1,5 +1,5 @@
 // 服务引用的调用部分: MES 按托盘号取化成流程文件 (getProcessFilePathByTrayId) 与分容流程文件和工步
-// (ctiGetProcessFilePathAndStepByTrayId), SOAP 1.1 经 SoapHttpClient. 请求字段取 MesRequestInfo 中 AutoLine.54 记入日志的那些
+// (ctiGetProcessFilePathAndStepByTrayId), SOAP 1.1 经 SoapHttpClient. 请求字段取 MesRequestInfo 中 AutoLine.ProcessFilePathFromMes 记入日志的那些
 // (site/user/operation/operationRevision/resource/stepMode/trayId); WSDL 不在代码中.
 
 namespace AutoLine.WebReference

@@ -1,5 +1,5 @@
 // 服务引用 WebReference_RenriraInterfaceForForm: 化成接口 RenriraInterfaceForForm (.NET asmx 服务), 按库位号取托盘码和资源.
-// 写自调用者 (AutoLine.57); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.JHAndClientEvents); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_RenriraInterfaceForForm
 {

@@ -1,5 +1,5 @@
 // 服务引用 WebReference_RenriraInterfaceForTray: 托盘接口 RenriraInterfaceForTray (.NET asmx 服务), 取托盘信息、回传明细结果.
-// 写自调用者 (AutoLine.57); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.JHAndClientEvents); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_RenriraInterfaceForTray
 {

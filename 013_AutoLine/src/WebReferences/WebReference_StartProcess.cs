@@ -1,5 +1,5 @@
 // 服务引用 WebReference_StartProcess: MES 的 MachineIntegrationService (Java 服务), 硬短接的托盘开始 processLotStart.
-// 写自调用者 (AutoLine.26); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.ShortingAndUtilizationRate); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_StartProcess
 {

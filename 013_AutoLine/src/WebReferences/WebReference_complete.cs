@@ -1,5 +1,5 @@
 // 服务引用 WebReference_complete: MES 的 CtiCompleteProcessLotForEachService (Java 服务), 整托完工过站.
-// 写自调用者 (AutoLine.43/55); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.MesWebService/CompleteTest); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_complete
 {

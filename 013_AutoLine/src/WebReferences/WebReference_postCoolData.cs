@@ -1,5 +1,5 @@
 // 服务引用 WebReference_postCoolData: MES 的 MachineIntegrationService (Java 服务), 冷压数据收集 dataCollectForSfcEx
-// 和不良代码记录 nonConformanceForSfc. 写自调用者 (AutoLine.45); 请求经 SoapHttpClient 发出.
+// 和不良代码记录 nonConformanceForSfc. 写自调用者 (AutoLine.CoolDataAndPutTray); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_postCoolData
 {

@@ -1,5 +1,5 @@
 // 服务引用 WebReference_postDCR: MES 的 MiDataCollectForProcessLotForEachService (Java 服务), 按托盘上抛各 SFC 的 DCR 数据.
-// 写自调用者 (AutoLine.43, Program); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.MesWebService, Program); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_postDCR
 {

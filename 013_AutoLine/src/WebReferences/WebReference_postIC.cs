@@ -1,5 +1,5 @@
 // 服务引用 WebReference_postIC: MES 的 mipostICResultEx 上抛 (SAP ME machineIntegration) 的数据类: 调用方拼出的参数列表
-// 和读取的应答. 写自调用者 (AutoLine.3/52/53/69/70, MesAnalyAndPostBase, MiPostCAPACData); 发出该调用的方法不在代码中.
+// 和读取的应答. 写自调用者 (AutoLine.FTS3PTCapAndTray/CapTestDataPost/FormSocTestDataPost/MiPostData/MiPostData3PTAndQH, MesAnalyAndPostBase, MiPostCAPACData); 发出该调用的方法不在代码中.
 
 namespace AutoLine.WebReference_postIC
 {

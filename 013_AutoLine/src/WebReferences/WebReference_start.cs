@@ -1,5 +1,5 @@
 // 服务引用 WebReference_start: MES 的 SfcStartServiceWS (Java 服务), 在工序上开始一个 SFC.
-// 写自调用者 (AutoLine.43); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.MesWebService); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_start
 {

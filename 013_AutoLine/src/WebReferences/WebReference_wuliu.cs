@@ -1,5 +1,5 @@
 // 服务引用 WebReference_wuliu: 大物流(WMS)的 HCService (.NET asmx 服务), 库位查询、放料完成、测试完成、封通道、托盘电池列表.
-// 写自调用者 (AutoLine.36/45/46); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.WaitStart/CoolDataAndPutTray/WmsLocation); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_wuliu
 {

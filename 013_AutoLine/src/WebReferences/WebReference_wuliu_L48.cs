@@ -1,5 +1,5 @@
 // 服务引用 WebReference_wuliu_L48: L48 线大物流的 HCService, 接口与 WebReference_wuliu 相同 (数据类沿用其成员).
-// 写自调用者 (AutoLine.36/45/46); 请求经 SoapHttpClient 发出.
+// 写自调用者 (AutoLine.WaitStart/CoolDataAndPutTray/WmsLocation); 请求经 SoapHttpClient 发出.
 
 namespace AutoLine.WebReference_wuliu_L48
 {
