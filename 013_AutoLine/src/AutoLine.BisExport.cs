@@ -242,7 +242,7 @@ namespace AutoLine
                                         FixtureConfig fixtureConfig2 = chlConfig[i];
                                         ushort nDevID = this.GetZwjDevID(fix.FixtureID, fixtureConfig2.DevID);
                                         Channel channel = this._client.LookForChl(this.DeviceType, (int)nDevID, (int)fixtureConfig2.UnitID, fixtureConfig2.ChlID);
-                                        List<string> list2 = new List<string>();
+                                        List<string> listCellName = new List<string>();
                                         // Cells are grouped by the marking value configured for
                                         // the channel's PrtCode, and only when the channel's work
                                         // type is test or grading. dicBarcode accumulates across
@@ -251,8 +251,8 @@ namespace AutoLine
                                         {
                                             if (!dicBarcode.ContainsKey(this._config.DicSendMarking[channel.PrtCode]))
                                             {
-                                                list2.Add(cellNameTable.CellName);
-                                                dicBarcode.Add(this._config.DicSendMarking[channel.PrtCode], list2);
+                                                listCellName.Add(cellNameTable.CellName);
+                                                dicBarcode.Add(this._config.DicSendMarking[channel.PrtCode], listCellName);
                                             }
                                             else
                                             {
@@ -314,12 +314,12 @@ namespace AutoLine
                     this._config.IsAddCap = true;
                     this._config.IsAddEng = true;
                 }
-                int num = fix.FixtureID;
+                int nFixNo = fix.FixtureID;
                 if (this.StartModee == SystemSet.StartMode.FitWCDZ)
                 {
-                    num = this.GetFTWFixID(fix.FixtureID);
+                    nFixNo = this.GetFTWFixID(fix.FixtureID);
                 }
-                LogFile.LogHit(string.Format("夹具{0} 第{1}层,对DbfTableModel赋值 开始", num, nFLoor + 1));
+                LogFile.LogHit(string.Format("夹具{0} 第{1}层,对DbfTableModel赋值 开始", nFixNo, nFLoor + 1));
                 List<FixtureConfig> chlConfig = this._config.GetChlConfig(fix.FixtureID - 1);
                 for (int i = nFLoor * this.BaseDataFileCellCount; i < (nFLoor + 1) * this.BaseDataFileCellCount; i++)
                 {
@@ -347,59 +347,59 @@ namespace AutoLine
                             }
                             continue;
                         }
-                        int num2 = 0;
-                        List<uint> list2 = this.FilterProcess(fix, ndcFile, ref num2);
-                        AutoLine.ChargeType chargeType = AutoLine.ChargeType.eUndef;
-                        AutoLine.ChargeType chargeType2 = AutoLine.ChargeType.eUndef;
-                        double num3 = 0.0;
-                        double num4 = 0.0;
-                        double num5 = 0.0;
-                        double num6 = 0.0;
-                        uint num7 = 0U;
+                        int nFilter = 0;
+                        List<uint> listRecordIndex = this.FilterProcess(fix, ndcFile, ref nFilter);
+                        AutoLine.ChargeType capChargeType = AutoLine.ChargeType.eUndef;
+                        AutoLine.ChargeType engChargeType = AutoLine.ChargeType.eUndef;
+                        double lastCapValue = 0.0;
+                        double lastStepCapValue = 0.0;
+                        double lastEngValue = 0.0;
+                        double lastStepEngValue = 0.0;
+                        uint prevStepID = 0U;
                         uint lastStepID = this.GetLastStepID(ndcFile);
-                        DateTime t = default(DateTime);
-                        bool flag = true;
-                        for (uint num8 = 0U; num8 < ndcFile.DataCount(0L, 0U); num8++)
+                        DateTime firstTime = default(DateTime);
+                        bool bFirstRecord = true;
+                        for (uint recordIndex = 0U; recordIndex < ndcFile.DataCount(0L, 0U); recordIndex++)
                         {
-                            // Records are addressed 1-based in Seek, while num8 counts from 0.
-                            // Seek with the first argument 0 reads the main record; Seek with 1 at
-                            // line 376 reads the auxiliary record that TEMP and PRESSURE come
+                            // Records are addressed 1-based in Seek, while recordIndex counts from 0.
+                            // Seek with the first argument 0 reads the main record; Seek with 1
+                            // further down reads the auxiliary record that TEMP and PRESSURE come
                             // from.
-                            ndcFile.Seek(0L, num8 + 1U);
+                            ndcFile.Seek(0L, recordIndex + 1U);
                             if (ndcFile.IsOK())
                             {
-                                // num2 == 0 means no record filtering applies, so every record is
+                                // nFilter == 0 means no record filtering applies, so every record is
                                 // used. Otherwise only record indexes returned by FilterProcess
                                 // are exported.
-                                if (num2 == 0 || list2.Contains(num8))
+                                if (nFilter == 0 || listRecordIndex.Contains(recordIndex))
                                 {
                                     // When the step changes, the previous step's last capacity and
                                     // energy are folded into the running totals before new values
                                     // are read. GetAddCap and GetAddEng update those totals
                                     // through ref.
-                                    if (num7 != ndcFile.StepID())
+                                    if (prevStepID != ndcFile.StepID())
                                     {
-                                        num4 += num3;
-                                        num6 += num5;
+                                        lastStepCapValue += lastCapValue;
+                                        lastStepEngValue += lastEngValue;
                                     }
-                                    num7 = ndcFile.StepID();
+                                    prevStepID = ndcFile.StepID();
                                     StepType.type type = (StepType.type)ndcFile.StepType();
-                                    int num9 = 0;
+                                    int cellNo = 0;
                                     // Leaves the record loop on the first record of an excluded
                                     // channel, so that channel contributes no rows.
                                     if (fix.NoExportDataChl.ContainsKey(i + 1))
                                     {
-                                        LogFile.LogHit(string.Format("夹具{0}不导出通道{1}的DbfData数据", num, i + 1));
+                                        LogFile.LogHit(string.Format("夹具{0}不导出通道{1}的DbfData数据", nFixNo, i + 1));
                                         break;
                                     }
                                     if (SystemSet.IsFTW(this.StartModee))
                                     {
                                         int zwjDevID = this.GetZwjDevID(fix.FixtureID, fixtureConfig.DevID);
-                                        num9 = this.GetCellNo(zwjDevID, fixtureConfig.UnitID, fixtureConfig.ChlID);
+                                        cellNo = this.GetCellNo(zwjDevID, fixtureConfig.UnitID, fixtureConfig.ChlID);
                                     }
                                     else if (this.StartModee == SystemSet.StartMode.Dsbt || this.StartModee == SystemSet.StartMode.HT || this.StartModee == SystemSet.StartMode.BPD || this.StartModee == SystemSet.StartMode.ETC || this.StartModee == SystemSet.StartMode.H1 || this.StartModee == SystemSet.StartMode.CALI_TAB_T || this.StartModee == SystemSet.StartMode.lot || this.StartModee == SystemSet.StartMode.CALI_PLATE || this.StartModee == SystemSet.StartMode.MR_HT_HT)
                                     {
-                                        num9 = (fix.FixtureID - 1) * this.BISCellCount + i + 1;
+                                        cellNo = (fix.FixtureID - 1) * this.BISCellCount + i + 1;
                                     }
                                     else if (this.StartModee == SystemSet.StartMode.normal)
                                     {
@@ -408,45 +408,45 @@ namespace AutoLine
                                         // channels in rows of eight onto a stride of 16. For
                                         // example, i = 9 gives 9 % 8 + 9 / 8 * 16 + 1 = 1 + 16 + 1
                                         // = 18.
-                                        num9 = ((fix.FixtureID - 1) / this._config.FixCountEachDev * 4 + (fix.FixtureID - 1) % this._config.FixCountEachDev + 1 - 1) * this.BISCellRatio + i % 8 + i / 8 * 16 + 1;
+                                        cellNo = ((fix.FixtureID - 1) / this._config.FixCountEachDev * 4 + (fix.FixtureID - 1) % this._config.FixCountEachDev + 1 - 1) * this.BISCellRatio + i % 8 + i / 8 * 16 + 1;
                                     }
                                     else if (this.StartModee == SystemSet.StartMode.YJ_Pouch_CHM)
                                     {
-                                        num9 = i + 1;
+                                        cellNo = i + 1;
                                     }
                                     else if (this.StartModee == SystemSet.StartMode.YJ_ZSS_BAT)
                                     {
                                         Channel channel = this.LookForChl(fix.FixtureID, fixtureConfig, false);
-                                        num9 = this.GetTscCellNo(channel.DevID) + this.GetTscChannelIndex(channel.DevID, fixtureConfig.UnitID, fixtureConfig.ChlID);
+                                        cellNo = this.GetTscCellNo(channel.DevID) + this.GetTscChannelIndex(channel.DevID, fixtureConfig.UnitID, fixtureConfig.ChlID);
                                     }
                                     else
                                     {
-                                        num9 = (fix.FixtureID - 1) * this.BISCellRatio + i + 1;
+                                        cellNo = (fix.FixtureID - 1) * this.BISCellRatio + i + 1;
                                     }
                                     DbfTableModel item = new DbfTableModel();
-                                    item.CELLNO = num9.ToString();
+                                    item.CELLNO = cellNo.ToString();
                                     item.STATUS = this.GetStepType(type);
-                                    uint num10 = ndcFile.CycleID() + 1U;
-                                    item.CYCLICTIME = (int)num10;
-                                    item.STEP = this.GetStepID(fix, ndcFile, num8, lastStepID, ndcFile.DataCount(0L, 0U));
+                                    uint cycleNo = ndcFile.CycleID() + 1U;
+                                    item.CYCLICTIME = (int)cycleNo;
+                                    item.STEP = this.GetStepID(fix, ndcFile, recordIndex, lastStepID, ndcFile.DataCount(0L, 0U));
                                     item.CURRENT = ndcFile.Curr(Unit.UnitIndex.Curr_mA);
                                     item.VOLTAGE = ndcFile.Volt(Unit.UnitIndex.Volt_V);
-                                    double addCap = this.GetAddCap(ndcFile, type, ref chargeType, ref num4, ref num3, this._config.IsAddCap);
-                                    double addEng = this.GetAddEng(ndcFile, type, ref chargeType2, ref num6, ref num5, this._config.IsAddEng);
+                                    double addCap = this.GetAddCap(ndcFile, type, ref capChargeType, ref lastStepCapValue, ref lastCapValue, this._config.IsAddCap);
+                                    double addEng = this.GetAddEng(ndcFile, type, ref engChargeType, ref lastStepEngValue, ref lastEngValue, this._config.IsAddEng);
                                     item.CAPACITY = addCap;
                                     item.ENERGY = addEng;
                                     item.STIME = ndcFile.ATimeStr(false);
                                     // DTIME is seconds elapsed since the first exported record of
                                     // this channel, not since the test started. For example, 1500
                                     // ms after it gives 1.5.
-                                    if (flag)
+                                    if (bFirstRecord)
                                     {
-                                        t = ndcFile.ATime();
-                                        flag = false;
+                                        firstTime = ndcFile.ATime();
+                                        bFirstRecord = false;
                                     }
-                                    double dTIME = (ndcFile.ATime() - t).TotalMilliseconds / 1000.0;
+                                    double dTIME = (ndcFile.ATime() - firstTime).TotalMilliseconds / 1000.0;
                                     item.DTIME = dTIME;
-                                    ndcFile.Seek(1L, num8 + 1U);
+                                    ndcFile.Seek(1L, recordIndex + 1U);
                                     // If the auxiliary record is missing, the row is still added,
                                     // with TEMP and PRESSURE left at their defaults.
                                     if (ndcFile.IsOK())
@@ -494,7 +494,7 @@ namespace AutoLine
                         }
                     }
                 }
-                LogFile.LogHit(string.Format("夹具{0} 第{1}层,对DbfTableModel赋值 结束", num, nFLoor + 1));
+                LogFile.LogHit(string.Format("夹具{0} 第{1}层,对DbfTableModel赋值 结束", nFixNo, nFLoor + 1));
             }
             catch (Exception ex)
             {
@@ -506,43 +506,43 @@ namespace AutoLine
 
         public uint GetLastStepID(NdcFile ndc)
         {
-            uint num = 0U;
+            uint stepID = 0U;
             uint result;
             try
             {
                 // Scans backwards from the last record to find the step ID of the latest readable
                 // record. The result is 0 if none is found or an exception occurs.
-                for (uint num2 = ndc.DataCount(0L, 0U); num2 > 0U; num2 -= 1U)
+                for (uint recordIndex = ndc.DataCount(0L, 0U); recordIndex > 0U; recordIndex -= 1U)
                 {
-                    ndc.Seek(0L, num2);
+                    ndc.Seek(0L, recordIndex);
                     if (ndc.IsOK())
                     {
-                        num = ndc.StepID();
+                        stepID = ndc.StepID();
                         break;
                     }
                 }
-                result = num;
+                result = stepID;
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("函数GetLastStepID异常消息：{0}", ex.ToString()));
-                result = num;
+                result = stepID;
             }
             return result;
         }
 
         public uint GetLastStepID(NdcFile ndc, ref bool bStepBad)
         {
-            uint num = 0U;
+            uint stepID = 0U;
             uint result;
             try
             {
-                for (uint num2 = ndc.DataCount(0L, 0U); num2 > 0U; num2 -= 1U)
+                for (uint recordIndex = ndc.DataCount(0L, 0U); recordIndex > 0U; recordIndex -= 1U)
                 {
-                    ndc.Seek(0L, num2);
+                    ndc.Seek(0L, recordIndex);
                     if (ndc.IsOK())
                     {
-                        num = ndc.StepID();
+                        stepID = ndc.StepID();
                         WorkType.type type = ndc.WorkTypee();
                         // bStepBad is set only when the latest readable record is of work type
                         // test or grading. It is never cleared here, so the caller must reset it.
@@ -554,12 +554,12 @@ namespace AutoLine
                         break;
                     }
                 }
-                result = num;
+                result = stepID;
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("函数GetLastStepID异常消息：{0}", ex.ToString()));
-                result = num;
+                result = stepID;
             }
             return result;
         }
@@ -578,20 +578,20 @@ namespace AutoLine
 			{
 				"Fix_Barcode"
 			};
-            int num = -1;
+            int colIndex = -1;
             for (int i = 1; i < csvStreamReader.ColCount + 1; i++)
             {
-                string text2 = csvStreamReader[1, i];
-                if (this.JudgeColomnText(array, text2))
+                string colText = csvStreamReader[1, i];
+                if (this.JudgeColomnText(array, colText))
                 {
-                    num = i;
+                    colIndex = i;
                 }
             }
             // Row 1 is the header. Data rows start at row 2, and columns are 1-based. If no header
-            // matches, num stays -1 and the reads use column -1.
+            // matches, colIndex stays -1 and the reads use column -1.
             for (int j = 2; j <= csvStreamReader.RowCount; j++)
             {
-                list.Add(csvStreamReader[j, num]);
+                list.Add(csvStreamReader[j, colIndex]);
             }
             // The same fixture barcode may appear on many rows, so duplicates are collapsed while
             // keeping first-seen order.
@@ -782,7 +782,7 @@ namespace AutoLine
                         fix.BisTime = FixtureStatus.BisTimeInterval.Bis60s;
                         return false;
                     }
-                    int num2 = 0;
+                    int noResultCount = 0;
                     foreach (KeyValuePair<string, string> current in dictionary)
                     {
                         // A value of "-1" counts as a cell without a result. If every cell is
@@ -790,10 +790,10 @@ namespace AutoLine
                         // after the longer interval.
                         if (current.Value == "-1")
                         {
-                            num2++;
+                            noResultCount++;
                         }
                     }
-                    if (num2 == dictionary.Count)
+                    if (noResultCount == dictionary.Count)
                     {
                         this.MergeTestResult(fix, dictionary);
                         this.PrintTestResult(fix);
@@ -803,7 +803,7 @@ namespace AutoLine
                         fix.BisTime = FixtureStatus.BisTimeInterval.Bis60s;
                         return false;
                     }
-                    if (num2 != 0)
+                    if (noResultCount != 0)
                     {
                         fix.Errorr = Resource.bisResultHave_1;
                         this.SendTip(fix.FixtureID, Leaver.Warning, fix.Errorr);
@@ -817,7 +817,7 @@ namespace AutoLine
                         this.PrintTestResult(fix);
                         fix.dictBisTestResultContrast = dictionary;
                         this.SendTip(fix.FixtureID, Leaver.Warning, string.Format(Resource1.GetResultDiff, fix.GetBisTestResultCount));
-                        if (num2 != 0)
+                        if (noResultCount != 0)
                         {
                             fix.BisTime = FixtureStatus.BisTimeInterval.Bis60s;
                         }
@@ -852,16 +852,16 @@ namespace AutoLine
             // kind selected by BisTime.
             if (fix.BisTime == FixtureStatus.BisTimeInterval.Bis60s)
             {
-                int num = 60;
-                int.TryParse(this._config.BisResultTimeInterVal, out num);
-                this.SendTip(fix.FixtureID, Leaver.Info, string.Format(Resource1.GetResultRepeat, num));
+                int nInterval = 60;
+                int.TryParse(this._config.BisResultTimeInterVal, out nInterval);
+                this.SendTip(fix.FixtureID, Leaver.Info, string.Format(Resource1.GetResultRepeat, nInterval));
                 return;
             }
             if (fix.BisTime == FixtureStatus.BisTimeInterval.Bis15s)
             {
-                int num2 = 15;
-                int.TryParse(this._config.BisResultTimeInterVal2, out num2);
-                this.SendTip(fix.FixtureID, Leaver.Info, string.Format(Resource1.GetResultRepeat, num2));
+                int nInterval2 = 15;
+                int.TryParse(this._config.BisResultTimeInterVal2, out nInterval2);
+                this.SendTip(fix.FixtureID, Leaver.Info, string.Format(Resource1.GetResultRepeat, nInterval2));
             }
         }
     }
