@@ -104,19 +104,19 @@ namespace AutoLine
             strFileName = ComputerName.GetTelletiaComID(false, false, "");
             // This is a running unit number across devices, with eight units per device. For
             // example, DevID 2 and UnitID 3 give 3 + 8 = 11.
-            int num = item.UnitID + ((item.DevID - 1) * 8);
-            if (num <= 8)
+            int nUnitNo = item.UnitID + ((item.DevID - 1) * 8);
+            if (nUnitNo <= 8)
             {
                 // Units 1 to 8 start at 'A', units 9 to 16 at 'B' and units 17 to 24 at 'C'. Each
                 // fixture after the first moves the letter on by 4. For example, fixture 2 with
                 // unit 11 gives 0x42 + 4, which is 'F'. Above 24 no letter is added.
                 strFileName = strFileName + ((char)(0x41 + ((fix.FixtureID - 1) * 4))).ToString();
             }
-            else if ((num > 8) && (num <= 0x10))
+            else if ((nUnitNo > 8) && (nUnitNo <= 0x10))
             {
                 strFileName = strFileName + ((char)(0x42 + ((fix.FixtureID - 1) * 4))).ToString();
             }
-            else if ((num > 0x10) && (num <= 0x18))
+            else if ((nUnitNo > 0x10) && (nUnitNo <= 0x18))
             {
                 strFileName = strFileName + ((char)(0x43 + ((fix.FixtureID - 1) * 4))).ToString();
             }
@@ -126,15 +126,15 @@ namespace AutoLine
             // year, month, day, hour and minute. Fewer fields, or fields that are not numbers,
             // make the code below throw.
             string[] strArray = strStartTime.Split(new string[] { "-", " ", ":" }, StringSplitOptions.None);
-            int num2 = int.Parse(strArray[0]);
-            int num3 = int.Parse(strArray[1]);
-            int num4 = int.Parse(strArray[2]);
-            int num5 = int.Parse(strArray[3]);
-            int num6 = int.Parse(strArray[4]);
+            int nYear = int.Parse(strArray[0]);
+            int nMonth = int.Parse(strArray[1]);
+            int nDay = int.Parse(strArray[2]);
+            int nHour = int.Parse(strArray[3]);
+            int nMinute = int.Parse(strArray[4]);
             // This adds the last digit of the year, then the month as one hex digit, then day,
             // hour and minute as two digits each. For example, a year ending in 4, month 11, day
             // 5, 08:07 gives "4B050807".
-            strFileName = strFileName + $"{(num2 % 10)}{num3:X}{num4:00}{num5:00}{num6:00}";
+            strFileName = strFileName + $"{(nYear % 10)}{nMonth:X}{nDay:00}{nHour:00}{nMinute:00}";
             if (string.IsNullOrWhiteSpace(_config.BackUpPath))
             {
                 // An empty backup path is replaced by the default and stored back into the config,
@@ -144,7 +144,7 @@ namespace AutoLine
             strPath = this._config.BackUpPath + @"\" + strTestName + @"\";
             // Data is grouped under BackUpPath\TestName\ in a folder named by year plus two-digit
             // month and day.
-            strPath = strPath + $"{num2}{num3:00}{num4:00}";
+            strPath = strPath + $"{nYear}{nMonth:00}{nDay:00}";
         }
 
         private bool GetChannelStatus(FixtureStatus fix, FixtureConfig item, uint nTestID, ref int nStatus)

@@ -904,26 +904,26 @@ namespace AutoLine
                 {
                     location = list.locRight;//右托盘
                 }
-                ushort a = ushort.Parse(location.row);
-                ushort b = (ushort)location.column;
-                ushort c = (ushort)location.layer;
+                ushort row = ushort.Parse(location.row);
+                ushort col = (ushort)location.column;
+                ushort tier = (ushort)location.layer;
                 // strChlNo must parse as a ushort. It is also the key the result is stored under.
-                ushort d = ushort.Parse(strChlNo);
-                List<MassParametricData> list1 = new List<MassParametricData>();
+                ushort channel = ushort.Parse(strChlNo);
+                List<MassParametricData> listMassData = new List<MassParametricData>();
 
                 if (_config.DebugMode)
                 {
                     // DebugMode skips the platform call and stores a single placeholder pair with
                     // a success result.
-                    MassParametricData d1 = new MassParametricData();
-                    d1.Key = "key";
-                    d1.Value = "TestValue";
-                    list1.Add(d1);
+                    MassParametricData massData = new MassParametricData();
+                    massData.Key = "key";
+                    massData.Value = "TestValue";
+                    listMassData.Add(massData);
                     strEx = "0";
                 }
                 else
                 {
-                    list1 = (List<MassParametricData>)DrariraMassPlatform.GetMassDatas(a, b, c, d, out strEx);//动态参数信息
+                    listMassData = (List<MassParametricData>)DrariraMassPlatform.GetMassDatas(row, col, tier, channel, out strEx);//动态参数信息
                 }
 
                 if (strEx != "0")
@@ -934,7 +934,7 @@ namespace AutoLine
                 {
                     // Results are stored only on success ("0"), replacing any earlier list for
                     // that channel. On failure the old entry is kept.
-                    fix.DictPlatForm[strChlNo] = list1;
+                    fix.DictPlatForm[strChlNo] = listMassData;
                 }
             }
             catch (Exception ex)
