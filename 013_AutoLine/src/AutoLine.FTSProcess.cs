@@ -764,11 +764,11 @@ namespace AutoLine
             {
                 // The list is copied to an array so the loop is not iterating the live list while
                 // the match is removed.
-                BarcodeDefine[] array2 = current.Value.ToArray();
+                BarcodeDefine[] arrayBarcode = current.Value.ToArray();
 
-                for (int i = 0; i < array2.Length; i++)
+                for (int i = 0; i < arrayBarcode.Length; i++)
                 {
-                    BarcodeDefine unit = array2[i];
+                    BarcodeDefine unit = arrayBarcode[i];
 
                     if (_config.OneZwjSomeFix == false)
                     {

@@ -522,10 +522,10 @@ namespace AutoLine
                                     ChargeType typeEng = ChargeType.eUndef;
                                     double SumCap = 0, preSumCap = 0;
                                     double SumEng = 0, preSumEng = 0;
-                                    uint id1 = 0;
+                                    uint prevStepID = 0;
                                     uint iLastID = 0;
                                     DateTime startdatetime = new DateTime();
-                                    bool flag1 = true;
+                                    bool bFirstRecord = true;
                                     iLastID = GetLastStepID(data);
                                     Common.Channel chl;
                                     for (uint index = 0; index < data.DataCount(); index++)
@@ -540,12 +540,12 @@ namespace AutoLine
                                                 // When the step ID changes, the running totals of
                                                 // the step just finished are added to the cumulative
                                                 // base. GetAddCap and GetAddEng use that base.
-                                                if (id1 != data.StepID())//记录每工步的总容量
+                                                if (prevStepID != data.StepID())//记录每工步的总容量
                                                 {
                                                     preSumCap += SumCap;
                                                     preSumEng += SumEng;
                                                 }
-                                                id1 = data.StepID();
+                                                prevStepID = data.StepID();
 
                                                 StepType.type type = (StepType.type)data.StepType();//当前数据条工步类型
 
@@ -596,10 +596,10 @@ namespace AutoLine
                                                 // The first exported record sets the zero point, and
                                                 // each later row's time is measured in seconds from
                                                 // it.
-                                                if (flag1)
+                                                if (bFirstRecord)
                                                 {
                                                     startdatetime = data.ATime();
-                                                    flag1 = false;
+                                                    bFirstRecord = false;
                                                 }
                                                 double ss = (data.ATime() - startdatetime).TotalMilliseconds / 1000;
                                                 //如果是搁置SUBSTEP状态，时间不增加了，暂时在导数据那里处理

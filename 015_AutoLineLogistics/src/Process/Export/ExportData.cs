@@ -455,17 +455,17 @@ namespace AutoLineLogistics.Process.Export
                 string strName = Offer.Other.Other.GetFixNameRename_Pure(fix.FixtureID);
                 // The shared file name is start time, renamed fixture name and fixture ID. Both
                 // copies use the same name, and an existing file of that name is written again.
-                string str1 = string.Format("{0}_{1}_{2}", dtStart_SqlBts.ToString("yyyyMMddHHmmss"), strName, fix.FixtureID);
+                string strFileName = string.Format("{0}_{1}_{2}", dtStart_SqlBts.ToString("yyyyMMddHHmmss"), strName, fix.FixtureID);
 
                 string path = string.Format("{0}//总", ConfigVariable.Instance.ConfigPlus.strExportPath);
                 DirectoryInfo dir = new DirectoryInfo(path);
                 dir.Create();
-                string path1 = string.Format("{0}//{1}.csv", path, str1);
+                string path1 = string.Format("{0}//{1}.csv", path, strFileName);
 
                 string path2 = string.Format("{0}//总备份", ConfigVariable.Instance.ConfigPlus.strExportPath);
                 DirectoryInfo dir2 = new DirectoryInfo(path2);
                 dir2.Create();
-                string path21 = string.Format("{0}//{1}.csv", path2, str1);
+                string path21 = string.Format("{0}//{1}.csv", path2, strFileName);
 
                 // Row 1 is the header, with 1-based cells. Data rows begin at row 2.
                 CsvStreamWriter csvWrite = new CsvStreamWriter();
