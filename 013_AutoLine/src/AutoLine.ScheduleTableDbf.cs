@@ -434,7 +434,7 @@ namespace AutoLine
         /// </summary>
         private bool CreateScheduleTableFile(DbfFile odbf, string sPath)
         {
-            bool flag = false;
+            bool bSuccess = false;
             try
             {
                 odbf.Open(sPath, FileMode.Create);
@@ -448,16 +448,16 @@ namespace AutoLine
                 odbf.Header.AddColumn(new DbfColumn("STARTTIME", DbfColumn.DbfColumnType.Char, 30, 0));
                 odbf.Header.AddColumn(new DbfColumn("ENDTIME", DbfColumn.DbfColumnType.Char, 30, 0));
                 odbf.Header.AddColumn(new DbfColumn("OVERFLAG", DbfColumn.DbfColumnType.Number, 6, 0));
-                flag = true;
+                bSuccess = true;
             }
             catch (Exception exception)
             {
                 LogFile.LogErr(string.Format("Error:{0} {1}", exception.ToString(), "Create ScheduleTable File Fail"));
-                flag = false;
+                bSuccess = false;
                 odbf.Close();
                 throw;
             }
-            return flag;
+            return bSuccess;
         }
 
         private void ChangeDBFFileName(string sSourceFileName, string sFormationName)
@@ -494,7 +494,7 @@ namespace AutoLine
         /// </summary>
         private bool MoveDBFFileTo(string sSourceFileName, string sFormationName)
         {
-            bool flag = false;
+            bool bSuccess = false;
             try
             {
                 FileInfo finfo = new FileInfo(sSourceFileName);
@@ -509,15 +509,15 @@ namespace AutoLine
                     File.Move(sSourceFileName, toDirectory);
                     ChangeDBFFileName(toDirectory, sFormationName);
                 }
-                flag = true;
+                bSuccess = true;
                 LogFile.LogHit(string.Format("<==MoveDBFFileTo() {0}:移动DBF文件成功！", sSourceFileName));
             }
             catch (Exception exception)
             {
-                flag = false;
+                bSuccess = false;
                 LogFile.LogHit(string.Format("<==MoveDBFFileTo() {0}:移动DBF文件失败！", exception.ToString()));
             }
-            return flag;
+            return bSuccess;
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace AutoLine
         /// </summary>
         private bool CreateCellNameTableFile(DbfFile odbf, string sPath)
         {
-            bool flag = false;
+            bool bSuccess = false;
             try
             {
                 odbf.Open(sPath, FileMode.Create);
@@ -803,16 +803,16 @@ namespace AutoLine
                 odbf.Header.AddColumn(new DbfColumn("CREATETIME", DbfColumn.DbfColumnType.Char, 30, 0));
                 odbf.Header.AddColumn(new DbfColumn("TESTNAME", DbfColumn.DbfColumnType.Char, 0x14, 0));
                 odbf.Header.AddColumn(new DbfColumn("FILENAME", DbfColumn.DbfColumnType.Char, 0x14, 0));
-                flag = true;
+                bSuccess = true;
             }
             catch (Exception exception)
             {
                 LogFile.LogErr(string.Format("Error:{0} {1}", exception.ToString(), "Create CellNameTable File Fail"));
-                flag = false;
+                bSuccess = false;
                 odbf.Close();
                 throw;
             }
-            return flag;
+            return bSuccess;
         }
     }
 }

@@ -720,13 +720,13 @@ namespace AutoLine
                             {
                                 continue;
                             }
-                            FTSLocationList list = new FTSLocationList();
+                            FTSLocationList locatList = new FTSLocationList();
                             // A fixture needs a location entry with both trays set; otherwise its
                             // channels are skipped.
                             if (_config.DictFTSFixLocatList.ContainsKey(fix.FixtureID))
                             {
-                                list = Config.DictFTSFixLocatList[fix.FixtureID];
-                                if (list == null || list.locLeft == null || list.locRight == null)
+                                locatList = Config.DictFTSFixLocatList[fix.FixtureID];
+                                if (locatList == null || locatList.locLeft == null || locatList.locRight == null)
                                 {
                                     continue;
                                 }
@@ -751,11 +751,11 @@ namespace AutoLine
                                 // cell on the platform.
                                 if (chl.Index < 16)
                                 {
-                                    location = list.locLeft;//左托盘
+                                    location = locatList.locLeft;//左托盘
                                 }
                                 else
                                 {
-                                    location = list.locRight;//右托盘
+                                    location = locatList.locRight;//右托盘
                                 }
                                 // The raw current is divided by the scale of the channel's current
                                 // range before unit conversion.
@@ -884,25 +884,25 @@ namespace AutoLine
                     return;
                 }
                 string strEx = string.Empty;
-                FTSLocationList list = new FTSLocationList();
+                FTSLocationList locatList = new FTSLocationList();
                 FTSLocationInfo location = new FTSLocationInfo();
-                // Without a location entry, list keeps its new default trays; fixtureConfig.Index
+                // Without a location entry, locatList keeps its new default trays; fixtureConfig.Index
                 // chooses the tray the same way as for live data: below 16 left, otherwise right.
                 if (_config.DictFTSFixLocatList.ContainsKey(fix.FixtureID))
                 {
-                    list = Config.DictFTSFixLocatList[fix.FixtureID];
-                    if (list == null || list.locLeft == null || list.locRight == null)
+                    locatList = Config.DictFTSFixLocatList[fix.FixtureID];
+                    if (locatList == null || locatList.locLeft == null || locatList.locRight == null)
                     {
                         return;
                     }
                 }
                 if (fixtureConfig.Index < 16)
                 {
-                    location = list.locLeft;//左托盘
+                    location = locatList.locLeft;//左托盘
                 }
                 else
                 {
-                    location = list.locRight;//右托盘
+                    location = locatList.locRight;//右托盘
                 }
                 ushort row = ushort.Parse(location.row);
                 ushort col = (ushort)location.column;
