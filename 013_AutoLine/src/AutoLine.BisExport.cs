@@ -19,7 +19,7 @@ namespace AutoLine
         /// </summary>
         public bool ExportDataToBis(FixtureStatus fix)
         {
-            bool flag = false;
+            bool bExportOK = false;
             // In normal mode the export is refused if the list of channels to exclude cannot be
             // built.
             if (!this.GetNoExportDataChl(fix) && fix.Modee == FixtureStatus.Mode.normal)
@@ -40,13 +40,13 @@ namespace AutoLine
                 {
                     this.GetBISVersion(ref this.m_BisIPIEF, fix);
                     LogFile.LogHit("<==ExportDataToBis() ExportDataToBis_1()");
-                    flag = this.ExportDataToBis_1(ref this.m_BisIPIEF, fix);
+                    bExportOK = this.ExportDataToBis_1(ref this.m_BisIPIEF, fix);
                 }
                 else if (this._config.BISInterface == MiniCellConfig.BISInterfaceType.BTSPIEF)
                 {
                     this.GetBISVersion(ref this.m_BisIPIEF, fix);
                     LogFile.LogHit("<==ExportDataToBis() ExportDataToBis_2()");
-                    flag = this.ExportDataToBis_2(ref this.m_BisIPIEF, fix);
+                    bExportOK = this.ExportDataToBis_2(ref this.m_BisIPIEF, fix);
                 }
                 else
                 {
@@ -59,7 +59,7 @@ namespace AutoLine
                             return true;
                         case MiniCellConfig.BISInterfaceType.database:
                             LogFile.LogHit("<==ExportDataToBis() ExportDataToDataBase()");
-                            flag = this.ExportDatatoSql(fix);
+                            bExportOK = this.ExportDatatoSql(fix);
                             break;
                         default:
                             LogFile.LogHit("<==ExportDataToBis() 请选择方案");
@@ -71,7 +71,7 @@ namespace AutoLine
             {
                 this.SendTip(fix.FixtureID, Leaver.Warning, Resource.CheckPrintBISLog);
             }
-            if (!flag && fix.Modee == FixtureStatus.Mode.normal)
+            if (!bExportOK && fix.Modee == FixtureStatus.Mode.normal)
             {
                 this.SendTip(fix.FixtureID, Leaver.Err, Resource.MinCell3520Send7);
                 fix.ExportErrCnt++;
@@ -92,14 +92,14 @@ namespace AutoLine
             {
                 object result = null;
                 List<FixtureConfig> chlConfig = this._config.GetChlConfig(fix.FixtureID - 1);
-                int num = fix.FixtureID;
+                int nFixNo = fix.FixtureID;
                 if (this.StartModee == SystemSet.StartMode.FitWCDZ)
                 {
-                    num = this.GetFTWFixID(fix.FixtureID);
+                    nFixNo = this.GetFTWFixID(fix.FixtureID);
                 }
                 if (typeof(T) == typeof(PiefFileData))
                 {
-                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefFileData赋值 开始", num, nIdx + 1));
+                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefFileData赋值 开始", nFixNo, nIdx + 1));
                     PiefFileData piefFileData = new PiefFileData();
                     // Zones up to Count / 16 are counted as full, with BaseDataFileCellCount cells
                     // each. A later zone takes the remainder Count % BaseDataFileCellCount. For
@@ -120,7 +120,7 @@ namespace AutoLine
                     if (Enumerable.Count(source) > 0)
                     {
                         piefFileData.CELL_COUNT_TEST -= Enumerable.Count(source);
-                        LogFile.LogHit(string.Format("夹具{0}层板{1}有不导出数据通道,FileData.CELL_COUNT_TEST减少{2}个", num, nIdx + 1, Enumerable.Count(source)));
+                        LogFile.LogHit(string.Format("夹具{0}层板{1}有不导出数据通道,FileData.CELL_COUNT_TEST减少{2}个", nFixNo, nIdx + 1, Enumerable.Count(source)));
                     }
                     piefFileData.DEVICE_NO = scheduleTable.DeviceNo.ToString();
                     piefFileData.START_TIME = scheduleTable.StartTime;
@@ -156,8 +156,8 @@ namespace AutoLine
                     }
                     piefFileData.MI_PACKAGE_NO = mI_PACKAGE_NO;
                     result = piefFileData;
-                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefFileData赋值为:{2}", num, nIdx + 1, Newtonsoft.Json.JsonConvert.SerializeObject(piefFileData)));
-                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefFileData赋值 结束", num, nIdx + 1));
+                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefFileData赋值为:{2}", nFixNo, nIdx + 1, Newtonsoft.Json.JsonConvert.SerializeObject(piefFileData)));
+                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefFileData赋值 结束", nFixNo, nIdx + 1));
                 }
                 return result;
             }
@@ -175,15 +175,15 @@ namespace AutoLine
             {
                 object result = null;
                 List<FixtureConfig> chlConfig = this._config.GetChlConfig(fix.FixtureID - 1);
-                int num = fix.FixtureID;
+                int nFixNo = fix.FixtureID;
                 if (this.StartModee == SystemSet.StartMode.FitWCDZ)
                 {
-                    num = this.GetFTWFixID(fix.FixtureID);
+                    nFixNo = this.GetFTWFixID(fix.FixtureID);
                 }
                 if (typeof(T) == typeof(PiefCellData))
                 {
-                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefCellData赋值 开始", num, nIdx + 1));
-                    List<PiefCellData> list = new List<PiefCellData>();
+                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefCellData赋值 开始", nFixNo, nIdx + 1));
+                    List<PiefCellData> listCellData = new List<PiefCellData>();
                     // Layer nIdx covers channel indexes nIdx * BaseDataFileCellCount up to, but
                     // not including, the next multiple. The loop stops early at the fixture's
                     // channel count, so a partial last layer yields fewer cells.
@@ -275,22 +275,22 @@ namespace AutoLine
                                 // added to the list.
                                 if (fix.NoExportDataChl.ContainsKey(i + 1))
                                 {
-                                    LogFile.LogHit(string.Format("夹具{0}不导出通道{1}的Cells数据", num, i + 1));
+                                    LogFile.LogHit(string.Format("夹具{0}不导出通道{1}的Cells数据", nFixNo, i + 1));
                                 }
                                 else
                                 {
-                                    list.Add(piefCellData);
+                                    listCellData.Add(piefCellData);
                                 }
                             }
                         }
                         else
                         {
-                            LogFile.LogHit(string.Format("缺少夹具{0}通道{1}CellNameTable数据", num, i + 1));
+                            LogFile.LogHit(string.Format("缺少夹具{0}通道{1}CellNameTable数据", nFixNo, i + 1));
                         }
                     }
-                    result = list;
-                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefCellData赋值为:{2}", num, nIdx + 1, Newtonsoft.Json.JsonConvert.SerializeObject(list)));
-                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefCellData赋值 结束", num, nIdx + 1));
+                    result = listCellData;
+                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefCellData赋值为:{2}", nFixNo, nIdx + 1, Newtonsoft.Json.JsonConvert.SerializeObject(listCellData)));
+                    LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefCellData赋值 结束", nFixNo, nIdx + 1));
                 }
                 return result;
             }
@@ -304,7 +304,7 @@ namespace AutoLine
 
         private object GetDbfDataFromFixture<T>(FixtureStatus fix, int nFLoor)
         {
-            List<DbfTableModel> list = new List<DbfTableModel>();
+            List<DbfTableModel> listDbfData = new List<DbfTableModel>();
             try
             {
                 // These modes always force cumulative capacity and energy on. This writes into the
@@ -488,7 +488,7 @@ namespace AutoLine
                                             item.PRESSURE = (long.Parse(ndcFile.CEng().ToString()) & 4294967295L) / 10.0;
                                         }
                                     }
-                                    list.Add(item);
+                                    listDbfData.Add(item);
                                 }
                             }
                         }
@@ -501,7 +501,7 @@ namespace AutoLine
                 LogFile.LogErr(ex.ToString());
                 this.SendTip(fix.FixtureID, Leaver.Err, string.Format(Resource1.MinCell3521Send5, ex.Message));
             }
-            return list;
+            return listDbfData;
         }
 
         public uint GetLastStepID(NdcFile ndc)
@@ -566,15 +566,15 @@ namespace AutoLine
 
         public List<string> GetFixBarcode(FixtureStatus fix)
         {
-            List<string> list = new List<string>();
-            string text = this.SetBarcodeFileName(fix);
-            text = FindFile.FindOneFile(this._config.BarcodeFolder, text + "_*");
-            CsvStreamReader csvStreamReader = new CsvStreamReader(this._config.BarcodeFolder + "\\" + text + ".csv");
+            List<string> listFixBarcode = new List<string>();
+            string strFileName = this.SetBarcodeFileName(fix);
+            strFileName = FindFile.FindOneFile(this._config.BarcodeFolder, strFileName + "_*");
+            CsvStreamReader csvStreamReader = new CsvStreamReader(this._config.BarcodeFolder + "\\" + strFileName + ".csv");
             if (csvStreamReader.ColCount < 2)
             {
                 throw new Exception("csv column count error");
             }
-            string[] array = new string[]
+            string[] arrayTitle = new string[]
 			{
 				"Fix_Barcode"
 			};
@@ -582,7 +582,7 @@ namespace AutoLine
             for (int i = 1; i < csvStreamReader.ColCount + 1; i++)
             {
                 string colText = csvStreamReader[1, i];
-                if (this.JudgeColomnText(array, colText))
+                if (this.JudgeColomnText(arrayTitle, colText))
                 {
                     colIndex = i;
                 }
@@ -591,12 +591,12 @@ namespace AutoLine
             // matches, colIndex stays -1 and the reads use column -1.
             for (int j = 2; j <= csvStreamReader.RowCount; j++)
             {
-                list.Add(csvStreamReader[j, colIndex]);
+                listFixBarcode.Add(csvStreamReader[j, colIndex]);
             }
             // The same fixture barcode may appear on many rows, so duplicates are collapsed while
             // keeping first-seen order.
-            list = Enumerable.ToList<string>(Enumerable.Distinct<string>(list));
-            return list;
+            listFixBarcode = Enumerable.ToList<string>(Enumerable.Distinct<string>(listFixBarcode));
+            return listFixBarcode;
         }
 
         private bool JudgeColomnText(string[] sColomnText, string sText)
@@ -654,21 +654,21 @@ namespace AutoLine
             bool result;
             try
             {
-                string text = string.Empty;
-                List<string> list = new List<string>();
+                string strResult = string.Empty;
+                List<string> listBarcode = new List<string>();
                 LogFile.LogHit("<==GetResultFromBIS() 调用BIS接口GetResult获取结果 开始");
-                list = this.GetResultBarcode(fix);
+                listBarcode = this.GetResultBarcode(fix);
                 // In debug mode the result text comes from GetDebugModeBisPIEFGetResult instead of
                 // GetPIEFGetResult, and is then parsed the same way.
                 if (this.Config.DebugMode)
                 {
-                    text = this.GetDebugModeBisPIEFGetResult(fix, list);
+                    strResult = this.GetDebugModeBisPIEFGetResult(fix, listBarcode);
                 }
                 else
                 {
-                    text = this.GetPIEFGetResult(ref BisIPIEF, fix, list);
+                    strResult = this.GetPIEFGetResult(ref BisIPIEF, fix, listBarcode);
                 }
-                bool flag = this.AnalysisPiefBaseResult(fix, ref dictResult, text, ref bGroup);
+                bool flag = this.AnalysisPiefBaseResult(fix, ref dictResult, strResult, ref bGroup);
                 LogFile.LogHit("<==GetResultFromBIS() 调用BIS接口GetResult获取结果 结束");
                 result = flag;
             }
@@ -728,17 +728,17 @@ namespace AutoLine
             fix.ListTestResult = new List<FormationResult>();
             fix.GetBisTestResultCount++;
             this.SendTip(fix.FixtureID, Leaver.Info, Resource.MinCell3520Send10 + string.Format(Resource1.theTime, fix.GetBisTestResultCount));
-            int num = 8;
-            if (!int.TryParse(this._config.BisRequestMaxCnt, out num))
+            int nMaxRequestCnt = 8;
+            if (!int.TryParse(this._config.BisRequestMaxCnt, out nMaxRequestCnt))
             {
-                num = 8;
+                nMaxRequestCnt = 8;
             }
             // After more than the configured number of attempts, the fixture is always finished.
             // If no result was ever stored, all channels are set NG; otherwise the last stored
             // result is used.
-            if (fix.GetBisTestResultCount > num)
+            if (fix.GetBisTestResultCount > nMaxRequestCnt)
             {
-                this.SendTip(fix.FixtureID, Leaver.Err, string.Format(Resource1.bisResult, num));
+                this.SendTip(fix.FixtureID, Leaver.Err, string.Format(Resource1.bisResult, nMaxRequestCnt));
                 if (fix.dictBisTestResultContrast.Count == 0)
                 {
                     this.SendTip(fix.FixtureID, Leaver.Err, Resource.autoNG);
@@ -771,11 +771,11 @@ namespace AutoLine
                     fix.BisTime = FixtureStatus.BisTimeInterval.Bis60s;
                     return false;
                 }
-                Dictionary<string, string> dictionary = new Dictionary<string, string>();
-                bool flag = false;
-                if (this.GetTestResultFromBisPief(ref this.m_BisIPIEF, fix, ref dictionary, ref flag))
+                Dictionary<string, string> dictResult = new Dictionary<string, string>();
+                bool bGroup = false;
+                if (this.GetTestResultFromBisPief(ref this.m_BisIPIEF, fix, ref dictResult, ref bGroup))
                 {
-                    if (dictionary.Count == 0)
+                    if (dictResult.Count == 0)
                     {
                         fix.Errorr = Resource.bisResultZero;
                         this.SendTip(fix.FixtureID, Leaver.Err, fix.Errorr);
@@ -783,7 +783,7 @@ namespace AutoLine
                         return false;
                     }
                     int noResultCount = 0;
-                    foreach (KeyValuePair<string, string> current in dictionary)
+                    foreach (KeyValuePair<string, string> current in dictResult)
                     {
                         // A value of "-1" counts as a cell without a result. If every cell is
                         // "-1", the result is stored for comparison, but a retry is requested
@@ -793,11 +793,11 @@ namespace AutoLine
                             noResultCount++;
                         }
                     }
-                    if (noResultCount == dictionary.Count)
+                    if (noResultCount == dictResult.Count)
                     {
-                        this.MergeTestResult(fix, dictionary);
+                        this.MergeTestResult(fix, dictResult);
                         this.PrintTestResult(fix);
-                        fix.dictBisTestResultContrast = dictionary;
+                        fix.dictBisTestResultContrast = dictResult;
                         fix.Errorr = Resource.bisResultAll_1;
                         this.SendTip(fix.FixtureID, Leaver.Err, fix.Errorr);
                         fix.BisTime = FixtureStatus.BisTimeInterval.Bis60s;
@@ -811,11 +811,11 @@ namespace AutoLine
                     // A result is accepted only when two consecutive fetches agree. A differing
                     // result is stored and retried, after 15 s if it was complete or after 60 s if
                     // some cells still had "-1".
-                    if (!this.EqualsBisTestResultContrast(fix.dictBisTestResultContrast, dictionary))
+                    if (!this.EqualsBisTestResultContrast(fix.dictBisTestResultContrast, dictResult))
                     {
-                        this.MergeTestResult(fix, dictionary);
+                        this.MergeTestResult(fix, dictResult);
                         this.PrintTestResult(fix);
-                        fix.dictBisTestResultContrast = dictionary;
+                        fix.dictBisTestResultContrast = dictResult;
                         this.SendTip(fix.FixtureID, Leaver.Warning, string.Format(Resource1.GetResultDiff, fix.GetBisTestResultCount));
                         if (noResultCount != 0)
                         {
@@ -836,7 +836,7 @@ namespace AutoLine
                     fix.BisTime = FixtureStatus.BisTimeInterval.Bis60s;
                     return false;
                 }
-                this.MergeTestResult(fix, dictionary);
+                this.MergeTestResult(fix, dictResult);
                 this.PrintTestResult(fix);
                 return true;
             }
