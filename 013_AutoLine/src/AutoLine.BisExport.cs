@@ -164,8 +164,7 @@ namespace AutoLine
             catch (Exception ex)
             {
                 this.SendTip(fix.FixtureID, Leaver.Err, string.Format(Resource1.MinCell3521Send2, ex.ToString()));
-                object result = null;
-                return result;
+                return null;
             }
         }
 
@@ -297,8 +296,7 @@ namespace AutoLine
             catch (Exception ex)
             {
                 this.SendTip(fix.FixtureID, Leaver.Err, string.Format(Resource1.MinCell3521Send3, ex.ToString()));
-                object result = null;
-                return result;
+                return null;
             }
         }
 
@@ -668,9 +666,8 @@ namespace AutoLine
                 {
                     strResult = this.GetPIEFGetResult(ref BisIPIEF, fix, listBarcode);
                 }
-                bool flag = this.AnalysisPiefBaseResult(fix, ref dictResult, strResult, ref bGroup);
+                result = this.AnalysisPiefBaseResult(fix, ref dictResult, strResult, ref bGroup);
                 LogFile.LogHit("<==GetResultFromBIS() 调用BIS接口GetResult获取结果 结束");
-                result = flag;
             }
             catch (Exception ex)
             {

@@ -393,7 +393,7 @@ namespace AutoLine
 
                 // Channel number within the device, 1-based. With FixCountEachDev = 8, fixture 10
                 // gives (9 % 8) + 1 = 2.
-                int _chlid = (((int)fix.FixtureID - 1) % _config.FixCountEachDev) + 1;
+                int _chlid = ((fix.FixtureID - 1) % _config.FixCountEachDev) + 1;
                 // Index is 0-based, so the file name and info sheet show it 1-based.
                 int _roald = fixConfig.Index + 1;
 

@@ -418,7 +418,7 @@ namespace AutoLine
             {
                 // Locked channels are left out, so the completion count below is compared against
                 // unlocked channels only.
-                Channel chl = LookForChl((int)fix.FixtureID, item);
+                Channel chl = LookForChl(fix.FixtureID, item);
                 if (!chl.Locked)
                 {
                     listChl.Add(chl);
