@@ -490,7 +490,7 @@ namespace AutoLine
             }
         }
 
-        private static string EscapeSqlValue_6(string value)
+        private static string EscapeSqlValue_AnalyticThrow(string value)
         {
             // Single quotes are doubled so the value stays inside its quoted SQL string literal.
             // Null becomes an empty string.
@@ -504,7 +504,7 @@ namespace AutoLine
             strQueryResult = string.Empty;
             // Only trays with tf_TrayStat = 1 are matched. If several rows match, the first one
             // returned is used.
-            string strStateExecute = string.Format("select Tf_BatchID from {0}.dbo.TB_Tray_index where Tf_TrayId = '{1}' and tf_TrayStat = 1", _config.DplDbName, EscapeSqlValue_6(strTf_TrayId));
+            string strStateExecute = string.Format("select Tf_BatchID from {0}.dbo.TB_Tray_index where Tf_TrayId = '{1}' and tf_TrayStat = 1", _config.DplDbName, EscapeSqlValue_AnalyticThrow(strTf_TrayId));
             try
             {
                 Common.SqlServerHelper.InitName(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd);
@@ -529,7 +529,7 @@ namespace AutoLine
         private void GetTf_CellSnFromDispatch(string strTf_TrayId, string Tf_BatchID, ref DataTable QueryResult)
         {
             string strStateExecute = string.Format("select Tf_ChannelNo,Tf_CellSn from {0}.dbo.TB_After_GradeData where Tf_TrayId = '{1}' and Tf_BatchID = '{2}'"
-                , _config.DplDbName, EscapeSqlValue_6(strTf_TrayId), EscapeSqlValue_6(Tf_BatchID));
+                , _config.DplDbName, EscapeSqlValue_AnalyticThrow(strTf_TrayId), EscapeSqlValue_AnalyticThrow(Tf_BatchID));
             try
             {
                 Common.SqlServerHelper.InitName(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd);

@@ -229,7 +229,7 @@ namespace AutoLine
         /// </summary>
         /// <param name="strValue">原始值</param>
         /// <returns>转义后的值</returns>
-        private static string EscapeSqlText_50(string strValue)
+        private static string EscapeSqlText_ChlDataBackup(string strValue)
         {
             if (string.IsNullOrEmpty(strValue))
             {
@@ -261,11 +261,11 @@ namespace AutoLine
                     int nSearchCount = 0;
                     foreach (string strTableName in MySql.GetAllTableName(((OnLineEx)this._client).SvrIP))
                     {
-                        strSql = "select test_id from h_test" + strTableName + " where test_name = '" + EscapeSqlText_50(fix.FormationName) + "' ORDER BY test_id DESC limit 1";
+                        strSql = "select test_id from h_test" + strTableName + " where test_name = '" + EscapeSqlText_ChlDataBackup(fix.FormationName) + "' ORDER BY test_id DESC limit 1";
                         if (MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql).Count > 0)
                         {
                             strSql = "select test_id from h_test" + strTableName + " where dev_uid = " + ValueValidate.MakeDevUid((byte)this.DeviceType, (int)chl.DevID)
-                                + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_name = '" + EscapeSqlText_50(fix.FormationName) + "' ORDER BY test_id DESC";
+                                + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID + " and test_name = '" + EscapeSqlText_ChlDataBackup(fix.FormationName) + "' ORDER BY test_id DESC";
 
                             nTestID = Sql.ParseUInt32(MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql), 0, "test_id");
                             if (nTestID == 0)
@@ -289,7 +289,7 @@ namespace AutoLine
                 {
                     strSql = "select test_id from test_note where dev_uid = " + ValueValidate.MakeDevUid((byte)this.DeviceType, (int)chl.DevID)
                         + " and unit_id = " + chl.UnitID + " and chl_id = " + chl.ChlID
-                        + (string.IsNullOrWhiteSpace(fix.FormationName) ? "" : " and test_name = '" + EscapeSqlText_50(fix.FormationName) + "'")
+                        + (string.IsNullOrWhiteSpace(fix.FormationName) ? "" : " and test_name = '" + EscapeSqlText_ChlDataBackup(fix.FormationName) + "'")
                         + " ORDER BY test_id DESC";
 
                     nTestID = Sql.ParseUInt32(MySqlHelper.Execute(((OnLineEx)this._client).SvrIP, strSql), 0, "test_id");

@@ -45,7 +45,7 @@ namespace AutoLine
             }
 
             //从调度数据库取数据
-            string strSql = "select start_mac from form_status_table where mac_no = '" + EscapeSqlValue_22(GetN2MacID(fix)) + "' and floor_no = " + GetN2FloorID(fix).ToString();
+            string strSql = "select start_mac from form_status_table where mac_no = '" + EscapeSqlValue_N2DplResults(GetN2MacID(fix)) + "' and floor_no = " + GetN2FloorID(fix).ToString();
             System.Data.DataView dv = null;
             // Throughout this file, QL02_SY and L52 keep the dispatch tables in SQL Server and
             // every other mode keeps them in MySQL. Each query is sent to whichever helper matches
@@ -74,7 +74,7 @@ namespace AutoLine
             if (Common.Sql.ParseInt32(dv, 0, "start_mac") == 1)
             {
                 //写数据库，开始
-                string strSql0 = "update form_status_table set start_mac = 0 where mac_no = '" + EscapeSqlValue_22(GetN2MacID(fix)) + "' and floor_no = " + GetN2FloorID(fix).ToString();
+                string strSql0 = "update form_status_table set start_mac = 0 where mac_no = '" + EscapeSqlValue_N2DplResults(GetN2MacID(fix)) + "' and floor_no = " + GetN2FloorID(fix).ToString();
                 if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
                 {
                     if (SqlServerHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql0) == -1)
@@ -210,12 +210,12 @@ namespace AutoLine
 
                 index++;
                 //以前写入的
-                string strSql1 = string.Format("select result from cell_result where battery_code ='{0}';", EscapeSqlValue_22(item.strBarcode));
+                string strSql1 = string.Format("select result from cell_result where battery_code ='{0}';", EscapeSqlValue_N2DplResults(item.strBarcode));
                 System.Data.DataView dv = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql1);
                 string strSql2 = "";
                 if (dv.Count > 0)
                 {
-                    strSql2 = string.Format("delete from cell_result where battery_code ='{0}';", EscapeSqlValue_22(item.strBarcode));
+                    strSql2 = string.Format("delete from cell_result where battery_code ='{0}';", EscapeSqlValue_N2DplResults(item.strBarcode));
                     if (MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql2) == -1)
                     {
                         fix.Errorr = string.Format(Common.Resource.Resource.AutoLineN20Send14);
@@ -227,7 +227,7 @@ namespace AutoLine
 
                 //重新写入
                 strSql2 = "insert into cell_result(tray_code,battery_code,channel,result,uploadTime) values ('"
-                    + EscapeSqlValue_22(fix.TrayCode) + "','" + EscapeSqlValue_22(item.strBarcode) + "'," + item.ChlNo.ToString() + "," + item.TestResult.ToString()
+                    + EscapeSqlValue_N2DplResults(fix.TrayCode) + "','" + EscapeSqlValue_N2DplResults(item.strBarcode) + "'," + item.ChlNo.ToString() + "," + item.TestResult.ToString()
                     + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
 
                 if (MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql2) == -1)//写入失败
@@ -256,7 +256,7 @@ namespace AutoLine
                 return true;
             }
 
-            string strSql3 = string.Format("select result from cell_result where battery_code = '{0}'", EscapeSqlValue_22(countInDb));
+            string strSql3 = string.Format("select result from cell_result where battery_code = '{0}'", EscapeSqlValue_N2DplResults(countInDb));
             if (MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql3).Count == 1)
             {
                 SendTip(fix.FixtureID, Common.Log.Leaver.PC, string.Format(Common.Resource.Resource1.AutoLineN21Send6, index));
@@ -357,7 +357,7 @@ namespace AutoLine
 
                 index++;
                 //以前写入的
-                string strSql1 = string.Format("select result from cell_result where tray_code ='{0}' and battery_code ='{1}' and channel='{2}';", EscapeSqlValue_22(fix.TrayCode), EscapeSqlValue_22(item.strBarcode), item.ChlNo);
+                string strSql1 = string.Format("select result from cell_result where tray_code ='{0}' and battery_code ='{1}' and channel='{2}';", EscapeSqlValue_N2DplResults(fix.TrayCode), EscapeSqlValue_N2DplResults(item.strBarcode), item.ChlNo);
                 System.Data.DataView dv = null;
                 if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
                 {
@@ -375,7 +375,7 @@ namespace AutoLine
                 string strSql2 = "";
                 if (iResult > 1)//删除之后进行insert操作
                 {
-                    strSql2 = string.Format("delete from cell_result where  tray_code ='{0}' and battery_code ='{1}' and channel='{2}';", EscapeSqlValue_22(fix.TrayCode), EscapeSqlValue_22(item.strBarcode), item.ChlNo);
+                    strSql2 = string.Format("delete from cell_result where  tray_code ='{0}' and battery_code ='{1}' and channel='{2}';", EscapeSqlValue_N2DplResults(fix.TrayCode), EscapeSqlValue_N2DplResults(item.strBarcode), item.ChlNo);
                     if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
                     {
                         if (SqlServerHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql2) == -1)
@@ -397,7 +397,7 @@ namespace AutoLine
 
                     //重新写入
                     strSql2 = "insert into cell_result(tray_code,battery_code,channel,result,uploadTime) values ('"
-                        + EscapeSqlValue_22(fix.TrayCode) + "','" + EscapeSqlValue_22(item.strBarcode) + "'," + item.ChlNo.ToString() + "," + item.TestResult.ToString()
+                        + EscapeSqlValue_N2DplResults(fix.TrayCode) + "','" + EscapeSqlValue_N2DplResults(item.strBarcode) + "'," + item.ChlNo.ToString() + "," + item.TestResult.ToString()
                         + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
 
                     if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
@@ -425,7 +425,7 @@ namespace AutoLine
                     // Updating the single existing row keeps it in place and refreshes only the
                     // result and the upload time.
                     strSql2 = string.Format("UPDATE cell_result SET result = {0},uploadTime = '{1}' WHERE  tray_code ='{2}' and battery_code = '{3}' and channel='{4}' ",
-                        item.TestResult.ToString(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), EscapeSqlValue_22(fix.TrayCode), EscapeSqlValue_22(item.strBarcode), item.ChlNo.ToString());
+                        item.TestResult.ToString(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), EscapeSqlValue_N2DplResults(fix.TrayCode), EscapeSqlValue_N2DplResults(item.strBarcode), item.ChlNo.ToString());
                     if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
                     {
                         //写入失败
@@ -451,7 +451,7 @@ namespace AutoLine
                 else if (iResult == 0)
                 {
                     strSql2 = "insert into cell_result(tray_code,battery_code,channel,result,uploadTime) values ('"
-                        + EscapeSqlValue_22(fix.TrayCode) + "','" + EscapeSqlValue_22(item.strBarcode) + "'," + item.ChlNo.ToString() + "," + item.TestResult.ToString()
+                        + EscapeSqlValue_N2DplResults(fix.TrayCode) + "','" + EscapeSqlValue_N2DplResults(item.strBarcode) + "'," + item.ChlNo.ToString() + "," + item.TestResult.ToString()
                         + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
                     if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
                     {
@@ -502,7 +502,7 @@ namespace AutoLine
                     string batType = Common.Step.GetFormationByStepName(fix.DictStepFile[fix.FixtureID - 1]);
                     // NormalRetest is written as 2 for a retest and 1 for a normal test.
                     strSql2 = string.Format("UPDATE cell_result SET BatTestType = '{0}',NormalRetest = {1},zyh = '{2}' WHERE  tray_code ='{3}' and  battery_code = '{4}' and channel='{5}'"
-                        , EscapeSqlValue_22(batType), fix.Retest ? "2" : "1", EscapeSqlValue_22(reSourceId), EscapeSqlValue_22(fix.TrayCode), EscapeSqlValue_22(item.strBarcode), item.ChlNo.ToString());
+                        , EscapeSqlValue_N2DplResults(batType), fix.Retest ? "2" : "1", EscapeSqlValue_N2DplResults(reSourceId), EscapeSqlValue_N2DplResults(fix.TrayCode), EscapeSqlValue_N2DplResults(item.strBarcode), item.ChlNo.ToString());
                     if (SqlServerHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql2) == -1)
                     {
                         fix.Errorr = string.Format(Common.Resource.ResourceN.AutoLineN2Tip1, reSourceId, item.ChlNo, item.strBarcode);
@@ -542,7 +542,7 @@ namespace AutoLine
                 }
             }
             string strSql3 = string.Format("select result from cell_result where  tray_code ='{0}' and  battery_code = '{1}' and channel='{2}' "
-                , EscapeSqlValue_22(fix.TrayCode), EscapeSqlValue_22(countInDb), count1);
+                , EscapeSqlValue_N2DplResults(fix.TrayCode), EscapeSqlValue_N2DplResults(countInDb), count1);
             System.Data.DataView dv2 = null;
             if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
             {
@@ -578,7 +578,7 @@ namespace AutoLine
         {
             try
             {
-                string strSql = "select * from cell_result where tray_code = '" + EscapeSqlValue_22(fix.TrayCode) + "'";
+                string strSql = "select * from cell_result where tray_code = '" + EscapeSqlValue_N2DplResults(fix.TrayCode) + "'";
                 System.Data.DataView dv = null;
                 if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
                 {
@@ -593,7 +593,7 @@ namespace AutoLine
                 // delete returned.
                 if (dv.Count > 0)
                 {
-                    strSql = "delete from cell_result where tray_code = '" + EscapeSqlValue_22(fix.TrayCode) + "'";
+                    strSql = "delete from cell_result where tray_code = '" + EscapeSqlValue_N2DplResults(fix.TrayCode) + "'";
                     int iResult = -1;
                     if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
                     {
@@ -690,7 +690,7 @@ namespace AutoLine
                     return;
 
                 string strSql = "select get_put_req from form_status_table where mac_no = '"
-                        + EscapeSqlValue_22(GetN2MacID(fix))
+                        + EscapeSqlValue_N2DplResults(GetN2MacID(fix))
                         + "' and floor_no = " + GetN2FloorID(fix).ToString();
 
                 System.Data.DataView dv = null;
@@ -834,7 +834,7 @@ namespace AutoLine
             { return; }
             LogDplHit(fix.FixtureID, Leaver.PC, string.Format(Common.Resource.Resource2.AutoLineN22LogDPT3, (int)answer, N2Define.Text(answer)));
             string strSql = "update form_status_table set get_put_ans = " + ((int)answer).ToString() + " where mac_no = '"
-                            + EscapeSqlValue_22(GetN2MacID(fix))
+                            + EscapeSqlValue_N2DplResults(GetN2MacID(fix))
                             + "' and floor_no = " + GetN2FloorID(fix).ToString();
             if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.QL02_SY || _sysConfig.sysSet.StartModee == SystemSet.StartMode.L52)
             {
@@ -860,7 +860,7 @@ namespace AutoLine
         /// <summary>
         /// 转义SQL字符串值中的单引号
         /// </summary>
-        private static string EscapeSqlValue_22(string value)
+        private static string EscapeSqlValue_N2DplResults(string value)
         {
             // Single quotes are doubled so that a value cannot end the quoted SQL literal, for
             // example O'Neil becomes O''Neil. A null value is returned as null.

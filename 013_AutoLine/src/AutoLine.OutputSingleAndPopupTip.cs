@@ -153,8 +153,8 @@ namespace AutoLine
         /// </summary>
         private void SaveToOutputSingle(string strTableName, string strFormation, int nFixID, int nChlIndexInFix, string strBarcode, string strStartTime, Channel chl, UInt32 nTestID, int btResult, List<String> listSql)
         {
-            string strFormationText = EscapeSqlText_49(strFormation);
-            string strBarcodeText = EscapeSqlText_49(strBarcode);
+            string strFormationText = EscapeSqlText_OutputSingleAndPopupTip(strFormation);
+            string strBarcodeText = EscapeSqlText_OutputSingleAndPopupTip(strBarcode);
             String strSql = "select * from " + strTableName + " where formation_name = '" + strFormationText
                 + "' and barcode = '" + strBarcodeText + "'";
             System.Data.DataView dv = MySqlHelper.Execute(this._client.SvrIP, strSql);
@@ -167,7 +167,7 @@ namespace AutoLine
             {
                 strSql = "insert into " + strTableName + " (formation_name,barcode,fix_id,fix_chl_id,dev_type,dev_id,unit_id,chl_id,test_id,result,start_time) values ('"
                     + strFormationText + "','" + strBarcodeText + "'," + nFixID + "," + (nChlIndexInFix + 1) + "," + (byte)chl.DevType + "," + chl.DevID
-                    + "," + chl.UnitID + "," + chl.ChlID + "," + nTestID + "," + btResult + ",'" + EscapeSqlText_49(strStartTime) + "')";
+                    + "," + chl.UnitID + "," + chl.ChlID + "," + nTestID + "," + btResult + ",'" + EscapeSqlText_OutputSingleAndPopupTip(strStartTime) + "')";
             }
             listSql.Add(strSql);
         }
@@ -177,7 +177,7 @@ namespace AutoLine
         /// Backslashes are doubled first so the quote escaping is not undone. Null stays null, and
         /// string concatenation then writes it as an empty string.
         /// </summary>
-        private static string EscapeSqlText_49(string value)
+        private static string EscapeSqlText_OutputSingleAndPopupTip(string value)
         {
             if (value == null)
             {
@@ -205,9 +205,9 @@ namespace AutoLine
             {
                 // Reason and remarks are converted to UTF-8 text before escaping, so escaping acts
                 // on the converted string.
-                strSql = "update " + strTableName_2 + " set tray = '" + EscapeSqlText_49(stosinfo.TrayCode)
-                    + "',  chl_ng_reason = '" + EscapeSqlText_49(StrChg.UnicodeToUtf8Str(stosinfo.strChlNgReason))
-                    + "',  chl_remarks = '" + EscapeSqlText_49(StrChg.UnicodeToUtf8Str(stosinfo.strChlRemarks))
+                strSql = "update " + strTableName_2 + " set tray = '" + EscapeSqlText_OutputSingleAndPopupTip(stosinfo.TrayCode)
+                    + "',  chl_ng_reason = '" + EscapeSqlText_OutputSingleAndPopupTip(StrChg.UnicodeToUtf8Str(stosinfo.strChlNgReason))
+                    + "',  chl_remarks = '" + EscapeSqlText_OutputSingleAndPopupTip(StrChg.UnicodeToUtf8Str(stosinfo.strChlRemarks))
                     + "' where dev_type = '" + (byte)chl.DevType + "' and dev_id = '" + chl.DevID
                     + "' and unit_id = '" + chl.UnitID + "' and chl_id = '" + chl.ChlID + "' and test_id = '" + nTestID + "'";
             }
@@ -215,8 +215,8 @@ namespace AutoLine
             {
                 strSql = "insert into " + strTableName_2 + " (dev_type,dev_id,unit_id,chl_id,test_id,tray,end_time,chl_ng_reason,chl_remarks) values ('"
                     + (byte)chl.DevType + "','" + chl.DevID + "','" + chl.UnitID + "','" + chl.ChlID + "','" + nTestID + "','"
-                    + EscapeSqlText_49(stosinfo.TrayCode) + "','" + EscapeSqlText_49(stosinfo.strEndTime) + "','" + EscapeSqlText_49(StrChg.UnicodeToUtf8Str(stosinfo.strChlNgReason))
-                    + "','" + EscapeSqlText_49(StrChg.UnicodeToUtf8Str(stosinfo.strChlRemarks)) + "')";
+                    + EscapeSqlText_OutputSingleAndPopupTip(stosinfo.TrayCode) + "','" + EscapeSqlText_OutputSingleAndPopupTip(stosinfo.strEndTime) + "','" + EscapeSqlText_OutputSingleAndPopupTip(StrChg.UnicodeToUtf8Str(stosinfo.strChlNgReason))
+                    + "','" + EscapeSqlText_OutputSingleAndPopupTip(StrChg.UnicodeToUtf8Str(stosinfo.strChlRemarks)) + "')";
             }
 
             listSql.Add(strSql);

@@ -275,7 +275,7 @@ namespace AutoLine
 					TableName = "step_vol_data1_" + DateTime.Today.AddMonths(-i).ToString("yyyyMM");
 					if (CheckTableExist(TableName))
 					{
-						strSql = "select * from " + TableName + " where test_name = '" + EscapeSqlText_18(FormationName) + "'";
+						strSql = "select * from " + TableName + " where test_name = '" + EscapeSqlText_PrtStatisticsAndDbfTables(FormationName) + "'";
 
                         // The search stops at the first existing table that has rows for this test
                         // name.
@@ -288,7 +288,7 @@ namespace AutoLine
 
 				// If no month matched, TableName is left as the last name tried, eleven months
 				// back. The update is queued against that table anyway.
-				strSql = "update " + TableName + " set result = " + nResult.ToString() + " where test_name = '" + EscapeSqlText_18(FormationName) + "' and unit_id = " + chl.UnitID.ToString() + " and chl_id = " + chl.ChlID.ToString() + ";";
+				strSql = "update " + TableName + " set result = " + nResult.ToString() + " where test_name = '" + EscapeSqlText_PrtStatisticsAndDbfTables(FormationName) + "' and unit_id = " + chl.UnitID.ToString() + " and chl_id = " + chl.ChlID.ToString() + ";";
 				// The statement is only queued here. Running listSql is left to the caller.
 				listSql.Add(strSql);
 
@@ -301,7 +301,7 @@ namespace AutoLine
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private static string EscapeSqlText_18(string value)
+        private static string EscapeSqlText_PrtStatisticsAndDbfTables(string value)
         {
             if (value == null)
             {
@@ -599,14 +599,14 @@ namespace AutoLine
                     // A record is skipped when a row already exists with the same test name, step,
                     // fixture and fixture channel. Only the first fault per channel and step is
                     // ever inserted, even if seqid differs.
-                    string sql = "select * from " + strTableName + " where test_name = '" + EscapeSqlText_18(tempPrt.TestName) + "' and step_id = " + tempPrt.StepID.ToString() + " and fix_id = " + tempPrt.FixID.ToString() + " and fix_chl_id = " + tempPrt.FixChlId.ToString() + "";
+                    string sql = "select * from " + strTableName + " where test_name = '" + EscapeSqlText_PrtStatisticsAndDbfTables(tempPrt.TestName) + "' and step_id = " + tempPrt.StepID.ToString() + " and fix_id = " + tempPrt.FixID.ToString() + " and fix_chl_id = " + tempPrt.FixChlId.ToString() + "";
                     // This runs one query per record, at build time, before any inserts from this
                     // batch are executed. Two records for the same key in one batch are therefore
                     // both inserted.
                     if (MySqlHelper.Execute(((OnLineEx)_client).SvrIP, sql, false).Count <= 0)
                     {
                         sql = "insert into " + strTableName + " (test_id,test_name,prtcode,seqid,fix_id,fix_chl_id,dev_type,dev_id,unit_id,chl_id,step_id,barcode,volt,current,prt_time,prtresion)" +
-                              " values (" + tempPrt.TestId.ToString() + ",'" + EscapeSqlText_18(tempPrt.TestName.ToString()) + "'," + tempPrt.PrtCode.ToString() + "," + tempPrt.SeqID.ToString() + "," + tempPrt.FixID.ToString() + "," + tempPrt.FixChlId.ToString() + "," + tempPrt.DevType.ToString() + "," + tempPrt.DevID.ToString() + "," + tempPrt.UnitID.ToString() + "," + tempPrt.ChlID.ToString() + "," + tempPrt.StepID.ToString() + ",'" + EscapeSqlText_18(tempPrt.BarCode.ToString()) + "'," + tempPrt.Volt.ToString() + "," + tempPrt.Current.ToString() + ",'" + EscapeSqlText_18(tempPrt.TestTime.ToString()) + "','" + EscapeSqlText_18(tempPrt.PrtReason) + "')";
+                              " values (" + tempPrt.TestId.ToString() + ",'" + EscapeSqlText_PrtStatisticsAndDbfTables(tempPrt.TestName.ToString()) + "'," + tempPrt.PrtCode.ToString() + "," + tempPrt.SeqID.ToString() + "," + tempPrt.FixID.ToString() + "," + tempPrt.FixChlId.ToString() + "," + tempPrt.DevType.ToString() + "," + tempPrt.DevID.ToString() + "," + tempPrt.UnitID.ToString() + "," + tempPrt.ChlID.ToString() + "," + tempPrt.StepID.ToString() + ",'" + EscapeSqlText_PrtStatisticsAndDbfTables(tempPrt.BarCode.ToString()) + "'," + tempPrt.Volt.ToString() + "," + tempPrt.Current.ToString() + ",'" + EscapeSqlText_PrtStatisticsAndDbfTables(tempPrt.TestTime.ToString()) + "','" + EscapeSqlText_PrtStatisticsAndDbfTables(tempPrt.PrtReason) + "')";
                         sqls.Add(sql);
                     }
                 }

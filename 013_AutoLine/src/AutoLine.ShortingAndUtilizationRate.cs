@@ -698,7 +698,7 @@ namespace AutoLine
                 List<FixtureConfig> listfix = _config.GetChlConfig(fix.FixtureID - 1);
 
                 string strTableName = "DevUtilizationRate" + DateTime.Now.ToString("_yyyyMM");
-                string sqlTable = "select *from " + strTableName + " where formation_name = '" + EscapeSqlValue_26(fix.FormationName) + "' limit 1";
+                string sqlTable = "select *from " + strTableName + " where formation_name = '" + EscapeSqlValue_ShortingAndUtilizationRate(fix.FormationName) + "' limit 1";
                 if (MySqlHelper.Execute(_client.SvrIP, sqlTable, false).Count < 1)
                 {
                     return;
@@ -732,8 +732,8 @@ namespace AutoLine
                     }
 
                     //当前夹具当前通道的数据导出时间
-                    string sql = "update " + strTableName + " set end_time = '" + EscapeSqlValue_26(strEndTime) + "' where formation_name = '"
-                                + EscapeSqlValue_26(fix.FormationName) + "' and dev_id = " + chl.DevID + " and unit_id = " + chl.UnitID 
+                    string sql = "update " + strTableName + " set end_time = '" + EscapeSqlValue_ShortingAndUtilizationRate(strEndTime) + "' where formation_name = '"
+                                + EscapeSqlValue_ShortingAndUtilizationRate(fix.FormationName) + "' and dev_id = " + chl.DevID + " and unit_id = " + chl.UnitID 
                                 + " and chl_id = " + chl.ChlID + " and fix_id = " + fix.FixtureID + " and fix_chl_id = " + (value.Index + 1);
                     listSql.Add(sql);
                 }
@@ -761,15 +761,15 @@ namespace AutoLine
             //当前夹具当前通道的数据导出时间
             string strSql = "insert into " + strTableName
                         + " (formation_name,barcode,fix_id,fix_chl_id,dev_type,dev_id,unit_id,chl_id,test_id,sn,start_time) values ('"
-                        + EscapeSqlValue_26(strFormation) + "','" + EscapeSqlValue_26(strBarcode) + "'," + nFixID + "," + nChlIndexInFix + "," + (byte)chl.DevType + "," + chl.DevID + "," + chl.UnitID + "," + chl.ChlID + ","
-                        + nTestID + ",'" + EscapeSqlValue_26(strSN) + "','" + EscapeSqlValue_26(strStartTime) + "')";
+                        + EscapeSqlValue_ShortingAndUtilizationRate(strFormation) + "','" + EscapeSqlValue_ShortingAndUtilizationRate(strBarcode) + "'," + nFixID + "," + nChlIndexInFix + "," + (byte)chl.DevType + "," + chl.DevID + "," + chl.UnitID + "," + chl.ChlID + ","
+                        + nTestID + ",'" + EscapeSqlValue_ShortingAndUtilizationRate(strSN) + "','" + EscapeSqlValue_ShortingAndUtilizationRate(strStartTime) + "')";
             listSql.Add(strSql);
         }
 
         /// <summary>
         /// 转义SQL字符串值
         /// </summary>
-        private static string EscapeSqlValue_26(string value)
+        private static string EscapeSqlValue_ShortingAndUtilizationRate(string value)
         {
             if (value == null)
                 return value;

@@ -27,7 +27,7 @@ namespace AutoLine
         /// quotes so the value can sit inside a quoted SQL literal. Null stays null, so a null
         /// value reaches the query text as an empty literal.
         /// </summary>
-        private static string EscapeSqlText_24(string value, bool bBackslashEscaped = false)
+        private static string EscapeSqlText_SqlExport(string value, bool bBackslashEscaped = false)
         {
             if (value == null)
             {
@@ -103,7 +103,7 @@ namespace AutoLine
                 }
                 // The barcode must select exactly one row. Zero rows and more than one row are
                 // both treated as failure.
-                string sql = string.Format("SELECT * FROM {0} WHERE TrayBarcode = '{1}'", tableName, EscapeSqlText_24(trayBarcode));
+                string sql = string.Format("SELECT * FROM {0} WHERE TrayBarcode = '{1}'", tableName, EscapeSqlText_SqlExport(trayBarcode));
                 DataView dv = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, sql, "");
                 if (dv == null || dv.Count == 0)
                 {
@@ -418,20 +418,20 @@ namespace AutoLine
                     // Start and end times always come from the first schedule row, whichever layer
                     // is being written.
                     sql = string.Format("UPDATE sc_barcode_table SET ICStartTime = '{0}',", fix.ListScheduleData[0].StartTime);
-                    sql += string.Format("ICFinishTime = '{0}',ICScheduleFileName = '{1}',", fix.ListScheduleData[0].EndTime, EscapeSqlText_24(dbfData.strSchedule));
-                    sql += string.Format("ICProcessDataPath = '{0}',ICTEST_NAME = '{1}',ICMACHINE_NO = '{2}',", EscapeSqlText_24(dbfData.strPath, true), EscapeSqlText_24(dbfData.strTestName), EscapeSqlText_24(dbfData.strMachineID));
-                    sql += string.Format("ICDEVICE_NO = '{0}',ICZONE_NO = '{1}',ICProcessDataFileName = '{2}',", EscapeSqlText_24(dbfData.strDevNo), EscapeSqlText_24(dbfData.strZoneNo), EscapeSqlText_24(dbfData.strFileName));
-                    sql += string.Format("ICCELL_COUNT_TEST = '{0}',ICCells = '{1}' ", EscapeSqlText_24(dbfData.strCellCount), EscapeSqlText_24(dbfData.strCellData));
-                    sql += string.Format("WHERE TrayBarCode = '{0}'", EscapeSqlText_24(trayBarcode));
+                    sql += string.Format("ICFinishTime = '{0}',ICScheduleFileName = '{1}',", fix.ListScheduleData[0].EndTime, EscapeSqlText_SqlExport(dbfData.strSchedule));
+                    sql += string.Format("ICProcessDataPath = '{0}',ICTEST_NAME = '{1}',ICMACHINE_NO = '{2}',", EscapeSqlText_SqlExport(dbfData.strPath, true), EscapeSqlText_SqlExport(dbfData.strTestName), EscapeSqlText_SqlExport(dbfData.strMachineID));
+                    sql += string.Format("ICDEVICE_NO = '{0}',ICZONE_NO = '{1}',ICProcessDataFileName = '{2}',", EscapeSqlText_SqlExport(dbfData.strDevNo), EscapeSqlText_SqlExport(dbfData.strZoneNo), EscapeSqlText_SqlExport(dbfData.strFileName));
+                    sql += string.Format("ICCELL_COUNT_TEST = '{0}',ICCells = '{1}' ", EscapeSqlText_SqlExport(dbfData.strCellCount), EscapeSqlText_SqlExport(dbfData.strCellData));
+                    sql += string.Format("WHERE TrayBarCode = '{0}'", EscapeSqlText_SqlExport(trayBarcode));
                 }
                 else if (fix.FormOrCap == 2)
                 {
                     sql = string.Format("UPDATE sc_barcode_table SET AGStartTime = '{0}',", fix.ListScheduleData[0].StartTime);
-                    sql += string.Format("AGFinishTime = '{0}',AGScheduleFileName = '{1}',", fix.ListScheduleData[0].EndTime, EscapeSqlText_24(dbfData.strSchedule));
-                    sql += string.Format("AGProcessDataPath = '{0}',AGTEST_NAME = '{1}',AGMACHINE_NO = '{2}',", EscapeSqlText_24(dbfData.strPath, true), EscapeSqlText_24(dbfData.strTestName), EscapeSqlText_24(dbfData.strMachineID));
-                    sql += string.Format("AGDEVICE_NO = '{0}',AGZONE_NO = '{1}',AGProcessDataFileName = '{2}',", EscapeSqlText_24(dbfData.strDevNo), EscapeSqlText_24(dbfData.strZoneNo), EscapeSqlText_24(dbfData.strFileName));
-                    sql += string.Format("AGCELL_COUNT_TEST = '{0}',AGCells = '{1}' ", EscapeSqlText_24(dbfData.strCellCount), EscapeSqlText_24(dbfData.strCellData));
-                    sql += string.Format("WHERE TrayBarCode = '{0}'", EscapeSqlText_24(trayBarcode));
+                    sql += string.Format("AGFinishTime = '{0}',AGScheduleFileName = '{1}',", fix.ListScheduleData[0].EndTime, EscapeSqlText_SqlExport(dbfData.strSchedule));
+                    sql += string.Format("AGProcessDataPath = '{0}',AGTEST_NAME = '{1}',AGMACHINE_NO = '{2}',", EscapeSqlText_SqlExport(dbfData.strPath, true), EscapeSqlText_SqlExport(dbfData.strTestName), EscapeSqlText_SqlExport(dbfData.strMachineID));
+                    sql += string.Format("AGDEVICE_NO = '{0}',AGZONE_NO = '{1}',AGProcessDataFileName = '{2}',", EscapeSqlText_SqlExport(dbfData.strDevNo), EscapeSqlText_SqlExport(dbfData.strZoneNo), EscapeSqlText_SqlExport(dbfData.strFileName));
+                    sql += string.Format("AGCELL_COUNT_TEST = '{0}',AGCells = '{1}' ", EscapeSqlText_SqlExport(dbfData.strCellCount), EscapeSqlText_SqlExport(dbfData.strCellData));
+                    sql += string.Format("WHERE TrayBarCode = '{0}'", EscapeSqlText_SqlExport(trayBarcode));
                 }
                 // ExecuteNonQuery returning -1 is treated as failure and retried every 500 ms, at
                 // most 11 times. Zero affected rows counts as success.
@@ -686,7 +686,7 @@ namespace AutoLine
                     }
                     else
                     {
-                        string strSql = string.Format("SELECT {0} FROM {1} WHERE TrayBarcode = '{2}'", colName, tableName, EscapeSqlText_24(barcode));
+                        string strSql = string.Format("SELECT {0} FROM {1} WHERE TrayBarcode = '{2}'", colName, tableName, EscapeSqlText_SqlExport(barcode));
                         DataView dv = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, strSql, "");
                         if (dv == null || dv.Count == 0)
                         {
@@ -779,7 +779,7 @@ namespace AutoLine
                     }
                     // Unlike the data update, this always uses fix.TrayCode, not the per-layer
                     // tray list. A failed write is neither retried nor reported.
-                    sql = string.Format("UPDATE sc_barcode_table SET {0} = '{1}' WHERE TrayBarCode = '{2}'", colName, EscapeSqlText_24(strMarking), EscapeSqlText_24(fix.TrayCode));
+                    sql = string.Format("UPDATE sc_barcode_table SET {0} = '{1}' WHERE TrayBarCode = '{2}'", colName, EscapeSqlText_SqlExport(strMarking), EscapeSqlText_SqlExport(fix.TrayCode));
                     MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, sql);
                 }
             }

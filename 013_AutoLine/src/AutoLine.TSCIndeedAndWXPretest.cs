@@ -83,7 +83,7 @@ namespace AutoLine
                 // not fixed to channel slots.
                 strLockSatus = strLockSatus.TrimEnd(new char[] { ',' });
 
-                string strInsertDpl = string.Format("update sc_barcode_table set FixtureNO_LockChannel = '{0}' where TrayBarcode = '{1}'", EscapeSqlText_39(strLockSatus), EscapeSqlText_39(traycode));
+                string strInsertDpl = string.Format("update sc_barcode_table set FixtureNO_LockChannel = '{0}' where TrayBarcode = '{1}'", EscapeSqlText_TSCIndeedAndWXPretest(strLockSatus), EscapeSqlText_TSCIndeedAndWXPretest(traycode));
                 Common.MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strInsertDpl);
 
             }
@@ -97,7 +97,7 @@ namespace AutoLine
         /// <summary>
         /// 转义写入SQL语句的文本
         /// </summary>
-        private static string EscapeSqlText_39(string value)
+        private static string EscapeSqlText_TSCIndeedAndWXPretest(string value)
         {
             if (value == null)
             {
@@ -300,14 +300,14 @@ namespace AutoLine
             {
                 foreach (TscIndeedData item in listData)
                 {
-                    string sqlSel = "select * from " + strTableName + " where test_name = '" + EscapeSqlText_39(item.FormName) + "'";
+                    string sqlSel = "select * from " + strTableName + " where test_name = '" + EscapeSqlText_TSCIndeedAndWXPretest(item.FormName) + "'";
                     // A row is queued only when the table holds no row with this test_name. Once
                     // any earlier batch for a formation name has been written, every later row for
                     // that name is skipped. Inserts still waiting in the queue do not count,
                     // because the check only sees committed rows.
                     if (Common.MySqlHelper.Execute(_config.SQLDplIP, _config.SQLDplDbName, _config.SQLDplUserName, _config.SQLDplPwd, _config.nSQLDplPort.ToString(), sqlSel, "").Count <= 0)
                     {
-                        sqlSel = "insert into " + strTableName + " (FixtureNO,ChannelNO,StepNO,StepName,Barcode,StartVoL,StartVoLAux,StartCur,Start_contact_resistance,EndVoL,EndVoLAux,EndCur,End_contact_resistance,test_name) values (" + item.FixtureNO.ToString() + "," + item.ChannelNO.ToString() + "," + item.StepNO.ToString() + ",'" + EscapeSqlText_39(item.StepName) + "','" + EscapeSqlText_39(item.Barcode) + "'," + item.StartVoL.ToString() + "," + item.StartVoLAux.ToString() + "," + item.StartCur.ToString() + "," + item.Start_contact_resistance.ToString() + "," + item.EndVoL.ToString() + "," + item.EndVoLAux.ToString() + "," + item.EndCur.ToString() + "," + item.End_contact_resistance.ToString() + ",'" + EscapeSqlText_39(item.FormName) + "')";
+                        sqlSel = "insert into " + strTableName + " (FixtureNO,ChannelNO,StepNO,StepName,Barcode,StartVoL,StartVoLAux,StartCur,Start_contact_resistance,EndVoL,EndVoLAux,EndCur,End_contact_resistance,test_name) values (" + item.FixtureNO.ToString() + "," + item.ChannelNO.ToString() + "," + item.StepNO.ToString() + ",'" + EscapeSqlText_TSCIndeedAndWXPretest(item.StepName) + "','" + EscapeSqlText_TSCIndeedAndWXPretest(item.Barcode) + "'," + item.StartVoL.ToString() + "," + item.StartVoLAux.ToString() + "," + item.StartCur.ToString() + "," + item.Start_contact_resistance.ToString() + "," + item.EndVoL.ToString() + "," + item.EndVoLAux.ToString() + "," + item.EndCur.ToString() + "," + item.End_contact_resistance.ToString() + ",'" + EscapeSqlText_TSCIndeedAndWXPretest(item.FormName) + "')";
                         listInsertSql.Add(sqlSel);
                     }
                 }

@@ -412,7 +412,7 @@ namespace AutoLine
                     tableName = _config.CapData;
                 }
                 //查是否有这个名字的数据
-                string sqlSel = string.Format("select *from {0} where test_name = '{1}';", tableName, EscapeSqlText_5(fix.FormationName));
+                string sqlSel = string.Format("select *from {0} where test_name = '{1}';", tableName, EscapeSqlText_WTTAndWLDExport(fix.FormationName));
                 System.Data.DataView dataBack = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, sqlSel, false);
                 if (dataBack.Count > 0)
                 {
@@ -443,7 +443,7 @@ namespace AutoLine
                     foreach (var item in listChl)
                     {
                         sql = string.Format("update `{0}` set ", _config.FromData);
-                        sql = sql + " SN = '" + EscapeSqlText_5(stepinfo.SN) + "', test_Starttime = '" + item.StartTime + "', test_Endtime = '" + item.EndTime
+                        sql = sql + " SN = '" + EscapeSqlText_WTTAndWLDExport(stepinfo.SN) + "', test_Starttime = '" + item.StartTime + "', test_Endtime = '" + item.EndTime
                         + "', StartVolt = " + item.StartVolt + ", EndVolt = " + item.EndVolt + ",";
                         foreach (var formatOStepitem in _config.DicFromStep)
                         {
@@ -494,7 +494,7 @@ namespace AutoLine
                             }
                         }
                         sql = sql.Remove(sql.Length - 1, 1);
-                        sql += string.Format(" where test_name = '{0}' and BarCode = '{1}' and Dev_Unit_Chl = '{2}'", EscapeSqlText_5(fix.FormationName), EscapeSqlText_5(item.BarCode), item.Dev_uint_Chl);
+                        sql += string.Format(" where test_name = '{0}' and BarCode = '{1}' and Dev_Unit_Chl = '{2}'", EscapeSqlText_WTTAndWLDExport(fix.FormationName), EscapeSqlText_WTTAndWLDExport(item.BarCode), item.Dev_uint_Chl);
                         MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, sql);
                     }
                 }
@@ -503,7 +503,7 @@ namespace AutoLine
                     foreach (var item in listChl)
                     {
                         sql = string.Format("update `{0}` set ", _config.CapData);
-                        sql = sql + " SN = '" + EscapeSqlText_5(stepinfo.SN) + "', test_Starttime = '" + item.StartTime + "', test_Endtime = '" + item.EndTime + "', DCIR = " + item.DCir + ",";
+                        sql = sql + " SN = '" + EscapeSqlText_WTTAndWLDExport(stepinfo.SN) + "', test_Starttime = '" + item.StartTime + "', test_Endtime = '" + item.EndTime + "', DCIR = " + item.DCir + ",";
                         foreach (var outptiOStepitem in _config.DicCapStep)
                         {
                             if (outptiOStepitem.Value.Item1)
@@ -568,7 +568,7 @@ namespace AutoLine
                             }
                         }
                         sql = sql.Remove(sql.Length - 1, 1);
-                        sql += string.Format(" where test_name = '{0}' and BarCode = '{1}' and Dev_Unit_Chl = '{2}'", EscapeSqlText_5(fix.FormationName), EscapeSqlText_5(item.BarCode), item.Dev_uint_Chl);
+                        sql += string.Format(" where test_name = '{0}' and BarCode = '{1}' and Dev_Unit_Chl = '{2}'", EscapeSqlText_WTTAndWLDExport(fix.FormationName), EscapeSqlText_WTTAndWLDExport(item.BarCode), item.Dev_uint_Chl);
                         MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, sql);
                     }
                 }
@@ -594,7 +594,7 @@ namespace AutoLine
                     sql += string.Format("`{0}` VALUES ", _config.FromData);
                     foreach (var item in listChl)
                     {
-                        sql = sql + "('" + item.Dev_uint_Chl + "','" + EscapeSqlText_5(item.BarCode) + "','" + EscapeSqlText_5(stepinfo.SN) + "','" + item.StartTime + "','" + item.EndTime + "','" + item.StartVolt + "','" + item.EndVolt + "','";
+                        sql = sql + "('" + item.Dev_uint_Chl + "','" + EscapeSqlText_WTTAndWLDExport(item.BarCode) + "','" + EscapeSqlText_WTTAndWLDExport(stepinfo.SN) + "','" + item.StartTime + "','" + item.EndTime + "','" + item.StartVolt + "','" + item.EndVolt + "','";
                         foreach (var formatOStepitem in _config.DicFromStep)
                         {
                             if (formatOStepitem.Value.Item1)
@@ -644,7 +644,7 @@ namespace AutoLine
                                 sql += "null','";
                             }
                         }
-                        sql = sql + EscapeSqlText_5(fix.FormationName) + "' ";
+                        sql = sql + EscapeSqlText_WTTAndWLDExport(fix.FormationName) + "' ";
                         sql = sql + "),";
                     }
                 }
@@ -653,7 +653,7 @@ namespace AutoLine
                     sql += string.Format("`{0}` VALUES ", _config.CapData);
                     foreach (var item in listChl)
                     {
-                        sql = sql + "('" + item.Dev_uint_Chl + "','" + EscapeSqlText_5(item.BarCode) + "','" + EscapeSqlText_5(stepinfo.SN) + "','" + item.StartTime + "','" + item.EndTime
+                        sql = sql + "('" + item.Dev_uint_Chl + "','" + EscapeSqlText_WTTAndWLDExport(item.BarCode) + "','" + EscapeSqlText_WTTAndWLDExport(stepinfo.SN) + "','" + item.StartTime + "','" + item.EndTime
                        + "','" + item.DCir + "','";
                         foreach (var outptiOStepitem in _config.DicCapStep)
                         {
@@ -718,7 +718,7 @@ namespace AutoLine
                                 sql += "null','";
                             }
                         }
-                        sql = sql + EscapeSqlText_5(fix.FormationName) + "' ";
+                        sql = sql + EscapeSqlText_WTTAndWLDExport(fix.FormationName) + "' ";
                         sql = sql + "),";
                     }
                 }
@@ -914,7 +914,7 @@ namespace AutoLine
         /// <summary>
         /// SQL字符串转义
         /// </summary>
-        private static string EscapeSqlText_5(string value)
+        private static string EscapeSqlText_WTTAndWLDExport(string value)
         {
             if (value == null)
             {

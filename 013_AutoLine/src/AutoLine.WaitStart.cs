@@ -729,7 +729,7 @@ namespace AutoLine
                 uDevID = GetZwjDevID(iFixID, devConfig[0].DevID);
                 // The test name is escaped before being placed inside single quotes in the SQL
                 // text.
-                string strSafeTestName = EscapeSqlValue_36(strTestName);
+                string strSafeTestName = EscapeSqlValue_WaitStart(strTestName);
                 // Servers from version 0x800 split h_test across several tables. The search stops
                 // at the first table that returns any rows, even if none of them carries the
                 // marker.
@@ -792,7 +792,7 @@ namespace AutoLine
                 return false;
             }
         }
-        private static string EscapeSqlValue_36(string strValue)//转义SQL字符串值中的特殊字符
+        private static string EscapeSqlValue_WaitStart(string strValue)//转义SQL字符串值中的特殊字符
         {
             if (strValue == null)
             {

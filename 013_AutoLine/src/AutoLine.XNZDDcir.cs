@@ -630,7 +630,7 @@ namespace AutoLine
 
             // Existing rows for the formation switch to updating, so a retest overwrites per
             // module instead of adding rows.
-            string sql = string.Format("select *from {0} where formationName = '{1}';", strTableName, EscapeSqlText_20(fix.FormationName));
+            string sql = string.Format("select *from {0} where formationName = '{1}';", strTableName, EscapeSqlText_XNZDDcir(fix.FormationName));
             var dv = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, sql, "");
             if (dv.Count > 0)
             {
@@ -643,7 +643,7 @@ namespace AutoLine
 
         }
 
-        private static string EscapeSqlText_20(string value)
+        private static string EscapeSqlText_XNZDDcir(string value)
         {
             if (value == null)
             {
@@ -676,7 +676,7 @@ namespace AutoLine
                     // A row is matched by formation, device, channel and module. A module with no
                     // row yet is not added by an update.
                     sqlAdd += string.Format(" where formationName = '{0}' and dev_no = '{1}' and ch_no = '{2}' and module_no = '{3}'",
-                        EscapeSqlText_20(fix.FormationName), EscapeSqlText_20(item.strDev), EscapeSqlText_20(item.strChl), EscapeSqlText_20(item.module_no));
+                        EscapeSqlText_XNZDDcir(fix.FormationName), EscapeSqlText_XNZDDcir(item.strDev), EscapeSqlText_XNZDDcir(item.strChl), EscapeSqlText_XNZDDcir(item.module_no));
 
                     if (MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, sqlAdd, null) == -1)
                     {
@@ -712,8 +712,8 @@ namespace AutoLine
                     sqlAdd = sqlAdd + "(" + item.strDev + ",";
                     sqlAdd = sqlAdd + item.strChl + ",'";
                     sqlAdd = sqlAdd + item.module_no + "','";
-                    sqlAdd = sqlAdd + EscapeSqlText_20(item.strBarCode) + "','";
-                    sqlAdd = sqlAdd + EscapeSqlText_20(item.strEndTime) + "','";
+                    sqlAdd = sqlAdd + EscapeSqlText_XNZDDcir(item.strBarCode) + "','";
+                    sqlAdd = sqlAdd + EscapeSqlText_XNZDDcir(item.strEndTime) + "','";
                     sqlAdd = sqlAdd + item.strResult + "','";
                     sqlAdd = sqlAdd + item.strV + "','";
                     sqlAdd = sqlAdd + item.strVResult + "','";
@@ -725,7 +725,7 @@ namespace AutoLine
                     sqlAdd = sqlAdd + item.strDiffDCIRResult + "','";
                     sqlAdd = sqlAdd + item.strDCIRDiscreteValue + "','";
                     sqlAdd = sqlAdd + item.strDCIRDiscreteResult + "','";
-                    sqlAdd = sqlAdd + EscapeSqlText_20(fix.FormationName) + "'),";
+                    sqlAdd = sqlAdd + EscapeSqlText_XNZDDcir(fix.FormationName) + "'),";
                 }
                 // Removes the comma after the last row tuple.
                 sqlAdd = sqlAdd.TrimEnd(new char[] { ',' });
@@ -763,7 +763,7 @@ namespace AutoLine
             try
             {
                 string strDB = @"SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA ";
-                strDB += "= '" + EscapeSqlText_20(_config.DplDbName) + "' AND TABLE_NAME LIKE '" + EscapeSqlText_20(strTable) + "%' ORDER BY table_name DESC";
+                strDB += "= '" + EscapeSqlText_XNZDDcir(_config.DplDbName) + "' AND TABLE_NAME LIKE '" + EscapeSqlText_XNZDDcir(strTable) + "%' ORDER BY table_name DESC";
 
                 DataView dv = MySqlHelper.Execute(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, strDB, "");
 

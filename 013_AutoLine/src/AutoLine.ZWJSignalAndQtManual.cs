@@ -46,12 +46,12 @@ namespace AutoLine
             foreach (string trayCode in listTrayCode)
             {
                 strSql = string.Format("UPDATE sc_barcode_table SET DataReady = '{0}' ", 1);
-                strSql += string.Format("WHERE TrayBarCode = '{0}'", EscapeSqlValue_25(trayCode));
+                strSql += string.Format("WHERE TrayBarCode = '{0}'", EscapeSqlValue_ZWJSignalAndQtManual(trayCode));
                 Common.MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, _config.DplPort, strSql);
             }
         }
 
-        private static string EscapeSqlValue_25(string value)
+        private static string EscapeSqlValue_ZWJSignalAndQtManual(string value)
         {
             if (value == null)
             {
