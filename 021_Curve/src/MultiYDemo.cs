@@ -106,7 +106,7 @@ namespace Curve
 
         public event CurverSelectChangeHandle CurverSelectChangeEvent;
 
-        public new event ValmeDex.ValmeDexControl.ZoomEventHandler ZoomEvent;
+        public new event ValmeDex.ZedGraphControl.ZoomEventHandler ZoomEvent;
 
         public event LineClickHandle OnLineClick;
 
@@ -167,7 +167,7 @@ namespace Curve
 
             int bCurveCount = curverItem.YName.Count;
 
-            InitValmeDex(curverItem);
+            InitZedGraph(curverItem);
 
 
 
@@ -202,7 +202,7 @@ namespace Curve
             GraphPane.Chart.Fill = new ValmeDex.Fill(curverItem.BackColor);
 
             // AxisChange is called after all axes exist, so the layout includes Y3 and Y4.
-            ValmeDexControl.AxisChange();
+            ZedGraphControl.AxisChange();
         }
 
         public void RefreshLanguage()
@@ -285,7 +285,7 @@ namespace Curve
         {
             if (disposing)
             {
-                ValmeDexControl.Dispose();
+                ZedGraphControl.Dispose();
             }
         }
         #endregion Dispose
@@ -296,7 +296,7 @@ namespace Curve
         /// Sets up X as a time axis when the name contains the localized time text. That also marks
         /// X as ordered, which AddLineItem passes to AddCurve.
         /// </summary>
-        private void InitValmeDex(CurverItem curverItem)
+        private void InitZedGraph(CurverItem curverItem)
         {
             string strXName = curverItem.XName;
             if (!string.IsNullOrWhiteSpace(curverItem.CustomXName))
@@ -305,19 +305,19 @@ namespace Curve
             }
 
             GraphPane pane = GraphPane;
-            ValmeDexControl.IsShowCursorValues = false;
-            ValmeDexControl.IsZoomOnMouseCenter = true;
+            ZedGraphControl.IsShowCursorValues = false;
+            ZedGraphControl.IsZoomOnMouseCenter = true;
 
-            ValmeDexControl.MouseDoubleClick += new MouseEventHandler(valmeDexControl_MouseDoubleClick);
-            ValmeDexControl.MouseClick += new MouseEventHandler(valmeDexControl_MouseClick);
-            ValmeDexControl.MouseMove += new MouseEventHandler(valmeDexControl_MouseMove);
-            ValmeDexControl.MouseLeave += new EventHandler(valmeDexControl_MouseLeave);
-            ValmeDexControl.Cursor = Cursors.Hand;
-            ValmeDexControl.KeyDown += new KeyEventHandler(valmeDexControl_KeyDown);
-            ValmeDexControl.KeyUp += new KeyEventHandler(valmeDexControl_KeyUp);
-            ValmeDexControl.ZoomEvent += new ValmeDex.ValmeDexControl.ZoomEventHandler(valmeDexControl_Zoom);
-            ValmeDexControl.ContextMenuBuilder += ValmeDexControl_ContextMenuBuilder;
-            ValmeDexControl.ContextMenuStrip.Opening += ContextMenuStrip_Opening;
+            ZedGraphControl.MouseDoubleClick += new MouseEventHandler(zedGraphControl_MouseDoubleClick);
+            ZedGraphControl.MouseClick += new MouseEventHandler(zedGraphControl_MouseClick);
+            ZedGraphControl.MouseMove += new MouseEventHandler(zedGraphControl_MouseMove);
+            ZedGraphControl.MouseLeave += new EventHandler(zedGraphControl_MouseLeave);
+            ZedGraphControl.Cursor = Cursors.Hand;
+            ZedGraphControl.KeyDown += new KeyEventHandler(zedGraphControl_KeyDown);
+            ZedGraphControl.KeyUp += new KeyEventHandler(zedGraphControl_KeyUp);
+            ZedGraphControl.ZoomEvent += new ValmeDex.ZedGraphControl.ZoomEventHandler(zedGraphControl_Zoom);
+            ZedGraphControl.ContextMenuBuilder += ZedGraphControl_ContextMenuBuilder;
+            ZedGraphControl.ContextMenuStrip.Opening += ContextMenuStrip_Opening;
 
             pane.Title.IsVisible = curverItem.TitleVisable;
             pane.Title.Text = " ";
@@ -953,7 +953,7 @@ namespace Curve
             {
                 curveList[i].IsVisible = bVisible;
             }
-            ValmeDexControl.Invalidate();
+            ZedGraphControl.Invalidate();
         }
 
         private class CurveScale
@@ -1213,7 +1213,7 @@ namespace Curve
 
 
         #region mouse/key
-        private void valmeDexControl_MouseClick(object sender, MouseEventArgs e)
+        private void zedGraphControl_MouseClick(object sender, MouseEventArgs e)
         {
 
             // A click outside the plot area hides the vertical mark before the click is handled.
@@ -1232,7 +1232,7 @@ namespace Curve
         /// </summary>
         private void OnClickLine(object sender, MouseEventArgs e)
         {
-            using (this.ValmeDexControl.CreateGraphics())
+            using (this.ZedGraphControl.CreateGraphics())
             {
                 if (this.GraphPane.Chart.Rect.Contains(e.Location))
                 {
@@ -1277,45 +1277,45 @@ namespace Curve
         /// A double-click on an axis opens the scale dialog for that axis. In the plot area it
         /// places the vertical mark, but only in ShowVMark mode.
         /// </summary>
-        private void valmeDexControl_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void zedGraphControl_MouseDoubleClick(object sender, MouseEventArgs e)
         {
 
-            if (ValmeDexControl.IsMouseInX1AxisRect)
+            if (ZedGraphControl.IsMouseInX1AxisRect)
             {
                 if (GraphPane.XAxis.IsVisible)
                 {
                     OnSetScale(GraphPane.XAxis, "X");
                 }
             }
-            else if (ValmeDexControl.IsMouseInY1AxisRect)
+            else if (ZedGraphControl.IsMouseInY1AxisRect)
             {
                 if (GraphPane.YAxis.IsVisible)
                 {
                     OnSetScale(GraphPane.YAxis, "Y1");
                 }
             }
-            else if (ValmeDexControl.IsMouseInY2AxisRect)
+            else if (ZedGraphControl.IsMouseInY2AxisRect)
             {
                 if (GraphPane.Y2Axis.IsVisible)
                 {
                     OnSetScale(GraphPane.Y2Axis, "Y2");
                 }
             }
-            else if (ValmeDexControl.IsMouseInY3AxisRect)
+            else if (ZedGraphControl.IsMouseInY3AxisRect)
             {
                 if (GraphPane.YAxisList.Count > 1 && GraphPane.YAxisList[1].IsVisible)
                 {
                     OnSetScale(GraphPane.YAxisList[1], "Y3");
                 }
             }
-            else if (ValmeDexControl.IsMouseInY4AxisRect)
+            else if (ZedGraphControl.IsMouseInY4AxisRect)
             {
                 if (GraphPane.Y2AxisList.Count > 1 && GraphPane.Y2AxisList[1].IsVisible)
                 {
                     OnSetScale(GraphPane.Y2AxisList[1], "Y4");
                 }
             }
-            else if (ValmeDexControl.GraphPane.Chart.Rect.Contains(e.Location))
+            else if (ZedGraphControl.GraphPane.Chart.Rect.Contains(e.Location))
             {
                 if (_clickMode != enumClickMode.ShowVMark)
                 {
@@ -1326,28 +1326,28 @@ namespace Curve
                 {
                     int index = default(int);
                     CurveItem curve = null;
-                    ValmeDexControl.GraphPane.FindNearestX(e.Location, ref curve, ref index);
+                    ZedGraphControl.GraphPane.FindNearestX(e.Location, ref curve, ref index);
 
                     LineItem myline = curve as LineItem;
                     if (myline != null)
                     {
-                        Axis xAxis = myline.GetXAxis(ValmeDexControl.GraphPane);
+                        Axis xAxis = myline.GetXAxis(ZedGraphControl.GraphPane);
 
                         // Thinned curves keep the raw data in AllPointX, and the index from
                         // FindNearestX refers to that list.
                         if (myline.IsDrawAllPoints)
                         {
-                            ValmeDexControl.VerticalMark = myline.Points[index].X;
+                            ZedGraphControl.VerticalMark = myline.Points[index].X;
                         }
                         else
                         {
-                            ValmeDexControl.VerticalMark = myline.AllPointX[index];
+                            ZedGraphControl.VerticalMark = myline.AllPointX[index];
                         }
-                        ValmeDexControl.Refresh();
+                        ZedGraphControl.Refresh();
 
                         if (CurverPointToRelevancyEvent != null)
                         {
-                            CurverPointToRelevancyEvent(curve.GetXAxis(ValmeDexControl.GraphPane).Title.Text, ValmeDexControl.VerticalMark);
+                            CurverPointToRelevancyEvent(curve.GetXAxis(ZedGraphControl.GraphPane).Title.Text, ZedGraphControl.VerticalMark);
                         }
                     }
                 }
@@ -1355,19 +1355,19 @@ namespace Curve
                 {
 
 
-                    if (ValmeDexControl.GraphPane.CurveList.Count <= 0)
+                    if (ZedGraphControl.GraphPane.CurveList.Count <= 0)
                     {
                         return;
                     }
-                    double dx = ValmeDexControl.GraphPane.XAxis.Scale.ReverseTransform(e.Location.X);
-                    GraphPane pane = ValmeDexControl.GraphPane;
+                    double dx = ZedGraphControl.GraphPane.XAxis.Scale.ReverseTransform(e.Location.X);
+                    GraphPane pane = ZedGraphControl.GraphPane;
                     // Unordered X: the marks use the raw cursor position, converted with the first
                     // curve's Y axis.
-                    double dy = (ValmeDexControl.GraphPane.CurveList[0] as LineItem).GetYAxis(pane).Scale.ReverseTransform(e.Location.Y);
+                    double dy = (ZedGraphControl.GraphPane.CurveList[0] as LineItem).GetYAxis(pane).Scale.ReverseTransform(e.Location.Y);
 
-                    ValmeDexControl.VerticalMark = dx;
-                    ValmeDexControl.HorizontalMark = dy;
-                    ValmeDexControl.Refresh();
+                    ZedGraphControl.VerticalMark = dx;
+                    ZedGraphControl.HorizontalMark = dy;
+                    ZedGraphControl.Refresh();
                 }
             }
         }
@@ -1376,13 +1376,13 @@ namespace Curve
         /// Hover highlighting: only one line is marked as held at a time. A redraw happens only
         /// when the nearest line changes, or on every move when none is near.
         /// </summary>
-        private void valmeDexControl_MouseMove(object sender, MouseEventArgs e)
+        private void zedGraphControl_MouseMove(object sender, MouseEventArgs e)
         {
             ToolTipShow(e.Location);
 
             if (_isSelectLineAuto)
             {
-                if (ValmeDexControl.GraphPane.Chart.Rect.Contains(e.Location))
+                if (ZedGraphControl.GraphPane.Chart.Rect.Contains(e.Location))
                 {
                     LineItem nearLine;
                     bool bFind = FindNearCurver(e.Location, out nearLine);
@@ -1393,19 +1393,19 @@ namespace Curve
                             ClearMoveNearLine();
                             _mouseNearLineItem = nearLine;
                             _mouseNearLineItem.IsMouseHold = true;
-                            ValmeDexControl.Refresh();
+                            ZedGraphControl.Refresh();
                         }
                     }
                     else
                     {
                         ClearMoveNearLine();
-                        ValmeDexControl.Refresh();
+                        ZedGraphControl.Refresh();
                     }
                 }
                 else
                 {
                     ClearMoveNearLine();
-                    ValmeDexControl.Refresh();
+                    ZedGraphControl.Refresh();
                 }
             }
         }
@@ -1422,19 +1422,19 @@ namespace Curve
             }
         }
 
-        protected void valmeDexControl_MouseLeave(object sender, EventArgs e)
+        protected void zedGraphControl_MouseLeave(object sender, EventArgs e)
         { }
 
         /// <summary>
         /// Tracks the keys currently held down, keyed by key code, so repeats do not duplicate
         /// entries.
         /// </summary>
-        private void valmeDexControl_KeyDown(object sender, KeyEventArgs e)
+        private void zedGraphControl_KeyDown(object sender, KeyEventArgs e)
         {
             _pressKeys[e.KeyCode] = e.KeyCode;
         }
 
-        private void valmeDexControl_KeyUp(object sender, KeyEventArgs e)
+        private void zedGraphControl_KeyUp(object sender, KeyEventArgs e)
         {
             if (_pressKeys.ContainsKey(e.KeyCode))
             {
@@ -1442,7 +1442,7 @@ namespace Curve
             }
         }
 
-        private void valmeDexControl_Zoom(ValmeDexControl sender, ZoomState oldState, ZoomState newState)
+        private void zedGraphControl_Zoom(ZedGraphControl sender, ZoomState oldState, ZoomState newState)
         {
             if (ZoomEvent != null)
             {
@@ -1473,7 +1473,7 @@ namespace Curve
                     bool bFind = FindNearCurver(mousePt, out curve);
                     if (bFind)
                     {
-                        ToolTipShowLable(ValmeDexControl.GraphPane, curve);
+                        ToolTipShowLable(ZedGraphControl.GraphPane, curve);
                     }
                 }
             }
@@ -1491,14 +1491,14 @@ namespace Curve
         /// </summary>
         private void ToolTipShowValueNoOrder(Point mousePt)
         {
-            if (ValmeDexControl.GraphPane.CurveList.Count <= 0)
+            if (ZedGraphControl.GraphPane.CurveList.Count <= 0)
             {
                 return;
             }
-            double dx = ValmeDexControl.GraphPane.XAxis.Scale.ReverseTransform(mousePt.X);
-            GraphPane pane = ValmeDexControl.GraphPane;
+            double dx = ZedGraphControl.GraphPane.XAxis.Scale.ReverseTransform(mousePt.X);
+            GraphPane pane = ZedGraphControl.GraphPane;
 
-            LineItem myCurve = ValmeDexControl.GraphPane.CurveList[0] as LineItem;
+            LineItem myCurve = ZedGraphControl.GraphPane.CurveList[0] as LineItem;
             string strXValue = string.Format("{0}", myCurve.GetXAxis(pane).Title.Text);
 
             StringBuilder strYValue = new StringBuilder();
@@ -1520,10 +1520,10 @@ namespace Curve
 
             int radio = Common.Unit.GetRadio(_XUnitIndex);
             string strText = string.Format("{0}={1},{2}", "X", (dx / _unitMag).ToString("F" + radio.ToString()), strYValue.ToString().TrimEnd(','));
-            if (strText != ValmeDexControl.ToolTip)
+            if (strText != ZedGraphControl.ToolTip)
             {
-                ValmeDexControl.ToolTip = strText;
-                ValmeDexControl.Invalidate(ValmeDexControl.GetToolTipRect());
+                ZedGraphControl.ToolTip = strText;
+                ZedGraphControl.Invalidate(ZedGraphControl.GetToolTipRect());
             }
         }
 
@@ -1539,13 +1539,13 @@ namespace Curve
             try
             {
                 curve = null;
-                ValmeDexControl.GraphPane.FindNearestX(mousePt, ref curve, ref index);
+                ZedGraphControl.GraphPane.FindNearestX(mousePt, ref curve, ref index);
                 if (curve == null)
                 {
                     return;
                 }
 
-                GraphPane pane = ValmeDexControl.GraphPane;
+                GraphPane pane = ZedGraphControl.GraphPane;
 
                 LineItem myline = curve as LineItem;
                 double dValueX = 0;
@@ -1573,7 +1573,7 @@ namespace Curve
                     }
                     else if (line.AllSubPointX != null && line.AllSubPointX.Count > 0)
                     {
-                        double dx = ValmeDexControl.GraphPane.XAxis.Scale.ReverseTransform(mousePt.X);
+                        double dx = ZedGraphControl.GraphPane.XAxis.Scale.ReverseTransform(mousePt.X);
                         Axis yAxis = line.GetYAxis(pane);
                         dValueX = dx;
                         // Sub-point lists are searched piecewise, capped at 20 segments, to limit
@@ -1585,7 +1585,7 @@ namespace Curve
                                 break;
                             }
                             double dyTemp = yAxis.Scale.ReverseTransform(mousePt.Y);
-                            if (line.FindY(line.AllSubPointX[j], line.AllSubPointY[j], dx, ref dyTemp, ValmeDexControl.GraphPane.IsXAxisOrder))
+                            if (line.FindY(line.AllSubPointX[j], line.AllSubPointY[j], dx, ref dyTemp, ZedGraphControl.GraphPane.IsXAxisOrder))
                             {
                                 AddendY(line, dyTemp, strYValue);
                             }
@@ -1595,7 +1595,7 @@ namespace Curve
                     {
                         dValueX = myline.AllPointX[index];
                         double  dy = 0;
-                        if (line.FindY(line.AllPointX, line.AllPointY, myline.AllPointX[index], ref dy, ValmeDexControl.GraphPane.IsXAxisOrder))
+                        if (line.FindY(line.AllPointX, line.AllPointY, myline.AllPointX[index], ref dy, ZedGraphControl.GraphPane.IsXAxisOrder))
                         {
                             AddendY(line, dy, strYValue);
                         }
@@ -1635,10 +1635,10 @@ namespace Curve
                     strText = string.Format("{0}={1},{2}", "X", (dValueX / _unitMag).ToString("F" + radio.ToString()), strYValue.ToString().TrimEnd(','));
                 }
 
-                if (strText != ValmeDexControl.ToolTip)
+                if (strText != ZedGraphControl.ToolTip)
                 {
-                    ValmeDexControl.ToolTip = strText;
-                    ValmeDexControl.Invalidate(ValmeDexControl.GetToolTipRect());
+                    ZedGraphControl.ToolTip = strText;
+                    ZedGraphControl.Invalidate(ZedGraphControl.GetToolTipRect());
                 }
             }
             catch (Exception ex)
@@ -1675,10 +1675,10 @@ namespace Curve
         private void ToolTipShowLable(GraphPane pane, CurveItem curve)
         {
             string strText = curve.Label.Text;
-            if (strText != ValmeDexControl.ToolTip)
+            if (strText != ZedGraphControl.ToolTip)
             {
-                ValmeDexControl.ToolTip = strText;
-                ValmeDexControl.Refresh();
+                ZedGraphControl.ToolTip = strText;
+                ZedGraphControl.Refresh();
             }
         }
 
@@ -1715,7 +1715,7 @@ namespace Curve
 
             if (bRefresh)
             {
-                ValmeDexControl.Invalidate();
+                ZedGraphControl.Invalidate();
             }
 
             if (OnCurrLineChanged != null)
@@ -1746,7 +1746,7 @@ namespace Curve
                 }
             }
 
-            ValmeDexControl.Refresh();
+            ZedGraphControl.Refresh();
 
             if (OnCurrLineChanged != null)
             {
@@ -1822,8 +1822,8 @@ namespace Curve
 
             if (lineItem.Points.Count >= 2)
             {
-                Axis xAxis = lineItem.GetXAxis(ValmeDexControl.GraphPane);
-                Axis yAxis = lineItem.GetYAxis(ValmeDexControl.GraphPane);
+                Axis xAxis = lineItem.GetXAxis(ZedGraphControl.GraphPane);
+                Axis yAxis = lineItem.GetYAxis(ZedGraphControl.GraphPane);
 
                 Point pt = new Point();
                 pt.X = mousePt.X;
@@ -1860,8 +1860,8 @@ namespace Curve
             }
             else if (lineItem.AllPointX.Count > 0 && lineItem.AllPointY.Count > 0)
             {
-                Axis xAxis = lineItem.GetXAxis(ValmeDexControl.GraphPane);
-                Axis yAxis = lineItem.GetYAxis(ValmeDexControl.GraphPane);
+                Axis xAxis = lineItem.GetXAxis(ZedGraphControl.GraphPane);
+                Axis yAxis = lineItem.GetYAxis(ZedGraphControl.GraphPane);
 
                 Point pt = new Point();
                 pt.X = mousePt.X;
@@ -1977,10 +1977,10 @@ namespace Curve
         {
             try
             {
-                using (this.ValmeDexControl.CreateGraphics())
+                using (this.ZedGraphControl.CreateGraphics())
                 {
-                    ValmeDexControl.VerticalMark = dXValue;
-                    ValmeDexControl.Refresh();
+                    ZedGraphControl.VerticalMark = dXValue;
+                    ZedGraphControl.Refresh();
                 }
 
             }
@@ -1993,7 +1993,7 @@ namespace Curve
 
         public void HideVerticalMark()
         {
-            ValmeDexControl.ShowVerticalMark = false;
+            ZedGraphControl.ShowVerticalMark = false;
         }
 
         #region 右键菜单
@@ -2003,7 +2003,7 @@ namespace Curve
         /// </summary>
         private void ContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            Point mousePt = ValmeDexControl.PointToClient(Control.MousePosition);
+            Point mousePt = ZedGraphControl.PointToClient(Control.MousePosition);
             if (!this.GraphPane.Chart.Rect.Contains(mousePt))
             {
                 e.Cancel = true;
@@ -2012,13 +2012,13 @@ namespace Curve
         }
 
         //右键显示菜单
-        private void ValmeDexControl_ContextMenuBuilder(ValmeDex.ValmeDexControl sender, ContextMenuStrip menuStrip, Point mousePt, ValmeDex.ValmeDexControl.ContextMenuObjectState objState)
+        private void ZedGraphControl_ContextMenuBuilder(ValmeDex.ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ValmeDex.ZedGraphControl.ContextMenuObjectState objState)
         {
             // The menu is rebuilt on every opening. With a copy-data handler it offers copy-data;
             // otherwise it offers save-as.
             menuStrip.Items.Clear();
 
-            if (!this.ValmeDexControl.GraphPane.Chart.Rect.Contains(mousePt))
+            if (!this.ZedGraphControl.GraphPane.Chart.Rect.Contains(mousePt))
             {
                 return;
             }
@@ -2082,38 +2082,38 @@ namespace Curve
 
         protected void MenuClick_ArrowTool(object sender, EventArgs e)
         {
-            ValmeDexControl.ChartCursorType = ValmeDexControl.enumChartCursorType.Arrow;
+            ZedGraphControl.ChartCursorType = ZedGraphControl.enumChartCursorType.Arrow;
         }
 
         protected void MenuClick_HandTool(object sender, EventArgs e)
         {
-            ValmeDexControl.ChartCursorType = ValmeDexControl.enumChartCursorType.Hand;
+            ZedGraphControl.ChartCursorType = ZedGraphControl.enumChartCursorType.Hand;
 
 
         }
 
         protected void MenuClick_ZoomInTool(object sender, EventArgs e)
         {
-            ValmeDexControl.ChartCursorType = ValmeDexControl.enumChartCursorType.ZoomIn;
+            ZedGraphControl.ChartCursorType = ZedGraphControl.enumChartCursorType.ZoomIn;
 
 
         }
 
         protected void MenuClick_FlexTool(object sender, EventArgs e)
         {
-            ValmeDexControl.ChartCursorType = ValmeDexControl.enumChartCursorType.Flex;
+            ZedGraphControl.ChartCursorType = ZedGraphControl.enumChartCursorType.Flex;
 
 
         }
 
         protected void MenuClick_Copy(object sender, EventArgs e)
         {
-            ValmeDexControl.Copy();
+            ZedGraphControl.Copy();
         }
 
         protected void MenuClick_SaveAs(object sender, EventArgs e)
         {
-            ValmeDexControl.SaveAs();
+            ZedGraphControl.SaveAs();
         }
 
         protected void MenuClick_CopyData(object sender, EventArgs e)
@@ -2126,12 +2126,12 @@ namespace Curve
 
         protected void MenuClick_PageSetup(object sender, EventArgs e)
         {
-            ValmeDexControl.DoPageSetup();
+            ZedGraphControl.DoPageSetup();
         }
 
         protected void MenuClick_Print(object sender, EventArgs e)
         {
-            ValmeDexControl.DoPrint();
+            ZedGraphControl.DoPrint();
         }
 
         #endregion
@@ -2177,7 +2177,7 @@ namespace Curve
                 param.DicScaleParams["Y4"] = GetScaleParam(GraphPane.Y2AxisList[1], "Y4");
             }
 
-            param.TitleInAxis = ValmeDexControl.IsDrawYTitleInScale;
+            param.TitleInAxis = ZedGraphControl.IsDrawYTitleInScale;
             param.BackupColor = GraphPane.Chart.Fill.Color;
 
             // Zero means automatic, shown as an empty field, matching how SetAxisParam maps an
@@ -2198,16 +2198,16 @@ namespace Curve
 
             _scaleSetWnd.OnApply += new EventHandler(Wnd_OnApply);
             _scaleSetWnd.FormClosed += _scaleSetWnd_FormClosed;
-            _scaleSetWnd.Show(ValmeDexControl);
+            _scaleSetWnd.Show(ZedGraphControl);
             this.ResetScaleWndLoaction(_scaleSetWnd);
         }
 
         private void ResetScaleWndLoaction(Form wnd)
         {
-            int MidXWidth = ValmeDexControl.Width / 2;
-            int MidYWidth = ValmeDexControl.Height / 2;
+            int MidXWidth = ZedGraphControl.Width / 2;
+            int MidYWidth = ZedGraphControl.Height / 2;
             Point location2 = new Point(MidXWidth - wnd.Width / 2, MidYWidth - wnd.Height / 2);
-            wnd.Location = ValmeDexControl.PointToScreen(location2);
+            wnd.Location = ZedGraphControl.PointToScreen(location2);
         }
 
         void _scaleSetWnd_FormClosed(object sender, FormClosedEventArgs e)
@@ -2223,10 +2223,10 @@ namespace Curve
             if (wnd.DialogResult == DialogResult.OK)
             {
                 this.SetAxisParam(wnd.AxisPramm);
-                ValmeDexControl.Refresh();
-                ValmeDexControl.AxisChange();
-                ValmeDexControl.ResizeMasterPane();
-                ValmeDexControl.Refresh();
+                ZedGraphControl.Refresh();
+                ZedGraphControl.AxisChange();
+                ZedGraphControl.ResizeMasterPane();
+                ZedGraphControl.Refresh();
             }
         }
         private void Wnd_OnApply(object sender, EventArgs e)
@@ -2238,10 +2238,10 @@ namespace Curve
             }
 
             this.SetAxisParam(wnd.AxisPramm);
-            ValmeDexControl.Refresh();
-            ValmeDexControl.AxisChange();
-            ValmeDexControl.ResizeMasterPane();
-            ValmeDexControl.Refresh();
+            ZedGraphControl.Refresh();
+            ZedGraphControl.AxisChange();
+            ZedGraphControl.ResizeMasterPane();
+            ZedGraphControl.Refresh();
         }
 
         /// <summary>
@@ -2268,7 +2268,7 @@ namespace Curve
                 SetScaleParam(param.DicScaleParams["Y4"], GraphPane.Y2AxisList[1], "Y4");
             }
 
-            ValmeDexControl.IsDrawYTitleInScale = param.TitleInAxis;
+            ZedGraphControl.IsDrawYTitleInScale = param.TitleInAxis;
             GraphPane.Chart.Fill.Color = param.BackupColor;
 
 
@@ -2291,7 +2291,7 @@ namespace Curve
                 GraphPane.AxisLength = int.Parse(param.MajorAxisLength);
             }
 
-            if (TipMode == enumTipMode.ShowNull && ValmeDexControl.IsDrawYTitleInScale)
+            if (TipMode == enumTipMode.ShowNull && ZedGraphControl.IsDrawYTitleInScale)
             {
                 Pane.Title.IsVisible = false;
             }
@@ -2447,8 +2447,8 @@ namespace Curve
 
         public void MenuClick_UndoAllZoom(object sender, EventArgs e)
         {
-            ValmeDexControl.UndoAllZoom();
-            ValmeDexControl.ChartCursorType = ValmeDexControl.enumChartCursorType.Arrow;
+            ZedGraphControl.UndoAllZoom();
+            ZedGraphControl.ChartCursorType = ZedGraphControl.enumChartCursorType.Arrow;
 
         }
 

@@ -1,4 +1,4 @@
-// ValmeDex layer on ZedGraph 5.2.1: base of the fork's demo views; it owns one ValmeDexControl and its pane.
+// ValmeDex layer on ZedGraph 5.2.1: base of the fork's demo views; it owns one ZedGraphControl and its pane.
 using System;
 using Z = ZedGraph;
 
@@ -6,17 +6,17 @@ namespace ValmeDex
 {
     public abstract class DemoBase
     {
-        private readonly ValmeDexControl _control;
+        private readonly ZedGraphControl _control;
         private readonly DemoType _type;
 
         protected DemoBase(string title, DemoType type)
         {
             _type = type;
-            _control = new ValmeDexControl();
+            _control = new ZedGraphControl();
             _control.GraphPane.Title.Text = title;
         }
 
-        public ValmeDexControl ValmeDexControl { get { return _control; } }
+        public ZedGraphControl ZedGraphControl { get { return _control; } }
 
         public GraphPane GraphPane { get { return _control.GraphPane; } }
 

@@ -53,7 +53,7 @@ namespace ValmeDex
         public bool RightBorderVisiable { get; set; } = true;
         public bool BottomBorderVisiable { get; set; } = true;
 
-        /// <summary>Set by ValmeDexControl.IsDrawYTitleInScale.</summary>
+        /// <summary>Set by ZedGraphControl.IsDrawYTitleInScale.</summary>
         internal bool IsDrawYTitleInScale { get; set; }
 
         /// <summary>

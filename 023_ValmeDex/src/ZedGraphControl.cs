@@ -1,4 +1,4 @@
-// ValmeDex layer on ZedGraph 5.2.1: the fork's control. A ZedGraphControl whose pane is the fork's GraphPane, with
+// ValmeDex layer on ZedGraph 5.2.1: the fork's control. ZedGraph's ZedGraphControl with the fork's GraphPane as its pane, with
 // the fork's events (sender and zoom states of the fork), mouse tools, a vertical/horizontal mark line, a tool-tip
 // line drawn in the chart, and hit tests of the axis areas Y1..Y4 and X.
 using System;
@@ -9,7 +9,7 @@ using Z = ZedGraph;
 
 namespace ValmeDex
 {
-    public class ValmeDexControl : Z.ZedGraphControl
+    public class ZedGraphControl : Z.ZedGraphControl
     {
         public enum enumChartCursorType
         {
@@ -27,9 +27,9 @@ namespace ValmeDex
             Background,
         }
 
-        public delegate void ZoomEventHandler(ValmeDexControl sender, ZoomState oldState, ZoomState newState);
+        public delegate void ZoomEventHandler(ZedGraphControl sender, ZoomState oldState, ZoomState newState);
 
-        public delegate void ContextMenuBuilderEventHandler(ValmeDexControl sender, ContextMenuStrip menuStrip, Point mousePt, ContextMenuObjectState objState);
+        public delegate void ContextMenuBuilderEventHandler(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ContextMenuObjectState objState);
 
         public new event ZoomEventHandler ZoomEvent;
 
@@ -44,7 +44,7 @@ namespace ValmeDex
         private bool _allowUserResize = true;
         private bool _isDrawBorder = true;
 
-        public ValmeDexControl()
+        public ZedGraphControl()
         {
             base.GraphPane = new GraphPane(new RectangleF(0, 0, Math.Max(1, Width), Math.Max(1, Height)), string.Empty, string.Empty, string.Empty);
             if (ContextMenuStrip == null)

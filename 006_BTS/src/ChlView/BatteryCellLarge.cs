@@ -656,13 +656,13 @@ namespace BTS.ChlView
             curverswap.RemoveCurver(curverLineItem, "");
             curverswap.SetYScale(curverLineItem, yd2, -1, -1, 1.0, true);
             curverswap.AddLineItem(curverLineItem, xd, yd2, 1.0, "", timeWindow, range2);
-            curverswap.ValmeDexControl.AxisChange();
-            curverswap.ValmeDexControl.ResizeMasterPane();
+            curverswap.ZedGraphControl.AxisChange();
+            curverswap.ZedGraphControl.ResizeMasterPane();
             // The shared graph control is rendered off-screen to a bitmap, which is then copied
             // into the cell.
             using (Bitmap bitmap = new Bitmap(curveWidth, curveHeight))
             {
-                curverswap.ValmeDexControl.DrawToBitmap(bitmap, new Rectangle(0, 0, curveWidth, curveHeight));
+                curverswap.ZedGraphControl.DrawToBitmap(bitmap, new Rectangle(0, 0, curveWidth, curveHeight));
                 Rectangle rectangle = new Rectangle(rtBrond.X + _panelChlView.BlankWidth + 5, rect.Y, curveWidth, curveHeight);
                 g.DrawImage(bitmap, rectangle, 0, 0, curveWidth, curveHeight, GraphicsUnit.Pixel);
             }
@@ -703,13 +703,13 @@ namespace BTS.ChlView
                 curve.IsShowLabelTitle = false;
                 curve.ClickMode = Curve.MultiYDemo.enumClickMode.None;
                 curve.TipMode = Curve.MultiYDemo.enumTipMode.ShowValue;
-                curve.ValmeDexControl.Dock = DockStyle.Fill;
-                curve.ValmeDexControl.IsDrawBorder = false;
-                curve.ValmeDexControl.AllowUserResize = false;
-                curve.ValmeDexControl.GraphPane.TopBorderVisiable = false;
-                curve.ValmeDexControl.GraphPane.LeftBorderVisiable = false;
-                curve.ValmeDexControl.GraphPane.RightBorderVisiable = false;
-                curve.ValmeDexControl.GraphPane.BottomBorderVisiable = false;
+                curve.ZedGraphControl.Dock = DockStyle.Fill;
+                curve.ZedGraphControl.IsDrawBorder = false;
+                curve.ZedGraphControl.AllowUserResize = false;
+                curve.ZedGraphControl.GraphPane.TopBorderVisiable = false;
+                curve.ZedGraphControl.GraphPane.LeftBorderVisiable = false;
+                curve.ZedGraphControl.GraphPane.RightBorderVisiable = false;
+                curve.ZedGraphControl.GraphPane.BottomBorderVisiable = false;
                 _panelChlView._curve = curve;
                 _panelChlView._curveItem = curverItem2;
             }
@@ -721,9 +721,9 @@ namespace BTS.ChlView
             }
             _panelChlView._curveItem.BackColor = blackColor;
             _panelChlView._curve.GraphPane.Chart.Fill.Color = blackColor;
-            _panelChlView._curve.ValmeDexControl.BackColor = blackColor;
-            _panelChlView._curve.ValmeDexControl.Width = nWidth;
-            _panelChlView._curve.ValmeDexControl.Height = nHeight;
+            _panelChlView._curve.ZedGraphControl.BackColor = blackColor;
+            _panelChlView._curve.ZedGraphControl.Width = nWidth;
+            _panelChlView._curve.ZedGraphControl.Height = nHeight;
             curverItem = _panelChlView._curveItem;
             curve = _panelChlView._curve;
         }

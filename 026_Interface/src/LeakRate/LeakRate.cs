@@ -659,9 +659,9 @@ namespace Interface.LeakRate
                         _curve.AddLineItem(_curverItem.YName[0].YAxisType, _curverItem.YName[0].YLabel, XValues, YValues, _curverItem.YName[0].ForeColor, "", 1000 * 60);
                     }
 
-                    _curve.ValmeDexControl.AxisChange();//重新设置坐标轴
-                    _curve.ValmeDexControl.ResizeMasterPane();
-                    _curve.ValmeDexControl.Invalidate();
+                    _curve.ZedGraphControl.AxisChange();//重新设置坐标轴
+                    _curve.ZedGraphControl.ResizeMasterPane();
+                    _curve.ZedGraphControl.Invalidate();
                 }
             }
             catch (Exception ex)
@@ -673,7 +673,7 @@ namespace Interface.LeakRate
         {
             try
             {
-                this._curve.ValmeDexControl.AllowUserResize = bEnable;
+                this._curve.ZedGraphControl.AllowUserResize = bEnable;
             }
             catch (Exception ex)
             {
@@ -1915,9 +1915,9 @@ namespace Interface.LeakRate
             curve.IsCheckModule = false;
             curve.ClickMode = MultiYDemo.enumClickMode.ShowVMark;
             curve.TipMode = MultiYDemo.enumTipMode.ShowNull;
-            curve.ValmeDexControl.ContextMenuStrip.Opening += ContextMenuStrip_Opening;
-            curve.ValmeDexControl.AllowUserResize = false;//禁用用户更改坐标
-            curve.ValmeDexControl.Cursor = Cursors.Default;
+            curve.ZedGraphControl.ContextMenuStrip.Opening += ContextMenuStrip_Opening;
+            curve.ZedGraphControl.AllowUserResize = false;//禁用用户更改坐标
+            curve.ZedGraphControl.Cursor = Cursors.Default;
 
             curve.CurverPointToRelevancyEvent += Curve_CurverPointToRelevancyEvent;
         }
@@ -1986,12 +1986,12 @@ namespace Interface.LeakRate
 
             //绘制游标图
             panel.Controls.Clear();
-            panel.Controls.Add(curve.ValmeDexControl);
-            curve.ValmeDexControl.IsDrawBorder = false;//不描绘游标图的边框
-            curve.ValmeDexControl.AxisChange();//重新设置坐标轴
-            curve.ValmeDexControl.Dock = DockStyle.Fill;
+            panel.Controls.Add(curve.ZedGraphControl);
+            curve.ZedGraphControl.IsDrawBorder = false;//不描绘游标图的边框
+            curve.ZedGraphControl.AxisChange();//重新设置坐标轴
+            curve.ZedGraphControl.Dock = DockStyle.Fill;
 
-            curve.ValmeDexControl.ResizeMasterPane();
+            curve.ZedGraphControl.ResizeMasterPane();
             this.Invalidate();
         }
 
