@@ -4,7 +4,7 @@ using Common;
 namespace Network
 {
     /// <summary>
-    /// 短参数的调用形式：设备上线后的查询(Client.8)和旧协议实时数据(Client.8/21)按这些形式调用
+    /// 短参数的调用形式：设备上线后的查询(Client.LoginDevList)和旧协议实时数据(Client.LoginDevList / Client.RtData79To82)按这些形式调用
     /// </summary>
     public partial class Client : OnLineEx, IClient
     {

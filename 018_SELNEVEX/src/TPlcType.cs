@@ -1,6 +1,6 @@
 namespace SELNEVEX {
   /// <summary>
-  /// PLC kind carried in TPacketPlcStatus.PlcType (010 Client.15 compares it); the numbers are those
+  /// PLC kind carried in TPacketPlcStatus.PlcType (010 Client.PressBedCtrl compares it); the numbers are those
   /// of TProtoPlcStatusType (ppstMTW = 2). Only the value the callers name is listed.
   /// </summary>
   public enum TPlcType {

@@ -577,7 +577,7 @@ namespace Proto
         }
         #endregion
 
-        #region 外接设备控制参数(与 ProtoStep.2 的 DecodeAdapterCustomParam / DecodeAdapterFunParam 相对)
+        #region 外接设备控制参数(与 ProtoStep.DecodeLimits 的 DecodeAdapterCustomParam / DecodeAdapterFunParam 相对)
         /// <summary>
         /// "01 0A FF" 形式的十六进制文本转为字节
         /// </summary>
