@@ -116,29 +116,29 @@ namespace Common
                                 // MAC and IP entries are merged without duplicates. CAN and RS485
                                 // numbers are appended as read, so calling this twice on the same
                                 // channels doubles those lists.
-                                foreach (string str2 in sMac)
+                                foreach (string mac in sMac)
                                 {
-                                    if (!existChl.ListMac.Contains(str2))
+                                    if (!existChl.ListMac.Contains(mac))
                                     {
-                                        existChl.ListMac.Add(str2);
+                                        existChl.ListMac.Add(mac);
                                     }
                                 }
-                                foreach (string str3 in sIp)
+                                foreach (string boxIp in sIp)
                                 {
-                                    if (!existChl.ListBoxIP.Contains(str3))
+                                    if (!existChl.ListBoxIP.Contains(boxIp))
                                     {
-                                        existChl.ListBoxIP.Add(str3);
+                                        existChl.ListBoxIP.Add(boxIp);
                                     }
                                 }
                                 // A non-numeric entry makes int.Parse throw. The outer catch then
                                 // logs it and stops processing all remaining rows and devices.
-                                foreach (string str4 in can)
+                                foreach (string canIndex in can)
                                 {
-                                    existChl.ListCan.Add(int.Parse(str4));
+                                    existChl.ListCan.Add(int.Parse(canIndex));
                                 }
-                                foreach (string str5 in rs485)
+                                foreach (string rs485Index in rs485)
                                 {
-                                    existChl.ListRs485.Add(int.Parse(str5));
+                                    existChl.ListRs485.Add(int.Parse(rs485Index));
                                 }
                                 // Each MAC is expected to pair with the IP at the same position,
                                 // so a count mismatch is logged but the lists are kept.
@@ -179,25 +179,25 @@ namespace Common
                 stringBuilder.Append(") ORDER BY dev_uid");
                 DataView dataView = MySqlHelper.Execute(strIp, stringBuilder.ToString(), false);
                 int count = dataView.Count;
-                int nDevUid = 0;
+                int nDevType = 0;
                 int nUnitID = 0;
                 int nChlID = 0;
                 for (int i = 0; i < count; i++)
                 {
-                    List<int> list2 = new List<int>();
+                    List<int> chlInfo = new List<int>();
                     uint devUid2 = Sql.ParseUInt32(dataView, i, "dev_uid");
-                    uint num = ValueValidate.GetDevTypeFromDevUid(devUid2);
-                    uint num2 = ValueValidate.GetDevIDFromDevUid(devUid2);
-                    nDevUid = (int)num;
+                    uint uDevType = ValueValidate.GetDevTypeFromDevUid(devUid2);
+                    uint uDevId = ValueValidate.GetDevIDFromDevUid(devUid2);
+                    nDevType = (int)uDevType;
                     nUnitID = (int)Sql.ParseByte(dataView, i, "unit_id");
                     nChlID = Sql.ParseInt32(dataView, i, "chl_id");
                     // Each array is [device type, device id, unit id, channel id], with type and
                     // id split out of dev_uid. Rows come back ordered by dev_uid.
-                    list2.Add(nDevUid);
-                    list2.Add((int)num2);
-                    list2.Add(nUnitID);
-                    list2.Add(nChlID);
-                    list.Add(list2.ToArray());
+                    chlInfo.Add(nDevType);
+                    chlInfo.Add((int)uDevId);
+                    chlInfo.Add(nUnitID);
+                    chlInfo.Add(nChlID);
+                    list.Add(chlInfo.ToArray());
                 }
             }
             catch (Exception ex)
@@ -222,12 +222,12 @@ namespace Common
                         // Every stored row for the channel is returned. A channel without rows
                         // gets one placeholder with only its ids, so every requested channel
                         // appears at least once.
-                        List<Channel> list2 = (from p in boxMapFromSql
+                        List<Channel> chlRows = (from p in boxMapFromSql
                                                where p.DevUid == item.DevUid && p.UnitID == item.UnitID && p.ChlID == item.ChlID
                                                select p).ToList<Channel>();
-                        if (list2 != null && list2.Count > 0)
+                        if (chlRows != null && chlRows.Count > 0)
                         {
-                            list.AddRange(list2);
+                            list.AddRange(chlRows);
                         }
                         else
                         {
@@ -259,34 +259,34 @@ namespace Common
                 channel.DevUid = Sql.ParseUInt32(dataView, i, "dev_uid");
                 channel.UnitID = Sql.ParseByte(dataView, i, "unit_id");
                 channel.ChlID = Sql.ParseInt32(dataView, i, "chl_id");
-                string[] array = Sql.ParseStr(dataView, i, "box_ip").Split(new string[]
+                string[] boxIps = Sql.ParseStr(dataView, i, "box_ip").Split(new string[]
                 {
                     ","
                 }, StringSplitOptions.RemoveEmptyEntries);
-                string[] array2 = Sql.ParseStr(dataView, i, "can").Split(new string[]
+                string[] canIndexes = Sql.ParseStr(dataView, i, "can").Split(new string[]
                 {
                     ","
                 }, StringSplitOptions.RemoveEmptyEntries);
-                string[] array3 = Sql.ParseStr(dataView, i, "rs485").Split(new string[]
+                string[] rs485Indexes = Sql.ParseStr(dataView, i, "rs485").Split(new string[]
                 {
                     ","
                 }, StringSplitOptions.RemoveEmptyEntries);
                 // IPs are de-duplicated per row. CAN and RS485 numbers keep duplicates and their
                 // order.
-                foreach (string text in array)
+                foreach (string boxIp in boxIps)
                 {
-                    if (!channel.ListBoxIP.Contains(text))
+                    if (!channel.ListBoxIP.Contains(boxIp))
                     {
-                        channel.ListBoxIP.Add(text);
+                        channel.ListBoxIP.Add(boxIp);
                     }
                 }
-                foreach (string text2 in array2)
+                foreach (string canIndex in canIndexes)
                 {
-                    channel.ListCan.Add(int.Parse(text2));
+                    channel.ListCan.Add(int.Parse(canIndex));
                 }
-                foreach (string text3 in array3)
+                foreach (string rs485Index in rs485Indexes)
                 {
-                    channel.ListRs485.Add(int.Parse(text3));
+                    channel.ListRs485.Add(int.Parse(rs485Index));
                 }
                 list.Add(channel);
             }
@@ -297,35 +297,35 @@ namespace Common
         {
             try
             {
-                string text = string.Empty;
-                string text2 = string.Empty;
-                text = "select * from ChlBoxMacBind";
-                DataView dataView = MySqlHelper.Execute(strIp, text, false);
+                string selectSql = string.Empty;
+                string updateSql = string.Empty;
+                selectSql = "select * from ChlBoxMacBind";
+                DataView dataView = MySqlHelper.Execute(strIp, selectSql, false);
                 int count = dataView.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    uint num = Sql.ParseUInt32(dataView, i, "dev_uid");
+                    uint devUid = Sql.ParseUInt32(dataView, i, "dev_uid");
                     byte unitId = Sql.ParseByte(dataView, i, "unit_id");
                     int chlId = Sql.ParseInt32(dataView, i, "chl_id");
-                    string text3 = Sql.ParseStr(dataView, i, "box_mac");
-                    string text4 = Sql.ParseStr(dataView, i, "box_ip");
-                    string text5 = Sql.ParseStr(dataView, i, "can");
-                    string text6 = Sql.ParseStr(dataView, i, "rs485");
+                    string boxMac = Sql.ParseStr(dataView, i, "box_mac");
+                    string boxIp = Sql.ParseStr(dataView, i, "box_ip");
+                    string strCan = Sql.ParseStr(dataView, i, "can");
+                    string strRs485 = Sql.ParseStr(dataView, i, "rs485");
                     // A row is filled in only when it is bound to a box (MAC and IP both set) and
                     // at least one of can or rs485 is blank. Rows with both set are never
                     // overwritten.
-                    if (!string.IsNullOrWhiteSpace(text3) && !string.IsNullOrWhiteSpace(text4) && (string.IsNullOrWhiteSpace(text5) || string.IsNullOrWhiteSpace(text6)))
+                    if (!string.IsNullOrWhiteSpace(boxMac) && !string.IsNullOrWhiteSpace(boxIp) && (string.IsNullOrWhiteSpace(strCan) || string.IsNullOrWhiteSpace(strRs485)))
                     {
                         // The statements are joined with semicolons and sent in one call. Every
                         // matching row gets can "1,2" and rs485 "1". The WHERE clause repeats
                         // box_mac and box_ip, so a row changed since the select is not touched.
-                        text2 = text2 + string.Format("update ChlBoxMacBind set can = '{0}',rs485 = '{1}'", "1,2", 1) + string.Format(" where dev_uid = {0} and unit_id = {1} and chl_id = {2}", num, unitId, chlId) + " and box_mac = '" + EscapeSqlValue(text3) + "' and box_ip = '" + EscapeSqlValue(text4) + "';\r\n";
+                        updateSql = updateSql + string.Format("update ChlBoxMacBind set can = '{0}',rs485 = '{1}'", "1,2", 1) + string.Format(" where dev_uid = {0} and unit_id = {1} and chl_id = {2}", devUid, unitId, chlId) + " and box_mac = '" + EscapeSqlValue(boxMac) + "' and box_ip = '" + EscapeSqlValue(boxIp) + "';\r\n";
                     }
                 }
                 // Nothing is sent when no row needed defaults.
-                if (!string.IsNullOrWhiteSpace(text2))
+                if (!string.IsNullOrWhiteSpace(updateSql))
                 {
-                    MySqlHelper.ExecuteNonQuery(strIp, text2);
+                    MySqlHelper.ExecuteNonQuery(strIp, updateSql);
                 }
             }
             catch (Exception ex)
@@ -382,16 +382,16 @@ namespace Common
                                                       select p.DevUid).Distinct<uint>()
                                            select string.Format("dev_uid = {0}", p)).ToList<string>();
                 List<BusIndexMap> busIndexMapFromSql = MySql.GetBusIndexMapFromSql(strIp, listDevUid);
-                List<BusIndexMap> list2 = new List<BusIndexMap>();
+                List<BusIndexMap> chlMaps = new List<BusIndexMap>();
                 for (int i = 0; i < listChl.Count; i++)
                 {
                     Channel chl = listChl[i];
                     // The first stored row matching the channel wins. Channels with no row get a
                     // map holding only their ids.
-                    int num = busIndexMapFromSql.FindIndex((BusIndexMap p) => p.DevUid == chl.DevUid && p.UnitID == chl.UnitID && (int)p.ChlID == chl.ChlID);
-                    if (num != -1)
+                    int mapIndex = busIndexMapFromSql.FindIndex((BusIndexMap p) => p.DevUid == chl.DevUid && p.UnitID == chl.UnitID && (int)p.ChlID == chl.ChlID);
+                    if (mapIndex != -1)
                     {
-                        list2.Add(busIndexMapFromSql[num]);
+                        chlMaps.Add(busIndexMapFromSql[mapIndex]);
                     }
                     else
                     {
@@ -399,16 +399,16 @@ namespace Common
                         item.DevUid = chl.DevUid;
                         item.UnitID = chl.UnitID;
                         item.ChlID = chl.ChlID;
-                        list2.Add(item);
+                        chlMaps.Add(item);
                     }
                 }
-                if (list2 == null || list2.Count == 0)
+                if (chlMaps == null || chlMaps.Count == 0)
                 {
                     return list;
                 }
                 // The result is sorted by device, unit and channel rather than kept in listChl
                 // order.
-                list = (from p in list2
+                list = (from p in chlMaps
                         orderby p.DevUid, p.UnitID, p.ChlID
                         select p).ToList<BusIndexMap>();
             }
@@ -425,8 +425,8 @@ namespace Common
             try
             {
                 int count = listChl.Count;
-                List<string> list2 = new List<string>();
-                List<string> list3 = new List<string>();
+                List<string> listWhere = new List<string>();
+                List<string> listQuery = new List<string>();
                 int num;
                 for (int i = 0; i < count; i++)
                 {
@@ -435,26 +435,26 @@ namespace Common
                     stringBuilder.Append(string.Format(" (dev_uid = {0}", channel.DevUid));
                     stringBuilder.Append(string.Format(" and unit_id = {0}", channel.UnitID));
                     stringBuilder.Append(string.Format(" and chl_id = {0}) ", channel.ChlID));
-                    list2.Add(stringBuilder.ToString());
+                    listWhere.Add(stringBuilder.ToString());
                     num = i + 1;
                     // Conditions are grouped 20 per query to keep each WHERE clause bounded. For
                     // example, 45 channels give three queries of 20, 20 and 5 conditions. The i ==
                     // count - 1 test flushes the last partial group.
                     if (num % 20 == 0 || i == count - 1)
                     {
-                        string text = string.Format("{0} {1} {2}", "SELECT * FROM bus_index_map WHERE ", string.Join(" or ", list2), " order by dev_uid,unit_id,chl_id");
-                        list3.Add(text);
-                        list2.Clear();
+                        string strQuery = string.Format("{0} {1} {2}", "SELECT * FROM bus_index_map WHERE ", string.Join(" or ", listWhere), " order by dev_uid,unit_id,chl_id");
+                        listQuery.Add(strQuery);
+                        listWhere.Clear();
                     }
                 }
-                List<BusIndexMap> list4 = new List<BusIndexMap>();
-                count = list3.Count;
+                List<BusIndexMap> listStored = new List<BusIndexMap>();
+                count = listQuery.Count;
                 for (int j = 0; j < count; j++)
                 {
-                    DataView dataView = MySqlHelper.Execute(strIp, list3[j], false);
+                    DataView dataView = MySqlHelper.Execute(strIp, listQuery[j], false);
                     if (dataView != null && dataView.Count > 0)
                     {
-                        list4.AddRange(MySql.GetListBusIndexMap(dataView));
+                        listStored.AddRange(MySql.GetListBusIndexMap(dataView));
                     }
                 }
                 // The result follows the order of listChl and has exactly one entry per channel. A
@@ -463,10 +463,10 @@ namespace Common
                 for (int k = 0; k < count; k++)
                 {
                     Channel chl2 = listChl[k];
-                    int num2 = list4.FindIndex((BusIndexMap p) => p.DevUid == chl2.DevUid && p.UnitID == chl2.UnitID && (int)p.ChlID == chl2.ChlID);
-                    if (num2 != -1)
+                    int mapIndex = listStored.FindIndex((BusIndexMap p) => p.DevUid == chl2.DevUid && p.UnitID == chl2.UnitID && (int)p.ChlID == chl2.ChlID);
+                    if (mapIndex != -1)
                     {
-                        list.Add(list4[num2]);
+                        list.Add(listStored[mapIndex]);
                     }
                     else
                     {
@@ -563,17 +563,17 @@ namespace Common
                 {
                     return list;
                 }
-                List<string> list2 = strBusIndex.Split(new string[]
+                List<string> listEntry = strBusIndex.Split(new string[]
                 {
                     ","
                 }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
-                int count = list2.Count;
+                int count = listEntry.Count;
                 for (int i = 0; i < count; i++)
                 {
                     byte b = 0;
                     // An entry that is not a byte, such as "300" or "x", is stored as 0 rather
                     // than dropped, so positions in the list are kept.
-                    byte.TryParse(list2[i], out b);
+                    byte.TryParse(listEntry[i], out b);
                     list.Add(b);
                 }
             }
@@ -598,33 +598,33 @@ namespace Common
                         // All stored rows of every device in the list are deleted before the new
                         // maps are written. Channels of those devices that are missing from the
                         // list therefore lose their rows.
-                        string text = string.Format("DELETE FROM bus_index_map where {0}", string.Join(" or ", listDevUid));
+                        string deleteSql = string.Format("DELETE FROM bus_index_map where {0}", string.Join(" or ", listDevUid));
                         // -1 from ExecuteNonQuery is treated as failure, and the statement is
                         // retried up to 10 more times. If all of them fail, it is logged and the
                         // method goes on to write anyway.
-                        if (MySqlHelper.ExecuteNonQuery(strSvrIP, text) == -1)
+                        if (MySqlHelper.ExecuteNonQuery(strSvrIP, deleteSql) == -1)
                         {
-                            bool flag = false;
+                            bool deleted = false;
                             for (int i = 0; i < 10; i++)
                             {
-                                if (MySqlHelper.ExecuteNonQuery(strSvrIP, text) != -1)
+                                if (MySqlHelper.ExecuteNonQuery(strSvrIP, deleteSql) != -1)
                                 {
-                                    flag = true;
+                                    deleted = true;
                                     break;
                                 }
                             }
-                            if (!flag)
+                            if (!deleted)
                             {
-                                LogFile.LogErr(string.Format("删除数据库总线序号映射中当前设备映射失败{0}", text));
+                                LogFile.LogErr(string.Format("删除数据库总线序号映射中当前设备映射失败{0}", deleteSql));
                             }
                         }
                         // Older tables may lack the msgchl column, and the REPLACE below names it.
                         // The column is added first when the count says it is absent.
-                        string text2 = "SELECT COUNT(*) FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = 'bus_index_map' AND column_name = 'msgchl'";
+                        string columnCountSql = "SELECT COUNT(*) FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = 'bus_index_map' AND column_name = 'msgchl'";
                         DataView dataView = null;
                         for (int j = 0; j < 10; j++)
                         {
-                            dataView = MySqlHelper.Execute(strSvrIP, text2, false);
+                            dataView = MySqlHelper.Execute(strSvrIP, columnCountSql, false);
                             if (dataView != null && dataView.Count > 0)
                             {
                                 break;
@@ -632,28 +632,28 @@ namespace Common
                         }
                         // -1 means the column check never returned a row. In that case no ALTER is
                         // tried, because the column's state is unknown.
-                        int num = -1;
+                        int columnCount = -1;
                         if (dataView != null && dataView.Count > 0)
                         {
-                            num = Sql.ParseInt32(dataView, 0, "COUNT(*)");
+                            columnCount = Sql.ParseInt32(dataView, 0, "COUNT(*)");
                         }
-                        if (num == 0)
+                        if (columnCount == 0)
                         {
-                            string text3 = "ALTER TABLE bus_index_map ADD COLUMN `msgchl` TINYBLOB";
-                            if (MySqlHelper.ExecuteNonQuery(strSvrIP, text3) == -1)
+                            string alterSql = "ALTER TABLE bus_index_map ADD COLUMN `msgchl` TINYBLOB";
+                            if (MySqlHelper.ExecuteNonQuery(strSvrIP, alterSql) == -1)
                             {
-                                bool flag2 = false;
+                                bool altered = false;
                                 for (int k = 0; k < 10; k++)
                                 {
-                                    if (MySqlHelper.ExecuteNonQuery(strSvrIP, text3) != -1)
+                                    if (MySqlHelper.ExecuteNonQuery(strSvrIP, alterSql) != -1)
                                     {
-                                        flag2 = true;
+                                        altered = true;
                                         break;
                                     }
                                 }
-                                if (!flag2)
+                                if (!altered)
                                 {
-                                    LogFile.LogErr(string.Format("添加数据库总线序号映射列msgchl失败{0}", text3));
+                                    LogFile.LogErr(string.Format("添加数据库总线序号映射列msgchl失败{0}", alterSql));
                                 }
                             }
                         }
@@ -674,25 +674,25 @@ namespace Common
                         // REPLACE relies on the primary key (dev_uid, unit_id, chl_id) to swap
                         // whole rows. If the batch reports -1, each row is resent alone with up to
                         // 10 tries, and only the rows that still fail are logged.
-                        string text4 = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", string.Join(", ", list));
-                        if (MySqlHelper.ExecuteNonQuery(strSvrIP, text4) == -1)
+                        string replaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", string.Join(", ", list));
+                        if (MySqlHelper.ExecuteNonQuery(strSvrIP, replaceSql) == -1)
                         {
                             count = list.Count<string>();
                             for (int m = 0; m < count; m++)
                             {
-                                string text5 = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", list[m]);
-                                bool flag3 = false;
+                                string rowReplaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", list[m]);
+                                bool replaced = false;
                                 for (int n = 0; n < 10; n++)
                                 {
-                                    if (MySqlHelper.ExecuteNonQuery(strSvrIP, text5) != -1)
+                                    if (MySqlHelper.ExecuteNonQuery(strSvrIP, rowReplaceSql) != -1)
                                     {
-                                        flag3 = true;
+                                        replaced = true;
                                         break;
                                     }
                                 }
-                                if (!flag3)
+                                if (!replaced)
                                 {
-                                    LogFile.LogErr(string.Format("更新总线序号映射到数据库失败{0}", text5));
+                                    LogFile.LogErr(string.Format("更新总线序号映射到数据库失败{0}", rowReplaceSql));
                                 }
                             }
                         }
@@ -710,11 +710,11 @@ namespace Common
         {
             try
             {
-                uint num = ValueValidate.MakeDevUid((byte)newDevType, devID);
-                uint num2 = ValueValidate.MakeDevUid((byte)oldDevType, devID);
+                uint newDevUid = ValueValidate.MakeDevUid((byte)newDevType, devID);
+                uint oldDevUid = ValueValidate.MakeDevUid((byte)oldDevType, devID);
                 // Equal dev_uids mean the type change does not alter the key, so there is nothing
                 // to move.
-                if (num != num2)
+                if (newDevUid != oldDevUid)
                 {
                     // The move is skipped when bus_index_map does not exist in the configured
                     // schema. This keeps the DELETE and REPLACE from failing on a fresh database.
@@ -724,44 +724,44 @@ namespace Common
                     {
                         if (dataView.Count != 0)
                         {
-                            LogFile.LogDebug(string.Format("删除新设备{0}总线序号映射", num));
+                            LogFile.LogDebug(string.Format("删除新设备{0}总线序号映射", newDevUid));
                             // The new device's rows are cleared before the old rows are copied.
                             // This stops rows the old device lacks from surviving under the new
                             // dev_uid. The old rows are left in place.
-                            string text2 = string.Format("DELETE FROM bus_index_map where dev_uid = {0}", num);
-                            if (MySqlHelper.ExecuteNonQuery(strSvrIP, text2) == -1)
+                            string deleteSql = string.Format("DELETE FROM bus_index_map where dev_uid = {0}", newDevUid);
+                            if (MySqlHelper.ExecuteNonQuery(strSvrIP, deleteSql) == -1)
                             {
-                                bool flag = false;
+                                bool deleted = false;
                                 for (int i = 0; i < 10; i++)
                                 {
-                                    if (MySqlHelper.ExecuteNonQuery(strSvrIP, text2) != -1)
+                                    if (MySqlHelper.ExecuteNonQuery(strSvrIP, deleteSql) != -1)
                                     {
-                                        flag = true;
+                                        deleted = true;
                                         break;
                                     }
                                 }
-                                if (!flag)
+                                if (!deleted)
                                 {
-                                    LogFile.LogErr(string.Format("删除数据库总线序号映射中当前设备映射失败{0}", text2));
+                                    LogFile.LogErr(string.Format("删除数据库总线序号映射中当前设备映射失败{0}", deleteSql));
                                 }
                             }
-                            LogFile.LogDebug(string.Format("查询旧设备{0}总线序号映射", num2));
+                            LogFile.LogDebug(string.Format("查询旧设备{0}总线序号映射", oldDevUid));
                             List<BusIndexMap> busIndexMapFromSql = MySql.GetBusIndexMapFromSql(strSvrIP, new List<string>
                             {
-                                string.Format("dev_uid = {0}", num2)
+                                string.Format("dev_uid = {0}", oldDevUid)
                             });
                             if (busIndexMapFromSql != null)
                             {
                                 if (busIndexMapFromSql.Count > 0)
                                 {
-                                    LogFile.LogHit(string.Format("将旧设备{0}的总线序号映射迁移到新设备{1}", num2, num));
+                                    LogFile.LogHit(string.Format("将旧设备{0}的总线序号映射迁移到新设备{1}", oldDevUid, newDevUid));
                                     List<string> list = new List<string>();
                                     int count = busIndexMapFromSql.Count;
                                     for (int j = 0; j < count; j++)
                                     {
                                         BusIndexMap busIndexMap = busIndexMapFromSql[j];
                                         StringBuilder stringBuilder = new StringBuilder();
-                                        stringBuilder.Append(string.Format(" ({0},", num));
+                                        stringBuilder.Append(string.Format(" ({0},", newDevUid));
                                         // Any other pair of device types keeps unit and channel
                                         // numbers as they are, and only dev_uid changes to the new
                                         // one.
@@ -795,19 +795,19 @@ namespace Common
                                         count = list.Count<string>();
                                         for (int k = 0; k < count; k++)
                                         {
-                                            string text3 = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", list[k]);
-                                            bool flag2 = false;
+                                            string rowReplaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", list[k]);
+                                            bool replaced = false;
                                             for (int l = 0; l < 10; l++)
                                             {
-                                                if (MySqlHelper.ExecuteNonQuery(strSvrIP, text3) != -1)
+                                                if (MySqlHelper.ExecuteNonQuery(strSvrIP, rowReplaceSql) != -1)
                                                 {
-                                                    flag2 = true;
+                                                    replaced = true;
                                                     break;
                                                 }
                                             }
-                                            if (!flag2)
+                                            if (!replaced)
                                             {
-                                                LogFile.LogErr(string.Format("更新总线序号映射到数据库失败{0}", text3));
+                                                LogFile.LogErr(string.Format("更新总线序号映射到数据库失败{0}", rowReplaceSql));
                                             }
                                         }
                                     }
