@@ -370,15 +370,15 @@ namespace Common
             dtEnd = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
             try
             {
-                ulong num;
-                ulong num2;
-                if (!MySqlHelper9.GetStartEndTime(strIP, nZwjNuid, nRealChlID, nTestID, out num, out num2))
+                ulong nStartTime;
+                ulong nEndTime;
+                if (!MySqlHelper9.GetStartEndTime(strIP, nZwjNuid, nRealChlID, nTestID, out nStartTime, out nEndTime))
                 {
                     return false;
                 }
                 System.DateTime dt = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-                dtStart = dt.AddMilliseconds((double)(num / 1000UL));
-                dtEnd = dt.AddMilliseconds((double)(num2 / 1000UL));
+                dtStart = dt.AddMilliseconds((double)(nStartTime / 1000UL));
+                dtEnd = dt.AddMilliseconds((double)(nEndTime / 1000UL));
                 return true;
             }
             catch (System.Exception ex)
@@ -621,48 +621,48 @@ namespace Common
                     return false;
                 }
                 count = dataView.Count;
-                uint num2 = Sql.ParseUInt32(dataView, 0, "test_datasn_min");
+                uint nSeqMin = Sql.ParseUInt32(dataView, 0, "test_datasn_min");
                 // Only a full download, where nNdcLastSeqID is 0, must start at sequence 1. A
                 // resumed download may start anywhere at or after the last sequence already
                 // received.
-                if (num2 != 1U && 0U == nNdcLastSeqID)
+                if (nSeqMin != 1U && 0U == nNdcLastSeqID)
                 {
-                    LogFile.LogErr(string.Format("查询DF数据异常,sql:{0}, 第一条DF数据序号{1} != 1", cmdText, num2));
+                    LogFile.LogErr(string.Format("查询DF数据异常,sql:{0}, 第一条DF数据序号{1} != 1", cmdText, nSeqMin));
                     return false;
                 }
                 nDfSize = Sql.ParseUInt32(dataView, 0, "test_len");
                 // The first task is seeded with only the lowest sequence number of the first row.
                 // The loop below fills in its upper bound and table names, or starts further
                 // tasks.
-                listDfTask.Add(new NdcFile.DownloadDfTask(nDfSize, num2));
+                listDfTask.Add(new NdcFile.DownloadDfTask(nDfSize, nSeqMin));
                 // Splits the result rows into download tasks of about 50 MiB each. 52428800 is 50
                 // * 1024 * 1024, so with a test_len of 100 bytes each task holds up to 524288
                 // records. If nDfSize is 0 this division throws, and the catch returns false.
-                uint num3 = 52428800U / nDfSize;
-                int num4 = 0;
-                uint num5 = 0U;
+                uint nTaskMaxRecords = 52428800U / nDfSize;
+                int nTaskIndex = 0;
+                uint nTaskRecords = 0U;
                 for (int j = 0; j < count; j++)
                 {
-                    num2 = Sql.ParseUInt32(dataView, j, "test_datasn_min");
+                    nSeqMin = Sql.ParseUInt32(dataView, j, "test_datasn_min");
                     uint nMax = Sql.ParseUInt32(dataView, j, "test_datasn_max");
-                    uint num6 = Sql.ParseUInt32(dataView, j, "test_record_count");
+                    uint nRecordCount = Sql.ParseUInt32(dataView, j, "test_record_count");
                     string sTableName = Sql.ParseStr(dataView, j, "table_name");
                     // A row that would reach the per-task record budget starts a new task, and the
                     // running total restarts at that row's record count. Any other row widens the
                     // current task's upper sequence number and adds its table. Because the first
-                    // task was already added before this loop, listDfTask[num4] always exists.
-                    if (num5 + num6 >= num3)
+                    // task was already added before this loop, listDfTask[nTaskIndex] always exists.
+                    if (nTaskRecords + nRecordCount >= nTaskMaxRecords)
                     {
-                        NdcFile.DownloadDfTask item = new NdcFile.DownloadDfTask(nDfSize, num2, nMax, sTableName);
+                        NdcFile.DownloadDfTask item = new NdcFile.DownloadDfTask(nDfSize, nSeqMin, nMax, sTableName);
                         listDfTask.Add(item);
-                        num5 = num6;
-                        num4++;
+                        nTaskRecords = nRecordCount;
+                        nTaskIndex++;
                     }
                     else
                     {
-                        num5 += num6;
-                        listDfTask[num4].SetMax(nMax);
-                        listDfTask[num4].SetTableName(sTableName);
+                        nTaskRecords += nRecordCount;
+                        listDfTask[nTaskIndex].SetMax(nMax);
+                        listDfTask[nTaskIndex].SetTableName(sTableName);
                     }
                 }
                 nQueryDataCount = count;
@@ -714,14 +714,14 @@ namespace Common
                 }
                 // This is the number of records per block. 3960 is divided by the record size, so
                 // with a DfSize of 40 each block holds 99 records. Sequence numbers start at 1,
-                // which is why (seq - 1) / num maps sequences 1..99 to block 0 and 100..198 to
+                // which is why (seq - 1) / nBlockRecords maps sequences 1..99 to block 0 and 100..198 to
                 // block 1.
-                uint num = 3960U / taskItem.DfSize;
+                uint nBlockRecords = 3960U / taskItem.DfSize;
                 count = dataView.Count;
-                int num2 = 0;
-                List<uint> list2 = new List<uint>();
+                int nOffset = 0;
+                List<uint> listDupSeqID = new List<uint>();
                 Dictionary<uint, bool> dictionary = new Dictionary<uint, bool>();
-                uint num3 = 0U;
+                uint nLastSeqID = 0U;
                 uint dfSize = taskItem.DfSize;
                 // The partial block left from the previous call is put back under its own index.
                 // New records that belong to the same block are then appended to it rather than to
@@ -732,51 +732,51 @@ namespace Common
                 }
                 for (int j = 0; j < count; j++)
                 {
-                    List<byte> list3 = Sql.ParseBytes(dataView, j, "test_data").ToList<byte>();
+                    List<byte> listData = Sql.ParseBytes(dataView, j, "test_data").ToList<byte>();
                     // Each test_data blob holds whole records packed back to back. Any bytes left
                     // over after the last full record are ignored.
-                    int num4 = list3.Count / (int)dfSize;
-                    for (int k = 0; k < num4; k++)
+                    int nRecordCount = listData.Count / (int)dfSize;
+                    for (int k = 0; k < nRecordCount; k++)
                     {
-                        byte[] array = list3.GetRange(k * (int)dfSize, (int)dfSize).ToArray();
+                        byte[] array = listData.GetRange(k * (int)dfSize, (int)dfSize).ToArray();
                         // The record's sequence number is read as a UInt32 starting at byte offset
                         // 8 inside each fixed-size record. DecodeUInt32 advances this offset, so
                         // it is reset to 8 for every record.
-                        num2 = 8;
-                        uint num5 = EncodeDecodeBase.DecodeUInt32(array, ref num2, false);
-                        if (num5 >= nNdcLastSeqID)
+                        nOffset = 8;
+                        uint nSeqID = EncodeDecodeBase.DecodeUInt32(array, ref nOffset, false);
+                        if (nSeqID >= nNdcLastSeqID)
                         {
-                            uint num6 = (num5 - 1U) / num;
-                            if (!result.ContainsKey(num6))
+                            uint nBlockIndex = (nSeqID - 1U) / nBlockRecords;
+                            if (!result.ContainsKey(nBlockIndex))
                             {
-                                result[num6] = new NdcFile.BlockDfData(num6, dfSize, num);
+                                result[nBlockIndex] = new NdcFile.BlockDfData(nBlockIndex, dfSize, nBlockRecords);
                             }
                             // A sequence number that has already been seen is stored again and
                             // collected for the duplicate report. A gap in sequence numbers is
                             // only logged here, not rejected.
-                            if (dictionary.ContainsKey(num5))
+                            if (dictionary.ContainsKey(nSeqID))
                             {
-                                dictionary[num5] = true;
-                                list2.Add(num5);
-                                result[num6].AddData(num5, array);
-                                num3 = num5;
+                                dictionary[nSeqID] = true;
+                                listDupSeqID.Add(nSeqID);
+                                result[nBlockIndex].AddData(nSeqID, array);
+                                nLastSeqID = nSeqID;
                             }
                             else
                             {
-                                dictionary[num5] = false;
-                                if (0U < num3 && num5 != num3 + 1U)
+                                dictionary[nSeqID] = false;
+                                if (0U < nLastSeqID && nSeqID != nLastSeqID + 1U)
                                 {
-                                    LogFile.LogErr(string.Format("数据序号不连续，前一条数据序号为{0},后一条数据序号为{1},可能出现数据缺失", num3, num5));
+                                    LogFile.LogErr(string.Format("数据序号不连续，前一条数据序号为{0},后一条数据序号为{1},可能出现数据缺失", nLastSeqID, nSeqID));
                                 }
-                                result[num6].AddData(num5, array);
-                                num3 = num5;
+                                result[nBlockIndex].AddData(nSeqID, array);
+                                nLastSeqID = nSeqID;
                             }
                         }
                     }
                 }
-                if (list2.Count > 0)
+                if (listDupSeqID.Count > 0)
                 {
-                    LogFile.LogHit(string.Format("DF数据序号{0}重复", string.Join<uint>(",", list2)));
+                    LogFile.LogHit(string.Format("DF数据序号{0}重复", string.Join<uint>(",", listDupSeqID)));
                 }
                 return result;
             }
@@ -825,49 +825,49 @@ namespace Common
                     return false;
                 }
                 count = dataView.Count;
-                uint num2 = Sql.ParseUInt32(dataView, 0, "test_datasn_min");
-                if (1U != num2)
+                uint nSeqMin = Sql.ParseUInt32(dataView, 0, "test_datasn_min");
+                if (1U != nSeqMin)
                 {
-                    LogFile.LogErr(string.Format("查询DF数据异常,sql:{0}, 第一条DF数据序号{1} != 1", cmdText, num2));
+                    LogFile.LogErr(string.Format("查询DF数据异常,sql:{0}, 第一条DF数据序号{1} != 1", cmdText, nSeqMin));
                     return false;
                 }
                 nDfSize = Sql.ParseUInt32(dataView, 0, "test_len");
                 Dictionary<uint, byte[]> dictionary = new Dictionary<uint, byte[]>();
-                int num3 = 0;
-                List<uint> list2 = new List<uint>();
-                uint num4 = 0U;
+                int nOffset = 0;
+                List<uint> listDupSeqID = new List<uint>();
+                uint nLastSeqID = 0U;
                 for (int j = 0; j < count; j++)
                 {
-                    List<byte> list3 = Sql.ParseBytes(dataView, j, "test_data").ToList<byte>();
-                    int num5 = list3.Count / (int)nDfSize;
-                    for (int k = 0; k < num5; k++)
+                    List<byte> listData = Sql.ParseBytes(dataView, j, "test_data").ToList<byte>();
+                    int nRecordCount = listData.Count / (int)nDfSize;
+                    for (int k = 0; k < nRecordCount; k++)
                     {
-                        byte[] array = list3.GetRange(k * (int)nDfSize, (int)nDfSize).ToArray();
-                        num3 = 8;
-                        uint num6 = EncodeDecodeBase.DecodeUInt32(array, ref num3, false);
-                        if (dictionary.ContainsKey(num6))
+                        byte[] array = listData.GetRange(k * (int)nDfSize, (int)nDfSize).ToArray();
+                        nOffset = 8;
+                        uint nSeqID = EncodeDecodeBase.DecodeUInt32(array, ref nOffset, false);
+                        if (dictionary.ContainsKey(nSeqID))
                         {
-                            dictionary[num6] = array;
-                            list2.Add(num6);
-                            num4 = num6;
+                            dictionary[nSeqID] = array;
+                            listDupSeqID.Add(nSeqID);
+                            nLastSeqID = nSeqID;
                         }
                         else
                         {
                             // In this overload a gap in sequence numbers aborts the whole read and
                             // returns false. The block-based overload above only logs the gap.
-                            if (0U < num4 && num6 != num4 + 1U)
+                            if (0U < nLastSeqID && nSeqID != nLastSeqID + 1U)
                             {
-                                LogFile.LogErr(string.Format("数据序号不连续，前一条数据序号为{0},后一条数据序号为{1}", num4, num6));
+                                LogFile.LogErr(string.Format("数据序号不连续，前一条数据序号为{0},后一条数据序号为{1}", nLastSeqID, nSeqID));
                                 return false;
                             }
-                            dictionary[num6] = array;
-                            num4 = num6;
+                            dictionary[nSeqID] = array;
+                            nLastSeqID = nSeqID;
                         }
                     }
                 }
-                if (list2.Count > 0)
+                if (listDupSeqID.Count > 0)
                 {
-                    LogFile.LogErr(string.Format("DF数据序号{0}重复", string.Join<uint>(",", list2)));
+                    LogFile.LogErr(string.Format("DF数据序号{0}重复", string.Join<uint>(",", listDupSeqID)));
                 }
                 // The list order follows the dictionary's insertion order. A duplicate sequence
                 // number overwrites its entry in place and does not add a new one.
@@ -952,13 +952,13 @@ namespace Common
                         {
                             return false;
                         }
-                        List<NdaFile.NdaLog9> list2 = new List<NdaFile.NdaLog9>();
+                        List<NdaFile.NdaLog9> listDevLog = new List<NdaFile.NdaLog9>();
                         count2 = dataView.Count;
                         for (int k = 0; k < count2; k++)
                         {
-                            List<byte> list3 = Sql.ParseBytes(dataView, k, "test_data").ToList<byte>();
+                            List<byte> listData = Sql.ParseBytes(dataView, k, "test_data").ToList<byte>();
                             NdaFile.NdaLog9 item = default(NdaFile.NdaLog9);
-                            item.AnalysisDfData(list3);
+                            item.AnalysisDfData(listData);
                             item.btDevType = (byte)chl.Zwj.DevType;
                             item.wDevId = chl.DevID;
                             item.btUnitID = (byte)chl.UnitIDDisplay;
@@ -967,27 +967,27 @@ namespace Common
                             item.dwMidNuid = chl.Zwj.Nuid;
                             item.dwUnitNuid = num;
                             item.u64LocalTime = Sql.ParseUInt64(dataView, k, "test_atime");
-                            list2.Add(item);
+                            listDevLog.Add(item);
                         }
-                        List<NdaFile.NdaLog9> list4 = new List<NdaFile.NdaLog9>();
-                        if (list2.Count > 0)
+                        List<NdaFile.NdaLog9> listMerged = new List<NdaFile.NdaLog9>();
+                        if (listDevLog.Count > 0)
                         {
-                            list4.AddRange(list2);
+                            listMerged.AddRange(listDevLog);
                         }
                         List<NdaFile.NdaLog9> collection;
                         if (MySqlHelper9.GetChlClientSvrLogData(strIP, (ushort)chl.Zwj.DevType, chl.DevID, chl.Zwj.Nuid, chl.UnitIDDisplay, chl.RealChlID, 0U, nStart, nEnd, out collection, false))
                         {
                             if (collection.Count > 0)
                             {
-                                list4.AddRange(collection);
+                                listMerged.AddRange(collection);
                             }
                             // The device logs and the client or server logs come from separate
                             // tables, so they are merged and sorted by time. This channel
                             // contributes nothing if the client log query fails.
-                            List<NdaFile.NdaLog9> list5 = list4.OrderBy((NdaFile.NdaLog9 p) => p.u64LocalTime).ToList<NdaFile.NdaLog9>();
-                            if (list5.Count > 0)
+                            List<NdaFile.NdaLog9> listSorted = listMerged.OrderBy((NdaFile.NdaLog9 p) => p.u64LocalTime).ToList<NdaFile.NdaLog9>();
+                            if (listSorted.Count > 0)
                             {
-                                listLogData.AddRange(list5);
+                                listLogData.AddRange(listSorted);
                             }
                         }
                     }
@@ -1006,20 +1006,20 @@ namespace Common
             listLogData = new List<NdaFile.NdaLog9>();
             try
             {
-                List<NdaFile.NdaLog9> list;
-                if (!MySqlHelper9.GetChlDevLogData(strIP, btDevType, nDevID, nZwjNuid, btUnitID, nRealChlID, nTestID, out list))
+                List<NdaFile.NdaLog9> listDevLog;
+                if (!MySqlHelper9.GetChlDevLogData(strIP, btDevType, nDevID, nZwjNuid, btUnitID, nRealChlID, nTestID, out listDevLog))
                 {
                     return false;
                 }
-                List<NdaFile.NdaLog9> list2;
-                if (!MySqlHelper9.GetChlClientSvrLogData(strIP, btDevType, nDevID, nZwjNuid, btUnitID, nRealChlID, nTestID, nStart, nEnd, out list2, true))
+                List<NdaFile.NdaLog9> listClientSvrLog;
+                if (!MySqlHelper9.GetChlClientSvrLogData(strIP, btDevType, nDevID, nZwjNuid, btUnitID, nRealChlID, nTestID, nStart, nEnd, out listClientSvrLog, true))
                 {
                     return false;
                 }
-                List<NdaFile.NdaLog9> list3 = new List<NdaFile.NdaLog9>();
-                list3.AddRange(list);
-                list3.AddRange(list2);
-                listLogData = list3.OrderBy((NdaFile.NdaLog9 p) => p.u64LocalTime).ToList<NdaFile.NdaLog9>();
+                List<NdaFile.NdaLog9> listMerged = new List<NdaFile.NdaLog9>();
+                listMerged.AddRange(listDevLog);
+                listMerged.AddRange(listClientSvrLog);
+                listLogData = listMerged.OrderBy((NdaFile.NdaLog9 p) => p.u64LocalTime).ToList<NdaFile.NdaLog9>();
                 return true;
             }
             catch (System.Exception ex)
@@ -1064,9 +1064,9 @@ namespace Common
                 count = dataView.Count;
                 for (int j = 0; j < count; j++)
                 {
-                    List<byte> list2 = Sql.ParseBytes(dataView, j, "test_data").ToList<byte>();
+                    List<byte> listData = Sql.ParseBytes(dataView, j, "test_data").ToList<byte>();
                     NdaFile.NdaLog9 item = default(NdaFile.NdaLog9);
-                    item.AnalysisDfData(list2);
+                    item.AnalysisDfData(listData);
                     item.btDevType = (byte)btDevType;
                     item.wDevId = (ushort)nDevID;
                     item.btUnitID = (byte)btUnitID;
@@ -1126,7 +1126,7 @@ namespace Common
                     return true;
                 }
                 List<string> list = likeTableName.GetRange(tableCountUncheck, tableCountUncheckDefLater - tableCountUncheck + 1);
-                List<string> list2 = new List<string>();
+                List<string> listSql = new List<string>();
                 int count = list.Count;
                 if (count <= 0)
                 {
@@ -1136,28 +1136,28 @@ namespace Common
                 // units are microseconds, since the value is divided by 1000 to get milliseconds,
                 // so this is 5 seconds. If nStart is smaller than the offset, the unsigned
                 // subtraction wraps around.
-                ulong num2 = 5000000UL;
+                ulong nTimeOffset = 5000000UL;
                 if (!bOffSet)
                 {
-                    num2 = 0UL;
+                    nTimeOffset = 0UL;
                 }
                 for (int i = 0; i < count; i++)
                 {
                     System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("select log_type, log_code, test_atime, user_name, host_addr, host_name from " + list[i] + " where ");
                     stringBuilder.Append(string.Format(" mid_type = {0} and unit_nuid = {1} and chl_phyid = {2} and ", btDevType, num, nRealChlID));
-                    stringBuilder.Append(string.Format(" test_atime >= {0} and test_atime <= {1} and ", nStart - num2, nEnd + num2));
+                    stringBuilder.Append(string.Format(" test_atime >= {0} and test_atime <= {1} and ", nStart - nTimeOffset, nEnd + nTimeOffset));
                     stringBuilder.Append(" log_type >= 171 and log_type <= 172 ");
                     stringBuilder.Append(" order by test_atime");
-                    list2.Add(stringBuilder.ToString());
+                    listSql.Add(stringBuilder.ToString());
                 }
                 string cmdText = string.Empty;
-                if (list2.Count > 1)
+                if (listSql.Count > 1)
                 {
-                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", list2));
+                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", listSql));
                 }
                 else
                 {
-                    cmdText = list2[0];
+                    cmdText = listSql[0];
                 }
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null)
@@ -1216,60 +1216,60 @@ namespace Common
                     // table.
                     if (dateTime.Year != 1970 || dateTime.Month != 1 || dateTime.Day != 1)
                     {
-                        string text = string.Concat(new string[]
+                        string strTableSuffix = string.Concat(new string[]
                         {
                             dateTime.Year.ToString("D4"),
                             dateTime.Month.ToString("D2"),
                             (dateTime.Day / 15 * 15).ToString("D2")
                         });
-                        string text2 = string.Empty;
-                        int num = likeTableName.FindIndex((string p) => p.EndsWith(text));
-                        if (-1 == num)
+                        string strTableName = string.Empty;
+                        int nTableIndex = likeTableName.FindIndex((string p) => p.EndsWith(strTableSuffix));
+                        if (-1 == nTableIndex)
                         {
-                            text2 = supPrefix + text;
+                            strTableName = supPrefix + strTableSuffix;
                             // If the table for this bucket cannot be created, the entry is
                             // dropped. The new table name is added to the cached list so that
                             // later entries in the same bucket reuse it.
-                            if (!MySqlHelper9.CreateLogTable(strIP, text2))
+                            if (!MySqlHelper9.CreateLogTable(strIP, strTableName))
                             {
                                 continue;
                             }
-                            likeTableName.Add(text2);
+                            likeTableName.Add(strTableName);
                         }
                         else
                         {
-                            text2 = likeTableName[num];
+                            strTableName = likeTableName[nTableIndex];
                         }
-                        int num2 = 0;
+                        int nLogLevel = 0;
                         // Sets the level code by log-code range. Codes from 4293918721 up to, but
                         // not including, 4294901761 get level 80; codes from 4294901761 upward get
                         // 90; all others get 0.
                         if (nd.dwLogCode >= 4293918721u && nd.dwLogCode < 4294901761u)
                         {
-                            num2 = 80;
+                            nLogLevel = 80;
                         }
                         else if (nd.dwLogCode >= 4294901761u)
                         {
-                            num2 = 90;
+                            nLogLevel = 90;
                         }
-                        ulong num3 = 2000000UL;
+                        ulong nDupWindow = 2000000UL;
                         // Before inserting, this looks for a log with the same identity and code
                         // within the 2,000,000 microseconds (2 seconds) before this one. A match
                         // is treated as already saved and is only reported in the log.
-                        string cmdText = "select mid_type, mid_nuid, mid_dev_id, unit_id, chl_phyid, test_id, prikey from " + text2 + " where " + string.Format(" mid_type = {0} and mid_nuid = {1} and mid_dev_id = {2} and", nd.btDevType, nd.dwMidNuid, nd.wDevId) + string.Format(" unit_nuid = {0} and unit_id = {1} and", nd.dwUnitNuid, nd.btUnitID) + string.Format(" chl_phyid = {0} and log_code = {1} and", nd.btPhyChlID, nd.dwLogCode) + string.Format(" test_atime > {0} and test_atime < {1} order by test_atime desc limit 1", nd.u64LocalTime - num3, nd.u64LocalTime);
+                        string cmdText = "select mid_type, mid_nuid, mid_dev_id, unit_id, chl_phyid, test_id, prikey from " + strTableName + " where " + string.Format(" mid_type = {0} and mid_nuid = {1} and mid_dev_id = {2} and", nd.btDevType, nd.dwMidNuid, nd.wDevId) + string.Format(" unit_nuid = {0} and unit_id = {1} and", nd.dwUnitNuid, nd.btUnitID) + string.Format(" chl_phyid = {0} and log_code = {1} and", nd.btPhyChlID, nd.dwLogCode) + string.Format(" test_atime > {0} and test_atime < {1} order by test_atime desc limit 1", nd.u64LocalTime - nDupWindow, nd.u64LocalTime);
                         System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                         if (dataView != null && dataView.Count > 0)
                         {
-                            string text3 = string.Empty;
+                            string strLogText = string.Empty;
                             if (DevLog.GetInstance().DicLogs9.ContainsKey(nd.dwLogCode))
                             {
-                                text3 = DevLog.GetInstance().DicLogs9[nd.dwLogCode].Text(SysConfigParam.Language_Tpye.Simplified_Chinese);
+                                strLogText = DevLog.GetInstance().DicLogs9[nd.dwLogCode].Text(SysConfigParam.Language_Tpye.Simplified_Chinese);
                             }
-                            if (string.IsNullOrWhiteSpace(text3))
+                            if (string.IsNullOrWhiteSpace(strLogText))
                             {
-                                text3 = string.Format("{0}：0x{1:X}", Resource.Resource.undefineLog, nd.dwLogCode);
+                                strLogText = string.Format("{0}：0x{1:X}", Resource.Resource.undefineLog, nd.dwLogCode);
                             }
-                            uint num4 = Sql.ParseUInt32(dataView, 0, "test_id");
+                            uint nTestID = Sql.ParseUInt32(dataView, 0, "test_id");
                             LogFile.LogHit(string.Format("通道{0}-BTS9-{1}-{2}-{3}-{4},测试ID({5}),查询数据库已存在该条日志0x{6:X}({7})", new object[]
                             {
                                 strIP,
@@ -1277,14 +1277,14 @@ namespace Common
                                 nd.wDevId,
                                 nd.btUnitID,
                                 nd.btPhyChlID,
-                                num4,
+                                nTestID,
                                 nd.dwLogCode,
-                                text3
+                                strLogText
                             }));
                         }
                         else
                         {
-                            System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("REPLACE INTO " + text2 + "(mid_dev_id, log_type, mid_type, mid_nuid, unit_nuid, unit_id, chl_phyid, chl_idrow, chl_idcol, chl_idauxchlindex, test_id, test_atime, log_code, level_code, user_name, host_addr, host_name,log_desc) VALUES");
+                            System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("REPLACE INTO " + strTableName + "(mid_dev_id, log_type, mid_type, mid_nuid, unit_nuid, unit_id, chl_phyid, chl_idrow, chl_idcol, chl_idauxchlindex, test_id, test_atime, log_code, level_code, user_name, host_addr, host_name,log_desc) VALUES");
                             stringBuilder.Append(string.Format("({0}, {1}, {2}, {3}, {4},", new object[]
                             {
                                 nd.wDevId,
@@ -1306,7 +1306,7 @@ namespace Common
                                 nd.dwTestID,
                                 nd.u64LocalTime,
                                 nd.dwLogCode,
-                                num2,
+                                nLogLevel,
                                 MySqlHelper9.EscapeSql(StrChg.ByteToStr(nd.vcUserName, true))
                             }));
                             stringBuilder.Append(" '" + MySqlHelper9.EscapeSql(StrChg.ByteToStr(nd.vcHostAddr, true)) + "', '" + MySqlHelper9.EscapeSql(StrChg.ByteToStr(nd.vcHostName, true)) + "', '" + MySqlHelper9.EscapeSql(StrChg.ByteToStr(nd.vcLogDesc, true)) + "')");
@@ -1394,23 +1394,23 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
                 System.DateTime startTime = MySqlHelper9.GetStartTime(strIP, nZwjNuid, nRealChlID, nTestID);
                 if (1970 == startTime.Year && 1 == startTime.Month && 1 == startTime.Day)
                 {
                     return string.Empty;
                 }
-                string text = startTime.Year.ToString("D4") + startTime.Month.ToString("D2") + (startTime.Day / 15 * 15).ToString("D2");
-                string text2 = string.Format("bts902_barcode_h_{0}", text);
-                text2 = string.Format("select barcode from {0} where mid_nuid={1} and unit_nuid={2} and chl_phyid={3} and test_id={4}", new object[]
+                string strTableSuffix = startTime.Year.ToString("D4") + startTime.Month.ToString("D2") + (startTime.Day / 15 * 15).ToString("D2");
+                string strSql = string.Format("bts902_barcode_h_{0}", strTableSuffix);
+                strSql = string.Format("select barcode from {0} where mid_nuid={1} and unit_nuid={2} and chl_phyid={3} and test_id={4}", new object[]
                 {
-                    text2,
+                    strSql,
                     nZwjNuid,
-                    num,
+                    nUnitNuid,
                     nRealChlID,
                     nTestID
                 });
-                System.Data.DataView dataView = MySqlHelper9.Execute(strIP, text2);
+                System.Data.DataView dataView = MySqlHelper9.Execute(strIP, strSql);
                 if (dataView == null || dataView.Count <= 0)
                 {
                     return string.Empty;
@@ -1528,8 +1528,8 @@ namespace Common
             }
             List<byte> orgData = Sql.ParseBytes(dataView, 0, "reserved1_data").ToList<byte>();
             NdaFile.NdaUnitInfo9 result = new NdaFile.NdaUnitInfo9();
-            int num2 = 0;
-            result.Decode(orgData, ref num2, true);
+            int nOffset = 0;
+            result.Decode(orgData, ref nOffset, true);
             return result;
         }
 
@@ -1557,9 +1557,9 @@ namespace Common
                 // before being placed in the REPLACE. The table suffix uses the same half-month
                 // bucket as the test's start time.
                 string str = MySqlHelper9.EscapeSql(StrChg.UnicodeToUtf8Str(strBarcode.Trim()));
-                string text = dateTime.Year.ToString("D4") + dateTime.Month.ToString("D2") + (dateTime.Day / 15 * 15).ToString("D2");
-                string text2 = string.Format("bts902_barcode_h_{0}", text);
-                string sql = "replace into " + text2 + " (mid_type, mid_nuid, unit_nuid, unit_id, chl_phyid, test_id, barcode, barcode_pallet, bgn_time, update_time) values " + string.Format("({0}, {1}, {2}, {3}, {4}, {5}, '{6}', ' ', {7}, NOW())", new object[]
+                string strTableSuffix = dateTime.Year.ToString("D4") + dateTime.Month.ToString("D2") + (dateTime.Day / 15 * 15).ToString("D2");
+                string strTableName = string.Format("bts902_barcode_h_{0}", strTableSuffix);
+                string sql = "replace into " + strTableName + " (mid_type, mid_nuid, unit_nuid, unit_id, chl_phyid, test_id, barcode, barcode_pallet, bgn_time, update_time) values " + string.Format("({0}, {1}, {2}, {3}, {4}, {5}, '{6}', ' ', {7}, NOW())", new object[]
                 {
                     midType9,
                     nZwjNuid,
@@ -1587,7 +1587,7 @@ namespace Common
         public static string GetSvrVersionStr(string strSvrIP, bool bSelect = false)
         {
             object lockSvrVerStr = MySqlHelper9._lockSvrVerStr;
-            string text2;
+            string strResult;
             lock (lockSvrVerStr)
             {
                 // Returns the cached version unless bSelect forces a new query. The cache is
@@ -1596,34 +1596,34 @@ namespace Common
                 {
                     return MySqlHelper9._dicSvrVersionStr[strSvrIP];
                 }
-                string text = string.Empty;
+                string strVersion = string.Empty;
                 try
                 {
                     string cmdText = "select * from bts902_dbver order by srvc_nuid desc limit 1";
                     System.Data.DataView dataView = MySqlHelper9.Execute(strSvrIP, cmdText);
                     if (dataView != null && dataView.Count > 0)
                     {
-                        text = Sql.ParseStr(dataView, 0, "db_ver");
+                        strVersion = Sql.ParseStr(dataView, 0, "db_ver");
                         // Everything from the last ".R5" onward is removed from the version
                         // string.
-                        if (!string.IsNullOrWhiteSpace(text) && text.Contains(".R5"))
+                        if (!string.IsNullOrWhiteSpace(strVersion) && strVersion.Contains(".R5"))
                         {
-                            int num = text.LastIndexOf(".R5");
-                            if (num >= 0)
+                            int nIndex = strVersion.LastIndexOf(".R5");
+                            if (nIndex >= 0)
                             {
-                                text = text.Substring(0, num);
+                                strVersion = strVersion.Substring(0, nIndex);
                             }
                         }
-                        MySqlHelper9._dicSvrVersionStr[strSvrIP] = text;
+                        MySqlHelper9._dicSvrVersionStr[strSvrIP] = strVersion;
                     }
                 }
                 catch (System.Exception ex)
                 {
                     System.Console.WriteLine(ex.ToString());
                 }
-                text2 = text;
+                strResult = strVersion;
             }
-            return text2;
+            return strResult;
         }
 
         public static void UpdateXmlInfo(StepStartXmlInfo xmlInfo, string strIP, byte btDevType, string strTableName = "", int nIndex = 0)
@@ -1648,8 +1648,8 @@ namespace Common
                 {
                     System.Tuple<uint, uint, int, uint> tuple = xmlInfo.ListChlTestID[i];
                     System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("REPLACE INTO " + strTableName + "(test_id, zwj_nuid, unit_id, chl_id, modify_id, step_name, step, advanced_prt, svr_ver, client_ver, hardware_ver, fireware_ver, other) VALUES");
-                    string text = MySqlHelper9.EscapeSql(xmlInfo.StepXmlInfo);
-                    string text2 = MySqlHelper9.EscapeSql(xmlInfo.AdvancedPrtXmlInfo);
+                    string strStepXml = MySqlHelper9.EscapeSql(xmlInfo.StepXmlInfo);
+                    string strAdvancedPrtXml = MySqlHelper9.EscapeSql(xmlInfo.AdvancedPrtXmlInfo);
                     stringBuilder.Append(string.Format(" ({0}, {1},{2}, {3}, {4}, '{5}','{6}','{7}', '{8}', '{9}', {10}, {11},'')", new object[]
                     {
                         tuple.Item4,
@@ -1658,8 +1658,8 @@ namespace Common
                         tuple.Item3,
                         nIndex,
                         MySqlHelper9.EscapeSql(xmlInfo.StepName),
-                        text,
-                        text2,
+                        strStepXml,
+                        strAdvancedPrtXml,
                         MySqlHelper9.EscapeSql(xmlInfo.SvrVersion),
                         MySqlHelper9.EscapeSql(xmlInfo.Version),
                         xmlInfo.HardwareVer,
@@ -1868,7 +1868,7 @@ namespace Common
             list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime));
             list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(1)));
             int count = list.Count;
-            int num = 0;
+            int nMaxIndex = 0;
             for (int i = 0; i < count; i++)
             {
                 string cmdText = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", list[i], MySqlHelper9._dbName);
@@ -1879,15 +1879,15 @@ namespace Common
                     dataView = MySqlHelper9.Execute(strIP, cmdText);
                     if (dataView != null && dataView.Count > 0)
                     {
-                        int num2 = Sql.ParseInt32(dataView, 0, "max_index");
-                        if (num2 > num)
+                        int nTableMax = Sql.ParseInt32(dataView, 0, "max_index");
+                        if (nTableMax > nMaxIndex)
                         {
-                            num = num2;
+                            nMaxIndex = nTableMax;
                         }
                     }
                 }
             }
-            return num;
+            return nMaxIndex;
         }
 
         public static void CreateTempBoxConfigXmlTable(string strIp)
@@ -1957,18 +1957,18 @@ namespace Common
                 }
                 if (dataView != null && dataView.Count > 0)
                 {
-                    string text = Sql.ParseStr(dataView, 0, "config");
-                    if (string.IsNullOrWhiteSpace(text))
+                    string strConfigXml = Sql.ParseStr(dataView, 0, "config");
+                    if (string.IsNullOrWhiteSpace(strConfigXml))
                     {
                         return null;
                     }
-                    TempBoxConfig tempBoxConfigFromXmlStr = XmlTempBox.GetTempBoxConfigFromXmlStr(text);
+                    TempBoxConfig tempBoxConfigFromXmlStr = XmlTempBox.GetTempBoxConfigFromXmlStr(strConfigXml);
                     if (tempBoxConfigFromXmlStr != null)
                     {
-                        string text2 = Sql.ParseStr(dataView, 0, "config_name");
-                        if (!string.IsNullOrWhiteSpace(text2))
+                        string strConfigName = Sql.ParseStr(dataView, 0, "config_name");
+                        if (!string.IsNullOrWhiteSpace(strConfigName))
                         {
-                            tempBoxConfigFromXmlStr.ConfigName = text2;
+                            tempBoxConfigFromXmlStr.ConfigName = strConfigName;
                         }
                     }
                     return tempBoxConfigFromXmlStr;
