@@ -273,20 +273,20 @@ namespace SoftwareVersionUpdate.Helpers
                     destDir = destDir + Path.DirectorySeparatorChar;
                 }
                 string[] files = Directory.GetFiles(backupDir);
-                var str1 = string.Empty;
-                var str2 = string.Empty;
-                var str3 = string.Empty;
+                var destFile = string.Empty;
+                var srcHash = string.Empty;
+                var destHash = string.Empty;
                 foreach (string file in files)
                 {
-                    str1 = destDir + Path.GetFileName(file);
-                    str2 = GetFileHashValue(file);
-                    str3 = GetFileHashValue(str1);
-                    if (!string.IsNullOrEmpty(str2) && !string.IsNullOrEmpty(str3) && str2.Equals(str3))
+                    destFile = destDir + Path.GetFileName(file);
+                    srcHash = GetFileHashValue(file);
+                    destHash = GetFileHashValue(destFile);
+                    if (!string.IsNullOrEmpty(srcHash) && !string.IsNullOrEmpty(destHash) && srcHash.Equals(destHash))
                     {
                         continue;
                     }
-                    File.Copy(file, str1, true);
-                    File.SetAttributes(str1, FileAttributes.Normal);
+                    File.Copy(file, destFile, true);
+                    File.SetAttributes(destFile, FileAttributes.Normal);
                 }
                 string[] dirs = Directory.GetDirectories(backupDir);
                 foreach (string dir in dirs)
