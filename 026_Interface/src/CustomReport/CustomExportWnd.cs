@@ -199,15 +199,15 @@ namespace Interface.CustomReport
             }
 
             string str = cb.Text;
-            string str1 = string.Empty;
+            string cellText = string.Empty;
             if (dataGridViewCustomExport.CurrentCell.Value != null)
             {
-                str1 = dataGridViewCustomExport.CurrentCell.Value.ToString();
+                cellText = dataGridViewCustomExport.CurrentCell.Value.ToString();
             }
             // The combo text differs from the committed cell value only when a new item was
             // picked. A new type name clears the directory and file names and the template. A new
             // file type clears only the template.
-            if (str != str1)
+            if (str != cellText)
             {
                 if (colTypeName.Index == colCurr) /// 类型名
                 {
