@@ -402,7 +402,7 @@ namespace Network
         {
             // Channels are cached per device UID and real channel index. Repeated calls return the
             // same CaliChannel instance, and its Box is refreshed on each call.
-            uint devUID = Common.ValueValidate.MakeDevUid((byte)(Common.DevType.type)devType, sDevID);
+            uint devUID = Common.ValueValidate.MakeDevUid((byte)devType, sDevID);
             if (false == _dicChlRealCail.ContainsKey(devUID))
             {
                 _dicChlRealCail[devUID] = new Dictionary<int, Common.Cail.CaliChannel>();
@@ -437,7 +437,7 @@ namespace Network
         }
         public Common.Cail.CailBox GetCailBox(Common.DevType.type devType, ushort sDevID, int nXwjIndex)
         {
-            uint devUID = Common.ValueValidate.MakeDevUid((byte)(Common.DevType.type)devType, sDevID);
+            uint devUID = Common.ValueValidate.MakeDevUid((byte)devType, sDevID);
             if (false == _dicXwjCailBox.ContainsKey(devUID))
             {
                 _dicXwjCailBox[devUID] = new Dictionary<int, Common.Cail.CailBox>();
@@ -480,7 +480,7 @@ namespace Network
             List<Common.Cail.CailBox> boxs = new List<Common.Cail.CailBox>();
             try
             {
-                UInt32 devUID = Common.ValueValidate.MakeDevUid((byte)(Common.DevType.type)devType, sDevID);
+                UInt32 devUID = Common.ValueValidate.MakeDevUid((byte)devType, sDevID);
                 if (false == _dicXwjCailBox.ContainsKey(devUID))
                 {
                     return boxs;

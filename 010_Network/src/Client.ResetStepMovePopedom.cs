@@ -617,7 +617,7 @@ namespace Network
             cmdGZwjSn.Cmd.ChlID = (byte)nChlID;
             cmdGZwjSn.Cmd.TestID = nTestID;
             cmdGZwjSn.Parent = objParent;
-            SaveCmd((DevType.type)devType, nDevID, cmdGZwjSn);
+            SaveCmd(devType, nDevID, cmdGZwjSn);
             LogDebug(string.Format("发送获取中位机序列号命令，{0}-{1}-{2}-{3}-{4}",
                 devType, nDevID, nUnitID, nChlID, nTestID));
         }
@@ -688,7 +688,7 @@ namespace Network
             cmdGXwjSn.Cmd.ChlID = (byte)nChlID;
             cmdGXwjSn.Cmd.TestID = nTestID;
             cmdGXwjSn.Parent = objParent;
-            SaveCmd((DevType.type)devType, nDevID, cmdGXwjSn);
+            SaveCmd(devType, nDevID, cmdGXwjSn);
             LogDebug(string.Format("发送获取下位机序列号命令，{0}-{1}-{2}-{3}-{4}",
                 devType, nDevID, nUnitID, nChlID, nTestID));
         }
