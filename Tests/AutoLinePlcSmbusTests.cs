@@ -4,7 +4,7 @@ using Xunit;
 
 namespace BTS.Tests
 {
-    // PLC status backup compare/copy by position (Device.PlcBase.Equal/Clone, used by AutoLine.59) and the SMBus log-code lookup (SMBUS.Exists, AutoLine.31)
+    // PLC status backup compare/copy by position (Device.PlcBase.Equal/Clone, used by AutoLine.PlcTFEAndMTW) and the SMBus log-code lookup (SMBUS.Exists, AutoLine.GALDADORValues)
     public class AutoLinePlcSmbusTests
     {
         [Fact]

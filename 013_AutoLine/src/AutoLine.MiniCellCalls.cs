@@ -106,7 +106,7 @@ namespace AutoLine
         /// <summary>
         /// 维护记录表: 一次维护一行, maintainStatus "0" 维护中, "1" 已结束
         /// </summary>
-        // Table and columns named after CellMaintain's fields; MiniCell.32 treats a status other than "1" as still open
+        // Table and columns named after CellMaintain's fields; MiniCell.RealTimeCsvAndCellStatusMenu treats a status other than "1" as still open
         private const string CellMaintainTable = "cell_maintain";
 
         private string MaintainResource(FixtureStatus fix)
@@ -209,7 +209,7 @@ namespace AutoLine
         /// <summary>
         /// 维护通道可恢复运行: 每个维护通道都在夹具通道中且在线
         /// </summary>
-        // Checks the maintained channels before they return to Run (MiniCell.32 aborts when false)
+        // Checks the maintained channels before they return to Run (MiniCell.RealTimeCsvAndCellStatusMenu aborts when false)
         public bool JudgeMaintainChlToRun(FixtureStatus fix)
         {
             List<Channel> listChl = GetFixChl(fix);

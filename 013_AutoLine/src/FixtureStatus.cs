@@ -1747,7 +1747,7 @@ namespace AutoLine
         #region 测试模式工作模式
         // normal/OnLine: other names of the production mode (AutoLine.BisExport/ZWJSignalAndQtManual/HX4DCR use them)
         public enum Mode { production, debug, normal = production, OnLine = production, chl = debug, RUNNING = production, BtsMode = production } // chl: LM 调试设备的通道调试, the debug mode (AutoLine.OutputSingleAndPopupTip ends it with FINISH_DEBUG)
-        // RUNNING/BtsMode (above): the MiniCell window's names for the production mode (MiniCell.8/.24 mark every other mode "非生产状态")
+        // RUNNING/BtsMode (above): the MiniCell window's names for the production mode (MiniCell.PIEF_2_6_MES/.TSC132AndTSC432 mark every other mode "非生产状态")
         // LineMode/TestMode/WorkProgress/Phase/Status: other versions' names of Mode and Progress that the MiniCell window compares against
         public static class LineMode { public const Mode Normal = Mode.normal; }
         public static class TestMode { public const Mode NONE = Mode.production; }
@@ -3483,7 +3483,7 @@ namespace AutoLine
             Caliing,
             /// <summary>IPQC 抽检: 校准阶段按校准状态, 否则按运行状态</summary>
             IPQC,
-            // the MiniCell window's warning states (MiniCell.12), numbered in its order after the known ones
+            // the MiniCell window's warning states (MiniCell.LY3PT), numbered in its order after the known ones
             CalibrationAll,
             EnableCommunicate,
             LibraryCalibrationChangeLiquedAlarm,
@@ -4557,7 +4557,7 @@ namespace AutoLine
             UpDataToMes,
             GetResultOvertime,
             callCompleteOvertime,
-            // the MiniCell window's N2 MES failures (each written as its own floor state, MiniCell.22), numbered in its order
+            // the MiniCell window's N2 MES failures (each written as its own floor state, MiniCell.N2BedMenu), numbered in its order
             MesStratExNegative,
             MesSendAbnormalTest,
             MesSendAgingData,

@@ -1,6 +1,6 @@
 namespace AutoLine
 {
-    // TestItem/ModeeDef/ProgessDef: other versions' names of FixtureStatus.FormOrCap/Mode/Progress values that the MiniCell window (006 MiniCell.23) compares against
+    // TestItem/ModeeDef/ProgessDef: other versions' names of FixtureStatus.FormOrCap/Mode/Progress values that the MiniCell window (006 MiniCell.MTWAndTSC132) compares against
 
     /// <summary>工装测试项 (FixtureStatus.FormOrCap)</summary>
     public static class TestItem

@@ -93,7 +93,7 @@ namespace AutoLine
         /// </summary>
         public static PowerCaliList LoadCaliInfo(int nFixID)
         {
-            // SaveCaliInfo takes no fixture (MiniCell.31 saves once per dialog), so one record serves every fixture
+            // SaveCaliInfo takes no fixture (MiniCell.VacuumMenu saves once per dialog), so one record serves every fixture
             return LoadCaliInfo();
         }
     }

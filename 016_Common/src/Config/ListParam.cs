@@ -8,7 +8,7 @@ namespace Common
     public class ListParam
     {
         /// <summary>
-        /// 列的品种。列表的排序(ViewList.cs)、单元格(ViewList.5.cs)和菜单(ViewList.4/.7.cs)
+        /// 列的品种。列表的排序(ViewList.cs)、单元格(ViewList.CellValues.cs)和菜单(ViewList.GridClicks/.ListChlItemAndBarcode.cs)
         /// 用了同一列的不同名字，别名取同一个值。
         /// </summary>
         public enum type

@@ -192,7 +192,7 @@ namespace Common
             /// <summary>冷却工装状态</summary>
             public new List<PlcM2AUCool> ListCoolStatus = new List<PlcM2AUCool>();
             /// <summary>两个加热状态字是否相同</summary>
-            // The whole status word is compared, whatever the start mode (passed by AutoLine.58).
+            // The whole status word is compared, whatever the start mode (passed by AutoLine.PlcCellData).
             public bool Equal(int nStatus, int nOldStatus, SystemSet.StartMode mode)
             {
                 return nStatus == nOldStatus;

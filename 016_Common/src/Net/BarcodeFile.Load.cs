@@ -16,7 +16,7 @@ namespace Common
         /// (CSV 文件带单元/通道列时以文件为准). 文件不存在或读失败时为空表
         /// </summary>
         /// <param name="bTrimBlank">true: 空条码不放入结果; false: 保留, 位置与通道对应</param>
-        // The file name takes the type name as extension, as AutoLine.42 checks before loading; when that file is
+        // The file name takes the type name as extension, as AutoLine.MELVOFENBarcode checks before loading; when that file is
         // missing, the CSV backup the start writes beside it (Serial_Num,Barcode,Retest,Dev,Unit,Chl) is read.
         // The callers pass false for bTrimBlank.
         public static List<BarcodeDefine> LoadBarcode(SystemSet.BarcodeFileType fileType, string strDir, string strName, int nCountEachUnit, bool bTrimBlank = false)

@@ -22,7 +22,7 @@ namespace Interface.EntryInterface
         {
         }
 
-        // (title, label) as MiniCell.30 passes them: window caption and the field's name
+        // (title, label) as MiniCell.TrayOutAndBedMenu passes them: window caption and the field's name
         public BarcodeWnd(string title, string label)
         {
             Text = title;
