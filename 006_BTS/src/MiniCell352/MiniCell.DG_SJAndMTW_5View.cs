@@ -239,25 +239,25 @@ namespace BTS.MiniCell352
             // Builds one "label+index-" segment per channel, then drops the trailing dash.
             // Example: values {1,0} give "HaveTransplan1-NoTransplan2".
             string s = string.Empty;
-            int num = 0;
+            int chlNo = 0;
             // Stays true when the key is missing or the array is empty, so such a cell is styled
             // normal unless the PLC is offline.
             bool isAllSuc = true;
             var bcolStyle = _styleOffline;
             if (fix.DicHCPlcStatus.ContainsKey(PlcStatus.type.DG_SJMove))
             {
-                // num counts from 1 so the shown channel numbers are 1-based.
+                // chlNo counts from 1 so the shown channel numbers are 1-based.
                 foreach (var item in fix.DicHCPlcStatus[type.DG_SJMove])
                 {
-                    num++;
+                    chlNo++;
                     if (item == 1)
                     {
-                        s += Common.Resource.Resource.HaveTransplan + $"{num}-";
+                        s += Common.Resource.Resource.HaveTransplan + $"{chlNo}-";
                     }
                     else
                     {
                         isAllSuc = false;
-                        s += Common.Resource.Resource.NoTransplan + $"{num}-";
+                        s += Common.Resource.Resource.NoTransplan + $"{chlNo}-";
                     }
                 }
             }
@@ -293,28 +293,28 @@ namespace BTS.MiniCell352
             DataGridViewCellValueEventArgs e)
         {
             string s = string.Empty;
-            int num = 0;
+            int chlNo = 0;
             bool isAllSuc = true;
             var bcolStyle = _styleOffline;
             if (fix.DicHCPlcStatus.ContainsKey(PlcStatus.type.DG_SJChlStatus))
             {
                 foreach (var item in fix.DicHCPlcStatus[type.DG_SJChlStatus])
                 {
-                    num++;
+                    chlNo++;
                     // 0 is free and 1 is testing; every other value is shown as pausing and makes
                     // the cell a warning.
                     if (item == 0)
                     {
-                        s += Common.Resource.Resource.free + $"{num}-";
+                        s += Common.Resource.Resource.free + $"{chlNo}-";
                     }
                     else if (item == 1)
                     {
-                        s += Common.Resource.Resource.Testing + $"{num}-";
+                        s += Common.Resource.Resource.Testing + $"{chlNo}-";
                     }
                     else
                     {
                         isAllSuc = false;
-                        s += Common.Resource.Resource.pausing + $"{num}-";
+                        s += Common.Resource.Resource.pausing + $"{chlNo}-";
                     }
                 }
             }
