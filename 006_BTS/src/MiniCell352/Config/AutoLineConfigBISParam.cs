@@ -312,9 +312,9 @@ namespace BTS.MiniCell352.Config
 			try
 			{
 				this.PrtCode.Items.Clear();
-				foreach (string current in this.PrtCodeText)
+				foreach (string codeText in this.PrtCodeText)
 				{
-					this.PrtCode.Items.Add(current);
+					this.PrtCode.Items.Add(codeText);
 				}
 			}
 			catch (Exception ex)
@@ -418,16 +418,16 @@ namespace BTS.MiniCell352.Config
 				// Rows with an empty index or marking are skipped. A later row with the same index
 				// replaces an earlier one.
 				AutoLineConfigBISParam._sysConfig.DicCapMarking.Clear();
-				foreach (DataGridViewRow dataGridViewRow in this.dataGridViewJudgCap.Rows)
+				foreach (DataGridViewRow capRow in this.dataGridViewJudgCap.Rows)
 				{
-					bool isCapRowFilled = dataGridViewRow != null && dataGridViewRow.Cells[0].Value != null && dataGridViewRow.Cells[1].Value != null && !string.IsNullOrWhiteSpace(dataGridViewRow.Cells[0].Value.ToString()) && !string.IsNullOrWhiteSpace(dataGridViewRow.Cells[1].Value.ToString());
+					bool isCapRowFilled = capRow != null && capRow.Cells[0].Value != null && capRow.Cells[1].Value != null && !string.IsNullOrWhiteSpace(capRow.Cells[0].Value.ToString()) && !string.IsNullOrWhiteSpace(capRow.Cells[1].Value.ToString());
 					if (isCapRowFilled)
 					{
 						// A row whose index is not numeric is skipped.
 						int capIndex;
-						if (int.TryParse(dataGridViewRow.Cells[0].Value.ToString(), out capIndex))
+						if (int.TryParse(capRow.Cells[0].Value.ToString(), out capIndex))
 						{
-							AutoLineConfigBISParam._sysConfig.DicCapMarking[capIndex] = dataGridViewRow.Cells[1].Value.ToString();
+							AutoLineConfigBISParam._sysConfig.DicCapMarking[capIndex] = capRow.Cells[1].Value.ToString();
 						}
 					}
 				}
@@ -614,11 +614,11 @@ namespace BTS.MiniCell352.Config
 				int rowIndex = 0;
 				// rowIndex follows Rows.Add. It works because the grid is cleared first and
 				// the user's new row is kept last by the grid.
-				foreach (int current in AutoLineConfigBISParam._sysConfig.DicCapMarking.Keys)
+				foreach (int capIndex in AutoLineConfigBISParam._sysConfig.DicCapMarking.Keys)
 				{
 					this.dataGridViewJudgCap.Rows.Add();
-					this.dataGridViewJudgCap.Rows[rowIndex].Cells[0].Value = current;
-					this.dataGridViewJudgCap.Rows[rowIndex].Cells[1].Value = AutoLineConfigBISParam._sysConfig.DicCapMarking[current];
+					this.dataGridViewJudgCap.Rows[rowIndex].Cells[0].Value = capIndex;
+					this.dataGridViewJudgCap.Rows[rowIndex].Cells[1].Value = AutoLineConfigBISParam._sysConfig.DicCapMarking[capIndex];
 					rowIndex++;
 				}
 				this.checkBoxPrt.Checked = AutoLineConfigBISParam._sysConfig.IsSendpMarking;
@@ -776,14 +776,14 @@ namespace BTS.MiniCell352.Config
 				if (!isNotPrtCodeCombo)
 				{
 					ComboBox comboBox = (ComboBox)e.Control;
-					foreach (DataGridViewRow dataGridViewRow in this.dataGridViewPrt.Rows)
+					foreach (DataGridViewRow prtRow in this.dataGridViewPrt.Rows)
 					{
 						// The row being edited keeps its own value, so the current selection stays
 						// in the list.
-						bool isOtherRowWithCode = dataGridViewRow.Cells[this.PrtCode.Name].Value != null && dataGridViewRow.Index != this.dataGridViewPrt.CurrentCell.RowIndex;
+						bool isOtherRowWithCode = prtRow.Cells[this.PrtCode.Name].Value != null && prtRow.Index != this.dataGridViewPrt.CurrentCell.RowIndex;
 						if (isOtherRowWithCode)
 						{
-							string usedCode = dataGridViewRow.Cells[this.PrtCode.Name].Value.ToString();
+							string usedCode = prtRow.Cells[this.PrtCode.Name].Value.ToString();
 							bool hasUsedCode = !string.IsNullOrWhiteSpace(usedCode);
 							if (hasUsedCode)
 							{
@@ -1059,14 +1059,14 @@ namespace BTS.MiniCell352.Config
 		{
 			try
 			{
-				foreach (DataGridViewRow dataGridViewRow in this.dataGridViewPrt.Rows)
+				foreach (DataGridViewRow prtRow in this.dataGridViewPrt.Rows)
 				{
-					bool hasCodeAndMarking = dataGridViewRow.Cells[this.PrtCode.Name].Value != null && dataGridViewRow.Cells[this.PrtMarking.Name].Value != null;
+					bool hasCodeAndMarking = prtRow.Cells[this.PrtCode.Name].Value != null && prtRow.Cells[this.PrtMarking.Name].Value != null;
 					if (hasCodeAndMarking)
 					{
-						int key = dataGridViewRow.Index;
+						int key = prtRow.Index;
 						AutoLine.AutoLine.FORM_TYPE value = AutoLine.AutoLine.FORM_TYPE.CH_FORM;
-						bool isCapProcessCode = string.Equals(dataGridViewRow.Cells[this.PrtCode.Name].Value.ToString(), this.PrtCodeText[1]);
+						bool isCapProcessCode = string.Equals(prtRow.Cells[this.PrtCode.Name].Value.ToString(), this.PrtCodeText[1]);
 						if (isCapProcessCode)
 						{
 							value = AutoLine.AutoLine.FORM_TYPE.CAP_PROCESS;
@@ -1223,25 +1223,25 @@ namespace BTS.MiniCell352.Config
 			bool isPrtChecked = this.checkBoxPrt.Checked;
 			if (isPrtChecked)
 			{
-				foreach (DataGridViewRow dataGridViewRow in this.dataGridViewPrt.Rows)
+				foreach (DataGridViewRow prtRow in this.dataGridViewPrt.Rows)
 				{
 					// With a single row, that row is validated even though it may be the new-row
 					// placeholder.
-					bool isRowChecked = this.dataGridViewPrt.Rows.Count == 1 || dataGridViewRow.Index != this.dataGridViewPrt.Rows.Count - 1;
+					bool isRowChecked = this.dataGridViewPrt.Rows.Count == 1 || prtRow.Index != this.dataGridViewPrt.Rows.Count - 1;
 					if (isRowChecked)
 					{
-						bool isCodeMissing = dataGridViewRow.Cells[this.PrtCode.Name].Value == null;
+						bool isCodeMissing = prtRow.Cells[this.PrtCode.Name].Value == null;
 						if (isCodeMissing)
 						{
 							global::System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.prtTypeNull, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return false;
 						}
-						bool isMarkingMissing = dataGridViewRow.Cells[this.PrtMarking.Name].Value == null;
+						bool isMarkingMissing = prtRow.Cells[this.PrtMarking.Name].Value == null;
 						if (isMarkingMissing)
 						{
 							// The message takes cell 0, the protection type, which the previous
 							// check has already found not null.
-							global::System.Windows.Forms.MessageBox.Show(string.Format(Common.Resource.Resource1.markingNullTipFormat, dataGridViewRow.Cells[0].Value.ToString()), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							global::System.Windows.Forms.MessageBox.Show(string.Format(Common.Resource.Resource1.markingNullTipFormat, prtRow.Cells[0].Value.ToString()), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return false;
 						}
 					}
