@@ -176,18 +176,18 @@ namespace BTS.MiniCell352.Config
         {
             try
             {
-                foreach (DataGridViewRow dataGridViewRow in dataGridViewFixFormOrCap.Rows)
+                foreach (DataGridViewRow fixRow in dataGridViewFixFormOrCap.Rows)
                 {
-                    if (null != dataGridViewRow.Cells[colFixtrueID.Name].Value
-                        && null != dataGridViewRow.Cells[colFormOrCap.Name].Value)
+                    if (null != fixRow.Cells[colFixtrueID.Name].Value
+                        && null != fixRow.Cells[colFormOrCap.Name].Value)
                     {
                         // The fixture ID cell holds an int set at load time, so the text round
                         // trip parses back to the same key.
-                        int nKey = int.Parse(dataGridViewRow.Cells[colFixtrueID.Name].Value.ToString());
+                        int nKey = int.Parse(fixRow.Cells[colFixtrueID.Name].Value.ToString());
 
                         AutoLine.AutoLine.FORM_TYPE formOrCap = AutoLine.AutoLine.FORM_TYPE.FORM;
 
-                        if (string.Equals(dataGridViewRow.Cells[colFormOrCap.Name].Value.ToString(), FixFormOrCapText[1]))
+                        if (string.Equals(fixRow.Cells[colFormOrCap.Name].Value.ToString(), FixFormOrCapText[1]))
                         {
                             formOrCap = AutoLine.AutoLine.FORM_TYPE.CAP;
                         }
@@ -224,18 +224,18 @@ namespace BTS.MiniCell352.Config
                 for (int i = 1; i <= Math.Max(_sysConfig.TotalFixCount, _sysConfig.DicFixFormOrCap.Count); i++)
                 {
                     dataGridViewFixFormOrCap.Rows.Add();
-                    DataGridViewRow dataGridViewRow = dataGridViewFixFormOrCap.Rows[dataGridViewFixFormOrCap.RowCount - 1];
-                    dataGridViewRow.Cells[colFixtrueID.Name].Value = i;
+                    DataGridViewRow fixRow = dataGridViewFixFormOrCap.Rows[dataGridViewFixFormOrCap.RowCount - 1];
+                    fixRow.Cells[colFixtrueID.Name].Value = i;
                     if (_sysConfig.DicFixFormOrCap.ContainsKey(i))
                     {
                         // The enum value selects the display text: FORM (0) the formation text at
                         // index 0, CAP (1) the capacity text at index 1.
-                        dataGridViewRow.Cells[colFormOrCap.Name].Value = FixFormOrCapText[(int)_sysConfig.DicFixFormOrCap[i]];
+                        fixRow.Cells[colFormOrCap.Name].Value = FixFormOrCapText[(int)_sysConfig.DicFixFormOrCap[i]];
                     }
                     else
                     {
                         // CAP (1) minus one is index 0, the formation text.
-                        dataGridViewRow.Cells[colFormOrCap.Name].Value = FixFormOrCapText[(int)AutoLine.AutoLine.FORM_TYPE.CAP - 1];
+                        fixRow.Cells[colFormOrCap.Name].Value = FixFormOrCapText[(int)AutoLine.AutoLine.FORM_TYPE.CAP - 1];
                         // Fixtures missing from the map are added to it here, so loading also
                         // fills gaps in the config.
                         _sysConfig.DicFixFormOrCap.Add(i, AutoLine.AutoLine.FORM_TYPE.FORM);
@@ -438,20 +438,20 @@ namespace BTS.MiniCell352.Config
         {
             dataGridViewFixFormOrCap.EndEdit();
 
-            foreach (DataGridViewRow dataGridViewRow in dataGridViewFixFormOrCap.Rows)
+            foreach (DataGridViewRow fixRow in dataGridViewFixFormOrCap.Rows)
             {
-                if (null != dataGridViewRow.Cells[colFixtrueID.Name].Value
-                    && null != dataGridViewRow.Cells[colFormOrCap.Name].Value)
+                if (null != fixRow.Cells[colFixtrueID.Name].Value
+                    && null != fixRow.Cells[colFormOrCap.Name].Value)
                 {
-                    int nKey = int.Parse(dataGridViewRow.Cells[colFixtrueID.Name].Value.ToString());
+                    int nKey = int.Parse(fixRow.Cells[colFixtrueID.Name].Value.ToString());
                     if (bDefault)
                     {
-                        dataGridViewRow.Cells[colFormOrCap.Name].Value = (FixFormOrCapDefaultValue[nKey] == AutoLine.AutoLine.FORM_TYPE.FORM) ? FixFormOrCapText[0]
+                        fixRow.Cells[colFormOrCap.Name].Value = (FixFormOrCapDefaultValue[nKey] == AutoLine.AutoLine.FORM_TYPE.FORM) ? FixFormOrCapText[0]
                                                                                                                                               : FixFormOrCapText[1];
                     }
                     else
                     {
-                        dataGridViewRow.Cells[colFormOrCap.Name].Value = strFormOrCap;
+                        fixRow.Cells[colFormOrCap.Name].Value = strFormOrCap;
                     }
                 }
             }
