@@ -141,31 +141,31 @@ namespace BTS.MiniCell352.Config
 		{
 			int rowCount = 0;
 			bool anyChecked = false;
-			foreach (DataGridViewRow dataGridViewRow in dataGridViewDcrJudgCndSelect.Rows)
+			foreach (DataGridViewRow row in dataGridViewDcrJudgCndSelect.Rows)
 			{
-				if (dataGridViewRow.Cells[ColType.Name].Value != null)
+				if (row.Cells[ColType.Name].Value != null)
 				{
-					if (dataGridViewRow.Cells[ColDcrMin.Name].Value == null || dataGridViewRow.Cells[ColDcrMax.Name].Value == null)
+					if (row.Cells[ColDcrMin.Name].Value == null || row.Cells[ColDcrMax.Name].Value == null)
 					{
 						MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
 					}
 					// A cell holding only spaces counts as empty. double.Parse throws on any other
 					// non-numeric text.
-					if (string.IsNullOrWhiteSpace(dataGridViewRow.Cells[ColDcrMin.Name].Value.ToString()) || string.IsNullOrWhiteSpace(dataGridViewRow.Cells[ColDcrMax.Name].Value.ToString()))
+					if (string.IsNullOrWhiteSpace(row.Cells[ColDcrMin.Name].Value.ToString()) || string.IsNullOrWhiteSpace(row.Cells[ColDcrMax.Name].Value.ToString()))
 					{
 						MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
 					}
-					double dcrMin = double.Parse(dataGridViewRow.Cells[ColDcrMin.Name].Value.ToString());
-					double dcrMax = double.Parse(dataGridViewRow.Cells[ColDcrMax.Name].Value.ToString());
+					double dcrMin = double.Parse(row.Cells[ColDcrMin.Name].Value.ToString());
+					double dcrMax = double.Parse(row.Cells[ColDcrMax.Name].Value.ToString());
 					// Equal bounds are rejected, because the range needs min < max.
 					if (dcrMin >= dcrMax)
 					{
 						MessageBox.Show(Common.Resource.Resource.JudgMessage3, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
 					}
-					if (Convert.ToBoolean(dataGridViewRow.Cells[ColCheck.Index].Value))
+					if (Convert.ToBoolean(row.Cells[ColCheck.Index].Value))
 					{
 						anyChecked = true;
 					}
@@ -245,35 +245,35 @@ namespace BTS.MiniCell352.Config
 			bool anyTempKey = false;
 			bool allVoltageKeys = false;
 			bool allTempKeys = false;
-			Dictionary<BTSJudgOKNG.type, string[]> dictionary = new Dictionary<BTSJudgOKNG.type, string[]>();
-			foreach (DataGridViewRow dataGridViewRow in dataGridViewJudgCnd.Rows)
+			Dictionary<BTSJudgOKNG.type, string[]> valuesByType = new Dictionary<BTSJudgOKNG.type, string[]>();
+			foreach (DataGridViewRow row in dataGridViewJudgCnd.Rows)
 			{
-				if (dataGridViewRow.Cells[ColParam.Name].Value != null)
+				if (row.Cells[ColParam.Name].Value != null)
 				{
-					BTSJudgOKNG.type key = BTSJudgOKNG.TextToType(dataGridViewRow.Cells[ColParam.Name].Value.ToString());
+					BTSJudgOKNG.type key = BTSJudgOKNG.TextToType(row.Cells[ColParam.Name].Value.ToString());
 					string[] values = new string[4];
 					// Null cells become "", so every stored values has exactly four entries.
-					values[0] = ((dataGridViewRow.Cells[ColValue1.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue1.Name].Value.ToString());
-					values[1] = ((dataGridViewRow.Cells[ColValue2.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue2.Name].Value.ToString());
-					values[2] = ((dataGridViewRow.Cells[ColValue3.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue3.Name].Value.ToString());
-					values[3] = ((dataGridViewRow.Cells[ColValue4.Name].Value == null) ? "" : dataGridViewRow.Cells[ColValue4.Name].Value.ToString());
+					values[0] = ((row.Cells[ColValue1.Name].Value == null) ? "" : row.Cells[ColValue1.Name].Value.ToString());
+					values[1] = ((row.Cells[ColValue2.Name].Value == null) ? "" : row.Cells[ColValue2.Name].Value.ToString());
+					values[2] = ((row.Cells[ColValue3.Name].Value == null) ? "" : row.Cells[ColValue3.Name].Value.ToString());
+					values[3] = ((row.Cells[ColValue4.Name].Value == null) ? "" : row.Cells[ColValue4.Name].Value.ToString());
 					// Dictionary.Add throws if two rows name the same parameter.
-					dictionary.Add(key, values);
+					valuesByType.Add(key, values);
 				}
 			}
-			if (dictionary.ContainsKey(BTSJudgOKNG.type.设置电压) || dictionary.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最大值) || dictionary.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最小值))
+			if (valuesByType.ContainsKey(BTSJudgOKNG.type.设置电压) || valuesByType.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最大值) || valuesByType.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最小值))
 			{
 				anyVoltageKey = true;
 			}
-			if (dictionary.ContainsKey(BTSJudgOKNG.type.温度) || dictionary.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值1) || dictionary.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值2))
+			if (valuesByType.ContainsKey(BTSJudgOKNG.type.温度) || valuesByType.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值1) || valuesByType.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值2))
 			{
 				anyTempKey = true;
 			}
-			if (dictionary.ContainsKey(BTSJudgOKNG.type.设置电压) && dictionary.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最大值) && dictionary.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最小值))
+			if (valuesByType.ContainsKey(BTSJudgOKNG.type.设置电压) && valuesByType.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最大值) && valuesByType.ContainsKey(BTSJudgOKNG.type.MOSFET工作范围最小值))
 			{
 				allVoltageKeys = true;
 			}
-			if (dictionary.ContainsKey(BTSJudgOKNG.type.温度) && dictionary.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值1) && dictionary.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值2))
+			if (valuesByType.ContainsKey(BTSJudgOKNG.type.温度) && valuesByType.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值1) && valuesByType.ContainsKey(BTSJudgOKNG.type.上升缓慢度阀值2))
 			{
 				allTempKeys = true;
 			}

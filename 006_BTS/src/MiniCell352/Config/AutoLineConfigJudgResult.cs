@@ -95,7 +95,7 @@ namespace BTS.MiniCell352.Config {
         /// </summary>
         private bool dataGridViewJudgXJTN_Judg() {
             int conditionCount = 0;
-            Dictionary<BTSJudgOKNG.type, int> dictionary = new Dictionary<BTSJudgOKNG.type, int>();
+            Dictionary<BTSJudgOKNG.type, int> typeCounts = new Dictionary<BTSJudgOKNG.type, int>();
             foreach(DataGridViewRow row in this.dataGridViewJudgCndXJTN.Rows) {
                 if(row.Cells[this.xjtnColParam.Name].Value != null) {
                     BTSJudgOKNG.type type = BTSJudgOKNG.TextToType(row.Cells[this.xjtnColParam.Name].Value.ToString());
@@ -150,15 +150,15 @@ namespace BTS.MiniCell352.Config {
                         if(!this.XJTN_JudgeValueIsRequire(row.Index))
                             return false;
                     }
-                    // Only the key's presence in the dictionary is read later. The stored number
+                    // Only the key's presence in typeCounts is read later. The stored number
                     // starts at 0 for the first row of a type, so it equals the number of repeats,
                     // not the number of rows.
                     if(type != BTSJudgOKNG.type.None) {
                         conditionCount++;
-                        if(!dictionary.ContainsKey(type))
-                            dictionary.Add(type, 0);
+                        if(!typeCounts.ContainsKey(type))
+                            typeCounts.Add(type, 0);
                         else
-                            dictionary[type]++;
+                            typeCounts[type]++;
                     }
                 }
             }
@@ -172,7 +172,7 @@ namespace BTS.MiniCell352.Config {
             // names the first missing type.
             if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.FireDischargeWithDcrType) {
                 foreach(BTSJudgOKNG.type requiredType in BTSJudgOKNG.DFDdcrType) {
-                    if(!dictionary.ContainsKey(requiredType)) {
+                    if(!typeCounts.ContainsKey(requiredType)) {
                         MessageBox.Show(string.Format(global::Common.Resource.Resource1.JudgMsgCnd, BTSJudgOKNG.Text(requiredType)), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
@@ -186,7 +186,7 @@ namespace BTS.MiniCell352.Config {
         /// </summary>
         private bool dataGridViewJudg_Judg() {
             int conditionCount = 0;
-            Dictionary<BTSJudgOKNG.type, int> dictionary = new Dictionary<BTSJudgOKNG.type, int>();
+            Dictionary<BTSJudgOKNG.type, int> typeCounts = new Dictionary<BTSJudgOKNG.type, int>();
             foreach(DataGridViewRow row in this.dataGridViewJudgCnd.Rows) {
                 if(row.Cells[this.ColParam.Name].Value != null) {
                     BTSJudgOKNG.type type = BTSJudgOKNG.TextToType(row.Cells[this.ColParam.Name].Value.ToString());
@@ -240,10 +240,10 @@ namespace BTS.MiniCell352.Config {
                     // required-type lookup.
                     if(type != BTSJudgOKNG.type.None) {
                         conditionCount++;
-                        if(!dictionary.ContainsKey(type))
-                            dictionary.Add(type, 0);
+                        if(!typeCounts.ContainsKey(type))
+                            typeCounts.Add(type, 0);
                         else
-                            dictionary[type]++;
+                            typeCounts[type]++;
                     }
                 }
             }
@@ -255,7 +255,7 @@ namespace BTS.MiniCell352.Config {
             // least once.
             if(_sysConfigParam.sysSet.StartModee == Common.SystemSet.StartMode.FireDischargeWithDcrType) {
                 foreach(BTSJudgOKNG.type requiredType in BTSJudgOKNG.DFDdcrType) {
-                    if(!dictionary.ContainsKey(requiredType)) {
+                    if(!typeCounts.ContainsKey(requiredType)) {
                         MessageBox.Show(string.Format(global::Common.Resource.Resource1.JudgMsgCnd, BTSJudgOKNG.Text(requiredType)), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
@@ -269,7 +269,7 @@ namespace BTS.MiniCell352.Config {
         /// </summary>
         private bool dataGridViewJudgWH_LT_Auto_Judg() {
             int conditionCount = 0;
-            Dictionary<Tuple<TestType, BTSJudgOKNG.type>, int> dictionary = new Dictionary<Tuple<TestType, BTSJudgOKNG.type>, int>();
+            Dictionary<Tuple<TestType, BTSJudgOKNG.type>, int> keyCounts = new Dictionary<Tuple<TestType, BTSJudgOKNG.type>, int>();
             Dictionary<TestType, List<JudgData_WH_LT_Auto>> rowsByTestType;
             foreach(DataGridViewRow row in this.dataGridViewJudgCndWH_LT_Auto.Rows) {
                 // A row is considered only when both the test type and the parameter are chosen. A
@@ -321,10 +321,10 @@ namespace BTS.MiniCell352.Config {
                     if(type != BTSJudgOKNG.type.None) {
                         conditionCount++;
                         Tuple<TestType, BTSJudgOKNG.type> key = new Tuple<TestType, BTSJudgOKNG.type>(testTypeFromText, type);
-                        if(!dictionary.ContainsKey(key))
-                            dictionary.Add(key, 0);
+                        if(!keyCounts.ContainsKey(key))
+                            keyCounts.Add(key, 0);
                         else
-                            dictionary[key]++;
+                            keyCounts[key]++;
                     }
                 }
             }
