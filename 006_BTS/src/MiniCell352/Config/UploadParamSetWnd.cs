@@ -178,19 +178,19 @@ namespace BTS.MiniCell352.Config
             {
                 // Validation runs on a throwaway list. If a check fails, the caller's list is left
                 // unchanged, and it is only refilled after every row passes.
-                List<UploadParam> list = new List<UploadParam>();
-                GetConfig(list);          // 获取界面配置
+                List<UploadParam> paramList = new List<UploadParam>();
+                GetConfig(paramList);          // 获取界面配置
 
-                if (list == null || list.Count == 0)
+                if (paramList == null || paramList.Count == 0)
                 {
                     MessageBox.Show(Resource.noAddUploadParam, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 List<string> fieldNameList = new List<string>();
                 //检查参数配置
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < paramList.Count; i++)
                 {
-                    UploadParam item = list[i];
+                    UploadParam item = paramList[i];
                     //检查参数类型
                     if (item.ParamType == UploadParam.UploadParamType.None)
                     {
@@ -828,14 +828,14 @@ namespace BTS.MiniCell352.Config
             {
                 DataGridView ctrl = dataGridViewUploadParam;
 
-                List<DataGridViewRow> list = new List<DataGridViewRow>();
+                List<DataGridViewRow> selectedRows = new List<DataGridViewRow>();
                 // The selected rows are copied first, because removing a row changes the
                 // SelectedRows collection while it is being read.
                 foreach (DataGridViewRow row in ctrl.SelectedRows)
                 {
-                    list.Add(row);
+                    selectedRows.Add(row);
                 }
-                if (list.Count == 0)
+                if (selectedRows.Count == 0)
                 {
                     return;
                 }
@@ -845,7 +845,7 @@ namespace BTS.MiniCell352.Config
                     return;
                 }
 
-                foreach (DataGridViewRow row in list)
+                foreach (DataGridViewRow row in selectedRows)
                 {
                     ctrl.Rows.Remove(row);
                 }
