@@ -329,16 +329,16 @@ namespace BTS.MiniCell352
             {
                 // Checkbox cells of unlisted channels stay null, which the grid shows as
                 // unchecked.
-                var dataGridViewRow = new object[dataGridCaliChlList.ColumnCount];
+                var rowValues = new object[dataGridCaliChlList.ColumnCount];
                 for (int j = 0; j < _unitPerFloor; j++)
                 {
                     // Channel number is pair * 8 + row + 1; for example pair 2, row 3 gives 2 * 8
                     // + 3 + 1 = 20, which CheckValid sends to the right fixture.
-                    dataGridViewRow[j * 2 + 1] = j * chlPerUnit + i + 1;
+                    rowValues[j * 2 + 1] = j * chlPerUnit + i + 1;
                     if (listChl != null && listChl.Contains(j * chlPerUnit + i + 1))
-                        dataGridViewRow[j * 2] = true;
+                        rowValues[j * 2] = true;
                 }
-                dataGridCaliChlList.Rows.Add(dataGridViewRow);
+                dataGridCaliChlList.Rows.Add(rowValues);
                 dataGridCaliChlList.Rows[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             }
         }
