@@ -823,10 +823,10 @@ namespace BTS.MiniCell352
             {
                 IEnumerable<FormationResult> filteredValues = fix.ListTestResult.Where(
                      table => table.ChlNo == nFix);
-                List<FormationResult> list = filteredValues.ToList();
-                if (list != null && list.Count != 0)
+                List<FormationResult> chlResults = filteredValues.ToList();
+                if (chlResults != null && chlResults.Count != 0)
                 {
-                    e.Value = list[0].strBarcode;
+                    e.Value = chlResults[0].strBarcode;
                     // The comparison uses the line's configured OK result, so judgement labels
                     // follow configuration rather than a literal.
                     if (filteredValues.ToList()[0].TestResult == _autoLine.Config.DicJudgResults[BTSJudgOKNGResult.type.OK])

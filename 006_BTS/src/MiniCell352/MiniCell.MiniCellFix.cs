@@ -847,7 +847,7 @@ namespace BTS.MiniCell352
                 int columnIndex = e.ColumnIndex;
                 if (columnIndex <= this._autoLine.Config.TotalFixCount)
                 {
-                    List<FixtureConfig> list = _autoLine.Config.GetChlConfig(columnIndex);
+                    List<FixtureConfig> chlConfig = _autoLine.Config.GetChlConfig(columnIndex);
                     // Each floor owns FloorChlCount channels; the first one on the floor carries
                     // its temperature.
                     int idx = e.RowIndex * _autoLine.Config.FloorChlCount;
@@ -858,14 +858,14 @@ namespace BTS.MiniCell352
                         idx = (e.RowIndex - 1) * _autoLine.Config.FloorChlCount;
                     }
                     // A row outside the fixture's channel list leaves the cell blank.
-                    if (idx < 0 || idx >= list.Count)
+                    if (idx < 0 || idx >= chlConfig.Count)
                     {
                         return;
                     }
                     // Fixture device IDs are made global by adding the devices of the fixtures
                     // before it; column 2 with 4 devices and DevID 1 gives 5.
-                    int n = (columnIndex - 1) * _autoLine.Config.DevCountEachFixture + list[idx].DevID;
-                    Common.Channel ch = Client.LookForChl(DeviceType, n, (int)list[idx].UnitID, list[idx].ChlID);
+                    int nDevID = (columnIndex - 1) * _autoLine.Config.DevCountEachFixture + chlConfig[idx].DevID;
+                    Common.Channel ch = Client.LookForChl(DeviceType, nDevID, (int)chlConfig[idx].UnitID, chlConfig[idx].ChlID);
                     if (null == ch || !ch.IsOnline)
                     {
                         return;
