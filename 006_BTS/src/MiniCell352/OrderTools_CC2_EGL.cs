@@ -782,9 +782,9 @@ namespace BTS.MiniCell352
             // Channel-number cells are text cells and are skipped.
             foreach (DataGridViewRow dr in dataGridCaliChlListLeft.Rows)
             {
-                foreach (DataGridViewCell dataGridViewCell in dr.Cells)
+                foreach (DataGridViewCell cell in dr.Cells)
                 {
-                    DataGridViewCheckBoxCell checkCell = dataGridViewCell as DataGridViewCheckBoxCell;
+                    DataGridViewCheckBoxCell checkCell = cell as DataGridViewCheckBoxCell;
                     if (checkCell != null)
                     {
                         checkCell.Value = chxSelectAllLeft.Checked;
@@ -801,9 +801,9 @@ namespace BTS.MiniCell352
         {
             foreach (DataGridViewRow dr in dataGridCaliChlListRight.Rows)
             {
-                foreach (DataGridViewCell dataGridViewCell in dr.Cells)
+                foreach (DataGridViewCell cell in dr.Cells)
                 {
-                    DataGridViewCheckBoxCell checkCell = dataGridViewCell as DataGridViewCheckBoxCell;
+                    DataGridViewCheckBoxCell checkCell = cell as DataGridViewCheckBoxCell;
                     if (checkCell != null)
                     {
                         checkCell.Value = chxSelectAllRight.Checked;

@@ -1089,9 +1089,9 @@ namespace BTS.MiniCell352
                     }
                     else
                     { 
-                        foreach (object obj in tabPage.Controls)
+                        foreach (object pageChild in tabPage.Controls)
                         {
-                            foreach (Control c in ((Control)obj).Controls)
+                            foreach (Control c in ((Control)pageChild).Controls)
                             {
                                 if (c.Name == "gBoxFTSConfig")
                                 {

@@ -165,16 +165,16 @@ namespace BTS.MiniCell352.OutputStatistical
                 var gList = from table in outputResultItemlist
                             group table by table.FormationName into newTables
                             select newTables;
-                foreach (var list in gList)
+                foreach (var batch in gList)
                 {
                     OutPutResult outPutResult = new OutPutResult();
-                    List<OutPutResultItem> lista = list.ToList();
+                    List<OutPutResultItem> batchItems = batch.ToList();
                     // The whole batch is bucketed by one time: the start_time of its first row in
                     // query order. That is the newest upd_dt row of the earliest monthly table
                     // holding the batch. A batch's counts are never split across days or hours.
-                    outPutResult.UpdateTime = lista[0].StartTime;
-                    outPutResult.OKChlCount = lista.Count(p => p.IsOK);
-                    outPutResult.ChlCount = lista.Count;
+                    outPutResult.UpdateTime = batchItems[0].StartTime;
+                    outPutResult.OKChlCount = batchItems.Count(p => p.IsOK);
+                    outPutResult.ChlCount = batchItems.Count;
                     listOutPutResult.Add(outPutResult);
                 }
             }
