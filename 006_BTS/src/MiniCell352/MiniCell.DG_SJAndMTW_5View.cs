@@ -507,7 +507,7 @@ namespace BTS.MiniCell352
             {
                 case type.DevNo:
                     // Device numbers shown are the 1-based row index.
-                    e.Value = (int)(e.RowIndex + 1);
+                    e.Value = e.RowIndex + 1;
                     break;
                 case type.BathFixNo:
                     e.Value = fixtureStatus.FixtureID;

@@ -637,7 +637,7 @@ namespace BTS.MiniCell352
                 }
 
                 // Row 13 gives fixture 13/12 = 1 and channel key 14.
-                int nFix = (int)e.RowIndex / 12;
+                int nFix = e.RowIndex / 12;
                 FixtureStatus fix = ListFixStatus[nFix];
                 ushort nDevID;
                 if (_autoLine.Config.OneZwjSomeFix)

@@ -60,7 +60,7 @@ namespace BTS.MiniCell352.Config {
                 // whitespace-only cell are both rejected, and the message names the row's type.
                 foreach(DataGridViewRow item in this.dataGridViewCustomResults.Rows) {
                     if(item.Cells[this.colCustomValue.Name].Value == null || string.IsNullOrWhiteSpace(item.Cells[this.colCustomValue.Name].Value.ToString())) {
-                        MessageBox.Show(string.Format(Common.Resource.Resource.JudgMessage1, (object)item.Cells[this.colCustomType.Name].Value), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(string.Format(Common.Resource.Resource.JudgMessage1, item.Cells[this.colCustomType.Name].Value), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
                 }
@@ -278,7 +278,7 @@ namespace BTS.MiniCell352.Config {
                     // The report name and the judge flag must be set. Only null is tested here, so
                     // an empty report name gets through this check.
                     if(row.Cells[this.colMesNameWH_LT_Auto.Name].Value == null || row.Cells[this.colIsJudgWH_LT_Auto.Name].Value == null) {
-                        MessageBox.Show(Common.Resource.Resource.JudgMessage2 + string.Format(" {0} {1}", (object)Common.Resource.Resource.mesParamName, (object)Common.Resource.Resource.isJudg), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(Common.Resource.Resource.JudgMessage2 + string.Format(" {0} {1}", Common.Resource.Resource.mesParamName, Common.Resource.Resource.isJudg), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
                     if(row.Cells[this.colStepWH_LT_Auto.Name].Value == null) {
@@ -366,7 +366,7 @@ namespace BTS.MiniCell352.Config {
                          .Count > 0) {
                     // The message does not say which test type or name is repeated. It only
                     // reports that one exists.
-                    MessageBox.Show(Common.Resource.Resource.JudgMessage10 + string.Format(" {0}", (object)Common.Resource.Resource.mesParamName), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Common.Resource.Resource.JudgMessage10 + string.Format(" {0}", Common.Resource.Resource.mesParamName), Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
             }
