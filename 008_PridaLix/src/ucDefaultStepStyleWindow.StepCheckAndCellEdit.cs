@@ -1167,10 +1167,10 @@ namespace PridaLix
                     break;
             }
             // Keying the dictionary by unit drops duplicates before units in use are removed.
-            Dictionary<EnumUnitType, EnumUnitType> dictionary = new Dictionary<EnumUnitType, EnumUnitType>(0);
+            Dictionary<EnumUnitType, EnumUnitType> dicUnitChoices = new Dictionary<EnumUnitType, EnumUnitType>(0);
             for (int i = 0; i < this.listStepParam.Count; i++)
             {
-                dictionary[this.listStepParam[i]] = this.listStepParam[i];
+                dicUnitChoices[this.listStepParam[i]] = this.listStepParam[i];
             }
             // The bound is inclusive, so rows nFirstRow through nFirstRow + nStepLineCount are visited; nStepLineCount is taken as
             // the number of rows after the first one.
@@ -1188,13 +1188,13 @@ namespace PridaLix
                     // eUnit_Power for its first row.
                     if (this.m_dataAdv[nFirstRow + j].modeArg == EnumUnitType.eUnit_Curr || this.m_dataAdv[nFirstRow + j].modeArg == EnumUnitType.eUnit_RateStatic || this.m_dataAdv[nFirstRow + j].modeArg == EnumUnitType.eUnit_RateDynamic)
                     {
-                        dictionary.Remove(EnumUnitType.eUnit_Curr);
-                        dictionary.Remove(EnumUnitType.eUnit_RateStatic);
-                        dictionary.Remove(EnumUnitType.eUnit_RateDynamic);
+                        dicUnitChoices.Remove(EnumUnitType.eUnit_Curr);
+                        dicUnitChoices.Remove(EnumUnitType.eUnit_RateStatic);
+                        dicUnitChoices.Remove(EnumUnitType.eUnit_RateDynamic);
                     }
                     else
                     {
-                        dictionary.Remove(this.m_dataAdv[nFirstRow + j].modeArg);
+                        dicUnitChoices.Remove(this.m_dataAdv[nFirstRow + j].modeArg);
                     }
                 }
             }
@@ -1202,14 +1202,14 @@ namespace PridaLix
             ChlParamUnitVal mParamUnit = this.mainForm.m_ParamUnit;
             this.listStepParam.Clear();
             this.cbxStepParam.Items.Clear();
-            foreach (KeyValuePair<EnumUnitType, EnumUnitType> keyValuePair in dictionary)
+            foreach (KeyValuePair<EnumUnitType, EnumUnitType> kvUnit in dicUnitChoices)
             {
-                string text = Misc.EnumUnitTypeToStr(keyValuePair.Key);
+                string strItemText = Misc.EnumUnitTypeToStr(kvUnit.Key);
                 // Time and cycle-end entries show the bare name with no unit tag.
-                bool bHasUnitTag = EnumUnitType.eUnit_Time != keyValuePair.Key && EnumUnitType.eUnit_CycleEnd != keyValuePair.Key;
+                bool bHasUnitTag = EnumUnitType.eUnit_Time != kvUnit.Key && EnumUnitType.eUnit_CycleEnd != kvUnit.Key;
                 if (bHasUnitTag)
                 {
-                    bool bCurrKey = EnumUnitType.eUnit_Curr == keyValuePair.Key;
+                    bool bCurrKey = EnumUnitType.eUnit_Curr == kvUnit.Key;
                     if (bCurrKey)
                     {
                         // A unit configured above zero in mainForm.m_ParamUnit replaces the
@@ -1219,91 +1219,91 @@ namespace PridaLix
                         bool bCurUnitSet = mParamUnit.CurUnit > 0;
                         if (bCurUnitSet)
                         {
-                            text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.CurUnit);
+                            strItemText += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.CurUnit);
                         }
                         else
                         {
-                            text += Misc.UnitStrWithTag(keyValuePair.Key);
+                            strItemText += Misc.UnitStrWithTag(kvUnit.Key);
                         }
                     }
                     else
                     {
-                        bool bVoltKey = EnumUnitType.eUnit_Volt == keyValuePair.Key;
+                        bool bVoltKey = EnumUnitType.eUnit_Volt == kvUnit.Key;
                         if (bVoltKey)
                         {
                             bool bVolUnitSet = mParamUnit.VolUnit > 0;
                             if (bVolUnitSet)
                             {
-                                text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.VolUnit);
+                                strItemText += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.VolUnit);
                             }
                             else
                             {
-                                text += Misc.UnitStrWithTag(keyValuePair.Key);
+                                strItemText += Misc.UnitStrWithTag(kvUnit.Key);
                             }
                         }
                         else
                         {
-                            bool bCapKey = EnumUnitType.eUnit_Cap == keyValuePair.Key;
+                            bool bCapKey = EnumUnitType.eUnit_Cap == kvUnit.Key;
                             if (bCapKey)
                             {
                                 bool bCapUnitSet = mParamUnit.CapUnit > 0;
                                 if (bCapUnitSet)
                                 {
-                                    text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.CapUnit);
+                                    strItemText += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.CapUnit);
                                 }
                                 else
                                 {
-                                    text += Misc.UnitStrWithTag(keyValuePair.Key);
+                                    strItemText += Misc.UnitStrWithTag(kvUnit.Key);
                                 }
                             }
                             else
                             {
-                                bool bPowerKey = EnumUnitType.eUnit_Power == keyValuePair.Key;
+                                bool bPowerKey = EnumUnitType.eUnit_Power == kvUnit.Key;
                                 if (bPowerKey)
                                 {
                                     bool bPowerUnitSet = mParamUnit.PowerUnit > 0;
                                     if (bPowerUnitSet)
                                     {
-                                        text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.PowerUnit);
+                                        strItemText += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.PowerUnit);
                                     }
                                     else
                                     {
-                                        text += Misc.UnitStrWithTag(keyValuePair.Key);
+                                        strItemText += Misc.UnitStrWithTag(kvUnit.Key);
                                     }
                                 }
                                 else
                                 {
-                                    bool bIRKey = EnumUnitType.eUnit_IR == keyValuePair.Key;
+                                    bool bIRKey = EnumUnitType.eUnit_IR == kvUnit.Key;
                                     if (bIRKey)
                                     {
                                         bool bIRUnitSet = mParamUnit.IRUnit > 0;
                                         if (bIRUnitSet)
                                         {
-                                            text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.IRUnit);
+                                            strItemText += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.IRUnit);
                                         }
                                         else
                                         {
-                                            text += Misc.UnitStrWithTag(keyValuePair.Key);
+                                            strItemText += Misc.UnitStrWithTag(kvUnit.Key);
                                         }
                                     }
                                     else
                                     {
-                                        bool bEngKey = EnumUnitType.eUnit_Eng == keyValuePair.Key;
+                                        bool bEngKey = EnumUnitType.eUnit_Eng == kvUnit.Key;
                                         if (bEngKey)
                                         {
                                             bool bEngUnitSet = mParamUnit.EngUnit > 0;
                                             if (bEngUnitSet)
                                             {
-                                                text += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.EngUnit);
+                                                strItemText += Misc.UnitStrWithTag((EnumUnitType)mParamUnit.EngUnit);
                                             }
                                             else
                                             {
-                                                text += Misc.UnitStrWithTag(keyValuePair.Key);
+                                                strItemText += Misc.UnitStrWithTag(kvUnit.Key);
                                             }
                                         }
                                         else
                                         {
-                                            text += Misc.UnitStrWithTag(keyValuePair.Key);
+                                            strItemText += Misc.UnitStrWithTag(kvUnit.Key);
                                         }
                                     }
                                 }
@@ -1314,8 +1314,8 @@ namespace PridaLix
                 // listStepParam is rebuilt in the same order as the combo items, so cbxStepParam
                 // index i always names listStepParam[i]. Keep these two adds together and in this
                 // order.
-                this.listStepParam.Add(keyValuePair.Key);
-                this.cbxStepParam.Items.Add(text);
+                this.listStepParam.Add(kvUnit.Key);
+                this.cbxStepParam.Items.Add(strItemText);
             }
             // With no choices left (an unlisted step type, or every unit taken by other rows), the
             // box shows empty text and nothing is selected.
