@@ -495,11 +495,11 @@ namespace PridaLix
                         bPros = true;
                         if (strCol.StartsWith("_DEF_Mode"))
                         {
-                            var array = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
+                            var strTokens = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
                                          StringSplitOptions.RemoveEmptyEntries);
-                            if (array.Count() >= 2)
+                            if (strTokens.Count() >= 2)
                             {
-                                string strTemp = array[1].Trim();
+                                string strTemp = strTokens[1].Trim();
                                 if (Misc.IsNumber(strTemp))
                                 {
                                     float fTemp = Convert.ToSingle(strTemp);
@@ -509,11 +509,11 @@ namespace PridaLix
                         }
                         else if (strCol.StartsWith("_DEF_Period"))
                         {
-                            var array = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
+                            var strTokens = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
                                          StringSplitOptions.RemoveEmptyEntries);
-                            if (array.Count() >= 2)
+                            if (strTokens.Count() >= 2)
                             {
-                                string strTemp = array[1].Trim();
+                                string strTemp = strTokens[1].Trim();
                                 if (Misc.IsNumber(strTemp))
                                 {
                                     float fTemp = Convert.ToSingle(strTemp);
@@ -523,11 +523,11 @@ namespace PridaLix
                         }
                         else if (strCol.StartsWith("_DEF_CycCnt"))
                         {
-                            var array = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
+                            var strTokens = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
                                          StringSplitOptions.RemoveEmptyEntries);
-                            if (array.Count() >= 2)
+                            if (strTokens.Count() >= 2)
                             {
-                                string strTemp = array[1].Trim();
+                                string strTemp = strTokens[1].Trim();
                                 if (Misc.IsNumber(strTemp))
                                 {
                                     float fTemp = Convert.ToSingle(strTemp);
@@ -537,11 +537,11 @@ namespace PridaLix
                         }
                         else if (strCol.StartsWith("_DEF_Factor"))
                         {
-                            var array = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
+                            var strTokens = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
                                          StringSplitOptions.RemoveEmptyEntries);
-                            if (array.Count() >= 2)
+                            if (strTokens.Count() >= 2)
                             {
-                                string strTemp = array[1].Trim();
+                                string strTemp = strTokens[1].Trim();
                                 if (Misc.IsMinusNumber(strTemp))
                                 {
                                     float fTemp = Convert.ToSingle(strTemp);
@@ -551,11 +551,11 @@ namespace PridaLix
                         }
                         else if (strCol.StartsWith("_DEF_Offset"))
                         {
-                            var array = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
+                            var strTokens = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
                                          StringSplitOptions.RemoveEmptyEntries);
-                            if (array.Count() >= 2)
+                            if (strTokens.Count() >= 2)
                             {
-                                string strTemp = array[1].Trim();
+                                string strTemp = strTokens[1].Trim();
                                 if (Misc.IsMinusNumber(strTemp))
                                 {
                                     float fTemp = Convert.ToSingle(strTemp);
@@ -574,16 +574,16 @@ namespace PridaLix
                     strCol = TextLines[i].Trim();
                     if (!strCol.StartsWith("_DEF_"))
                     {
-                        var array = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
+                        var strTokens = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
                                     StringSplitOptions.RemoveEmptyEntries);
-                        if (array.Count() == 2)
+                        if (strTokens.Count() == 2)
                         {
                             bDefPros = true;
-                            string strTime = array[0].Trim();
+                            string strTime = strTokens[0].Trim();
                             strTime = strTime.Trim();
                             if (i == 0 && !Misc.IsNumber(strTime))
                             {
-                                string strIndx = array[1].ToString();
+                                string strIndx = strTokens[1].ToString();
                                 if (strIndx.Contains("Curr") || strIndx.Contains("电流"))
                                 {
                                     stSIMPros.nMode = 0;
@@ -668,12 +668,12 @@ namespace PridaLix
                     strCol = TextLines[i].Trim();
                     if (!strCol.StartsWith("_DEF_"))
                     {
-                        var array = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
+                        var strTokens = strCol.Split(new string[] { "#", ",", " ", "\t", "&", "&&", "|", "||" },
                                     StringSplitOptions.RemoveEmptyEntries);
-                        if (array.Count() == 2)
+                        if (strTokens.Count() == 2)
                         {
                             bDefPros = true;
-                            string strTime = array[0].Trim();
+                            string strTime = strTokens[0].Trim();
                             strTime = strTime.Trim();
                             if (i == 0 && !Misc.IsNumber(strTime))
                             {
@@ -706,7 +706,7 @@ namespace PridaLix
                             dLastTime = dTime;
                             if (i >= nClos)
                             {
-                                string strData = array[1].Trim();
+                                string strData = strTokens[1].Trim();
                                 strData = strData.Trim();
                                 if (Misc.IsMinusNumber(strData) || strData.Contains("E") || strData.Contains("e"))
                                 {
@@ -721,12 +721,12 @@ namespace PridaLix
                                 }
                             }
                         }
-                        else if (i >= nClos && array.Count() > 0)
+                        else if (i >= nClos && strTokens.Count() > 0)
                         {
                             // A line that does not split into exactly two tokens contributes its
                             // first token as a value, so a three-token line is read as a lone
                             // value.
-                            string strData = array[0].Trim();
+                            string strData = strTokens[0].Trim();
                             strData = strData.Trim();
                             if (Misc.IsMinusNumber(strData) || strData.Contains("E") || strData.Contains("e"))
                             {
@@ -1576,7 +1576,7 @@ namespace PridaLix
 
             string strHorizonNum;
             UInt64 nNum = 0;
-            Double num = dwYMinusMaxRange;
+            Double dVNum = dwYMinusMaxRange;
             int nOffset = 0;
             // Refresh repaints the group box at once, wiping the previous curve before the new
             // grid is drawn.
@@ -1593,7 +1593,7 @@ namespace PridaLix
                 formGraphics.DrawLine(pen,
                     (((rc.Right - rc.Left) / 2) + rc.Left), rc.Top,
                     (((rc.Right - rc.Left) / 2) + rc.Left), (rc.Bottom - 10));
-                strHorizonNum = string.Format("{0}", num);
+                strHorizonNum = string.Format("{0}", dVNum);
                 formGraphics.DrawString(strHorizonNum, objFont, fontBrush,
                     ((rc.Right - rc.Left) / 2) + rc.Left - 2, rc.Bottom - 10);
 
@@ -1608,7 +1608,7 @@ namespace PridaLix
                 objFont.Dispose();
                 return;
             }
-            strHorizonNum = string.Format("{0}", num);
+            strHorizonNum = string.Format("{0}", dVNum);
             formGraphics.DrawString(strHorizonNum, objFont, fontBrush, rc.Left - 5, rc.Bottom - 10);
             int WebPartWidth = nWidth / nHLineNum;
             left = rc.Left;
@@ -1661,20 +1661,20 @@ namespace PridaLix
                 formGraphics.DrawLine(pen, rc.Left, nRealHeight, rc.Right, nRealHeight);
                 // Labels shift left about 4 px per digit, plus one step for a minus sign and one
                 // for a '.', so they end near the axis.
-                nOffset = getNumSize((UInt64)Math.Abs(num));
+                nOffset = getNumSize((UInt64)Math.Abs(dVNum));
                 nOffset++;
-                if (num < 0)
+                if (dVNum < 0)
                 {
                     nOffset++;
                 }
 
-                strHorizonNum = string.Format("{0}", num);
+                strHorizonNum = string.Format("{0}", dVNum);
                 if (nRealHeight != (rc.Bottom - 10) && strHorizonNum.IndexOf('.') >= 0)
                 {
                     nOffset++;
                 }
                 formGraphics.DrawString(strHorizonNum, objFont, fontBrush, rc.Left - 5 - 4 * nOffset, nRealHeight - 4);
-                num += nVNumInc;
+                dVNum += nVNumInc;
                 nRealHeight -= WebPartHeight;
             }
             formGraphics.Dispose();
