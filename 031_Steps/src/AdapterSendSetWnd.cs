@@ -1885,18 +1885,18 @@ namespace Steps
                     {
                         if (bVisible) //前面的菜单项要可见 再判断分隔号是否也可见
                         {
-                            bool flag = false;//设置当前分隔符是否可见
+                            bool bNextItemVisible = false;//设置当前分隔符是否可见
                             for (int j = i + 1; j < count; j++)
                             {
                                 //遇到菜单项可见
                                 ToolStripItem itemTemp = menuRoot.Items[j];
                                 if ((itemTemp is ToolStripMenuItem) && itemTemp.Available)
                                 {
-                                    flag = true;
+                                    bNextItemVisible = true;
                                     break;
                                 }
                             }
-                            if (!flag) //前面的要都不可见
+                            if (!bNextItemVisible) //前面的要都不可见
                             {
                                 bVisible = false;//菜单项设置为不可见
                             }
