@@ -162,9 +162,9 @@ namespace Steps
         {
             for (int row = 0; row < dataGridView.Rows.Count - 1; row++)
             {
-                DataGridViewRow dataGridViewRow = dataGridView.Rows[row];
-                string path = dataGridViewRow.Cells["colBackupDir"].Value?.ToString() ?? string.Empty;
-                string file = dataGridViewRow.Cells["colFileTypee"].Value?.ToString() ?? string.Empty;
+                DataGridViewRow gridRow = dataGridView.Rows[row];
+                string path = gridRow.Cells["colBackupDir"].Value?.ToString() ?? string.Empty;
+                string file = gridRow.Cells["colFileTypee"].Value?.ToString() ?? string.Empty;
 
                 // "..." is the combo item that opens the folder picker, not a real path, so a row
                 // left on it counts as having no folder.
@@ -509,8 +509,8 @@ namespace Steps
         /// </summary>
         private void AddWhiteRow()
         {
-            bool flag = !string.IsNullOrWhiteSpace(this.dataGridViewBackupDirSet.Rows[this.dataGridViewBackupDirSet.Rows.Count - 1].Cells[this.colBackupDir.Index].Value?.ToString());
-            if (this.dataGridViewBackupDirSet.Rows.Count == 0 | flag)
+            bool lastRowHasPath = !string.IsNullOrWhiteSpace(this.dataGridViewBackupDirSet.Rows[this.dataGridViewBackupDirSet.Rows.Count - 1].Cells[this.colBackupDir.Index].Value?.ToString());
+            if (this.dataGridViewBackupDirSet.Rows.Count == 0 | lastRowHasPath)
             {
                 this.dataGridViewBackupDirSet.Rows.Add();
                 this.UpdateGridViewBackupDirSet();
@@ -876,11 +876,11 @@ namespace Steps
                 return;
             }
             // When the clicked row has no entry yet, the missing filled rows are appended first,
-            // and num picks the entry to edit. A row without a path sets num to the clicked row
-            // minus one. A num still at 0 becomes the clicked row.
+            // and exportIndex picks the entry to edit. A row without a path sets exportIndex to the clicked row
+            // minus one. An exportIndex still at 0 becomes the clicked row.
             if (this._backupParam.BackupFileInfos.Count < this.dataGridViewBackupDirSet.Rows.Count - 1 && e.RowIndex >= this._backupParam.BackupFileInfos.Count)
             {
-                int num = 0;
+                int exportIndex = 0;
                 for (int i = this._backupParam.BackupFileInfos.Count; i < this.dataGridViewBackupDirSet.Rows.Count - 1; i++)
                 {
                     DataGridViewRow row = this.dataGridViewBackupDirSet.Rows[i];
@@ -890,13 +890,13 @@ namespace Steps
 
                     if (string.IsNullOrWhiteSpace(path))
                     {
-                        num = e.RowIndex - 1;
+                        exportIndex = e.RowIndex - 1;
                     }
                     else
                     {
-                        if (num == 0)
+                        if (exportIndex == 0)
                         {
-                            num = e.RowIndex;
+                            exportIndex = e.RowIndex;
                         }
                         this._backupParam.BackupFileInfos.Add(new BackupFileInfo()
                         {
@@ -906,7 +906,7 @@ namespace Steps
                         });
                     }
                 }
-                this.ExportSet(fileTypee, e, num);
+                this.ExportSet(fileTypee, e, exportIndex);
             }
         }
 
