@@ -93,9 +93,9 @@ namespace Steps
                 List<List<AdapterReadElement>> listNew = new List<List<AdapterReadElement>>();
                 for (int i = 0; i < _listMap.Count; i++)
                 {
-                    List<AdapterReadElement> list = new List<AdapterReadElement>();
-                    string text = Convert.ToString(dataGridViewMap.Rows[i].Cells[colSignal.Index].Value) ?? string.Empty;
-                    foreach (string s in text.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                    List<AdapterReadElement> listChlElements = new List<AdapterReadElement>();
+                    string strSignals = Convert.ToString(dataGridViewMap.Rows[i].Cells[colSignal.Index].Value) ?? string.Empty;
+                    foreach (string s in strSignals.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         int index;
                         if (!int.TryParse(s, out index) || !dicElement.ContainsKey(index))
@@ -104,9 +104,9 @@ namespace Steps
                                 Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
-                        list.Add(dicElement[index].Clone());
+                        listChlElements.Add(dicElement[index].Clone());
                     }
-                    listNew.Add(list);
+                    listNew.Add(listChlElements);
                 }
                 for (int i = 0; i < _listMap.Count; i++)
                 {
