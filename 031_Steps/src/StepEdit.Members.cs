@@ -548,8 +548,8 @@ namespace Steps
                 return true;
             }
             double cap;
-            string text = _sysConfig.sysSet.IsNominalSpecificCap ? step.SpecificCap : step.MultCap;
-            if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out cap) || cap <= 0)
+            string capText = _sysConfig.sysSet.IsNominalSpecificCap ? step.SpecificCap : step.MultCap;
+            if (!double.TryParse(capText, NumberStyles.Float, CultureInfo.InvariantCulture, out cap) || cap <= 0)
             {
                 MessageBox.Show(lblCapMult.Text, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtMultCap.Focus();

@@ -267,17 +267,17 @@ namespace Steps
             {
                 item.Limit = new StepLimitItem();
             }
-            string text = Convert.ToString(_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ?? string.Empty;
+            string cellValue = Convert.ToString(_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ?? string.Empty;
             if (LimitFields[field] == "limitTime")
             {
-                text = TimeCell(text, true);
+                cellValue = TimeCell(cellValue, true);
             }
             System.Reflection.FieldInfo fi = typeof(StepLimitItem).GetField(LimitFields[field]);
-            if (fi == null || (string)fi.GetValue(item.Limit) == text)
+            if (fi == null || (string)fi.GetValue(item.Limit) == cellValue)
             {
                 return;
             }
-            fi.SetValue(item.Limit, text);
+            fi.SetValue(item.Limit, cellValue);
             IsStepChanged = true;
             if (ValueChanged != null)
             {
