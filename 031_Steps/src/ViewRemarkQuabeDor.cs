@@ -160,21 +160,21 @@ namespace Steps
             this.dataGridViewRemark.Rows.Clear();
             foreach (var item in RemarkValue)
             {
-                var array = new object[item.Value.Length + 1];
-                string keys = item.Key;
+                var rowValues = new object[item.Value.Length + 1];
+                string rowLabel = item.Key;
                 // Keys carry a running number only to stay unique in the dictionary; the grid
                 // shows the bare label, and OK and delete recognise capacity rows by that exact
                 // label.
-                if (keys.Contains(Resource.CapParamUpload))
+                if (rowLabel.Contains(Resource.CapParamUpload))
                 {
-                    keys = Resource.CapParamUpload;
+                    rowLabel = Resource.CapParamUpload;
                 }
-                array[0] = keys;
+                rowValues[0] = rowLabel;
                 for (int i = 0; i < item.Value.Length; i++)
                 {
-                    array[i + 1] = item.Value[i];
+                    rowValues[i + 1] = item.Value[i];
                 }
-                this.dataGridViewRemark.Rows.Add(array);
+                this.dataGridViewRemark.Rows.Add(rowValues);
             }
 
             // Rows.Add leaves the grid's trailing new row last, so this labels the empty entry row
@@ -359,14 +359,14 @@ namespace Steps
                     && CustomRemark)
                 {
                     Rectangle rec = dataGridViewRemark.GetCellDisplayRectangle(dataGridViewRemark.CurrentCell.ColumnIndex, dataGridViewRemark.CurrentCell.RowIndex, false);
-                    string text = string.Empty;
+                    string cellText = string.Empty;
                     if (dataGridViewRemark.CurrentCell.Value != null)
                     {
-                        text = dataGridViewRemark.CurrentCell.Value.ToString();
+                        cellText = dataGridViewRemark.CurrentCell.Value.ToString();
                     }
                     // The drop-down is DropDownList, so text not in its items leaves no selection
                     // shown.
-                    cbCapParamType.Text = text;
+                    cbCapParamType.Text = cellText;
                     // The drop-down is a child of the grid, so the cell rectangle in grid
                     // coordinates places it straight over the cell.
                     cbCapParamType.Left = rec.Left;
