@@ -210,11 +210,11 @@ namespace Steps
             {
                 if (row.IsNewRow) continue;
                 string bus = Convert.ToString(row.Cells["colBus"].Value);
-                uint id, interval = 0, num = 0;
+                uint id, interval = 0, sendNum = 0;
                 string data = (Convert.ToString(row.Cells["colData"].Value) ?? "").Trim();
                 bool ok = uint.TryParse(Convert.ToString(row.Cells["colID"].Value), NumberStyles.HexNumber, null, out id)
                     && (row.Cells["colInterval"].Value == null || uint.TryParse(Convert.ToString(row.Cells["colInterval"].Value), out interval))
-                    && (row.Cells["colNum"].Value == null || uint.TryParse(Convert.ToString(row.Cells["colNum"].Value), out num))
+                    && (row.Cells["colNum"].Value == null || uint.TryParse(Convert.ToString(row.Cells["colNum"].Value), out sendNum))
                     && IsHex(data);
                 List<DBC> target = bus.StartsWith("CAN") ? listCan : bus.StartsWith("RS485") ? listRs485 : null;
                 int index;
@@ -227,7 +227,7 @@ namespace Steps
                 {
                     target.Add(new DBC { sendType = target == listCan ? DBC.Type.CANBin : DBC.Type.RS485Bin });
                 }
-                target[index - 1].messages.Add(new DBCMessage { nMessage_Id = id, ListBinData = StrChg.Str16ToBuf(data), Interval = interval, SendNum = num });
+                target[index - 1].messages.Add(new DBCMessage { nMessage_Id = id, ListBinData = StrChg.Str16ToBuf(data), Interval = interval, SendNum = sendNum });
             }
             if (ShowCan) _listCanDbc = listCan;
             if (ShowRs485) _listRs485 = listRs485;

@@ -299,9 +299,9 @@ namespace Steps
                         if (!string.IsNullOrWhiteSpace(str))
                         {
                             string varType = str.Substring(0, 1);
-                            UInt16 num = Convert.ToUInt16(str.Substring(1));
+                            UInt16 varNumber = Convert.ToUInt16(str.Substring(1));
                             conditionStep.VarType = varType[0];
-                            conditionStep.VarNumber = num;
+                            conditionStep.VarNumber = varNumber;
                         }
                     }
                     else
@@ -546,9 +546,9 @@ namespace Steps
                             if (!string.IsNullOrWhiteSpace(str))
                             {
                                 string varType = str.Substring(0, 1);
-                                UInt16 num = Convert.ToUInt16(str.Substring(1));
+                                UInt16 varNumber = Convert.ToUInt16(str.Substring(1));
                                 throwWnd.VarType = varType[0];
-                                throwWnd.VarNumber = num;
+                                throwWnd.VarNumber = varNumber;
                             }
                         }
                         if (throwWnd.ShowDialog() == DialogResult.OK)
