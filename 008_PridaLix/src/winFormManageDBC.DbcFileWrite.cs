@@ -776,8 +776,7 @@ namespace PridaLix
             // is the last row, which AddDataItem fills in.
             if (dataGridView.Rows.Count > 0)
             {
-                DataGridViewRow dataGridViewRow = dataGridView.Rows[dataGridView.Rows.Count - 1];
-                AddDataItem(dataGridViewRow);
+                AddDataItem(dataGridView.Rows[dataGridView.Rows.Count - 1]);
             }
         }
 	}
