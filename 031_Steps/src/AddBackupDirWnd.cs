@@ -453,17 +453,17 @@ namespace Steps
                         // empty read-only text cell, so a click there does nothing.
                         if (str == "CSV" || str == "EXCEL")
                         {
-                            DataGridViewButtonCell dataGridViewButtonCell = new DataGridViewButtonCell();
-                            dataGridViewButtonCell.Value = Resources.reportSet;
-                            dataGridViewButtonCell.ToolTipText = "如果未点击此按钮，默认全局设置";
-                            row.Cells[colExcelSet.Index] = dataGridViewButtonCell;
+                            DataGridViewButtonCell buttonCell = new DataGridViewButtonCell();
+                            buttonCell.Value = Resources.reportSet;
+                            buttonCell.ToolTipText = "如果未点击此按钮，默认全局设置";
+                            row.Cells[colExcelSet.Index] = buttonCell;
                             row.Cells[colExcelSet.Index].ReadOnly = false;
                         }
                         else
                         {
-                            DataGridViewTextBoxCell dataGridViewTextBoxCell = new DataGridViewTextBoxCell();
-                            dataGridViewTextBoxCell.Value = "";
-                            row.Cells[this.colExcelSet.Index] = dataGridViewTextBoxCell;
+                            DataGridViewTextBoxCell textCell = new DataGridViewTextBoxCell();
+                            textCell.Value = "";
+                            row.Cells[this.colExcelSet.Index] = textCell;
                             row.Cells[this.colExcelSet.Index].ReadOnly = true;
                         }
                     }
@@ -709,7 +709,7 @@ namespace Steps
             foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewBackupDirSet.Rows)
             {
                 DataGridViewCell cell = row.Cells[this.colBackupDir.Index];
-                DataGridViewCell dataGridViewCell = row.Cells[this.colFileTypee.Index];
+                DataGridViewCell typeCell = row.Cells[this.colFileTypee.Index];
                 if (cell != null)
                 {
                     string str = cell.Value?.ToString();
@@ -718,7 +718,7 @@ namespace Steps
                         continue;
                     }
                 }
-                dataGridViewCell.ReadOnly = true;
+                typeCell.ReadOnly = true;
             }
         }
 
@@ -885,7 +885,7 @@ namespace Steps
                 {
                     DataGridViewRow row = this.dataGridViewBackupDirSet.Rows[i];
                     string path = row.Cells[this.colBackupDir.Index].Value?.ToString() ?? string.Empty;
-                    BackupParam.FileType fileType = (Enum.TryParse<BackupParam.FileType>(row.Cells[this.colFileTypee.Index].Value?.ToString(), out BackupParam.FileType fileType1) ? fileType1 : this._backupParam.FileTypee);
+                    BackupParam.FileType fileType = (Enum.TryParse<BackupParam.FileType>(row.Cells[this.colFileTypee.Index].Value?.ToString(), out BackupParam.FileType parsedFileType) ? parsedFileType : this._backupParam.FileTypee);
                     bool defaultValue = row.Cells[this.colFileTypee.Index].Value?.ToString() == Resources.Default ? true : false;
 
                     if (string.IsNullOrWhiteSpace(path))
@@ -977,17 +977,17 @@ namespace Steps
                     string str = cell.Value?.ToString();
                     if (str == "CSV" || str == "EXCEL")
                     {
-                        DataGridViewButtonCell dataGridViewButtonCell = new DataGridViewButtonCell();
-                        dataGridViewButtonCell.Value = Resources.reportSet;
-                        dataGridViewButtonCell.ToolTipText = "如果未点击此按钮，默认全局设置";
-                        row.Cells[this.colExcelSet.Index] = dataGridViewButtonCell;
+                        DataGridViewButtonCell buttonCell = new DataGridViewButtonCell();
+                        buttonCell.Value = Resources.reportSet;
+                        buttonCell.ToolTipText = "如果未点击此按钮，默认全局设置";
+                        row.Cells[this.colExcelSet.Index] = buttonCell;
                         row.Cells[this.colExcelSet.Index].ReadOnly = false;
                     }
                     else
                     {
-                        DataGridViewTextBoxCell dataGridViewTextBoxCell = new DataGridViewTextBoxCell();
-                        dataGridViewTextBoxCell.Value = "";
-                        row.Cells[this.colExcelSet.Index] = dataGridViewTextBoxCell;
+                        DataGridViewTextBoxCell textCell = new DataGridViewTextBoxCell();
+                        textCell.Value = "";
+                        row.Cells[this.colExcelSet.Index] = textCell;
                         row.Cells[this.colExcelSet.Index].ReadOnly = true;
                     }
                 }
