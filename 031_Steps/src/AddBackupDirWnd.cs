@@ -4,7 +4,6 @@ using CommonCtrl;
 using DevComponents.DotNetBar.Controls;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -306,7 +305,7 @@ namespace Steps
             this._strBackupDir = string.Empty;
             List<string> listDir = new List<string>();
             List<string> listFileType = new List<string>();
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewBackupDirSet.Rows)
+            foreach (DataGridViewRow row in this.dataGridViewBackupDirSet.Rows)
             {
                 if (row.Cells[colBackupDir.Index].Value != null)
                 {
@@ -443,7 +442,7 @@ namespace Steps
                 LoadBackupDir();
                 LoadBackupFileType();
                 AddWhiteRow();
-                foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewBackupDirSet.Rows)
+                foreach (DataGridViewRow row in this.dataGridViewBackupDirSet.Rows)
                 {
                     DataGridViewCell cell = row.Cells[colFileTypee.Index];
                     if (cell != null)
@@ -483,7 +482,7 @@ namespace Steps
                 }
 
                 // 如果有路径，就让格子可选择
-                foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewBackupDirSet.Rows)
+                foreach (DataGridViewRow row in this.dataGridViewBackupDirSet.Rows)
                 {
                     DataGridViewCell cell = row.Cells[this.colBackupDir.Index];
                     DataGridViewCell cell1 = row.Cells[this.colFileTypee.Index];
@@ -693,7 +692,7 @@ namespace Steps
         /// </summary>
         private void UpdateGridViewBackupDirSet()
         {
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewBackupDirSet.Rows)
+            foreach (DataGridViewRow row in this.dataGridViewBackupDirSet.Rows)
             {
                 row.Cells[this.colType.Index].Value = row.Index + 1;
             }
@@ -706,7 +705,7 @@ namespace Steps
         /// </summary>
         private void LockFileTypeForEmptyPath()
         {
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewBackupDirSet.Rows)
+            foreach (DataGridViewRow row in this.dataGridViewBackupDirSet.Rows)
             {
                 DataGridViewCell cell = row.Cells[this.colBackupDir.Index];
                 DataGridViewCell typeCell = row.Cells[this.colFileTypee.Index];
@@ -969,7 +968,7 @@ namespace Steps
         /// </summary>
         private void ReportSetButtonVisible()
         {
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewBackupDirSet.Rows)
+            foreach (DataGridViewRow row in this.dataGridViewBackupDirSet.Rows)
             {
                 DataGridViewCell cell = row.Cells[this.colFileTypee.Index];
                 if (cell != null)
