@@ -611,27 +611,27 @@ namespace PridaLix
                         DialogResult dtMsg = MessageBox.Show(strInfo, "", MessageBoxButtons.YesNoCancel);
                         if (dtMsg == DialogResult.Yes)
                         {
-                            System.Windows.Forms.SaveFileDialog saveFileDialog1 = null;
+                            System.Windows.Forms.SaveFileDialog saveFileDialog = null;
                             // The save dialog repeats until the chosen name passes the character
                             // check or the user cancels. Cancelling returns without loading the
                             // clicked file.
                             while (true)
                             {
-                                saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+                                saveFileDialog = new System.Windows.Forms.SaveFileDialog();
                                 String strTile = multLangMng.GetLangStr(EnumLangID.BuildTest_SaveAsStepFile);
-                                saveFileDialog1.Title = strTile;
-                                saveFileDialog1.FileName = "StepFile1";
+                                saveFileDialog.Title = strTile;
+                                saveFileDialog.FileName = "StepFile1";
                                 string strFilter = multLangMng.GetLangStr(EnumLangID.BTSC_StepFile);
                                 strFilter += " BTS9系列(*.njob)|*.njob|";
                                 strFilter += multLangMng.GetLangStr(EnumLangID.BTSC_StepFile);
                                 strFilter += " arbin格式(*.sdu)|*.sdu|";
                                 strFilter += multLangMng.GetLangStr(EnumLangID.BTSC_StepFile);
                                 strFilter += " maccor格式(*.000)|*.000||";
-                                saveFileDialog1.Filter = strFilter;
-                                if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                                saveFileDialog.Filter = strFilter;
+                                if (saveFileDialog.ShowDialog() != DialogResult.OK)
                                     return;
                                 bool bFileNameOK = false;
-                                char[] arrOpName = saveFileDialog1.FileName.ToCharArray();
+                                char[] arrOpName = saveFileDialog.FileName.ToCharArray();
                                 for (int i = 0; i < arrOpName.Length; i++)
                                 {
                                     // The range 0x4E00 to 0x9FBB lies within the CJK Unified
@@ -648,7 +648,7 @@ namespace PridaLix
                                 else
                                     MessageBox.Show(multLangMng.GetLangStr(EnumLangID.BuildTest_FileNameStringError));
                             }
-                            string strSaveFileName = saveFileDialog1.FileName;
+                            string strSaveFileName = saveFileDialog.FileName;
                             saveStepFile(strSaveFileName, true);
                             this.txtProjectNameInputEdit(true);
                         }
