@@ -844,9 +844,9 @@ namespace DorveMex.BLL
                         return;
                     }
                 }
-                foreach (var keyValuePair in caliChl.Box.CCRangeHigh)
+                foreach (var kvp in caliChl.Box.CCRangeHigh)
                 {
-                    Int32 nRangeIndex = keyValuePair.Key;
+                    Int32 nRangeIndex = kvp.Key;
                     // The ranges in the config list are 1-based, while range keys are 0-based.
                     // Example: key 0 is tested when the list contains 1.
                     if (_configCali.listCaliAccuNeedCaliRange.Contains(nRangeIndex + 1))
@@ -1213,9 +1213,9 @@ namespace DorveMex.BLL
                         else if (!CaliAccuType(caliChl, toolBox, multiBox, 0, CaliType.DV))
                             return;
                     }
-                    foreach (var keyValuePair in caliChl.Box.CCRangeHigh)
+                    foreach (var kvp in caliChl.Box.CCRangeHigh)
                     {
-                        Int32 nRangeIndex = keyValuePair.Key;
+                        Int32 nRangeIndex = kvp.Key;
                         if (_configCali.listCaliAccuNeedCaliRange.Contains(nRangeIndex + 1))
                         {
                             if (_configCali.PrecisDefault || _configCali.PrecTypeSel.bCC)
@@ -2159,9 +2159,9 @@ namespace DorveMex.BLL
                         return;
                 }
 
-                foreach (var keyValuePair in listCaliChl[0].Box.CCRangeHigh)
+                foreach (var kvp in listCaliChl[0].Box.CCRangeHigh)
                 {
-                    Int32 nRangeIndex = keyValuePair.Key;
+                    Int32 nRangeIndex = kvp.Key;
                     if (_configCali.listCaliAccuNeedCaliRange.Contains(nRangeIndex + 1))
                     {
                         if (_configCali.PrecisDefault || _configCali.PrecTypeSel.bCC)
@@ -2560,9 +2560,9 @@ namespace DorveMex.BLL
                         return;
                 }
 
-                foreach (var keyValuePair in listCaliChl[0].Box.CCRangeHigh)
+                foreach (var kvp in listCaliChl[0].Box.CCRangeHigh)
                 {
-                    Int32 nRangeIndex = keyValuePair.Key;
+                    Int32 nRangeIndex = kvp.Key;
                     if (_configCali.listCaliAccuNeedCaliRange.Contains(nRangeIndex + 1))
                     {
                         if (_configCali.PrecisDefault || _configCali.PrecTypeSel.bCC)
