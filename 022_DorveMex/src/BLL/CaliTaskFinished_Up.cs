@@ -85,14 +85,14 @@ namespace DorveMex.BLL
         {
             try
             {
-                List<CaliTaskFinishedReq> list = new List<CaliTaskFinishedReq>();
+                List<CaliTaskFinishedReq> listReq = new List<CaliTaskFinishedReq>();
                 foreach (var taskid in listtaskid)
                 {
                     CaliTaskFinishedReq realUploadData = new CaliTaskFinishedReq();
                     realUploadData.task_id = taskid;
-                    list.Add(realUploadData);
+                    listReq.Add(realUploadData);
                 }
-                string strUploadJson = JsonConvert.SerializeObject(list);
+                string strUploadJson = JsonConvert.SerializeObject(listReq);
                 string url = "https://api.calibration.example/calibration/api/Calibration/complete_conclusion_betch";
                 LogNC.LogHit(string.Format("校准任务完成接口:{0}\n上传参数为:{1}", url, strUploadJson));
                 var client = new RestClient(url);

@@ -531,10 +531,10 @@ namespace DorveMex.BLL
             {
                 if (byCaliType == (byte)CaliTypeCommand.WCRL_CYDY || byCaliType == (byte)CaliTypeCommand.WCRL_CYDL)
                 {
-                    List<double> list = new List<double>() { 0.2, 0.4, 0.6, 0.8 };
-                    for(int i = 0; i < list.Count; i++)
+                    List<double> listRatio = new List<double>() { 0.2, 0.4, 0.6, 0.8 };
+                    for(int i = 0; i < listRatio.Count; i++)
                     {
-                        double SetPoint = ActualReleaseValue * list[i];
+                        double SetPoint = ActualReleaseValue * listRatio[i];
                         if (!_doSetChlWorkPro.DoSetChl(cgd.cmdMode, caliChl.Box, caliChl.ChlID, nRangeIndex, SetPoint))
                         {
                             this._logInfo.SendTip(Leaver.Technician, string.Format(Resource2.ChlSetWork + " " + Resource.failed.ToString(), caliChl.ToString(), cgd.cmdMode.ToString()));
@@ -645,10 +645,10 @@ namespace DorveMex.BLL
             {
 
                 {
-                    List<double> list = new List<double>() { 0.8, 0.6, 0.4, 0.2 };
-                    for (int i = 0; i < list.Count; i++)
+                    List<double> listRatio = new List<double>() { 0.8, 0.6, 0.4, 0.2 };
+                    for (int i = 0; i < listRatio.Count; i++)
                     {
-                        double SetPoint = ActualReleaseValue * list[i];
+                        double SetPoint = ActualReleaseValue * listRatio[i];
                         if (!_doSetChlWorkPro.DoSetChl(cgd.cmdMode, caliChl.Box, caliChl.ChlID, nRangeIndex, SetPoint))
                         {
                             this._logInfo.SendTip(Leaver.Technician, string.Format(Resource2.ChlSetWork + " " + Resource.failed.ToString(), caliChl.ToString(), cgd.cmdMode.ToString()));
