@@ -21,7 +21,7 @@ namespace PridaLix
             {
                 String strData = "";
                 String szTemp = "";
-                String result1 = "";
+                String strField = "";
                 float temp = 0;
 
 
@@ -47,8 +47,8 @@ namespace PridaLix
                 temp = (float)m_TestInfo.fSpecCap / 3600f;
                 // Builds the format "{0:0.000}". With a stored value of 7200000, 7200000 / 3600
                 // gives "2000.000".
-                result1 = string.Format("{{0:{0}}}", "0.000");
-                strData += string.Format(result1, temp);
+                strField = string.Format("{{0:{0}}}", "0.000");
+                strData += string.Format(strField, temp);
                 strData += "\r\n";
                 WriteStreamString(sw, strData);
                 // title
@@ -157,7 +157,7 @@ namespace PridaLix
 
 
                     //Stop1 unit to string
-                    result1 = "";
+                    strField = "";
                     for (int k = 0; k < step.m_vcStopParamS.m_vcStopCondParam.Count(); k++)
                     {
 
@@ -174,28 +174,28 @@ namespace PridaLix
                                 }
                                 else if ((uint)(EnumUnitType.eUnit_Time) == unit)//time 
                                 {
-                                    result1 = Misc.EnumUnitTypeToStr((EnumUnitType)unit);
-                                    strData += result1 + ",";
+                                    strField = Misc.EnumUnitTypeToStr((EnumUnitType)unit);
+                                    strData += strField + ",";
 
                                 }
                                 else
                                 {
-                                    result1 = Misc.EnumUnitTypeToStr((EnumUnitType)unit) + Misc.UnitStrWithTag((EnumUnitType)unit);
-                                    strData += result1 + ",";
+                                    strField = Misc.EnumUnitTypeToStr((EnumUnitType)unit) + Misc.UnitStrWithTag((EnumUnitType)unit);
+                                    strData += strField + ",";
                                 }
                                 strData += Misc.EnumCndStepOpToStr(step.m_vcStopParamS.m_vcStopCondParam[k].endCondOp) + ",";
                                 if (step.m_vcStopParamS.m_vcStopCondParam[k].m_bEndCondValueType == false)
                                 {
                                     if ((uint)(EnumUnitType.eUnit_Time) == unit)//time 
                                     {
-                                        result1 = Misc.ChangeToString(step.m_vcStopParamS.m_vcStopCondParam[k].endCondValue, EnumUnitType.eUnit_Time_HMSMillS);
+                                        strField = Misc.ChangeToString(step.m_vcStopParamS.m_vcStopCondParam[k].endCondValue, EnumUnitType.eUnit_Time_HMSMillS);
                                     }
                                     else
                                     {
-                                        result1 = Misc.ChangeToString(step.m_vcStopParamS.m_vcStopCondParam[k].endCondValue, (EnumUnitType)unit);
-                                        result1 = Misc.TrimFloatStr(ref result1);
+                                        strField = Misc.ChangeToString(step.m_vcStopParamS.m_vcStopCondParam[k].endCondValue, (EnumUnitType)unit);
+                                        strField = Misc.TrimFloatStr(ref strField);
                                     }
-                                    strData += result1 + ",";
+                                    strData += strField + ",";
                                 }
                                 else
                                 {
@@ -204,28 +204,28 @@ namespace PridaLix
 
                                 if (step.btStepType == EnumStepType.stCycle)
                                 {
-                                    result1 = "";
+                                    strField = "";
                                 }
                                 else
                                 {
                                     // Cycle steps leave DelayTime blank. Other steps write the
                                     // delay as a plain integer.
-                                    result1 = string.Format("{0}", step.m_vcStopParamS.m_vcStopCondParam[k].nDelayTime);
+                                    strField = string.Format("{0}", step.m_vcStopParamS.m_vcStopCondParam[k].nDelayTime);
                                 }
 
 
-                                strData += result1 + ",";
+                                strData += strField + ",";
                                 // A jump action writes the target step number. Any other action
                                 // writes its name.
                                 if (step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpType == TagCondActType.ENUM_COND_ACT_JUMP)
                                 {
-                                    result1 = string.Format("{0}", step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpNo);
-                                    strData += result1 + ",";
+                                    strField = string.Format("{0}", step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpNo);
+                                    strData += strField + ",";
                                 }
                                 else
                                 {
-                                    result1 = Misc.EnumCndStepJumpTypeToStr(step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpType);
-                                    strData += result1 + ",";
+                                    strField = Misc.EnumCndStepJumpTypeToStr(step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpType);
+                                    strData += strField + ",";
                                 }
 
                                 if (step.m_vcStopParamS.m_vcStopCondParam[k].m_bCallPrm)
@@ -234,15 +234,15 @@ namespace PridaLix
                                 }
                                 else if (step.m_vcStopParamS.m_vcStopCondParam[k].m_bSetSMB)
                                 {
-                                    result1 = "";
+                                    strField = "";
                                     // A SetSMB index outside the list leaves the AddAction cell
                                     // empty instead of throwing.
                                     if (mainForm.m_SetSMBsts.m_vcSetSMBStS.Count > step.m_vcStopParamS.m_vcStopCondParam[k].dwSetSMBID)
                                     {
                                         SetSMBSt smbpe = mainForm.m_SetSMBsts.m_vcSetSMBStS[(int)step.m_vcStopParamS.m_vcStopCondParam[k].dwSetSMBID];
-                                        result1 = getCombineSetSMB(smbpe);
+                                        strField = getCombineSetSMB(smbpe);
                                     }
-                                    strData += result1 + ",";
+                                    strData += strField + ",";
                                 }
                                 else
                                 {
@@ -275,47 +275,47 @@ namespace PridaLix
                     // comma stays so later columns keep their place.
                     if ((step.boPrtVoltUpperType == false) && (step.dPrtVoltUpperValue != fDefaultValue))
                     {
-                        result1 = Misc.ChangeToString(step.dPrtVoltUpperValue, EnumUnitType.eUnit_Volt);
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = Misc.ChangeToString(step.dPrtVoltUpperValue, EnumUnitType.eUnit_Volt);
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     if ((step.boPrtVoltLowerType == false) && (step.dPrtVoltLowerValue != fDefaultValue))
                     {
-                        result1 = Misc.ChangeToString(step.dPrtVoltLowerValue, EnumUnitType.eUnit_Volt);
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = Misc.ChangeToString(step.dPrtVoltLowerValue, EnumUnitType.eUnit_Volt);
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     if ((step.boPrtCurrUpperType == false) && (step.dPrtCurrUpperValue != fDefaultValue))
                     {
-                        result1 = Misc.ChangeToString(step.dPrtCurrUpperValue, EnumUnitType.eUnit_Curr);
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = Misc.ChangeToString(step.dPrtCurrUpperValue, EnumUnitType.eUnit_Curr);
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     if ((step.boPrtCurrLowerType == false) && (step.dPrtCurrLowerValue != fDefaultValue))
                     {
-                        result1 = Misc.ChangeToString(step.dPrtCurrLowerValue, EnumUnitType.eUnit_Curr);
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = Misc.ChangeToString(step.dPrtCurrLowerValue, EnumUnitType.eUnit_Curr);
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     if ((step.boPrtCapUpperType == false) && (step.dPrtCapUpperValue != fDefaultValue))
                     {
@@ -323,17 +323,17 @@ namespace PridaLix
                         // "10.000" before trimming.
                         temp = (float)step.dPrtCapUpperValue / 3600f;
 
-                        result1 = string.Format(string.Format("{{0:{0}}}", "0.000"), temp);
+                        strField = string.Format(string.Format("{{0:{0}}}", "0.000"), temp);
 
 
 
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     if ((step.boPrtEngUpperType == false) && (step.dPrtEngUpperValue != fDefaultValue))
                     {
@@ -341,50 +341,50 @@ namespace PridaLix
                         // becomes "5.000".
                         temp = (float)step.dPrtEngUpperValue / 3600f;
 
-                        result1 = string.Format(string.Format("{{0:{0}}}", "0.000"), temp);
+                        strField = string.Format(string.Format("{{0:{0}}}", "0.000"), temp);
 
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     if ((step.boRcrTimeType == false) && (step.dRcrTimeValue != fDefaultValue))
                     {
                         // Scaled by 1e-6 for the seconds column. For example, 2500000 becomes
                         // "2.5".
-                        result1 = (step.dRcrTimeValue * 0.000001).ToString();
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = (step.dRcrTimeValue * 0.000001).ToString();
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     if ((step.boRcrVoltType == false) && (step.dRcrVoltValue != fDefaultValue))
                     {
-                        result1 = Misc.ChangeToString(step.dRcrVoltValue, EnumUnitType.eUnit_Volt);
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = Misc.ChangeToString(step.dRcrVoltValue, EnumUnitType.eUnit_Volt);
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     if ((step.boRcrCurrType == false) && (step.dRcrCurrValue != fDefaultValue))
                     {
-                        result1 = Misc.ChangeToString(step.dRcrCurrValue, EnumUnitType.eUnit_Curr);
-                        result1 = Misc.TrimFloatStr(ref result1);
+                        strField = Misc.ChangeToString(step.dRcrCurrValue, EnumUnitType.eUnit_Curr);
+                        strField = Misc.TrimFloatStr(ref strField);
                     }
                     else
                     {
-                        result1 = "";
+                        strField = "";
                     }
-                    strData += result1 + ",";
+                    strData += strField + ",";
 
                     WriteStreamString(sw, strData);
 
@@ -394,7 +394,7 @@ namespace PridaLix
                     bool eqFlag = false;
                     for (int k = 1; k < step.m_vcStopParamS.m_vcStopCondParam.Count(); k++)
                     {
-                        result1 = "";
+                        strField = "";
                         strData = "";
                         eqFlag = true;
 
@@ -407,21 +407,21 @@ namespace PridaLix
                             switch (step.btStepType)
                             {
                                 case EnumStepType.stCycle:
-                                    result1 = ",,Cycle times,";
+                                    strField = ",,Cycle times,";
                                     // A cycle step keeps its repeat count in dCtlVoltValue and its
                                     // start step in dCtlParamValue. Both are cast to int, which
                                     // truncates toward zero.
                                     dwCtlVoltValue = (int)step.dCtlVoltValue;
-                                    result1 += dwCtlVoltValue.ToString();
-                                    strData += result1 + ",";
+                                    strField += dwCtlVoltValue.ToString();
+                                    strData += strField + ",";
                                     break;
 
                                 case EnumStepType.stChgCurrVolt:
                                 case EnumStepType.stDChgCurrVolt:
                                 case EnumStepType.stChgPowerVolt:
                                 case EnumStepType.stDChgPowerVolt:
-                                    result1 = ",,Voltage(V),";
-                                    strData += result1;
+                                    strField = ",,Voltage(V),";
+                                    strData += strField;
                                     if (step.boCtlVoltValType)
                                     {
                                         strData += getParamNameByID(step.dwCtlVolt) + ",";
@@ -433,8 +433,8 @@ namespace PridaLix
 
                                     break;
                                 default:
-                                    result1 = ",,,,";
-                                    strData += result1;
+                                    strField = ",,,,";
+                                    strData += strField;
                                     eqFlag = false;
                                     break;
                             }
@@ -458,8 +458,8 @@ namespace PridaLix
                             // above, so only later conditions add them here.
                             if (k > 1)
                             {
-                                result1 = ",,,,";
-                                strData += result1;
+                                strField = ",,,,";
+                                strData += strField;
                             }
                             //Stop1 unit to string
                             uint unit = step.m_vcStopParamS.m_vcStopCondParam[k].endCond;
@@ -469,14 +469,14 @@ namespace PridaLix
                             }
                             else if ((uint)(EnumUnitType.eUnit_Time) == unit)//time 
                             {
-                                result1 = Misc.EnumUnitTypeToStr((EnumUnitType)unit);
-                                strData += result1 + ",";
+                                strField = Misc.EnumUnitTypeToStr((EnumUnitType)unit);
+                                strData += strField + ",";
 
                             }
                             else
                             {
-                                result1 = Misc.EnumUnitTypeToStr((EnumUnitType)unit) + Misc.UnitStrWithTag((EnumUnitType)unit);
-                                strData += result1 + ",";
+                                strField = Misc.EnumUnitTypeToStr((EnumUnitType)unit) + Misc.UnitStrWithTag((EnumUnitType)unit);
+                                strData += strField + ",";
                             }
                             strData += Misc.EnumCndStepOpToStr(step.m_vcStopParamS.m_vcStopCondParam[k].endCondOp) + ",";
 
@@ -484,14 +484,14 @@ namespace PridaLix
                             {
                                 if ((uint)(EnumUnitType.eUnit_Time) == unit)//time 
                                 {
-                                    result1 = Misc.ChangeToString(step.m_vcStopParamS.m_vcStopCondParam[k].endCondValue, EnumUnitType.eUnit_Time_HMSMillS);
+                                    strField = Misc.ChangeToString(step.m_vcStopParamS.m_vcStopCondParam[k].endCondValue, EnumUnitType.eUnit_Time_HMSMillS);
                                 }
                                 else
                                 {
-                                    result1 = Misc.ChangeToString(step.m_vcStopParamS.m_vcStopCondParam[k].endCondValue, (EnumUnitType)unit);
-                                    result1 = Misc.TrimFloatStr(ref result1);
+                                    strField = Misc.ChangeToString(step.m_vcStopParamS.m_vcStopCondParam[k].endCondValue, (EnumUnitType)unit);
+                                    strField = Misc.TrimFloatStr(ref strField);
                                 }
-                                strData += result1 + ",";
+                                strData += strField + ",";
                             }
                             else
                             {
@@ -500,22 +500,22 @@ namespace PridaLix
 
                             if (step.btStepType == EnumStepType.stCycle)
                             {
-                                result1 = "";
+                                strField = "";
                             }
                             else
                             {
-                                result1 = string.Format("{0}", step.m_vcStopParamS.m_vcStopCondParam[k].nDelayTime);
+                                strField = string.Format("{0}", step.m_vcStopParamS.m_vcStopCondParam[k].nDelayTime);
                             }
-                            strData += result1 + ",";
+                            strData += strField + ",";
                             if (step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpType == TagCondActType.ENUM_COND_ACT_JUMP)
                             {
-                                result1 = string.Format("{0}", step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpNo);
-                                strData += result1 + ",";
+                                strField = string.Format("{0}", step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpNo);
+                                strData += strField + ",";
                             }
                             else
                             {
-                                result1 = Misc.EnumCndStepJumpTypeToStr(step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpType);
-                                strData += result1 + ",";
+                                strField = Misc.EnumCndStepJumpTypeToStr(step.m_vcStopParamS.m_vcStopCondParam[k].dwJumpType);
+                                strData += strField + ",";
                             }
 
                             if (step.m_vcStopParamS.m_vcStopCondParam[k].m_bCallPrm)
@@ -524,14 +524,14 @@ namespace PridaLix
                             }
                             else if (step.m_vcStopParamS.m_vcStopCondParam[k].m_bSetSMB)
                             {
-                                result1 = "";
+                                strField = "";
                                 if (mainForm.m_SetSMBsts.m_vcSetSMBStS.Count > step.m_vcStopParamS.m_vcStopCondParam[k].dwSetSMBID)
                                 {
 
                                     SetSMBSt smbpe = mainForm.m_SetSMBsts.m_vcSetSMBStS[(int)step.m_vcStopParamS.m_vcStopCondParam[k].dwSetSMBID];
-                                    result1 = getCombineSetSMB(smbpe);
+                                    strField = getCombineSetSMB(smbpe);
                                 }
-                                strData += result1 + ",";
+                                strData += strField + ",";
                             }
                             else
                             {
