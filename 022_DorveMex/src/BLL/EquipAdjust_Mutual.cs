@@ -128,9 +128,9 @@ namespace DorveMex.BLL
 
                 // Each current range selected in the config runs calibration then readback before
                 // the next range starts.
-                foreach (var temp3 in listCaliChl[0].Box.CCRangeHigh)
+                foreach (var kvp in listCaliChl[0].Box.CCRangeHigh)
                 {
-                    int caliRangeindex = temp3.Key;
+                    int caliRangeindex = kvp.Key;
 
                     // Range keys are zero-based but listEquipAdjustNeedCaliRange holds one-based
                     // numbers, so key 0 is selected by entry 1.
