@@ -163,8 +163,7 @@ namespace PridaLix
         private void mainWindow_Load(object sender, EventArgs e)
         {
             ClearRunMainTimerText();//清空txt内容
-            DateTime e1 = System.DateTime.Now;
-            string msg = e1.ToString("yyyy-MM-dd HH:mm:ss:fff");
+            string msg = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff");
             msg += " mainWindow_Load Begain";
             WriteRunMainTimerMsg(msg);
             Stopwatch stopWatch = new Stopwatch();
