@@ -75,9 +75,9 @@ namespace Steps
                     // Messages from a line are recorded even when the item is accepted, so a kept
                     // step can still come with warnings such as a mismatched type or a repeated
                     // parameter.
-                    bool b = AnalyzeStepItem(stepItem, strRow, out msgList);
+                    bool isValid = AnalyzeStepItem(stepItem, strRow, out msgList);
                     AddMsg(errMsg, i + 1, msgList);
-                    if (b)
+                    if (isValid)
                     {
                         step.ListStep.Add(stepItem);
                     }
