@@ -115,11 +115,11 @@ namespace Common
             {
                 return nTestID;
             }
-            uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
+            uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
             // The per-device table name is the NUID converted by ChangeNuid, written as eight
             // lowercase hex digits, followed by the physical channel. The in-memory table is tried
             // first, and the persistent testinfo table is used as a fallback.
-            string cmdText = "select test_id from bts902_testinfo_h_memory_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 order by test_id desc limit 1;";
+            string cmdText = "select test_id from bts902_testinfo_h_memory_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 order by test_id desc limit 1;";
             System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
             if (dataView != null && dataView.Count > 0)
             {
@@ -149,8 +149,8 @@ namespace Common
             {
                 return nTestID;
             }
-            uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-            string cmdText = "select test_id from bts902_testinfo_h_memory_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 order by test_id desc limit 2;";
+            uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+            string cmdText = "select test_id from bts902_testinfo_h_memory_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 order by test_id desc limit 2;";
             System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
             // Returns the second-newest test ID. The query fetches two rows in descending order,
             // so at least two tests must exist or the method returns 0.
@@ -173,12 +173,12 @@ namespace Common
             {
                 nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
             }
-            uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-            string cmdText = "select step_excutedata from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
-            byte[] array = Sql.ParseBytes(MySqlHelper9.Execute(strIP, cmdText), 0, "step_excutedata");
+            uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+            string cmdText = "select step_excutedata from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+            byte[] stepData = Sql.ParseBytes(MySqlHelper9.Execute(strIP, cmdText), 0, "step_excutedata");
             NjobFile njobFile = new NjobFile();
             Step9 step9 = new Step9();
-            if (njobFile.DecodeStep(array))
+            if (njobFile.DecodeStep(stepData))
             {
                 step9.ChangeFromNjob(njobFile, true);
             }
@@ -208,8 +208,8 @@ namespace Common
             {
                 nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
             }
-            uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-            string cmdText = "select test_id, startfirstStepID, creator, batch, battery_model, description, filename, stepname, bgn_time, end_time, test_datasn, mid_dev_id, chl_idrow, chl_idcol, mid_type, uploadserver, reset_step, test_result, ng_code, reserved1_data from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+            uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+            string cmdText = "select test_id, startfirstStepID, creator, batch, battery_model, description, filename, stepname, bgn_time, end_time, test_datasn, mid_dev_id, chl_idrow, chl_idcol, mid_type, uploadserver, reset_step, test_result, ng_code, reserved1_data from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
             System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
             if (dataView == null || dataView.Count <= 0)
             {
@@ -248,8 +248,8 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string cmdText = "select test_id, startfirstStepID, creator, batch, battery_model, description, filename, stepname, bgn_time, end_time, test_datasn, mid_dev_id, chl_idrow, chl_idcol, mid_type, step_excutedata, image_data, reset_step from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string cmdText = "select test_id, startfirstStepID, creator, batch, battery_model, description, filename, stepname, bgn_time, end_time, test_datasn, mid_dev_id, chl_idrow, chl_idcol, mid_type, step_excutedata, image_data, reset_step from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count <= 0)
                 {
@@ -322,8 +322,8 @@ namespace Common
             try
             {
                 ulong result = 0UL;
-                ulong num;
-                MySqlHelper9.GetStartEndTime(strIP, nZwjNuid, nRealChlID, nTestID, out result, out num);
+                ulong endTimeUInt;
+                MySqlHelper9.GetStartEndTime(strIP, nZwjNuid, nRealChlID, nTestID, out result, out endTimeUInt);
                 return result;
             }
             catch (System.Exception ex)
@@ -352,9 +352,9 @@ namespace Common
         {
             try
             {
-                ulong num;
+                ulong startTimeUInt;
                 ulong result = 0UL;
-                MySqlHelper9.GetStartEndTime(strIP, nZwjNuid, nRealChlID, nTestID, out num, out result);
+                MySqlHelper9.GetStartEndTime(strIP, nZwjNuid, nRealChlID, nTestID, out startTimeUInt, out result);
                 return result;
             }
             catch (System.Exception ex)
@@ -398,8 +398,8 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string cmdText = "select  bgn_time, end_time from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string cmdText = "select  bgn_time, end_time from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count <= 0)
                 {
@@ -429,7 +429,7 @@ namespace Common
 
         public static List<string> GetLikeTableName(string strSvrIP, string strPrefix)
         {
-            List<string> list = new List<string>();
+            List<string> listTableName = new List<string>();
             try
             {
                 string cmdText = "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA = 'bts63' AND TABLE_NAME LIKE '" + strPrefix + "%' ORDER BY table_name";
@@ -439,7 +439,7 @@ namespace Common
                     for (int i = 0; i < dataView.Count; i++)
                     {
                         string item = Sql.ParseStr(dataView, i, "TABLE_NAME");
-                        list.Add(item);
+                        listTableName.Add(item);
                     }
                 }
             }
@@ -447,7 +447,7 @@ namespace Common
             {
                 System.Console.WriteLine(ex.ToString());
             }
-            return list;
+            return listTableName;
         }
 
         public static int GetChlTestDataSnMax(string strIP, uint nZwjNuid, int nRealChlID, uint nTestID)
@@ -458,10 +458,10 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string strPrefix = string.Format("bts902_data_df_blob_{0}_{1}", string.Format("{0:x8}", num), nRealChlID);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string strPrefix = string.Format("bts902_data_df_blob_{0}_{1}", string.Format("{0:x8}", nUnitNuid), nRealChlID);
                 List<string> likeTableName = MySqlHelper9.GetLikeTableName(strIP, strPrefix);
-                List<string> list = new List<string>();
+                List<string> listSelect = new List<string>();
                 int count = likeTableName.Count;
                 if (count <= 0)
                 {
@@ -471,19 +471,19 @@ namespace Common
                 {
                     System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("select test_datasn_max FROM " + likeTableName[i] + " where ");
                     stringBuilder.Append(string.Format("chltest_uid ={0} order by test_datasn_max desc limit 1", nTestID));
-                    list.Add(stringBuilder.ToString());
+                    listSelect.Add(stringBuilder.ToString());
                 }
                 string cmdText = string.Empty;
-                if (list.Count > 1)
+                if (listSelect.Count > 1)
                 {
                     // Each table's query is wrapped in parentheses so that its own ORDER BY and
                     // LIMIT apply before UNION ALL. The outer row order is not defined, so the
                     // maximum is taken over all returned rows.
-                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", list));
+                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", listSelect));
                 }
                 else
                 {
-                    cmdText = list[0];
+                    cmdText = listSelect[0];
                 }
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count < 1)
@@ -512,10 +512,10 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string strPrefix = string.Format("bts902_data_df_blob_{0}_{1}", string.Format("{0:x8}", num), nRealChlID);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string strPrefix = string.Format("bts902_data_df_blob_{0}_{1}", string.Format("{0:x8}", nUnitNuid), nRealChlID);
                 List<string> likeTableName = MySqlHelper9.GetLikeTableName(strIP, strPrefix);
-                List<string> list = new List<string>();
+                List<string> listSelect = new List<string>();
                 int count = likeTableName.Count;
                 if (count <= 0)
                 {
@@ -527,23 +527,23 @@ namespace Common
                     {
                         System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("select Count(*) FROM " + likeTableName[i] + " where ");
                         stringBuilder.Append(string.Format("chltest_uid ={0} and (test_datasn_min >= {1} or test_datasn_max >= {2}) order by test_datasn_min", nTestID, nNdcLastSeqID, nNdcLastSeqID));
-                        list.Add(stringBuilder.ToString());
+                        listSelect.Add(stringBuilder.ToString());
                     }
                     else
                     {
                         System.Text.StringBuilder stringBuilder2 = new System.Text.StringBuilder("select Count(*) FROM " + likeTableName[i] + " where ");
                         stringBuilder2.Append(string.Format("chltest_uid ={0}", nTestID));
-                        list.Add(stringBuilder2.ToString());
+                        listSelect.Add(stringBuilder2.ToString());
                     }
                 }
                 string cmdText = string.Empty;
-                if (list.Count > 1)
+                if (listSelect.Count > 1)
                 {
-                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", list));
+                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", listSelect));
                 }
                 else
                 {
-                    cmdText = list[0];
+                    cmdText = listSelect[0];
                 }
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count < 1)
@@ -576,10 +576,10 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string strPrefix = string.Format("bts902_data_df_blob_{0}_{1}", string.Format("{0:x8}", num), nRealChlID);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string strPrefix = string.Format("bts902_data_df_blob_{0}_{1}", string.Format("{0:x8}", nUnitNuid), nRealChlID);
                 List<string> likeTableName = MySqlHelper9.GetLikeTableName(strIP, strPrefix);
-                List<string> list = new List<string>();
+                List<string> listSelect = new List<string>();
                 int count = likeTableName.Count;
                 if (count <= 0)
                 {
@@ -597,23 +597,23 @@ namespace Common
                             nNdcLastSeqID,
                             nLimitMax
                         }));
-                        list.Add(stringBuilder.ToString());
+                        listSelect.Add(stringBuilder.ToString());
                     }
                     else
                     {
                         System.Text.StringBuilder stringBuilder2 = new System.Text.StringBuilder("select test_datasn_min, test_datasn_max, test_len, test_record_count, '" + likeTableName[i] + "' as table_name FROM " + likeTableName[i] + " where ");
                         stringBuilder2.Append(string.Format("chltest_uid ={0} order by test_datasn_min limit {1}", nTestID, nLimitMax));
-                        list.Add(stringBuilder2.ToString());
+                        listSelect.Add(stringBuilder2.ToString());
                     }
                 }
                 string cmdText = string.Empty;
-                if (list.Count > 1)
+                if (listSelect.Count > 1)
                 {
-                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", list));
+                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", listSelect));
                 }
                 else
                 {
-                    cmdText = list[0];
+                    cmdText = listSelect[0];
                 }
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count < 1)
@@ -686,10 +686,10 @@ namespace Common
                 {
                     return result;
                 }
-                List<string> list = new List<string>();
+                List<string> listSelect = new List<string>();
                 for (int i = 0; i < count; i++)
                 {
-                    list.Add(string.Format("select test_data from {0} where chltest_uid ={1} and test_datasn_min >= {2} and  test_datasn_max <= {3} and test_len = {4} order by test_datasn_min", new object[]
+                    listSelect.Add(string.Format("select test_data from {0} where chltest_uid ={1} and test_datasn_min >= {2} and  test_datasn_max <= {3} and test_len = {4} order by test_datasn_min", new object[]
                     {
                         listTableName[i],
                         nTestID,
@@ -699,13 +699,13 @@ namespace Common
                     }));
                 }
                 string cmdText = string.Empty;
-                if (list.Count > 1)
+                if (listSelect.Count > 1)
                 {
-                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", list));
+                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", listSelect));
                 }
                 else
                 {
-                    cmdText = list[0];
+                    cmdText = listSelect[0];
                 }
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count < 1)
@@ -720,7 +720,7 @@ namespace Common
                 count = dataView.Count;
                 int nOffset = 0;
                 List<uint> listDupSeqID = new List<uint>();
-                Dictionary<uint, bool> dictionary = new Dictionary<uint, bool>();
+                Dictionary<uint, bool> dicSeenSeqID = new Dictionary<uint, bool>();
                 uint nLastSeqID = 0U;
                 uint dfSize = taskItem.DfSize;
                 // The partial block left from the previous call is put back under its own index.
@@ -738,12 +738,12 @@ namespace Common
                     int nRecordCount = listData.Count / (int)dfSize;
                     for (int k = 0; k < nRecordCount; k++)
                     {
-                        byte[] array = listData.GetRange(k * (int)dfSize, (int)dfSize).ToArray();
+                        byte[] recordData = listData.GetRange(k * (int)dfSize, (int)dfSize).ToArray();
                         // The record's sequence number is read as a UInt32 starting at byte offset
                         // 8 inside each fixed-size record. DecodeUInt32 advances this offset, so
                         // it is reset to 8 for every record.
                         nOffset = 8;
-                        uint nSeqID = EncodeDecodeBase.DecodeUInt32(array, ref nOffset, false);
+                        uint nSeqID = EncodeDecodeBase.DecodeUInt32(recordData, ref nOffset, false);
                         if (nSeqID >= nNdcLastSeqID)
                         {
                             uint nBlockIndex = (nSeqID - 1U) / nBlockRecords;
@@ -754,21 +754,21 @@ namespace Common
                             // A sequence number that has already been seen is stored again and
                             // collected for the duplicate report. A gap in sequence numbers is
                             // only logged here, not rejected.
-                            if (dictionary.ContainsKey(nSeqID))
+                            if (dicSeenSeqID.ContainsKey(nSeqID))
                             {
-                                dictionary[nSeqID] = true;
+                                dicSeenSeqID[nSeqID] = true;
                                 listDupSeqID.Add(nSeqID);
-                                result[nBlockIndex].AddData(nSeqID, array);
+                                result[nBlockIndex].AddData(nSeqID, recordData);
                                 nLastSeqID = nSeqID;
                             }
                             else
                             {
-                                dictionary[nSeqID] = false;
+                                dicSeenSeqID[nSeqID] = false;
                                 if (0U < nLastSeqID && nSeqID != nLastSeqID + 1U)
                                 {
                                     LogFile.LogErr(string.Format("数据序号不连续，前一条数据序号为{0},后一条数据序号为{1},可能出现数据缺失", nLastSeqID, nSeqID));
                                 }
-                                result[nBlockIndex].AddData(nSeqID, array);
+                                result[nBlockIndex].AddData(nSeqID, recordData);
                                 nLastSeqID = nSeqID;
                             }
                         }
@@ -797,10 +797,10 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string strPrefix = string.Format("bts902_data_df_blob_{0}_{1}", string.Format("{0:x8}", num), nRealChlID);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string strPrefix = string.Format("bts902_data_df_blob_{0}_{1}", string.Format("{0:x8}", nUnitNuid), nRealChlID);
                 List<string> likeTableName = MySqlHelper9.GetLikeTableName(strIP, strPrefix);
-                List<string> list = new List<string>();
+                List<string> listSelect = new List<string>();
                 int count = likeTableName.Count;
                 if (count <= 0)
                 {
@@ -808,16 +808,16 @@ namespace Common
                 }
                 for (int i = 0; i < count; i++)
                 {
-                    list.Add(string.Format("select * from {0} where chltest_uid ={1} order by test_datasn_min", likeTableName[i], nTestID));
+                    listSelect.Add(string.Format("select * from {0} where chltest_uid ={1} order by test_datasn_min", likeTableName[i], nTestID));
                 }
                 string cmdText = string.Empty;
-                if (list.Count > 1)
+                if (listSelect.Count > 1)
                 {
-                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", list));
+                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", listSelect));
                 }
                 else
                 {
-                    cmdText = list[0];
+                    cmdText = listSelect[0];
                 }
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count < 1)
@@ -832,7 +832,7 @@ namespace Common
                     return false;
                 }
                 nDfSize = Sql.ParseUInt32(dataView, 0, "test_len");
-                Dictionary<uint, byte[]> dictionary = new Dictionary<uint, byte[]>();
+                Dictionary<uint, byte[]> dicRecord = new Dictionary<uint, byte[]>();
                 int nOffset = 0;
                 List<uint> listDupSeqID = new List<uint>();
                 uint nLastSeqID = 0U;
@@ -842,12 +842,12 @@ namespace Common
                     int nRecordCount = listData.Count / (int)nDfSize;
                     for (int k = 0; k < nRecordCount; k++)
                     {
-                        byte[] array = listData.GetRange(k * (int)nDfSize, (int)nDfSize).ToArray();
+                        byte[] recordData = listData.GetRange(k * (int)nDfSize, (int)nDfSize).ToArray();
                         nOffset = 8;
-                        uint nSeqID = EncodeDecodeBase.DecodeUInt32(array, ref nOffset, false);
-                        if (dictionary.ContainsKey(nSeqID))
+                        uint nSeqID = EncodeDecodeBase.DecodeUInt32(recordData, ref nOffset, false);
+                        if (dicRecord.ContainsKey(nSeqID))
                         {
-                            dictionary[nSeqID] = array;
+                            dicRecord[nSeqID] = recordData;
                             listDupSeqID.Add(nSeqID);
                             nLastSeqID = nSeqID;
                         }
@@ -860,7 +860,7 @@ namespace Common
                                 LogFile.LogErr(string.Format("数据序号不连续，前一条数据序号为{0},后一条数据序号为{1}", nLastSeqID, nSeqID));
                                 return false;
                             }
-                            dictionary[nSeqID] = array;
+                            dicRecord[nSeqID] = recordData;
                             nLastSeqID = nSeqID;
                         }
                     }
@@ -871,7 +871,7 @@ namespace Common
                 }
                 // The list order follows the dictionary's insertion order. A duplicate sequence
                 // number overwrites its entry in place and does not add a new one.
-                listDfData = dictionary.Values.ToList<byte[]>();
+                listDfData = dicRecord.Values.ToList<byte[]>();
                 return true;
             }
             catch (System.Exception ex)
@@ -890,14 +890,14 @@ namespace Common
                 for (int i = 0; i < count; i++)
                 {
                     Channel chl = listChl[i];
-                    uint num = MySqlHelper9.GetCurrTestID(strIP, chl.Zwj.Nuid, chl.RealChlID, chl.RtTestID);
-                    ulong startTimeUInt = MySqlHelper9.GetStartTimeUInt64(strIP, chl.Zwj.Nuid, chl.RealChlID, num);
+                    uint nTestID = MySqlHelper9.GetCurrTestID(strIP, chl.Zwj.Nuid, chl.RealChlID, chl.RtTestID);
+                    ulong startTimeUInt = MySqlHelper9.GetStartTimeUInt64(strIP, chl.Zwj.Nuid, chl.RealChlID, nTestID);
                     // The end bound uses the same microsecond unit as test_atime. It is computed
                     // from DateTime.Now, which is local time, measured against a 1970 value of
                     // unspecified kind.
                     ulong nEnd = (ulong)(System.DateTime.Now - new System.DateTime(1970, 1, 1)).TotalMilliseconds * 1000UL;
                     List<NdaFile.NdaLog9> source;
-                    MySqlHelper9.GetChlAllLogData(strIP, (ushort)chl.Zwj.DevType, chl.DevID, chl.Zwj.Nuid, chl.UnitIDDisplay, chl.RealChlID, num, startTimeUInt, nEnd, out source);
+                    MySqlHelper9.GetChlAllLogData(strIP, (ushort)chl.Zwj.DevType, chl.DevID, chl.Zwj.Nuid, chl.UnitIDDisplay, chl.RealChlID, nTestID, startTimeUInt, nEnd, out source);
                     if (source.Count > 0)
                     {
                         listLogData.AddRange(source);
@@ -921,16 +921,16 @@ namespace Common
                 for (int i = 0; i < count; i++)
                 {
                     Channel chl = listChl[i];
-                    uint num = BTS9.BTS.ChangeNuid(chl.Zwj.Nuid);
-                    string strPrefix = string.Format("bts902_data_comprehensive_{0}_{1}", string.Format("{0:x8}", num), chl.RealChlID);
+                    uint nUnitNuid = BTS9.BTS.ChangeNuid(chl.Zwj.Nuid);
+                    string strPrefix = string.Format("bts902_data_comprehensive_{0}_{1}", string.Format("{0:x8}", nUnitNuid), chl.RealChlID);
                     List<string> likeTableName = MySqlHelper9.GetLikeTableName(strIP, strPrefix);
-                    List<string> list = new List<string>();
+                    List<string> listSelect = new List<string>();
                     int count2 = likeTableName.Count;
                     if (count2 > 0)
                     {
                         for (int j = 0; j < count2; j++)
                         {
-                            list.Add(string.Format("select test_data, chltest_uid, test_atime from {0} where mid_nuid = {1} and test_atime >= {2} and test_atime <= {3} and data_type >= 170 and data_type <= 172 order by test_datasn", new object[]
+                            listSelect.Add(string.Format("select test_data, chltest_uid, test_atime from {0} where mid_nuid = {1} and test_atime >= {2} and test_atime <= {3} and data_type >= 170 and data_type <= 172 order by test_datasn", new object[]
                             {
                                 likeTableName[j],
                                 chl.Zwj.Nuid,
@@ -939,13 +939,13 @@ namespace Common
                             }));
                         }
                         string cmdText = string.Empty;
-                        if (list.Count > 1)
+                        if (listSelect.Count > 1)
                         {
-                            cmdText = string.Format("({0})", string.Join(") UNION ALL (", list));
+                            cmdText = string.Format("({0})", string.Join(") UNION ALL (", listSelect));
                         }
                         else
                         {
-                            cmdText = list[0];
+                            cmdText = listSelect[0];
                         }
                         System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                         if (dataView == null)
@@ -965,7 +965,7 @@ namespace Common
                             item.btPhyChlID = (byte)chl.RealChlID;
                             item.dwTestID = Sql.ParseUInt32(dataView, k, "chltest_uid");
                             item.dwMidNuid = chl.Zwj.Nuid;
-                            item.dwUnitNuid = num;
+                            item.dwUnitNuid = nUnitNuid;
                             item.u64LocalTime = Sql.ParseUInt64(dataView, k, "test_atime");
                             listDevLog.Add(item);
                         }
@@ -1034,10 +1034,10 @@ namespace Common
             listLogData = new List<NdaFile.NdaLog9>();
             try
             {
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string strPrefix = string.Format("bts902_data_comprehensive_{0}_{1}", string.Format("{0:x8}", num), nRealChlID);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string strPrefix = string.Format("bts902_data_comprehensive_{0}_{1}", string.Format("{0:x8}", nUnitNuid), nRealChlID);
                 List<string> likeTableName = MySqlHelper9.GetLikeTableName(strIP, strPrefix);
-                List<string> list = new List<string>();
+                List<string> listSelect = new List<string>();
                 int count = likeTableName.Count;
                 if (count <= 0)
                 {
@@ -1045,16 +1045,16 @@ namespace Common
                 }
                 for (int i = 0; i < count; i++)
                 {
-                    list.Add(string.Format("select test_data, test_atime from {0} where chltest_uid ={1} and data_type >= 170 and data_type <= 172 order by test_datasn", likeTableName[i], nTestID));
+                    listSelect.Add(string.Format("select test_data, test_atime from {0} where chltest_uid ={1} and data_type >= 170 and data_type <= 172 order by test_datasn", likeTableName[i], nTestID));
                 }
                 string cmdText = string.Empty;
-                if (list.Count > 1)
+                if (listSelect.Count > 1)
                 {
-                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", list));
+                    cmdText = string.Format("({0})", string.Join(") UNION ALL (", listSelect));
                 }
                 else
                 {
-                    cmdText = list[0];
+                    cmdText = listSelect[0];
                 }
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null)
@@ -1073,7 +1073,7 @@ namespace Common
                     item.btPhyChlID = (byte)nRealChlID;
                     item.dwTestID = nTestID;
                     item.dwMidNuid = nZwjNuid;
-                    item.dwUnitNuid = num;
+                    item.dwUnitNuid = nUnitNuid;
                     item.u64LocalTime = Sql.ParseUInt64(dataView, j, "test_atime");
                     listLogData.Add(item);
                 }
@@ -1091,7 +1091,7 @@ namespace Common
             listLogData = new List<NdaFile.NdaLog9>();
             try
             {
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
                 string supPrefix = "bts902_bts_log_h_";
                 List<string> likeTableName = MySqlHelper9.GetLikeTableName(strIP, supPrefix);
                 System.DateTime dt = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
@@ -1125,9 +1125,9 @@ namespace Common
                     // combined log reads in the callers.
                     return true;
                 }
-                List<string> list = likeTableName.GetRange(tableCountUncheck, tableCountUncheckDefLater - tableCountUncheck + 1);
+                List<string> listTableName = likeTableName.GetRange(tableCountUncheck, tableCountUncheckDefLater - tableCountUncheck + 1);
                 List<string> listSql = new List<string>();
-                int count = list.Count;
+                int count = listTableName.Count;
                 if (count <= 0)
                 {
                     return false;
@@ -1143,8 +1143,8 @@ namespace Common
                 }
                 for (int i = 0; i < count; i++)
                 {
-                    System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("select log_type, log_code, test_atime, user_name, host_addr, host_name from " + list[i] + " where ");
-                    stringBuilder.Append(string.Format(" mid_type = {0} and unit_nuid = {1} and chl_phyid = {2} and ", btDevType, num, nRealChlID));
+                    System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("select log_type, log_code, test_atime, user_name, host_addr, host_name from " + listTableName[i] + " where ");
+                    stringBuilder.Append(string.Format(" mid_type = {0} and unit_nuid = {1} and chl_phyid = {2} and ", btDevType, nUnitNuid, nRealChlID));
                     stringBuilder.Append(string.Format(" test_atime >= {0} and test_atime <= {1} and ", nStart - nTimeOffset, nEnd + nTimeOffset));
                     stringBuilder.Append(" log_type >= 171 and log_type <= 172 ");
                     stringBuilder.Append(" order by test_atime");
@@ -1175,7 +1175,7 @@ namespace Common
                     item.dwTestID = nTestID;
                     item.dwMidNuid = nZwjNuid;
                     item.btPhyChlID = (byte)nRealChlID;
-                    item.dwUnitNuid = num;
+                    item.dwUnitNuid = nUnitNuid;
                     item.dwLogCode = Sql.ParseUInt32(dataView, j, "log_code");
                     item.u64LocalTime = Sql.ParseUInt64(dataView, j, "test_atime");
                     item.vcUserName = new byte[32];
@@ -1350,8 +1350,8 @@ namespace Common
                 // The log tables use latin1 and MyISAM, which matches the connection charset in
                 // _charSet.
                 stringBuilder.Append(") ENGINE = MyISAM AUTO_INCREMENT = 114 DEFAULT CHARSET = latin1");
-                int num = MySqlHelper9.ExecuteNonQuery(strSvr, stringBuilder.ToString());
-                if (-1 == num)
+                int nResult = MySqlHelper9.ExecuteNonQuery(strSvr, stringBuilder.ToString());
+                if (-1 == nResult)
                 {
                     return false;
                 }
@@ -1431,8 +1431,8 @@ namespace Common
             {
                 nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
             }
-            uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-            string cmdText = "select  batch from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+            uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+            string cmdText = "select  batch from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
             System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
             if (dataView == null || dataView.Count <= 0)
             {
@@ -1447,8 +1447,8 @@ namespace Common
             {
                 nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
             }
-            uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-            string cmdText = "select  creator from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+            uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+            string cmdText = "select  creator from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
             System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
             if (dataView == null || dataView.Count <= 0)
             {
@@ -1461,8 +1461,8 @@ namespace Common
         {
             try
             {
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string cmdText = "select  test_id, test_datasn from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type = 0 and test_id >" + nTestID.ToString() + " order by test_id limit 100;";
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string cmdText = "select  test_id, test_datasn from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type = 0 and test_id >" + nTestID.ToString() + " order by test_id limit 100;";
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count <= 0)
                 {
@@ -1499,12 +1499,12 @@ namespace Common
 
         public static string GetStepFileName(string strIP, uint nZwjNuid, int nRealChlID, uint nTestID)
         {
-            uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
+            uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
             if (nTestID == 0U)
             {
                 nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
             }
-            string cmdText = "select  stepname from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+            string cmdText = "select  stepname from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
             System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
             if (dataView == null || dataView.Count <= 0)
             {
@@ -1519,8 +1519,8 @@ namespace Common
             {
                 nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
             }
-            uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-            string cmdText = "select reserved1_data from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+            uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+            string cmdText = "select reserved1_data from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
             System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
             if (dataView == null || dataView.Count <= 0)
             {
@@ -1545,7 +1545,7 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
                 ulong startTimeUInt = MySqlHelper9.GetStartTimeUInt64(strIP, nZwjNuid, nRealChlID, nTestID);
                 System.DateTime dt = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
                 System.DateTime dateTime = dt.AddMilliseconds((double)(startTimeUInt / 1000UL));
@@ -1563,7 +1563,7 @@ namespace Common
                 {
                     midType9,
                     nZwjNuid,
-                    num,
+                    nUnitNuid,
                     nUnitID,
                     nRealChlID,
                     nTestID,
@@ -1705,48 +1705,48 @@ namespace Common
                 {
                     return;
                 }
-                List<string> list = new List<string>();
+                List<string> listTableName = new List<string>();
                 // The start-time month is checked first, then the next month, then the previous
                 // one. This finds the table even when the XML was saved in a neighbouring month,
                 // and the first table with a matching row wins.
-                list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime));
-                list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(1)));
-                list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(-1)));
-                int num = -1;
-                int count = list.Count;
+                listTableName.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime));
+                listTableName.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(1)));
+                listTableName.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(-1)));
+                int nModifyID = -1;
+                int count = listTableName.Count;
                 string tableName = string.Empty;
-                string text = string.Empty;
+                string strStepName = string.Empty;
                 for (int i = 0; i < count; i++)
                 {
-                    string cmdText = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", list[i], MySqlHelper9._dbName);
+                    string cmdText = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", listTableName[i], MySqlHelper9._dbName);
                     System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                     if (dataView != null && dataView.Count != 0)
                     {
-                        cmdText = "select step_name, modify_id from " + list[i] + " where unit_id = " + btUnitID.ToString() + " and chl_id = " + nChlID.ToString() + " and test_id = " + currTestID.ToString() + " and zwj_nuid = " + nuid.ToString() + " order by modify_id desc limit 1";
+                        cmdText = "select step_name, modify_id from " + listTableName[i] + " where unit_id = " + btUnitID.ToString() + " and chl_id = " + nChlID.ToString() + " and test_id = " + currTestID.ToString() + " and zwj_nuid = " + nuid.ToString() + " order by modify_id desc limit 1";
                         dataView = MySqlHelper9.Execute(strIP, cmdText);
                         if (dataView != null && dataView.Count > 0)
                         {
-                            num = Sql.ParseInt32(dataView, 0, "modify_id");
-                            text = Sql.ParseStr(dataView, 0, "step_name");
-                            tableName = list[i];
+                            nModifyID = Sql.ParseInt32(dataView, 0, "modify_id");
+                            strStepName = Sql.ParseStr(dataView, 0, "step_name");
+                            tableName = listTableName[i];
                             break;
                         }
                     }
                 }
-                if (num == -1 || string.IsNullOrWhiteSpace(tableName))
+                if (nModifyID == -1 || string.IsNullOrWhiteSpace(tableName))
                 {
                     return;
                 }
                 // The new revision is stored under the next modify_id after the latest one found.
                 // This keeps every earlier revision under the composite primary key.
-                num++;
+                nModifyID++;
                 xmlInfo.ListChlTestID = new List<System.Tuple<uint, uint, int, uint>>();
                 xmlInfo.ListChlTestID.Add(new System.Tuple<uint, uint, int, uint>(nuid, (uint)btUnitID, nChlID, currTestID));
-                if (string.IsNullOrWhiteSpace(xmlInfo.StepName) && !string.IsNullOrWhiteSpace(text))
+                if (string.IsNullOrWhiteSpace(xmlInfo.StepName) && !string.IsNullOrWhiteSpace(strStepName))
                 {
-                    xmlInfo.StepName = text;
+                    xmlInfo.StepName = strStepName;
                 }
-                MySqlHelper9.UpdateXmlInfo(xmlInfo, strIP, btDevType, tableName, num);
+                MySqlHelper9.UpdateXmlInfo(xmlInfo, strIP, btDevType, tableName, nModifyID);
             }
             catch (System.Exception ex)
             {
@@ -1801,18 +1801,18 @@ namespace Common
                 {
                     return null;
                 }
-                List<string> list = new List<string>();
-                list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime));
-                list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(1)));
-                list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(-1)));
-                int count = list.Count;
+                List<string> listTableName = new List<string>();
+                listTableName.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime));
+                listTableName.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(1)));
+                listTableName.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(-1)));
+                int count = listTableName.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    string cmdText = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", list[i], MySqlHelper9._dbName);
+                    string cmdText = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", listTableName[i], MySqlHelper9._dbName);
                     System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                     if (dataView != null && dataView.Count != 0)
                     {
-                        cmdText = "select step_name, step, advanced_prt, svr_ver, client_ver, hardware_ver, fireware_ver from " + list[i] + " where  unit_id = " + btUnitID.ToString() + " and chl_id = " + nChlID.ToString() + " and test_id = " + nTestID.ToString() + " and zwj_nuid = " + nuid.ToString() + " order by modify_id";
+                        cmdText = "select step_name, step, advanced_prt, svr_ver, client_ver, hardware_ver, fireware_ver from " + listTableName[i] + " where  unit_id = " + btUnitID.ToString() + " and chl_id = " + nChlID.ToString() + " and test_id = " + nTestID.ToString() + " and zwj_nuid = " + nuid.ToString() + " order by modify_id";
                         // A negative nModifyIndex means the latest revision, so only that one row
                         // is fetched. Otherwise all revisions are returned in ascending order, and
                         // the index selects one of them by position.
@@ -1821,21 +1821,21 @@ namespace Common
                             cmdText += " desc limit 1";
                         }
                         dataView = MySqlHelper9.Execute(strIP, cmdText);
-                        int num = nModifyIndex;
+                        int nRow = nModifyIndex;
                         if (nModifyIndex < 0)
                         {
-                            num = 0;
+                            nRow = 0;
                         }
-                        if (dataView != null && dataView.Count > num)
+                        if (dataView != null && dataView.Count > nRow)
                         {
                             result = new StepStartXmlInfo();
-                            result.StepName = Sql.ParseStr(dataView, num, "step_name");
-                            result.StepXmlInfo = Sql.ParseStr(dataView, num, "step");
-                            result.AdvancedPrtXmlInfo = Sql.ParseStr(dataView, num, "advanced_prt");
-                            result.SvrVersion = Sql.ParseStr(dataView, num, "svr_ver");
-                            result.Version = Sql.ParseStr(dataView, num, "client_ver");
-                            result.HardwareVer = Sql.ParseUInt16(dataView, num, "hardware_ver");
-                            result.FirewareVer = Sql.ParseUInt16(dataView, num, "fireware_ver");
+                            result.StepName = Sql.ParseStr(dataView, nRow, "step_name");
+                            result.StepXmlInfo = Sql.ParseStr(dataView, nRow, "step");
+                            result.AdvancedPrtXmlInfo = Sql.ParseStr(dataView, nRow, "advanced_prt");
+                            result.SvrVersion = Sql.ParseStr(dataView, nRow, "svr_ver");
+                            result.Version = Sql.ParseStr(dataView, nRow, "client_ver");
+                            result.HardwareVer = Sql.ParseUInt16(dataView, nRow, "hardware_ver");
+                            result.FirewareVer = Sql.ParseUInt16(dataView, nRow, "fireware_ver");
                             result.ListChlTestID = new List<System.Tuple<uint, uint, int, uint>>();
                             result.ListChlTestID.Add(new System.Tuple<uint, uint, int, uint>(nuid, (uint)btUnitID, nChlID, nTestID));
                             break;
@@ -1862,20 +1862,20 @@ namespace Common
             {
                 return 0;
             }
-            List<string> list = new List<string>();
+            List<string> listTableName = new List<string>();
             // Only the start month and the following month are searched here. GetXmlInfoFromSql
             // also checks the previous month.
-            list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime));
-            list.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(1)));
-            int count = list.Count;
+            listTableName.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime));
+            listTableName.Add(string.Format("Step_Start_Xml{0:yyyyMM}", startTime.AddMonths(1)));
+            int count = listTableName.Count;
             int nMaxIndex = 0;
             for (int i = 0; i < count; i++)
             {
-                string cmdText = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", list[i], MySqlHelper9._dbName);
+                string cmdText = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", listTableName[i], MySqlHelper9._dbName);
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView != null && dataView.Count != 0)
                 {
-                    cmdText = "SELECT max(modify_id) as max_index FROM `" + list[i] + "` WHERE  unit_id = " + btUnitID.ToString() + " and chl_id = " + nChlID.ToString() + " and zwj_nuid = " + nuid.ToString() + " and test_id = " + nTestID.ToString();
+                    cmdText = "SELECT max(modify_id) as max_index FROM `" + listTableName[i] + "` WHERE  unit_id = " + btUnitID.ToString() + " and chl_id = " + nChlID.ToString() + " and zwj_nuid = " + nuid.ToString() + " and test_id = " + nTestID.ToString();
                     dataView = MySqlHelper9.Execute(strIP, cmdText);
                     if (dataView != null && dataView.Count > 0)
                     {
@@ -1924,14 +1924,14 @@ namespace Common
                 // The table is created if it is missing, and then REPLACE overwrites any earlier
                 // configuration with the same controller NUID and chamber ID.
                 MySqlHelper9.CreateTempBoxConfigXmlTable(strIP);
-                string text = MySqlHelper9.EscapeSql(XmlTempBox.GetTempBoxConfigXmlStr(config));
+                string strConfigXml = MySqlHelper9.EscapeSql(XmlTempBox.GetTempBoxConfigXmlStr(config));
                 System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder("REPLACE INTO tempbox_config_xml(ctrl_nuid, tempbox_id,config_name, config, svr_ver, client_ver, other) VALUES");
                 stringBuilder.Append(string.Format(" ({0}, {1},'{2}', '{3}','', '{4}','')", new object[]
                 {
                     ctrlNuid,
                     tempboxID,
                     MySqlHelper9.EscapeSql(config.ConfigName),
-                    text,
+                    strConfigXml,
                     MySqlHelper9.EscapeSql(config.ClientVer)
                 }));
                 if (MySqlHelper9.ExecuteNonQuery(strIP, stringBuilder.ToString()) != -1)
@@ -1994,11 +1994,11 @@ namespace Common
                 {
                     return null;
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
                 string cmdText = "select mid_nuid, unit_nuid, unit_id, chl_phyid, test_id from bts902_chl_move where " + string.Format("src_mid_nuid={0} and src_unit_nuid={1} and src_unit_id={2} and src_chl_phyid={3} and src_test_id={4} limit 1", new object[]
                 {
                     nZwjNuid,
-                    num,
+                    nUnitNuid,
                     nUnitID,
                     nRealChlID,
                     nTestID
@@ -2036,11 +2036,11 @@ namespace Common
                 {
                     return null;
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
                 string cmdText = "select src_mid_nuid, src_unit_nuid, src_unit_id, src_chl_phyid, src_test_id from bts902_chl_move where " + string.Format("desc_mid_nuid={0} and desc_unit_nuid={1} and desc_unit_id={2} and desc_chl_phyid={3} and desc_test_id={4} limit 1", new object[]
                 {
                     nZwjNuid,
-                    num,
+                    nUnitNuid,
                     nUnitID,
                     nRealChlID,
                     nTestID
@@ -2068,20 +2068,20 @@ namespace Common
 
         public static List<SqlChlInfo> GetMoveFromChls(string strIP, uint nZwjNuid, uint nUnitID, int nRealChlID, uint nTestID)
         {
-            List<SqlChlInfo> list = new List<SqlChlInfo>();
+            List<SqlChlInfo> listMoveFromChl = new List<SqlChlInfo>();
             try
             {
                 SqlChlInfo moveFromChl = MySqlHelper9.GetMoveFromChl(strIP, nZwjNuid, nUnitID, nRealChlID, nTestID);
                 if (moveFromChl != null)
                 {
-                    list.Insert(0, moveFromChl);
+                    listMoveFromChl.Insert(0, moveFromChl);
                     // Follows the move chain backwards through recursion. Each earlier source is
                     // inserted at the front, so the list runs from the oldest origin to the
                     // nearest predecessor. A cycle in bts902_chl_move would recurse without end.
                     List<SqlChlInfo> moveFromChls = MySqlHelper9.GetMoveFromChls(strIP, moveFromChl.ZwjNuid, moveFromChl.UnitID, (int)moveFromChl.ChlID, moveFromChl.TestID);
                     if (moveFromChls.Count > 0)
                     {
-                        list.InsertRange(0, moveFromChls);
+                        listMoveFromChl.InsertRange(0, moveFromChls);
                     }
                 }
             }
@@ -2089,7 +2089,7 @@ namespace Common
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return list;
+            return listMoveFromChl;
         }
 
         public static ZwjItem GetZwj(string strIP, uint nDevID, uint nUnitID)
@@ -2124,7 +2124,7 @@ namespace Common
 
         public static List<string> GetAllTestTableName(string strSvrIP)
         {
-            List<string> list = new List<string>();
+            List<string> listTableName = new List<string>();
             try
             {
                 string cmdText = "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA = 'bts63' AND TABLE_NAME LIKE 'bts902_testinfo_h%' ORDER BY table_name DESC";
@@ -2133,13 +2133,13 @@ namespace Common
                 {
                     for (int i = 0; i < dataView.Count; i++)
                     {
-                        string text = Sql.ParseStr(dataView, i, "TABLE_NAME");
+                        string strTableName = Sql.ParseStr(dataView, i, "TABLE_NAME");
                         // Only names of exactly 28 characters are kept. That matches
                         // "bts902_testinfo_h_" followed by an 8-digit hex ID and a one-digit
                         // channel.
-                        if (text.Length == 28)
+                        if (strTableName.Length == 28)
                         {
-                            list.Add(text);
+                            listTableName.Add(strTableName);
                         }
                     }
                 }
@@ -2148,12 +2148,12 @@ namespace Common
             {
                 System.Console.WriteLine(ex.ToString());
             }
-            return list;
+            return listTableName;
         }
 
         public static List<string> GetAllBarcodeTableName(string strSvrIP)
         {
-            List<string> list = new List<string>();
+            List<string> listTableName = new List<string>();
             try
             {
                 string cmdText = "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA = 'bts63' AND TABLE_NAME LIKE 'bts902_barcode_h_%' ORDER BY table_name DESC";
@@ -2162,10 +2162,10 @@ namespace Common
                 {
                     for (int i = 0; i < dataView.Count; i++)
                     {
-                        string text = Sql.ParseStr(dataView, i, "TABLE_NAME");
-                        if (text.Length > 20)
+                        string strTableName = Sql.ParseStr(dataView, i, "TABLE_NAME");
+                        if (strTableName.Length > 20)
                         {
-                            list.Add(text);
+                            listTableName.Add(strTableName);
                         }
                     }
                 }
@@ -2174,7 +2174,7 @@ namespace Common
             {
                 System.Console.WriteLine(ex.ToString());
             }
-            return list;
+            return listTableName;
         }
 
         public static bool CheckChlUploadingDf(string strIP, uint nZwjNuid, int nRealChlID, uint nTestID)
@@ -2185,8 +2185,8 @@ namespace Common
                 {
                     nTestID = MySqlHelper9.GetCurrTestID(strIP, nZwjNuid, nRealChlID, 0U);
                 }
-                uint num = BTS9.BTS.ChangeNuid(nZwjNuid);
-                string cmdText = "select update_time from bts902_testinfo_h_" + string.Format("{0:x8}", num) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
+                uint nUnitNuid = BTS9.BTS.ChangeNuid(nZwjNuid);
+                string cmdText = "select update_time from bts902_testinfo_h_" + string.Format("{0:x8}", nUnitNuid) + "_" + nRealChlID.ToString() + " where chl_phyid=" + nRealChlID.ToString() + " and data_type=0 and test_id=" + nTestID.ToString() + " limit 1;";
                 System.Data.DataView dataView = MySqlHelper9.Execute(strIP, cmdText);
                 if (dataView == null || dataView.Count <= 0)
                 {
