@@ -159,7 +159,7 @@ namespace Common
 
         public static List<int[]> GetChlOfBoxMac(string strIp, List<Device> listZwj, string strMac)
         {
-            List<int[]> list = new List<int[]>();
+            List<int[]> listChlInfo = new List<int[]>();
             // FIND_IN_SET matches strMac only as a whole entry of the comma-separated box_mac
             // list, never as a substring.
             string str = string.Format("SELECT * FROM ChlBoxMacBind WHERE FIND_IN_SET('{0}', box_mac) AND (", EscapeSqlValue(strMac));
@@ -197,19 +197,19 @@ namespace Common
                     chlInfo.Add((int)uDevId);
                     chlInfo.Add(nUnitID);
                     chlInfo.Add(nChlID);
-                    list.Add(chlInfo.ToArray());
+                    listChlInfo.Add(chlInfo.ToArray());
                 }
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return list;
+            return listChlInfo;
         }
 
         public static List<Channel> GetListBramedorBoxMap(string strIp, List<Channel> listChl, uint uDevUid)
         {
-            List<Channel> list = new List<Channel>();
+            List<Channel> listBoxMap = new List<Channel>();
             try
             {
                 List<Channel> boxMapFromSql = GetBoxMapFromSql(strIp, uDevUid);
@@ -227,14 +227,14 @@ namespace Common
                                                select p).ToList<Channel>();
                         if (chlRows != null && chlRows.Count > 0)
                         {
-                            list.AddRange(chlRows);
+                            listBoxMap.AddRange(chlRows);
                         }
                         else
                         {
                             channel.DevUid = item.DevUid;
                             channel.UnitID = item.UnitID;
                             channel.ChlID = item.ChlID;
-                            list.Add(channel);
+                            listBoxMap.Add(channel);
                         }
                     }
                 }
@@ -243,12 +243,12 @@ namespace Common
             {
                 LogFile.LogErr("GetListBramedorBoxMap()" + ex.ToString());
             }
-            return list;
+            return listBoxMap;
         }
 
         public static List<Channel> GetBoxMapFromSql(string strIp, uint DevUid)
         {
-            List<Channel> list = new List<Channel>();
+            List<Channel> listBoxMap = new List<Channel>();
             // There is no try here, so query and int.Parse errors reach the caller. In
             // GetListBramedorBoxMap that means an empty result.
             string str = string.Format("select *from ChlBoxMacBind where dev_uid = {0}", DevUid);
@@ -288,9 +288,9 @@ namespace Common
                 {
                     channel.ListRs485.Add(int.Parse(rs485Index));
                 }
-                list.Add(channel);
+                listBoxMap.Add(channel);
             }
-            return list;
+            return listBoxMap;
         }
 
         public static void SetCanAnd485Defult(string strIp)
@@ -338,43 +338,43 @@ namespace Common
         {
             // The composite primary key gives one row per channel, which the REPLACE writes depend
             // on. The lists are stored as comma-separated text in TinyBlob columns.
-            string text = "CREATE TABLE IF NOT EXISTS bus_index_map ( `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,`chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,`can` TinyBlob,`rs485` TinyBlob,`msgchl` TinyBlob,PRIMARY KEY(`dev_uid`,`unit_id`,`chl_id`)) ENGINE = InnoDB;";
-            MySqlHelper.ExecuteNonQuery(strIp, text);
+            string createSql = "CREATE TABLE IF NOT EXISTS bus_index_map ( `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,`chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,`can` TinyBlob,`rs485` TinyBlob,`msgchl` TinyBlob,PRIMARY KEY(`dev_uid`,`unit_id`,`chl_id`)) ENGINE = InnoDB;";
+            MySqlHelper.ExecuteNonQuery(strIp, createSql);
         }
 
         public static List<BusIndexMap> GetBusIndexMapFromSql(string strIp, List<string> listDevUid)
         {
-            List<BusIndexMap> list = new List<BusIndexMap>();
+            List<BusIndexMap> listMap = new List<BusIndexMap>();
             try
             {
                 // Null or empty input returns an empty list without querying.
                 if (listDevUid == null)
                 {
-                    return list;
+                    return listMap;
                 }
                 if (listDevUid.Count <= 0)
                 {
-                    return list;
+                    return listMap;
                 }
                 // Each entry of listDevUid must already be a full condition such as "dev_uid = 5".
                 // The entries are joined with OR.
-                string text = string.Format("{0} {1} {2}", "SELECT * FROM bus_index_map WHERE ", string.Join(" or ", listDevUid), " order by dev_uid,unit_id,chl_id");
-                DataView dataView = MySqlHelper.Execute(strIp, text, false);
+                string selectSql = string.Format("{0} {1} {2}", "SELECT * FROM bus_index_map WHERE ", string.Join(" or ", listDevUid), " order by dev_uid,unit_id,chl_id");
+                DataView dataView = MySqlHelper.Execute(strIp, selectSql, false);
                 if (dataView != null && dataView.Count > 0)
                 {
-                    list.AddRange(MySql.GetListBusIndexMap(dataView));
+                    listMap.AddRange(MySql.GetListBusIndexMap(dataView));
                 }
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return list;
+            return listMap;
         }
 
         public static List<BusIndexMap> GetAllListBusIndexMap(string strIp, List<Channel> listChl)
         {
-            List<BusIndexMap> list = new List<BusIndexMap>();
+            List<BusIndexMap> listMap = new List<BusIndexMap>();
             try
             {
                 // Each device is queried once whatever its number of channels.
@@ -404,11 +404,11 @@ namespace Common
                 }
                 if (chlMaps == null || chlMaps.Count == 0)
                 {
-                    return list;
+                    return listMap;
                 }
                 // The result is sorted by device, unit and channel rather than kept in listChl
                 // order.
-                list = (from p in chlMaps
+                listMap = (from p in chlMaps
                         orderby p.DevUid, p.UnitID, p.ChlID
                         select p).ToList<BusIndexMap>();
             }
@@ -416,18 +416,18 @@ namespace Common
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return list;
+            return listMap;
         }
 
         public static List<BusIndexMap> GetListBusIndexMap(string strIp, List<Channel> listChl)
         {
-            List<BusIndexMap> list = new List<BusIndexMap>();
+            List<BusIndexMap> listMap = new List<BusIndexMap>();
             try
             {
                 int count = listChl.Count;
                 List<string> listWhere = new List<string>();
                 List<string> listQuery = new List<string>();
-                int num;
+                int whereCount;
                 for (int i = 0; i < count; i++)
                 {
                     Channel channel = listChl[i];
@@ -436,11 +436,11 @@ namespace Common
                     stringBuilder.Append(string.Format(" and unit_id = {0}", channel.UnitID));
                     stringBuilder.Append(string.Format(" and chl_id = {0}) ", channel.ChlID));
                     listWhere.Add(stringBuilder.ToString());
-                    num = i + 1;
+                    whereCount = i + 1;
                     // Conditions are grouped 20 per query to keep each WHERE clause bounded. For
                     // example, 45 channels give three queries of 20, 20 and 5 conditions. The i ==
                     // count - 1 test flushes the last partial group.
-                    if (num % 20 == 0 || i == count - 1)
+                    if (whereCount % 20 == 0 || i == count - 1)
                     {
                         string strQuery = string.Format("{0} {1} {2}", "SELECT * FROM bus_index_map WHERE ", string.Join(" or ", listWhere), " order by dev_uid,unit_id,chl_id");
                         listQuery.Add(strQuery);
@@ -466,7 +466,7 @@ namespace Common
                     int mapIndex = listStored.FindIndex((BusIndexMap p) => p.DevUid == chl2.DevUid && p.UnitID == chl2.UnitID && (int)p.ChlID == chl2.ChlID);
                     if (mapIndex != -1)
                     {
-                        list.Add(listStored[mapIndex]);
+                        listMap.Add(listStored[mapIndex]);
                     }
                     else
                     {
@@ -474,7 +474,7 @@ namespace Common
                         item.DevUid = chl2.DevUid;
                         item.UnitID = chl2.UnitID;
                         item.ChlID = chl2.ChlID;
-                        list.Add(item);
+                        listMap.Add(item);
                     }
                 }
             }
@@ -482,7 +482,7 @@ namespace Common
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return list;
+            return listMap;
         }
 
         public static BusIndexMap GetBusIndexMap(string strIp, Channel chl)
@@ -493,7 +493,7 @@ namespace Common
                 stringBuilder.Append(string.Format(" (dev_uid = {0}", chl.DevUid));
                 stringBuilder.Append(string.Format(" and unit_id = {0}", chl.UnitID));
                 stringBuilder.Append(string.Format(" and chl_id = {0}) ", chl.ChlID));
-                List<BusIndexMap> list = new List<BusIndexMap>();
+                List<BusIndexMap> listMap = new List<BusIndexMap>();
                 // A null or empty result is retried, up to 10 queries in all. A channel that truly
                 // has no row therefore costs 10 round trips and then returns null.
                 for (int i = 0; i < 10; i++)
@@ -501,13 +501,13 @@ namespace Common
                     DataView dataView = MySqlHelper.Execute(strIp, stringBuilder.ToString(), false);
                     if (dataView != null && dataView.Count != 0)
                     {
-                        list = MySql.GetListBusIndexMap(dataView);
+                        listMap = MySql.GetListBusIndexMap(dataView);
                         break;
                     }
                 }
-                if (list.Count > 0)
+                if (listMap.Count > 0)
                 {
-                    return list[0];
+                    return listMap[0];
                 }
                 return null;
             }
@@ -524,7 +524,7 @@ namespace Common
         /// </summary>
         public static List<BusIndexMap> GetListBusIndexMap(DataView dt)
         {
-            List<BusIndexMap> list = new List<BusIndexMap>();
+            List<BusIndexMap> listMap = new List<BusIndexMap>();
             try
             {
                 if (dt != null)
@@ -541,7 +541,7 @@ namespace Common
                             busIndexMap.ListCanBusIndex = MySql.GetListBusIndex(Sql.ParseStr(dt, i, "can"));
                             busIndexMap.ListRs485BusIndex = MySql.GetListBusIndex(Sql.ParseStr(dt, i, "rs485"));
                             busIndexMap.ListMsgChl = MySql.GetListBusIndex(Sql.ParseStr(dt, i, "msgchl"));
-                            list.Add(busIndexMap);
+                            listMap.Add(busIndexMap);
                         }
                     }
                 }
@@ -550,18 +550,18 @@ namespace Common
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return list;
+            return listMap;
         }
 
         public static List<byte> GetListBusIndex(string strBusIndex)
         {
-            List<byte> list = new List<byte>();
+            List<byte> listBusIndex = new List<byte>();
             try
             {
                 // A null, empty or blank column yields an empty list, not an error.
                 if (string.IsNullOrWhiteSpace(strBusIndex))
                 {
-                    return list;
+                    return listBusIndex;
                 }
                 List<string> listEntry = strBusIndex.Split(new string[]
                 {
@@ -574,14 +574,14 @@ namespace Common
                     // An entry that is not a byte, such as "300" or "x", is stored as 0 rather
                     // than dropped, so positions in the list are kept.
                     byte.TryParse(listEntry[i], out b);
-                    list.Add(b);
+                    listBusIndex.Add(b);
                 }
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return list;
+            return listBusIndex;
         }
 
         public static void UpdateBusIndex(string strSvrIP, List<BusIndexMap> listBusIndexMap)
@@ -657,7 +657,7 @@ namespace Common
                                 }
                             }
                         }
-                        List<string> list = new List<string>();
+                        List<string> listValues = new List<string>();
                         int count = listBusIndexMap.Count;
                         for (int l = 0; l < count; l++)
                         {
@@ -669,18 +669,18 @@ namespace Common
                             stringBuilder.Append("'" + string.Join<byte>(",", busIndexMap.ListCanBusIndex) + "',");
                             stringBuilder.Append("'" + string.Join<byte>(",", busIndexMap.ListRs485BusIndex) + "', ");
                             stringBuilder.Append("'" + string.Join<byte>(",", busIndexMap.ListMsgChl) + "')");
-                            list.Add(stringBuilder.ToString());
+                            listValues.Add(stringBuilder.ToString());
                         }
                         // REPLACE relies on the primary key (dev_uid, unit_id, chl_id) to swap
                         // whole rows. If the batch reports -1, each row is resent alone with up to
                         // 10 tries, and only the rows that still fail are logged.
-                        string replaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", string.Join(", ", list));
+                        string replaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", string.Join(", ", listValues));
                         if (MySqlHelper.ExecuteNonQuery(strSvrIP, replaceSql) == -1)
                         {
-                            count = list.Count<string>();
+                            count = listValues.Count<string>();
                             for (int m = 0; m < count; m++)
                             {
-                                string rowReplaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", list[m]);
+                                string rowReplaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", listValues[m]);
                                 bool replaced = false;
                                 for (int n = 0; n < 10; n++)
                                 {
@@ -718,8 +718,8 @@ namespace Common
                 {
                     // The move is skipped when bus_index_map does not exist in the configured
                     // schema. This keeps the DELETE and REPLACE from failing on a fresh database.
-                    string text = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", "bus_index_map", MySqlHelper.DbName);
-                    DataView dataView = MySqlHelper.Execute(strSvrIP, text, false);
+                    string sql = string.Format("SELECT * FROM information_schema.TABLES where table_name='{0}' and TABLE_SCHEMA='{1}'", "bus_index_map", MySqlHelper.DbName);
+                    DataView dataView = MySqlHelper.Execute(strSvrIP, sql, false);
                     if (dataView != null)
                     {
                         if (dataView.Count != 0)
@@ -755,7 +755,7 @@ namespace Common
                                 if (busIndexMapFromSql.Count > 0)
                                 {
                                     LogFile.LogHit(string.Format("将旧设备{0}的总线序号映射迁移到新设备{1}", oldDevUid, newDevUid));
-                                    List<string> list = new List<string>();
+                                    List<string> listValues = new List<string>();
                                     int count = busIndexMapFromSql.Count;
                                     for (int j = 0; j < count; j++)
                                     {
@@ -784,18 +784,18 @@ namespace Common
                                         stringBuilder.Append("'" + string.Join<byte>(",", busIndexMap.ListCanBusIndex) + "',");
                                         stringBuilder.Append("'" + string.Join<byte>(",", busIndexMap.ListRs485BusIndex) + "',");
                                         stringBuilder.Append("'" + string.Join<byte>(",", busIndexMap.ListMsgChl) + "')");
-                                        list.Add(stringBuilder.ToString());
+                                        listValues.Add(stringBuilder.ToString());
                                     }
                                     // One REPLACE writes every moved row at once. If it reports
                                     // -1, each row is retried on its own up to 10 times, so one
                                     // bad row cannot block the rest.
-                                    text = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", string.Join(", ", list));
-                                    if (MySqlHelper.ExecuteNonQuery(strSvrIP, text) == -1)
+                                    sql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", string.Join(", ", listValues));
+                                    if (MySqlHelper.ExecuteNonQuery(strSvrIP, sql) == -1)
                                     {
-                                        count = list.Count<string>();
+                                        count = listValues.Count<string>();
                                         for (int k = 0; k < count; k++)
                                         {
-                                            string rowReplaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", list[k]);
+                                            string rowReplaceSql = string.Format("{0} {1}", "REPLACE INTO bus_index_map (dev_uid,unit_id,chl_id,can,rs485,msgchl)  values", listValues[k]);
                                             bool replaced = false;
                                             for (int l = 0; l < 10; l++)
                                             {
@@ -827,8 +827,8 @@ namespace Common
         {
             // Creating the table is idempotent. updateTime is kept by MySQL on every insert and
             // update.
-            string text = "CREATE TABLE IF NOT EXISTS aux_can_sampling_map ( `dev_uid` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '设备号',`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '单元号',`chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '通道号',`can_id` varchar(255) NOT NULL DEFAULT '' COMMENT 'CAN总线序号',`sampling_index` text  COMMENT '采样点序号',`other` text COMMENT '备用',`updateTime` timestamp DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP COMMENT '更新时间',PRIMARY KEY(`dev_uid`,`unit_id`,`chl_id`)) ENGINE = InnoDB;";
-            MySqlHelper.ExecuteNonQuery(strIp, text);
+            string createSql = "CREATE TABLE IF NOT EXISTS aux_can_sampling_map ( `dev_uid` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '设备号',`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '单元号',`chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '通道号',`can_id` varchar(255) NOT NULL DEFAULT '' COMMENT 'CAN总线序号',`sampling_index` text  COMMENT '采样点序号',`other` text COMMENT '备用',`updateTime` timestamp DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP COMMENT '更新时间',PRIMARY KEY(`dev_uid`,`unit_id`,`chl_id`)) ENGINE = InnoDB;";
+            MySqlHelper.ExecuteNonQuery(strIp, createSql);
         }
 
     }
