@@ -291,32 +291,32 @@ namespace Common
                         List<string> listCell = new List<string>();
                         for (int j = 0; j < nCol; j++)
                         {
-                            object obj = dt[i][j];
-                            if (obj == DBNull.Value)
+                            object cellValue = dt[i][j];
+                            if (cellValue == DBNull.Value)
                             {
                                 listCell.Add(string.Format("null", dt[i][j].ToString()));
                             }
-                            else if (obj is Byte[])
+                            else if (cellValue is Byte[])
                             {
-                                Byte[] arrByte = obj as Byte[];
+                                Byte[] arrByte = cellValue as Byte[];
                                 listCell.Add(string.Format("'{0}'", StrChg.ByteToStr(arrByte, true)));
                             }
-                            else if (obj is DateTime)
+                            else if (cellValue is DateTime)
                             {
-                                listCell.Add(string.Format("'{0}'", ((DateTime)obj).ToString("yyyy-MM-dd HH:mm:ss")));
+                                listCell.Add(string.Format("'{0}'", ((DateTime)cellValue).ToString("yyyy-MM-dd HH:mm:ss")));
                             }
-                            else if (obj is MySqlDateTime)
+                            else if (cellValue is MySqlDateTime)
                             {
-                                MySqlDateTime myDateTime = (MySqlDateTime)obj;
+                                MySqlDateTime myDateTime = (MySqlDateTime)cellValue;
                                 listCell.Add(string.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", myDateTime.Year, myDateTime.Month, myDateTime.Day, myDateTime.Hour, myDateTime.Minute, myDateTime.Second));
                             }
-                            else if (obj is Int32 || obj is Double || obj is Single)
+                            else if (cellValue is Int32 || cellValue is Double || cellValue is Single)
                             {
-                                listCell.Add(string.Format("{0}", obj.ToString()));
+                                listCell.Add(string.Format("{0}", cellValue.ToString()));
                             }
                             else
                             {
-                                listCell.Add(string.Format("'{0}'", SpecialCharConvert(obj.ToString())));
+                                listCell.Add(string.Format("'{0}'", SpecialCharConvert(cellValue.ToString())));
                             }
                         }
                         listRow.Add(string.Format("({0})", string.Join(",", listCell)));
@@ -425,32 +425,32 @@ namespace Common
                                 }
                                 else
                                 {
-                                    object obj = dtSrc[i][j];
-                                    if (obj == DBNull.Value)
+                                    object cellValue = dtSrc[i][j];
+                                    if (cellValue == DBNull.Value)
                                     {
                                         listCell.Add(string.Format("null", dtSrc[i][j].ToString()));
                                     }
-                                    else if (obj is Byte[])
+                                    else if (cellValue is Byte[])
                                     {
-                                        Byte[] arrByte = obj as Byte[];
+                                        Byte[] arrByte = cellValue as Byte[];
                                         listCell.Add(string.Format("'{0}'", StrChg.ByteToStr(arrByte, true)));
                                     }
-                                    else if (obj is DateTime)
+                                    else if (cellValue is DateTime)
                                     {
-                                        listCell.Add(string.Format("'{0}'", ((DateTime)obj).ToString("yyyy-MM-dd HH:mm:ss")));
+                                        listCell.Add(string.Format("'{0}'", ((DateTime)cellValue).ToString("yyyy-MM-dd HH:mm:ss")));
                                     }
-                                    else if (obj is MySqlDateTime)
+                                    else if (cellValue is MySqlDateTime)
                                     {
-                                        MySqlDateTime myDateTime = (MySqlDateTime)obj;
+                                        MySqlDateTime myDateTime = (MySqlDateTime)cellValue;
                                         listCell.Add(string.Format("'{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}'", myDateTime.Year, myDateTime.Month, myDateTime.Day, myDateTime.Hour, myDateTime.Minute, myDateTime.Second));
                                     }
-                                    else if (obj is Int32 || obj is Double || obj is Single)
+                                    else if (cellValue is Int32 || cellValue is Double || cellValue is Single)
                                     {
-                                        listCell.Add(string.Format("{0}", obj.ToString()));
+                                        listCell.Add(string.Format("{0}", cellValue.ToString()));
                                     }
                                     else
                                     {
-                                        listCell.Add(string.Format("'{0}'", SpecialCharConvert(obj.ToString())));
+                                        listCell.Add(string.Format("'{0}'", SpecialCharConvert(cellValue.ToString())));
                                     }
                                 }
                             }

@@ -667,7 +667,7 @@ namespace Common
 
         public static List<ServerBackup> GetSvrBackupInfo(string strSvrIP, bool bLocal)
         {
-            List<ServerBackup> list = new List<ServerBackup>();
+            List<ServerBackup> listBackup = new List<ServerBackup>();
 
             try
             {
@@ -705,10 +705,10 @@ namespace Common
                     backup.AbsTime = Sql.ParseDateTime(dvFind, i, "backup_time");
                     backup.BackupFinishTest = Sql.ParseStr(dvFind, i, "backup_finish_test_data");
 
-                    list.Add(backup);
+                    listBackup.Add(backup);
                 }
 
-                return list;
+                return listBackup;
             }
             catch (Exception ex)
             {
