@@ -183,10 +183,10 @@ namespace NetworkBase
                 string strSend = head + strBody;
                 // The whole message is sent as UTF-16 (Encoding.Unicode), two bytes per character.
                 // The 33-character header therefore takes 66 bytes.
-                byte[] array = Encoding.Unicode.GetBytes(strSend);
+                byte[] sendBytes = Encoding.Unicode.GetBytes(strSend);
                 // This is the only point where data is written. An exception on any earlier line
                 // is logged and leaves data unchanged.
-                EncodeDecodeBase.EncodeValue(data, array, 0);
+                EncodeDecodeBase.EncodeValue(data, sendBytes, 0);
             }
             catch (Exception e)
             {
@@ -236,8 +236,8 @@ namespace NetworkBase
             EncodeHead(data);
             string strBody = "{}";      //报文体为空
             string strSend = head + strBody;
-            byte[] array = Encoding.Unicode.GetBytes(strSend);
-            EncodeDecodeBase.EncodeValue(data, array, 0);
+            byte[] sendBytes = Encoding.Unicode.GetBytes(strSend);
+            EncodeDecodeBase.EncodeValue(data, sendBytes, 0);
         }
         public override void Decode(byte[] data)
         {
@@ -1238,8 +1238,8 @@ namespace NetworkBase
             string strBody = "{}";      //报文体为空
             string strSend = head + strBody;
             // UTF-16, so the reply is exactly 70 bytes when Object_ID is 20 characters.
-            byte[] array = Encoding.Unicode.GetBytes(strSend);
-            EncodeDecodeBase.EncodeValue(data, array, 0);
+            byte[] sendBytes = Encoding.Unicode.GetBytes(strSend);
+            EncodeDecodeBase.EncodeValue(data, sendBytes, 0);
         }
         public override void Decode(byte[] data)
         {

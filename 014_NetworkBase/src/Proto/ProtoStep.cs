@@ -91,8 +91,8 @@ namespace Proto
             // StepData is a hex string with two characters per byte, so "0A1F" becomes bytes 10
             // and 31. An odd trailing character is ignored, and a non-hex pair makes Byte.Parse
             // throw.
-            var num = stepSqlItem.StepData.Length / 2;
-            for (var j = 0; j < num; j++)
+            var byteCount = stepSqlItem.StepData.Length / 2;
+            for (var j = 0; j < byteCount; j++)
             {
                 var oneByte = Byte.Parse(stepSqlItem.StepData.Substring(j * 2, 2), NumberStyles.AllowHexSpecifier);
                 protoStream.Add(oneByte);
