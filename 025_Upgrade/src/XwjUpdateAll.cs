@@ -418,21 +418,21 @@ namespace Upgrade
                 {
                     if (devown.UpdateStatus == UpdateXwjStatus.type.Undefine)
                     {
-                        bool flag = true;
+                        bool canQueue = true;
                         DevType.type devType = devown.DevType;
                         foreach (UpdateXwjStatus row1 in _upgrade.LookForRow((byte)devType, devown.DevID, false))
                         {
                             if (row1.UpdateStatus >= UpdateXwjStatus.type.SendFile)
                             {
-                                flag = false;
+                                canQueue = false;
                                 break;
                             }
                         }
-                        if (flag && devown.ChlTypeStr != _currChlType)
+                        if (canQueue && devown.ChlTypeStr != _currChlType)
                         {
-                            flag = false;
+                            canQueue = false;
                         }
-                        if (flag)
+                        if (canQueue)
                         {
                             devown.IsCheck = true;
                             _upgrade.SetStatus(devown, UpdateXwjStatus.type.Wait, "");
@@ -751,9 +751,9 @@ namespace Upgrade
                     continue;
                 }
 
-                bool flag = false;
+                bool hasRowToSend = false;
                 List<byte> ledState = new List<byte> { 0, 0, 0, 0, 0, 0, 0, 0 };
-                List<UpdateXwjStatus> list = new List<UpdateXwjStatus>();
+                List<UpdateXwjStatus> listSend = new List<UpdateXwjStatus>();
                 byte start = 1;
                 string xwjIDs = string.Empty;
                 foreach (UpdateXwjStatus row in pair.Value)
@@ -767,7 +767,7 @@ namespace Upgrade
                     {
                         continue;
                     }
-                    flag = true;
+                    hasRowToSend = true;
                     int index = row.XwjID;
                     // Board N sets bit (N-1)%8 of byte (N-1)/8. For example, board 10 sets bit 1
                     // of byte 1, so ledState[1] becomes 0x02. The mask always has at least 8 bytes
@@ -781,10 +781,10 @@ namespace Upgrade
                     ledState[indexByte] |= (byte)(start << indexBit);
                     xwjIDs += string.Format("{0} ", index);
                     _upgrade.SetStatus(row, UpdateXwjStatus.type.SendFile, "");
-                    list.Add(row);
+                    listSend.Add(row);
                     break;
                 }
-                if (flag)
+                if (hasRowToSend)
                 {
                     DevType.type devType = pair.Value[0].DevType;
                     ushort devID = pair.Value[0].DevID;
@@ -792,7 +792,7 @@ namespace Upgrade
                     // array.
                     byte[] arr = new byte[_xwjBuf.Count()];
                     Array.Copy(_xwjBuf, arr, _xwjBuf.Count());
-                    _upgrade.StartOneZwj(arr, ledState, list, devType, devID, pair.Value[0].ChlType);
+                    _upgrade.StartOneZwj(arr, ledState, listSend, devType, devID, pair.Value[0].ChlType);
                     curr++;
                     LogAction.WriteLine(LogAction.LogType.UpdateXwj, _upgrade.User, string.Format("{0}-{1} {2}", devType, devID, xwjIDs), new List<Channel>(), Path.GetFileName(txtXwjFile.Text));
                 }
