@@ -144,17 +144,17 @@ namespace Network
                     return;
                 }
 
-                foreach (var list in zwjResp.SubDevChlID)
+                foreach (var chlGroup in zwjResp.SubDevChlID)
                 {
                     // Each entry's value is a bit mask for one group of eight channels, lowest bit
                     // first.
-                    for (int num = 0; num < 8; num++)
+                    for (int bit = 0; bit < 8; bit++)
                     {
-                        var isLocked = (list.Value & (1 << num)) != 0;
+                        var isLocked = (chlGroup.Value & (1 << bit)) != 0;
 
                         // Group key k and bit n map to channel k * 8 + n. For example, key 2 with
                         // value 0x05 marks channels 16 and 18 occupied and clears 17 and 19 to 23.
-                        var chlID = list.Key * 8 + num;
+                        var chlID = chlGroup.Key * 8 + bit;
 
                         var chl = LookForCaliChl(reply.DevType, reply.DevID, chlID);
 

@@ -277,28 +277,28 @@ namespace Network
         {
             // This returns null for a null command or for any type other than
             // CmdResetStep80/81/82/83/85. Listeners must accept a null parent.
-            Object obj = null;
+            Object parent = null;
             if (cmdToSvr is CmdResetStep80)
             {
-                obj = ((CmdResetStep80)cmdToSvr).Parent;
+                parent = ((CmdResetStep80)cmdToSvr).Parent;
             }
             else if (cmdToSvr is CmdResetStep81)
             {
-                obj = ((CmdResetStep81)cmdToSvr).Parent;
+                parent = ((CmdResetStep81)cmdToSvr).Parent;
             }
             else if (cmdToSvr is CmdResetStep82)
             {
-                obj = ((CmdResetStep82)cmdToSvr).Parent;
+                parent = ((CmdResetStep82)cmdToSvr).Parent;
             }
             else if (cmdToSvr is CmdResetStep83)
             {
-                obj = ((CmdResetStep83)cmdToSvr).Parent;
+                parent = ((CmdResetStep83)cmdToSvr).Parent;
             }
             else if (cmdToSvr is CmdResetStep85)
             {
-                obj = ((CmdResetStep85)cmdToSvr).Parent;
+                parent = ((CmdResetStep85)cmdToSvr).Parent;
             }
-            return obj;
+            return parent;
         }
 
         #region 迁移通道相关

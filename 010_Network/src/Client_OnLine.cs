@@ -621,9 +621,9 @@ namespace Network
 					if (proto.DeviceInfo.HasExtDevConfigInfo 
 						&& (proto.DeviceInfo.ExtDevConfigInfo.ExtDevMapInfoCount > 0))
 					{//检查该设备我们的程序有没有设置RS485/Can映射关系
-						int num = proto.DeviceInfo.ExtDevConfigInfo.ExtDevMapInfoList.ToList().FindIndex(p => p.PlcInfoCount > 0);
+						int extDevMapIndex = proto.DeviceInfo.ExtDevConfigInfo.ExtDevMapInfoList.ToList().FindIndex(p => p.PlcInfoCount > 0);
 						Common.AdapterInfo setInfo = null;
-						if (num != -1)
+						if (extDevMapIndex != -1)
 						{//程序设置了RS485/Can 映射
 							 //查找数据库，检查配置是否发生过变化
 							setInfo = Common.MySql.GetZwjExternalAdapterConfig(SvrIP, (byte)dev.DevType, dev.DevID);
@@ -650,8 +650,8 @@ namespace Network
 								for (int iCnt = listMap.Count, i = 0; i < iCnt; i++)
 								{
 									AdapterMapItem map = listMap[i];
-									num = proto.DeviceInfo.ExtDevConfigInfo.ExtDevMapInfoList.ToList().FindIndex(p => p.Chl == map.ChlID);
-									if (num == -1)
+									extDevMapIndex = proto.DeviceInfo.ExtDevConfigInfo.ExtDevMapInfoList.ToList().FindIndex(p => p.Chl == map.ChlID);
+									if (extDevMapIndex == -1)
 									{//当前通道没有外部数据采集
 										if (map.ListSignalItem.Count > 0)
 										{//数据库更新通道清理
@@ -661,7 +661,7 @@ namespace Network
 									}
 									else
 									{
-										var it = proto.DeviceInfo.ExtDevConfigInfo.ExtDevMapInfoList[num];
+										var it = proto.DeviceInfo.ExtDevConfigInfo.ExtDevMapInfoList[extDevMapIndex];
 										for (int k = 0; k < map.ListSignalItem.Count; k++)
 										{
 											AdapterReadElement item = map.ListSignalItem[k];
