@@ -1404,13 +1404,13 @@ namespace SoftwareVersionUpdate
         {
             try
             {
-                var obj = state as TimerUpgradeState;
-                if (obj == null)
+                var timerState = state as TimerUpgradeState;
+                if (timerState == null)
                 {
                     return;
                 }
-                obj.RefreshProcess();
-                UpgradeStatusChange(obj.SoftwareType, obj.UpgradeProcessType, obj.CurrProcess);
+                timerState.RefreshProcess();
+                UpgradeStatusChange(timerState.SoftwareType, timerState.UpgradeProcessType, timerState.CurrProcess);
             }
             catch (Exception ex)
             {

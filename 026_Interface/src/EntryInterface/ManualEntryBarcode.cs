@@ -130,11 +130,11 @@ namespace Interface.EntryInterface
                 int maxHeight = dataGridViewBarcodeGeneration.Height;
                 int displayWidth = this.Width;
                 int displayHeight = this.Height;
-                int num = GroupNumber;//显示组数
+                int groupCount = GroupNumber;//显示组数
 
                 // Example: 10 channels in 4 groups gives 10/4 + 10%4 = 2 + 2 = 4 rows per group.
-                int actualRowNumber = (_totalChlCountEachFix / num) + (_totalChlCountEachFix % num);//每组实际行数
-                for (int i = 0; i < num; i++)
+                int actualRowNumber = (_totalChlCountEachFix / groupCount) + (_totalChlCountEachFix % groupCount);//每组实际行数
+                for (int i = 0; i < groupCount; i++)
                 {
                     DataGridViewTextBoxColumn colSerial = ColumnSerial(i, colSerialWidth);
                     DataGridViewTextBoxColumn colcode = ColumnCode(i);
