@@ -20,10 +20,10 @@ namespace Network
             {
                 // Channels whose ChlType is int.MaxValue are never returned. If more than one
                 // channel reports the mouse inside, the first in list order wins.
-                List<Common.Channel> list = _listChl.Where(table => table.IsMouseIn && (int)table.ChlType != int.MaxValue).ToList();
-                if (list.Count > 0)
+                List<Common.Channel> listMouseIn = _listChl.Where(table => table.IsMouseIn && (int)table.ChlType != int.MaxValue).ToList();
+                if (listMouseIn.Count > 0)
                 {
-                    return list[0];
+                    return listMouseIn[0];
                 }
             }
             catch (System.InvalidOperationException)
@@ -100,10 +100,10 @@ namespace Network
                 }
                 else
                 {
-                    var list = chl.ListVirtualAuxChl.Where(table => table.AuxID == nAuxID).ToList();
-                    if (list.Count > 0)
+                    var listMatch = chl.ListVirtualAuxChl.Where(table => table.AuxID == nAuxID).ToList();
+                    if (listMatch.Count > 0)
                     {
-                        return list[0];
+                        return listMatch[0];
                     }
                     else
                     {
@@ -146,10 +146,10 @@ namespace Network
                 }
                 else
                 {
-                    var list = chl.ListCLabVirtualAuxChl.Where(table => table.AuxID == nAuxID).ToList();
-                    if (list.Count > 0)
+                    var listMatch = chl.ListCLabVirtualAuxChl.Where(table => table.AuxID == nAuxID).ToList();
+                    if (listMatch.Count > 0)
                     {
-                        return list[0];
+                        return listMatch[0];
                     }
                     else
                     {
@@ -187,7 +187,7 @@ namespace Network
         private List<List<Common.Channel>> SplitByDevType(List<Common.Channel> listChl)
         {
             // On an exception, the groups built so far are returned.
-            List<List<Common.Channel>> list = new List<List<Common.Channel>>();
+            List<List<Common.Channel>> listGroup = new List<List<Common.Channel>>();
             try
             {
                 var devInfos =
@@ -197,14 +197,14 @@ namespace Network
 
                 foreach (var devInfo in devInfos)
                 {
-                    list.Add(devInfo.ToList());
+                    listGroup.Add(devInfo.ToList());
                 }
             }
             catch (Exception ex)
             {
                 LogErr(string.Format("拆分设备类型异常:{0}", ex.ToString()));
             }
-            return list;
+            return listGroup;
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace Network
             // device types stay in separate groups. Groups keep the order in which their first
             // channel appears.
             List<List<Common.Channel>> listByDevType = SplitByDevType(listChl);
-            List<List<Common.Channel>> list = new List<List<Common.Channel>>();
+            List<List<Common.Channel>> listGroup = new List<List<Common.Channel>>();
             try
             {
                 foreach (var item in listByDevType)
@@ -230,7 +230,7 @@ namespace Network
 
                     foreach (var devInfo in devInfos)
                     {
-                        list.Add(devInfo.ToList());
+                        listGroup.Add(devInfo.ToList());
                     }
                 }
             }
@@ -238,7 +238,7 @@ namespace Network
             {
                 LogErr(string.Format("拆分设备号异常:{0}", ex.ToString()));
             }
-            return list;
+            return listGroup;
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace Network
         {
             // Only UnitID is used as the key here, so channels from different devices that share a
             // unit number end up in one group.
-            List<List<Common.Channel>> list = new List<List<Common.Channel>>();
+            List<List<Common.Channel>> listGroup = new List<List<Common.Channel>>();
             try
             {
                 var unitInfos =
@@ -260,14 +260,14 @@ namespace Network
 
                 foreach (var unitInfo in unitInfos)
                 {
-                    list.Add(unitInfo.ToList());
+                    listGroup.Add(unitInfo.ToList());
                 }
             }
             catch (Exception ex)
             {
                 LogErr(string.Format("拆分单元号异常:{0}", ex.ToString()));
             }
-            return list;
+            return listGroup;
         }
         #endregion
 
