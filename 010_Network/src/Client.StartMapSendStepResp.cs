@@ -18,22 +18,22 @@ namespace Network
         /// </summary>
         private void SetStartTempMap(CmdStart76 cmd, Device dev, List<Channel> listChl)
         {
-            List<TempBoxMapItem> list = new List<TempBoxMapItem>();
+            List<TempBoxMapItem> listTempMap = new List<TempBoxMapItem>();
             foreach (Channel chl in listChl)
             {
                 TempBoxMapItem item = dev.TempMap.LookForChl(chl.UnitID, chl.ChlID);
                 if (item != null)
                 {
-                    list.Add(item);
+                    listTempMap.Add(item);
                 }
             }
             // ListTempBoxMap is only assigned when at least one channel has a chamber mapping;
             // otherwise the command keeps whatever it held before.
-            if (list.Count() > 0)
+            if (listTempMap.Count() > 0)
             {
                 // One inner list per chamber Key. For example, channels mapped to keys A, A, B
                 // give two groups of sizes 2 and 1, in order of first appearance.
-                var query = from table in list
+                var query = from table in listTempMap
                             group table by table.Key into newTable
                             select newTable;
                 List<List<TempBoxMapItem>> temp = new List<List<TempBoxMapItem>>();
@@ -331,7 +331,7 @@ namespace Network
         {
             // Row order per channel: the channel itself, then its parallel channels, then the
             // channel's auxiliary channels, then the auxiliary channels of each parallel channel.
-            List<PacketSendChlMap70.ChlMap> list = new List<PacketSendChlMap70.ChlMap>();
+            List<PacketSendChlMap70.ChlMap> listMap = new List<PacketSendChlMap70.ChlMap>();
             foreach (Channel chl in listChl)
             {
                 PacketSendChlMap70.ChlMap item = new PacketSendChlMap70.ChlMap();
@@ -342,7 +342,7 @@ namespace Network
                 // auxiliary channels.
                 item.AuxChlIDMap = 0;
                 item.RealChlID = (Byte)chl.RealChlID;
-                list.Add(item);
+                listMap.Add(item);
                 foreach (Channel parallChl in chl.ParallChls)
                 {
                     item = new PacketSendChlMap70.ChlMap();
@@ -350,7 +350,7 @@ namespace Network
                     item.ChlIDMap = (Byte)parallChl.ChlID;
                     item.AuxChlIDMap = 0;
                     item.RealChlID = (Byte)parallChl.RealChlID;
-                    list.Add(item);
+                    listMap.Add(item);
                 }
                 foreach (AuxChl aux in chl.ListAuxChl)
                 {
@@ -361,7 +361,7 @@ namespace Network
                     item.ChlIDMap = (Byte)chl.ChlID;
                     item.AuxChlIDMap = (Byte)aux.AuxID;
                     item.RealChlID = (Byte)aux.RealChlID;
-                    list.Add(item);
+                    listMap.Add(item);
                 }
                 foreach (Channel parallChl in chl.ParallChls)
                 {
@@ -372,12 +372,12 @@ namespace Network
                         item.ChlIDMap = (Byte)parallChl.ChlID;
                         item.AuxChlIDMap = (Byte)aux.AuxID;
                         item.RealChlID = (Byte)aux.RealChlID;
-                        list.Add(item);
+                        listMap.Add(item);
                     }
                 }
 
             }
-            return list;
+            return listMap;
         }        
         #region 处理数据，分主辅通道
 

@@ -101,9 +101,9 @@ namespace Network
                 LogErr("温箱信息通知解析失败");
                 return;
             }
-            List<TempBoxController> list = JsonConvert.DeserializeObject<List<TempBoxController>>(Encoding.UTF8.GetString(packet.Data))
+            List<TempBoxController> listController = JsonConvert.DeserializeObject<List<TempBoxController>>(Encoding.UTF8.GetString(packet.Data))
                 ?? new List<TempBoxController>();
-            foreach (TempBoxArea area in list.SelectMany(c => c.ListTempBox).SelectMany(b => b.ListTempBoxArea))
+            foreach (TempBoxArea area in listController.SelectMany(c => c.ListTempBox).SelectMany(b => b.ListTempBoxArea))
             {
                 area.BindChannels = new List<Channel>();
                 foreach (string key in area.BindChlKeys)
@@ -123,7 +123,7 @@ namespace Network
             }
             lock (_lockTempBox)
             {
-                _listTempBoxController = list;
+                _listTempBoxController = listController;
             }
             SendMsgToParent(PRO.TEMPBOXAREA_NOTIFY);
         }

@@ -105,11 +105,11 @@ namespace Network
         /// </summary>
         public List<Channel> LookForAuxChls(uint nNuid)
         {
-            List<Channel> list = new List<Channel>();
+            List<Channel> listAuxChl = new List<Channel>();
             Device dev = LookForDevByNuid(nNuid);
             if (dev == null)
             {
-                return list;
+                return listAuxChl;
             }
             foreach (Channel main in LookForChls(dev.DevType, dev.DevID))
             {
@@ -130,10 +130,10 @@ namespace Network
                     chl.AuxMapChlID = main.ChlID;
                     chl.AuxIndex = aux.PlusAuxMap;
                     chl.Index = aux.PlusAuxMap;
-                    list.Add(chl);
+                    listAuxChl.Add(chl);
                 }
             }
-            return list;
+            return listAuxChl;
         }
 
         /// <summary>

@@ -356,11 +356,11 @@ namespace Network
             {
                 // The protobuf repeated field is copied into a List before it is handed to the
                 // parent.
-                List<ProXwjInfo> list = new List<ProXwjInfo>();
-                list.AddRange(protoc.XwjVerList);
+                List<ProXwjInfo> listXwjVer = new List<ProXwjInfo>();
+                listXwjVer.AddRange(protoc.XwjVerList);
 
                 // Only a successful result is forwarded. A failed one produces no event.
-                SendMsgToParent(null, resp, NetEvent.type.GetXwjVerEx, list, 0, 0, null, null);
+                SendMsgToParent(null, resp, NetEvent.type.GetXwjVerEx, listXwjVer, 0, 0, null, null);
             }
         }
 #endregion

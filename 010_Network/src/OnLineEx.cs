@@ -635,20 +635,20 @@ namespace Network
             while (!_disposed)
             {
                 _eventMsg.WaitOne(20);
-                List<NetEvent> list = null;
+                List<NetEvent> listMsg = null;
                 lock (_lockMsgToParent)
                 {
                     if (_listMsgToParent.Count > 0)
                     {
-                        list = _listMsgToParent;
+                        listMsg = _listMsgToParent;
                         _listMsgToParent = new List<NetEvent>();
                     }
                 }
-                if (list == null)
+                if (listMsg == null)
                 {
                     continue;
                 }
-                foreach (NetEvent ev in list)
+                foreach (NetEvent ev in listMsg)
                 {
                     RaiseMsg(ev);
                 }

@@ -51,15 +51,15 @@ namespace Common.Cail
         Client GetClient(DevType.type devType, ushort devID, Common.Device dev)
         {
             Client client = null;
-            List<Client> list;
-            lock (_listClient) list = _listClient.ToList();
+            List<Client> listClient;
+            lock (_listClient) listClient = _listClient.ToList();
             if (dev != null && !string.IsNullOrEmpty(dev.SvrIP))
             {
-                client = list.FirstOrDefault(c => c.SvrIP == dev.SvrIP);
+                client = listClient.FirstOrDefault(c => c.SvrIP == dev.SvrIP);
             }
             if (client == null)
             {
-                client = list.FirstOrDefault(c => c.LookForDev(devType, devID) != null) ?? list.FirstOrDefault();
+                client = listClient.FirstOrDefault(c => c.LookForDev(devType, devID) != null) ?? listClient.FirstOrDefault();
             }
             if (client != null)
             {
