@@ -55,7 +55,7 @@ namespace Common
             string sqlState = "insert into " +
                 strDbName + "." + tableName + "([TrayCode],[Index],[BatteryCode],[Resistance],[Result],[SetupTime])" +
                 "values(@TrayCode,@Index,@BatteryCode,@Resistance,@Result,@SetupTime)";
-            List<SqlParameter[]> list = new List<SqlParameter[]>();
+            List<SqlParameter[]> listParams = new List<SqlParameter[]>();
             // One parameter array per record, all for the same statement.
             foreach (var addData in UploadData)
             {
@@ -69,9 +69,9 @@ namespace Common
                         new SqlParameter("Result" , addData.Result),
                         new SqlParameter("SetupTime" , DateTime.Now)
                         };
-                list.Add(addPart1);
+                listParams.Add(addPart1);
             }
-            return SqlServerHelper.doInsert(sqlState, list);
+            return SqlServerHelper.doInsert(sqlState, listParams);
         }
         /// <summary>
         /// Value type: the list holds copies, so changing an item read from the list does not

@@ -100,10 +100,10 @@ namespace GARRAVEX.Net
                 {
                     //最后解包SMBUS信号
                     Smbus.listChip = new List<Chip>();
-                    List<SmbusItem> list = data.SmbusDataList.ToList();
+                    List<SmbusItem> listSmbusItem = data.SmbusDataList.ToList();
                     if (data.HasSmbusPath)
                         Smbus.Path = data.SmbusPath;
-                    SmbusDecode.DecodeSmbus(list, Smbus);
+                    SmbusDecode.DecodeSmbus(listSmbusItem, Smbus);
                 }
 
                 // Custom variable groups are decoded after CAN, RS485 and SMBus, because they
@@ -512,13 +512,13 @@ namespace GARRAVEX.Net
                     {
                         if (item.HasDbcAddParamGroup)
                         {
-                            List<byte> list = new List<byte>();
+                            List<byte> listSignalGlobal = new List<byte>();
                             // The extra parameter group is appended after the main one, so its
                             // global numbers follow those of the main group. This throws if
                             // ParamGroup was null.
-                            list.AddRange(btSignalGlobal.ToArray());
-                            list.AddRange(item.DbcAddParamGroup.ToByteArray().ToArray());
-                            if (!cusVar.SetListSignalGlobal(list.ToArray()))
+                            listSignalGlobal.AddRange(btSignalGlobal.ToArray());
+                            listSignalGlobal.AddRange(item.DbcAddParamGroup.ToByteArray().ToArray());
+                            if (!cusVar.SetListSignalGlobal(listSignalGlobal.ToArray()))
                                 continue;
                         }
                         else
