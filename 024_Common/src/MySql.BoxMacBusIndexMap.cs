@@ -388,7 +388,7 @@ namespace Common
                     Channel chl = listChl[i];
                     // The first stored row matching the channel wins. Channels with no row get a
                     // map holding only their ids.
-                    int mapIndex = busIndexMapFromSql.FindIndex((BusIndexMap p) => p.DevUid == chl.DevUid && p.UnitID == chl.UnitID && (int)p.ChlID == chl.ChlID);
+                    int mapIndex = busIndexMapFromSql.FindIndex((BusIndexMap p) => p.DevUid == chl.DevUid && p.UnitID == chl.UnitID && p.ChlID == chl.ChlID);
                     if (mapIndex != -1)
                     {
                         chlMaps.Add(busIndexMapFromSql[mapIndex]);
@@ -463,7 +463,7 @@ namespace Common
                 for (int k = 0; k < count; k++)
                 {
                     Channel chl2 = listChl[k];
-                    int mapIndex = listStored.FindIndex((BusIndexMap p) => p.DevUid == chl2.DevUid && p.UnitID == chl2.UnitID && (int)p.ChlID == chl2.ChlID);
+                    int mapIndex = listStored.FindIndex((BusIndexMap p) => p.DevUid == chl2.DevUid && p.UnitID == chl2.UnitID && p.ChlID == chl2.ChlID);
                     if (mapIndex != -1)
                     {
                         listMap.Add(listStored[mapIndex]);
