@@ -81,44 +81,44 @@ namespace BTS.ChlView
         /// </summary>
         public int AuxRows()
         {
-            int num = 0;
+            int rows = 0;
             foreach (AuxChl auxChl in ChlItem.ListAuxChl)
             {
-                num += AuxRows(ChlItem, auxChl, _systemConfig.ListHideLargeAuxParam);
+                rows += AuxRows(ChlItem, auxChl, _systemConfig.ListHideLargeAuxParam);
                 // On 4S normal devices each aux channel is padded to an even slot count, which
                 // matches the per-channel padding in DrawAux.
-                if (DevType.Is4SNormal(ChlItem.DevType) && num % 2 != 0)
+                if (DevType.Is4SNormal(ChlItem.DevType) && rows % 2 != 0)
                 {
-                    num++;
+                    rows++;
                 }
             }
             if (DevType.Is9S(ChlItem.DevType))
             {
                 uint zwjNuid = ChlItem.ZwjNuid;
-                List<Channel> list = (CurrentClient as Client9).LookForAuxChls(zwjNuid)
+                List<Channel> listAuxChl = (CurrentClient as Client9).LookForAuxChls(zwjNuid)
                     .Where(f => f.AuxMapChlID == ChlItem.ChlID).ToList();
-                if (list.Count > 0 && ChlItem.ChlRtParam9 != null)
+                if (listAuxChl.Count > 0 && ChlItem.ChlRtParam9 != null)
                 {
                     int auxTypeCount = ChlItem.ChlRtParam9.GetAllAuxType().Count;
                     // With an aux mapping but no aux types, DrawAux9 draws two placeholders, T1
                     // and V1, so two slots are reserved here.
                     if (auxTypeCount == 0)
                     {
-                        num += 2;
+                        rows += 2;
                     }
                     else
                     {
-                        num += auxTypeCount;
+                        rows += auxTypeCount;
                     }
                 }
             }
-            if (num % 2 != 0)
+            if (rows % 2 != 0)
             {
-                num++;
+                rows++;
             }
-            num /= 2;
-            num += DBCAuxRows(ChlItem.ListDbc, ChlItem.CusVarGroup, _systemConfig.ListHideLargeAuxParam);
-            return num + SmbusAuxRows(ChlItem.Smbus, _systemConfig.ListHideLargeAuxParam);
+            rows /= 2;
+            rows += DBCAuxRows(ChlItem.ListDbc, ChlItem.CusVarGroup, _systemConfig.ListHideLargeAuxParam);
+            return rows + SmbusAuxRows(ChlItem.Smbus, _systemConfig.ListHideLargeAuxParam);
         }
         public Rectangle GetLockRect()
         {
@@ -212,10 +212,10 @@ namespace BTS.ChlView
             DrawChlID(g, rtStatus);
             rtCycleStep.Inflate(-1, 0);
             DrawCycleStepID(g, rtCycleStep, brush);
-            bool flag = _systemConfig.SysUnit.GetUnitIndex(Unit.type.Time) == Unit.UnitIndex.Time_s;
+            bool isTimeUnitSeconds = _systemConfig.SysUnit.GetUnitIndex(Unit.type.Time) == Unit.UnitIndex.Time_s;
             // The value column is as wide as a zero time value in the current time unit, plus two
             // pixels of padding. This width is shared by every value row.
-            _ValueWidth = ValueValidate.GetLength(SystemUnit.SetTimeDispaly(0.0, flag, true), _panelChlView.CellValueHeight) + 2;
+            _ValueWidth = ValueValidate.GetLength(SystemUnit.SetTimeDispaly(0.0, isTimeUnitSeconds, true), _panelChlView.CellValueHeight) + 2;
             _UnitWidth = GetMaxUnitWidth() + 4;
             // When the value and unit fit, the pair is centred in the cell. When they do not fit,
             // the unit column is narrowed to the space left, which can be zero or negative.
@@ -237,7 +237,7 @@ namespace BTS.ChlView
             }
             // Value rows start just below the status flash icon.
             rtStatus.Y = _panelChlView.GetCellClientRectangle(GetStatusFlashRect(0)).Bottom + 1;
-            List<ChlViewDisplay.type> list = RemoveInvalidType(_systemConfig.ListLargeChlViewDisplay);
+            List<ChlViewDisplay.type> listDisplay = RemoveInvalidType(_systemConfig.ListLargeChlViewDisplay);
             List<ChlViewDisplay.type> listFinish = RemoveInvalidType(_systemConfig.ListBigFinishViewDisplay);
             // In the KB fixture test mode only the SupCap and Dcr results are shown. The rows are
             // offset by half of the extra display items so that the results appear roughly
@@ -246,32 +246,32 @@ namespace BTS.ChlView
                 && _panelChlView.AutoLineConfig.KbTeststart
                 && _panelChlView.NodeType == NodeEx.type.fixture)
             {
-                if (!list.Contains(ChlViewDisplay.type.SupCap))
+                if (!listDisplay.Contains(ChlViewDisplay.type.SupCap))
                 {
-                    list.Add(ChlViewDisplay.type.SupCap);
+                    listDisplay.Add(ChlViewDisplay.type.SupCap);
                 }
                 if (_panelChlView.AutoLineConfig.SupCapInput.DcrSelecUseing &&
-                    !list.Contains(ChlViewDisplay.type.Dcr))
+                    !listDisplay.Contains(ChlViewDisplay.type.Dcr))
                 {
-                    list.Add(ChlViewDisplay.type.Dcr);
+                    listDisplay.Add(ChlViewDisplay.type.Dcr);
                 }
-                int num = list.Count() - 2;
-                num /= 2;
-                for (int j = 0; j < num; j++)
+                int offsetRows = listDisplay.Count() - 2;
+                offsetRows /= 2;
+                for (int j = 0; j < offsetRows; j++)
                 {
                     NextMainRect(ref rtStatus);
                 }
                 Common.SysSet.UploadData resModel = new Common.SysSet.UploadData();
                 if (this.Getchlresult(ref resModel))
                 {
-                    if (list.Contains(ChlViewDisplay.type.SupCap))
+                    if (listDisplay.Contains(ChlViewDisplay.type.SupCap))
                     {
                         DrawSupcap(g, rect, rtStatus, brush, resModel);
                         NextMainRect(ref rtStatus);
                         NextMainRect(ref rtStatus);
                     }
                     if (_panelChlView.AutoLineConfig.SupCapInput.DcrSelecUseing
-                        && list.Contains(ChlViewDisplay.type.Dcr))
+                        && listDisplay.Contains(ChlViewDisplay.type.Dcr))
                     {
                         DrawDcr(g, rect, rtStatus, brush, resModel);
                     }
@@ -290,8 +290,8 @@ namespace BTS.ChlView
                 _channel.WorkTypee == WorkType.type.Recover ||
                 _channel.WorkTypee == WorkType.type.PrepareTest)))
             {
-                int runRows = list.Count();
-                if (list.Contains(ChlViewDisplay.type.Curve))
+                int runRows = listDisplay.Count();
+                if (listDisplay.Contains(ChlViewDisplay.type.Curve))
                 {
                     runRows++;
                 }
@@ -316,12 +316,12 @@ namespace BTS.ChlView
                 {
                     NextMainRect(ref rtStatus);
                 }
-                string text = WorkType.Text(_channel.WorkTypee);
+                string statusText = WorkType.Text(_channel.WorkTypee);
                 if (_systemConfig.sysSet.StartModee == SystemSet.StartMode.CallaVelPatchTyd && _channel.WorkTypee == WorkType.type.Delay)
                 {
-                    text = string.Empty;
+                    statusText = string.Empty;
                 }
-                int length = ValueValidate.GetLength(text, _panelChlView.CellValueHeight);
+                int length = ValueValidate.GetLength(statusText, _panelChlView.CellValueHeight);
                 DrawStatus(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
                 if (listFinish.Contains(ChlViewDisplay.type.Volt))
@@ -361,27 +361,27 @@ namespace BTS.ChlView
             _endTime = string.Empty;
             DrawStatus(g, rect, rtStatus, brush);
             NextMainRect(ref rtStatus);
-            if (list.Contains(ChlViewDisplay.type.Volt))
+            if (listDisplay.Contains(ChlViewDisplay.type.Volt))
             {
                 DrawVolt(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.Current))
+            if (listDisplay.Contains(ChlViewDisplay.type.Current))
             {
                 DrawCurr(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.Capacity))
+            if (listDisplay.Contains(ChlViewDisplay.type.Capacity))
             {
                 DrawCap(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.TotalCapacity))
+            if (listDisplay.Contains(ChlViewDisplay.type.TotalCapacity))
             {
                 DrawTotalCap(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.CapRate))
+            if (listDisplay.Contains(ChlViewDisplay.type.CapRate))
             {
                 DrawCapRate(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
@@ -389,44 +389,44 @@ namespace BTS.ChlView
             // ALDETOR start modes never show the energy row.
             if (!SystemSet.IsALDETOR(_systemConfig.sysSet.StartModee))
             {
-                if (list.Contains(ChlViewDisplay.type.Energy))
+                if (listDisplay.Contains(ChlViewDisplay.type.Energy))
                 {
                     DrawEng(g, rect, rtStatus, brush);
                     NextMainRect(ref rtStatus);
                 }
             }
-            if (list.Contains(ChlViewDisplay.type.TotalEnergy))
+            if (listDisplay.Contains(ChlViewDisplay.type.TotalEnergy))
             {
                 DrawTotalEng(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.StepTimed))
+            if (listDisplay.Contains(ChlViewDisplay.type.StepTimed))
             {
                 DrawStepTime(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.TotalTimed))
+            if (listDisplay.Contains(ChlViewDisplay.type.TotalTimed))
             {
                 DrawTotalTime(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.OpenCloseState))
+            if (listDisplay.Contains(ChlViewDisplay.type.OpenCloseState))
             {
                 DrawModeOpenClose(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.PharosStat))
+            if (listDisplay.Contains(ChlViewDisplay.type.PharosStat))
             {
                 DrawPolarStatus(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
-            if (list.Contains(ChlViewDisplay.type.DateTime))
+            if (listDisplay.Contains(ChlViewDisplay.type.DateTime))
             {
                 DrawStartDate(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
             }
             // The curve is two rows high, so the rectangle moves down two rows.
-            if (list.Contains(ChlViewDisplay.type.Curve))
+            if (listDisplay.Contains(ChlViewDisplay.type.Curve))
             {
                 DrawCurve(g, rect, rtStatus, brush);
                 NextMainRect(ref rtStatus);
@@ -512,16 +512,16 @@ namespace BTS.ChlView
             }
             Rectangle rectangle3;
             int length = ValueValidate.GetLength(text, _panelChlView.CellValueHeight);
-            int num = _ValueWidth + (rtBround.Width - rtValue.Width) / 2;
+            int valueColumnWidth = _ValueWidth + (rtBround.Width - rtValue.Width) / 2;
             // Text too long for the right-aligned value column is drawn left-aligned across the
             // whole cell instead.
-            if (length >= num - 2)
+            if (length >= valueColumnWidth - 2)
             {
                 rectangle3 = new Rectangle(rtBround.X + 2, rtValue.Y, rtBround.Width, rtValue.Height);
                 g.DrawString(text, _panelChlView.CellFont, brush, rectangle3, _panelChlView._stringFormatNear);
                 return;
             }
-            rectangle3 = new Rectangle(rtBround.X, rtValue.Y, num, rtValue.Height);
+            rectangle3 = new Rectangle(rtBround.X, rtValue.Y, valueColumnWidth, rtValue.Height);
             g.DrawString(text, _panelChlView.CellFont, brush, rectangle3, _panelChlView._stringFormatFar);
         }
         // Total Time
@@ -1121,7 +1121,7 @@ namespace BTS.ChlView
             Rectangle rectangle = new Rectangle(rect.X, rect.Y + _rectMain.Height - _panelChlView.CellValueAuxHeight / 2, rect.Width, rect.Height - _rectMain.Height);
             rectangle.Inflate(-_panelChlView.BlankWidth, 0);
             Rectangle rectangle2 = new Rectangle(rectangle.X, rectangle.Y, rectangle.Width / 2, _panelChlView.CellValueAuxHeight);
-            int num = 0;
+            int slotIndex = 0;
             foreach (AuxChl item in _channel.ListAuxChl)
             {
                 // Plus aux readings older than the channel's own record by two seconds or more are
@@ -1134,7 +1134,7 @@ namespace BTS.ChlView
                 if (!_systemConfig.ListHideLargeAuxParam.Contains(itemName))
                 {
                     SolidBrush brush2 = _panelChlView.GetBrush(_channel, item.AuxID);
-                    NextAuxRect(rectangle, ref rectangle2, ref num);
+                    NextAuxRect(rectangle, ref rectangle2, ref slotIndex);
                     Rectangle rectangle3 = new Rectangle(rectangle2.X, rectangle2.Y, rectangle2.Width / 2 - 1, rectangle2.Height);
                     g.DrawString(itemName, _panelChlView.CellFont, _panelChlView._brushAux, rectangle3, _panelChlView._stringFormatFar);
                     Unit.type type = ChlType.UnitType(item.ChlType);
@@ -1164,27 +1164,27 @@ namespace BTS.ChlView
                 rect.Width, rect.Height - _rectMain.Height);
             rectangle.Inflate(-_panelChlView.BlankWidth, 0);
             Rectangle rectangle2 = new Rectangle(rectangle.X, rectangle.Y, rectangle.Width / 2, _panelChlView.CellValueAuxHeight);
-            int num = 0;
-            List<Tuple<string, RtParam>> list = new List<Tuple<string, RtParam>>();
+            int slotIndex = 0;
+            List<Tuple<string, RtParam>> listAuxType = new List<Tuple<string, RtParam>>();
             if (ChlItem.ChlRtParam9 != null)
             {
-                list = ChlItem.ChlRtParam9.GetAllAuxType();
+                listAuxType = ChlItem.ChlRtParam9.GetAllAuxType();
             }
             uint zwjNuid = ChlItem.ZwjNuid;
             List<Channel> listAuxChl = (CurrentClient as Client9).LookForAuxChls(zwjNuid)
                 .Where(f => f.AuxMapChlID == ChlItem.ChlID).ToList();
             if (listAuxChl.Count > 0)
             {
-                if (list.Count != 0)
+                if (listAuxType.Count != 0)
                 {
                     // The count is read once before the loop. Only Volt and Temp types are drawn,
                     // but NextAuxRect is called for every type, so other types leave a blank slot.
                     // This matches AuxRows, which counts them all.
-                    for (int i = list.Count, j = 0; j < i; j++)
+                    for (int i = listAuxType.Count, j = 0; j < i; j++)
                     {
-                        Tuple<string, RtParam> tuple = list[j];
+                        Tuple<string, RtParam> tuple = listAuxType[j];
                         SolidBrush brush2 = _panelChlView.GetBrush(_channel, 0);
-                        NextAuxRect(rectangle, ref rectangle2, ref num);
+                        NextAuxRect(rectangle, ref rectangle2, ref slotIndex);
                         if (tuple.Item2.VarBuildInType == VarBuildIn.Type.Volt)
                         {
                             DrawSingleAux(g, rectangle2, brush2, tuple.Item1, ChlItem.ChlRtParam9.GetValueFloatBase(_channel.ListRtValue9, tuple.Item2), Unit.type.Voltage, 0);
@@ -1200,7 +1200,7 @@ namespace BTS.ChlView
                     for (int k = 0; k < 2; k++)
                     {
                         SolidBrush brush3 = _panelChlView.GetBrush(_channel, 0);
-                        NextAuxRect(rectangle, ref rectangle2, ref num);
+                        NextAuxRect(rectangle, ref rectangle2, ref slotIndex);
                         if (k == 1)
                         {
                             DrawSingleAux(g, rectangle2, brush3, "V1", 0.0, Unit.type.Voltage, 0);
@@ -1225,17 +1225,17 @@ namespace BTS.ChlView
             Rectangle rectangle = new Rectangle(rect.X, rect.Y + _rectMain.Height - _panelChlView.CellValueAuxHeight / 2, rect.Width, rect.Height - _rectMain.Height);
             rectangle.Inflate(-_panelChlView.BlankWidth, 0);
             Rectangle rtValue = new Rectangle(rectangle.X, rectangle.Y, rectangle.Width / 2, _panelChlView.CellValueAuxHeight);
-            int num = 0;
+            int slotIndex = 0;
             foreach (AuxChl auxChl in _channel.ListAuxChl)
             {
                 SolidBrush brush = _panelChlView.GetBrush(_channel, auxChl.AuxID);
                 if (ChlType.VoltAuxType.Contains(auxChl.ChlType))
                 {
-                    string text = string.Format("V{0}", auxChl.AuxID);
-                    if (!_systemConfig.ListHideLargeAuxParam.Contains(text))
+                    string voltName = string.Format("V{0}", auxChl.AuxID);
+                    if (!_systemConfig.ListHideLargeAuxParam.Contains(voltName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
-                        DrawSingleAux(g, rtValue, brush, text, (double)auxChl.VoltF, Unit.type.Voltage, 0, 1.0);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
+                        DrawSingleAux(g, rtValue, brush, voltName, (double)auxChl.VoltF, Unit.type.Voltage, 0, 1.0);
                     }
                 }
                 if (ChlType.CurrAuxType.Contains(auxChl.ChlType))
@@ -1246,7 +1246,7 @@ namespace BTS.ChlView
                         // Aux current is divided by the scale for its own step range, not the
                         // channel's range.
                         double currScale = Unit.GetCurrScale((float)auxChl.CurrStepRange, _channel.DevType);
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, currName, auxChl.CurrF, Unit.type.Current, 0, currScale);
                     }
                 }
@@ -1255,7 +1255,7 @@ namespace BTS.ChlView
                     string tempName = string.Format("T{0}", auxChl.AuxID);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(tempName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, tempName, (double)auxChl.Temp, Unit.type.Temp, 0);
                     }
                 }
@@ -1264,7 +1264,7 @@ namespace BTS.ChlView
                     string fixTempName = string.Format("FT1", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(fixTempName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         // Fixed temperatures FT1 and FT2 are read from the low 16 bits of CCap and
                         // DEng, as signed shorts.
                         DrawSingleAux(g, rtValue, brush, fixTempName, (double)((short)auxChl.CCap), Unit.type.Temp, 0);
@@ -1272,7 +1272,7 @@ namespace BTS.ChlView
                     fixTempName = string.Format("FT2", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(fixTempName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, fixTempName, (double)((short)auxChl.DEng), Unit.type.Temp, 0);
                     }
                 }
@@ -1281,7 +1281,7 @@ namespace BTS.ChlView
                     string airPressureName = string.Format("P{0}", auxChl.AuxID);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(airPressureName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         double curr = 0.0;
                         if (auxChl.ChlType == ChlType.type.AirPressure1)
                         {
@@ -1301,7 +1301,7 @@ namespace BTS.ChlView
                     string pressureName = string.Format("FP{0}", auxChl.AuxID);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(pressureName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         Rectangle rectangle2 = new Rectangle(rtValue.X, rtValue.Y, rtValue.Width / 2 - 1, rtValue.Height);
                         g.DrawString(pressureName, _panelChlView.CellFont, _panelChlView._brushAux, rectangle2, _panelChlView._stringFormatFar);
                         // CEng is read as a signed short unless the type is AirPressure1, which is
@@ -1321,13 +1321,13 @@ namespace BTS.ChlView
                     string fireTempName = string.Format("FT1", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(fireTempName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, fireTempName, (double)((int)(uint)auxChl.CEng), Unit.type.Temp, 0);
                     }
                     fireTempName = string.Format("FT2", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(fireTempName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         // The upper 32 bits of CEng hold FT2 and the lower 32 bits hold FT1. The
                         // cast through uint and then int restores the sign of each half.
                         DrawSingleAux(g, rtValue, brush, fireTempName, (double)((int)(uint)(auxChl.CEng >> 32)), Unit.type.Temp, 0);
@@ -1338,14 +1338,14 @@ namespace BTS.ChlView
                     // The Tap group starts on a fresh row when rows are already in use and the
                     // group takes an odd number of slots. This keeps the group aligned in the
                     // two-column grid that AuxRows counts.
-                    if (num != 0 && AuxRows(_channel, auxChl, _systemConfig.ListHideLargeAuxParam) % 2 == 1)
+                    if (slotIndex != 0 && AuxRows(_channel, auxChl, _systemConfig.ListHideLargeAuxParam) % 2 == 1)
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                     }
                     string tapName = string.Format("T11", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         // Tap packs two signed 32-bit values into each of CCap, DCap and CEng, low
                         // half first, then high half. The int cast keeps the sign of each half.
                         DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.CCap & 0xFFFFFFFFUL)), Unit.type.Temp, 0);
@@ -1353,47 +1353,47 @@ namespace BTS.ChlView
                     tapName = string.Format("T12", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.CCap >> 32)), Unit.type.Temp, 0);
                     }
                     tapName = string.Format("T21", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.DCap & 0xFFFFFFFFUL)), Unit.type.Temp, 0);
                     }
                     tapName = string.Format("T22", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.DCap >> 32)), Unit.type.Temp, 0);
                     }
                     tapName = string.Format("TP1", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.CEng & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
                     }
                     tapName = string.Format("TP2", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(tapName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, tapName, (double)((int)(auxChl.CEng >> 32)), Unit.type.Pressure, 1, 1.0);
                     }
                 }
                 if (auxChl.ChlType == ChlType.type.ELC2Aux)
                 {
-                    DrawAuxT8F2(_channel, auxChl, brush, g, ref rectangle, ref rtValue, ref num);
+                    DrawAuxT8F2(_channel, auxChl, brush, g, ref rectangle, ref rtValue, ref slotIndex);
                 }
                 if (auxChl.ChlType == ChlType.type.AuxCustom)
                 {
-                    DrawAuxCustom(auxChl, brush, g, ref rectangle, ref rtValue, ref num);
+                    DrawAuxCustom(auxChl, brush, g, ref rectangle, ref rtValue, ref slotIndex);
                 }
                 if (auxChl.ChlType == ChlType.type.Aux8Temp)
                 {
-                    if (num != 0 && AuxRows(_channel, auxChl, _systemConfig.ListHideLargeAuxParam) % 2 == 1)
+                    if (slotIndex != 0 && AuxRows(_channel, auxChl, _systemConfig.ListHideLargeAuxParam) % 2 == 1)
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                     }
                     string aux8TempName = string.Empty;
                     for (int i = 1; i <= 12; i++)
@@ -1410,7 +1410,7 @@ namespace BTS.ChlView
                         aux8TempName = string.Format("T{0}", i);
                         if (!_systemConfig.ListHideLargeAuxParam.Contains(aux8TempName))
                         {
-                            NextAuxRect(rectangle, ref rtValue, ref num);
+                            NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                             // Aux8Temp packs four signed 16-bit temperatures into each 64-bit
                             // word: T1..T4 come from CCap, T5..T8 from DCap and T9..T12 from CEng.
                             // (i - 1) % 4 * 16 picks the slot within the word, so T6 uses DCap
@@ -1422,13 +1422,13 @@ namespace BTS.ChlView
                     aux8TempName = string.Format("P1", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(aux8TempName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, aux8TempName, (double)((int)(auxChl.DEng & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
                     }
                     aux8TempName = string.Format("P2", new object[0]);
                     if (!_systemConfig.ListHideLargeAuxParam.Contains(aux8TempName))
                     {
-                        NextAuxRect(rectangle, ref rtValue, ref num);
+                        NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                         DrawSingleAux(g, rtValue, brush, aux8TempName, (double)((int)(auxChl.DEng >> 32 & 0xFFFFFFFFUL)), Unit.type.Pressure, 1, 1.0);
                     }
                 }
@@ -1436,9 +1436,9 @@ namespace BTS.ChlView
                 // padding, because it rounds up per channel only for 4S normal devices and
                 // otherwise once in total. If the two disagree, CellHeightChanged keeps resetting
                 // the layout.
-                if (num % 2 != 0)
+                if (slotIndex % 2 != 0)
                 {
-                    NextAuxRect(rectangle, ref rtValue, ref num);
+                    NextAuxRect(rectangle, ref rtValue, ref slotIndex);
                 }
             }
             rtValue.Width = rectangle.Width;
@@ -1606,24 +1606,24 @@ namespace BTS.ChlView
         }
         private void DrawSingleCustomValue(short sValue, DataFlag.Custom t, int nAuxID, int nCustomID, Rectangle rtAux, ref Rectangle rtValue, SolidBrush brush, Graphics g, ref int index)
         {
-            string text = DataFlag.Text(t, nAuxID, (Common.Ndc.NdcDefine.NDC_DATA_TYPE)nCustomID);
-            if (string.IsNullOrWhiteSpace(text))
+            string customName = DataFlag.Text(t, nAuxID, (Common.Ndc.NdcDefine.NDC_DATA_TYPE)nCustomID);
+            if (string.IsNullOrWhiteSpace(customName))
             {
                 return;
             }
-            if (_systemConfig.ListHideLargeAuxParam.Contains(text))
+            if (_systemConfig.ListHideLargeAuxParam.Contains(customName))
             {
                 return;
             }
-            double num = (double)sValue;
+            double value = (double)sValue;
             // State fields are bit sets, so they are read as unsigned to avoid negative values.
             if (t == DataFlag.Custom.State || t == DataFlag.Custom.功能状态)
             {
-                num = (double)((ushort)sValue);
+                value = (double)((ushort)sValue);
             }
             Unit.type unitType = DataFlag.GetUnitType(t);
             NextAuxRect(rtAux, ref rtValue, ref index);
-            DrawSingleAux(g, rtValue, brush, text, num, unitType, 0, 1.0);
+            DrawSingleAux(g, rtValue, brush, customName, value, unitType, 0, 1.0);
         }
         private void DrawSingleCustomDValue(double dValue, DataFlag.CustomDUnit t, int nAuxID, int nCustomID, Rectangle rtAux, ref Rectangle rtValue, SolidBrush brush, Graphics g, ref int index)
         {
@@ -1633,8 +1633,8 @@ namespace BTS.ChlView
             {
                 return;
             }
-            string text = DataFlag.Text(t, nAuxID, (Common.Ndc.NdcDefine.NDC_DATA_TYPE)nCustomID);
-            if (_systemConfig.ListHideLargeAuxParam.Contains(text))
+            string customName = DataFlag.Text(t, nAuxID, (Common.Ndc.NdcDefine.NDC_DATA_TYPE)nCustomID);
+            if (_systemConfig.ListHideLargeAuxParam.Contains(customName))
             {
                 return;
             }
@@ -1642,7 +1642,7 @@ namespace BTS.ChlView
             dValue *= Unit.GetScale(DataFlag.GetUnit(t));
             NextAuxRect(rtAux, ref rtValue, ref index);
             Unit.type unitType = DataFlag.GetUnitType(t);
-            DrawSingleAux(g, rtValue, brush, text, dValue, unitType, 0, 1.0);
+            DrawSingleAux(g, rtValue, brush, customName, dValue, unitType, 0, 1.0);
         }
         private void NextAuxRect(Rectangle rtAux, ref Rectangle rect, ref int index)
         {
@@ -1706,15 +1706,15 @@ namespace BTS.ChlView
                         VirtualAuxChl virtualAuxChl = _channel.ListVirtualAuxChl.Find((VirtualAuxChl p) => p.AuxID == (uint)Sig.AuxID);
                         if (virtualAuxChl != null)
                         {
-                            string text = Sig.strName;
+                            string sigName = Sig.strName;
                             if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(Sig.strComment))
                             {
-                                text = Sig.strComment;
+                                sigName = Sig.strComment;
                             }
                             // Control signals and write-only signals are never displayed.
                             if (Sig.CtrlType != Common.DBC.CtrlSignalType.CAN_CTRL &&
                                 Sig.ReadWrite != Common.DBC.ReadWrite.W &&
-                                !_systemConfig.ListHideLargeAuxParam.Contains(text) && Sig.AuxID == virtualAuxChl.AuxID)
+                                !_systemConfig.ListHideLargeAuxParam.Contains(sigName) && Sig.AuxID == virtualAuxChl.AuxID)
                             {
                                 NextDBCAuxRect(rtAux, ref rtValue);
                                 Sig.nRawValue = Common.DBC.GetRawValue(virtualAuxChl.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
@@ -1762,8 +1762,8 @@ namespace BTS.ChlView
                     // The 32 raw bits are reinterpreted as an IEEE float, not converted
                     // numerically. BitConverter uses the machine byte order, so GetRawValue must
                     // return the bits in the same order the float was stored in.
-                    float num = BitConverter.ToSingle(BitConverter.GetBytes(Common.DBC.GetRawValue(vaChl.ListData, (int)item.DataPos, 32)), 0);
-                    string strValue3 = string.Format("{0}{1}", num, item.Unit);
+                    float floatValue = BitConverter.ToSingle(BitConverter.GetBytes(Common.DBC.GetRawValue(vaChl.ListData, (int)item.DataPos, 32)), 0);
+                    string strValue3 = string.Format("{0}{1}", floatValue, item.Unit);
                     DrawSingleDBCAux(g, rtValue, brush, item.Name, strValue3);
                 }
             }
