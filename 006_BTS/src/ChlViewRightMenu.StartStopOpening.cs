@@ -38,8 +38,8 @@ namespace BTS
                     return false;
                 }
 
-                bool flag = IsChlEnable(currChl, menuItem, true, true);
-                if (!flag)
+                bool bChlEnable = IsChlEnable(currChl, menuItem, true, true);
+                if (!bChlEnable)
                 {
                     return false;
                 }
@@ -207,8 +207,8 @@ namespace BTS
                     return false;
                 }
 
-                bool flag = IsChlEnable(currChl, menuItem, true, true);
-                if (!flag)
+                bool bChlEnable = IsChlEnable(currChl, menuItem, true, true);
+                if (!bChlEnable)
                 {
                     return false;
                 }
@@ -344,8 +344,8 @@ namespace BTS
                 }
                 // The channel is checked with both flags false, unlike the start paths, which pass
                 // true, true.
-                bool flag = IsChlEnable(currChl, menuItem, false, false);
-                if (!flag)
+                bool bChlEnable = IsChlEnable(currChl, menuItem, false, false);
+                if (!bChlEnable)
                 {
                     return false;
                 }
@@ -438,8 +438,8 @@ namespace BTS
                 {
                     return false;
                 }
-                bool flag = IsChlEnable(currChl, menuItem, true, true);
-                if (!flag)
+                bool bChlEnable = IsChlEnable(currChl, menuItem, true, true);
+                if (!bChlEnable)
                 {
                     return false;
                 }
@@ -555,8 +555,8 @@ namespace BTS
                 }
 
                 // No Allow rights check is made in this method; only the channel state is checked.
-                bool flag = IsChlEnable(currChl, menuItem, true, true);
-                if (!flag)
+                bool bChlEnable = IsChlEnable(currChl, menuItem, true, true);
+                if (!bChlEnable)
                 {
                     return false;
                 }
@@ -887,8 +887,8 @@ namespace BTS
                     // its reason in the tooltip.
                     foreach (Channel chl in currChlList)
                     {
-                        bool flag = IsChlEnable(chl, menuItem, true, true);
-                        if (!flag)
+                        bool bChlEnable = IsChlEnable(chl, menuItem, true, true);
+                        if (!bChlEnable)
                         {
                             return false;
                         }
@@ -950,8 +950,8 @@ namespace BTS
                         return false;
                     }
 
-                    bool flag = IsChlEnable(currChl, menuItem, true, true);
-                    if (!flag)
+                    bool bChlEnable = IsChlEnable(currChl, menuItem, true, true);
+                    if (!bChlEnable)
                     {
                         return false;
                     }
@@ -1148,8 +1148,8 @@ namespace BTS
                 {
                     return false;
                 }
-                bool flag = IsChlEnable(currChl, menuItem, true, true);
-                if (!flag)
+                bool bChlEnable = IsChlEnable(currChl, menuItem, true, true);
+                if (!bChlEnable)
                 {
                     return false;
                 }
