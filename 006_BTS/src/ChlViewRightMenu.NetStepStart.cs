@@ -116,33 +116,33 @@ namespace BTS
         /// </summary>
         public static string GetTestName(Client client, string strSvrIP, byte btDevType, int nDevID, int nUnitID, int nChlID, uint nTestID)
         {
-            string text = string.Empty;
+            string testName = string.Empty;
             try
             {
-                if (Common.MySql.GetRemark(strSvrIP, btDevType, nDevID, nUnitID, nChlID, nTestID, out text))
+                if (Common.MySql.GetRemark(strSvrIP, btDevType, nDevID, nUnitID, nChlID, nTestID, out testName))
                 {
-                    string[] array = text.Split(new char[]
+                    string[] remarkParts = testName.Split(new char[]
                     {
                         '#'
                     });
                     // Split always yields at least one element, even for an empty remark, so the
                     // else branch never runs.
-                    if (array.Count<string>() > 0)
+                    if (remarkParts.Count<string>() > 0)
                     {
-                        text = Common.MySql.Utf8ToUnicode(array[0].Trim(), client.SvrVersion);
+                        testName = Common.MySql.Utf8ToUnicode(remarkParts[0].Trim(), client.SvrVersion);
                     }
                     else
                     {
-                        text = Common.MySql.Utf8ToUnicode(text, client.SvrVersion);
+                        testName = Common.MySql.Utf8ToUnicode(testName, client.SvrVersion);
                     }
-                    return text;
+                    return testName;
                 }
-                return text;
+                return testName;
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
-                return text;
+                return testName;
             }
         }
 
@@ -181,22 +181,22 @@ namespace BTS
                 DirectoryInfo directoryInfo = new DirectoryInfo(path);
                 directoryInfo.Create();
                 Common.Step step = null;
-                List<FileInfo> list = new List<FileInfo>();
-                bool flag = false;
+                List<FileInfo> listStepFile = new List<FileInfo>();
+                bool bDebugMode = false;
                 // When DEBUG=1 in DS_CloudStep.ini, the download dialog is replaced by a message
                 // box, and the user must place the file in the folder by hand before confirming.
                 if (Common.IniFile.ReadInt(Common.BTS.ConfigDir() + "\\DS_CloudStep.ini", "BTS", "DEBUG", "0") == 1)
                 {
-                    flag = true;
+                    bDebugMode = true;
                 }
-                if (flag)
+                if (bDebugMode)
                 {
                     Common.LogFile.LogHit(string.Format("调试模式--模拟接口下载流程文件到{0}", path));
                     if (System.Windows.Forms.MessageBox.Show(string.Format(Common.Resource.Resource1.simulateDownloadFile, path)) != System.Windows.Forms.DialogResult.OK)
                     {
-                        string text = Common.Resource.Resource.downLoadProgressFileFailed;
-                        LogFile.LogErr(text);
-                        System.Windows.Forms.MessageBox.Show(text);
+                        string downloadFailMsg = Common.Resource.Resource.downLoadProgressFileFailed;
+                        LogFile.LogErr(downloadFailMsg);
+                        System.Windows.Forms.MessageBox.Show(downloadFailMsg);
                         return;
                     }
                 }
@@ -213,25 +213,25 @@ namespace BTS
                 }
                 foreach (FileInfo item in directoryInfo.GetFiles("*.xml"))
                 {
-                    list.Add(item);
+                    listStepFile.Add(item);
                 }
                 // Exactly one xml file is required. Zero files and several files are both reported
                 // as errors, and nothing is started in either case.
-                if (list.Count == 1)
+                if (listStepFile.Count == 1)
                 {
-                    step = new XmlStep().LoadFile(list[0].FullName, sysConfig.sysSet.ByteCodePath);
-                    LogFile.LogHit(string.Format(Common.Resource.Resource1.IFactory1Send29, list[0].FullName));
+                    step = new XmlStep().LoadFile(listStepFile[0].FullName, sysConfig.sysSet.ByteCodePath);
+                    LogFile.LogHit(string.Format(Common.Resource.Resource1.IFactory1Send29, listStepFile[0].FullName));
                 }
                 else
                 {
-                    if (list.Count == 0)
+                    if (listStepFile.Count == 0)
                     {
                         string noStepMsg = string.Format(Common.Resource.Resource.IFactory0Send25, new object[0]);
                         LogFile.LogErr(noStepMsg);
                         System.Windows.Forms.MessageBox.Show(noStepMsg);
                         return;
                     }
-                    string manyStepsMsg = string.Format(Common.Resource.Resource.GetProcessStepFail + "," + path + Common.Resource.Resource.ExistManyProcessSteps + ":" + string.Join(",", list.Select((FileInfo p) => p.FullName).ToList<string>()), new object[0]);
+                    string manyStepsMsg = string.Format(Common.Resource.Resource.GetProcessStepFail + "," + path + Common.Resource.Resource.ExistManyProcessSteps + ":" + string.Join(",", listStepFile.Select((FileInfo p) => p.FullName).ToList<string>()), new object[0]);
                     LogFile.LogErr(manyStepsMsg);
                     System.Windows.Forms.MessageBox.Show(manyStepsMsg);
                     return;
@@ -253,12 +253,7 @@ namespace BTS
                 // the current system-wide settings, not those saved in the file.
                 step.GlobalPrt = SysGlobalPrt.Load();
                 client.SendStartStep(listChl, step, sysConfig, null, sysConfig.sysSet.IsBusIndexMap);
-                LogAction.LogType startStepSelect = LogAction.LogType.启动流程_单个;
-                string currUserName = client.CurrUserName;
-                string remark = " ";
-                List<Channel> listChl2 = listChl;
-                int num = step.StartStepID;
-                LogAction.WriteLine(startStepSelect, currUserName, remark, listChl2, num.ToString());
+                LogAction.WriteLine(LogAction.LogType.启动流程_单个, client.CurrUserName, " ", listChl, step.StartStepID.ToString());
                 // After the start is sent, the barcode and remark are cleared only when the
                 // settings say they are not kept automatically, so the next start on these
                 // channels begins blank.
