@@ -58,13 +58,13 @@ namespace BTS.RigthMenuView.StepEditAndView
         {
             try
             {
-                foreach (DataGridViewRow dataGridViewRow in dataGridViewChlCodeMapping.Rows)
+                foreach (DataGridViewRow row in dataGridViewChlCodeMapping.Rows)
                 {
-                    if (dataGridViewRow.Cells["colChlCode"].Value != null)
+                    if (row.Cells["colChlCode"].Value != null)
                     {
                         foreach (AutoLine.ChlCodeConfig chlCodeConfig in config.ListChlCodeConfig)
                         {
-                            if (chlCodeConfig.ChlCode == dataGridViewRow.Cells["colChlCode"].Value.ToString())
+                            if (chlCodeConfig.ChlCode == row.Cells["colChlCode"].Value.ToString())
                             {
                                 // More channels than one device holds means the channels span
                                 // several devices, so ChlID alone is not unique. The device offset
@@ -72,17 +72,17 @@ namespace BTS.RigthMenuView.StepEditAndView
                                 // which is list index 10.
                                 if (listChl.Count() > config.FixCountEachDev)
                                 {
-                                    int num = (chlCodeConfig.DevID - 1) * config.FixCountEachDev + chlCodeConfig.ChlID;
+                                    int chlNumber = (chlCodeConfig.DevID - 1) * config.FixCountEachDev + chlCodeConfig.ChlID;
                                     // This assumes listChl holds the channels of every device in
                                     // order, with no gaps.
-                                    listChl[num-1].Barcode = FilterChar(dataGridViewRow.Cells["colBarcode"].Value.ToString());
+                                    listChl[chlNumber-1].Barcode = FilterChar(row.Cells["colBarcode"].Value.ToString());
                                     // Only the first config entry with a matching fixture code is
                                     // used.
                                     break;
                                 }
                                 // With a single device, ChlID maps straight to the list index, so
                                 // ChlID 1 is index 0.
-                                listChl[chlCodeConfig.ChlID-1].Barcode = FilterChar(dataGridViewRow.Cells["colBarcode"].Value.ToString());
+                                listChl[chlCodeConfig.ChlID-1].Barcode = FilterChar(row.Cells["colBarcode"].Value.ToString());
                                 break;
                             }
                         }
@@ -127,15 +127,15 @@ namespace BTS.RigthMenuView.StepEditAndView
             {
                 listFixCode = new List<string>();
                 listBatCode = new List<string>();
-                foreach (DataGridViewRow dataGridViewRow in dataGridViewChlCodeMapping.Rows)
+                foreach (DataGridViewRow row in dataGridViewChlCodeMapping.Rows)
                 {
-                    if (dataGridViewRow.Cells["colChlCode"].Value != null)
+                    if (row.Cells["colChlCode"].Value != null)
                     {
                         // isCodeConfigured means the code exists in config. isChlSelected means its channel is one of
                         // the channels in listChl.
                         bool isCodeConfigured = false;
                         bool isChlSelected = false;
-                        string chlCode = dataGridViewRow.Cells["colChlCode"].Value.ToString();
+                        string chlCode = row.Cells["colChlCode"].Value.ToString();
                         // A fixture code is recorded only once it matches a channel, so a second
                         // scan of the same code is caught here.
                         if (listFixCode.Contains(chlCode))
@@ -144,11 +144,11 @@ namespace BTS.RigthMenuView.StepEditAndView
                             MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat1, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             break;
                         }
-                        string[] array = chlCode.Split('-');
+                        string[] codeParts = chlCode.Split('-');
                         // The number after the last '-' is the channel's global number, e.g.
                         // "X-Y-12" gives 12. If that part is not numeric, the row is rejected.
-                        int num;
-                        if (!int.TryParse(array[array.Count() - 1], out num))
+                        int chlNumber;
+                        if (!int.TryParse(codeParts[codeParts.Count() - 1], out chlNumber))
                         {
                             _isTrueBarcode = false;
                             MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat2, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -163,7 +163,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                                 {
                                     // Same numbering as in GetConfig: (DevID - 1) *
                                     // FixCountEachDev + ChlID.
-                                    if ((channel.DevID - 1) * config.FixCountEachDev + channel.ChlID == num)
+                                    if ((channel.DevID - 1) * config.FixCountEachDev + channel.ChlID == chlNumber)
                                     {
                                         isChlSelected = true;
                                         listFixCode.Add(chlCode);
@@ -189,9 +189,9 @@ namespace BTS.RigthMenuView.StepEditAndView
                     }
                     // Battery barcodes are checked for duplicates on their own, whether or not the
                     // row's fixture code is empty.
-                    if (dataGridViewRow.Cells["colBarCode"].Value != null)
+                    if (row.Cells["colBarCode"].Value != null)
                     {
-                        string batCode = dataGridViewRow.Cells["colBarCode"].Value.ToString();
+                        string batCode = row.Cells["colBarCode"].Value.ToString();
                         if (listBatCode.Contains(batCode))
                         {
                             _isTrueBarcode = false;
@@ -249,20 +249,20 @@ namespace BTS.RigthMenuView.StepEditAndView
                     {
                         listFixCode = new List<string>();
                         listBatCode = new List<string>();
-                        foreach (DataGridViewRow dataGridViewRow in dataGridViewChlCodeMapping.Rows)
+                        foreach (DataGridViewRow row in dataGridViewChlCodeMapping.Rows)
                         {
-                            if (dataGridViewRow.Cells["colChlCode"].Value != null)
+                            if (row.Cells["colChlCode"].Value != null)
                             {
                                 bool isCodeConfigured = false;
                                 bool isChlSelected = false;
-                                string chlCode = dataGridViewRow.Cells["colChlCode"].Value.ToString();
+                                string chlCode = row.Cells["colChlCode"].Value.ToString();
                                 if (listFixCode.Contains(chlCode))
                                 {
                                     MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat1, chlCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     break;
                                 }
-                                string[] array = chlCode.Split('-');
-                                int num = int.Parse(array[array.Count() - 1]);
+                                string[] codeParts = chlCode.Split('-');
+                                int chlNumber = int.Parse(codeParts[codeParts.Count() - 1]);
                                 foreach (AutoLine.ChlCodeConfig chlCodeConfig in config.ListChlCodeConfig)
                                 {
                                     if (chlCodeConfig.ChlCode == chlCode)
@@ -270,7 +270,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                                         isCodeConfigured = true;
                                         foreach (Common.Channel channel in listChl)
                                         {
-                                            if ((channel.DevID - 1) * config.FixCountEachDev + channel.ChlID == num)
+                                            if ((channel.DevID - 1) * config.FixCountEachDev + channel.ChlID == chlNumber)
                                             {
                                                 isChlSelected = true;
                                                 listFixCode.Add(chlCode);
@@ -290,9 +290,9 @@ namespace BTS.RigthMenuView.StepEditAndView
                                     break;
                                 }
                             }
-                            if (dataGridViewRow.Cells["colBarCode"].Value != null)
+                            if (row.Cells["colBarCode"].Value != null)
                             {
-                                string batCode = dataGridViewRow.Cells["colBarCode"].Value.ToString();
+                                string batCode = row.Cells["colBarCode"].Value.ToString();
                                 if (listBatCode.Contains(batCode))
                                 {
                                     MessageBox.Show(string.Format(Common.Resource.Resource1.scanChlCodeAndBarcodeFormat4, batCode), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
