@@ -803,8 +803,7 @@ namespace BTS
 
                 string sql = "select test_vol from cap_step" + str + " where dev_uid = " + Common.ValueValidate.MakeDevUid((byte)sortData.DevType, sortData.DevID) + " and unit_id = " + sortData.UnitID.ToString() + " and chl_id = " + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString() + " order by seq_id asc limit 1";
                 DataView view = Common.MySqlHelper.Execute(sortData.SvrIP, sql, false);
-                uint num = Sql.ParseUInt32(view, 0, "test_vol");
-                sortData.OpenVolt = num;
+                sortData.OpenVolt = Sql.ParseUInt32(view, 0, "test_vol");
             }
             catch (Exception exception)
             {
@@ -922,7 +921,7 @@ namespace BTS
         {
             try
             {
-                uint num;
+                uint seqId;
                 if (string.IsNullOrWhiteSpace(strTableName))
                 {
                     return false;
@@ -936,16 +935,16 @@ namespace BTS
                 }
                 dCap1 = Sql.ParseDouble(view, 0, "test_capdchg");
                 nVolt1 = Sql.ParseInt32(view, 0, "test_vol");
-                num = Sql.ParseUInt32(view, 0, "seq_id");
-                if (num >= nLastSeqID)
+                seqId = Sql.ParseUInt32(view, 0, "seq_id");
+                if (seqId >= nLastSeqID)
                 {
                     dCap2 = dCap1;
                     nVolt2 = nVolt1;
                     return true;
                 }
-                // The next record is looked up by seq_id at or above num+1, so gaps in seq_id are
+                // The next record is looked up by seq_id at or above seqId+1, so gaps in seq_id are
                 // tolerated.
-                num = (uint)(((int)num) + 1);
+                seqId = (uint)(((int)seqId) + 1);
                 sql = "select test_capdchg,test_vol from " + strTableName + " where unit_id = " + sortData.UnitID.ToString() + " and chl_id = " + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString() + " and seq_id >= " + num.ToString() + " and seq_id <= " + nLastSeqID.ToString() + " order by seq_id asc limit 1";
                 view = Common.MySqlHelper.Execute(sortData.SvrIP, sql, false);
                 if ((view == null) || (view.Count <= 0))
@@ -982,8 +981,7 @@ namespace BTS
                 DataView view = Common.MySqlHelper.Execute(sortData.SvrIP, sql, false);
                 Sql.ParseUInt32(view, 0, "cycle");
                 Sql.ParseUInt32(view, 0, "step_id");
-                ulong num = Sql.ParseUInt64(view, 0, "test_time");
-                sortData.CcchgTime = (double)num;
+                sortData.CcchgTime = (double)Sql.ParseUInt64(view, 0, "test_time");
             }
             catch (Exception exception)
             {
@@ -1086,8 +1084,7 @@ namespace BTS
                 {
                     if (view[0]["test_vol"] != DBNull.Value)
                     {
-                        uint num = Sql.ParseUInt32(view, 0, "test_vol");
-                        sortData.RecveryVolt = num;
+                        sortData.RecveryVolt = Sql.ParseUInt32(view, 0, "test_vol");
                     }
                 }
             }
@@ -1124,12 +1121,12 @@ namespace BTS
             this.nodeDevType.imageList = this.imageListOnline;
             this.nodeDevType.Refresh();
             this.devTree.Nodes.Add(this.nodeDevType);
-            List<Channel> list = (from table in this._listChl
+            List<Channel> listDev = (from table in this._listChl
                                   where ((int)table.ChlType == 0x7fffffff) && (table.DevType == this._currDevType)
                                   select table).ToList<Channel>();
-            if ((list != null) && (list.Count != 0))
+            if ((listDev != null) && (listDev.Count != 0))
             {
-                foreach (Channel channel in list)
+                foreach (Channel channel in listDev)
                 {
                     this.InitDevNode(channel, this.nodeDevType);
                 }
@@ -1158,12 +1155,12 @@ namespace BTS
             ex.imageList = this.imageListOnline;
             ex.Refresh();
             nodeDevType.Nodes.Add(ex);
-            List<Channel> list = (from table in this._listChl
+            List<Channel> listDevChl = (from table in this._listChl
                                   where (table.DevID == chl.DevID) && ((table.DevType == chl.DevType) && (((int)table.ChlType != 0x7fffffff)))
                                   select table).ToList<Channel>();
-            if ((list != null) && (list.Count != 0))
+            if ((listDevChl != null) && (listDevChl.Count != 0))
             {
-                foreach (Channel channel in list)
+                foreach (Channel channel in listDevChl)
                 {
                     this.InitChlNode(ex, channel);
                 }
@@ -1225,16 +1222,16 @@ namespace BTS
             Node parent = node.Parent;
             if (parent != null)
             {
-                bool flag = true;
-                foreach (Node node3 in parent.Nodes)
+                bool allChecked = true;
+                foreach (Node child in parent.Nodes)
                 {
-                    if (!node3.Checked)
+                    if (!child.Checked)
                     {
-                        flag = false;
+                        allChecked = false;
                         break;
                     }
                 }
-                if (flag)
+                if (allChecked)
                 {
                     parent.Checked = true;
                     this.SetNodeParentChecked(parent);
@@ -1382,12 +1379,12 @@ namespace BTS
                         break;
                     }
                 }
-                List<Channel> list = (from table in this._listChl
+                List<Channel> listDevChl = (from table in this._listChl
                                       where (table.DevID == devID) && (table.DevType == this._currDevType)
                                       select table).ToList<Channel>();
-                if ((list != null) && (list.Count != 0))
+                if ((listDevChl != null) && (listDevChl.Count != 0))
                 {
-                    this.InitDevNode(list[0], this.nodeDevType);
+                    this.InitDevNode(listDevChl[0], this.nodeDevType);
                     this.nodeDevType.Nodes.Sort(0, this.nodeDevType.Nodes.Count, NodeExComparer.Default);
                 }
             }
@@ -1526,8 +1523,8 @@ namespace BTS
                 // changes made by this method.
                 this._isRefreshingResult = true;
                 this._listLightedChl.Clear();
-                List<SortResult> list = obj as List<SortResult>;
-                if (list != null)
+                List<SortResult> listResult = obj as List<SortResult>;
+                if (listResult != null)
                 {
                     string text = string.Empty;
                     int alpha = 120;
@@ -1541,7 +1538,7 @@ namespace BTS
                     this.progressSort.Visible = false;
                     this.tabControlSort.SelectedTabIndex = 1;
                     this.dataGridViewResult.Rows.Clear();
-                    foreach (SortResult result in list)
+                    foreach (SortResult result in listResult)
                     {
                         this.dataGridViewResult.Rows.Add();
                         DataGridViewRow row = this.dataGridViewResult.Rows[this.dataGridViewResult.Rows.Count - 1];
@@ -1559,7 +1556,7 @@ namespace BTS
                         }
                         gradeIndex++;
                     }
-                    foreach (SortResult gradeResult in list)
+                    foreach (SortResult gradeResult in listResult)
                     {
                         if (gradeResult.ListSortData.Count > 0)
                         {
@@ -1752,7 +1749,7 @@ namespace BTS
         }
 
         /// <summary>
-        /// The checkbox value is already committed by CurrentCellDirtyStateChanged, so flag is the
+        /// The checkbox value is already committed by CurrentCellDirtyStateChanged, so isLighted is the
         /// new state. When turning lamps on, a single channel in ChlSafety mode cancels the whole
         /// request before anything is sent. That early return also leaves the lamp map as it was.
         /// Channels no longer known to the client are left out.
@@ -1767,7 +1764,7 @@ namespace BTS
             {
                 if (this._isRefreshingResult || this.Allow(UserManager.type.Light) || UserLogin.CheckPwd(this._client, this._sysConfig, UserLogin.type.Login, UserManager.type.Light))
                 {
-                    bool flag = (bool)this.dataGridViewResult.Rows[e.RowIndex].Cells[this.colSortResultLigth.Name].Value;
+                    bool isLighted = (bool)this.dataGridViewResult.Rows[e.RowIndex].Cells[this.colSortResultLigth.Name].Value;
                     SortResult result = this.dataGridViewResult.Rows[e.RowIndex].Cells[this.colResultGrade.Name].Value as SortResult;
                     if ((result != null) && (this._lastSortClient != null))
                     {
@@ -1777,7 +1774,7 @@ namespace BTS
                             Channel chl = this._lastSortClient.LookForChl(data.DevType, data.DevID, data.UnitID, data.ChlID);
                             if (chl != null)
                             {
-                                if (flag && (WorkType.ToType(chl.WorkType) == WorkType.type.ChlSafety))
+                                if (isLighted && (WorkType.ToType(chl.WorkType) == WorkType.type.ChlSafety))
                                 {
                                     MessageBox.Show(Common.Resource.Resource.chlWorkNoLight, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     return;
@@ -1787,7 +1784,7 @@ namespace BTS
                         }
                         if (this._lastSortClient is Network.Client)
                         {
-                            ((Network.Client)this._lastSortClient).SendLight(listChl, flag);
+                            ((Network.Client)this._lastSortClient).SendLight(listChl, isLighted);
                         }
                     }
                     // The lighted set is rebuilt from every row's checkbox, not only the changed
@@ -1795,9 +1792,9 @@ namespace BTS
                     this._listLightedChl.Clear();
                     foreach (DataGridViewRow row in this.dataGridViewResult.Rows)
                     {
-                        flag = (bool)row.Cells[this.colSortResultLigth.Name].Value;
+                        isLighted = (bool)row.Cells[this.colSortResultLigth.Name].Value;
                         result = row.Cells[this.colResultGrade.Name].Value as SortResult;
-                        if (flag && (result != null))
+                        if (isLighted && (result != null))
                         {
                             this._listLightedChl.AddRange(result.ListSortData);
                         }
@@ -1813,29 +1810,29 @@ namespace BTS
         /// </summary>
         private void OnResultSelected()
         {
-            List<SortData> list = new List<SortData>();
+            List<SortData> listSelectedData = new List<SortData>();
             foreach (DataGridViewRow row in this.dataGridViewResult.Rows)
             {
-                bool flag = (bool)row.Cells[this.colSortResultSelect.Name].Value;
+                bool isSelected = (bool)row.Cells[this.colSortResultSelect.Name].Value;
                 SortResult result = row.Cells[this.colResultGrade.Name].Value as SortResult;
-                if (flag && (result != null))
+                if (isSelected && (result != null))
                 {
-                    list.AddRange(result.ListSortData);
+                    listSelectedData.AddRange(result.ListSortData);
                 }
             }
             this.dataGridViewResultDetail.Rows.Clear();
-            for (int i = 0; i < list.Count; i++)
+            for (int i = 0; i < listSelectedData.Count; i++)
             {
                 this.dataGridViewResultDetail.Rows.Add();
-                DataGridViewRow row2 = this.dataGridViewResultDetail.Rows[this.dataGridViewResultDetail.Rows.Count - 1];
-                row2.Cells[this.colIndex.Name].Value = i + 1;
-                row2.Cells[this.colDevChl.Name].Value = string.Format("{0}-{1}-{2}", list[i].DevID, list[i].UnitID, list[i].ChlID);
+                DataGridViewRow detailRow = this.dataGridViewResultDetail.Rows[this.dataGridViewResultDetail.Rows.Count - 1];
+                detailRow.Cells[this.colIndex.Name].Value = i + 1;
+                detailRow.Cells[this.colDevChl.Name].Value = string.Format("{0}-{1}-{2}", listSelectedData[i].DevID, listSelectedData[i].UnitID, listSelectedData[i].ChlID);
                 for (int j = 2; j < this.dataGridViewResultDetail.Columns.Count; j++)
                 {
                     SortCol col = this.dataGridViewResultDetail.Columns[j] as SortCol;
                     if ((col != null) && Common.CapSort.CapSortTypes.Contains(col.SortType))
                     {
-                        this.RefreshResultDetail(row2, col.SortType, list[i]);
+                        this.RefreshResultDetail(detailRow, col.SortType, listSelectedData[i]);
                     }
                 }
             }
