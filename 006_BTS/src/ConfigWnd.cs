@@ -577,22 +577,22 @@ namespace BTS
 			{
 				sysSet.ListStepType.Add(StepType.type.CccvCharge);
 			}
-			string text = string.Empty;
+			string strConfigName = string.Empty;
 			// The file name follows sysSet.StartModee as read from the display. Any value other
 			// than WXHanForm is treated as Cap and saves to the WXHanCap files.
 			if (sysSet.StartModee == SystemSet.StartMode.WXHanForm)
 			{
 				sysSet.PrtWhenSingleStartt = SystemSet.AdvancedType.Form;
-				text = "WXHanForm";
+				strConfigName = "WXHanForm";
 			}
 			else
 			{
 				sysSet.PrtWhenSingleStartt = SystemSet.AdvancedType.Cap;
-				text = "WXHanCap";
+				strConfigName = "WXHanCap";
 			}
 			// The saved config is loaded first, so fields not assigned here keep their stored
 			// values. Only the fields set below are reset.
-			AutoLineSysConfig autoLineSysConfig = AutoLineSysConfig.LoadConfig(text);
+			AutoLineSysConfig autoLineSysConfig = AutoLineSysConfig.LoadConfig(strConfigName);
 			autoLineSysConfig.DevType = "BTS82";
 			autoLineSysConfig.OneZwjSomeFix = true;
 			autoLineSysConfig.FixCountEachDev = 2;
@@ -643,7 +643,7 @@ namespace BTS
 					tnum++;
 				}
 			}
-			AutoLineSysConfig.SaveConfig(autoLineSysConfig, text);
+			AutoLineSysConfig.SaveConfig(autoLineSysConfig, strConfigName);
 			List<PlcStatus.type> types = new List<PlcStatus.type>();
 			types.AddRange(PlcStatus.AllWXStatus);
 			// The display list is stored per line, for example
@@ -673,20 +673,20 @@ namespace BTS
 			{
 				sysSet.ListStepType.Add(StepType.type.CccvCharge);
 			}
-			string text = string.Empty;
+			string strConfigName = string.Empty;
 			if (sysSet.StartModee == SystemSet.StartMode.WXJTForm)
 			{
 				sysSet.PrtWhenSingleStartt = SystemSet.AdvancedType.Form;
-				text = "WXJTForm";
+				strConfigName = "WXJTForm";
 			}
 			else
 			{
 				sysSet.PrtWhenSingleStartt = SystemSet.AdvancedType.Cap;
-				text = "WXJTCap";
+				strConfigName = "WXJTCap";
 			}
 			// The config is saved under WXJTForm or WXJTCap according to sysSet.StartModee, and
 			// unassigned fields keep their stored values.
-			AutoLineSysConfig autoLineSysConfig = AutoLineSysConfig.LoadConfig(text);
+			AutoLineSysConfig autoLineSysConfig = AutoLineSysConfig.LoadConfig(strConfigName);
 			autoLineSysConfig.DevType = "BTS82";
 			autoLineSysConfig.OneZwjSomeFix = true;
 			autoLineSysConfig.FixCountEachDev = 1;
@@ -733,7 +733,7 @@ namespace BTS
 					tnum++;
 				}
 			}
-			AutoLineSysConfig.SaveConfig(autoLineSysConfig, text);
+			AutoLineSysConfig.SaveConfig(autoLineSysConfig, strConfigName);
 			List<PlcStatus.type> types = new List<PlcStatus.type>();
 			types.AddRange(PlcStatus.AllWXStatus);
 			string plcDisplayPath = string.Concat(Common.BTS.ConfigDir(), "\\", text, "PlcDisplay.config");
@@ -783,14 +783,14 @@ namespace BTS
 			// 3 devices × 8 units × 16 channels give 384 slots, but only 352 are mapped. The break
 			// leaves only the innermost loop, so later units of device 3 break at once. Device 3
 			// ends up with units 1–6, because 352 − 256 = 96 = 6 × 16.
-			int num = 0;
+			int nFixIndex = 0;
 			for (int i = 0; i < 3; i++)
 			{
 				for (int j = 0; j < 8; j++)
 				{
 					for (int k = 0; k < 16; k++)
 					{
-						if (num >= 352)
+						if (nFixIndex >= 352)
 						{
 							break;
 						}
@@ -799,11 +799,11 @@ namespace BTS
 							DevID = (ushort)(i + 1),
 							UnitID = (byte)(j + 1),
 							ChlID = k + 1,
-							Remark = string.Format("{0}-{1}", num / 16 + 1, num % 16 + 1),
-							Index = num
+							Remark = string.Format("{0}-{1}", nFixIndex / 16 + 1, nFixIndex % 16 + 1),
+							Index = nFixIndex
 						};
 						autoLineSysConfig.ListFixtureConfig.Add(fixtureConfig);
-						num++;
+						nFixIndex++;
 					}
 				}
 			}
@@ -852,14 +852,14 @@ namespace BTS
 			autoLineSysConfig.MatchBarcodeAndStepName = true;
 			// 6 devices × 4 units × 20 channels give 480 slots, capped at 440. Device 6 gets only
 			// units 1–2 (440 − 400 = 40), and its later units break immediately.
-			int num = 0;
+			int nFixIndex = 0;
 			for (int i = 0; i < 6; i++)
 			{
 				for (int j = 0; j < 4; j++)
 				{
 					for (int k = 0; k < 20; k++)
 					{
-						if (num >= 440)
+						if (nFixIndex >= 440)
 						{
 							break;
 						}
@@ -868,11 +868,11 @@ namespace BTS
 							DevID = (ushort)(i + 1),
 							UnitID = (byte)(j + 1),
 							ChlID = k + 1,
-							Remark = string.Format("{0}-{1}", num / 20 + 1, num % 20 + 1),
-							Index = num
+							Remark = string.Format("{0}-{1}", nFixIndex / 20 + 1, nFixIndex % 20 + 1),
+							Index = nFixIndex
 						};
 						autoLineSysConfig.ListFixtureConfig.Add(fixtureConfig);
-						num++;
+						nFixIndex++;
 					}
 				}
 			}
