@@ -382,18 +382,18 @@ namespace BTS.RigthMenuView.StepEditAndView
                 // across all channels.
                 stringBuilder.Append(" PRIMARY KEY(`barcode`)");
                 stringBuilder.Append(") ENGINE = INNODB DEFAULT CHARSET = utf8");
-                var num = -1;
+                var affectedRows = -1;
                 // Up to 10 attempts with no pause between them. -1 from ExecuteNonQuery counts as
                 // failure.
                 for (var i = 0; i < 10; i++) //重试10次
                 {
-                    num = Common.MySqlHelper.ExecuteNonQuery(_client.SvrIP, stringBuilder.ToString());
-                    if (num != -1)
+                    affectedRows = Common.MySqlHelper.ExecuteNonQuery(_client.SvrIP, stringBuilder.ToString());
+                    if (affectedRows != -1)
                     {
                         break;
                     }
                 }
-                if (num == -1)
+                if (affectedRows == -1)
                 {
                     return false;
                 }
@@ -551,7 +551,7 @@ namespace BTS.RigthMenuView.StepEditAndView
 
         public string GetFormationName(int nChl)
         {
-            int num = 1;
+            int serialNo = 1;
             // Two-digit year, then two-digit month and day, giving six digits for years 2000 to
             // 2099.
             string dateTime = string.Format("{0}{1:00}{2:00}", DateTime.Now.Year - 2000,
@@ -568,11 +568,11 @@ namespace BTS.RigthMenuView.StepEditAndView
                 // when part 1 is today's date, else it restarts at 1. This assumes the name part
                 // has no '-'. For example, a stored "X11-<today>-4" gives 5.
                 if (bfSplitted.Length >= 3 && bfSplitted[1] == dateTime)
-                    num = Convert.ToInt32(bfSplitted[2]) + 1;
+                    serialNo = Convert.ToInt32(bfSplitted[2]) + 1;
             }
 
 
-            bf = string.Format("{0}{1}-{2}-{3}", ComputerName.GetAtlName(false, false, ""), nChl, dateTime, num);
+            bf = string.Format("{0}{1}-{2}-{3}", ComputerName.GetAtlName(false, false, ""), nChl, dateTime, serialNo);
             // The value is only saved in 唐山 mode. In other modes nothing is read either, so the
             // counter is always 1.
             if (SysConfig.sysSet.StartModee == SystemSet.StartMode.唐山)

@@ -537,7 +537,7 @@ namespace BTS.RigthMenuView.StepEditAndView
         /// </summary>
         private string GetFormationName()
         {
-            int num = 1;
+            int serialNo = 1;
             var str = string.Format("{0}{1:00}{2:00}", DateTime.Now.Year - 2000, DateTime.Now.Month, DateTime.Now.Day);
             var name = ReadIniStr(string.Format("FormationName{0}", Node.DevID), "");
             if (!string.IsNullOrWhiteSpace(name))
@@ -547,10 +547,10 @@ namespace BTS.RigthMenuView.StepEditAndView
                 {
                     // A non-numeric third field throws here, and LoadBarCodeFile reports it as a
                     // load failure.
-                    num = Convert.ToInt32(sArray[2]) + 1;
+                    serialNo = Convert.ToInt32(sArray[2]) + 1;
                 }
             }
-            name = string.Format("{0}{1}-{2}-{3}", Common.ComputerName.GetAtlName(false, false, ""), Node.DevID, str, num);
+            name = string.Format("{0}{1}-{2}-{3}", Common.ComputerName.GetAtlName(false, false, ""), Node.DevID, str, serialNo);
             WriteIni(string.Format("FormationName{0}", Node.DevID), name);
             WriteIni(string.Format("LastStartTime{0}", Node.DevID), DateTime.Now.ToString());
             return name;
