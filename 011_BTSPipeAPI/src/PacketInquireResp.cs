@@ -216,7 +216,7 @@ namespace BTS.PipeAPI
                         break;
                     DataFlag.Custom type = (DataFlag.Custom)aux.ListCustomDataType[i];
                     // Custom data types number from 1, so slot i maps to data type i + 1.
-                    string text = DataFlag.Text(type, aux.AuxID, (Ndc.NdcDefine.NDC_DATA_TYPE)(i + 1));
+                    string attrName = DataFlag.Text(type, aux.AuxID, (Ndc.NdcDefine.NDC_DATA_TYPE)(i + 1));
                     double value = aux.ListCustomData[i];
                     if (type == DataFlag.Custom.CUSTOM_SHORT)
                     {
@@ -229,7 +229,7 @@ namespace BTS.PipeAPI
                         value = (UInt16)aux.ListCustomData[i];
                     }
                     Unit.UnitIndex ui = Unit.GetPlusDefaultIndex(DataFlag.GetUnitType(type));
-                    SetAttribute(_xmlDoc, nodeChl, text, SystemUnit.ToDisplayValue(value, ui).ToString());
+                    SetAttribute(_xmlDoc, nodeChl, attrName, SystemUnit.ToDisplayValue(value, ui).ToString());
                 }
                 for (int i = 0; i < aux.ListCustomDDataType.Count; ++i)
                 {
@@ -238,10 +238,10 @@ namespace BTS.PipeAPI
                     DataFlag.CustomDUnit type = (DataFlag.CustomDUnit)aux.ListCustomDDataType[i];
                     // The D-unit slots follow the 12 plain custom types, so slot 0 maps to data
                     // type 13.
-                    string text = DataFlag.Text(type, aux.AuxID, (Ndc.NdcDefine.NDC_DATA_TYPE)(i + 1 + 12));
+                    string attrName = DataFlag.Text(type, aux.AuxID, (Ndc.NdcDefine.NDC_DATA_TYPE)(i + 1 + 12));
                     double value = aux.ListCustomDData[i] * Unit.GetScale(DataFlag.GetUnit(type));
                     Unit.UnitIndex ui = Unit.GetPlusDefaultIndex(DataFlag.GetUnitType(type));
-                    SetAttribute(_xmlDoc, nodeChl, text, SystemUnit.ToDisplayValue(value, ui).ToString());
+                    SetAttribute(_xmlDoc, nodeChl, attrName, SystemUnit.ToDisplayValue(value, ui).ToString());
                 }
             }
 
@@ -277,8 +277,8 @@ namespace BTS.PipeAPI
                     return;
 
             }
-            string text = string.Format("{0}{1}", ChlType.Text(aux.ChlType), aux.PlusAuxMap);
-            SetAttribute(_xmlDoc, nodeChl, text, aux.Value.ToString());
+            string itemName = string.Format("{0}{1}", ChlType.Text(aux.ChlType), aux.PlusAuxMap);
+            SetAttribute(_xmlDoc, nodeChl, itemName, aux.Value.ToString());
         }
 
         /// <summary>

@@ -1241,9 +1241,9 @@ namespace BTS.PipeAPI
 
                     // Only the exact inner text "true" sets the flag; any other text, empty text
                     // included, gives false.
-                    bool flag = clearFlagNode.InnerXml == "true";
+                    bool clearFlag = clearFlagNode.InnerXml == "true";
 
-                    _listChl.Add(new Tuple<Channel, bool>(channel, flag));
+                    _listChl.Add(new Tuple<Channel, bool>(channel, clearFlag));
                 }
             }
         }
