@@ -295,7 +295,7 @@ namespace BTS.Download
 
                 // Keeps the chosen device type when the new list contains it, otherwise falls back
                 // to the first entry.
-                string text = comboBoxDevType.Text;
+                string selectedDevType = comboBoxDevType.Text;
                 comboBoxDevType.Items.Clear();
                 if (svrType == ServerVersion.S9)
                 {
@@ -311,9 +311,9 @@ namespace BTS.Download
                         comboBoxDevType.Items.Add(DevType.Text(devType));
                     }
                 }
-                if (comboBoxDevType.Items.Contains(text))
+                if (comboBoxDevType.Items.Contains(selectedDevType))
                 {
-                    comboBoxDevType.Text = text;
+                    comboBoxDevType.Text = selectedDevType;
                 }
                 else if (comboBoxDevType.Items.Count > 0)
                 {
