@@ -128,13 +128,13 @@ namespace BTS
 
 
             //设置首页要显示的PLC状态
-            List<PlcStatus.type> list = new List<PlcStatus.type>();
+            List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
             // The home screen shows the C2_Form controller states. The list is written under
             // ConfigDir as "C2_FormPlcDisplay.config", next to the line config name it is derived
             // from.
-            list.AddRange(PlcStatus.AllC2FormStatus);
+            listPlcStatus.AddRange(PlcStatus.AllC2FormStatus);
             String PlcStatusStr = Common.BTS.ConfigDir() + "\\" + configName + "PlcDisplay.config";
-            Serializer.SerializeBinary(list, PlcStatusStr, Encoding.UTF8);
+            Serializer.SerializeBinary(listPlcStatus, PlcStatusStr, Encoding.UTF8);
         }
         /// <summary>
         /// Same as the C2_Form preset apart from the config name and the C2_Cap status list. Keep
@@ -229,11 +229,11 @@ namespace BTS
 
 
             //设置首页要显示的PLC状态
-            List<PlcStatus.type> list = new List<PlcStatus.type>();
+            List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
             // The only status set that differs from C2_Form; the file name follows configName.
-            list.AddRange(PlcStatus.AllC2CapStatus);
+            listPlcStatus.AddRange(PlcStatus.AllC2CapStatus);
             String PlcStatusStr = Common.BTS.ConfigDir() + "\\" + configName + "PlcDisplay.config";
-            Serializer.SerializeBinary(list, PlcStatusStr, Encoding.UTF8);
+            Serializer.SerializeBinary(listPlcStatus, PlcStatusStr, Encoding.UTF8);
         }
 
         /// <summary>
@@ -327,11 +327,11 @@ namespace BTS
 
 
             //设置首页要显示的PLC状态
-            List<PlcStatus.type> list = new List<PlcStatus.type>();
-            list.AddRange(PlcStatus.AllQHAutoFormStatus);
+            List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+            listPlcStatus.AddRange(PlcStatus.AllQHAutoFormStatus);
             // The path is written out in full, but it equals configName + "PlcDisplay.config".
             String PlcStatusStr = Common.BTS.ConfigDir() + "\\QHAutoFormPlcDisplay.config";
-            Serializer.SerializeBinary(list, PlcStatusStr, Encoding.UTF8);
+            Serializer.SerializeBinary(listPlcStatus, PlcStatusStr, Encoding.UTF8);
         }
 
         /// <summary>
@@ -419,11 +419,11 @@ namespace BTS
 
 
             //设置首页要显示的PLC状态
-            List<PlcStatus.type> list = new List<PlcStatus.type>();
+            List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
             // Reuses the QHAutoForm status set; only the file it is written to differs.
-            list.AddRange(PlcStatus.AllQHAutoFormStatus);
+            listPlcStatus.AddRange(PlcStatus.AllQHAutoFormStatus);
             String PlcStatusStr = Common.BTS.ConfigDir() + "\\QHSYFormPlcDisplay.config";
-            Serializer.SerializeBinary(list, PlcStatusStr, Encoding.UTF8);
+            Serializer.SerializeBinary(listPlcStatus, PlcStatusStr, Encoding.UTF8);
         }
 
 
@@ -513,10 +513,10 @@ namespace BTS
 
 
             //设置首页要显示的PLC状态
-            List<PlcStatus.type> list = new List<PlcStatus.type>();
-            list.AddRange(PlcStatus.AllQHAutoCapStatus);
+            List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+            listPlcStatus.AddRange(PlcStatus.AllQHAutoCapStatus);
             String PlcStatusStr = Common.BTS.ConfigDir() + "\\QHAutoCapPlcDisplay.config";
-            Serializer.SerializeBinary(list, PlcStatusStr, Encoding.UTF8);
+            Serializer.SerializeBinary(listPlcStatus, PlcStatusStr, Encoding.UTF8);
         }
 
         /// <summary>
@@ -600,11 +600,11 @@ namespace BTS
 
 
             //设置首页要显示的PLC状态
-            List<PlcStatus.type> list = new List<PlcStatus.type>();
+            List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
             // Shares the QHAutoCap status set; the file name follows configName.
-            list.AddRange(PlcStatus.AllQHAutoCapStatus);
+            listPlcStatus.AddRange(PlcStatus.AllQHAutoCapStatus);
             String PlcStatusStr = Common.BTS.ConfigDir() + "\\QHSYCapPlcDisplay.config";
-            Serializer.SerializeBinary(list, PlcStatusStr, Encoding.UTF8);
+            Serializer.SerializeBinary(listPlcStatus, PlcStatusStr, Encoding.UTF8);
         }
 
 
@@ -700,12 +700,12 @@ namespace BTS
 
 
             //设置首页要显示的PLC状态
-            List<PlcStatus.type> list = new List<PlcStatus.type>();
-            list.AddRange(PlcStatus.AllShortingMAUTOStatus);
+            List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+            listPlcStatus.AddRange(PlcStatus.AllShortingMAUTOStatus);
             // This file name is fixed text and does not include the M in configName. Anything that
             // reads this status list must look for exactly "ShortingAUTOPlcDisplay.config".
             String PlcStatusStr = Common.BTS.ConfigDir() + "\\ShortingAUTOPlcDisplay.config";
-            Serializer.SerializeBinary(list, PlcStatusStr, Encoding.UTF8);
+            Serializer.SerializeBinary(listPlcStatus, PlcStatusStr, Encoding.UTF8);
         }
 
         /// <summary>
@@ -799,10 +799,10 @@ namespace BTS
 
 
             //设置首页要显示的PLC状态
-            List<PlcStatus.type> list = new List<PlcStatus.type>();
-            list.AddRange(PlcStatus.AllC2_generalStatus);
+            List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+            listPlcStatus.AddRange(PlcStatus.AllC2_generalStatus);
             String PlcStatusStr = Common.BTS.ConfigDir() + "\\" + configName + "PlcDisplay.config";
-            Serializer.SerializeBinary(list, PlcStatusStr, Encoding.UTF8);
+            Serializer.SerializeBinary(listPlcStatus, PlcStatusStr, Encoding.UTF8);
         }
     }
 }

@@ -78,12 +78,12 @@ namespace BTS
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "10MMMDCRSOCAutoSub");
-			List<PlcStatus.type> list = new List<PlcStatus.type>();
-			list.AddRange(PlcStatus.Display10PPMDcrSocAutoSubStatus);
+			List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+			listPlcStatus.AddRange(PlcStatus.Display10PPMDcrSocAutoSubStatus);
 			// This file is written without a check; any exception from the serializer goes back to
 			// the caller after the main config has already been saved.
 			string fileName = Common.BTS.ConfigDir() + "\\10MMMDCRSOCAutoSubPlcDisplay.config";
-			Serializer.SerializeBinary<List<PlcStatus.type>>(list, fileName, Encoding.UTF8);
+			Serializer.SerializeBinary<List<PlcStatus.type>>(listPlcStatus, fileName, Encoding.UTF8);
 		}
 
 		/// <summary>
@@ -216,10 +216,10 @@ namespace BTS
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "QHManualCap");
-			List<PlcStatus.type> list = new List<PlcStatus.type>();
-			list.AddRange(PlcStatus.AllQH_Manual_Cap);
+			List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+			listPlcStatus.AddRange(PlcStatus.AllQH_Manual_Cap);
 			string fileName = Common.BTS.ConfigDir() + "\\QHManualCapPlcDisplay.config";
-			Serializer.SerializeBinary<List<PlcStatus.type>>(list, fileName, Encoding.UTF8);
+			Serializer.SerializeBinary<List<PlcStatus.type>>(listPlcStatus, fileName, Encoding.UTF8);
 		}
 
 		private void SetDefaultM2AuFormConfig(SystemSet sysSet)
@@ -276,10 +276,10 @@ namespace BTS
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "M2AuForm");
-			List<PlcStatus.type> list = new List<PlcStatus.type>();
-			list.AddRange(PlcStatus.M2AuFormStatus);
+			List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+			listPlcStatus.AddRange(PlcStatus.M2AuFormStatus);
 			string fileName = Common.BTS.ConfigDir() + "\\M2AuFormPlcDisplay.config";
-			Serializer.SerializeBinary<List<PlcStatus.type>>(list, fileName, Encoding.UTF8);
+			Serializer.SerializeBinary<List<PlcStatus.type>>(listPlcStatus, fileName, Encoding.UTF8);
 		}
 
 		private void SetDefaultXPFormConfig(SystemSet sysSet)
@@ -335,10 +335,10 @@ namespace BTS
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "XPForm");
-			List<PlcStatus.type> list = new List<PlcStatus.type>();
-			list.AddRange(PlcStatus.XPFormStatus);
+			List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+			listPlcStatus.AddRange(PlcStatus.XPFormStatus);
 			string fileName = Common.BTS.ConfigDir() + "\\XPFormPlcDisplay.config";
-			Serializer.SerializeBinary<List<PlcStatus.type>>(list, fileName, Encoding.UTF8);
+			Serializer.SerializeBinary<List<PlcStatus.type>>(listPlcStatus, fileName, Encoding.UTF8);
 		}
 
 		private void SetDefaultM2AuCapConfig(SystemSet sysSet)
@@ -393,10 +393,10 @@ namespace BTS
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "M2AUCap");
-			List<PlcStatus.type> list = new List<PlcStatus.type>();
-			list.AddRange(PlcStatus.M2AuCapStatus);
+			List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+			listPlcStatus.AddRange(PlcStatus.M2AuCapStatus);
 			string fileName = Common.BTS.ConfigDir() + "\\M2AUCapPlcDisplay.config";
-			Serializer.SerializeBinary<List<PlcStatus.type>>(list, fileName, Encoding.UTF8);
+			Serializer.SerializeBinary<List<PlcStatus.type>>(listPlcStatus, fileName, Encoding.UTF8);
 		}
 
 		private void SetDefaultM2AuDcrConfig(SystemSet sysSet)
@@ -451,10 +451,10 @@ namespace BTS
 				}
 			}
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "M2AuDCR");
-			List<PlcStatus.type> list = new List<PlcStatus.type>();
-			list.AddRange(PlcStatus.M2AuDcrStatus);
+			List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+			listPlcStatus.AddRange(PlcStatus.M2AuDcrStatus);
 			string fileName = Common.BTS.ConfigDir() + "\\M2AuDCRPlcDisplay.config";
-			Serializer.SerializeBinary<List<PlcStatus.type>>(list, fileName, Encoding.UTF8);
+			Serializer.SerializeBinary<List<PlcStatus.type>>(listPlcStatus, fileName, Encoding.UTF8);
 		}
 
 		/// <summary>
@@ -529,10 +529,10 @@ namespace BTS
 			// Set after the fixture list is built; the loops above do not read it.
 			autoLineSysConfig.FloorCountEachFix = 16;
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "PriralorDcr256ch");
-			List<PlcStatus.type> list = new List<PlcStatus.type>();
-			list.AddRange(PlcStatus.PriralorDcr256chStatus);
+			List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
+			listPlcStatus.AddRange(PlcStatus.PriralorDcr256chStatus);
 			string fileName = Common.BTS.ConfigDir() + "\\PriralorDcr256chPlcDisplay.config";
-			Serializer.SerializeBinary<List<PlcStatus.type>>(list, fileName, Encoding.UTF8);
+			Serializer.SerializeBinary<List<PlcStatus.type>>(listPlcStatus, fileName, Encoding.UTF8);
 		}
 
 		private void SetDefaultMelvofenDcr256chConfig(SystemSet sysSet)
@@ -591,12 +591,12 @@ namespace BTS
 			}
 			autoLineSysConfig.FloorCountEachFix = 16;
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, "MelvofenDcr256ch");
-			List<PlcStatus.type> list = new List<PlcStatus.type>();
+			List<PlcStatus.type> listPlcStatus = new List<PlcStatus.type>();
 			// This line uses the same status display list as the Priralor variant, but the file is
 			// saved under this station's own name.
-			list.AddRange(PlcStatus.PriralorDcr256chStatus);
+			listPlcStatus.AddRange(PlcStatus.PriralorDcr256chStatus);
 			string fileName = Common.BTS.ConfigDir() + "\\MelvofenDcr256chPlcDisplay.config";
-			Serializer.SerializeBinary<List<PlcStatus.type>>(list, fileName, Encoding.UTF8);
+			Serializer.SerializeBinary<List<PlcStatus.type>>(listPlcStatus, fileName, Encoding.UTF8);
 		}
 
 		/// <summary>
