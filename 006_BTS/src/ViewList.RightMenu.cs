@@ -378,7 +378,7 @@ namespace BTS
 					ChlViewRightMenu.OnMenuNFReport(_sysConfig, _currentClient, listChl, _downLoadWnd, ProductVersion.ToString());
 					break;
 				case SysConfigParam.RightMenuType.Export:
-					string list = string.Empty;
+					string strSN = string.Empty;
 					// The SN of the first selected channel is used for the whole selection. It
 					// stays empty when nothing is selected or no row is found.
 					if (listChl.Count > 0)
@@ -386,10 +386,10 @@ namespace BTS
 						ViewList.ListChlItem chl = this.LookForChl(listChl[0].SvrIP, listChl[0]);
 						if (chl != null)
 						{
-							list = chl.SN;
+							strSN = chl.SN;
 						}
 					}
-                    ChlViewRightMenu.OnMenuExport(_sysConfig, _currentClient, listChl, list);
+                    ChlViewRightMenu.OnMenuExport(_sysConfig, _currentClient, listChl, strSN);
 					break;
 				case SysConfigParam.RightMenuType.ExportDcIR:
 					ChlViewRightMenu.OnMenuDCIR(_sysConfig, _currentClient, listChl, true);

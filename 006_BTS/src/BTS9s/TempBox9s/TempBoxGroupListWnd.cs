@@ -99,10 +99,10 @@ namespace BTS.BTS9s.TempBox9s
                 int i = 0;
                 foreach (TempBoxMsgMode msgMode in _groupList)
                 {
-                    DataGridViewRow dataGridViewRow = dataGridMsgGroupList.Rows[i];
+                    DataGridViewRow row = dataGridMsgGroupList.Rows[i];
                     // The index column is 1-based text, e.g. row 0 shows "1".
-                    dataGridViewRow.Cells[colMsgGroupIndex.Index].Value = (i + 1).ToString();
-                    dataGridViewRow.Cells[colMsgGroupName.Index].Value = TempBoxEnum.Text(msgMode);
+                    row.Cells[colMsgGroupIndex.Index].Value = (i + 1).ToString();
+                    row.Cells[colMsgGroupName.Index].Value = TempBoxEnum.Text(msgMode);
                     i++;
                 }
             }
