@@ -478,9 +478,9 @@ namespace BTS.RigthMenuView
         {
             try
             {
-                foreach (object obj in dataGridViewRight.SelectedRows)
+                foreach (DataGridViewRow row in dataGridViewRight.SelectedRows)
                 {
-                    ((PressureItem)((DataGridViewRow)obj).Cells[colMapPressure.Index].Value).Clear();
+                    ((PressureItem)row.Cells[colMapPressure.Index].Value).Clear();
                 }
                 dataGridViewRight.Invalidate();
             }
@@ -494,9 +494,9 @@ namespace BTS.RigthMenuView
         {
             try
             {
-                foreach (object obj in dataGridViewRight.Rows)
+                foreach (DataGridViewRow row in dataGridViewRight.Rows)
                 {
-                    ((PressureItem)((DataGridViewRow)obj).Cells[colMapPressure.Index].Value).Clear();
+                    ((PressureItem)row.Cells[colMapPressure.Index].Value).Clear();
                 }
                 dataGridViewRight.Invalidate();
             }
@@ -582,9 +582,9 @@ namespace BTS.RigthMenuView
                 if (defaultMap.ShowDialog() == DialogResult.OK)
                 {
                     // 删掉原先的映射
-                    foreach (object obj in dataGridViewRight.Rows)
+                    foreach (DataGridViewRow row in dataGridViewRight.Rows)
                     {
-                        ((PressureItem)((DataGridViewRow)obj).Cells[colMapPressure.Index].Value).Clear();
+                        ((PressureItem)row.Cells[colMapPressure.Index].Value).Clear();
                     }
 
                     //再调用默认映射
