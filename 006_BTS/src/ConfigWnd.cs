@@ -649,7 +649,7 @@ namespace BTS
 			// The display list is stored per line, for example
 			// ConfigDir\WXHanFormPlcDisplay.config, next to the line config saved under the same
 			// name.
-			string plcDisplayPath = string.Concat(Common.BTS.ConfigDir(), "\\", text, "PlcDisplay.config");
+			string plcDisplayPath = string.Concat(Common.BTS.ConfigDir(), "\\", strConfigName, "PlcDisplay.config");
 			Serializer.SerializeBinary<List<PlcStatus.type>>(types, plcDisplayPath, Encoding.UTF8);
 		}
 
@@ -736,7 +736,7 @@ namespace BTS
 			AutoLineSysConfig.SaveConfig(autoLineSysConfig, strConfigName);
 			List<PlcStatus.type> types = new List<PlcStatus.type>();
 			types.AddRange(PlcStatus.AllWXStatus);
-			string plcDisplayPath = string.Concat(Common.BTS.ConfigDir(), "\\", text, "PlcDisplay.config");
+			string plcDisplayPath = string.Concat(Common.BTS.ConfigDir(), "\\", strConfigName, "PlcDisplay.config");
 			Serializer.SerializeBinary<List<PlcStatus.type>>(types, plcDisplayPath, Encoding.UTF8);
 		}
 

@@ -945,7 +945,7 @@ namespace BTS
                 // The next record is looked up by seq_id at or above seqId+1, so gaps in seq_id are
                 // tolerated.
                 seqId = (uint)(((int)seqId) + 1);
-                sql = "select test_capdchg,test_vol from " + strTableName + " where unit_id = " + sortData.UnitID.ToString() + " and chl_id = " + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString() + " and seq_id >= " + num.ToString() + " and seq_id <= " + nLastSeqID.ToString() + " order by seq_id asc limit 1";
+                sql = "select test_capdchg,test_vol from " + strTableName + " where unit_id = " + sortData.UnitID.ToString() + " and chl_id = " + sortData.ChlID.ToString() + " and test_id = " + sortData.TestID.ToString() + " and seq_id >= " + seqId.ToString() + " and seq_id <= " + nLastSeqID.ToString() + " order by seq_id asc limit 1";
                 view = Common.MySqlHelper.Execute(sortData.SvrIP, sql, false);
                 if ((view == null) || (view.Count <= 0))
                 {

@@ -1720,7 +1720,7 @@ namespace BTS.ChlView
                                 Sig.nRawValue = Common.DBC.GetRawValue(virtualAuxChl.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
                                 Sig.dValue = Common.DBC.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, Sig.DataType, Sig.DataFormat);
                                 string strValue = string.Format("{0}{1}", Sig.dValue, Sig.Unit);
-                                DrawSingleDBCAux(g, rtValue, brush, text, strValue);
+                                DrawSingleDBCAux(g, rtValue, brush, sigName, strValue);
                             }
                         }
                     }
