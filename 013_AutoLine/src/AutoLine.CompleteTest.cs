@@ -167,15 +167,15 @@ namespace AutoLine
             // The abnormal counter is raised before the call, so every attempt is counted whether
             // or not it succeeds.
             fix.CallMesTestCompleteAbnormalCount++;
-            bool flag = CompleteProcess(fix.FixtureID, reqInfo, ref retComArray, ref retMesInfo);
+            bool bCompleted = CompleteProcess(fix.FixtureID, reqInfo, ref retComArray, ref retMesInfo);
             // Elapsed milliseconds of the MES round trip, written to the log with the response
             // code.
-            var falg = (DateTime.Now - tst).TotalMilliseconds;
+            var dElapsedMs = (DateTime.Now - tst).TotalMilliseconds;
             // The response body can be null when the call fails before a reply arrives; only then
             // is the "no response" error logged.
             if (retMesInfo.@return != null)
             {
-                msg = string.Format(Common.Resource.ResourceN.IFactoryNLogMES8, falg, retMesInfo.@return.code, retMesInfo.@return.message);
+                msg = string.Format(Common.Resource.ResourceN.IFactoryNLogMES8, dElapsedMs, retMesInfo.@return.code, retMesInfo.@return.message);
                 LogMESHit(fix.FixtureID, Common.Log.Leaver.MSG, SystemSet.InterfaceType.AllProjectTestComplete, msg);
             }
             else
@@ -185,7 +185,7 @@ namespace AutoLine
             }
             // Only a true result marks the completion as done; on failure the flag is left
             // untouched and only a log entry is written.
-            if (flag)
+            if (bCompleted)
             {
                 fix.CallMesTestCompleteIsOK = true;
             }
@@ -356,10 +356,10 @@ namespace AutoLine
                 startTimeGetResultFromMES = DateTime.Now;
                 fix.GetMesResultAbnormalCount++;
                 isMESSuccess = GetCellTestResultFromMES(fix, reqInfo, ref retMesInfo, ref mesTestResult);
-                var flag = (DateTime.Now - startTimeGetResultFromMES).TotalMilliseconds;
+                var dElapsedMs = (DateTime.Now - startTimeGetResultFromMES).TotalMilliseconds;
                 if (retMesInfo.@return != null)
                 {
-                    msg = string.Format(Common.Resource.ResourceN.IFactoryNLogMES10, flag, retMesInfo.@return.code, retMesInfo.@return.message);
+                    msg = string.Format(Common.Resource.ResourceN.IFactoryNLogMES10, dElapsedMs, retMesInfo.@return.code, retMesInfo.@return.message);
                     LogMESHit(fix.FixtureID, Common.Log.Leaver.MSG, SystemSet.InterfaceType.AllProjectGetTestResult, msg);
                 }
                 else
