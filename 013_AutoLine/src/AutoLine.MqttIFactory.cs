@@ -33,10 +33,10 @@ namespace AutoLine
             // those later assignments override any configured value for the same field.
             if (typeof(T) == typeof(MqttFileDataUploadWithDBF))
             {
-                var obj = t as MqttFileDataUploadWithDBF;
+                var fileData = t as MqttFileDataUploadWithDBF;
                 foreach (var item in _dictMqttFileDataConfigText)
                 {
-                    var field = obj.GetType().GetField(item.Key);
+                    var field = fileData.GetType().GetField(item.Key);
                     if (field != null)
                     {
                         var value = item.Value;
@@ -51,21 +51,21 @@ namespace AutoLine
                             {
                                 val = false;
                             }
-                            field.SetValue(obj, val);
+                            field.SetValue(fileData, val);
                         }
                         else if (field.FieldType == typeof(string))
                         {
-                            field.SetValue(obj, value);
+                            field.SetValue(fileData, value);
                         }
                     }
                 }
             }
             else if (typeof(T) == typeof(MqttFileDataUploadStartWithDBF))
             {
-                var obj = t as MqttFileDataUploadStartWithDBF;
+                var fileData = t as MqttFileDataUploadStartWithDBF;
                 foreach (var item in _dictMqttFileDataConfigText)
                 {
-                    var field = obj.GetType().GetField(item.Key);
+                    var field = fileData.GetType().GetField(item.Key);
                     if (field != null)
                     {
                         var value = item.Value;
@@ -80,21 +80,21 @@ namespace AutoLine
                             {
                                 val = false;
                             }
-                            field.SetValue(obj, val);
+                            field.SetValue(fileData, val);
                         }
                         else if (field.FieldType == typeof(string))
                         {
-                            field.SetValue(obj, value);
+                            field.SetValue(fileData, value);
                         }
                     }
                 }
             }
             else if (typeof(T) == typeof(MqttFileData))
             {
-                var obj = t as MqttFileData;
+                var fileData = t as MqttFileData;
                 foreach (var item in _dictMqttFileDataConfigText)
                 {
-                    var field = obj.GetType().GetField(item.Key);
+                    var field = fileData.GetType().GetField(item.Key);
                     if (field != null)
                     {
                         var value = item.Value;
@@ -109,11 +109,11 @@ namespace AutoLine
                             {
                                 val = false;
                             }
-                            field.SetValue(obj, val);
+                            field.SetValue(fileData, val);
                         }
                         else if (field.FieldType == typeof(string))
                         {
-                            field.SetValue(obj, value);
+                            field.SetValue(fileData, value);
                         }
                     }
                 }
@@ -196,7 +196,7 @@ namespace AutoLine
         /// <returns></returns>
         public bool UploadStartMqtt(FixtureStatus fix)
         {
-            bool flag = false;
+            bool bSuccess = false;
             if (Config.DebugMode)
             {
                 //调试模式不需要连接数据库
@@ -287,10 +287,10 @@ namespace AutoLine
             var code0Count = codes.Where(p => p == "0").ToList().Count;
             if (code0Count == codes.Count)
             {
-                flag = true;
+                bSuccess = true;
             }
 
-            return flag;
+            return bSuccess;
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace AutoLine
         /// <returns></returns>
         private object GetFileDataByFixture<T>(FixtureStatus fix, ScheduleTable scheduleTable, int nIdx)
         {
-            object obj = null;
+            object fileData = null;
             var chl = _config.GetChlConfig(fix.FixtureID - 1);
             // TestName must have at least two characters; its first two become TestType.
             string sTestType = scheduleTable.TestName.Substring(0, 2);
@@ -333,7 +333,7 @@ namespace AutoLine
                 mqttFileDataUploadWithDBF.StartDate = Convert.ToDateTime(scheduleTable.StartTime);
                 mqttFileDataUploadWithDBF.Operator = StrChg.ByteToStr(this.Client.UserInfo.User, true);
 
-                obj = mqttFileDataUploadWithDBF;
+                fileData = mqttFileDataUploadWithDBF;
             }
             else if (typeof(T) == typeof(MqttFileDataUploadStartWithDBF))
             {
@@ -360,7 +360,7 @@ namespace AutoLine
                 mqttFileDataUploadStartWithDBF.EndProductNO = ReadIniStr("EndProductNO", "GC-SDC-411923-010H");
                 mqttFileDataUploadStartWithDBF.ProductNO = ReadIniStr("ProductNO", "M90");
                 mqttFileDataUploadStartWithDBF.StartDate = Convert.ToDateTime(scheduleTable.StartTime);
-                obj = mqttFileDataUploadStartWithDBF;
+                fileData = mqttFileDataUploadStartWithDBF;
             }
             else if (typeof(T) == typeof(MqttFileData))
             {
@@ -448,13 +448,13 @@ namespace AutoLine
                 // The record is always marked as updated by its creator.
                 mqttFileData.UpdateBy = mqttFileData.CreateBy;
 
-                obj = mqttFileData;
+                fileData = mqttFileData;
 
                 LogFile.LogHit($"夹具{fixID} 第{nIdx + 1}层,对MqttFileData赋值为:" + JsonConvert.SerializeObject(mqttFileData));
             }
 
             // Returns null when T is none of the three handled types.
-            return obj;
+            return fileData;
         }
 
         /// <summary>
@@ -469,7 +469,7 @@ namespace AutoLine
             // list.
             try
             {
-                object obj = null;
+                object cellList = null;
                 var chls = this._config.GetChlConfig(fix.FixtureID - 1);
                 double vStartValue = 0;
                 double vEndValue = 0;
@@ -513,7 +513,7 @@ namespace AutoLine
                             lstMqttCellUploadWithDBF.Add(mqttCellUploadWithDBF);
                         }
                     }
-                    obj = lstMqttCellUploadWithDBF;
+                    cellList = lstMqttCellUploadWithDBF;
                 }
                 else if (typeof(T) == typeof(MqttCellUploadStartWithDBF))
                 {
@@ -542,7 +542,7 @@ namespace AutoLine
                             lstMqttCellUploadWithDBF.Add(mqttCellUploadWithDBF);
                         }
                     }
-                    obj = lstMqttCellUploadWithDBF;
+                    cellList = lstMqttCellUploadWithDBF;
                 }
                 else if (typeof(T) == typeof(MqttCell))
                 {
@@ -621,12 +621,12 @@ namespace AutoLine
                         }
 
                     }
-                    obj = lstMqttCellUploadWithDBF;
+                    cellList = lstMqttCellUploadWithDBF;
 
                     LogFile.LogHit($"夹具{fixID} 第{nIdx + 1}层,对MqttCell赋值为:" + JsonConvert.SerializeObject(lstMqttCellUploadWithDBF));
                 }
 
-                return obj;
+                return cellList;
             }
             catch (Exception ex)
             {
@@ -884,7 +884,7 @@ namespace AutoLine
         /// <returns></returns>
         private bool ExportDataToMqtt_12(ref MqttIFactory mqttIFactory, FixtureStatus fix)
         {
-            bool flag = false;
+            bool bSuccess = false;
             string sJsonData = string.Empty;
             List<string> lstResult = new List<string>();
             BaseResult baseResult = null;
@@ -963,9 +963,9 @@ namespace AutoLine
             var code0Count = lstResult.Where(p => p == "0").ToList().Count;
             if (code0Count == lstResult.Count)
             {
-                flag = true;
+                bSuccess = true;
             }
-            return flag;
+            return bSuccess;
         }
     }
 }
