@@ -446,10 +446,10 @@ namespace AutoLine
                 // fixture is ever reported as blocked.
                 return false;
             }
-            int num = DevFixNumConversion(fixid);
-            if (Config.DicFixDisable != null && Config.DicFixDisable.ContainsKey(num))
+            int nFixKey = DevFixNumConversion(fixid);
+            if (Config.DicFixDisable != null && Config.DicFixDisable.ContainsKey(nFixKey))
             {
-                if (Config.DicFixDisable[num])
+                if (Config.DicFixDisable[nFixKey])
                 {
                     return true;
                 }

@@ -95,11 +95,11 @@ namespace AutoLine
                 foreach (var tables in query)
                 {
                     DevRuningTime devRuningTime = new DevRuningTime();
-                    List<RuningTime> list = tables.ToList();
+                    List<RuningTime> listGroupTime = tables.ToList();
                     // Every record in a group shares the same DevID, so the resource name is taken
                     // from the first one. A group always holds at least one item.
-                    devRuningTime.strReson = list[0].strReson;
-                    devRuningTime.Unit = list[0].Unit;
+                    devRuningTime.strReson = listGroupTime[0].strReson;
+                    devRuningTime.Unit = listGroupTime[0].Unit;
                     // The report window is fixed at the full day, 00:00 to 24:00 and 24h in total,
                     // whatever the actual first and last records were.
                     devRuningTime.startTime = "00:00";
@@ -109,7 +109,7 @@ namespace AutoLine
                     // later updated to each slice's start, for the duplicate check below.
                     DateTime startTime = new DateTime();
                     int eff = 0;
-                    foreach (var tale in list)
+                    foreach (var tale in listGroupTime)
                     {
                         // A slice is skipped when its start equals the start of the slice before
                         // it in the group. Duplicate rows with the same start are therefore
@@ -693,20 +693,20 @@ namespace AutoLine
                 {
                     // Each floor is read through its first channel's file. If that one is missing
                     // or empty, the later channels on the floor are tried in order.
-                    int num = i * _config.FloorChlCount;
+                    int nFirstChl = i * _config.FloorChlCount;
                     Common.LogFile.LogHit(string.Format("导出夹具{0}，层板{1}：通道{2}--{3}的温度和压力测试数据",
-                       fix.FixtureID, i + 1, (num + 1), (i + 1) * _config.FloorChlCount));
+                       fix.FixtureID, i + 1, (nFirstChl + 1), (i + 1) * _config.FloorChlCount));
                     using (Common.Ndc.NdcFile data = new Common.Ndc.NdcFile())
                     {
-                        if (fix.DicMainNdcPath.ContainsKey(num))
+                        if (fix.DicMainNdcPath.ContainsKey(nFirstChl))
                         {
-                            data.FilePathMain = fix.DicMainNdcPath[num];
+                            data.FilePathMain = fix.DicMainNdcPath[nFirstChl];
                         }
-                        BTSData.AddMoveNdcFile(LookForChl(fix.FixtureID, ListFixtureConfig[num]), data, null, true);
+                        BTSData.AddMoveNdcFile(LookForChl(fix.FixtureID, ListFixtureConfig[nFirstChl]), data, null, true);
                         if (!data.OpenFile(true) || data.DataCount() == 0)
                         {
                             int ItemNum = 0;
-                            for (int j = num; j <= num + _config.FloorChlCount - 1; j++)
+                            for (int j = nFirstChl; j <= nFirstChl + _config.FloorChlCount - 1; j++)
                             {
                                 if (fix.DicMainNdcPath.ContainsKey(j))
                                 {
