@@ -242,26 +242,26 @@ namespace AutoLine
                     int test_cur = Common.Sql.ParseInt32(dv, i, "test_cur");
                     // Current is divided by 10 before formatting, so test_cur is stored in tenths
                     // of the unit Text expects.
-                    string text = DevLog.GetInstance(DeviceType).DicLogs[test_ir].Text(test_ir, Common.SysConfigParam.Language_Tpye.enUS, test_engchg, test_engdchg, test_vol, test_cur / 10d, true);
+                    string strLogText = DevLog.GetInstance(DeviceType).DicLogs[test_ir].Text(test_ir, Common.SysConfigParam.Language_Tpye.enUS, test_engchg, test_engdchg, test_vol, test_cur / 10d, true);
                     StepType.type steptype = (StepType.type)Common.Sql.ParseInt32(dv, i, "step_type");
                     if (steptype == StepType.type.Rest)
                     {
                         testResult = MLNgCode.RestNG;
-                        strNgMsg += Common.Resource.Resource.RestNG + ":" + text + ";";
+                        strNgMsg += Common.Resource.Resource.RestNG + ":" + strLogText + ";";
                         return true;
                     }
 
                     if (StepType.IsCharge(steptype))
                     {
                         testResult = MLNgCode.NotCharging;
-                        strNgMsg += Common.Resource.Resource.NotCharging + ":" + text + ";";
+                        strNgMsg += Common.Resource.Resource.NotCharging + ":" + strLogText + ";";
                         return true;
                     }
 
                     if (StepType.IsDisCharge(steptype))
                     {
                         testResult = MLNgCode.NotDischarging;
-                        strNgMsg += Common.Resource.Resource.NotDischarging + ":" + text + ";";
+                        strNgMsg += Common.Resource.Resource.NotDischarging + ":" + strLogText + ";";
                         return true;
                     }
 
@@ -481,10 +481,10 @@ namespace AutoLine
                 int i = 1;
                 if (bTitle)
                 {
-                    var list = GetCsvTitle112IntegratedData(fix);
-                    for (int j = 0; j < list.Count; ++j)
+                    var listTitle = GetCsvTitle112IntegratedData(fix);
+                    for (int j = 0; j < listTitle.Count; ++j)
                     {
-                        CsvOperation[1, j + 1] = list[j];
+                        CsvOperation[1, j + 1] = listTitle[j];
                     }
                     i = 2;
                 }
@@ -602,12 +602,12 @@ namespace AutoLine
                     // Readings are grouped by the fixture's aux count (Item2). With Item2 = 8,
                     // entries 1..8 map to VOLT1..VOLT8 and DCIR1..DCIR8, then entry 9 starts a new
                     // group at VOLT1/DCIR1 for the next channel.
-                    Common.PlcStatus.type valueType1 = (Common.PlcStatus.type)(PlcStatus.type.VOLT1 + i % _config.DicEffectAux[fix.FixtureID].Item2);
-                    Common.PlcStatus.type valueType2 = (Common.PlcStatus.type)(PlcStatus.type.DCIR1 + i % _config.DicEffectAux[fix.FixtureID].Item2);
+                    Common.PlcStatus.type voltType = (Common.PlcStatus.type)(PlcStatus.type.VOLT1 + i % _config.DicEffectAux[fix.FixtureID].Item2);
+                    Common.PlcStatus.type dcirType = (Common.PlcStatus.type)(PlcStatus.type.DCIR1 + i % _config.DicEffectAux[fix.FixtureID].Item2);
                     // Each V4 reading is floored before dividing by 1000, so the stored voltage is
                     // truncated, not rounded. For example, 3712.9 becomes 3.712.
-                    DicPlcValue[valueType1] = Math.Floor(item.V4) / 1000;
-                    DicPlcValue[valueType2] = Math.Round(item.TempDCIR, 3);
+                    DicPlcValue[voltType] = Math.Floor(item.V4) / 1000;
+                    DicPlcValue[dcirType] = Math.Round(item.TempDCIR, 3);
                     // A group is stored only after its last entry. At that point the summary
                     // values are computed over the VOLT1..VOLTn and DCIR1..DCIRn keys of this
                     // group only.
