@@ -602,8 +602,8 @@ namespace AutoLine
                     // Readings are grouped by the fixture's aux count (Item2). With Item2 = 8,
                     // entries 1..8 map to VOLT1..VOLT8 and DCIR1..DCIR8, then entry 9 starts a new
                     // group at VOLT1/DCIR1 for the next channel.
-                    Common.PlcStatus.type voltType = (Common.PlcStatus.type)(PlcStatus.type.VOLT1 + i % _config.DicEffectAux[fix.FixtureID].Item2);
-                    Common.PlcStatus.type dcirType = (Common.PlcStatus.type)(PlcStatus.type.DCIR1 + i % _config.DicEffectAux[fix.FixtureID].Item2);
+                    Common.PlcStatus.type voltType = PlcStatus.type.VOLT1 + i % _config.DicEffectAux[fix.FixtureID].Item2;
+                    Common.PlcStatus.type dcirType = PlcStatus.type.DCIR1 + i % _config.DicEffectAux[fix.FixtureID].Item2;
                     // Each V4 reading is floored before dividing by 1000, so the stored voltage is
                     // truncated, not rounded. For example, 3712.9 becomes 3.712.
                     DicPlcValue[voltType] = Math.Floor(item.V4) / 1000;
@@ -613,8 +613,8 @@ namespace AutoLine
                     // group only.
                     if ((i + 1) % _config.DicEffectAux[fix.FixtureID].Item2 == 0)
                     {
-                        Common.PlcStatus.type voltEndType = (Common.PlcStatus.type)(PlcStatus.type.VOLT1 + _config.DicEffectAux[fix.FixtureID].Item2 - 1);
-                        Common.PlcStatus.type dcirEndType = (Common.PlcStatus.type)(PlcStatus.type.DCIR1 + _config.DicEffectAux[fix.FixtureID].Item2 - 1);
+                        Common.PlcStatus.type voltEndType = PlcStatus.type.VOLT1 + _config.DicEffectAux[fix.FixtureID].Item2 - 1;
+                        Common.PlcStatus.type dcirEndType = PlcStatus.type.DCIR1 + _config.DicEffectAux[fix.FixtureID].Item2 - 1;
                         // Despite the name, this is the average of the group's voltages. It is
                         // stored under VoltAvg.
                         double DCIRAvg = DicPlcValue.Where(p => p.Key >= PlcStatus.type.VOLT1 && p.Key <= voltEndType).Select(p => p.Value).ToList().Average();
