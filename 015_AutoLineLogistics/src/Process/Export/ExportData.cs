@@ -658,7 +658,7 @@ namespace AutoLineLogistics.Process.Export
                 {
                     // Exporting is set to true here and is never reset in this method.
                     fix.Exporting = true;
-                    bool flag = true;
+                    bool bSuccess = true;
 
                     // An empty configuration list counts as success.
                     if (ConfigVariable.Instance.ConfigPlus.listCustomExportData.Count < 1)
@@ -679,7 +679,7 @@ namespace AutoLineLogistics.Process.Export
                                 if (!customizeExportData.AggregateData_Csv(fix, item, out string error))
                                 {
                                     LogFile.LogErr($"夹具{fix.FixtureID}执行自定义导出配置项按方式[{item.TypeName}]导出文件类型[{item.FileType}]失败! 失败原因:[{error}]");
-                                    flag = false;
+                                    bSuccess = false;
                                     break;
                                 }
                             }
@@ -689,7 +689,7 @@ namespace AutoLineLogistics.Process.Export
                                 if (!customizeExportData.AggregateData_Excel(fix, item, out string error))
                                 {
                                     LogFile.LogErr($"夹具{fix.FixtureID}执行自定义导出配置项按方式[{item.TypeName}]导出文件类型[{item.FileType}]失败! 失败原因:[{error}]");
-                                    flag = false;
+                                    bSuccess = false;
                                     break;
                                 }
                             }
@@ -703,7 +703,7 @@ namespace AutoLineLogistics.Process.Export
                                 if (!customizeExportData.DataPerChannel_Csv(fix, item, out string error))
                                 {
                                     LogFile.LogErr($"夹具{fix.FixtureID}执行自定义导出配置项按方式[{item.TypeName}]导出文件类型[{item.FileType}]失败! 失败原因:[{error}]");
-                                    flag = false;
+                                    bSuccess = false;
                                     break;
                                 }
                             }
@@ -713,14 +713,14 @@ namespace AutoLineLogistics.Process.Export
                                 if (!customizeExportData.DataPerChannel_Excel(fix, item, out string error))
                                 {
                                     LogFile.LogErr($"夹具{fix.FixtureID}执行自定义导出配置项按方式[{item.TypeName}]导出文件类型[{item.FileType}]失败! 失败原因:[{error}]");
-                                    flag = false;
+                                    bSuccess = false;
                                     break;
                                 }
                             }
                         }
                     }
                     ClearMemory.Clear();
-                    return flag;
+                    return bSuccess;
                 }
                 catch (Exception ex)
                 {
