@@ -496,9 +496,9 @@ namespace AutoLineLogistics.Process.Export
             }
             if (DevType.IsPlus(devType))
             {
-                var list = MySql.GetStepInfo(client.SvrIP, (byte)devType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
+                var listSqlStep = MySql.GetStepInfo(client.SvrIP, (byte)devType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
                 Step rst = new Step();
-                ProtoStep.Decode(list, chl.ChgParalRange, devType, rst, false);
+                ProtoStep.Decode(listSqlStep, chl.ChgParalRange, devType, rst, false);
                 StepType.type stepType = StepType.type.eBegin;
                 int i = 0;
                 // With step types charge, simple cycle, discharge the numbers are 1, 1, 2; the

@@ -134,8 +134,8 @@ namespace AutoLineLogistics.Process.Export.Customize
 
                 // Index 0 holds the barcode and index 1 holds the start time. Both are queried
                 // once per channel and copied into every row.
-                List<string> list = GetBarCodeAndTime(chl);
-                string time = list[1];
+                List<string> listBarcodeTime = GetBarCodeAndTime(chl);
+                string time = listBarcodeTime[1];
                 foreach (var cyclePara in listCycle)
                 {
                     foreach (var stepData in cyclePara.ListStep)
@@ -147,7 +147,7 @@ namespace AutoLineLogistics.Process.Export.Customize
                         stepInfo.devID = chl.DevID;
                         stepInfo.UnitID = chl.UnitID;
                         stepInfo.chlID = chl.ChlID;
-                        stepInfo.BarCode = list[0];
+                        stepInfo.BarCode = listBarcodeTime[0];
                         // The configuration index starts at 0. The exported channel index starts
                         // at 1.
                         stepInfo.chlIndexID = item.Index + 1;
