@@ -311,8 +311,7 @@ namespace AutoLineLogistics.Process.AnalyticThrow
         private Bramedor.BTS.Service.StepType fnStepType_BTS_TO_RALLEDOR(Common.StepType.type stepType)
         {
             Bramedor.BTS.Service.StepType result = Bramedor.BTS.Service.StepType.Unknow;
-            Common.StepType.type stepType2 = stepType;
-            switch (stepType2)
+            switch (stepType)
             {
                 case Common.StepType.type.Pulse:
                     result = Bramedor.BTS.Service.StepType.Pulse;
