@@ -20,17 +20,17 @@ namespace AutoLineLogistics.Offer.Fix
         /// <param name="strReason">不在线的原因</param>
         public static bool IsFixOnLine_Heat(int nFixIndex, ref string strReason)
         {
-            List<FixStatusPlus> list = ConfigVariable.Instance.ListFixStatusPlus;
+            List<FixStatusPlus> listFix = ConfigVariable.Instance.ListFixStatusPlus;
             if (!ServerOnline(ref strReason))
             {
                 return false;
             }
-            if (nFixIndex < 0 || nFixIndex >= list.Count)
+            if (nFixIndex < 0 || nFixIndex >= listFix.Count)
             {
                 strReason = Common.Resource.Resource.FixNotConfig;
                 return false;
             }
-            FixStatusPlus fix = list[nFixIndex];
+            FixStatusPlus fix = listFix[nFixIndex];
             IEnumerable<int> devs = fix.ListDevID.Count > 0
                 ? fix.ListDevID
                 : ConfigVariable.Instance.ConfigPlus.listFixDeviceMapping.Where(f => f.FixID == fix.FixtureID).Select(f => f.DevID);
@@ -46,17 +46,17 @@ namespace AutoLineLogistics.Offer.Fix
         /// <param name="nCoolFixIndex">从 0 起的冷压夹具序号</param>
         public static bool IsFixOnLine_Cool(int nCoolFixIndex, ref string strReason)
         {
-            List<CoolFixStatusPlus> list = ConfigVariable.Instance.ListCoolFixStatusPlus;
+            List<CoolFixStatusPlus> listCoolFix = ConfigVariable.Instance.ListCoolFixStatusPlus;
             if (!ServerOnline(ref strReason))
             {
                 return false;
             }
-            if (nCoolFixIndex < 0 || nCoolFixIndex >= list.Count)
+            if (nCoolFixIndex < 0 || nCoolFixIndex >= listCoolFix.Count)
             {
                 strReason = Common.Resource.Resource.FixNotConfig;
                 return false;
             }
-            PlcConnectState state = list[nCoolFixIndex].PlcState;
+            PlcConnectState state = listCoolFix[nCoolFixIndex].PlcState;
             return AllConnected(state, state.bPlcConnection.Keys.ToList(), ref strReason);
         }
 
