@@ -140,13 +140,13 @@ namespace AutoLineProject
         /// </summary>
         public void SaveProgress_AutoSwitch(FixStatusPlus fix)
         {
-            List<LineStatusProgress.alStatusProgress> list = ConfigVariable.Instance.ConfigPlus?.listalStatusProgress;
-            if (list == null || list.Count == 0)
+            List<LineStatusProgress.alStatusProgress> listProgress = ConfigVariable.Instance.ConfigPlus?.listalStatusProgress;
+            if (listProgress == null || listProgress.Count == 0)
             {
                 return;
             }
-            int index = list.IndexOf(fix.Progres);
-            SaveProgress(fix, list[(index + 1) % list.Count]);
+            int index = listProgress.IndexOf(fix.Progres);
+            SaveProgress(fix, listProgress[(index + 1) % listProgress.Count]);
         }
 
         /// <summary>
