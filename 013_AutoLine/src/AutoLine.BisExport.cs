@@ -201,29 +201,29 @@ namespace AutoLine
                             if (sFileName == cellNameTable.FileName)
                             {
                                 PiefCellData piefCellData = new PiefCellData();
-                                int cHANNEL_INDEX = cellNameTable.CellNo;
+                                int channelIndex = cellNameTable.CellNo;
                                 if (this.StartModee == SystemSet.StartMode.Dsbt)
                                 {
                                     // Integer division: layers 0 to 7 add no offset, layers 8 to
                                     // 15 add one BISCellRatio, and so on.
-                                    cHANNEL_INDEX = nIdx / 8 * this.BISCellRatio + cellNameTable.CellNo;
+                                    channelIndex = nIdx / 8 * this.BISCellRatio + cellNameTable.CellNo;
                                 }
                                 else if (this.StartModee == SystemSet.StartMode.HT || this.StartModee == SystemSet.StartMode.H1 || this.StartModee == SystemSet.StartMode.CALI_TAB_T || this.StartModee == SystemSet.StartMode.BPD || this.StartModee == SystemSet.StartMode.ETC || this.StartModee == SystemSet.StartMode.MR_HT_HT)
                                 {
-                                    cHANNEL_INDEX = cellNameTable.CellNo;
+                                    channelIndex = cellNameTable.CellNo;
                                 }
                                 else if (SystemSet.IsFTW(this.StartModee))
                                 {
                                     FixtureConfig fixtureConfig = chlConfig[i];
                                     int zwjDevID = this.GetZwjDevID(fix.FixtureID, fixtureConfig.DevID);
-                                    cHANNEL_INDEX = this.GetChannelIndexNo(zwjDevID, fixtureConfig.UnitID, fixtureConfig.ChlID);
+                                    channelIndex = this.GetChannelIndexNo(zwjDevID, fixtureConfig.UnitID, fixtureConfig.ChlID);
                                 }
                                 else if (this.StartModee == SystemSet.StartMode.ComDzMi)
                                 {
                                     // Only the fixture's position within a group of four counts.
                                     // FixtureID 5 behaves like FixtureID 1, giving an offset of 0
                                     // * BISCellRatio.
-                                    cHANNEL_INDEX = ((fix.FixtureID - 1) % 4 + 1 - 1) * this.BISCellRatio + cellNameTable.CellNo;
+                                    channelIndex = ((fix.FixtureID - 1) % 4 + 1 - 1) * this.BISCellRatio + cellNameTable.CellNo;
                                 }
                                 else if (this.StartModee == SystemSet.StartMode.normal)
                                 {
@@ -232,15 +232,15 @@ namespace AutoLine
                                     // CellNo. Each group of FixCountEachDev fixtures therefore
                                     // advances by four ratio blocks, and the fixture's position
                                     // inside its group adds one more block.
-                                    cHANNEL_INDEX = ((fix.FixtureID - 1) / this._config.FixCountEachDev * 4 + (fix.FixtureID - 1) % this._config.FixCountEachDev + 1 - 1) * this.BISCellRatio + cellNameTable.CellNo;
+                                    channelIndex = ((fix.FixtureID - 1) / this._config.FixCountEachDev * 4 + (fix.FixtureID - 1) % this._config.FixCountEachDev + 1 - 1) * this.BISCellRatio + cellNameTable.CellNo;
                                     // Wraps the computed index into the range 0 to 767, so
                                     // fixtures far down the line reuse the same index range.
-                                    cHANNEL_INDEX %= 768;
+                                    channelIndex %= 768;
                                     if (this._config.IsSendpMarking)
                                     {
-                                        FixtureConfig fixtureConfig2 = chlConfig[i];
-                                        ushort nDevID = this.GetZwjDevID(fix.FixtureID, fixtureConfig2.DevID);
-                                        Channel channel = this._client.LookForChl(this.DeviceType, (int)nDevID, (int)fixtureConfig2.UnitID, fixtureConfig2.ChlID);
+                                        FixtureConfig fixtureConfig = chlConfig[i];
+                                        ushort nDevID = this.GetZwjDevID(fix.FixtureID, fixtureConfig.DevID);
+                                        Channel channel = this._client.LookForChl(this.DeviceType, (int)nDevID, (int)fixtureConfig.UnitID, fixtureConfig.ChlID);
                                         List<string> listCellName = new List<string>();
                                         // Cells are grouped by the marking value configured for
                                         // the channel's PrtCode, and only when the channel's work
@@ -262,13 +262,13 @@ namespace AutoLine
                                 }
                                 else if (this.StartModee == SystemSet.StartMode.PackAging)
                                 {
-                                    cHANNEL_INDEX = (fix.FixtureID - 1) * this.BISCellRatio + cellNameTable.CellNo;
+                                    channelIndex = (fix.FixtureID - 1) * this.BISCellRatio + cellNameTable.CellNo;
                                     // Keeps the index below BISCellCount. A fixture whose offset
                                     // passes that count wraps back to the start.
-                                    cHANNEL_INDEX %= this.BISCellCount;
+                                    channelIndex %= this.BISCellCount;
                                 }
                                 piefCellData.CELL_NAME = cellNameTable.CellName;
-                                piefCellData.CHANNEL_INDEX = cHANNEL_INDEX;
+                                piefCellData.CHANNEL_INDEX = channelIndex;
                                 // NoExportDataChl keys are 1-based channel numbers, hence i + 1.
                                 // Excluded channels still get their index computed but are not
                                 // added to the list.
@@ -625,12 +625,12 @@ namespace AutoLine
                 if (this._config.IsSendpMarking && dicBarCode.Count != 0)
                 {
                     LogFile.LogHit(string.Format("向BIS上抛Marking：{0}的电芯为{1}", Enumerable.FirstOrDefault(this._config.DicSendMarking).Value, Newtonsoft.Json.JsonConvert.SerializeObject(dicBarCode)));
-                    foreach (KeyValuePair<string, List<string>> current in dicBarCode)
+                    foreach (KeyValuePair<string, List<string>> marking in dicBarCode)
                     {
-                        string[] cellBarcode = current.Value.ToArray();
+                        string[] cellBarcode = marking.Value.ToArray();
                         // One SetMarking call is made per marking value, carrying every barcode
                         // collected under it.
-                        new DTS.AutoLine().SetMarking(cellBarcode, current.Key);
+                        new DTS.AutoLine().SetMarking(cellBarcode, marking.Key);
                     }
                 }
             }
@@ -780,12 +780,12 @@ namespace AutoLine
                         return false;
                     }
                     int noResultCount = 0;
-                    foreach (KeyValuePair<string, string> current in dictResult)
+                    foreach (KeyValuePair<string, string> cellResult in dictResult)
                     {
                         // A value of "-1" counts as a cell without a result. If every cell is
                         // "-1", the result is stored for comparison, but a retry is requested
                         // after the longer interval.
-                        if (current.Value == "-1")
+                        if (cellResult.Value == "-1")
                         {
                             noResultCount++;
                         }
