@@ -143,18 +143,18 @@ namespace AutoLine
                         this.SendTip(fix.FixtureID, Leaver.Err, Resource.GetStepFileMI);
                         return null;
                     }
-                    string mI_PACKAGE_NO = string.Empty;
+                    string strPackageNo = string.Empty;
                     if (fix.IsExperiment)
                     {
-                        mI_PACKAGE_NO = this.GetBarcodeTopThree(fix, 1, 6);
+                        strPackageNo = this.GetBarcodeTopThree(fix, 1, 6);
                     }
                     else
                     {
                         // Takes exactly three characters after the last '-'. If fewer remain,
                         // Substring throws and the whole file data becomes null through the catch.
-                        mI_PACKAGE_NO = fix.StepFile.Substring(fix.StepFile.LastIndexOf("-") + 1, 3);
+                        strPackageNo = fix.StepFile.Substring(fix.StepFile.LastIndexOf("-") + 1, 3);
                     }
-                    piefFileData.MI_PACKAGE_NO = mI_PACKAGE_NO;
+                    piefFileData.MI_PACKAGE_NO = strPackageNo;
                     result = piefFileData;
                     LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefFileData赋值为:{2}", nFixNo, nIdx + 1, Newtonsoft.Json.JsonConvert.SerializeObject(piefFileData)));
                     LogFile.LogHit(string.Format("夹具{0} 第{1}层,对PiefFileData赋值 结束", nFixNo, nIdx + 1));
@@ -442,8 +442,8 @@ namespace AutoLine
                                         firstTime = ndcFile.ATime();
                                         bFirstRecord = false;
                                     }
-                                    double dTIME = (ndcFile.ATime() - firstTime).TotalMilliseconds / 1000.0;
-                                    item.DTIME = dTIME;
+                                    double dSeconds = (ndcFile.ATime() - firstTime).TotalMilliseconds / 1000.0;
+                                    item.DTIME = dSeconds;
                                     ndcFile.Seek(1L, recordIndex + 1U);
                                     // If the auxiliary record is missing, the row is still added,
                                     // with TEMP and PRESSURE left at their defaults.
