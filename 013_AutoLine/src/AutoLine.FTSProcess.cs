@@ -760,11 +760,11 @@ namespace AutoLine
             {
                 return;
             }
-            foreach (KeyValuePair<ushort, List<BarcodeDefine>> current in fix.DicBarcode)
+            foreach (KeyValuePair<ushort, List<BarcodeDefine>> barcodeGroup in fix.DicBarcode)
             {
                 // The list is copied to an array so the loop is not iterating the live list while
                 // the match is removed.
-                BarcodeDefine[] arrayBarcode = current.Value.ToArray();
+                BarcodeDefine[] arrayBarcode = barcodeGroup.Value.ToArray();
 
                 for (int i = 0; i < arrayBarcode.Length; i++)
                 {
@@ -784,7 +784,7 @@ namespace AutoLine
                             continue;
                         }
                         fix.LockBarcode.Add(unit);
-                        fix.DicBarcode[current.Key].Remove(unit);
+                        fix.DicBarcode[barcodeGroup.Key].Remove(unit);
                         return;
 
                     }
@@ -796,7 +796,7 @@ namespace AutoLine
                             continue;
                         }
                         fix.LockBarcode.Add(unit);
-                        fix.DicBarcode[current.Key].Remove(unit);
+                        fix.DicBarcode[barcodeGroup.Key].Remove(unit);
                         return;
                     }
 
