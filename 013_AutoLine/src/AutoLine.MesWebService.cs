@@ -427,11 +427,11 @@ namespace AutoLine
                 request.user = requestInfo.User;
                 for (int i = 0; i < listDcrResult.Count; i++)
                 {
-                    dataCollectSfcParametricData[] array = new dataCollectSfcParametricData[listDcrResult.Count];
-                    array[i] = new dataCollectSfcParametricData();
-                    array[i].sfc = listDcrResult[i].StrBarcode;
-                    array[i].dcGroup = requestInfo.DcGroup;                    //数据收集计划组
-                    array[i].dcGroupRevision = requestInfo.DcGroupVerison;     //数据收集计划组版本
+                    dataCollectSfcParametricData[] sfcDataArray = new dataCollectSfcParametricData[listDcrResult.Count];
+                    sfcDataArray[i] = new dataCollectSfcParametricData();
+                    sfcDataArray[i].sfc = listDcrResult[i].StrBarcode;
+                    sfcDataArray[i].dcGroup = requestInfo.DcGroup;                    //数据收集计划组
+                    sfcDataArray[i].dcGroupRevision = requestInfo.DcGroupVerison;     //数据收集计划组版本
                     List<WebReference_postDCR.machineIntegrationParametricData> dataCollectList = new List<WebReference_postDCR.machineIntegrationParametricData>();
 
                     int j = 0;
@@ -537,7 +537,7 @@ namespace AutoLine
                     dataCollectList[j].value = listDcrResult[i].DcrTempCom;
                     dataCollectList[j].dataType = WebReference_postDCR.ParameterDataType.NUMBER;
 
-                    array[i].parametricDataArray = dataCollectList.ToArray();
+                    sfcDataArray[i].parametricDataArray = dataCollectList.ToArray();
 
                     string strLog = string.Empty;
                     if (!fix.Retest || this.StartModee == SystemSet.StartMode.DcrTest)
@@ -555,7 +555,7 @@ namespace AutoLine
                     LogMESHit(fix.FixtureID, Leaver.Tester, InterfaceType.Dcr, strLog);
 
                     //本次采集的数据
-                    request.sfcArray = new dataCollectSfcParametricData[] { array[i] };
+                    request.sfcArray = new dataCollectSfcParametricData[] { sfcDataArray[i] };
 
                     miDataCollectForProcessLotForEach test = new miDataCollectForProcessLotForEach();
                     test.DataCollectForProcessLotForEachRequest = request;
