@@ -17,8 +17,7 @@ namespace AutoLine
         // passes add nothing the decoding needs.
         private List<Tuple<AxisType, string[], DBCSignal>> DecodeGetDbcInfo(NdcFile ndc, object listStep, Channel chl, Step stepInf)
         {
-            List<Tuple<AxisType, string[], DBCSignal>> list = ndc.GetAllDbc();
-            return list ?? new List<Tuple<AxisType, string[], DBCSignal>>();
+            return ndc.GetAllDbc() ?? new List<Tuple<AxisType, string[], DBCSignal>>();
         }
 
         /// <summary>
