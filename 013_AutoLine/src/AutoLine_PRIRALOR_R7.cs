@@ -305,7 +305,7 @@ namespace AutoLine
                 double dVolt = 0d;
                 double maxVol = 0d;
                 double minVol = 0d;
-                List<Tuple<double, double>> list = new List<Tuple<double, double>>();
+                List<Tuple<double, double>> listVoltCap = new List<Tuple<double, double>>();
                 // The indexer throws when the fixture has no FORM/CAP entry. When the type has no
                 // entry in DicStepVoltCap, nStepIndex stays 0, so this only matches a step
                 // numbered 0.
@@ -335,17 +335,17 @@ namespace AutoLine
                         if (minVol < nVolt && nVolt < maxVol)
                         {
                             double ncap = ndc.CCap(Unit.UnitIndex.Cap);
-                            list.Add(new Tuple<double, double>(nVolt, ncap));
+                            listVoltCap.Add(new Tuple<double, double>(nVolt, ncap));
                         }
                     }
                     // Picks the sample whose voltage is nearest the configured target and reports
                     // its accumulated capacity. First() throws when no sample fell inside the
                     // window; the caller's catch then fails the whole upload.
-                    chlresult.StopCap = (int)list.OrderBy(p => Math.Abs(p.Item1 - dVolt)).First().Item2;
+                    chlresult.StopCap = (int)listVoltCap.OrderBy(p => Math.Abs(p.Item1 - dVolt)).First().Item2;
                     chlresult.V1 = param.StepIndex;
                     // This is the voltage of that same nearest sample, not a current. Ties keep
                     // the first in sequence order because OrderBy is a stable sort.
-                    chlresult.StopCurrent = (int)list.OrderBy(p => Math.Abs(p.Item1 - dVolt)).First().Item1;
+                    chlresult.StopCurrent = (int)listVoltCap.OrderBy(p => Math.Abs(p.Item1 - dVolt)).First().Item1;
                 }
             }
 
