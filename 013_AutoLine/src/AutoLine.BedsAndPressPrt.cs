@@ -311,8 +311,8 @@ namespace AutoLine
                     return;
                 }
 
-                List<FixtureConfig> list = _config.GetChlConfig(fix.FixtureID - 1);
-                if (list.Count <= 0)
+                List<FixtureConfig> listFixtureConfig = _config.GetChlConfig(fix.FixtureID - 1);
+                if (listFixtureConfig.Count <= 0)
                 {
                     return;
                 }
@@ -320,14 +320,14 @@ namespace AutoLine
                 // a 1-based fixture ID.
                 ushort devID = (ushort)((fix.FixtureID - 1) / Config.FixCountEachDev + 1);
 
-                ProgressCnd cnd = GetProgressCnd(fix, list[0].DevID);
+                ProgressCnd cnd = GetProgressCnd(fix, listFixtureConfig[0].DevID);
                 if (cnd == null) { return; }
 
                 // Temperatures are only compared while the bed is reported closed.
                 if (cnd.bClose)
                 {
                     List<double> listTemp = new List<double>();
-                    foreach (FixtureConfig fixconfig in list)
+                    foreach (FixtureConfig fixconfig in listFixtureConfig)
                     {
 
                         Channel cfgChl = Client.LookForChl(DeviceType, (int)devID, (int)fixconfig.UnitID, fixconfig.ChlID);
@@ -557,12 +557,12 @@ namespace AutoLine
                     return;
                 }
 
-                List<FixtureConfig> list = _config.GetChlConfig(fix.FixtureID - 1);
-                if (list == null || list.Count < 1)
+                List<FixtureConfig> listFixtureConfig = _config.GetChlConfig(fix.FixtureID - 1);
+                if (listFixtureConfig == null || listFixtureConfig.Count < 1)
                 {
                     return;
                 }
-                ushort nPlcIndex = GetZwjDevID(fix.FixtureID, list[0].DevID);
+                ushort nPlcIndex = GetZwjDevID(fix.FixtureID, listFixtureConfig[0].DevID);
                 //从设备列表中找到对应的PlcStatus
                 Device dev = _client.LookForDev(DeviceType, nPlcIndex);
                 if (dev == null)

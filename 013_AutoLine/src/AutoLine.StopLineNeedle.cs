@@ -15,12 +15,12 @@ namespace AutoLine
             {
                 return false;
             }
-            List<FixtureConfig> list = _config.GetChlConfig(fix.FixtureID - 1);
-            if (list == null || list.Count < 1)
+            List<FixtureConfig> listFixtureConfig = _config.GetChlConfig(fix.FixtureID - 1);
+            if (listFixtureConfig == null || listFixtureConfig.Count < 1)
             {
                 return false;
             }
-            ProgressCnd progress = GetProgressCnd(fix, list[0].DevID);
+            ProgressCnd progress = GetProgressCnd(fix, listFixtureConfig[0].DevID);
             if (progress == null)
             {
                 return false;

@@ -704,18 +704,18 @@ namespace AutoLine
                 GetUserRemark();
 
                 //通道配置个数
-                List<FixtureConfig> list = _config.GetChlConfig(0);
+                List<FixtureConfig> listFixtureConfig = _config.GetChlConfig(0);
 
                 if (_client != null && _client.Connected)
                 {
                     // If the channel config count does not match the expected channels per
                     // fixture, all polling is skipped. The warning is shown only every tenth tick
                     // to avoid flooding the tips.
-                    if (list.Count != _config.TotalChlCountEachFix && !SystemSet.IsAutoLineChlConfigWholeFixture(_sysConfig.sysSet.StartModee))
+                    if (listFixtureConfig.Count != _config.TotalChlCountEachFix && !SystemSet.IsAutoLineChlConfigWholeFixture(_sysConfig.sysSet.StartModee))
                     {
                         if (_threadRunIndex % 10 == 0)
                         {
-                            SendTip(0, Leaver.Leaver3, string.Format(Resource1.Thread1Send4, list.Count));
+                            SendTip(0, Leaver.Leaver3, string.Format(Resource1.Thread1Send4, listFixtureConfig.Count));
                         }
                     }
                     else
@@ -942,13 +942,13 @@ namespace AutoLine
                 return null;
             }
             FixtureStatus fix = _listFistureStatus[nFixID - 1];
-            List<FixtureConfig> list = _config.GetChlConfig(fix.FixtureID - 1);
-            int cnt = GetFixConfigCount(list);
+            List<FixtureConfig> listFixtureConfig = _config.GetChlConfig(fix.FixtureID - 1);
+            int cnt = GetFixConfigCount(listFixtureConfig);
             // Only the first GetFixConfigCount entries are searched. An index beyond them yields
             // null.
             for (int j = 0; j < cnt; j++)
             {
-                FixtureConfig config = list[j];
+                FixtureConfig config = listFixtureConfig[j];
                 if (config.Index == nIndex)
                 {
                     return LookForChl(nFixID, config);

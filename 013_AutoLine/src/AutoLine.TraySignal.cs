@@ -12,12 +12,12 @@ namespace AutoLine
         // PlcStatusN2 with four beds; a missing device or bed counts as no tray.
         private bool TraySignal(FixtureStatus fix)
         {
-            List<FixtureConfig> list = _config.GetChlConfig(fix.FixtureID - 1);
-            if (list == null || list.Count < 1)
+            List<FixtureConfig> listFixtureConfig = _config.GetChlConfig(fix.FixtureID - 1);
+            if (listFixtureConfig == null || listFixtureConfig.Count < 1)
             {
                 return false;
             }
-            Device dev = _client.LookForDev(DeviceType, GetZwjDevID(fix.FixtureID, list[0].DevID));
+            Device dev = _client.LookForDev(DeviceType, GetZwjDevID(fix.FixtureID, listFixtureConfig[0].DevID));
             if (dev == null || dev.PlcStatusN2 == null)
             {
                 return false;
