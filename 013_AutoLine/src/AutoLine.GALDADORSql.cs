@@ -26,7 +26,7 @@ namespace AutoLine
             {
                 if (dicValue == null || dicValue.Count == 0) { return strRet; }
 
-                List<string> list = new List<string>();
+                List<string> listValue = new List<string>();
 
                 // Values follow the dictionary's enumeration order, which must match the field
                 // order that GetSqlHead used for the column list of the same table.
@@ -65,20 +65,20 @@ namespace AutoLine
                     // inserted as-is, so its text must already be a valid SQL number.
                     if (type == ExportDataTypesGALDADOR.String || type == ExportDataTypesGALDADOR.DateTime)
                     {
-                        list.Add("'" + EscapeSqlLiteral(item.Value) + "'");
+                        listValue.Add("'" + EscapeSqlLiteral(item.Value) + "'");
                     }
                     else
                     {
                         // Blank numeric values become 0 so the value list stays the same length as
                         // the column list from GetSqlHead.
-                        if (string.IsNullOrWhiteSpace(item.Value)) { list.Add("0"); }
-                        else { list.Add(item.Value); }
+                        if (string.IsNullOrWhiteSpace(item.Value)) { listValue.Add("0"); }
+                        else { listValue.Add(item.Value); }
                     }
                 }
 
                 // This returns an empty string when nothing is produced, so callers must drop
                 // empty results before joining them into a batch.
-                string strData = string.Join(",", list);
+                string strData = string.Join(",", listValue);
                 if (string.IsNullOrWhiteSpace(strData)) { return strRet; }
 
                 StringBuilder builder = new StringBuilder("(");
@@ -119,7 +119,7 @@ namespace AutoLine
                     return strRet;
                 }
 
-                List<string> list = new List<string>();
+                List<string> listFieldName = new List<string>();
 
                 foreach (ExportFieldTypeGALDADOR item in exportList)
                 {
@@ -153,7 +153,7 @@ namespace AutoLine
                     // Fields with no name for this layer are skipped here, but GetSqlData still
                     // writes a value for them, so such fields must not reach the value dictionary
                     // either.
-                    if (!string.IsNullOrWhiteSpace(strValue)) { list.Add(strValue); }
+                    if (!string.IsNullOrWhiteSpace(strValue)) { listFieldName.Add(strValue); }
                 }
 
                 StringBuilder builder = new StringBuilder();
@@ -161,7 +161,7 @@ namespace AutoLine
                 // not in the list go back to their defaults on that row.
                 builder.Append("replace into ");                                        // 模式：replace into表示如果数据库已经存在主键重复的数据，则会覆盖数据，如果不存在则插入数据
                 builder.Append(strTableName);
-                builder.Append(string.Format(" ({0}) ", string.Join(",", list)));
+                builder.Append(string.Format(" ({0}) ", string.Join(",", listFieldName)));
                 builder.Append(" values ");
 
                 strRet = builder.ToString();

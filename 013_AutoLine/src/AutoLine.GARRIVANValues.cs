@@ -202,14 +202,14 @@ namespace AutoLine
             try
             {
                 int Count = listAuxValue.Count;
-                List<string> list = new List<string>();
+                List<string> listValue = new List<string>();
                 for (int i = 0; i < Count; i++)
                 {
-                    list.Add(GetValue(radio, unit, listAuxValue[i], 1));
+                    listValue.Add(GetValue(radio, unit, listAuxValue[i], 1));
                 }
-                if (list.Count > 0)
+                if (listValue.Count > 0)
                 {
-                    ret = string.Join(",", list);
+                    ret = string.Join(",", listValue);
                 }
                 return ret;
             }
@@ -662,14 +662,14 @@ namespace AutoLine
             string ret = string.Empty;
             try
             {
-                List<string> list = new List<string>();
+                List<string> listValue = new List<string>();
                 foreach (var it in listVol)
                 {
-                    list.Add(GetValue(radio, unitIndex, it.ToString(), dCurrScale));
+                    listValue.Add(GetValue(radio, unitIndex, it.ToString(), dCurrScale));
                 }
-                if (list.Count > 0)
+                if (listValue.Count > 0)
                 {
-                    ret = string.Join(",", list);
+                    ret = string.Join(",", listValue);
                 }
                 return ret;
             }

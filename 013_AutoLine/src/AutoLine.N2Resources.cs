@@ -296,10 +296,10 @@ namespace AutoLine
                 }
                 // Only the first station matching both the device and the layer is used. Duplicate
                 // entries later in the list are ignored.
-                List<StationInfo> list = _config.listStationInfo.Where(f => f.devID == nDevID && f.layerID == nlayerID).ToList();
-                if (list.Count > 0)
+                List<StationInfo> listStation = _config.listStationInfo.Where(f => f.devID == nDevID && f.layerID == nlayerID).ToList();
+                if (listStation.Count > 0)
                 {
-                    strStation = list[0].strStation;   //获取工位名字
+                    strStation = listStation[0].strStation;   //获取工位名字
                     return true;
                 }
                 return false;
