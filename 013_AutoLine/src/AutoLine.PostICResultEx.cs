@@ -47,19 +47,19 @@ namespace AutoLine
                 {
                     objMiPost.SetNeededParam(_config.MiPostParam);
                 }
-                List<PostIC.machineIntegrationParametricData> list = new List<PostIC.machineIntegrationParametricData>();
+                List<PostIC.machineIntegrationParametricData> listParamData = new List<PostIC.machineIntegrationParametricData>();
                 string strLog = string.Format(Resource1.Auto10PPM1LogMES9, mesType);
                 foreach (MiPostParam param in objMiPost.paramArray)
                 {
                     if (param.needPost)
                     {
-                        list.Add(new PostIC.machineIntegrationParametricData { name = param.paramName, value = param.paramValue, dataType = param.dataType3.ToString() });
+                        listParamData.Add(new PostIC.machineIntegrationParametricData { name = param.paramName, value = param.paramValue, dataType = param.dataType3.ToString() });
                         strLog += param.paramName + ": " + param.paramValue + ", ";
                     }
                 }
                 strLog = strLog.TrimEnd().TrimEnd(',');
                 LogMESHit(fix.FixtureID, Leaver.Tester, InterfaceType.MesInput, strChlNumbel + strLog);
-                request.PostICResultExRequest.parametricDataArray = list.ToArray();
+                request.PostICResultExRequest.parametricDataArray = listParamData.ToArray();
 
                 if (_config.DebugMode)
                 {

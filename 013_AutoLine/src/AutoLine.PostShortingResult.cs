@@ -22,7 +22,7 @@ namespace AutoLine
                 MiPostData objMiPost = new FactoryMiPost().CreatePostData(mesType);
                 objMiPost.SetMesParam(mesInfo, objResult);
                 objMiPost.SetNeededParam(_config.MiPostParam);
-                List<PostDCR.machineIntegrationParametricData> list = new List<PostDCR.machineIntegrationParametricData>();
+                List<PostDCR.machineIntegrationParametricData> listParamData = new List<PostDCR.machineIntegrationParametricData>();
                 string strLog = string.Format(Resource1.Auto10PPM1LogMES9, mesType);
                 foreach (MiPostParam param in objMiPost.paramArray)
                 {
@@ -30,7 +30,7 @@ namespace AutoLine
                     {
                         PostDCR.ParameterDataType type;
                         Enum.TryParse(param.dataType3.ToString(), out type);
-                        list.Add(new PostDCR.machineIntegrationParametricData { name = param.paramName, value = param.paramValue, dataType = type });
+                        listParamData.Add(new PostDCR.machineIntegrationParametricData { name = param.paramName, value = param.paramValue, dataType = type });
                         strLog += param.paramName + ": " + param.paramValue + ", ";
                     }
                 }
@@ -53,7 +53,7 @@ namespace AutoLine
                             sfc = mesInfo.StrBarcode,
                             dcGroup = mesInfo.DcGroup,
                             dcGroupRevision = mesInfo.DcGroupVerison,
-                            parametricDataArray = list.ToArray(),
+                            parametricDataArray = listParamData.ToArray(),
                         },
                     },
                 };

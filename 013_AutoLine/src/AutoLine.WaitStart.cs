@@ -189,8 +189,8 @@ namespace AutoLine
                 // passes skip the scan and the export-finish signal.
                 if (progrCnd.barcodeBind && !fix.IsTempInRange)
                 {
-                    List<BarcodeDefine> list = new List<BarcodeDefine>();
-                    if (!_iFactory.GetXWD112chBarCode(fix, ref list))//00-03  捆绑上料扫码信息判断
+                    List<BarcodeDefine> listBarcode = new List<BarcodeDefine>();
+                    if (!_iFactory.GetXWD112chBarCode(fix, ref listBarcode))//00-03  捆绑上料扫码信息判断
                     {
                         fix.IsTempInRange = false;
                         SendTip(fix.FixtureID, Common.Log.Leaver.M2AU0, Common.Resource.Resource.bindBarcodeFailed);

@@ -464,7 +464,7 @@ namespace AutoLine
                 {
                     return StepResultList;
                 }
-                List<uint> list = FilterProcess(fix, ndc, ref nFilterResult);
+                List<uint> listKeepIndex = FilterProcess(fix, ndc, ref nFilterResult);
                 ChargeType curChargeType = ChargeType.eUndef;
                 ChargeType curEnerChargeType = ChargeType.eUndef;
                 double curCapAdd = 0, cyleCapAdd = 0, cycleLastCap = 0, cyleEnerAdd = 0;
@@ -482,8 +482,8 @@ namespace AutoLine
                     ndc.Seek(0L, i + 1);
                     if (!ndc.IsOK()) continue;
                     // A nonzero nFilterResult means FilterProcess narrowed the rows, so only row
-                    // indexes in list are exported. When it is zero, every row is kept.
-                    if (nFilterResult != 0 && !list.Contains(i))
+                    // indexes in listKeepIndex are exported. When it is zero, every row is kept.
+                    if (nFilterResult != 0 && !listKeepIndex.Contains(i))
                     {
                         continue;
                     }

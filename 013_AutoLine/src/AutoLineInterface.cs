@@ -636,15 +636,15 @@ namespace AutoLine
             try
             {
                 SendTip(fix.FixtureID, Leaver.LogTypeMessage, Common.Resource.Resource.AutoLineTSC0Send6);
-                List<BarcodeDefine> list = new List<BarcodeDefine>();
-                list = fix.ListBarcode;
+                List<BarcodeDefine> listBarcode = new List<BarcodeDefine>();
+                listBarcode = fix.ListBarcode;
                 // Results are appended without clearing ListTestResult, and every barcode gets 0,
                 // which means NG.
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < listBarcode.Count; i++)
                 {
                     FormationResult formationResult = new FormationResult();
                     formationResult.ChlNo = i + 1;
-                    formationResult.strBarcode = list[i].Barcode;
+                    formationResult.strBarcode = listBarcode[i].Barcode;
                     formationResult.TestResult = 0;        // 无上传当做结果NG
                     fix.ListTestResult.Add(formationResult);
                 }

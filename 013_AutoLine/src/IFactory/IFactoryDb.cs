@@ -120,12 +120,12 @@ namespace AutoLine.IFactory
             {
                 return false;
             }
-            List<string> list = new List<string>();
-            if (!Mini1200GetTrayBarcodeFromDispatch(fix, ref list, true))
+            List<string> trays = new List<string>();
+            if (!Mini1200GetTrayBarcodeFromDispatch(fix, ref trays, true))
             {
                 return false;
             }
-            fix.TrayCode = list.FirstOrDefault(p => !string.IsNullOrEmpty(p)) ?? string.Empty;
+            fix.TrayCode = trays.FirstOrDefault(p => !string.IsNullOrEmpty(p)) ?? string.Empty;
             return !string.IsNullOrEmpty(fix.TrayCode);
         }
 
@@ -140,13 +140,13 @@ namespace AutoLine.IFactory
             }
             if (_config.IsMesLYH)
             {
-                List<string> list = fix.listTrayCode;
-                if (list == null || list.Count == 0)
+                List<string> trays = fix.listTrayCode;
+                if (trays == null || trays.Count == 0)
                 {
-                    list = new List<string>();
-                    Mini1200GetTrayBarcodeFromDispatch(fix, ref list, true);
+                    trays = new List<string>();
+                    Mini1200GetTrayBarcodeFromDispatch(fix, ref trays, true);
                 }
-                return list;
+                return trays;
             }
             return new List<string> { fix.TrayCode };
         }

@@ -199,19 +199,19 @@ namespace AutoLine.NegativePressCali
                 if (dgView == null)
                     return;
 
-                List<DataGridViewRow> list = new List<DataGridViewRow>();
+                List<DataGridViewRow> listDeleteRow = new List<DataGridViewRow>();
                 foreach (DataGridViewRow item in dgView.SelectedRows)
                 {
                     // Rows whose first cell has no value are skipped.
                     if (item.Cells[0].Value == null || string.IsNullOrWhiteSpace(item.Cells[0].Value.ToString()))
                         continue;
-                    list.Add(item);
+                    listDeleteRow.Add(item);
                 }
 
                 // Rows are collected first and deleted afterwards. Each deletion removes the
                 // file's whole folder recursively, including any other files in it. A failure
                 // stops the loop; earlier deletions stay done and the grid is not refreshed.
-                foreach (DataGridViewRow item in list)
+                foreach (DataGridViewRow item in listDeleteRow)
                 {
                     string strFileName = item.Cells[colNPFileName.Index].Value.ToString();
                     DirectoryInfo strPath = new DirectoryInfo(Path.GetDirectoryName(dicNePCFile[strFileName]));
