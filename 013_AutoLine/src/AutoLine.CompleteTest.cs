@@ -386,7 +386,7 @@ namespace AutoLine
                 }
                 // A reply slower than the timeout counts as an error even when the call itself
                 // succeeded, and this check wins over the empty-result check.
-                if (flag > double.Parse(_config.MesTimeout))
+                if (dElapsedMs > double.Parse(_config.MesTimeout))
                 {
                     fix.Errorr = string.Format(Common.Resource.Resource.IFactory0Send62);
                     SendTip(fix.FixtureID, Common.Log.Leaver.ERR, fix.Errorr);
