@@ -1,6 +1,9 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using Common;
 using Xunit;
 
@@ -51,6 +54,29 @@ namespace BTS.Tests
             BTSAuto.WriteSize(key, new Size(900, 450));
             Assert.Equal(new Size(900, 450), BTSAuto.ReadSize(key, "1096, 639"));
             BTSAuto.Write(key, null);
+        }
+
+        [Fact]
+        public void FixtureStepStartOfAPackageLineWaitsForTheFixturesCollection()
+        {
+            SysConfigParam cfg = new SysConfigParam();
+            cfg.sysSet.StartModee = SystemSet.StartMode.LorviNo_Package;
+            ChlViewRightMenu.DelegateLookForFixStatus saved = ChlViewRightMenu.LookForFixStatus;
+            ChlViewRightMenu.LookForFixStatus = chl => new AutoLine.FixtureStatus { Progres = AutoLine.FixtureStatus.Progress.Free };
+            try
+            {
+                using (ToolStripMenuItem item = new ToolStripMenuItem())
+                {
+                    object[] args = { cfg, null, new Channel(), new List<Channel> { new Channel() }, null, item };
+                    object enabled = typeof(ChlViewRightMenu).GetMethod("OnMenuMBStartOpening", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+                    Assert.False((bool)enabled);
+                    Assert.Equal(Common.Resource.Resource.StatusNotCompleted, item.ToolTipText);
+                }
+            }
+            finally
+            {
+                ChlViewRightMenu.LookForFixStatus = saved;
+            }
         }
 
         [Fact]

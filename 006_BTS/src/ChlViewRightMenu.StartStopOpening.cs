@@ -514,12 +514,11 @@ namespace BTS
                     return false;
                 }
 
-                // The fixture check covers only the modes listed here, so LorviNo_Package passes
-                // the first gate without any fixture check.
+                // The fixture check covers every mode the first gate lets through.
                 if (sysConfig.sysSet.StartModee == SystemSet.StartMode.MBPackBat
                     || sysConfig.sysSet.StartModee == SystemSet.StartMode.LorviNo_Clam
                     || sysConfig.sysSet.StartModee == SystemSet.StartMode.QuabeDor_PackBat
-                    || sysConfig.sysSet.StartModee == SystemSet.StartMode.LorviNo_Package_Merry)
+                    || sysConfig.sysSet.StartModee == SystemSet.StartMode.LorviNo_Package)
                 {
                     // Without a LookForFixStatus callback the fixture check is skipped. A channel
                     // whose lookup returns null is also skipped; only a fixture found in another
