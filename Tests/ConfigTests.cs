@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Common;
 using Xunit;
 
@@ -84,6 +86,29 @@ namespace BTS.Tests
             Assert.Equal(SystemSet.StartMode.FATP, cfg.sysSet.StartModee);
             Assert.Equal(SysConfigParam.Language_Tpye.Japanese, cfg.Language);
             Assert.Equal(4, cfg.sysSet.ChlCountEachRow);
+        }
+
+        [Fact]
+        public void AbtLineDefaults_GiveEachOfTheSixStationsWholeChannelsOfOneDevice()
+        {
+            string[] files = { PlcStatus.ABTFlag + "AutoLineSysConfig.iconf", PlcStatus.ABTFlag + "PlcDisplay.config" };
+            try
+            {
+                using (ConfigWnd wnd = new ConfigWnd(null, new SysConfigParam()))
+                {
+                    typeof(ConfigWnd).GetMethod("SetDefaultPiefABTConfig", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { new SystemSet() });
+                }
+                // three devices with two stations of 22 channels each
+                var stations = AutoLine.AutoLineSysConfig.LoadConfig(PlcStatus.ABTFlag).ListFixtureConfig.GroupBy(f => f.FixID).ToList();
+                Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, stations.Select(g => g.Key));
+                Assert.All(stations, g => Assert.Equal(22, g.Count()));
+                Assert.All(stations, g => Assert.Single(g.Select(f => f.DevID).Distinct()));
+            }
+            finally
+            {
+                foreach (string f in files)
+                    File.Delete(Path.Combine(Common.BTS.ConfigDir(), f));
+            }
         }
 
         [Fact]

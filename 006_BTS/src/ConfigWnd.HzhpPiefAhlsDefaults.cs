@@ -402,15 +402,14 @@ namespace BTS
 
             int index = 0;
             int fid = 1;
-            // 3 devices, each with 2 units of 16 channels, which is 32 channels. A station closes
-            // every 22 channels, so stations cross device borders. Device 0 channels 23–32 become
-            // station 2 index 0–9, and device 1's first 12 channels finish station 2 as index
-            // 10–21.
+            // 3 devices, each with 2 units of 22 channels, one station per unit. A station closes
+            // every 22 channels, so device 0 holds stations 1 and 2, device 1 stations 3 and 4,
+            // and device 2 stations 5 and 6.
             for (int devID = 0; devID < (autoLineSysConfig.PlcCount * autoLineSysConfig.DevCountEachPlc); devID++)
             {
                 for (int unitID = 0; unitID < 2; unitID++)
                 {
-                    for (int chlID = 0; chlID < 16; chlID++)
+                    for (int chlID = 0; chlID < 22; chlID++)
                     {
                         if (fid > autoLineSysConfig.RealTotalFixCount)
                             break;
@@ -423,7 +422,7 @@ namespace BTS
                         fixtureConfig.FixID = fid;
                         autoLineSysConfig.ListFixtureConfig.Add(fixtureConfig);
                         index = index + 1;
-                        // 22 matches FloorCountEachFix. The loop puts 96 channels into stations of
+                        // 22 matches FloorCountEachFix. The loop puts 132 channels into stations of
                         // 22; how many are mapped depends on RealTotalFixCount.
                         if (index == 22)
                         {
