@@ -89,6 +89,26 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void AuxMapClosedWithYesToSaveHandsBackTheMappedRows()
+        {
+            AuxChlMap row = new AuxChlMap { MidNuid_Main = 5 };
+            using (AuxChlMapWnd wnd = new AuxChlMapWnd(null) { ListMainChl = new List<AuxChlMap> { row } })
+            using (Timer boxes = new Timer { Interval = 100 })
+            {
+                // the save question is answered Yes
+                boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()
+                    .ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick());
+                wnd.Show();
+                // bus 2 picked for the row, then the window closed by its X
+                typeof(AuxChlMapWnd).GetMethod("SetAuxChl", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { new ToolStripMenuItem("2") });
+                boxes.Start();
+                wnd.Close();
+                Assert.Equal(DialogResult.OK, wnd.DialogResult);
+                Assert.Equal(new[] { row }, wnd.DiclistZwjAuxChlMap[5]);
+            }
+        }
+
+        [Fact]
         public void InsertDataFormatWithoutAFormatIsAccepted()
         {
             using (InsertDataFormatWnd wnd = new InsertDataFormatWnd { InsertFormat = null })

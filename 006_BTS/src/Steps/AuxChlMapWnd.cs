@@ -538,8 +538,8 @@ namespace Steps
             {
                 if (_isChanged)
                 {
-                    // Yes keeps the edits and returns OK. No closes and leaves DialogResult as it
-                    // is. Cancel keeps the dialog open.
+                    // Yes keeps the edits, groups the rows as the OK button does and returns OK.
+                    // No closes and leaves DialogResult as it is. Cancel keeps the dialog open.
                     DialogResult dr = MessageBox.Show(Common.Resource.Resource.saveQuery, Common.Resource.Resource.ask, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                     if (dr == DialogResult.Cancel)
                     {
@@ -548,6 +548,18 @@ namespace Steps
                     }
                     else if (dr == DialogResult.Yes)
                     {
+                        foreach (AuxChlMap item in _listMainChl)
+                        {
+                            uint uid = item.MidNuid_Main;
+                            if (_diclistZwjAuxChlMap.ContainsKey(uid))
+                            {
+                                _diclistZwjAuxChlMap[uid].Add(item);
+                            }
+                            else
+                            {
+                                _diclistZwjAuxChlMap.Add(uid, new List<AuxChlMap>() { item });
+                            }
+                        }
                         _isChanged = false;
                         this.DialogResult = DialogResult.OK;
                     }
