@@ -62,9 +62,12 @@ namespace BTS
             // The delete and the insert run as one transaction, so a failed insert keeps the old rows.
             string strSql = "START TRANSACTION;DELETE FROM userinfo;";
             strSql += "insert into `userinfo` (`user_name`,`pass_word`,`email`,`groupname`,`remark`) values";
-            // These three fixed accounts are written on every rebuild, so the table still holds
-            // them when no worker maps to a group.
-            strSql += "('admin','bramedor','','admin',''),('bramedor','123456','','bramedor',''),('dalbenor','123456','','dalbenor',''),";
+            // The fixed accounts of the setting DicFixedUser are written on every rebuild, so the
+            // table still holds them when no worker maps to a group.
+            foreach (var fixedUser in _sysConfig.sysSet.DicFixedUser)
+            {
+                strSql += "('" + EscapeSql(fixedUser.Key) + "','" + EscapeSql(fixedUser.Value) + "','','" + EscapeSql(fixedUser.Key) + "',''),";
+            }
             foreach (var dataValue in DataLevel)
             {
                 // Levels missing from DicLevel map to an empty name, and all their workers are

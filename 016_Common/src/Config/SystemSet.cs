@@ -2667,6 +2667,12 @@ namespace Common
         [IniConventionalAttributes]
         public string LogInPwd { get; set; } = "";
 
+        /// <summary>
+        /// 重建用户表时总写入的固定账户: 键为用户名(也是组名), 值为密码
+        /// </summary>
+        [IniConventionalAttributes]
+        public Dictionary<string, string> DicFixedUser { get; set; } = new Dictionary<string, string> { { "admin", "bramedor" }, { "bramedor", "123456" }, { "dalbenor", "123456" } };
+
         [IniConventionalAttributes]
         public string TokenAddress { get; set; } = "";
 
