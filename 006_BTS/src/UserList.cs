@@ -28,7 +28,7 @@ namespace BTS
         /// <summary>
         /// Permission groups must be loaded before the rebuild, because GetUserGroup keeps only
         /// levels whose mapped name is one of them. Returns false if the token or the user list
-        /// cannot be fetched.
+        /// cannot be fetched, or the table cannot be written.
         /// </summary>
         public bool UpdataUserInfo()
         {
@@ -91,16 +91,18 @@ namespace BTS
             // becomes "...('a','b','','g','')".
             strSql = strSql.TrimEnd(',');
             strSql += ";COMMIT;";
-            // Both helpers get the same SQL; the client type alone picks which one runs.
+            // Both helpers get the same SQL; the client type alone picks which one runs. Either
+            // gives -1 when the statement fails.
+            int nResult;
             if (_client is Client9)
             {
-                MySqlHelper9.ExecuteNonQuery(_client.SvrIP, strSql);
+                nResult = MySqlHelper9.ExecuteNonQuery(_client.SvrIP, strSql);
             }
             else
             {
-                MySqlHelper.ExecuteNonQuery(_client.SvrIP, strSql);
+                nResult = MySqlHelper.ExecuteNonQuery(_client.SvrIP, strSql);
             }
-            return true;
+            return nResult >= 0;
         }
         /// <summary>
         /// Doubles backslashes and single quotes for a MySQL string literal, and turns null into an
