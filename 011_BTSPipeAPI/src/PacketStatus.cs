@@ -59,8 +59,8 @@ namespace BTS.PipeAPI
     }
 
     /// <summary>
-    /// Each entry holds channel, work state, a flag that gates the state text and a fourth flag not
-    /// written by Encode.
+    /// Each entry holds channel, work state, a flag that gates the state text and the reserve-pause
+    /// flag that Encode writes as reservepause.
     /// </summary>
     public class PacketGetChlStatusResp : PacketBase
     {
