@@ -94,6 +94,24 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void N2SafeDoorCellReadsClosedWhenTheDoorClosedBitIsSet()
+        {
+            var mini = (MiniCell352.MiniCell)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MiniCell352.MiniCell));
+            GC.SuppressFinalize(mini);
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var line = new global::AutoLine.AutoLine("T" + Guid.NewGuid().ToString("N").Substring(0, 8), new SysConfigParam());
+            line.Config.FixCountEachDev = 4;
+            line.Config.DevCountEachFixture = 1;
+            typeof(MiniCell352.MiniCell).GetField("_autoLine", flags).SetValue(mini, line);
+            typeof(MiniCell352.MiniCell).GetField("_sysConfig", flags).SetValue(mini, new SysConfigParam());
+            var plc = new Device.PlcStatus24Ch { Status = 1 << (int)Device.PlcStatus24Ch.StatusType.safe_door_close1 };
+            var e = new DataGridViewCellValueEventArgs(0, 0);
+
+            typeof(MiniCell352.MiniCell).GetMethod("OnN2SafeDoor", flags).Invoke(mini, new object[] { plc, new DataGridViewTextBoxCell(), new global::AutoLine.FixtureStatus { FixtureID = 1 }, e });
+            Assert.Equal(Common.Resource.Resource.close, e.Value);
+        }
+
+        [Fact]
         public void BookingToolsWithNoChannelTickedKeepsTheDialogOpenOnOk()
         {
             using (var dlg = new MiniCell352.OrderTools(MiniCell352.OrderTools.eToolType.eCaliTool))

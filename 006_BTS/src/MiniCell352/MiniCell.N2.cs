@@ -622,12 +622,12 @@ namespace BTS.MiniCell352
 				}
 				if (plc.GetStatus(PlcStatus24Ch.StatusType.safe_door_close1 + nIndex))
 				{
-					e.Value = Resource.Open;
+					e.Value = Resource.close;
 					style = this._styleNormal;
 				}
 				else
 				{
-					e.Value = Resource.close;
+					e.Value = Resource.Open;
 					style = this._styleWarning;
 				}
 			}
