@@ -112,6 +112,22 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void StartInfoWindowOpensWhenTheFormOrCapMapListsMoreFixturesThanTheLine()
+        {
+            var mini = (MiniCell352.MiniCell)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MiniCell352.MiniCell));
+            GC.SuppressFinalize(mini);
+            var line = new global::AutoLine.AutoLine("T" + Guid.NewGuid().ToString("N").Substring(0, 8), new SysConfigParam());
+            int fixCount = line.Config.TotalFixCount;
+            line.Config.DicFixFormOrCap = Enumerable.Range(1, fixCount + 1).ToDictionary(i => i, i => global::AutoLine.AutoLine.FORM_TYPE.CAP);
+            typeof(MiniCell352.MiniCell).GetField("_autoLine", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mini, line);
+
+            using (var wnd = new Manual.TJ_Space.GetStartInfo(mini))
+            {
+                Assert.Equal(fixCount + 1, wnd.Controls.Find("dataGridViewTestSet", true).OfType<DataGridView>().Single().RowCount);
+            }
+        }
+
+        [Fact]
         public void BookingToolsWithNoChannelTickedKeepsTheDialogOpenOnOk()
         {
             using (var dlg = new MiniCell352.OrderTools(MiniCell352.OrderTools.eToolType.eCaliTool))

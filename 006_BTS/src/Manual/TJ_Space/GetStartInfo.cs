@@ -295,7 +295,7 @@ namespace BTS.Manual.TJ_Space
 
                 int key = int.Parse(dataRow.Cells[colFixtrueID.Name].Value.ToString());
                 //如果某夹具已经被启动
-                if (_miniCellWnd.AutoLineConfig.DicStartInfo[key].IsStart)
+                if (_miniCellWnd.AutoLineConfig.DicStartInfo.ContainsKey(key) && _miniCellWnd.AutoLineConfig.DicStartInfo[key].IsStart)
                 {
                     //清除启动标志和托盘码
                     _miniCellWnd.AutoLineConfig.DicStartInfo[key].IsStart = false;
@@ -330,13 +330,13 @@ namespace BTS.Manual.TJ_Space
                 //赋值
                 DataGridViewRow dr = dataGridViewTestSet.Rows[dataGridViewTestSet.RowCount - 1];
                 dr.Cells[colFixtrueID.Name].Value = i;
-                dr.Cells[ProcessPath.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].StepFolder;
-                dr.Cells[LeftTray.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].LeftTrayCode;
-                dr.Cells[RightTray.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].RightTrayCode;
-                dr.Cells[colTrayCode3.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].TrayCode3;
-                dr.Cells[colTrayCode4.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].TrayCode4;
                 if (_miniCellWnd.AutoLineConfig.DicStartInfo.ContainsKey(i))
                 {
+                    dr.Cells[ProcessPath.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].StepFolder;
+                    dr.Cells[LeftTray.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].LeftTrayCode;
+                    dr.Cells[RightTray.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].RightTrayCode;
+                    dr.Cells[colTrayCode3.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].TrayCode3;
+                    dr.Cells[colTrayCode4.Name].Value = _miniCellWnd.AutoLineConfig.DicStartInfo[i].TrayCode4;
                     if (_miniCellWnd.AutoLineConfig.DicStartInfo[i].FromOrCap == true)
                     {
                         dr.Cells[colFormOrCap.Name].Value = FixFormOrCapText[0];
@@ -348,6 +348,7 @@ namespace BTS.Manual.TJ_Space
                 }
                 else
                 {
+                    dr.Cells[ProcessPath.Name].Value = string.Empty;
                     dr.Cells[colFormOrCap.Name].Value = FixFormOrCapText[1];
                 }
             }
