@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using BTSDALib.Export;
 using Common;
 using NPOI.SS.UserModel;
@@ -46,6 +49,37 @@ namespace BTS.Tests
                 Assert.Equal(CellType.Numeric, row.GetCell(1).CellType);
                 Assert.Equal(3.14, row.GetCell(1).NumericCellValue);
                 Assert.Equal("0.00", row.GetCell(1).CellStyle.GetDataFormatString());
+            }
+        }
+
+        [Fact]
+        public void DischargeReportRowLeavesAChannelThatNeverReachedTheVoltageEmpty()
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var report = new CurrentView.NFReport(new SysConfigParam()))
+            {
+                Type item = typeof(CurrentView.NFReport).GetNestedType("ExportDataStructure", BindingFlags.NonPublic);
+                var channels = (IList)typeof(CurrentView.NFReport).GetField("_ListExportDataStructures", flags).GetValue(report);
+                foreach (var values in new[] { new Dictionary<double, double> { { 1.2, 30 } }, new Dictionary<double, double> { { 1.2, 40 }, { 1.0, 50 } } })
+                {
+                    object channel = Activator.CreateInstance(item);
+                    item.GetProperty("DicPlatformVolt2Var").SetValue(channel, values);
+                    channels.Add(channel);
+                }
+                BtsExcel excel = (BtsExcel)typeof(CurrentView.NFReport).GetField("_btsExcel", flags).GetValue(report);
+                XSSFWorkbook wb = excel.CreateWorkBook("me", "title", HorizontalAlignment.Right);
+                var e = new BtsExcel.EventWriteSheet(excel.CreateSheet(wb, "NF", 0, true), 0);
+                typeof(CurrentView.NFReport).GetMethod("WirteSinglePlatformVolt", flags).Invoke(report, new object[] { e.stream, 20, 1.0 });
+                string path = Path.Combine(_dir, "nf.xlsx");
+                excel.SaveExcel(wb, path);
+
+                using (FileStream fs = File.OpenRead(path))
+                {
+                    IRow row = new XSSFWorkbook(fs).GetSheet("NF").GetRow(20);
+                    Assert.Null(row.GetCell(1));
+                    Assert.Equal(50, row.GetCell(2).NumericCellValue);
+                    Assert.Equal(50, row.GetCell(11).NumericCellValue);
+                }
             }
         }
 

@@ -1141,9 +1141,20 @@ namespace BTS.CurrentView
             colum.Add(columIndex++);
             foreach (ExportDataStructure item in _ListExportDataStructures)
             {
-                // Every exported channel must have an entry under this exact voltage key.
-                doubleList.Add(item.DicPlatformVolt2Var[voltValue]);
-                colum.Add(columIndex++);
+                // A channel with no entry under this exact voltage key (it started below it or
+                // never reached it) keeps an empty cell and stays out of the statistics.
+                double value;
+                if (item.DicPlatformVolt2Var.TryGetValue(voltValue, out value))
+                {
+                    doubleList.Add(value);
+                    colum.Add(columIndex);
+                }
+                columIndex++;
+            }
+            if (doubleList.Count == 0)
+            {
+                ExcelWirteData(sw, nRowIndex, colum.ToArray(), strList.ToArray(), new uint[] { _styleText, _styleNum2 });
+                return;
             }
             double max = doubleList.Max();
             double min = doubleList.Min();
@@ -1330,9 +1341,9 @@ namespace BTS.CurrentView
             int strRow = 0;
             int cellColumn = 3;
 
-            // This uses each channel's value at the last configured voltage. At least one channel
-            // result must exist, because Max and Min throw on an empty list.
-            var listy = _ListExportDataStructures.Select(p => p.DicPlatformVolt2Var[_curConfig.ListVolt.Last()]).ToList();
+            // This uses the value at the last configured voltage of each channel that reached it.
+            // With no such channel the list holds NaN alone, so the rate is NaN and its cell empty.
+            var listy = _ListExportDataStructures.Where(p => p.DicPlatformVolt2Var.ContainsKey(_curConfig.ListVolt.Last())).Select(p => p.DicPlatformVolt2Var[_curConfig.ListVolt.Last()]).DefaultIfEmpty(double.NaN).ToList();
             var yMin = listy.Max();
             var yMax = listy.Min();
             var yAvg = listy.Average();
