@@ -155,6 +155,14 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void CellWarningCodeList_LeadingEntryKeepsTheNoWarningCode()
+        {
+            Dictionary<int, string> list = BatMes.Enums.Tools.CellWarningCodeList(true);
+            Assert.Equal("全部", list[-1]);
+            Assert.Equal("无报警", list[0]);
+        }
+
+        [Fact]
         public void AppVersionModel_VersionTextFollowsTheTitleDate()
         {
             Assert.Equal("LightBTS(2025.01.23)", AppVersionModel.ClientVersion(AppVersionType.LightBTS, new DateTime(2025, 1, 23)));

@@ -780,10 +780,10 @@ namespace BatMes.Enums
         }
 
         /// <summary>
-        /// CellWarningCode has ComNone = 0, so with isFirst and the default firstKey of 0 the later
-        /// Add of ComNone throws on the duplicate key; a different firstKey such as -1 is needed.
+        /// CellWarningCode has ComNone = 0, so the leading entry's default firstKey is -1: a firstKey
+        /// of 0 would make the later Add of ComNone throw on the duplicate key.
         /// </summary>
-        public static Dictionary<int, string> CellWarningCodeList(bool isFirst = false, int firstKey = 0, string firstValue = "全部")
+        public static Dictionary<int, string> CellWarningCodeList(bool isFirst = false, int firstKey = -1, string firstValue = "全部")
         {
             Dictionary<int, string> d = new Dictionary<int, string>();
             if (isFirst) d.Add(firstKey, firstValue);
