@@ -241,5 +241,23 @@ namespace BTS.Tests
                 Assert.Equal(Common.Sql.ParseDateTime(src, i, "test_atime"), Common.Sql.ParseDateTime(dst, i, "test_atime"));
             }
         }
+
+        [Fact]
+        public void ImportTakesAFileWithUpperCaseExtension()
+        {
+            AddTest();
+            string path = Path.ChangeExtension(Export(), ".NDC");
+            File.Move(Path.ChangeExtension(path, ".ndc"), path);
+            Sql("update h_test" + Suffix + " set main_first_table = 'data83_import'");
+            using (NdcToMysqlWnd wnd = new NdcToMysqlWnd())
+            {
+                wnd.Show();
+                Field<System.Collections.Generic.List<string>>(wnd, "_listAllFile").Add(path);
+                Call(wnd, "btnImport_Click");
+                WaitFor(() => Field<Button>(wnd, "btnImport").Enabled && !Field<System.Threading.Thread>(wnd, "_thread").IsAlive, "the import");
+                Assert.Contains("导入完成", Field<RichTextBox>(wnd, "txtOutPut").Text);
+            }
+            Assert.Equal(6, MySqlHelper.Execute(Ip, "select * from data83_import").Count);
+        }
     }
 }

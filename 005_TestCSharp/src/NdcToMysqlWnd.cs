@@ -47,7 +47,7 @@ namespace TestCSharp
 
 		/// <summary>
 		/// Holds both .ndc file paths and folder paths. An entry counts as a file when ".ndc"
-		/// occurs after its first character, and as a folder otherwise. The grid is in virtual mode
+		/// occurs, in any case, after its first character, and as a folder otherwise. The grid is in virtual mode
 		/// and its row i shows entry i, so the grid's RowCount has to be reset whenever this list
 		/// changes.
 		/// </summary>
@@ -614,7 +614,7 @@ namespace TestCSharp
 				{
 					// Same file-or-folder test as RunImport. Files show their directory and name;
 					// folders show the full path and an empty name.
-					if (_listAllFile[e.RowIndex].IndexOf(".ndc") > 0)
+					if (_listAllFile[e.RowIndex].IndexOf(".ndc", StringComparison.OrdinalIgnoreCase) > 0)
 					{
 						e.Value = System.IO.Path.GetDirectoryName(_listAllFile[e.RowIndex]);
 					}
@@ -625,7 +625,7 @@ namespace TestCSharp
 				}
 				else if (e.ColumnIndex == colFileName.Index)
 				{
-					if (_listAllFile[e.RowIndex].IndexOf(".ndc") > 0)
+					if (_listAllFile[e.RowIndex].IndexOf(".ndc", StringComparison.OrdinalIgnoreCase) > 0)
 					{
 						e.Value = System.IO.Path.GetFileName(_listAllFile[e.RowIndex]);
 					}
@@ -857,7 +857,7 @@ namespace TestCSharp
 			{
 				// Explicit files and folders are told apart with the same ".ndc" position test the
 				// grid uses.
-				if (strItem.IndexOf(".ndc") > 0)
+				if (strItem.IndexOf(".ndc", StringComparison.OrdinalIgnoreCase) > 0)
 				{
 					listFile.Add(strItem);
 				}
