@@ -142,7 +142,7 @@ namespace Common
         /// 通过MySqlConnectionStringBuilder生成连接字符串
         /// </summary>
         /// <returns></returns>
-        private static string BuildConn(string strIP, string strDbName, string strUserName, string strPwd, string strCharSet, string strPort, bool bSslNone, bool bAllowZeroTime)
+        private static string BuildConn(string strIP, string strDbName, string strUserName, string strPwd, string strCharSet, string strPort, bool bSslPreferred, bool bAllowZeroTime)
         {
             var builder = new MySqlConnectionStringBuilder();
             if (strDbName != null)
@@ -155,9 +155,9 @@ namespace Common
             builder.CharacterSet = strCharSet ?? string.Empty;
             builder.Pooling = true;
             builder["port"] = strPort;
-            if (bSslNone)
+            if (bSslPreferred)
             {
-                builder["SslMode"] = "None";
+                builder["SslMode"] = "Preferred";
             }
             if (bAllowZeroTime)
             {
