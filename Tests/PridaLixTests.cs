@@ -292,6 +292,22 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void NgLimitsBoundToVariablesKeepTheirOwnVariables()
+        {
+            var uc = OpenEditor();
+            BuildSteps(uc);
+            // an NG row on CycNo, between the variables CycNo (min) and CapStep (max)
+            NGParameterSt ng = new NGParameterSt { m_vcchName = "CycNo".ToCharArray(), btDataSrc = 1,
+                bValMinVar = true, m_vcchMinName = "CycNo".ToCharArray(), btMinSrc = 1,
+                bValMaxVar = true, m_vcchMaxName = "CapStep".ToCharArray(), btMaxSrc = 1, m_btEnable = 1 };
+            _main.m_NGParameters.m_vcNGParameterStS.Add(ng);
+            Assert.True(uc.saveStepFile(Path.Combine(_dir, "ng.njob"), false), string.Join("; ", _messages));
+            Assert.Equal(_main.m_AddConstomVarS.gGetVarID("CycNo"), ng.dwValueMinID);
+            Assert.Equal(_main.m_AddConstomVarS.gGetVarID("CapStep"), ng.dwValueMaxID);
+            Assert.NotEqual(ng.dwValueMinID, ng.dwValueMaxID);
+        }
+
+        [Fact]
         public void DbcSavedUnderACommaCultureReadsBackItsScaling()
         {
             MsgSubPackTAddS adds = new MsgSubPackTAddS();

@@ -92,7 +92,7 @@ namespace PridaLix
                     dwItemTypeID = NGParameters.m_vcNGParameterStS[i].dwVarID;
                     if (NGParameters.m_vcNGParameterStS[i].bValMaxVar)
                     {
-                        strItemName = new string(NGParameters.m_vcNGParameterStS[i].m_vcchMinName);
+                        strItemName = new string(NGParameters.m_vcNGParameterStS[i].m_vcchMaxName);
                         if (NGParameters.m_vcNGParameterStS[i].btMaxSrc == 1)
                         {
                             dwItemValue = mainForm.m_AddConstomVarS.gGetVarID(strItemName);
