@@ -292,6 +292,25 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void AnEndStepAfterAStepWithInitCodeHasNoInitCode()
+        {
+            var uc = OpenEditor();
+            BuildSteps(uc);
+            // the rest step updates CycNo when it starts; the end step follows it
+            int rowRest = Array.FindIndex(Grid(uc).Items.Cast<ListViewItem>().ToArray(), it => it.SubItems.Count > 2 && it.SubItems[2].Text == "Rest");
+            ClickCell(uc, rowRest, 11);
+            Enter(uc, "CycNo");
+            string file = Path.Combine(_dir, "restinit.njob");
+            Assert.True(uc.saveStepFile(file, false), string.Join("; ", _messages));
+            // the step table: a 16-byte head, then 32 bytes a step (number and type, block, init code, ...)
+            uint[] table = SectionWords(file, 5);
+            uint[][] steps = Enumerable.Range(0, (int)table[0]).Select(i => table.Skip(4 + 8 * i).Take(8).ToArray()).ToArray();
+            Assert.Equal(new[] { EnumStepType.stChgCurr, EnumStepType.stRest, EnumStepType.stStop }, steps.Select(s => (EnumStepType)((s[0] >> 8) & 0xFF)).ToArray());
+            Assert.NotEqual(0u, steps[1][3]);
+            Assert.Equal(0u, steps[2][3]);
+        }
+
+        [Fact]
         public void NgLimitsBoundToVariablesKeepTheirOwnVariables()
         {
             var uc = OpenEditor();

@@ -116,6 +116,8 @@ namespace PridaLix
                 byte [] bufferExt=new byte[m_nExeStepLen];
                 BinaryWriter binStreamB = new BinaryWriter(new MemoryStream(bufferExt));
                 nPos = binStreamB.BaseStream.Position;
+                // Reset per step so steps without init code, stop and pause included, store 0.
+                nStepCode = 0;
                 if ((EnumStepType)tmpStepInfoExt.btStepType == EnumStepType.stPulse)
                 {
                     IDRefValueID IDRefValueIDObj1 = new IDRefValueID();
@@ -141,8 +143,6 @@ namespace PridaLix
                 // conditions. Their block holds only the references their list already contains.
                 if ((EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stStop && (EnumStepType)tmpStepInfoExt.btStepType != EnumStepType.stPause)
                 {
-                    // Reset per step so steps without init code store 0.
-                    nStepCode = 0;
                     //  执行的初始化
                     if (true == tmpStepInfoT.boInitStep)
                     {
