@@ -292,6 +292,39 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void AVariablePickedForTheEndValueReachesTheRowAndTheStepAlike()
+        {
+            var uc = OpenEditor();
+            BuildSteps(uc);
+            // a second click into the CC step's end value opens the variable list: CapStep is picked
+            _closer.Stop();
+            Timer pick = new Timer() { Interval = 100 };
+            pick.Tick += (s, e) =>
+            {
+                foreach (winFromSelConstom f in Application.OpenForms.OfType<winFromSelConstom>().ToList())
+                {
+                    ListView lv = (ListView)typeof(winFromSelConstom).GetField("m_list", All).GetValue(f);
+                    lv.Items.Cast<ListViewItem>().First(it => it.Text == "CapStep").Selected = true;
+                    typeof(winFromSelConstom).GetMethod("Pick", All).Invoke(f, null);
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            pick.Start();
+            // picked twice: the second pick replaces the first
+            for (int n = 0; n < 2; n++)
+            {
+                ClickCell(uc, 0, 7);
+                typeof(ucDefaultStepStyleWindow).GetMethod("itxtStopOpr_Click", All).Invoke(uc, new object[] { null, EventArgs.Empty });
+            }
+            pick.Dispose();
+            _closer.Start();
+            var rows = (List<ITEM_VALUE_SINGLE>)typeof(ucDefaultStepStyleWindow).GetField("m_dataAdv", All).GetValue(uc);
+            var steps = (List<StepInfoT>)typeof(ucDefaultStepStyleWindow).GetField("m_stepTCfg", All).GetValue(uc);
+            Assert.True(rows[0].m_bEndCondValueSetVar);
+            Assert.Equal(steps[0].m_vcStopParamS.m_vcStopCondParam[0].endCondValID, rows[0].endCondValVarID);
+        }
+
+        [Fact]
         public void AnEndStepAfterAStepWithInitCodeHasNoInitCode()
         {
             var uc = OpenEditor();

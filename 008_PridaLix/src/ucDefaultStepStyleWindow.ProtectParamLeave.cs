@@ -229,14 +229,14 @@ namespace PridaLix
                                 {
                                     stAdv.endCondValue = 0.0;
                                     stAdv.m_bEndCondValueSetVar = true;
-                                    // The old end-condition ID is saved into endCondValVarID
-                                    // before the step's ID is overwritten with the new selection.
+                                    // The new selection's ID goes into endCondValVarID and the
+                                    // step's end-condition ID alike.
                                     // Only the first stop condition, index 0, is edited.
-                                    stAdv.endCondValVarID = stepInfo.m_vcStopParamS.m_vcStopCondParam[0].endCondValID;
+                                    stAdv.endCondValVarID = gGetParamNameIDBywinSel(ref m_winSel, ref sErrInfo);
                                     m_dataAdv[m_currRow] = stAdv;
                                     stepInfo.m_vcStopParamS.m_vcStopCondParam[0].endCondValue = 0.0;
                                     stepInfo.m_vcStopParamS.m_vcStopCondParam[0].m_bEndCondValueType = true;
-                                    stepInfo.m_vcStopParamS.m_vcStopCondParam[0].endCondValID = gGetParamNameIDBywinSel(ref m_winSel, ref sErrInfo);
+                                    stepInfo.m_vcStopParamS.m_vcStopCondParam[0].endCondValID = stAdv.endCondValVarID;
                                     editStopCondValueItem(lisItem, m_clkTxtBackColor);
                                 }
                             }
