@@ -83,10 +83,18 @@ namespace Tests
         public void NumberedSignalAxesAreNamedFromTheirRange()
         {
             CurverLineItem dbc = new CurverLineItem { ParamType = AxisType.Dbc1 + 2, SignalUnit = "rpm" };
-            Assert.Equal("DBC2", dbc.YLabel);
+            Assert.Equal("DBC3", dbc.YLabel);
             Assert.Equal("DBC(rpm)", dbc.YTextWithUnit());
             dbc.SignalName = "Speed";
             Assert.Equal("Speed(rpm)", dbc.YTextWithUnit());
+        }
+
+        [Fact]
+        public void TheSecondSignalAxisIsNotNamedAsTheFirst()
+        {
+            // the first DBC signal is Dbc1, the second the member after it
+            Assert.Equal("DBC2", new CurverLineItem { ParamType = AxisType.Dbc1 + 1 }.YLabel);
+            Assert.Equal("SMBUS2", new CurverLineItem { ParamType = AxisType.Smbus1 + 1 }.YLabel);
         }
     }
 }

@@ -181,15 +181,15 @@ namespace Curve
                 }
                 else if (_paramType >= Common.Nda.Curve.AxisType.Dbc1 && _paramType < Common.Nda.Curve.AxisType.Dbc100)
                 {
-                    // The first member uses its enum name. Later members add their numeric offset
-                    // from it, e.g. two above Dbc1 gives DBC2.
+                    // The first member uses its enum name. Later members are numbered on from it,
+                    // e.g. two above Dbc1 gives DBC3.
                     if (_paramType == Common.Nda.Curve.AxisType.Dbc1)
                     {
                         return _paramType.ToString();
                     }
                     else
                     {
-                        return "DBC" + (_paramType - Common.Nda.Curve.AxisType.Dbc1);
+                        return "DBC" + (_paramType - Common.Nda.Curve.AxisType.Dbc1 + 1);
                     }
                 }
                 else if (_paramType >= Common.Nda.Curve.AxisType.Smbus1 && _paramType < Common.Nda.Curve.AxisType.Smbus100)
@@ -200,7 +200,7 @@ namespace Curve
                     }
                     else
                     {
-                        return "SMBUS" + (_paramType - Common.Nda.Curve.AxisType.Smbus1);
+                        return "SMBUS" + (_paramType - Common.Nda.Curve.AxisType.Smbus1 + 1);
                     }
                 }
                 else if (_paramType >= Common.Nda.Curve.AxisType.Var1 && _paramType < Common.Nda.Curve.AxisType.Var100)
