@@ -530,16 +530,17 @@ namespace DorveMex.BLL
         /// <summary>
         /// Gets a bearer token from the identity service. The signature is an HMAC-SHA256 over
         /// client code + scope + secret, where string.Join on the single scope string yields the
-        /// scope unchanged.
+        /// scope unchanged. Client code and secret are the settings ClientCode and ClientSecret of
+        /// GetCaliTaskID.ini, beside the account the uploads log in with.
         /// </summary>
         private bool GetMesToken(out string token)
         {
             token = "";
             try
             {
-                string client_code = "YOUR_CLIENT_CODE";
+                string client_code = CaliRTData_Upload.ReadIni_GetCaliTaskID("ClientCode", "YOUR_CLIENT_CODE");
                 string scope = "xy.service.api";
-                string strSecret = "YOUR_CLIENT_SECRET";
+                string strSecret = CaliRTData_Upload.ReadIni_GetCaliTaskID("ClientSecret", "YOUR_CLIENT_SECRET");
 
                 string sforSign = client_code + string.Join(",", scope) + strSecret;
 
