@@ -67,6 +67,28 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void FormNameFromBarcodeIndexFailsWhenNoTestRecordCarriesTheIndex()
+        {
+            string name = UniqueName();
+            var cfg = new AutoLine.AutoLineSysConfig { OneZwjSomeFix = false, PlcCount = 1, FixCountEachPlc = 1, DevCountEachFixture = 1 };
+            cfg.ListFixtureConfig.Add(new AutoLine.FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = 1, Index = 0 });
+            AutoLine.AutoLineSysConfig.SaveConfig(cfg, name);
+            var line = new AutoLine.AutoLine(name, new SysConfigParam());
+            typeof(AutoLine.AutoLine).GetField("_client", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(line, new Network.Client("127.0.0.1:8001", null, Common.Version.ClientVersion.V513, false));
+            line.WriteIni("PLC", "TestNameSerial3", "F" + name);
+            line.WriteIni("PLC", "FixIDSerial3", "1");
+            var fix = line.ListFixStatus[0];
+            fix.ResendInfoTask.IsRensend = true;
+            fix.ResendInfoTask.BarcodeSrc = 3;
+            string strFormName = string.Empty;
+            int nFixID = 0;
+
+            Assert.False(line.GetFormNameFromBarIndex(fix, ref strFormName, ref nFixID));
+            Assert.Equal(string.Empty, strFormName);
+        }
+
+        [Fact]
         public void ModbusCrcOfReadHoldingRegisterFrame()
         {
             // 01 03 00 00 00 01 -> CRC 0x0A84, sent low byte first

@@ -696,8 +696,8 @@ namespace AutoLine
                     SendTip(fix.FixtureID, Common.Log.Leaver.TCC, Resource.getFixIDFailed);
                     return false;
                 }
-                // If the database check fails, a tip is sent but the method still returns true
-                // with str left unchanged. Callers then build a path from an empty form name.
+                // If the database check fails, a tip is sent and the method returns false with
+                // str left unchanged, so callers build no path from an empty form name.
                 if (CheckBarCodeIndex(nFixID, strInfo, nBarcodeIndex))
                 {
                     str = strInfo;
@@ -707,7 +707,7 @@ namespace AutoLine
                 {
                     SendTip(fix.FixtureID, Common.Log.Leaver.TCC, Resource.noBarcodeFix);
                 }
-                return true;
+                return bRet;
             }
             catch (Exception ex)
             {
