@@ -42,6 +42,9 @@ namespace AutoLine
 
                 //包含了夹具数据信息、通道数据信息和采样数据信息
                 Bramedor.BTS.Service.TELLETIA.TestResult FixtData = new Bramedor.BTS.Service.TELLETIA.TestResult();
+                //收到结果应答前 等待开始
+                // Reset before the upload, so a result dispatch sends before the upload returns is kept.
+                GetReslutResp.Reset();
                 //读取活动件扫码枪数据
                 using (new FuncTime("GetFixtureData", 10, true))
                 {
@@ -53,8 +56,6 @@ namespace AutoLine
                 }
                 SendTip(fix.FixtureID, Leaver.I, Resource.uploadFixDataSuccess);
 
-                //收到结果应答前 等待开始
-                GetReslutResp.Reset();
                 using (new FuncTime("AnalysisReslut", 10, true))
                 {
                     int nWaitTime = 0;
