@@ -537,9 +537,9 @@ namespace AutoLine
                     // If the previous tray code is blank, its slots are filled with empty
                     // barcodes, so this tray's barcodes land at the correct offset.
                     GetNullBarCode(ref listBarcode, nBarCodeCount, _config.DicStartInfo[fix.FixtureID].LeftTrayCode);
-                    // Tray codes are joined with '-'. The upload splits on '-' and uses the
-                    // position as the tray index, so the order must match.
-                    fix.TrayCode = fix.TrayCode + "-" + _config.DicStartInfo[fix.FixtureID].RightTrayCode;
+                    // Tray codes are joined with '-', blank ones included. The upload splits on
+                    // '-' and uses the position as the tray index, so the order must match.
+                    fix.TrayCode = _config.DicStartInfo[fix.FixtureID].LeftTrayCode + "-" + _config.DicStartInfo[fix.FixtureID].RightTrayCode;
                     if (!JS_TALBERO_MesInterFace(fix, ref listBarcode, _config.DicStartInfo[fix.FixtureID].RightTrayCode))
                     {
                         return false;
@@ -547,8 +547,11 @@ namespace AutoLine
                 }
                 if (!String.IsNullOrWhiteSpace(_config.DicStartInfo[fix.FixtureID].TrayCode3))
                 {
+                    // Each blank tray since the last scanned one is padded: a joined code is blank
+                    // only when all of its trays are.
+                    GetNullBarCode(ref listBarcode, nBarCodeCount, _config.DicStartInfo[fix.FixtureID].LeftTrayCode + _config.DicStartInfo[fix.FixtureID].RightTrayCode);
                     GetNullBarCode(ref listBarcode, nBarCodeCount, _config.DicStartInfo[fix.FixtureID].RightTrayCode);
-                    fix.TrayCode = fix.TrayCode + "-" + _config.DicStartInfo[fix.FixtureID].TrayCode3;
+                    fix.TrayCode = _config.DicStartInfo[fix.FixtureID].LeftTrayCode + "-" + _config.DicStartInfo[fix.FixtureID].RightTrayCode + "-" + _config.DicStartInfo[fix.FixtureID].TrayCode3;
                     if (!JS_TALBERO_MesInterFace(fix, ref listBarcode, _config.DicStartInfo[fix.FixtureID].TrayCode3))
                     {
                         return false;
@@ -556,8 +559,10 @@ namespace AutoLine
                 }
                 if (!String.IsNullOrWhiteSpace(_config.DicStartInfo[fix.FixtureID].TrayCode4))
                 {
+                    GetNullBarCode(ref listBarcode, nBarCodeCount, _config.DicStartInfo[fix.FixtureID].LeftTrayCode + _config.DicStartInfo[fix.FixtureID].RightTrayCode + _config.DicStartInfo[fix.FixtureID].TrayCode3);
+                    GetNullBarCode(ref listBarcode, nBarCodeCount, _config.DicStartInfo[fix.FixtureID].RightTrayCode + _config.DicStartInfo[fix.FixtureID].TrayCode3);
                     GetNullBarCode(ref listBarcode, nBarCodeCount, _config.DicStartInfo[fix.FixtureID].TrayCode3);
-                    fix.TrayCode = fix.TrayCode + "-" + _config.DicStartInfo[fix.FixtureID].TrayCode4;
+                    fix.TrayCode = _config.DicStartInfo[fix.FixtureID].LeftTrayCode + "-" + _config.DicStartInfo[fix.FixtureID].RightTrayCode + "-" + _config.DicStartInfo[fix.FixtureID].TrayCode3 + "-" + _config.DicStartInfo[fix.FixtureID].TrayCode4;
                     if (!JS_TALBERO_MesInterFace(fix, ref listBarcode, _config.DicStartInfo[fix.FixtureID].TrayCode4))
                     {
                         return false;
