@@ -327,6 +327,7 @@ namespace Network
         /// <returns></returns>
         private bool LoadTempSimFile(SimStepParam simParam, string strPath)
         {
+            StreamReader sr = null;
             try
             {
                 if (simParam == null)
@@ -337,7 +338,7 @@ namespace Network
                 {
                     return false;
                 }
-                StreamReader sr = new StreamReader(strPath, Encoding.UTF8);
+                sr = new StreamReader(strPath, Encoding.UTF8);
                 string strLine = sr.ReadLine();
                 if (strLine == null)
                 {
@@ -419,6 +420,13 @@ namespace Network
             {
                 LogFile.LogErr(string.Format("LoadTempSimFile:{0}", ex.ToString()));
                 return false;
+            }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
             return true;
         }
