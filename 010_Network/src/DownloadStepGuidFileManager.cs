@@ -1255,10 +1255,10 @@ namespace Network
                         List<Nda.NdaFile.GuidFile> listGuidFileTmp = new List<Nda.NdaFile.GuidFile>();
                         foreach (Nda.NdaFile.GuidFile guidItem in this._listGuidFile)
                         {
-                            if (guidItem.T == Nda.NdaFile.GuidFile.Type.STEPCND)
+                            // A STEPCND entry whose download failed keeps Data null and is
+                            // skipped.
+                            if (guidItem.T == Nda.NdaFile.GuidFile.Type.STEPCND && guidItem.Data != null)
                             {
-                                // This assumes Data is filled for every STEPCND entry. An entry
-                                // whose download failed can still have Data set to null here.
                                 int nCndCount = guidItem.Data.Count / 33;     //每个条件长度固定33个字节  H750
                                 int index = 0;
                                 for (int i = 0; i < nCndCount; i++)
