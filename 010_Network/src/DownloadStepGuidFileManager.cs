@@ -777,8 +777,8 @@ namespace Network
                     _listGuidFile[_listDownloadItem[_downloadIndex].Index].Data.AddRange(listBuf.GetRange(0, (int)nLen));
                 }
             }
-            // Every received chunk is also written to the cache. Non-SIM files use
-            // FileMode.Create, so only the last chunk of a multi-chunk file survives on disk.
+            // Every received chunk is also written to the cache. A non-SIM file is created by its
+            // first chunk and later chunks are appended to it.
             SaveGuidFileToDisk(_listDownloadItem[_downloadIndex].GUID, _listDownloadItem[_downloadIndex].T,
     listBuf.GetRange(0, (int)nLen).ToArray());
         }
@@ -1113,7 +1113,8 @@ namespace Network
                 }
                 else
                 {
-                    fsCnd = new FileStream(strPath, FileMode.Create, FileAccess.ReadWrite);
+                    fsCnd = new FileStream(strPath, _listDownloadItem[_downloadIndex].Saved ? FileMode.Append : FileMode.Create, FileAccess.Write);
+                    _listDownloadItem[_downloadIndex].Saved = true;
                     BinaryWriter br = new BinaryWriter(fsCnd);
                     br.Write(data);
                 }
@@ -1345,6 +1346,9 @@ namespace Network
             public int StepID { get; set; }
 
             public StepItem Step { get; set; }
+
+            /// <summary>Set once a chunk of this file has been written to the cache.</summary>
+            public bool Saved { get; set; }
             private byte _indexLen = 0;
             public byte IndexLen
             {
