@@ -1029,11 +1029,11 @@ namespace Network
                                     }
                                     else if (nClearValueUnit == 2 && nRealValueUnit == 1)
                                     {
-                                        fVal = fVal * 1000;
+                                        fVal = fVal / 1000 / 1000;
                                     }
                                     else if (nClearValueUnit == 2 && nRealValueUnit == 0)
                                     {
-                                        fVal = fVal * 1000 * 1000;
+                                        fVal = fVal / 1000;
                                     }
                                     else if (nClearValueUnit == 0 && nRealValueUnit == 1)
                                     {
@@ -1041,11 +1041,11 @@ namespace Network
                                     }
                                     else if (nClearValueUnit == 1 && nRealValueUnit == 2)
                                     {
-                                        fVal = fVal / 1000;
+                                        fVal = fVal * 1000 * 1000;
                                     }
                                     else if (nClearValueUnit == 0 && nRealValueUnit == 2)
                                     {
-                                        fVal = fVal / 1000 / 1000;
+                                        fVal = fVal * 1000;
                                     }
                                 }
                             }
@@ -1085,11 +1085,11 @@ namespace Network
                                     }
                                     else if (nClearValueUnit == 2 && nRealValueUnit == 1)
                                     {
-                                        dVal = dVal * 1000;
+                                        dVal = dVal / 1000 / 1000;
                                     }
                                     else if (nClearValueUnit == 2 && nRealValueUnit == 0)
                                     {
-                                        dVal = dVal * 1000 * 1000;
+                                        dVal = dVal / 1000;
                                     }
                                     else if (nClearValueUnit == 0 && nRealValueUnit == 1)
                                     {
@@ -1097,11 +1097,11 @@ namespace Network
                                     }
                                     else if (nClearValueUnit == 1 && nRealValueUnit == 2)
                                     {
-                                        dVal = dVal / 1000;
+                                        dVal = dVal * 1000 * 1000;
                                     }
                                     else if (nClearValueUnit == 0 && nRealValueUnit == 2)
                                     {
-                                        dVal = dVal / 1000 / 1000;
+                                        dVal = dVal * 1000;
                                     }
                                 }
                             }
