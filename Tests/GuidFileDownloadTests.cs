@@ -62,6 +62,12 @@ namespace BTS.Tests
                                     replies.Add(new PacketGetGuidFileData { GUID = req.GUID, TotalLen = (uint)fileData.Length, Offset = (uint)half, ListData = fileData.Skip(half).ToList() });
                                 }
                             }
+                            else if (Packet.GetCmdExFromData(frame) == PacketGetSimInfo.CMD_GET_SIM_INFO)
+                            {
+                                // one-byte index, time and value fields in micro-ampere, run in milli-ampere
+                                replies.Add(new PacketGetSimInfoResp { IndexLen = 1, TimeLen = 1, ValueLen = 1, ValueUnit = 2, RealValueUnit = 1 });
+                                replies.Add(new PacketGetGuidFileData { TotalLen = (uint)fileData.Length, ListData = fileData.ToList() });
+                            }
                             foreach (Packet p in replies)
                             {
                                 var data = new List<byte>();
@@ -84,11 +90,11 @@ namespace BTS.Tests
             public void DownloadHeartBeat() { }
         }
 
-        static Nda.NdaFile.GuidFile Download(byte[] fileData)
+        static Nda.NdaFile.GuidFile Download(byte[] fileData, Nda.NdaFile.GuidFile.Type t = Nda.NdaFile.GuidFile.Type.STEPSETTING)
         {
             int port = StartServer(fileData);
             var chl = new Channel { SvrIP = "127.0.0.1:" + port };
-            var file = new Nda.NdaFile.GuidFile(Guid.NewGuid(), Nda.NdaFile.GuidFile.Type.STEPSETTING);
+            var file = new Nda.NdaFile.GuidFile(Guid.NewGuid(), t) { SimParam = new SimStepParam() };
             var waiter = new Waiter();
             using (var manager = new DownloadStepGuidFileManager(new List<Nda.NdaFile.GuidFile> { file }, waiter, chl, 0))
             {
@@ -108,10 +114,46 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void ChunkedFileIsCachedWhole()
+        {
+            byte[] content = TProtoExpressionLimit.CreateBuilder().SetExpCode("V>3.6").SetExpCodeName("v1").Build().ToByteArray();
+            var cached = new Nda.NdaFile.GuidFile(Download(content).GUID, Nda.NdaFile.GuidFile.Type.STEPSETTING);
+            using (new DownloadStepGuidFileManager(new List<Nda.NdaFile.GuidFile> { cached }, new Waiter(), new Channel(), 0)) { }
+            Assert.Equal(content, cached.Data.ToArray());
+        }
+
+        [Fact]
         public void FailedFileIsSkippedAndDownloadStillFinishes()
         {
             Nda.NdaFile.GuidFile file = Download(null);
             Assert.Null(file.Data);
+        }
+
+        [Fact]
+        public void FailedConditionFileIsSkippedAndDownloadStillFinishes()
+        {
+            Nda.NdaFile.GuidFile file = Download(null, Nda.NdaFile.GuidFile.Type.STEPCND);
+            Assert.Null(file.Data);
+        }
+
+        [Fact]
+        public void MicroAmpereSimFileIsScaledToMilliAmpere()
+        {
+            Nda.NdaFile.GuidFile file = Download(new byte[] { 0, 1, 5 }, Nda.NdaFile.GuidFile.Type.SIM);
+            Assert.Equal(0.005, ((SimDataItem)Assert.Single(file.SimParam.ListSimData)).ValueData, 6);
+        }
+
+        [Fact]
+        public void CachedSimHeaderIsReleasedAfterLoading()
+        {
+            var file = new Nda.NdaFile.GuidFile(Guid.NewGuid(), Nda.NdaFile.GuidFile.Type.SIM) { SimParam = new SimStepParam() };
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ByteCode", StrChg.BufToStr16(file.GUID.ToByteArray(), false) + ".txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllLines(path, new[] { "0", "0", "1", "1", "1", "a.sim", "0", "legend", "1 5" });
+            using (new DownloadStepGuidFileManager(new List<Nda.NdaFile.GuidFile> { file }, new Waiter(), new Channel(), 0)) { }
+            // a download of the same file recreates it
+            File.Open(path, FileMode.Create, FileAccess.ReadWrite).Close();
+            File.Delete(path);
         }
 
         [Fact]
