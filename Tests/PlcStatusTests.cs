@@ -51,6 +51,17 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void M2auPlusHeatersGetTheirOwnExtraStatuses()
+        {
+            var dev = new Device();
+            var au = PLCStatusM2AUInfo.CreateBuilder().SetConnectStatus(0).AddHotStatus(0).AddHotStatus(0)
+                .SetOtherZwj(2).AddRangeOtherZwjHotStatus(new[] { 1, 2, 3, 4 });   // two statuses per heater
+            Fill("SetPlcStatusM2AU_Plus", dev, ProtocPLCStatus.CreateBuilder().SetPLCStatusM2AU(au).BuildPartial());
+            Assert.Equal(new[] { 1, 2 }, dev.PlcM2AUStatus_Plus.ListHotStatus[0].listStatus);
+            Assert.Equal(new[] { 3, 4 }, dev.PlcM2AUStatus_Plus.ListHotStatus[1].listStatus);
+        }
+
+        [Fact]
         public void ShortingStatusWordsGiveBedAndTrayPerStation()
         {
             var dev = new Device();

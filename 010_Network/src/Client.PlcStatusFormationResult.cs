@@ -147,18 +147,18 @@ namespace Network
                     if (proto.PLCStatusM2AU.OtherZwjHotStatusList.Count > i)
                     {
                         //for循环新状态信息
-                        for (var j = 0; j < proto.PLCStatusM2AU.OtherZwjHotStatusCount; j++)
+                        for (var j = 0; j < proto.PLCStatusM2AU.OtherZwj; j++)
                         {
-                            // Only the first OtherZwj entries are copied, and the rest of the
-                            // incoming status list is skipped.
-                            if (j < proto.PLCStatusM2AU.OtherZwj)
+                            // The incoming list holds OtherZwj entries per heater, one heater after
+                            // another; this heater's entries start at i * OtherZwj.
+                            if (i * proto.PLCStatusM2AU.OtherZwj + j < proto.PLCStatusM2AU.OtherZwjHotStatusCount)
                             {
                                 //如果没有这个新状态插入0
                                 if (dev.PlcM2AUStatus_Plus.ListHotStatus[i].listStatus.Count <= j)
                                     dev.PlcM2AUStatus_Plus.ListHotStatus[i].listStatus.Add(0);
                                 //添加新状态
                                 dev.PlcM2AUStatus_Plus.ListHotStatus[i].listStatus[j] =
-                                    proto.PLCStatusM2AU.OtherZwjHotStatusList[j];
+                                    proto.PLCStatusM2AU.OtherZwjHotStatusList[i * proto.PLCStatusM2AU.OtherZwj + j];
                             }
                         }
                     }
