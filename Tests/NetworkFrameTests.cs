@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Network;
 using SELNEVEX;
 using Xunit;
@@ -121,6 +122,32 @@ namespace BTS.Tests
             buf[buf.Count - 3] ^= 0x01;
             Assert.Equal(-5, Packet.CheckPacket(buf));
             Assert.True(new PacketLogin().Decode(buf.ToArray()) < 0);
+        }
+
+        /// <summary>Starting one step list per channel twice leaves each channel's encoded condition buffers as after the first start.</summary>
+        [Fact]
+        public void PerChannelStartSentTwiceKeepsConditionBuffers()
+        {
+            var client = new Client("127.0.0.1:1", null, Common.Version.ClientVersion.V513, false);
+            var dev = new Common.Device { DevType = Common.DevType.type.BTS83, DevID = 1, TempMap = new Common.TempBoxMap() };
+            var dicDev = (Dictionary<uint, Common.Device>)typeof(Client).GetField("_dicDev", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+            dicDev[Common.ValueValidate.MakeDevUid((byte)dev.DevType, 1)] = dev;
+            var chls = new List<Common.Channel>();
+            var stepList = new List<Common.StepDefine>();
+            for (int c = 1; c <= 2; c++)
+            {
+                chls.Add(new Common.Channel { DevType = dev.DevType, DevID = 1, UnitID = 1, ChlID = c });
+                var step = new Common.Step();
+                step.ListStep.Add(new Common.StepItem());
+                var def = new Common.StepDefine { DevType = (byte)dev.DevType, DevID = 1, UnitID = 1, ChlID = c, ChlStep = step };
+                def.SetChlInfo();
+                stepList.Add(def);
+            }
+            stepList[0].ChlStep.ListStep[0].ListEncodeCndBuf.Add("cnd");   // the first program's encoded condition
+            var send = typeof(Client).GetMethod("SendStart83", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int n = 0; n < 2; n++)
+                send.Invoke(client, new object[] { chls, stepList[0].ChlStep, new List<Common.BarcodeDefine>(), stepList, null, false });
+            Assert.Equal(new object[] { "cnd" }, stepList[1].ChlStep.ListStep[0].ListEncodeCndBuf);
         }
 
         /// <summary>The start reply lists each channel that did not start after the count (channel, status).</summary>

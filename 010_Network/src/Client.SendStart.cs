@@ -559,6 +559,7 @@ namespace Network
                                 {
                                     for (int i = 0; i < Math.Min(tempStep.ListStep.Count, stepList[sameIndex].ChlStep.ListStep.Count); ++i)
                                     {
+                                        stepList[sameIndex].ChlStep.ListStep[i].ListEncodeCndBuf.Clear();
                                         stepList[sameIndex].ChlStep.ListStep[i].ListEncodeCndBuf.AddRange(tempStep.ListStep[i].ListEncodeCndBuf);
                                         for (int j = 0; j < 5; ++j)
                                             stepList[sameIndex].ChlStep.ListStep[i].AllEncodeCndMap[j] = tempStep.ListStep[i].AllEncodeCndMap[j];

@@ -587,14 +587,15 @@ namespace Network
                                     {
                                         chlStep.Limit.Is10000Accuracy = bIs10000Accuracy;
                                     }
-                                    // Encoded condition buffers of the first program found are
-                                    // appended to each later program's matching steps, only as far
+                                    // Encoded condition buffers of the first program found replace
+                                    // those of each later program's matching steps, only as far
                                     // as both step lists reach. This changes the caller's step
-                                    // objects, so they grow again if the same list is sent twice.
+                                    // objects, but sending the same list again gives the same buffers.
                                     if (defS != null)
                                     {
                                         for (int i = 0; i < Math.Min(defS.ListStep.Count, stepList[nIndex].ChlStep.ListStep.Count); i++)
                                         {
+                                            stepList[nIndex].ChlStep.ListStep[i].ListEncodeCndBuf.Clear();
                                             stepList[nIndex].ChlStep.ListStep[i].ListEncodeCndBuf.AddRange(defS.ListStep[i].ListEncodeCndBuf);
                                         }
                                     }
