@@ -110,6 +110,27 @@ namespace BTS.Tests
             }
         }
 
+        /// <summary>A pipe request written in two parts, cut inside a character, is read as one request.</summary>
+        [Fact]
+        public void Pipe_request_split_across_reads_is_read_whole()
+        {
+            string name = "BtsApiTest" + Guid.NewGuid().ToString("N");
+            string req = "<?xml version=\"1.0\" encoding=\"UTF-8\" ?><bts version=\"1.0\"><cmd>connect</cmd><user>\u4e2d</user></bts>";
+            byte[] bytes = Encoding.UTF8.GetBytes(req);
+            int cut = Array.IndexOf(bytes, (byte)0xE4) + 1;   // after the first byte of the character
+            using (var server = new System.IO.Pipes.NamedPipeServerStream(name, System.IO.Pipes.PipeDirection.InOut, 1))
+            using (var client = new System.IO.Pipes.NamedPipeClientStream(".", name, System.IO.Pipes.PipeDirection.InOut))
+            {
+                client.Connect(5000);
+                server.WaitForConnection();
+                client.Write(bytes, 0, cut);
+                client.Flush();
+                var rest = System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(300); client.Write(bytes, cut, bytes.Length - cut); });
+                Assert.Equal(req, new PipeAPI.PipeApiManager.StreamString(server).ReadString());
+                rest.Wait();
+            }
+        }
+
         [Fact]
         public void A_getdevinfo_and_getchlstatus_over_tcp_are_answered_from_the_servers_devices_and_channels()
         {

@@ -209,8 +209,16 @@ namespace BTS.PipeAPI
 
             public string ReadString()
             {
-                int len = ioStream.Read(_inBuffer, 0, 409600);
-                return streamEncoding.GetString(_inBuffer, 0, len);
+                // A long request comes in several reads: its bytes are gathered up to the end of the
+                // "bts" root and decoded once, so a character split between two reads stays whole.
+                MemoryStream msg = new MemoryStream();
+                int len;
+                do
+                {
+                    len = ioStream.Read(_inBuffer, 0, 409600);
+                    msg.Write(_inBuffer, 0, len);
+                } while (len > 0 && !streamEncoding.GetString(msg.ToArray()).TrimEnd().EndsWith("</bts>"));
+                return streamEncoding.GetString(msg.ToArray());
             }
 
             public int WriteString(string outString)
