@@ -89,6 +89,19 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void BackupDirClosedWithoutOkKeepsTheStoredEntries()
+        {
+            BackupParam param = new BackupParam();
+            param.BackupFileInfos.Add(new BackupFileInfo { Path = "/a", FileType = BackupParam.FileType.CSV });
+            using (AddBackupDirWnd wnd = new AddBackupDirWnd { BackupParam = param, SysConfigParam = new SysConfigParam() })
+            {
+                wnd.Show();
+                wnd.Close();
+                Assert.Equal(new[] { "/a" }, param.BackupFileInfos.Select(p => p.Path));
+            }
+        }
+
+        [Fact]
         public void AuxMapClosedWithYesToSaveHandsBackTheMappedRows()
         {
             AuxChlMap row = new AuxChlMap { MidNuid_Main = 5 };

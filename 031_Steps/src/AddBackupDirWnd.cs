@@ -36,6 +36,12 @@ namespace Steps
 
         private BackupParam _backupParam;
 
+        /// <summary>
+        /// The per-folder entries as they stood when the dialog loaded; a close without OK puts
+        /// them back.
+        /// </summary>
+        private List<BackupFileInfo> _loadedBackupFileInfos;
+
         private SysConfigParam _sysConfig;
 
         /// <summary>
@@ -353,14 +359,14 @@ namespace Steps
         }
 
         /// <summary>
-        /// Closing without OK, including Cancel and the title-bar close, replaces the list with an
-        /// empty one. This drops entries added by report-settings clicks during this session.
+        /// Closing without OK, including Cancel and the title-bar close, puts back the list as it
+        /// was loaded. This drops entries added by report-settings clicks during this session.
         /// </summary>
         private void AddBackupDirWnd_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this._backupParam.BackupFileInfos != null && !this._btnOkClick)
             {
-                this._backupParam.BackupFileInfos = new List<BackupFileInfo>();
+                this._backupParam.BackupFileInfos = this._loadedBackupFileInfos ?? new List<BackupFileInfo>();
             }
         }
 
@@ -474,6 +480,7 @@ namespace Steps
                 {
                     this._backupParam.BackupFileInfos = new List<BackupFileInfo>();
                 }
+                this._loadedBackupFileInfos = new List<BackupFileInfo>(this._backupParam.BackupFileInfos);
                 if (this._backupParam.BackupFileInfos.Count > 0)
                 {
                     // Stored NDA entries whose Path holds several ";"-separated folders are split
