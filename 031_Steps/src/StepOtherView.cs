@@ -611,10 +611,9 @@ namespace Steps
                     {
                         BmsTriggerSendSignalWnd triggerSignalWnd = new BmsTriggerSendSignalWnd();
                         triggerSignalWnd.EditType = Common.BmsTriggerSendSignal.SrcType.BmsCondStep;
-                        // This assigns the list itself, not a copy. AddRange therefore appends the
-                        // SMBus items to ListDbcGotoStr on every double-click, and the list keeps
-                        // growing.
-                        triggerSignalWnd.listGotoSignal = ListDbcGotoStr;
+                        // A copy of the DBC list, so AddRange does not append the SMBus items to
+                        // ListDbcGotoStr itself on every double-click.
+                        triggerSignalWnd.listGotoSignal = new List<string>(ListDbcGotoStr);
                         triggerSignalWnd.listGotoSignal.AddRange(ListSmbusGotoStr);
                         triggerSignalWnd.EnableEdit = EnableEdit;
                         triggerSignalWnd.BmsSendSignal = row.Cells[colIfCompareValue.Index].Value as Common.BmsTriggerSendSignal;
