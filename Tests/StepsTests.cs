@@ -89,5 +89,30 @@ namespace BTS.Tests
             Assert.Equal(0.0036, double.Parse(item.Limit.limitCurr), 6);
             Assert.Equal("4.2", item.Limit.cutoffVolt);
         }
+
+        [Fact]
+        public void WhcnCheckBeforeTheStartSendsTheOnStationStatus()
+        {
+            using (System.Net.HttpListener listener = new System.Net.HttpListener())
+            {
+                int port = new Random().Next(20000, 40000);
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                string sent = null;
+                System.Threading.Tasks.Task server = System.Threading.Tasks.Task.Run(() =>
+                {
+                    System.Net.HttpListenerContext ctx = listener.GetContext();
+                    sent = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                    byte[] body = Encoding.UTF8.GetBytes("{\"code\":200}");
+                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                    ctx.Response.Close();
+                });
+                Channel chl = new Channel { Dev = new Device(), Barcode = "B1" };
+                Assert.True(new WHCN_BarcodeCheck().Check_WHCN_New(new List<Channel> { chl }, new Step { Remark = "BT1$item" }, "http://127.0.0.1:" + port + "/"));
+                server.Wait(5000);
+                // status 0 is started, 1 on station: before the start the channel is on station
+                Assert.Contains("\"status\":\"1\"", sent);
+            }
+        }
     }
 }

@@ -198,8 +198,8 @@ namespace Steps
                     whcn_Data.btsCreator = step.Creator;//工步创建人
                     if (isStartSuccess)
                     {
-                        // After start this sends "1"; before start it keeps the default "0".
-                        whcn_Data.status = "1";
+                        // After start this sends "0"; before start it keeps the default "1".
+                        whcn_Data.status = "0";
                     }
                     //whcn_Data.status 0-已启动 1-已上工位
                     whcn_Inputs.RequestInfo.data.Add(whcn_Data);
@@ -398,7 +398,7 @@ namespace Steps
             public string deviceId { get; set; }//通道设备guid
             public string channelNo { get; set; }//通道号：单元号号-通道号
             public string btsCreator { get; set; }//工步创建人
-            public string status { get; set; } = "0";//0-已启动 1-已上工位
+            public string status { get; set; } = "1";//0-已启动 1-已上工位
         }
     }
     #endregion
