@@ -96,5 +96,21 @@ namespace Tests
             Assert.Equal("DBC2", new CurverLineItem { ParamType = AxisType.Dbc1 + 1 }.YLabel);
             Assert.Equal("SMBUS2", new CurverLineItem { ParamType = AxisType.Smbus1 + 1 }.YLabel);
         }
+
+        [Fact]
+        public void ALineWithDotsKeepsItsModeAndDotsThroughSerialization()
+        {
+            ValmeDex.Line line = new ValmeDex.Line { CurveTypee = ValmeDex.Line.CurveType.LineDot, DotTypee = ValmeDex.Line.DotType.Star, DotSize = 9, DotColor = Color.Green, DotAlpha = 100 };
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                f.Serialize(ms, line);
+                ms.Position = 0;
+                ValmeDex.Line back = (ValmeDex.Line)f.Deserialize(ms);
+                Assert.Equal(ValmeDex.Line.CurveType.LineDot, back.CurveTypee);
+                Assert.Equal(ValmeDex.Line.DotType.Star, back.DotTypee);
+                Assert.Equal(new object[] { 9, Color.Green, 100 }, new object[] { back.DotSize, back.DotColor, back.DotAlpha });
+            }
+        }
     }
 }

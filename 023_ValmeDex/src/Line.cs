@@ -42,7 +42,7 @@ namespace ValmeDex
         /// <summary>
         /// Current schema value that defines the version of the serialized file
         /// </summary>
-        public const int schema = 14;
+        public const int schema = 15;
 
         /// <summary>
         /// type of curve display
@@ -310,6 +310,17 @@ namespace ValmeDex
             // it would throw. Those files keep the field's default of false.
             if (sch >= 13)
                 _isOptimizedDraw = info.GetBoolean("isOptimizedDraw");
+
+            // Files written with schema 14 or older have no curve type or dot entries; those files
+            // keep the fields' defaults.
+            if (sch >= 15)
+            {
+                _curveType = (CurveType)info.GetValue("curveType", typeof(CurveType));
+                _dotType = (DotType)info.GetValue("dotType", typeof(DotType));
+                _dotSize = info.GetInt32("dotSize");
+                _dotColor = (Color)info.GetValue("dotColor", typeof(Color));
+                _dotAlpha = info.GetInt32("dotAlpha");
+            }
         }
 
         /// <summary>
@@ -329,6 +340,11 @@ namespace ValmeDex
             // deserializing constructor with "sch >= new value".
             info.AddValue("schema", schema);
             info.AddValue("isOptimizedDraw", _isOptimizedDraw);
+            info.AddValue("curveType", _curveType);
+            info.AddValue("dotType", _dotType);
+            info.AddValue("dotSize", _dotSize);
+            info.AddValue("dotColor", _dotColor);
+            info.AddValue("dotAlpha", _dotAlpha);
         }
         #endregion
 
