@@ -112,6 +112,25 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void Hx4DcrDefaults_GiveOneEntryForEachOfTheFourFloors()
+        {
+            try
+            {
+                using (ConfigWnd wnd = new ConfigWnd(null, new SysConfigParam()))
+                {
+                    typeof(ConfigWnd).GetMethod("SetDefaultHX4_DCRConfig", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { new SystemSet() });
+                }
+                var fixtures = AutoLine.AutoLineSysConfig.LoadConfig("HX4_DCR").ListFixtureConfig;
+                Assert.Equal(new[] { 0, 1, 2, 3 }, fixtures.Select(f => f.Index));
+            }
+            finally
+            {
+                foreach (string f in new[] { "HX4_DCRAutoLineSysConfig.iconf", "HX4_DCRPlcDisplay.config" })
+                    File.Delete(Path.Combine(Common.BTS.ConfigDir(), f));
+            }
+        }
+
+        [Fact]
         public void AutoLineStartMode_DecidesTheWindow()
         {
             Assert.False(SystemSet.IsAutoLineStartMode(SystemSet.StartMode.NOT_SET_START_MODE));

@@ -396,6 +396,20 @@ namespace BTS
             if (string.IsNullOrWhiteSpace(_autoLineCfg.TrayIDAndRetestPath))
                 _autoLineCfg.TrayIDAndRetestPath = @"D:\ScanBarcode";
 
+            //具体配置写入
+            // One unit of 4 channels gives Index 0-3 in fixture 1, matching FloorCountEachFix 4.
+            for (int chlIdx = 0; chlIdx < 4; chlIdx++)//4个通道
+            {
+                AutoLine.FixtureConfig ftCfg = new AutoLine.FixtureConfig();
+                ftCfg.DevID = 0;
+                ftCfg.UnitID = 1;
+                ftCfg.ChlID = chlIdx + 1;
+                ftCfg.Remark = (chlIdx + 1).ToString();
+                ftCfg.Index = chlIdx; //索引从0开始
+                ftCfg.FixID = 1;
+                _autoLineCfg.ListFixtureConfig.Add(ftCfg);
+            }
+
             //保存配置
             AutoLine.AutoLineSysConfig.SaveConfig(_autoLineCfg, "HX4_DCR");
 
