@@ -81,5 +81,23 @@ namespace BTS.Tests
             bool finished = false;
             WaitFor(() => Common.MySql.CheckFinish(chl, _server.Dev((byte)Plus, 1).Chl(2).TestID, "", "", ref err, ref path, ref finished), "the protected test's data judged complete");
         }
+
+        [Fact]
+        public void NF_report_opens_the_current_test_s_file_when_the_selected_channel_carries_an_old_test_id()
+        {
+            SimDevice dev = _server.Dev((byte)Plus, 1);
+            SimChannel sim = dev.Chl(3);
+            sim.TestID = _server.NewTestID();
+            _server.Recorder.Begin(dev, sim, Guid.NewGuid(), new TestInfo());
+            var old = new Channel { SvrIP = "127.0.0.1", DevType = Plus, DevID = 1, UnitID = 0, ChlID = 3, TestID = 1 };
+            using (var report = new BTS.CurrentView.NFReport(new SysConfigParam()) { ListChl = new List<Channel> { old } })
+            {
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                typeof(BTS.CurrentView.NFReport).GetMethod("GetAllNdcFile", flags).Invoke(report, null);
+                var files = (Dictionary<Channel, Common.Nda.IBTSFile>)typeof(BTS.CurrentView.NFReport).GetField("_dicChl2Ndc", flags).GetValue(report);
+                Assert.Equal(sim.TestID, Assert.Single(files.Keys).TestID);
+                foreach (var f in files.Values) ((Common.Ndc.NdcFile)f).CloseFile();
+            }
+        }
     }
 }

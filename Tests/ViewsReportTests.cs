@@ -84,6 +84,17 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void StandardDeviationOfASingleChannelIsZeroNotNaN()
+        {
+            using (var report = new CurrentView.NFReport(new SysConfigParam()))
+            {
+                MethodInfo std = typeof(CurrentView.NFReport).GetMethod("CalculateStandardDeviation", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(0.0, std.Invoke(report, new object[] { new[] { 3.5 } }));
+                Assert.Equal(2.0, std.Invoke(report, new object[] { new[] { 2.0, 4.0, 6.0 } }));
+            }
+        }
+
+        [Fact]
         public void PointCountRoundsHalfAwayAndLeavesUnusableInputAlone()
         {
             BtsExcel excel = new BtsExcel();

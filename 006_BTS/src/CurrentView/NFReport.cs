@@ -1177,13 +1177,13 @@ namespace BTS.CurrentView
 
         /// <summary>
         /// This is the sample standard deviation, dividing by n − 1. For 2, 4 and 6: the average is
-        /// 4, squared deviations sum to 8, 8 / 2 = 4, and the result is 2. An empty sequence
-        /// returns 0.
+        /// 4, squared deviations sum to 8, 8 / 2 = 4, and the result is 2. A sequence of fewer
+        /// than two values returns 0.
         /// </summary>
         private double CalculateStandardDeviation(IEnumerable<double> values)
         {
             double ret = 0;
-            if (values.Any())
+            if (values.Count() > 1)
             {
                 //Compute the Average
                 double avg = values.Average();
@@ -1458,11 +1458,11 @@ namespace BTS.CurrentView
                     if (chlTemp.TestID != 0)
                     {
                         NdcFile newNdcFile = new NdcFile();
-                        newNdcFile.FilePathMain = Common.MySql.GetNdcPath(item, item.TestID);
+                        newNdcFile.FilePathMain = Common.MySql.GetNdcPath(item, chlTemp.TestID);
                         if (!newNdcFile.OpenFile(true))
                         {
                             newNdcFile.CloseFile();
-                            LogFile.LogErr(string.Format("{0}_{1}打开NDC文件失败", item.ToString(), item.TestID));
+                            LogFile.LogErr(string.Format("{0}_{1}打开NDC文件失败", item.ToString(), chlTemp.TestID));
                             continue;
                         }
                         // The key is the fresh copy, not the caller's Channel object.
