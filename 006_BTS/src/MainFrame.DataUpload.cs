@@ -345,6 +345,7 @@ namespace BTS
 
                         }
                     }
+                    ndc.CloseFile();
                 }
             }
             catch (Exception ex)
