@@ -855,6 +855,7 @@ namespace BTS
                             SendTestData(strMessage);
                         }
                     }
+                    _ndcFile.CloseFile();
                 }
             }
             catch (Exception ex)
