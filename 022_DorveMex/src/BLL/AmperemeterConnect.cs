@@ -501,6 +501,10 @@ namespace DorveMex.BLL
         /// Connect and Stop write it.
         /// </summary>
         volatile bool is_serial_closing = true;
+        /// <summary>
+        /// Received bytes not yet decoded: the start of a reply whose rest has not arrived.
+        /// </summary>
+        List<byte> _recvBuffer = new List<byte>();
 
         /// <summary>
         /// 串口接收事件
@@ -512,15 +516,32 @@ namespace DorveMex.BLL
             {
                 if (serialPort.IsOpen == true)
                 {
-                    // Reads only what is buffered now. A reply split across two events fails the
-                    // length or header test and is dropped.
+                    // Reads what is buffered now and adds it to the bytes kept from earlier events,
+                    // so a reply split across two events is decoded once it is whole.
                     byte[] data = new byte[serialPort.BytesToRead];
                     serialPort.Read(data, 0, serialPort.BytesToRead);
-                    // A current reply is at least 16 bytes with 0xA2 at index 3. Other replies are
-                    // read and discarded.
-                    if (data.Length >= 16 && data[3] == 0xA2)
+                    lock (_recvBuffer)
                     {
-                        _dActualCurrValue = DecodeReadCurrRes(data);
+                        _recvBuffer.AddRange(data);
+                        // A current reply is 16 bytes with 0xA2 at index 3. Bytes before such a
+                        // start, other replies among them, are discarded.
+                        while (_recvBuffer.Count >= 4)
+                        {
+                            if (_recvBuffer[3] != 0xA2)
+                            {
+                                _recvBuffer.RemoveAt(0);
+                            }
+                            else if (_recvBuffer.Count >= 16)
+                            {
+                                data = _recvBuffer.GetRange(0, 16).ToArray();
+                                _recvBuffer.RemoveRange(0, 16);
+                                _dActualCurrValue = DecodeReadCurrRes(data);
+                            }
+                            else
+                            {
+                                break;
+                            }
+                        }
                     }
                 }
             }
