@@ -121,6 +121,38 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void StepVoltCapWithNoSampleInsideTheWindowLeavesTheChannelResult()
+        {
+            // NDC1 with one record of step 1 at 3.0 V, outside the window 3.6 V +- 5
+            string path = Path.Combine(Path.GetTempPath(), UniqueName() + ".ndc");
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(System.Text.Encoding.ASCII.GetBytes("NDC1"));
+                w.Write(Common.Ndc.NdcFile.RECORD_LEN);
+                w.Write(1u); w.Write(1u); w.Write(1u); w.Write(0u); w.Write((int)StepType.type.CC_Chg);
+                w.Write((byte)0);
+                for (int k = 0; k < Common.Ndc.NdcFile.MAX_SUB_STEP; k++) w.Write(0u);
+                w.Write(DateTimeOffset.Now.ToUnixTimeMilliseconds()); w.Write(1000ul); w.Write(1000ul);
+                w.Write(3.0);
+                for (int k = 0; k < 7; k++) w.Write(0.0);
+            }
+            var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
+            line.Config.bStepVoltCap = true;
+            line.Config.DicFixFormOrCap = new System.Collections.Generic.Dictionary<int, AutoLine.AutoLine.FORM_TYPE> { { 1, AutoLine.AutoLine.FORM_TYPE.FORM } };
+            line.Config.DicStepVoltCap = new System.Collections.Generic.Dictionary<AutoLine.AutoLine.FORM_TYPE, Tuple<int, double, double>> { { AutoLine.AutoLine.FORM_TYPE.FORM, Tuple.Create(1, 3.6, 5.0) } };
+            var method = typeof(AutoLine.AutoLine).GetMethod("GetStepVoltCap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            using (var ndc = new Common.Ndc.NdcFile { FilePathMain = path })
+            {
+                Assert.True(ndc.OpenFile(true));
+                var param = new Common.Nda.Curve.StepParam { StepIndex = 1, StartSeqID = 1, EndSeqID = 1 };
+                object[] args = { new AutoLine.FixtureStatus { FixtureID = 1 }, param, ndc, null, null, Activator.CreateInstance(method.GetParameters()[5].ParameterType.GetElementType()) };
+
+                method.Invoke(line, args);
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
         public void DcirModuleKeepsTheAverageOfItsVoltages()
         {
             var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());

@@ -339,13 +339,16 @@ namespace AutoLine
                         }
                     }
                     // Picks the sample whose voltage is nearest the configured target and reports
-                    // its accumulated capacity. First() throws when no sample fell inside the
-                    // window; the caller's catch then fails the whole upload.
-                    chlresult.StopCap = (int)listVoltCap.OrderBy(p => Math.Abs(p.Item1 - dVolt)).First().Item2;
-                    chlresult.V1 = param.StepIndex;
-                    // This is the voltage of that same nearest sample, not a current. Ties keep
-                    // the first in sequence order because OrderBy is a stable sort.
-                    chlresult.StopCurrent = (int)listVoltCap.OrderBy(p => Math.Abs(p.Item1 - dVolt)).First().Item1;
+                    // its accumulated capacity. When no sample fell inside the window, the channel
+                    // result is left as it is.
+                    if (listVoltCap.Count > 0)
+                    {
+                        chlresult.StopCap = (int)listVoltCap.OrderBy(p => Math.Abs(p.Item1 - dVolt)).First().Item2;
+                        chlresult.V1 = param.StepIndex;
+                        // This is the voltage of that same nearest sample, not a current. Ties keep
+                        // the first in sequence order because OrderBy is a stable sort.
+                        chlresult.StopCurrent = (int)listVoltCap.OrderBy(p => Math.Abs(p.Item1 - dVolt)).First().Item1;
+                    }
                 }
             }
 
