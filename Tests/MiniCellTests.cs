@@ -160,5 +160,16 @@ namespace BTS.Tests
             Assert.Equal(form, config.DicFixFormOrCap[2]);
             Assert.Equal(cap, config.DicFixFormOrCap[3]);
         }
+
+        [Fact]
+        public void FireAlarmPageSaveFailsOnAnEmptyNumberBox()
+        {
+            using (var page = new MiniCell352.Config.AutoLineConfigFireAlarm())
+            {
+                page.SysConfig = new global::AutoLine.AutoLineSysConfig();
+                page.Controls.Find("txtPCNo", true)[0].Text = "";
+                Assert.Throws<FormatException>(() => page.GetConfig());
+            }
+        }
     }
 }

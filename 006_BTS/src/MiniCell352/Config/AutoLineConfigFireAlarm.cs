@@ -133,7 +133,7 @@ namespace BTS.MiniCell352.Config
         public override void GetConfig()
         {
             // _loading stays true while the controls are read, so handlers that check it can tell
-            // this pass from user edits. It is reset after the catch, so it clears even when a
+            // this pass from user edits. It is reset in the finally, so it clears even when a
             // conversion throws.
             _loading = true;
             try
@@ -169,8 +169,8 @@ namespace BTS.MiniCell352.Config
                 _sysConfig.FireAlarmIsDetailsLog = ckbDetailsLog.Checked;
                 _sysConfig.FireAlarmIsAutoSpray = ckbAutoSpray.Checked;
                 // Convert.ToByte throws above 255 or on non-numeric text. txtModbusAddr limits
-                // input to 0..255. Any throw in this block is logged, and every field after it
-                // keeps its old value, so the save can be partial.
+                // input to 0..255. Any throw in this block is logged and passed on, so the caller
+                // reports the save as failed.
                 _sysConfig.FireAlarmModbusAddr = Convert.ToByte(txtModbusAddr.Text);
                 _sysConfig.FireAlarmPCNo = Convert.ToInt32(txtPCNo.Text);
                 _sysConfig.FireAlarmLineNo = Convert.ToInt32(txtLineNo.Text);
@@ -251,8 +251,12 @@ namespace BTS.MiniCell352.Config
             catch (Exception ex)
             {
                 LogFile.LogErr("AutoLineConfigFireAlarm GetConfig Exception" + ex.ToString());
+                throw;
             }
-            _loading = false;
+            finally
+            {
+                _loading = false;
+            }
         }
 
         public override void SetConfig()
