@@ -171,5 +171,39 @@ namespace BTS.Tests
                 Assert.Throws<FormatException>(() => page.GetConfig());
             }
         }
+
+        [Fact]
+        public void LockDataSamplesStayBufferedWhenTheirCsvCannotBeWritten()
+        {
+            var mini = (MiniCell352.MiniCell)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MiniCell352.MiniCell));
+            GC.SuppressFinalize(mini);
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            string dir = Path.Combine(Path.GetTempPath(), "btscsv" + Guid.NewGuid().ToString("N"));
+            var line = new global::AutoLine.AutoLine("T" + Guid.NewGuid().ToString("N").Substring(0, 8), new SysConfigParam());
+            line.Config.lecds_StoreDirectory = dir;
+            line.Config.lecds_FileIntervalDays = 1;
+            // a folder in place of the csv file makes the write fail
+            Directory.CreateDirectory(Path.Combine(dir, DateTime.Now.ToString("yyyyMMdd"), "lockdata_R1.csv"));
+            Type dataType = typeof(MiniCell352.MiniCell).GetNestedType("RealTimeData", BindingFlags.NonPublic);
+            Type listType = typeof(System.Collections.Generic.List<>).MakeGenericType(dataType);
+            var buffer = (System.Collections.IList)Activator.CreateInstance(listType);
+            object sample = Activator.CreateInstance(dataType, true);
+            dataType.GetProperty("Resources").SetValue(sample, "R1");
+            buffer.Add(sample);
+            typeof(MiniCell352.MiniCell).GetField("_autoLine", flags).SetValue(mini, line);
+            typeof(MiniCell352.MiniCell).GetField("lockRealTimeData", flags).SetValue(mini, new object());
+            typeof(MiniCell352.MiniCell).GetField("_listRealTimeData", flags).SetValue(mini, buffer);
+            typeof(MiniCell352.MiniCell).GetField("_listDisengageSampleData", flags).SetValue(mini, Activator.CreateInstance(listType));
+            typeof(MiniCell352.MiniCell).GetField("_listBeforeStartSampleData", flags).SetValue(mini, Activator.CreateInstance(listType));
+            try
+            {
+                typeof(MiniCell352.MiniCell).GetMethod("UpdateRealTimeDataTocsv", flags).Invoke(mini, null);
+                Assert.Equal(1, buffer.Count);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -36,6 +36,7 @@ namespace BTS.MiniCell352
                 {
                     lock (lockRealTimeData)
                     {
+                    List<RealTimeData> listUnsaved = new List<RealTimeData>();
                     foreach (var no in _listRealTimeData.GroupBy(f => f.Resources).Select(newtable => newtable))        //将数据按照资源号分组
                     {
                         //查找创建文件文件名时间
@@ -96,10 +97,14 @@ namespace BTS.MiniCell352
                         listRealTime.AddRange(no);
                         //导出所有电压电流数据
                         ExportRealTimeDataCsv(listRealTime, path);
+                        // A failed write leaves the copy full; those samples go back into the buffer
+                        // after the Clear below and are written with the next pass.
+                        listUnsaved.AddRange(listRealTime);
                     }
                     // The buffer is enumerated and cleared under the same lock, so no row can be
                     // added by another thread between the GroupBy and this Clear.
                         _listRealTimeData.Clear();
+                        _listRealTimeData.AddRange(listUnsaved);
                     }
                 }
 
@@ -107,6 +112,7 @@ namespace BTS.MiniCell352
                 {
                     lock (lockDisengageSampleData)
                     {
+                    List<RealTimeData> listUnsaved = new List<RealTimeData>();
                     foreach (var no in _listDisengageSampleData.GroupBy(f => f.Resources).Select(newtable => newtable))        //将数据按照资源号分组
                     {
                         //查找创建文件文件名时间
@@ -148,10 +154,12 @@ namespace BTS.MiniCell352
                         listRealTime.AddRange(no);
                         //导出所有电压电流数据
                         ExportRealTimeDataCsv(listRealTime, path);
+                        listUnsaved.AddRange(listRealTime);
                     }
                     // As with the real-time buffer, the buffer is enumerated and cleared under
                     // the same lock, so no row appended meanwhile is lost by this Clear.
                         _listDisengageSampleData.Clear();
+                        _listDisengageSampleData.AddRange(listUnsaved);
                     }
                 }
 
@@ -160,6 +168,7 @@ namespace BTS.MiniCell352
                 {
                     lock (lockBeforeStartSampleData)
                     {
+                    List<RealTimeData> listUnsaved = new List<RealTimeData>();
                     foreach (var no in _listBeforeStartSampleData.GroupBy(f => f.Resources).Select(newtable => newtable))        //将数据按照资源号分组
                     {
                         //查找创建文件文件名时间
@@ -198,10 +207,12 @@ namespace BTS.MiniCell352
                         listRealTime.AddRange(no);
                         //导出所有电压电流数据
                         ExportRealTimeDataCsv(listRealTime, path);
+                        listUnsaved.AddRange(listRealTime);
                     }
                     // Same clear-after-write pattern; the lock covers both the enumeration and
                     // the Clear.
                         _listBeforeStartSampleData.Clear();
+                        _listBeforeStartSampleData.AddRange(listUnsaved);
                     }
                 }
                 #endregion
