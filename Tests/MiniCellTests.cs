@@ -205,5 +205,26 @@ namespace BTS.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void DcrProcessSwitchedFromFirstToSeqWithoutANumberBuildsNoSeqParameter()
+        {
+            var param = new SysConfigParam();
+            param.sysSet.DicStepV1_DCIR["P"] = "3";
+            using (var page = new MiniCell352.Config.AutoLineConfigDBCDCR())
+            {
+                page.SysConfigParam = param;
+                var grid = (DataGridView)page.Controls.Find("dataGridViewProcessSet", true)[0];
+                grid.Rows.Add("P");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                foreach (string rb in new[] { "rbV1FirstRecord", "rbV1Seq" })
+                {
+                    ((RadioButton)page.Controls.Find(rb, true)[0]).Checked = true;
+                    page.GetType().GetMethod(rb + "_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, null });
+                }
+                page.GetConfig();
+            }
+            Assert.False(param.sysSet.DicProcessV1_DCIR.ContainsKey("P"));
+        }
     }
 }

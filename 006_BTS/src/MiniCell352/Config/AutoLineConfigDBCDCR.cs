@@ -755,7 +755,9 @@ namespace BTS.MiniCell352.Config
                     return;
                 }
 
-                // Seq mode sets only the mode; the number is added once the text box is typed in.
+                // Seq, time and curr modes drop the old mode's number (first and last store 1); the
+                // number is stored again from the mode's text box when it holds one, else once it
+                // is typed in.
                 if (rbV1Seq.Checked)
                 {
                     string processname = dataGridViewProcessSet.Rows[index].Cells[0].Value.ToString();
@@ -768,6 +770,11 @@ namespace BTS.MiniCell352.Config
                         else
                         {
                             SysConfigParam.sysSet.DicProcessV1_type[processname] = DcrCndParam.type.seq;
+                        }
+                        SysConfigParam.sysSet.DicProcessV1_num.Remove(processname);
+                        if (!string.IsNullOrWhiteSpace(txtV1Seq.Text))
+                        {
+                            txtV1Seq_KeyUp(sender, null);
                         }
                     }
                 }
@@ -807,6 +814,11 @@ namespace BTS.MiniCell352.Config
                         {
                             SysConfigParam.sysSet.DicProcessV1_type[processname] = DcrCndParam.type.time;
                         }
+                        SysConfigParam.sysSet.DicProcessV1_num.Remove(processname);
+                        if (!string.IsNullOrWhiteSpace(txtV1Time.Text))
+                        {
+                            txtV1Time_KeyUp(sender, null);
+                        }
                     }
                 }
             }
@@ -844,6 +856,11 @@ namespace BTS.MiniCell352.Config
                         else
                         {
                             SysConfigParam.sysSet.DicProcessV1_type[processname] = DcrCndParam.type.curr;
+                        }
+                        SysConfigParam.sysSet.DicProcessV1_num.Remove(processname);
+                        if (!string.IsNullOrWhiteSpace(txtV1Curr.Text))
+                        {
+                            txtV1Curr_KeyUp(sender, null);
                         }
                     }
                 }
@@ -978,6 +995,11 @@ namespace BTS.MiniCell352.Config
                         {
                             SysConfigParam.sysSet.DicProcessV2_type[processname] = DcrCndParam.type.seq;
                         }
+                        SysConfigParam.sysSet.DicProcessV2_num.Remove(processname);
+                        if (!string.IsNullOrWhiteSpace(txtV2Seq.Text))
+                        {
+                            txtV2Seq_KeyUp(sender, null);
+                        }
                     }
                 }
             }
@@ -1016,6 +1038,11 @@ namespace BTS.MiniCell352.Config
                         {
                             SysConfigParam.sysSet.DicProcessV2_type[processname] = DcrCndParam.type.time;
                         }
+                        SysConfigParam.sysSet.DicProcessV2_num.Remove(processname);
+                        if (!string.IsNullOrWhiteSpace(txtV2Time.Text))
+                        {
+                            txtV2Time_KeyUp(sender, null);
+                        }
                     }
                 }
             }
@@ -1053,6 +1080,11 @@ namespace BTS.MiniCell352.Config
                         else
                         {
                             SysConfigParam.sysSet.DicProcessV2_type[processname] = DcrCndParam.type.curr;
+                        }
+                        SysConfigParam.sysSet.DicProcessV2_num.Remove(processname);
+                        if (!string.IsNullOrWhiteSpace(txtV2Curr.Text))
+                        {
+                            txtV2Curr_KeyUp(sender, null);
                         }
                     }
                 }
