@@ -226,5 +226,23 @@ namespace BTS.Tests
             }
             Assert.False(param.sysSet.DicProcessV1_DCIR.ContainsKey("P"));
         }
+
+        [Fact]
+        public void DcrRangeCheckRejectsNonNumericTextWithAMessage()
+        {
+            using (var page = new MiniCell352.Config.AutoLineConfigJudgResult())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                var grid = (DataGridView)page.Controls.Find("dataGridViewDcrJudgCndSelect", true)[0];
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells["ColType"].Value = "DCR";
+                row.Cells["ColDcrMin"].Value = "abc";
+                row.Cells["ColDcrMax"].Value = "5";
+                // the error box is closed as soon as it shows
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.Close());
+                timer.Start();
+                Assert.False((bool)page.GetType().GetMethod("dataGridViewDcrJudgCndSelect_Judg", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null));
+            }
+        }
     }
 }

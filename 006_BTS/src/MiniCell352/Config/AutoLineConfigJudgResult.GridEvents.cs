@@ -150,15 +150,19 @@ namespace BTS.MiniCell352.Config
 						MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
 					}
-					// A cell holding only spaces counts as empty. double.Parse throws on any other
-					// non-numeric text.
+					// A cell holding only spaces counts as empty, and any other non-numeric text gets
+					// the same message.
 					if (string.IsNullOrWhiteSpace(row.Cells[ColDcrMin.Name].Value.ToString()) || string.IsNullOrWhiteSpace(row.Cells[ColDcrMax.Name].Value.ToString()))
 					{
 						MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
 					}
-					double dcrMin = double.Parse(row.Cells[ColDcrMin.Name].Value.ToString());
-					double dcrMax = double.Parse(row.Cells[ColDcrMax.Name].Value.ToString());
+					double dcrMin, dcrMax;
+					if (!double.TryParse(row.Cells[ColDcrMin.Name].Value.ToString(), out dcrMin) || !double.TryParse(row.Cells[ColDcrMax.Name].Value.ToString(), out dcrMax))
+					{
+						MessageBox.Show(Common.Resource.Resource.JudgMessage2, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return false;
+					}
 					// Equal bounds are rejected, because the range needs min < max.
 					if (dcrMin >= dcrMax)
 					{
