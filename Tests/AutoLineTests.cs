@@ -15,6 +15,24 @@ namespace BTS.Tests
             return "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
+        /// <summary>Writes an NDC1 file with one record (sequence 1) of the given cycle, step, step type and voltage.</summary>
+        private static string OneRecordNdc(uint cycle, uint step, StepType.type type, double volt)
+        {
+            string path = Path.Combine(Path.GetTempPath(), UniqueName() + ".ndc");
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(System.Text.Encoding.ASCII.GetBytes("NDC1"));
+                w.Write(Common.Ndc.NdcFile.RECORD_LEN);
+                w.Write(1u); w.Write(cycle); w.Write(step); w.Write(0u); w.Write((int)type);
+                w.Write((byte)0);
+                for (int k = 0; k < Common.Ndc.NdcFile.MAX_SUB_STEP; k++) w.Write(0u);
+                w.Write(DateTimeOffset.Now.ToUnixTimeMilliseconds()); w.Write(1000ul); w.Write(1000ul);
+                w.Write(volt);
+                for (int k = 0; k < 7; k++) w.Write(0.0);
+            }
+            return path;
+        }
+
         [Fact]
         public void ConfigSavedAsIniLoadsBackTopicsAndSettings()
         {
@@ -100,17 +118,7 @@ namespace BTS.Tests
         public void LastStepIdIsReadFromAFileWithOneRecord()
         {
             // NDC1 with one record of step 3
-            string path = Path.Combine(Path.GetTempPath(), UniqueName() + ".ndc");
-            using (var w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write(System.Text.Encoding.ASCII.GetBytes("NDC1"));
-                w.Write(Common.Ndc.NdcFile.RECORD_LEN);
-                w.Write(1u); w.Write(0u); w.Write(3u); w.Write(0u); w.Write((int)StepType.type.shelve);
-                w.Write((byte)0);
-                for (int k = 0; k < Common.Ndc.NdcFile.MAX_SUB_STEP; k++) w.Write(0u);
-                w.Write(DateTimeOffset.Now.ToUnixTimeMilliseconds()); w.Write(1000ul); w.Write(1000ul);
-                for (int k = 0; k < 8; k++) w.Write(0.0);
-            }
+            string path = OneRecordNdc(0, 3, StepType.type.shelve, 0.0);
             var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
             using (var ndc = new Common.Ndc.NdcFile { FilePathMain = path })
             {
@@ -124,18 +132,7 @@ namespace BTS.Tests
         public void StepVoltCapWithNoSampleInsideTheWindowLeavesTheChannelResult()
         {
             // NDC1 with one record of step 1 at 3.0 V, outside the window 3.6 V +- 5
-            string path = Path.Combine(Path.GetTempPath(), UniqueName() + ".ndc");
-            using (var w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write(System.Text.Encoding.ASCII.GetBytes("NDC1"));
-                w.Write(Common.Ndc.NdcFile.RECORD_LEN);
-                w.Write(1u); w.Write(1u); w.Write(1u); w.Write(0u); w.Write((int)StepType.type.CC_Chg);
-                w.Write((byte)0);
-                for (int k = 0; k < Common.Ndc.NdcFile.MAX_SUB_STEP; k++) w.Write(0u);
-                w.Write(DateTimeOffset.Now.ToUnixTimeMilliseconds()); w.Write(1000ul); w.Write(1000ul);
-                w.Write(3.0);
-                for (int k = 0; k < 7; k++) w.Write(0.0);
-            }
+            string path = OneRecordNdc(1, 1, StepType.type.CC_Chg, 3.0);
             var line = new AutoLine.AutoLine(UniqueName(), new SysConfigParam());
             line.Config.bStepVoltCap = true;
             line.Config.DicFixFormOrCap = new System.Collections.Generic.Dictionary<int, AutoLine.AutoLine.FORM_TYPE> { { 1, AutoLine.AutoLine.FORM_TYPE.FORM } };
