@@ -84,6 +84,50 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void DeleteFromAVoltageBoxMenuRemovesThatBoxAndClosesTheRowUp()
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Type form = typeof(CurrentView.NFReport);
+            using (var report = new CurrentView.NFReport(new SysConfigParam()))
+            {
+                form.GetField("_curConfig", flags).SetValue(report, new SysSet.NFReportConfigUnit { Name = "T", ListVolt = new List<double> { 1.5, 1.2, 1.0 } });
+                report.Show();
+                form.GetMethod("UpdateCurConfig", flags).Invoke(report, null);
+                var boxes = (List<System.Windows.Forms.TextBox>)form.GetField("_ListTextbox", flags).GetValue(report);
+                var panel = (System.Windows.Forms.Control)form.GetField("panelVolt", flags).GetValue(report);
+                var delete = (System.Windows.Forms.ToolStripMenuItem)form.GetField("ToolStripDelete", flags).GetValue(report);
+                MethodInfo onDelete = form.GetMethod("ToolStripDelete_Click", flags);
+                var plus = (System.Windows.Forms.Button)form.GetField("_Addbutton", flags).GetValue(report);
+                var middle = boxes[1];
+                var places = new[] { boxes[0].Location, boxes[1].Location, boxes[2].Location };
+
+                RightClick(middle);
+                onDelete.Invoke(report, new object[] { delete, EventArgs.Empty });
+                Assert.Equal(new[] { "1.5", "1" }, boxes.ConvertAll(b => b.Text));
+                Assert.False(panel.Controls.Contains(middle));
+                Assert.Equal(places[1], boxes[1].Location);
+                Assert.Equal(places[2], plus.Location);
+                Assert.Equal(2, panel.Controls.Count - boxes.Count - 1);
+
+                // From the + button the last box goes, and a new box takes its place.
+                RightClick(plus);
+                onDelete.Invoke(report, new object[] { delete, EventArgs.Empty });
+                Assert.Equal(new[] { "1.5" }, boxes.ConvertAll(b => b.Text));
+                plus.PerformClick();
+                Assert.Equal(places[1], boxes[1].Location);
+                Assert.Equal(5, panel.Controls.Count);
+                report.Close();
+            }
+        }
+
+        // Opens the control's menu as a right click does; Mono's Show leaves the source to its own right-click path.
+        private static void RightClick(System.Windows.Forms.Control control)
+        {
+            control.ContextMenuStrip.GetType().GetMethod("SetSourceControl", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(control.ContextMenuStrip, new object[] { control });
+            control.ContextMenuStrip.Show(control, System.Drawing.Point.Empty);
+        }
+
+        [Fact]
         public void StandardDeviationOfASingleChannelIsZeroNotNaN()
         {
             using (var report = new CurrentView.NFReport(new SysConfigParam()))

@@ -331,6 +331,7 @@ namespace BTS.CurrentView
         {
             TextBox tbox = new TextBox();
             tbox.Width = 70;
+            tbox.ContextMenuStrip = ctmStripDelete;
             if (_CurPoint.X + tbox.Width > panelVolt.Width)
             {
                 // The new row is one box height plus 10 lower, starting again from the panel's
@@ -495,7 +496,9 @@ namespace BTS.CurrentView
         }
 
         /// <summary>
-        /// 工具删除
+        /// 工具删除. Removes the box the menu was opened on, or the last box when it was opened on
+        /// the + button. The boxes after it move up one place each; the last place's arrow label
+        /// goes, and the + button and the cursor move back to that place.
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -503,13 +506,18 @@ namespace BTS.CurrentView
         {
             try
             {
-                TextBox tbox = (TextBox)sender;
+                TextBox tbox = ctmStripDelete.SourceControl as TextBox ?? _ListTextbox.Last();
                 int index = _ListTextbox.IndexOf(tbox);
-                for (int i = index; i < (_ListTextbox.Count - 1); ++i)
+                Point freed = _ListTextbox.Last().Location;
+                panelVolt.Controls.Remove(panelVolt.Controls.OfType<Label>().Last());
+                for (int i = _ListTextbox.Count - 1; i > index; --i)
                 {
-                    _ListTextbox[i + 1].Location = _ListTextbox[i].Location;
+                    _ListTextbox[i].Location = _ListTextbox[i - 1].Location;
                 }
                 _ListTextbox.Remove(tbox);
+                panelVolt.Controls.Remove(tbox);
+                _Addbutton.Location = freed;
+                _CurPoint = new Point(freed.X - 10, freed.Y);
             }
             catch (Exception ex)
             {
