@@ -84,6 +84,48 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void ChartSeriesFollowTheReportColumnsWhenASelectedChannelIsLeftOut()
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var skipped = new Channel { DevID = 1, UnitID = 1, ChlID = 1 };
+            var reported = new Channel { DevID = 1, UnitID = 1, ChlID = 2 };
+            using (var report = new CurrentView.NFReport(new SysConfigParam()) { ListChl = new List<Channel> { skipped, reported } })
+            {
+                // Only the second channel's file opened, so its values are in column 1.
+                var files = (Dictionary<Channel, Common.Nda.IBTSFile>)typeof(CurrentView.NFReport).GetField("_dicChl2Ndc", flags).GetValue(report);
+                files[reported] = null;
+                var config = new SysSet.NFReportConfigUnit { ListVolt = new List<double> { 1.2, 1.0 } };
+                typeof(CurrentView.NFReport).GetField("_curConfig", flags).SetValue(report, config);
+                BtsExcel excel = (BtsExcel)typeof(CurrentView.NFReport).GetField("_btsExcel", flags).GetValue(report);
+                XSSFWorkbook wb = excel.CreateWorkBook("me", "title", HorizontalAlignment.Right);
+                typeof(CurrentView.NFReport).GetField("_sheet", flags).SetValue(report, excel.CreateSheet(wb, "Sheet1", 0, true));
+                MethodInfo charts = typeof(CurrentView.NFReport).GetMethod("ExcelInsertBitmap", flags);
+                foreach (bool combine in new[] { true, false })
+                {
+                    config.CombineCurve = combine;
+                    charts.Invoke(report, new object[] { null, 30 });
+                }
+                string path = Path.Combine(_dir, "nf-chart.xlsx");
+                excel.SaveExcel(wb, path);
+
+                // One combined chart, then one per reported channel and one for the average.
+                using (var zip = new System.IO.Compression.ZipArchive(File.OpenRead(path)))
+                {
+                    var xml = new List<string>();
+                    foreach (var entry in zip.Entries)
+                        if (entry.FullName.StartsWith("xl/charts/"))
+                            using (var r = new StreamReader(entry.Open())) xml.Add(r.ReadToEnd());
+                    Assert.Equal(3, xml.Count);
+                    string all = string.Join("", xml);
+                    Assert.DoesNotContain("1_1_1", all);
+                    Assert.Contains("1_1_2", all);
+                    Assert.DoesNotContain("$C$21", all);
+                    Assert.Contains("Sheet1!$B$21:$B$22", all);
+                }
+            }
+        }
+
+        [Fact]
         public void DeleteFromAVoltageBoxMenuRemovesThatBoxAndClosesTheRowUp()
         {
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -981,9 +981,10 @@ namespace BTS.CurrentView
         }
 
         /// <summary>
-        /// Charts are anchored at column 1 to 9 from row 28, each 16 rows high. When combined, one
-        /// chart holds every channel plus the average. Otherwise one chart per channel and a final
-        /// one for the average are stacked. For 3 channels, the fourth chart covers rows 76 to 92.
+        /// Charts are anchored at column 1 to 9 from row 28, each 16 rows high. The channels are
+        /// those of _dicChl2Ndc, in the order of the report columns. When combined, one chart holds
+        /// every channel plus the average. Otherwise one chart per channel and a final one for the
+        /// average are stacked. For 3 channels, the fourth chart covers rows 76 to 92.
         /// </summary>
         private void ExcelInsertBitmap(StreamWriter sw, int nRowIndex)
         {
@@ -992,9 +993,9 @@ namespace BTS.CurrentView
             if (_curConfig.CombineCurve)
             {
                 var chartPara = new BTSDALib.Export.BtsExcel.ChartParam();
-                for (int i = 0; i < ListChl.Count(); i++)
+                for (int i = 0; i < _dicChl2Ndc.Count; i++)
                 {
-                    var chl = ListChl[i];
+                    var chl = _dicChl2Ndc.Keys.ElementAt(i);
                     var ChlNameInfo = string.Format($"{chl.DevID}_{chl.UnitID}_{chl.ChlID}");
                     // Column i + 1 from row 20 is where WriteBaseData writes this channel's value
                     // for the first voltage. Column 0 holds the voltage labels in the same rows.
@@ -1027,12 +1028,12 @@ namespace BTS.CurrentView
             }
             else
             {
-                for (int i = 0; i < ListChl.Count() + 1; i++)
+                for (int i = 0; i < _dicChl2Ndc.Count + 1; i++)
                 {
                     var chartPara = new BTSDALib.Export.BtsExcel.ChartParam();
-                    if (i < ListChl.Count())
+                    if (i < _dicChl2Ndc.Count)
                     {
-                        var chl = ListChl[i];
+                        var chl = _dicChl2Ndc.Keys.ElementAt(i);
                         var ChlNameInfo = string.Format($"{chl.DevID}_{chl.UnitID}_{chl.ChlID}");
 
                         chartPara.listLines.Add(new Tuple<string, Point, Point>(ChlNameInfo, new Point(i + 1, 20), new Point(0, 20)));
