@@ -83,6 +83,35 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void Line_channel_alarm_for_a_protected_channel_carries_the_configured_district_and_device_type()
+        {
+            var chl = new Channel { DevType = Plus, DevID = 1, ChlID = 2, WorkTypee = WorkType.type.CASCADESTOP, PrtCode = 0x7001 };
+            DevLog.GetInstance().DicLogs[chl.PrtCode] = new DevLogItem(chl.PrtCode) { PrtCh = "过压" };
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var frame = new MainFrame(false, false);
+            try
+            {
+                // the line window as MainFrame makes it; its Tom HTTP page's district and device type
+                typeof(MainFrame).GetMethod("MiniCellWndInit", flags).Invoke(frame, null);
+                var mini = (MiniCell352.MiniCell)typeof(MainFrame).GetField("_miniCellWnd", flags).GetValue(frame);
+                mini.AutoLineConfig.TomHttpDistrict = "W2";
+                mini.AutoLineConfig.TomHttpDevType = "FM";
+                var args = new object[] { 1UL, chl, new AutoLine.CellAlarmHttp(), string.Empty };
+                typeof(MainFrame).GetMethod("GetChlAlarm", flags).Invoke(frame, args);
+                var alarm = (AutoLine.CellAlarmHttp)args[2];
+                Assert.Equal("过压", alarm.alarm_description);
+                Assert.Equal("W2", alarm.district);
+                Assert.Equal("FM", alarm.equipment_type);
+                mini.Dispose();
+            }
+            finally
+            {
+                DevLog.GetInstance().DicLogs.Remove(chl.PrtCode);
+                frame.Dispose();
+            }
+        }
+
+        [Fact]
         public void NF_report_opens_the_current_test_s_file_when_the_selected_channel_carries_an_old_test_id()
         {
             SimDevice dev = _server.Dev((byte)Plus, 1);

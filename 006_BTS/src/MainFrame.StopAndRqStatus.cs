@@ -175,12 +175,12 @@ namespace BTS
                     chlAralm.Line_no = (_miniCellWnd.AutoLineConfig.TomHttpLine);
                     chlAralm.district = (_miniCellWnd.AutoLineConfig.TomHttpDistrict);
                     chlAralm.supplier_name = "ExampleVendor";
-                    chlAralm.district = (_miniCellWnd.AutoLineConfig.TomHttpDevType);
+                    chlAralm.equipment_type = (_miniCellWnd.AutoLineConfig.TomHttpDevType);
                     // The voltage range is scaled by 10000 before conversion for display, while
                     // the current range is passed unscaled.
                     chlAralm.equipment_range = string.Format("{0}V/{1}A", Common.SystemUnit.ToDisplayValue(chl.VoltRange * 10000,
                             Common.Unit.UnitIndex.UNIT_VOLT), Common.SystemUnit.ToDisplayValue(chl.ChgCurrRange, Common.Unit.UnitIndex.UNIT_CURR));
-                    chlAralm.district = (_miniCellWnd.AutoLineConfig.TomHttpDevType);
+                    chlAralm.equipment_type = (_miniCellWnd.AutoLineConfig.TomHttpDevType);
                     chlAralm.product_type = GetProduct_type(chl).ToString();
                     chlAralm.resource_no = (strResorce);
                     chlAralm.layer_no = (supplier_name);
@@ -203,10 +203,10 @@ namespace BTS
                 chlAralm.Line_no = (_miniCellWnd.AutoLineConfig.TomHttpLine);
                 chlAralm.district = (_miniCellWnd.AutoLineConfig.TomHttpDistrict);
                 chlAralm.supplier_name = "ExampleVendor";
-                chlAralm.district = (_miniCellWnd.AutoLineConfig.TomHttpDevType);
+                chlAralm.equipment_type = (_miniCellWnd.AutoLineConfig.TomHttpDevType);
                 chlAralm.equipment_range = string.Format("{0}V/{1}A", Common.SystemUnit.ToDisplayValue(chl.VoltRange * 10000, 
                     Common.Unit.UnitIndex.UNIT_VOLT), Common.SystemUnit.ToDisplayValue(chl.ChgCurrRange, Common.Unit.UnitIndex.UNIT_CURR));
-                chlAralm.district = (_miniCellWnd.AutoLineConfig.TomHttpDevType);
+                chlAralm.equipment_type = (_miniCellWnd.AutoLineConfig.TomHttpDevType);
                 chlAralm.product_type = GetProduct_type(chl).ToString();
                 chlAralm.resource_no = (strResorce);
                 chlAralm.layer_no = (supplier_name);
