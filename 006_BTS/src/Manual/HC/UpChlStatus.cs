@@ -152,6 +152,8 @@ namespace BTS.Manual.HC
                 var list = listChl.GroupBy(f => f.DevUid).Select(newTable => newTable).ToList();
 
                 string strDevRemark = string.Empty;
+                // The states known before this pass; a failed post puts them back, so the changes are sent again.
+                Dictionary<string, ChlType> dicSentStatus = new Dictionary<string, ChlType>(dicChlStatus);
                 ChlRunStatus chlRunStatus = new ChlRunStatus();
                 chlRunStatus.equipmentChannelStatusList = new List<ChlStatus>();
                 foreach (IGrouping<uint, Channel> item in list)
@@ -204,7 +206,7 @@ namespace BTS.Manual.HC
                 {
                     string strMsg = Newtonsoft.Json.JsonConvert.SerializeObject(chlRunStatus);
                     LogFile.LogHit($"{urlChlStatus}上抛通道状态{strMsg}");
-                    HttpPostToJsWeb(urlChlStatus, strMsg);
+                    if (HttpPostToJsWeb(urlChlStatus, strMsg) == null) dicChlStatus = dicSentStatus;
                 }
 
             }
@@ -303,7 +305,8 @@ namespace BTS.Manual.HC
                 {
                     string strMsg = Newtonsoft.Json.JsonConvert.SerializeObject(devAlarm);
                     LogFile.LogHit($"{urlDevAlarm}上抛设备报警{strMsg}");
-                    HttpPostToJsWeb(urlDevAlarm, strMsg);
+                    // A failed post keeps the alarms in the list, so they are sent again on the next pass.
+                    if (HttpPostToJsWeb(urlDevAlarm, strMsg) == null) return;
                 }
 
                 lock (listAlarmChl) listAlarmChl.RemoveRange(0, listAlarm.Count);
@@ -431,12 +434,14 @@ namespace BTS.Manual.HC
                 }
                 else
                 {
-                    return result;
+                    return null;
                 }
             }
             catch (Exception ex)
             {
-                return ex.ToString();
+                // null tells the caller that the post failed (unreachable, or refused by the server).
+                LogFile.LogErr("HttpPostToJsWeb()" + ex.ToString());
+                return null;
             }
 
         }
