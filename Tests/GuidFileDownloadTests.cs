@@ -156,6 +156,36 @@ namespace BTS.Tests
             File.Delete(path);
         }
 
+        static string CachePath(Guid guid, string ext)
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ByteCode", StrChg.BufToStr16(guid.ToByteArray(), false) + ext);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            return path;
+        }
+
+        [Fact]
+        public void NestedStepConditionFileGetsItsExpressionFile()
+        {
+            // cached condition file of a nested step holding one assignment, and the expression file it needs
+            var checkcan = new ConditionStep { ConditionType = ConditionStep.type.checkcan, GUID = Guid.NewGuid() };
+            byte[] cndFile = new byte[StepItem.CndRecordLen];
+            cndFile[0] = (byte)ConditionStep.type.assignment;
+            File.WriteAllBytes(CachePath(checkcan.GUID, ".cnd"), cndFile);
+            File.WriteAllBytes(CachePath(Guid.Empty, ".step"), TProtoExpressionLimit.CreateBuilder().SetExpCode("I*2").SetExpCodeName("e2").Build().ToByteArray());
+            var inner = new StepItem { Atl = new StepAtlPrtItem() };
+            inner.Limit.ListCondition.Add(checkcan);
+            var outer = new StepItem(Common.StepType.type.step) { Atl = new StepAtlPrtItem(), SubStep = new Step() };
+            outer.SubStep.ListStep.Add(inner);
+            var step = new Step();
+            step.ListStep.Add(outer);
+            bool finished = false;
+            var manager = new DownloadStepGuidFileManager(step, new Channel { DevType = DevType.type.BTS4000 }, null, 0);
+            manager.DownloadFinish += (s, e) => finished = true;
+            manager.RunDownLoadStepCnd();
+            Assert.True(finished);
+            Assert.Equal("e2", Assert.Single(inner.Limit.ListCondition).ExpressionName);
+        }
+
         [Fact]
         public void ExpressionFileFillsConditionExpression()
         {

@@ -1198,8 +1198,16 @@ namespace Network
                     // cycle instead of repeating it.
                     if (_downLoadTimes < 2)
                     {
-                        foreach (StepItem stepItem in this._step.ListStep)
+                        // Nested steps are scanned too, as SetDownLoadCmd gathers their files.
+                        List<StepItem> listStepItem = new List<StepItem>(this._step.ListStep);
+                        for (int n = 0; n < listStepItem.Count; n++)
                         {
+                            StepItem stepItem = listStepItem[n];
+                            if (stepItem.StepTypee == StepType.type.step)
+                            {
+                                listStepItem.AddRange(stepItem.SubStep.ListStep);
+                                continue;
+                            }
                             foreach (ConditionStep cnd in stepItem.Limit.ListCondition)
                             {
                                 if ((cnd.ConditionType == ConditionStep.type.assignment
