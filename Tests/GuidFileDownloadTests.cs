@@ -17,9 +17,10 @@ namespace BTS.Tests
     {
         /// <summary>
         /// A middle machine for one connection: answers the login and serves one GUID file, in two
-        /// data frames, or with a failure code when fileData is null.
+        /// data frames, or with a failure code when fileData is null or, with fail, in place of the
+        /// second frame (or of the simulation data after its header).
         /// </summary>
-        static int StartServer(byte[] fileData)
+        static int StartServer(byte[] fileData, bool fail)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -59,14 +60,15 @@ namespace BTS.Tests
                                 {
                                     int half = fileData.Length / 2;
                                     replies.Add(new PacketGetGuidFileData { GUID = req.GUID, TotalLen = (uint)fileData.Length, ListData = fileData.Take(half).ToList() });
-                                    replies.Add(new PacketGetGuidFileData { GUID = req.GUID, TotalLen = (uint)fileData.Length, Offset = (uint)half, ListData = fileData.Skip(half).ToList() });
+                                    replies.Add(fail ? new PacketGetGuidFileData { GUID = req.GUID, ResultEx = 1 }
+                                        : new PacketGetGuidFileData { GUID = req.GUID, TotalLen = (uint)fileData.Length, Offset = (uint)half, ListData = fileData.Skip(half).ToList() });
                                 }
                             }
                             else if (Packet.GetCmdExFromData(frame) == PacketGetSimInfo.CMD_GET_SIM_INFO)
                             {
                                 // one-byte index, time and value fields in micro-ampere, run in milli-ampere
                                 replies.Add(new PacketGetSimInfoResp { IndexLen = 1, TimeLen = 1, ValueLen = 1, ValueUnit = 2, RealValueUnit = 1 });
-                                replies.Add(new PacketGetGuidFileData { TotalLen = (uint)fileData.Length, ListData = fileData.ToList() });
+                                replies.Add(fail ? new PacketGetGuidFileData { ResultEx = 1 } : new PacketGetGuidFileData { TotalLen = (uint)fileData.Length, ListData = fileData.ToList() });
                             }
                             foreach (Packet p in replies)
                             {
@@ -90,9 +92,9 @@ namespace BTS.Tests
             public void DownloadHeartBeat() { }
         }
 
-        static Nda.NdaFile.GuidFile Download(byte[] fileData, Nda.NdaFile.GuidFile.Type t = Nda.NdaFile.GuidFile.Type.STEPSETTING)
+        static Nda.NdaFile.GuidFile Download(byte[] fileData, Nda.NdaFile.GuidFile.Type t = Nda.NdaFile.GuidFile.Type.STEPSETTING, bool fail = false)
         {
-            int port = StartServer(fileData);
+            int port = StartServer(fileData, fail);
             var chl = new Channel { SvrIP = "127.0.0.1:" + port };
             var file = new Nda.NdaFile.GuidFile(Guid.NewGuid(), t) { SimParam = new SimStepParam() };
             var waiter = new Waiter();
@@ -134,6 +136,17 @@ namespace BTS.Tests
         {
             Nda.NdaFile.GuidFile file = Download(null, Nda.NdaFile.GuidFile.Type.STEPCND);
             Assert.Null(file.Data);
+        }
+
+        [Fact]
+        public void FileFailingAfterItsFirstPartLeavesNothingBehind()
+        {
+            byte[] content = TProtoExpressionLimit.CreateBuilder().SetExpCode("V>3.6").SetExpCodeName("v1").Build().ToByteArray();
+            Nda.NdaFile.GuidFile file = Download(content, Nda.NdaFile.GuidFile.Type.STEPSETTING, true);
+            Assert.Null(file.Data);
+            Assert.False(File.Exists(CachePath(file.GUID, ".step")));
+            file = Download(new byte[] { 0, 1, 5 }, Nda.NdaFile.GuidFile.Type.SIM, true);
+            Assert.False(File.Exists(CachePath(file.GUID, ".txt")));
         }
 
         [Fact]

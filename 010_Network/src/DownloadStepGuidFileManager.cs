@@ -626,8 +626,8 @@ namespace Network
                     LoadTempSimFile(simParam, strPath);
                 }
             }
-            // The index advances only on a finish or failure message. A failed item keeps no data,
-            // and the next item is requested at once.
+            // The index advances only on a finish or failure message, and the next item is
+            // requested at once.
             _downloadIndex++;
             SetParentHeartBeat();
             //开始下载下一个
@@ -637,8 +637,14 @@ namespace Network
 
         private void OnDownloadFailed(NetEvent e)
         {
-            // A failure is skipped rather than retried. DownloadAllFinish then runs with whatever
-            // was decoded.
+            // A failure is skipped rather than retried. The part of the file already cached or kept
+            // in the list entry is dropped, so it is not taken as complete later. DownloadAllFinish
+            // then runs with whatever was decoded.
+            File.Delete(GetTempFilePath(_listDownloadItem[_downloadIndex].GUID, _listDownloadItem[_downloadIndex].T));
+            if (_listDownloadItem[_downloadIndex].Step == null && _listDownloadItem[_downloadIndex].T != Nda.NdaFile.GuidFile.Type.SIM)
+            {
+                _listGuidFile[_listDownloadItem[_downloadIndex].Index].Data = null;
+            }
             _downloadIndex++;
             SetParentHeartBeat();
 
