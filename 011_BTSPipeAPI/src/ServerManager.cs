@@ -192,7 +192,7 @@ namespace BTS.PipeAPI
                                                 }
                                                 this._dicChlFirstCapValue[chl + ""] = cache2;
                                             }
-
+                                            ndc.CloseFile();
                                         }
                                         if (cache2 != null && cache2.Count > 0)
                                         {
