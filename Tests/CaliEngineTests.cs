@@ -39,6 +39,7 @@ namespace BTS.Tests
         {
             var settings = new Settings { Port = 0, RtInterval = 200 };
             settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 1, Channels = 8 });
+            settings.Devices.Add(new DeviceSetting { DevType = (byte)Plus, DevID = 2, Channels = 16 });
             _server = new Server(settings);
             _server.Start();
             _dmm = new Dmm(_server);
@@ -204,6 +205,48 @@ namespace BTS.Tests
             var points = accu.listCaliGridDate;
             string text = string.Join("\n", points.Select(d => d.caliChl + " set " + d.SetValue + " show " + d.ShowValue + " meter " + d.MeterValue + " " + d.strErr)) + "\n" + _log;
             Assert.True(points.Count == CaliPeriod.DefaultPrecProportions.Length && points.All(d => !d.bError), text);
+        }
+
+        [Fact]
+        public void Line_sequence_of_two_voltage_boxes_with_the_low_range_tool_frees_every_channel()
+        {
+            var watch = Stopwatch.StartNew();
+            while (_client.LookForChls(Plus, 2).Count != 16)
+            {
+                Assert.True(watch.ElapsedMilliseconds < 20000, "channels");
+                Thread.Sleep(20);
+            }
+            // channels 1 and 2 of two voltage boxes; the 1.6 low-range tool's current range is below the boxes', so each test stops there
+            var tool = new CailBox { RangeType = CailEnum.eToolRangeType.TOOL_RANGE_1_6ACXZ };
+            tool.CCRangeHigh[0] = 1;
+            var chls = new List<CaliChannel>();
+            var tools = new Dictionary<string, CailBox>();
+            foreach (ushort dev in new ushort[] { 1, 2 })
+            {
+                CailBox box = _client.GetCailBox(Plus, dev, 0);
+                box.boxType = CailEnum.BoxType.VOLT;
+                box.CCRangeHigh[0] = 10;
+                foreach (int i in new[] { 0, 1 })
+                {
+                    CaliChannel c = _client.GetCailChannel(box, i);
+                    chls.Add(c);
+                    tools[c.ToString()] = tool;
+                    _config.dicDevChlAndToolChlMap[c.ToString()] = 1;
+                }
+            }
+            _config.autoCaliMode = NwCaliEnum.AutoCaliMode.CaliModeXwj_8800;
+            // without and with a current box whose channels pair with the voltage channels
+            CailBox di = _client.GetCailBox(Plus, 2, 1);
+            di.boxType = CailEnum.BoxType.CURR;
+            foreach (bool aux in new[] { false, true })
+            {
+                List<CaliChannel> list = aux ? chls.Concat(Enumerable.Range(0, 4).Select(i => _client.GetCailChannel(di, i))).ToList() : chls;
+                string err = string.Empty;
+                new LineSequence2(_listClient, _config, _caliFunction, _log).StartLine(list, tools, ref err);
+
+                // the engine has released every channel it occupied
+                Assert.True(list.All(c => !c.IsOccupy), aux + " " + string.Join(",", list.Where(c => c.IsOccupy)) + " " + err + "\n" + _log);
+            }
         }
 
         [Fact]

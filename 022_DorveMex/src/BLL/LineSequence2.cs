@@ -558,9 +558,9 @@ namespace DorveMex.BLL
                     caliChl.Box.boxType == Common.Cail.CailEnum.BoxType.VOLT)
             {
                 //another chl
-                List<Common.Cail.CaliChannel> caliChlList = listCaliChl.Where(f => 
+                List<Common.Cail.CaliChannel> caliChlList = listCaliChl.Where(f => f.Box == caliChl.Box && (
                 f.ChlID == 1 && caliChl.ChlID == 2 ||
-                f.ChlID == 2 && !(caliChl.ChlID == 2)                
+                f.ChlID == 2 && !(caliChl.ChlID == 2))
                 ).ToList(); ;
                 if (caliChlList.Count > 0)
                 {
@@ -883,9 +883,9 @@ namespace DorveMex.BLL
                     caliChl.Box.boxType == Common.Cail.CailEnum.BoxType.VOLT)
             {
                 //another chl
-                List<Common.Cail.CaliChannel> caliChlList = listCaliChl.Where(f =>
+                List<Common.Cail.CaliChannel> caliChlList = listCaliChl.Where(f => f.Box == caliChl.Box && (
                 f.ChlID == 1 && caliChl.ChlID == 2 ||
-                f.ChlID == 2 && !(caliChl.ChlID == 2)
+                f.ChlID == 2 && !(caliChl.ChlID == 2))
                 ).ToList();
                 if (caliChlList.Count > 0)
                 {
