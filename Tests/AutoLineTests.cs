@@ -115,6 +115,14 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void KafkaMessageWithSeveralItemsParsesToTheFirstItem()
+        {
+            var kafka = new AutoLine.Kafka10PPM();
+            Assert.Equal(1L, kafka.ParseMsg("{\"items\":[{\"a\":1}]}")["a"]);
+            Assert.Equal(1L, kafka.ParseMsg("{\"items\":[{\"a\":1},{\"a\":2}]}")["a"]);
+        }
+
+        [Fact]
         public void LastStepIdIsReadFromAFileWithOneRecord()
         {
             // NDC1 with one record of step 3

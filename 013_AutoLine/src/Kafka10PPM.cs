@@ -187,11 +187,12 @@ namespace AutoLine
             if (strMsg.Contains("\"items\":"))
             {
                 // For text with "items", keeps only what lies between the first "[" and the last
-                // "]", up to its last "}". For {"items":[{"a":1}]} this leaves {"a":1}; with
-                // several items the result is not a single object.
+                // "]", up to its last "}", and returns the first of the objects left. For
+                // {"items":[{"a":1},{"a":2}]} this gives {"a":1}; no object left gives null.
                 strMsg = strMsg.Substring(strMsg.IndexOf("[") + 1);
                 strMsg = strMsg.Substring(0, strMsg.LastIndexOf("]"));
                 strMsg = strMsg.Substring(0, strMsg.LastIndexOf("}") + 1);
+                return JsonConvert.DeserializeObject<List<Dictionary<string, object>>>("[" + strMsg + "]").FirstOrDefault();
             }
 
             // The result has string keys and object values; nested objects stay as JSON tokens,
