@@ -123,6 +123,14 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void KafkaSendWithoutAProducerReportsFailure()
+        {
+            var kafka = new AutoLine.Kafka10PPM();
+            Assert.False(kafka.SendMsg(new[] { "4", "line1", "D100", "1" }, 1));
+            Assert.False(kafka.SendMsg("{}"));
+        }
+
+        [Fact]
         public void LastStepIdIsReadFromAFileWithOneRecord()
         {
             // NDC1 with one record of step 3

@@ -99,9 +99,8 @@ namespace AutoLine
             if (!bValid || m_kafkaPro == null)
             {
                 Common.LogFile.LogErr("Kafka接口:SendMsg失败：实参值错误或者kafka发布者未创建。");
-                // Returns bValid, so valid arguments without a producer still report true even
-                // though nothing is sent.
-                return bValid;
+                // Nothing is sent, so wrong arguments or a missing producer report false.
+                return false;
             }
             // The message key is the current second, 0 to 59, e.g. "7" at 10:15:07.
             var strTime = DateTime.Now.Second.ToString();
