@@ -359,6 +359,40 @@ namespace BTS.Tests
             Assert.NotEqual(ng.dwValueMinID, ng.dwValueMaxID);
         }
 
+        /// <summary>the step editor's compile of a calculation into its execution codes</summary>
+        ExcuteCodeS Compile(string expr)
+        {
+            ConstomVarS vars = _main.m_AddConstomVarS;
+            PtrVarS ptrs = _main.m_PtrVarS;
+            InterMediateVarS inter = _main.m_InterMediateVarS;
+            FConstVarS f = _main.m_FConstVarS;
+            IntConstVarS n = _main.m_IntConstVarS;
+            U32ConstVarS u = _main.m_U32ConstVarS;
+            MsgSubPackTS bus = _main.m_BusSubPackTS;
+            ExcuteCodeS codes = new ExcuteCodeS();
+            string err = "";
+            Assert.True(new ReversePolish().ExplainPoloshUseID(0, ref expr, ref vars, ref ptrs, ref inter, ref f, ref n, ref u, ref codes, ref bus, ref err), err);
+            return codes;
+        }
+
+        [Fact]
+        public void MaxWithTwoParametersReturnsSuccessAndWithOneTheCountError()
+        {
+            var uc = OpenEditor();
+            BuildSteps(uc);
+            Assert.True(uc.saveStepFile(Path.Combine(_dir, "max.njob"), false), string.Join("; ", _messages));
+            // two parameters emit the call and succeed
+            ExcuteCodeS codes = Compile("CycNo=MAX(CycNo,CapStep)");
+            List<uint> insts = new List<uint>();
+            Assert.Equal(1u, uc.MaxMinFuction(codes, 0, codes.m_vcExcuteCodes[0].m_hFunDemo, ref insts));
+            Assert.NotEmpty(insts);
+            // one parameter is refused with nothing emitted
+            codes = Compile("CycNo=MAX(CycNo)");
+            insts.Clear();
+            Assert.Equal(0u, uc.MaxMinFuction(codes, 0, codes.m_vcExcuteCodes[0].m_hFunDemo, ref insts));
+            Assert.Empty(insts);
+        }
+
         [Fact]
         public void DbcSavedUnderACommaCultureReadsBackItsScaling()
         {

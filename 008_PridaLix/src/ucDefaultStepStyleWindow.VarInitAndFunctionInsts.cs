@@ -1113,8 +1113,8 @@ namespace PridaLix
 
 
         /// <summary>
-        /// Emits a call to the multi-parameter MAX/MIN routine for 2 to 15 parameters. Any other
-        /// count shows a message and returns 0 with nothing emitted.
+        /// Emits a call to the multi-parameter MAX/MIN routine for 2 to 15 parameters and returns 1.
+        /// Any other count shows a message and returns 0 with nothing emitted.
         /// </summary>
         public uint MaxMinFuction(ExcuteCodeS mExcuteCodeS,int nLoopIndex, FunctionDemo m_hFunDemo, ref List<uint> mvcExcution)
         {
@@ -1436,7 +1436,7 @@ namespace PridaLix
                      
                 }
             }
-            return 0;
+            return 1;
         }
 
       
