@@ -160,6 +160,26 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void ANonNumericOrOutOfRangeIdIsReportedAndNoSearchStarts()
+        {
+            using (MysqlToNdc wnd = new MysqlToNdc())
+            {
+                wnd.Show();
+                // 设备ID 不是数字, 测试ID 为负
+                foreach (string box in new[] { "txtDevID", "txtTestID" })
+                {
+                    Field<TextBox>(wnd, "txtDevID").Text = "";
+                    Field<TextBox>(wnd, box).Text = box == "txtDevID" ? "abc" : "-1";
+                    Field<RichTextBox>(wnd, "txtOutPut").Clear();
+                    Call(wnd, "btnSelect_Click");
+                    Assert.Contains("查找条件异常", Field<RichTextBox>(wnd, "txtOutPut").Text);
+                    Assert.Null(Field<System.Threading.Thread>(wnd, "_threadSelect"));
+                    Assert.Equal("查找", Field<Button>(wnd, "btnSelect").Text);
+                }
+            }
+        }
+
+        [Fact]
         public void ExportedNdcReadsBackTheTestsRecords()
         {
             AddTest();

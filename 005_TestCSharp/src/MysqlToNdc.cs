@@ -195,21 +195,30 @@ namespace TestCSharp
             }
             TestParam cnd = new TestParam();
             cnd.DevTypee = DevType.TextToType(cbDevType.Text);
-            if (!string.IsNullOrWhiteSpace(txtDevID.Text))
+            // A non-numeric or out-of-range ID is reported in the output and no search starts.
+            try
             {
-                cnd.DevID = int.Parse(txtDevID.Text);
+                if (!string.IsNullOrWhiteSpace(txtDevID.Text))
+                {
+                    cnd.DevID = int.Parse(txtDevID.Text);
+                }
+                if (!string.IsNullOrWhiteSpace(txtUnitID.Text))
+                {
+                    cnd.UnitID = int.Parse(txtUnitID.Text);
+                }
+                if (!string.IsNullOrWhiteSpace(txtChlID.Text))
+                {
+                    cnd.ChlID = int.Parse(txtChlID.Text);
+                }
+                if (!string.IsNullOrWhiteSpace(txtTestID.Text))
+                {
+                    cnd.TestID = uint.Parse(txtTestID.Text);
+                }
             }
-            if (!string.IsNullOrWhiteSpace(txtUnitID.Text))
+            catch (Exception ex)
             {
-                cnd.UnitID = int.Parse(txtUnitID.Text);
-            }
-            if (!string.IsNullOrWhiteSpace(txtChlID.Text))
-            {
-                cnd.ChlID = int.Parse(txtChlID.Text);
-            }
-            if (!string.IsNullOrWhiteSpace(txtTestID.Text))
-            {
-                cnd.TestID = uint.Parse(txtTestID.Text);
+                OutPut(Log.Leaver.Error, "查找条件异常:" + ex.Message);
+                return;
             }
 
             cnd.StartTime = dtPickerFrom.Value;
