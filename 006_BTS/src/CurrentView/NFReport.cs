@@ -332,6 +332,8 @@ namespace BTS.CurrentView
             TextBox tbox = new TextBox();
             tbox.Width = 70;
             tbox.ContextMenuStrip = ctmStripDelete;
+            // Mono's TextBox shows its own edit menu unless ContextMenu is cleared; on .NET it is already null.
+            tbox.ContextMenu = null;
             if (_CurPoint.X + tbox.Width > panelVolt.Width)
             {
                 // The new row is one box height plus 10 lower, starting again from the panel's
