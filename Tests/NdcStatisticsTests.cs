@@ -133,6 +133,23 @@ namespace Tests
         }
 
         [Fact]
+        public void CycleStatisticsEx_CountsEveryStepKindWhenTheConditionNamesNone()
+        {
+            // NF 报表只设统计方式, 不设工步类别: 充电、静置、放电工步都统计
+            using (var ndc = new NdcFile { FilePathMain = Write(TwoCycles) })
+            {
+                Assert.True(ndc.OpenFile(true));
+                var cnd = new NdcFile.CycleStatisticsCnd();
+                cnd.CycleMode.CycleMode = CycleMode.ByDefault;
+                List<CycleParam> cycles = ndc.CycleStatisticsEx(cnd);
+
+                Assert.Equal(2, cycles.Count);
+                Assert.Equal(3, cycles[0].ListStep.Count);
+                Assert.Equal(3.6, cycles[0].DChgStartVolt, 6);
+            }
+        }
+
+        [Fact]
         public void MackSingleDcir_DividesVoltageStepByCurrentStep()
         {
             using (var ndc = new NdcFile { FilePathMain = Write(TwoCycles) })

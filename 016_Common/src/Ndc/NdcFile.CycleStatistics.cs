@@ -14,11 +14,11 @@ namespace Common.Ndc
         {
             public SysCycleMode CycleMode { get; set; } = new SysCycleMode();
             /// <summary>统计充电工步</summary>
-            public bool CCStep { get; set; }
+            public bool CCStep { get; set; } = true;
             /// <summary>统计放电工步</summary>
-            public bool DCStep { get; set; }
+            public bool DCStep { get; set; } = true;
             /// <summary>统计静置等不充不放的工步</summary>
-            public bool RestStep { get; set; }
+            public bool RestStep { get; set; } = true;
             /// <summary>统计控制工步 (默认统计, 随 RestStep); 置 false 时控制工步不计入</summary>
             public bool ctrlStep { get; set; } = true;
             public bool Aux { get; set; }
